@@ -1,0 +1,190 @@
+namespace MarketPlace.Amazon
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public class CameraPowerSupply
+    {
+        
+        private string[] analogRGBInputField;
+        
+        private BatteryCellTypeValues batteryCellTypeField;
+        
+        private bool batteryCellTypeFieldSpecified;
+        
+        private string batteryChargeCyclesField;
+        
+        private BatteryPowerIntegerDimension batteryPowerField;
+        
+        private string boxContentsField;
+        
+        private LengthDimension cableLengthField;
+        
+        private string finishTypeField;
+        
+        private PowerPlugType powerPlugTypeField;
+        
+        private bool powerPlugTypeFieldSpecified;
+        
+        private string powerSourceField;
+        
+        private string efficiencyField;
+
+        [System.Xml.Serialization.XmlElementAttribute("AnalogRGBInput", DataType="normalizedString")]
+        public string[] AnalogRGBInput
+        {
+            get
+            {
+                return this.analogRGBInputField;
+            }
+            set
+            {
+                this.analogRGBInputField = value;
+            }
+        }
+        
+        public BatteryCellTypeValues BatteryCellType
+        {
+            get
+            {
+                return this.batteryCellTypeField;
+            }
+            set
+            {
+                this.batteryCellTypeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool BatteryCellTypeSpecified
+        {
+            get
+            {
+                return this.batteryCellTypeFieldSpecified;
+            }
+            set
+            {
+                this.batteryCellTypeFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="positiveInteger")]
+        public string BatteryChargeCycles
+        {
+            get
+            {
+                return this.batteryChargeCyclesField;
+            }
+            set
+            {
+                this.batteryChargeCyclesField = value;
+            }
+        }
+        
+        public BatteryPowerIntegerDimension BatteryPower
+        {
+            get
+            {
+                return this.batteryPowerField;
+            }
+            set
+            {
+                this.batteryPowerField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="normalizedString")]
+        public string BoxContents
+        {
+            get
+            {
+                return this.boxContentsField;
+            }
+            set
+            {
+                this.boxContentsField = value;
+            }
+        }
+        
+        public LengthDimension CableLength
+        {
+            get
+            {
+                return this.cableLengthField;
+            }
+            set
+            {
+                this.cableLengthField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="normalizedString")]
+        public string FinishType
+        {
+            get
+            {
+                return this.finishTypeField;
+            }
+            set
+            {
+                this.finishTypeField = value;
+            }
+        }
+        
+        public PowerPlugType PowerPlugType
+        {
+            get
+            {
+                return this.powerPlugTypeField;
+            }
+            set
+            {
+                this.powerPlugTypeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PowerPlugTypeSpecified
+        {
+            get
+            {
+                return this.powerPlugTypeFieldSpecified;
+            }
+            set
+            {
+                this.powerPlugTypeFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="normalizedString")]
+        public string PowerSource
+        {
+            get
+            {
+                return this.powerSourceField;
+            }
+            set
+            {
+                this.powerSourceField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="normalizedString")]
+        public string Efficiency
+        {
+            get
+            {
+                return this.efficiencyField;
+            }
+            set
+            {
+                this.efficiencyField = value;
+            }
+        }
+    }
+}

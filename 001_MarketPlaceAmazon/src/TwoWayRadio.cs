@@ -1,0 +1,78 @@
+namespace MarketPlace.Amazon
+{
+	using System.Xml.Serialization;
+
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false)]
+	public class TwoWayRadio
+	{
+
+		private string powerSourceField;
+
+		private string voltageField;
+
+		private PowerPlugType powerPlugTypeField;
+
+		private bool powerPlugTypeFieldSpecified;
+
+		/// <remarks/>
+		[System.Xml.Serialization.XmlElementAttribute(DataType = "normalizedString")]
+		public string PowerSource
+		{
+			get
+			{
+				return this.powerSourceField;
+			}
+			set
+			{
+				this.powerSourceField = value;
+			}
+		}
+
+		/// <remarks/>
+		[System.Xml.Serialization.XmlElementAttribute(DataType = "positiveInteger")]
+		public string Voltage
+		{
+			get
+			{
+				return this.voltageField;
+			}
+			set
+			{
+				this.voltageField = value;
+			}
+		}
+
+		/// <remarks/>
+		public PowerPlugType PowerPlugType
+		{
+			get
+			{
+				return this.powerPlugTypeField;
+			}
+			set
+			{
+				this.powerPlugTypeField = value;
+			}
+		}
+
+		/// <remarks/>
+		[System.Xml.Serialization.XmlIgnoreAttribute()]
+		public bool PowerPlugTypeSpecified
+		{
+			get
+			{
+				return this.powerPlugTypeFieldSpecified;
+			}
+			set
+			{
+				this.powerPlugTypeFieldSpecified = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace MarketPlace.Calderel.Custom
+{
+    [DebuggerStepThrough]
+    [Serializable]
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/", Name = "DeleteMailListResponse")]
+    public class DeleteMailListResponse : WebServisResponse
+    {
+    }
+}

@@ -1,0 +1,91 @@
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+using System;
+
+namespace MarketPlace.Calderel.Custom
+{
+	[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+	[Serializable]
+	[DebuggerStepThrough]
+	[DataContract(Namespace = "http://schemas.datacontract.org/2004/07/", Name = "DeleteMenuRequest")]
+	public class DeleteMenuRequest : IExtensibleDataObject, INotifyPropertyChanged
+	{
+		[NonSerialized]
+		private ExtensionDataObject extensionDataField;
+
+		[OptionalField]
+		private List<WebMenu> MenulerField;
+
+		private PropertyChangedEventHandler propertyChangedHandler;
+
+		[Browsable(false)]
+		public ExtensionDataObject ExtensionData
+		{
+			get
+			{
+				return extensionDataField;
+			}
+			set
+			{
+				extensionDataField = value;
+			}
+		}
+
+		[DataMember]
+		public List<WebMenu> Menuler
+		{
+			get
+			{
+				return MenulerField;
+			}
+			set
+			{
+				if ((object)MenulerField != value)
+				{
+					MenulerField = value;
+					RaisePropertyChanged(StringDecoder.Decode(33647));
+				}
+			}
+		}
+
+		public event PropertyChangedEventHandler PropertyChanged
+		{
+			add
+			{
+				PropertyChangedEventHandler propertyChangedEventHandler = propertyChangedHandler;
+				PropertyChangedEventHandler propertyChangedEventHandler2;
+				do
+				{
+					propertyChangedEventHandler2 = propertyChangedEventHandler;
+					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)(object)System.Delegate.Combine((System.Delegate)propertyChangedEventHandler2, (System.Delegate)value);
+					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
+				}
+				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+			}
+			remove
+			{
+				PropertyChangedEventHandler propertyChangedEventHandler = propertyChangedHandler;
+				PropertyChangedEventHandler propertyChangedEventHandler2;
+				do
+				{
+					propertyChangedEventHandler2 = propertyChangedEventHandler;
+					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)(object)System.Delegate.Remove((System.Delegate)propertyChangedEventHandler2, (Delegate)value);
+					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
+				}
+				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+			}
+		}
+
+		protected void RaisePropertyChanged(string propertyName)
+		{
+			PropertyChangedEventHandler propertyChanged = propertyChangedHandler;
+			if (propertyChanged != null)
+			{
+				propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}

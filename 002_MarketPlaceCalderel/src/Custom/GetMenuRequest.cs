@@ -1,0 +1,129 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+namespace MarketPlace.Calderel.Custom
+{
+	[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+	[DebuggerStepThrough]
+	[Serializable]
+	[DataContract(Namespace = "http://schemas.datacontract.org/2004/07/", Name = "GetMenuRequest")]
+	public class GetMenuRequest : IExtensibleDataObject, INotifyPropertyChanged
+	{
+		[NonSerialized]
+		private ExtensionDataObject extensionDataField;
+
+		[OptionalField]
+		private int? AktifField;
+
+		[OptionalField]
+		private string DilField;
+
+		[OptionalField]
+		private int? MenuIDField;
+
+		private PropertyChangedEventHandler propertyChangedHandler;
+
+		[Browsable(false)]
+		public ExtensionDataObject ExtensionData
+		{
+			get
+			{
+				return extensionDataField;
+			}
+			set
+			{
+				extensionDataField = value;
+			}
+		}
+
+		[DataMember]
+		public int? Aktif
+		{
+			get
+			{
+				return AktifField;
+			}
+			set
+			{
+				if (!AktifField.Equals(value))
+				{
+					AktifField = value;
+					RaisePropertyChanged(StringDecoder.Decode(692));
+				}
+			}
+		}
+
+		[DataMember]
+		public string Dil
+		{
+			get
+			{
+				return DilField;
+			}
+			set
+			{
+				if ((object)DilField != value)
+				{
+					DilField = value;
+					RaisePropertyChanged(StringDecoder.Decode(5246));
+				}
+			}
+		}
+
+		[DataMember]
+		public int? MenuID
+		{
+			get
+			{
+				return MenuIDField;
+			}
+			set
+			{
+				if (!MenuIDField.Equals(value))
+				{
+					MenuIDField = value;
+					RaisePropertyChanged(StringDecoder.Decode(37356));
+				}
+			}
+		}
+
+		public event PropertyChangedEventHandler PropertyChanged
+		{
+			add
+			{
+				PropertyChangedEventHandler propertyChangedEventHandler = propertyChangedHandler;
+				PropertyChangedEventHandler propertyChangedEventHandler2;
+				do
+				{
+					propertyChangedEventHandler2 = propertyChangedEventHandler;
+					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)(object)System.Delegate.Combine((System.Delegate)propertyChangedEventHandler2, (System.Delegate)value);
+					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
+				}
+				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+			}
+			remove
+			{
+				PropertyChangedEventHandler propertyChangedEventHandler = propertyChangedHandler;
+				PropertyChangedEventHandler propertyChangedEventHandler2;
+				do
+				{
+					propertyChangedEventHandler2 = propertyChangedEventHandler;
+					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)(object)System.Delegate.Remove((System.Delegate)propertyChangedEventHandler2, (Delegate)value);
+					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
+				}
+				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+			}
+		}
+
+		protected void RaisePropertyChanged(string propertyName)
+		{
+			PropertyChangedEventHandler propertyChanged = propertyChangedHandler;
+			if (propertyChanged != null)
+			{
+				propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}

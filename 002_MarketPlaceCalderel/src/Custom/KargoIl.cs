@@ -1,0 +1,97 @@
+namespace MarketPlace.Calderel.Custom
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="KargoIl", Namespace="http://schemas.datacontract.org/2004/07/")]
+    [System.SerializableAttribute()]
+    public class KargoIl : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int IDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TanimField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int UlkeIDField;
+        
+        private System.ComponentModel.PropertyChangedEventHandler propertyChangedEvent;
+        
+        [System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int ID {
+            get {
+                return this.IDField;
+            }
+            set {
+                if ((this.IDField.Equals(value) != true)) {
+                    this.IDField = value;
+                    this.RaisePropertyChanged("ID");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Tanim {
+            get {
+                return this.TanimField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TanimField, value) != true)) {
+                    this.TanimField = value;
+                    this.RaisePropertyChanged("Tanim");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int UlkeID {
+            get {
+                return this.UlkeIDField;
+            }
+            set {
+                if ((this.UlkeIDField.Equals(value) != true)) {
+                    this.UlkeIDField = value;
+                    this.RaisePropertyChanged("UlkeID");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
+            add {
+                System.ComponentModel.PropertyChangedEventHandler h;
+                System.ComponentModel.PropertyChangedEventHandler h2;
+                do {
+                    h = this.propertyChangedEvent;
+                    h2 = (System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Combine(h, value);
+                } while ((object)System.Threading.Interlocked.CompareExchange(ref this.propertyChangedEvent, h2, h) != (object)h);
+            }
+            remove {
+                System.ComponentModel.PropertyChangedEventHandler h;
+                System.ComponentModel.PropertyChangedEventHandler h2;
+                do {
+                    h = this.propertyChangedEvent;
+                    h2 = (System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Remove(h, value);
+                } while ((object)System.Threading.Interlocked.CompareExchange(ref this.propertyChangedEvent, h2, h) != (object)h);
+            }
+        }
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChangedEvent;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

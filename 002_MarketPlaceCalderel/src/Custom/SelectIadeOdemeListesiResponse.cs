@@ -1,0 +1,36 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace MarketPlace.Calderel.Custom
+{
+    [Serializable]
+    [DebuggerStepThrough]
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/", Name = "SelectIadeOdemeListesiResponse")]
+    public class SelectIadeOdemeListesiResponse : WebServisResponse
+    {
+        [OptionalField]
+        private List<WebIdadeOdeme> IadeOdemeListesiField;
+
+        [DataMember]
+        public List<WebIdadeOdeme> IadeOdemeListesi
+        {
+            get
+            {
+                return IadeOdemeListesiField;
+            }
+            set
+            {
+                if ((object)IadeOdemeListesiField != (object)value)
+                {
+                    IadeOdemeListesiField = value;
+                    RaisePropertyChanged("IadeOdemeListesi");
+                }
+            }
+        }
+    }
+}

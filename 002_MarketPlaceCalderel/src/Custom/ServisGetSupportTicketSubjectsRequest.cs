@@ -1,0 +1,69 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+using System;
+namespace MarketPlace.Calderel.Custom
+{
+	[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+	[Serializable]
+	[DebuggerStepThrough]
+	[DataContract(Namespace = "http://schemas.datacontract.org/2004/07/", Name = "ServisGetSupportTicketSubjectsRequest")]
+	public class ServisGetSupportTicketSubjectsRequest : IExtensibleDataObject, INotifyPropertyChanged
+	{
+		[NonSerialized]
+		private ExtensionDataObject extensionDataField;
+
+		private PropertyChangedEventHandler propertyChangedHandler;
+
+		[Browsable(false)]
+		public ExtensionDataObject ExtensionData
+		{
+			get
+			{
+				return extensionDataField;
+			}
+			set
+			{
+				extensionDataField = value;
+			}
+		}
+
+		public event PropertyChangedEventHandler PropertyChanged
+		{
+			add
+			{
+				PropertyChangedEventHandler propertyChangedEventHandler = propertyChangedHandler;
+				PropertyChangedEventHandler propertyChangedEventHandler2;
+				do
+				{
+					propertyChangedEventHandler2 = propertyChangedEventHandler;
+					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)(object)System.Delegate.Combine((System.Delegate)propertyChangedEventHandler2, (System.Delegate)value);
+					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
+				}
+				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+			}
+			remove
+			{
+				PropertyChangedEventHandler propertyChangedEventHandler = propertyChangedHandler;
+				PropertyChangedEventHandler propertyChangedEventHandler2;
+				do
+				{
+					propertyChangedEventHandler2 = propertyChangedEventHandler;
+					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)(object)System.Delegate.Remove((System.Delegate)propertyChangedEventHandler2, (Delegate)value);
+					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
+				}
+				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+			}
+		}
+
+		protected void RaisePropertyChanged(string propertyName)
+		{
+			PropertyChangedEventHandler propertyChanged = propertyChangedHandler;
+			if (propertyChanged != null)
+			{
+				propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}

@@ -1,0 +1,130 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+namespace MarketPlace.Calderel.Custom
+{
+	[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+	[DebuggerStepThrough]
+	[Serializable]
+	[DataContract(Namespace = "http://schemas.datacontract.org/2004/07/", Name = "ServisGetSupportTicketSubjectsResponse")]
+	public class ServisGetSupportTicketSubjectsResponse : IExtensibleDataObject, INotifyPropertyChanged
+	{
+		[NonSerialized]
+		private ExtensionDataObject extensionDataField;
+
+		[OptionalField]
+		private string ErrorMessageField;
+
+		[OptionalField]
+		private bool IsErrorField;
+
+		[OptionalField]
+		private List<ServisSupportTicketSubject> SubjectsField;
+
+		private PropertyChangedEventHandler propertyChangedHandler;
+
+		[Browsable(false)]
+		public ExtensionDataObject ExtensionData
+		{
+			get
+			{
+				return extensionDataField;
+			}
+			set
+			{
+				extensionDataField = value;
+			}
+		}
+
+		[DataMember]
+		public string ErrorMessage
+		{
+			get
+			{
+				return ErrorMessageField;
+			}
+			set
+			{
+				if ((object)ErrorMessageField != value)
+				{
+					ErrorMessageField = value;
+					RaisePropertyChanged(StringDecoder.Decode(2422));
+				}
+			}
+		}
+
+		[DataMember]
+		public bool IsError
+		{
+			get
+			{
+				return IsErrorField;
+			}
+			set
+			{
+				if (!IsErrorField.Equals(value))
+				{
+					IsErrorField = value;
+					RaisePropertyChanged(StringDecoder.Decode(2447));
+				}
+			}
+		}
+
+		[DataMember]
+		public List<ServisSupportTicketSubject> Subjects
+		{
+			get
+			{
+				return SubjectsField;
+			}
+			set
+			{
+				if ((object)SubjectsField != value)
+				{
+					SubjectsField = value;
+					RaisePropertyChanged(StringDecoder.Decode(37382));
+				}
+			}
+		}
+
+		public event PropertyChangedEventHandler PropertyChanged
+		{
+			add
+			{
+				PropertyChangedEventHandler propertyChangedEventHandler = propertyChangedHandler;
+				PropertyChangedEventHandler propertyChangedEventHandler2;
+				do
+				{
+					propertyChangedEventHandler2 = propertyChangedEventHandler;
+					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)(object)System.Delegate.Combine((System.Delegate)propertyChangedEventHandler2, (System.Delegate)value);
+					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
+				}
+				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+			}
+			remove
+			{
+				PropertyChangedEventHandler propertyChangedEventHandler = propertyChangedHandler;
+				PropertyChangedEventHandler propertyChangedEventHandler2;
+				do
+				{
+					propertyChangedEventHandler2 = propertyChangedEventHandler;
+					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)(object)System.Delegate.Remove((System.Delegate)propertyChangedEventHandler2, (Delegate)value);
+					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
+				}
+				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+			}
+		}
+
+		protected void RaisePropertyChanged(string propertyName)
+		{
+			PropertyChangedEventHandler propertyChanged = propertyChangedHandler;
+			if (propertyChanged != null)
+			{
+				propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}

@@ -1,0 +1,169 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+using System;
+namespace MarketPlace.Calderel.Custom
+{
+	[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+	[Serializable]
+	[DebuggerStepThrough]
+	[DataContract(Namespace = "http://schemas.datacontract.org/2004/07/", Name = "ServisSaveSupportTicketRequest")]
+	public class ServisSaveSupportTicketRequest : IExtensibleDataObject, INotifyPropertyChanged
+	{
+		[NonSerialized]
+		private ExtensionDataObject extensionDataField;
+
+		[OptionalField]
+		private string BaslikField;
+
+		[OptionalField]
+		private int CevaplayanField;
+
+		[OptionalField]
+		private int KonuIdField;
+
+		[OptionalField]
+		private string MesajField;
+
+		[OptionalField]
+		private int UyeIDField;
+
+		private PropertyChangedEventHandler propertyChangedHandler;
+
+		[Browsable(false)]
+		public ExtensionDataObject ExtensionData
+		{
+			get
+			{
+				return extensionDataField;
+			}
+			set
+			{
+				extensionDataField = value;
+			}
+		}
+
+		[DataMember]
+		public string Baslik
+		{
+			get
+			{
+				return BaslikField;
+			}
+			set
+			{
+				if ((object)BaslikField != value)
+				{
+					BaslikField = value;
+					RaisePropertyChanged(StringDecoder.Decode(33892));
+				}
+			}
+		}
+
+		[DataMember]
+		public int Cevaplayan
+		{
+			get
+			{
+				return CevaplayanField;
+			}
+			set
+			{
+				if (!CevaplayanField.Equals(value))
+				{
+					CevaplayanField = value;
+					RaisePropertyChanged(StringDecoder.Decode(35069));
+				}
+			}
+		}
+
+		[DataMember]
+		public int KonuId
+		{
+			get
+			{
+				return KonuIdField;
+			}
+			set
+			{
+				if (!KonuIdField.Equals(value))
+				{
+					KonuIdField = value;
+					RaisePropertyChanged(StringDecoder.Decode(37369));
+				}
+			}
+		}
+
+		[DataMember]
+		public string Mesaj
+		{
+			get
+			{
+				return MesajField;
+			}
+			set
+			{
+				if ((object)MesajField != value)
+				{
+					MesajField = value;
+					RaisePropertyChanged(StringDecoder.Decode(622));
+				}
+			}
+		}
+
+		[DataMember]
+		public int UyeID
+		{
+			get
+			{
+				return UyeIDField;
+			}
+			set
+			{
+				if (!UyeIDField.Equals(value))
+				{
+					UyeIDField = value;
+					RaisePropertyChanged(StringDecoder.Decode(1113));
+				}
+			}
+		}
+
+		public event PropertyChangedEventHandler PropertyChanged
+		{
+			add
+			{
+				PropertyChangedEventHandler propertyChangedEventHandler = propertyChangedHandler;
+				PropertyChangedEventHandler propertyChangedEventHandler2;
+				do
+				{
+					propertyChangedEventHandler2 = propertyChangedEventHandler;
+					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)(object)System.Delegate.Combine((System.Delegate)propertyChangedEventHandler2, (System.Delegate)value);
+					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
+				}
+				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+			}
+			remove
+			{
+				PropertyChangedEventHandler propertyChangedEventHandler = propertyChangedHandler;
+				PropertyChangedEventHandler propertyChangedEventHandler2;
+				do
+				{
+					propertyChangedEventHandler2 = propertyChangedEventHandler;
+					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)(object)System.Delegate.Remove((System.Delegate)propertyChangedEventHandler2, (Delegate)value);
+					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
+				}
+				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+			}
+		}
+
+		protected void RaisePropertyChanged(string propertyName)
+		{
+			PropertyChangedEventHandler propertyChanged = propertyChangedHandler;
+			if (propertyChanged != null)
+			{
+				propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}

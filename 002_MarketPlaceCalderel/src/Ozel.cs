@@ -1,0 +1,116 @@
+using MarketPlace.Tools;
+using System;
+
+namespace MarketPlace.Calderel
+{
+    /// <summary>
+    /// Listing calls for the shop; each returns a Result whose Value holds the list on success.
+    /// </summary>
+    public static class Ozel
+    {
+        public static Result SelectKargoFirma(string Alan_Adi, string Yeki_Kodu, string version)
+        {
+            // Starts as a failure, so a path that never assigns a result still reports an error.
+            Result result = new Result
+            {
+                Error = true,
+                ErrorCode = -1,
+                Mesaj = "İşlem Başarısız",
+                Aciklama = "Yetki alınamadı",
+                Value = null
+            };
+            try
+            {
+                Calderel.Custom.CustomServisClient custom = CalderelClientHeaderHelper.AddCustomServisHeader(Alan_Adi, version);
+                // The factory's address is overwritten here with one from ToServisUri; the header
+                // behavior stays attached, so only the target address changes.
+                custom.Endpoint.Address = new System.ServiceModel.EndpointAddress(Alan_Adi.ToServisUri("CustomServis"));
+                System.Collections.Generic.List<Calderel.Custom.KargoFirma> kargos = custom.SelectKargoFirmalari(Yeki_Kodu);
+                if (kargos != null)
+                {
+                    result = new Result
+                    {
+                        Error = false,
+                        ErrorCode = 0,
+                        Mesaj = "SelectKargoFirmaBaşarılı",
+                        Aciklama = "Başarılı",
+                        Value = kargos
+                    };
+                    // The client is closed only after a non-null reply; on the null path and on
+                    // exceptions it stays open.
+                    custom.Close();
+                }
+                else
+                {
+                    // A null list counts as failure with ErrorCode 1, while an empty list is
+                    // returned as success.
+                    result = new Result
+                    {
+                        Error = true,
+                        ErrorCode = 1,
+                        Mesaj = "SelectKargoFirmaBaşarılı",
+                        Aciklama = "Kargo firma listesine ulaşılamadı",
+                        Value = null
+                    };
+                }
+            }
+            catch (Exception ex)
+            {
+                // Any failure, including transport and service faults, is turned into a Result
+                // instead of being thrown to the caller.
+                result = ex.Result();
+            }
+            return result;
+        }
+        public static Result SelectMagaza(string Alan_Adi, string Yeki_Kodu, string version)
+        {
+            Result result = new Result
+            {
+                Error = true,
+                ErrorCode = -1,
+                Mesaj = "İşlem Başarısız",
+                Aciklama = "Yetki alınamadı",
+                Value = null
+            };
+            try
+            {
+                CalderelSiparisServis.SiparisServisClient siparisclient = CalderelClientHeaderHelper.AddSiparisServisHeader(Alan_Adi, version);
+                // The three filters are set to -1, which the code passes for every field, so no
+                // store is filtered out on these flags.
+                CalderelSiparisServis.WebMagazaFiltre filter1 = new CalderelSiparisServis.WebMagazaFiltre();
+                filter1.Aktif = -1;
+                filter1.IletisimdeGoster = -1;
+                filter1.SiparisAdimindaGoster = -1;
+                System.Collections.Generic.List<CalderelSiparisServis.WebMagaza> magazalar = siparisclient.GetMagazalar(Yeki_Kodu, filter1);
+                if (magazalar != null)
+                {
+                    result = new Result
+                    {
+                        Error = false,
+                        ErrorCode = 0,
+                        Mesaj = "SelectMagazaBaşarılı",
+                        Aciklama = "Başarılı",
+                        Value = magazalar
+                    };
+                    siparisclient.Close();
+                }
+                else
+                {
+                    result = new Result
+                    {
+                        Error = true,
+                        ErrorCode = 1,
+                        Mesaj = "SelectMagazaBaşarılı",
+                        Aciklama = "Mağaza listesine ulaşılamadı",
+                        Value = null
+                    };
+                }
+            }
+            catch (Exception ex)
+            {
+                result = ex.Result();
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,106 @@
+namespace MarketPlace.Calderel.Uye
+{
+    using System.Runtime.Serialization;
+    using System;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ParaPuanGuncelleRequest", Namespace="http://schemas.datacontract.org/2004/07/")]
+    [System.SerializableAttribute()]
+    public class ParaPuanGuncelleRequest : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private MarketPlace.Calderel.Uye.ParaPuanGuncelleIslemTipi IslemTipiField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int ParaPuanField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int UyeIDField;
+        
+        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MarketPlace.Calderel.Uye.ParaPuanGuncelleIslemTipi IslemTipi {
+            get {
+                return this.IslemTipiField;
+            }
+            set {
+                if ((this.IslemTipiField.Equals(value) != true)) {
+                    this.IslemTipiField = value;
+                    this.RaisePropertyChanged("IslemTipi");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int ParaPuan {
+            get {
+                return this.ParaPuanField;
+            }
+            set {
+                if ((this.ParaPuanField.Equals(value) != true)) {
+                    this.ParaPuanField = value;
+                    this.RaisePropertyChanged("ParaPuan");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int UyeID {
+            get {
+                return this.UyeIDField;
+            }
+            set {
+                if ((this.UyeIDField.Equals(value) != true)) {
+                    this.UyeIDField = value;
+                    this.RaisePropertyChanged("UyeID");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
+            add {
+                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedField;
+                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
+                do {
+                    propertyChangedHandler2 = propertyChangedHandler;
+                    System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(propertyChangedHandler2, value)));
+                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, propertyChangedHandler3, propertyChangedHandler2);
+                }
+                while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
+            }
+            remove {
+                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedField;
+                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
+                do {
+                    propertyChangedHandler2 = propertyChangedHandler;
+                    System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(propertyChangedHandler2, value)));
+                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, propertyChangedHandler3, propertyChangedHandler2);
+                }
+                while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
+            }
+        }
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChangedField;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using MarketPlace.Model;
+using MarketPlace.Model.Model.TgUrun;
+using MarketPlace.Model.Models;
+using MarketPlace.Calderel;
+using MarketPlace.Calderel.Models;
+using MarketPlace.Calderel.Models.Requests;
+using MarketPlace.Tools;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using RestSharp;
+using SoldeVan.BL;
+using MarketPlace.Amazon.Models._2024_04_01;
+using MarketPlace.Amazon.Models;
+using MarketPlace.Model.Enums;
+using MarketPlace.Tools.Services.ProductOperations;
+using MarketPlace.Tools.Products;
+using MarketPlace.Amazon;
+using MarketPlace.Amazon.VatCategories;
+using ProductInfo = MarketPlace.Model.Models.ProductInfo;
+
+
+namespace A
+{
+    internal partial class c0e71d18125b52737c650fbb7824c62b3
+    {
+        private sealed partial class ce87f17a37ecbdafeb56052d8c0bc598d
+        {
+            public ce87f17a37ecbdafeb56052d8c0bc598d()
+            {
+            }
+
+            internal MarketPlace.Model.SSItem CreateOrderItem(SoldeVan.BL.Item item)
+            {
+                // Unit price is the line total divided by quantity, so a total of 90.00 over 3
+                // units gives 30.00 each; a quantity of zero yields infinity or NaN rather than an
+                // exception, because the division is in double.
+                MarketPlace.Model.SSItem orderItem = new MarketPlace.Model.SSItem
+                {
+                    price = new MarketPlace.Model.SSPrice
+                    {
+                        amount = item.totalPrice.amount / (double)item.quantity
+                    },
+                    lineItemId = item.barcode,
+                    quantity = (double)item.quantity,
+                    merchantSku = item.merchantSKU,
+                    productName = item.name,
+                    vat = item.vat,
+                    barkodaGore = this.c59edee94300057ab6e06fea29476c4d6.cdb6de3a86436581ee349e6375fa72eed.HBBarkodaGoreAktar,
+                    omnLineId = item.id.ToString(),
+                    storeId = ((this.c49c75094de492f8291c76930fe5c1f67 != null) ? this.c49c75094de492f8291c76930fe5c1f67.CalderelMagazaID : 0),
+                    OmniChannel = new MarketPlace.Model.OmniChannelOrderProduct
+                    {
+                        PackageNumber = item.packageNumber.ToString(),
+                        MarketplaceProductId = item.id.ToString()
+                    }
+                };
+                return orderItem;
+            }
+        }
+
+        private sealed class KeyValueMatcher
+        {
+            public KeyValueMatcher()
+            {
+            }
+
+            internal bool Matches(JToken token)
+            {
+                // A missing key yields null, and null only equals an expected value that is also
+                // null, so an absent field matches only when expectedValue is null.
+                object obj = token[c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(340829)];
+                return ((obj != null) ? obj.ToString() : null) == this.expectedValue;
+            }
+
+            internal bool MatchesToken(JToken token)
+            {
+                // Same comparison as Matches but typed as JToken; both compare the token's text
+                // form, so number 5 and string "5" match the same expected value.
+                JToken jtoken = token[c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(340829)];
+                return ((jtoken != null) ? jtoken.ToString() : null) == this.expectedValue;
+            }
+
+            /// <summary>
+            /// Set before the matcher is used; the comparison is ordinal and case-sensitive.
+            /// </summary>
+            public string expectedValue;
+        }
+
+    }
+}

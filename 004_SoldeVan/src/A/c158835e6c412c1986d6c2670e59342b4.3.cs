@@ -1,0 +1,451 @@
+using MarketPlace.Model;
+using MarketPlace.Calderel.Urun;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using SoldeVan.BL;
+using WebResponse = MarketPlace.Model.WebResponse;
+
+namespace A
+{
+	internal partial class c158835e6c412c1986d6c2670e59342b4 : BLUrunAktarim
+	{
+		/// <summary>
+		/// Returns an empty key/value pair when the variant has no attributes or none match the
+		/// option.
+		/// </summary>
+		public static KeyValuePair<string, string> GetVariantAttribute(EslestirmeAraclari araclar, Eslestirmeler_Secenek secenek)
+		{
+			c158835e6c412c1986d6c2670e59342b4.c22624571866210a0a929e5b455b1cb65 closure = new c158835e6c412c1986d6c2670e59342b4.c22624571866210a0a929e5b455b1cb65();
+			closure.cd0e18b8307afb05532e7541d43e900d6 = secenek;
+			KeyValuePair<string, string> result = new KeyValuePair<string, string>("", "");
+			VaryasyonOzellik varyasyonOzellik = (araclar.Varyant.Ozellikler != null) ? araclar.Varyant.Ozellikler.Where(new Func<VaryasyonOzellik, bool>(closure.c36ba18bc06511a08044f93a1cf4c6ed1)).FirstOrDefault<VaryasyonOzellik>() : null;
+			if (varyasyonOzellik != null)
+			{
+				result = new KeyValuePair<string, string>(varyasyonOzellik.Tanim, varyasyonOzellik.Deger);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Returns the marketplace brand list. The local cache is used only when no refresh is
+		/// forced, a sync row exists, it was updated within the last 10 days, and the cached list
+		/// is non-empty. Otherwise the list is fetched again.
+		/// </summary>
+		public SFBrandModel GetBrands(bool isForceUpdate = false)
+		{
+			SFBrandModel sfbrandModel = new SFBrandModel();
+			sfbrandModel.brands = new List<SFBrand>();
+			List<SFBrand> list = DBLocal.SelectBradeNexMarkalar(0, "");
+			Sync_Table sync_Table = DBLocal.SelectSync_Table(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(79588), false).FirstOrDefault<Sync_Table>();
+			if (!isForceUpdate && sync_Table != null && sync_Table.SonGuncellemeTarihi > DateTime.Now.AddDays(-10.0) && list != null && list.Count > 0)
+			{
+				sfbrandModel.brands.AddRange(list);
+			}
+			else
+			{
+				List<SFBrand> list2 = new List<SFBrand>();
+				string requrl = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(362864);
+				WebResponse webResponse = null;
+				webResponse = SendRequest(requrl, "", c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763), 100000);
+				// Deserialization errors, including a null Model from a failed request, are
+				// swallowed, so the brand list may stay empty.
+				try
+				{
+					list2 = JsonConvert.DeserializeObject<List<SFBrand>>(webResponse.Model.ToString());
+					if (list2 != null && list2.Count > 0)
+					{
+						sfbrandModel.brands.AddRange(list2);
+					}
+				}
+				catch
+				{
+				}
+				// The store and the sync date are written even when the fetch produced nothing.
+				// This resets the 10-day window with an empty list, and the next call will then
+				// refetch because the list count is 0.
+				DBLocal.BradeNexMarkarlariAl(sfbrandModel.brands);
+				DBLocal.SyncTable_SetUpdateDate(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(79588), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(362899), false, 1);
+			}
+			return sfbrandModel;
+		}
+
+		/// <summary>
+		/// FixedQuantity is both appended to the path and sent as a header. The request has no body
+		/// and a 10-second timeout.
+		/// </summary>
+		public WebResponse ReviseInventoryControlStatusForListedItem(string StockCode, string FixedQuantity, string token)
+		{
+			string Path = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(362936) + FixedQuantity;
+			string str = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763);
+			WebResponse webResponse = new WebResponse();
+			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(c158835e6c412c1986d6c2670e59342b4.RequestAdress + Path);
+			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363003), token);
+			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363024), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363041));
+			httpWebRequest.ContentType = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770);
+			httpWebRequest.Method = str;
+			httpWebRequest.Host = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363062);
+			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133338), FixedQuantity.ToString());
+			httpWebRequest.KeepAlive = true;
+			httpWebRequest.UserAgent = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363097);
+			httpWebRequest.Timeout = 10000;
+			try
+			{
+				using ((HttpWebResponse)httpWebRequest.GetResponse())
+				{
+					webResponse.Hatali = false;
+					webResponse.Mesaj = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80870);
+				}
+			}
+			catch (WebException ex)
+			{
+				webResponse.Hatali = true;
+				if (ex.Response != null)
+				{
+					using (HttpWebResponse httpWebResponse = (HttpWebResponse)ex.Response)
+					{
+						using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream()))
+						{
+							string text2 = streamReader.ReadToEnd();
+							webResponse.Mesaj = ((text2.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80885)) || text2.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363140))) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80896) : text2);
+						}
+						return webResponse;
+					}
+				}
+				webResponse.Mesaj = ((ex.Message != null) ? (ex.Message.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80885)) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80896) : ex.Message) : ex.Message);
+			}
+			return webResponse;
+		}
+
+		/// <summary>
+		/// Platform products are deleted before the fetch. If GetAllProducts returns few or no
+		/// items, the stored set shrinks to match.
+		/// </summary>
+		public void SyncPlatformProducts()
+		{
+			DBIslemleri.PlatformUrun.DeletByPlatformID(EntegrasyonTipi.BradeNex, false, false);
+			List<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e> source = this.GetAllProducts();
+			Func<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e, PlatformUrunModel> selector;
+			// The selector delegate is created once and cached in a static field for reuse.
+			if ((selector = c158835e6c412c1986d6c2670e59342b4.gs.c39993536828adfeff7c83b3576f12e3b) == null)
+			{
+				selector = (c158835e6c412c1986d6c2670e59342b4.gs.c39993536828adfeff7c83b3576f12e3b = new Func<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e, PlatformUrunModel>(c158835e6c412c1986d6c2670e59342b4.gs.cf52cbe6f207e0756efe9ee23a02cb935.c9359af8ee4bc0d11009ee6f59b3a3ed2));
+			}
+			// Distinct relies on PlatformUrunModel's own equality. Without an override it compares
+			// references and removes nothing.
+			DBIslemleri.PlatformUrun.Ekle(source.Select(selector).Distinct<PlatformUrunModel>().ToList<PlatformUrunModel>());
+			DBLocal.SyncTable_SetUpdateDate(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(79697), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363151), false, 1);
+		}
+
+		/// <summary>
+		/// Fetches every listed product page by page, starting at page 1, and stops at the first
+		/// page whose items are null or empty.
+		/// </summary>
+		public List<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e> GetAllProducts()
+		{
+			int num = 0;
+			List<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e> list = new List<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e>();
+			int num2 = 1;
+			WebResponse webResponse;
+			// The failure counter is never reset after a successful page, so it counts failures
+			// across the whole run. The check comes before the increment, so the loop gives up on
+			// the seventh failed request overall.
+			for (; ; )
+			{
+				webResponse = SendRequest(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363186) + c158835e6c412c1986d6c2670e59342b4.merchantId.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363249) + num2.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(359422), "", c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763), 100000);
+				if (!webResponse.Hatali)
+				{
+					c158835e6c412c1986d6c2670e59342b4.c2ff25937f0c3a780c14667d13a82d911 page = JsonConvert.DeserializeObject<c158835e6c412c1986d6c2670e59342b4.c2ff25937f0c3a780c14667d13a82d911>(webResponse.Model.ToString());
+					if (page.items == null || page.items.Count <= 0)
+					{
+						// An empty page is the normal end of the listing. It returns without
+						// writing a log entry.
+						return list;
+					}
+					list.AddRange(page.items);
+					num2++;
+				}
+				else
+				{
+					// A failed page is retried with the same page number after a 500 ms pause.
+					if (num > 5)
+					{
+						break;
+					}
+					Thread.Sleep(500);
+					num++;
+				}
+			}
+			// Reached only after the retries run out. The pages gathered so far are still
+			// returned, so callers may get a partial list. The message of the last failed response
+			// is logged.
+			c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27
+			{
+				Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363296),
+				IsError = true,
+				ErrorException = null,
+				Message = webResponse.Mesaj,
+				Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.BradeNex)
+			});
+			return list;
+		}
+
+		/// <summary>
+		/// Sends one request to RequestAdress plus path, always with the shared token and
+		/// merchantId headers. Failures come back as Hatali with a message rather than as a thrown
+		/// WebException.
+		/// </summary>
+		private static WebResponse SendRequest(string path, string body, string method, int timeout = 100000)
+		{
+			WebResponse webResponse = new WebResponse();
+			// The merchant id is appended to the path only if the path doesn't already carry it.
+			// The first check picks which of two suffixes joins it, so a caller-built path is
+			// never given the id twice.
+			if (path.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(114928)))
+			{
+				if (!path.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133338)))
+				{
+					path = path + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363359) + c158835e6c412c1986d6c2670e59342b4.merchantId.ToString();
+				}
+			}
+			else if (!path.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133338)))
+			{
+				path = path + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363384) + c158835e6c412c1986d6c2670e59342b4.merchantId.ToString();
+			}
+			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(c158835e6c412c1986d6c2670e59342b4.RequestAdress + path);
+			byte[] bytes = Encoding.UTF8.GetBytes(body);
+			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363003), c158835e6c412c1986d6c2670e59342b4.token);
+			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363024), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363041));
+			httpWebRequest.ContentType = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770);
+			httpWebRequest.Method = method;
+			httpWebRequest.Host = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363062);
+			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133338), c158835e6c412c1986d6c2670e59342b4.merchantId.ToString());
+			httpWebRequest.KeepAlive = true;
+			httpWebRequest.UserAgent = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363097);
+			// Only this method sets ContentLength and writes the body as UTF-8 bytes. Setting the
+			// length before GetRequestStream is required, because HttpWebRequest rejects header
+			// changes once the stream is open.
+			if (method == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294334))
+			{
+				httpWebRequest.ContentLength = (long)bytes.Length;
+			}
+			httpWebRequest.Timeout = timeout;
+			if (method == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294334))
+			{
+				using (Stream requestStream = httpWebRequest.GetRequestStream())
+				{
+					requestStream.Write(bytes, 0, bytes.Length);
+				}
+			}
+			// This method writes the body through a StreamWriter and sets no explicit length.
+			if (method == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294343))
+			{
+				using (StreamWriter streamWriter = new StreamWriter(httpWebRequest.GetRequestStream()))
+				{
+					streamWriter.Write(body);
+				}
+			}
+			try
+			{
+				using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+				{
+					if (httpWebResponse.StatusCode != HttpStatusCode.OK && httpWebResponse.StatusCode != HttpStatusCode.Created)
+					{
+						webResponse.Hatali = true;
+						webResponse.Mesaj = string.Format(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80803), httpWebResponse.StatusCode);
+					}
+					using (Stream responseStream = httpWebResponse.GetResponseStream())
+					{
+						if (responseStream != null)
+						{
+							using (StreamReader streamReader = new StreamReader(responseStream))
+							{
+								webResponse.Hatali = false;
+								webResponse.Mesaj = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80870);
+								webResponse.Model = streamReader.ReadToEnd();
+							}
+						}
+					}
+				}
+			}
+			catch (WebException ex)
+			{
+				webResponse.Hatali = true;
+				// If the server sent an error body, that body becomes the message, or a fixed text
+				// when it contains either marker. The method returns early so the exception text
+				// is not used.
+				if (ex.Response != null)
+				{
+					using (HttpWebResponse httpWebResponse2 = (HttpWebResponse)ex.Response)
+					{
+						using (StreamReader streamReader2 = new StreamReader(httpWebResponse2.GetResponseStream()))
+						{
+							string text2 = streamReader2.ReadToEnd();
+							webResponse.Mesaj = ((text2.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80885)) || text2.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363140))) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80896) : text2);
+						}
+						return webResponse;
+					}
+				}
+				// No response is available (timeout, DNS, connection), so the exception message is
+				// used, with the same marker substitution.
+				webResponse.Mesaj = ((ex.Message != null) ? (ex.Message.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80885)) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80896) : ex.Message) : ex.Message);
+			}
+			return webResponse;
+		}
+
+		/// <summary>
+		/// Returns the barcode when barcode mode is on. Otherwise it joins the trimmed prefix and
+		/// the variant ID, so a prefix " AB " with ID 42 gives "AB42".
+		/// </summary>
+		public string GetStockCode(BLAyar ayar, Varyasyon varyasyon)
+		{
+			string text = string.Empty;
+			if (ayar.SFBarkodaGoreAktar)
+			{
+				text = varyasyon.Barkod;
+			}
+			else
+			{
+				text = ayar.SFPrefix.Trim() + varyasyon.ID.ToString();
+			}
+			return text;
+		}
+
+		/// <summary>
+		/// Converts Unix epoch milliseconds to local time. For example, 86400000 is 2 Jan 1970
+		/// 00:00 UTC, then shifted to local. Values outside the DateTime range fall back to the
+		/// current time instead of throwing.
+		/// </summary>
+		public static DateTime FromUnixMilliseconds(long milliseconds)
+		{
+			DateTime result;
+			try
+			{
+				DateTime d = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+				result = d.AddMilliseconds((double)milliseconds).ToLocalTime();
+			}
+			catch (Exception)
+			{
+				result = DateTime.Now;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// The subtraction ignores DateTimeKind, so a local date is treated as if it were UTC.
+		/// Fractional milliseconds are truncated toward zero.
+		/// </summary>
+		public static long ToUnixMilliseconds(DateTime date)
+		{
+			DateTime value = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+			return (long)(date - value).TotalMilliseconds;
+		}
+
+		/// <summary>
+		/// Returns 0 when the attribute is absent or its value is not an integer.
+		/// </summary>
+		private int GetAttributeIntValue(BLEslestirme eslestirme, string ozellikAdi)
+		{
+			c158835e6c412c1986d6c2670e59342b4.c7a53d4eb8941e3b1fc62eb73c99c9836 closure = new c158835e6c412c1986d6c2670e59342b4.c7a53d4eb8941e3b1fc62eb73c99c9836();
+			closure.c68694dd83ebf5af9bb9658b4b8097c38 = ozellikAdi;
+			int result = 0;
+			OzellikDeger ozellikDeger = eslestirme.Ozellikler.Where(new Func<OzellikDeger, bool>(closure.c91bfad21af94a38caefc632197c6af66)).FirstOrDefault<OzellikDeger>();
+			int.TryParse((ozellikDeger != null) ? ozellikDeger.Deger : "", out result);
+			return result;
+		}
+
+		/// <summary>
+		/// Never returns null. When no variant matches, an empty Varyasyon is returned, so callers
+		/// must check its fields rather than test for null.
+		/// </summary>
+		private Varyasyon FindVariant(string key, List<Varyasyon> varyasyonlar)
+		{
+			c158835e6c412c1986d6c2670e59342b4.ce0926fb19fa6333d48c11062c251be1c closure = new c158835e6c412c1986d6c2670e59342b4.ce0926fb19fa6333d48c11062c251be1c();
+			closure.cfbad72e967104405462fae8b19448697 = key;
+			Varyasyon varyasyon = varyasyonlar.Where(new Func<Varyasyon, bool>(closure.ce2c2f41d4556a6e6f65cca39aa32c432)).FirstOrDefault<Varyasyon>();
+			if (varyasyon == null)
+			{
+				return new Varyasyon();
+			}
+			return varyasyon;
+		}
+
+		public class PriceModels
+		{
+			public PriceModels()
+			{
+			}
+
+			public class PriceItem
+			{
+				public PriceItem()
+				{
+				}
+
+				public int merchantId { get; set; }
+
+				public string stockCode { get; set; }
+
+				public double listPrice { get; set; }
+
+				public double salePrice { get; set; }
+			}
+
+			public class PriceUpdateRequest
+			{
+				public PriceUpdateRequest()
+				{
+				}
+
+				public List<c158835e6c412c1986d6c2670e59342b4.PriceModels.PriceItem> items { get; set; }
+			}
+		}
+
+		public partial class ce7ca39358da0c1e1a3b1ecc77703b107
+		{
+			public ce7ca39358da0c1e1a3b1ecc77703b107()
+			{
+			}
+
+			public class StockOption
+			{
+				public StockOption()
+				{
+				}
+
+				public string barcode { get; set; }
+
+				public int quantity { get; set; }
+			}
+
+			public class StockItem
+			{
+				public StockItem()
+				{
+				}
+
+				public int merchantId { get; set; }
+
+				public string stockCode { get; set; }
+
+				public int quantity { get; set; }
+
+				public List<c158835e6c412c1986d6c2670e59342b4.ce7ca39358da0c1e1a3b1ecc77703b107.StockOption> options { get; set; }
+			}
+
+			public partial class cbf024732f0dbac84fab25e659472eaf9
+			{
+				private List<c158835e6c412c1986d6c2670e59342b4.ce7ca39358da0c1e1a3b1ecc77703b107.StockItem> stockItems;
+
+				public cbf024732f0dbac84fab25e659472eaf9()
+				{
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,82 @@
+using MarketPlace.Model;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SoldeVan.BL;
+
+namespace A
+{
+    partial class c158835e6c412c1986d6c2670e59342b4 : BLUrunAktarim
+    {
+        /// <summary>
+        /// Adds to loglar one log entry per option of urun, or a single entry for urun when it has
+        /// no options; loglar is appended to, never cleared. Prices always come from fiyatUrun,
+        /// while stock codes and barcodes come from urun or its options.
+        /// </summary>
+        private void c1b853f5cec02e48a45b16ff5659759f0(c158835e6c412c1986d6c2670e59342b4.c929baafcf5b5d36bd34f2ee1bb476c18 urun, c158835e6c412c1986d6c2670e59342b4.c929baafcf5b5d36bd34f2ee1bb476c18 fiyatUrun, List<UrunAktarimLogModel> loglar, bool basarili, string hataMesaj, string mesaj, string setId)
+        {
+            // A null options list throws here rather than falling through to the single-product
+            // entry.
+            if (urun.options.Any<c158835e6c412c1986d6c2670e59342b4.c2ce5eea22f886a0c318eb092a5a815b0>())
+            {
+                using (List<c158835e6c412c1986d6c2670e59342b4.c2ce5eea22f886a0c318eb092a5a815b0>.Enumerator enumerator = urun.options.GetEnumerator())
+                {
+                    while (enumerator.MoveNext())
+                    {
+                        c158835e6c412c1986d6c2670e59342b4.c2ce5eea22f886a0c318eb092a5a815b0 secenek = enumerator.Current;
+                        List<UrunAktarimLogModel> logListesi = loglar;
+                        UrunAktarimLogModel log = new UrunAktarimLogModel();
+                        // When the marker is present, the ID is the text after the first '-', e.g.
+                        // a code split into "X", "42", "Y" gives 42. A code with no '-' throws
+                        // IndexOutOfRangeException, and non-numeric text throws FormatException.
+                        log.UrunKartiID = urun.stockCode.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(361604)) ? Convert.ToInt32(urun.stockCode.Split('-')[1]) : 0;
+                        log.UrunID = urun.stockCode.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(99382)) ? Convert.ToInt32(urun.stockCode.Split('-')[1]) : 0;
+                        log.StokKod = secenek.stockCode;
+                        // The option barcode wins, then the product barcode, then an empty string,
+                        // so Barkod is never null.
+                        log.Barkod = secenek.barcode != null ? secenek.barcode : (urun.barcode != null ? urun.barcode : "");
+                        log.AktarimTip = MarketPlace.Model.AktarimTip.StokFiyat;
+                        log.Platform = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(77676);
+                        log.PlatformTip = MarketPlace.Model.EntegrasyonTipi.Pazaryeri;
+                        log.IslemTarih = DateTime.Now;
+                        log.Basarili = basarili;
+                        log.HataMesaj = hataMesaj;
+                        log.Mesaj = mesaj;
+                        log.ListeFiyat = fiyatUrun.listPrice;
+                        // Option entries take the quantity of each option, while the
+                        // single-product entry takes fiyatUrun.quantity.
+                        log.StokAdet = (double)secenek.quantity;
+                        log.IndirimliFiyat = fiyatUrun.salePrice;
+                        log.SetID = setId;
+                        log.EksiStokAdet = (double)this.c9211a8169c612dfa0b0219ebb51a5bb5.SFEksiStokAdedi;
+                        logListesi.Add(log);
+                    }
+                    // Returning here keeps the single-product entry from being added after the
+                    // option entries.
+                    return;
+                }
+            }
+            List<UrunAktarimLogModel> urunLogListesi = loglar;
+            UrunAktarimLogModel urunAktarimLogModel = new UrunAktarimLogModel();
+            urunAktarimLogModel.UrunKartiID = urun.stockCode.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(361604)) ? Convert.ToInt32(urun.stockCode.Split('-')[1]) : 0;
+            urunAktarimLogModel.UrunID = urun.stockCode.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(99382)) ? Convert.ToInt32(urun.stockCode.Split('-')[1]) : 0;
+            urunAktarimLogModel.StokKod = urun.stockCode;
+            // Without options, only the product barcode is used, with an empty string when it is
+            // null.
+            urunAktarimLogModel.Barkod = ((urun.barcode != null) ? urun.barcode : "");
+            urunAktarimLogModel.AktarimTip = MarketPlace.Model.AktarimTip.StokFiyat;
+            urunAktarimLogModel.Platform = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(77676);
+            urunAktarimLogModel.PlatformTip = MarketPlace.Model.EntegrasyonTipi.Pazaryeri;
+            urunAktarimLogModel.IslemTarih = DateTime.Now;
+            urunAktarimLogModel.Basarili = basarili;
+            urunAktarimLogModel.HataMesaj = hataMesaj;
+            urunAktarimLogModel.Mesaj = mesaj;
+            urunAktarimLogModel.ListeFiyat = fiyatUrun.listPrice;
+            urunAktarimLogModel.StokAdet = (double)fiyatUrun.quantity;
+            urunAktarimLogModel.IndirimliFiyat = fiyatUrun.salePrice;
+            urunAktarimLogModel.SetID = setId;
+            urunAktarimLogModel.EksiStokAdet = (double)this.c9211a8169c612dfa0b0219ebb51a5bb5.SFEksiStokAdedi;
+            urunLogListesi.Add(urunAktarimLogModel);
+        }
+    }
+}

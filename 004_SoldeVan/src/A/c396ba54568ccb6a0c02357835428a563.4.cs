@@ -1,0 +1,342 @@
+namespace A
+{
+    using MarketPlace.Model;
+    using MarketPlace.Calderel;
+    using MarketPlace.Calderel.Urun;
+    using MarketPlace.Tools;
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Threading;
+    using SoldeVan.BL;
+    using SoldeVan.BL.DBIslemleri;
+    using SoldeVan.N11KargoFirmaServis;
+    using SoldeVan.N11SiparisServis;
+    using SoldeVan.N11WebUrunServis;
+    using Authentication = SoldeVan.N11SiparisServis.Authentication;
+    using PagingData = SoldeVan.N11SiparisServis.PagingData;
+
+    internal partial class c396ba54568ccb6a0c02357835428a563 : BLUrunAktarim, IDisposable
+    {
+        /// <summary>
+        /// Builds a readable error from an upload failure and always returns a result object. The
+        /// error message must not be null, since Contains and ToLower are called on it.
+        /// </summary>
+        private ce486a1f26ee792548a9aa086e43148a8 c536ddb19e5cdc05fb05c460fc1b15744(string errorCode, string errorMessage, SaveProductRequest request)
+        {
+            ce486a1f26ee792548a9aa086e43148a8 result = new ce486a1f26ee792548a9aa086e43148a8();
+            result.ErrorCode = errorCode;
+            result.ErrorMessage = errorMessage;
+            // For this one code and message pair, the code is replaced and the original code is
+            // kept inside the message. The method then returns at once, so the prefix logic below
+            // is skipped.
+            if (errorCode == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721279))
+            {
+                // A code that matches but a message that does not still falls through to the
+                // generic check below, with the original code unchanged.
+                if (errorMessage.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721326)))
+                {
+                    result.ErrorCode = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721381);
+                    result.ErrorMessage = (errorCode + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721571)) + errorMessage;
+                    return result;
+                }
+            }
+            // This is matched in lower case, so the text it looks for must be lower case too or
+            // the check never matches. It runs even after the first rewrite did not apply, and it
+            // keeps the current ErrorCode.
+            if (errorMessage.ToLower().Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(288701)))
+            {
+                // The attribute found here is the one picked by the cached predicate. Its value,
+                // when present, is put in front of the message so the user can tell which item
+                // failed.
+                ProductAttributeRequest attribute = request.product.attributes.FirstOrDefault<ProductAttributeRequest>(c396ba54568ccb6a0c02357835428a563.gz.c49b102b13b8ce44b844bec7bd3405719 ??= new Func<ProductAttributeRequest, bool>(c396ba54568ccb6a0c02357835428a563.gz.cf52cbe6f207e0756efe9ee23a02cb935.c90c04022995335d5b782e1786cd76c15));
+                string prefix = "";
+                if (attribute != null)
+                {
+                    prefix = attribute.value + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721576);
+                }
+                result.ErrorMessage = prefix + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + errorMessage;
+            }
+            return result;
+        }
+
+        public DetailedOrderListResponse ca647c1439d3f0a6c66b9b2073b7a1eae(DetailedOrderListRequest request)
+        {
+            request.auth = new Authentication
+            {
+                appKey = this.cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
+                appSecret = this.cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+            };
+            return this.c41e5ddf85c32aafdec981a6272ab2932.DetailedOrderList(request);
+        }
+
+        public MarketPlace.Tools.Result cc8d6ba526d25e0cd34c180bd5d56c7cb()
+        {
+            // The result starts out marked as failed and only becomes a success once the order
+            // list comes back with a matching status.
+            MarketPlace.Tools.Result result = new MarketPlace.Tools.Result(true, -1, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(257355), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(257380), null, false);
+            List<OrderDetailData> details = new List<OrderDetailData>();
+            try
+            {
+                DetailedOrderListRequest listRequest = new DetailedOrderListRequest();
+                OrderDataListRequest searchData = new OrderDataListRequest();
+                OrderSearchPeriod period = new OrderSearchPeriod();
+                PagingData paging = new PagingData();
+                // The window runs from one day before now to one day after now, in local time, so
+                // orders from about the last 24 hours are covered. The format output then goes
+                // through a character replace before it is sent.
+                period.startDate = DateTime.Now.AddDays(-1.0).ToString(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(143286)).Replace(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(41537), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(119745));
+                period.endDate = DateTime.Now.AddDays(1.0).ToString(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(143286)).Replace(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(41537), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(119745));
+                searchData.period = period;
+                listRequest.searchData = searchData;
+                paging.currentPage = 0;
+                // Only the first page of 100 orders is asked for; orders past the first 100 in the
+                // window are not loaded.
+                paging.pageSize = 100;
+                listRequest.pagingData = paging;
+                listRequest.searchData.status = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(158013);
+                DetailedOrderListResponse response = this.ca647c1439d3f0a6c66b9b2073b7a1eae(listRequest);
+                // The check uses Contains on the status rather than an exact match. A null result
+                // or status will throw, and the catch below reports that as an error.
+                if (!response.result.status.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070)))
+                {
+                    result.Hatali = true;
+                    result.Mesaj = (c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721736) + response.result.errorMessage) + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(346460) + response.result.errorCode;
+                }
+                else
+                {
+                    if (response.orderList != null)
+                    {
+                        DetailedOrderData[] orders = response.orderList;
+                        for (int i = 0; i < orders.Length; i++)
+                        {
+                            DetailedOrderData order = orders[i];
+                            // This makes one detail call per order, each one sent in order. If any
+                            // single call throws, the whole list is dropped and the catch reports
+                            // an error.
+                            details.Add(this.c41e5ddf85c32aafdec981a6272ab2932.OrderDetail(new OrderDetailRequest { auth = new Authentication { appKey = this.cdb6de3a86436581ee349e6375fa72eed.N11ApiKey, appSecret = this.cdb6de3a86436581ee349e6375fa72eed.N11SecretKey }, orderRequest = new OrderDataRequest { id = order.id } }).orderDetail);
+                        }
+                    }
+                    result.Model = details;
+                    result.Mesaj = "";
+                    result.Hatali = false;
+                }
+            }
+            catch (Exception exception)
+            {
+                result.Hatali = true;
+                result.Mesaj = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721736) + exception.Message;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Accepts waiting order items without asking anyone. Every error, including failed network
+        /// calls, is swallowed, so the caller is never told it failed.
+        /// </summary>
+        public void c0de214a3c0550ed72f4dd6b343c68ba2()
+        {
+            try
+            {
+                DetailedOrderListRequest listRequest = new DetailedOrderListRequest();
+                OrderDataListRequest searchData = new OrderDataListRequest();
+                OrderSearchPeriod period = new OrderSearchPeriod();
+                PagingData paging = new PagingData();
+                // The start and end of the period both use the current time with the same format,
+                // so only today's orders are searched.
+                period.startDate = DateTime.Now.ToString(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721793));
+                period.endDate = DateTime.Now.ToString(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721793));
+                searchData.period = period;
+                listRequest.searchData = searchData;
+                paging.currentPage = 0;
+                paging.pageSize = 100;
+                listRequest.pagingData = paging;
+                listRequest.searchData.status = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(158013);
+                DetailedOrderListResponse response = this.ca647c1439d3f0a6c66b9b2073b7a1eae(listRequest);
+                OrderItemAcceptRequest acceptRequest = new OrderItemAcceptRequest();
+                List<OrderItemDataRequest> items = new List<OrderItemDataRequest>();
+                // Unlike the detail loader, this does not check the status text before reading the
+                // order list. An order whose item list is null will throw, and the empty catch
+                // below swallows it silently.
+                if ((response.result != null) && (response.orderList != null))
+                {
+                    foreach (DetailedOrderData order in response.orderList)
+                    {
+                        foreach (OrderItemData item in order.orderItemList)
+                        {
+                            // Only items whose status equals this value are collected for
+                            // acceptance.
+                            if (item.status == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2488))
+                            {
+                                items.Add(new OrderItemDataRequest { id = item.id });
+                            }
+                        }
+                    }
+                    if (items.Count > 0)
+                    {
+                        acceptRequest.orderItemList = items.ToArray();
+                        // All matching items are sent in one accept call. A notice is raised only
+                        // when the status matches exactly; if it does not, nothing is reported.
+                        if (this.c4edcc962675d1b3fb3a64f425bd259b3(acceptRequest).result.status == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070))
+                        {
+                            c66912812d30be44f818f7133c126e4d2.c23fa37a1c9d3908c4b5ca3421be369c5(new c66912812d30be44f818f7133c126e4d2.cbcdd647732d838862aa96f4f42fbe04e { Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721814), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721875) });
+                        }
+                    }
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        public OrderItemAcceptResponse c4edcc962675d1b3fb3a64f425bd259b3(OrderItemAcceptRequest request)
+        {
+            request.auth = new Authentication
+            {
+                appKey = this.cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
+                appSecret = this.cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+            };
+            return this.c41e5ddf85c32aafdec981a6272ab2932.OrderItemAccept(request);
+        }
+
+        public void c45f52deb742a4020b11504adaa9bd118(bool fullSync = false)
+        {
+            // The stored N11 rows are deleted before the remote fetch starts. If the fetch or the
+            // insert throws, the local table is left empty until the next successful sync.
+            PlatformUrun.DeletByPlatformID(MarketPlace.Model.EntegrasyonTipi.N11, false, false);
+            List<ProductBasic> products = this.c111e15d1227debfc7a58d7592155e8ce(fullSync);
+            List<PlatformUrunModel> platformProducts = new List<PlatformUrunModel>();
+            using (List<ProductBasic>.Enumerator enumerator = products.GetEnumerator())
+            {
+                while (enumerator.MoveNext())
+                {
+                    ProductBasic product = enumerator.Current;
+                    // Products with no stock items add no rows. A product whose stockItems is
+                    // itself null will still throw here.
+                    if (product.stockItems.stockItem != null)
+                    {
+                        foreach (ProductSku sku in product.stockItems.stockItem)
+                        {
+                            // Each SKU becomes its own row. The product-level list price and sale
+                            // price are copied onto every one of its SKUs.
+                            PlatformUrunModel platformProduct = new PlatformUrunModel
+                            {
+                                PlatformTipi = MarketPlace.Model.EntegrasyonTipi.N11,
+                                PlatformListeFiyat = (double)product.price,
+                                PlatformSatisFiyat = (double)product.displayPrice,
+                                PlatformStokAdet = Convert.ToInt32(sku.quantity),
+                                PlatformUrunID = product.productSellerCode,
+                                PlatformStokKod = sku.sellerStockCode,
+                                PlatformVaryasyonFiyat = (double)sku.optionPrice,
+                                PlatformBarkod = sku.gtin,
+                                KatalogID = sku.n11CatalogId.ToString()
+                            };
+                            platformProducts.Add(platformProduct);
+                        }
+                    }
+                }
+            }
+            PlatformUrun.Ekle(platformProducts);
+            // The sync date is written only after the insert succeeds, because any exception above
+            // skips this line.
+            DBLocal.SyncTable_SetUpdateDate(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(79496), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721936), false, 1);
+        }
+
+        private string c753a6c1c6d354930c4df47f9e93919aa(UrunKarti product, string fieldName)
+        {
+            string value = string.Empty;
+            // The field name is lowered before comparing, so the names it is compared with must be
+            // lower case. A null field name throws here.
+            string field = fieldName.ToLower();
+            if (field == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(7886))
+            {
+                value = product.OzelAlan1.Trim();
+            }
+            else if (field == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(7905))
+            {
+                value = product.OzelAlan2.Trim();
+            }
+            else if (field == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(7924))
+            {
+                value = product.OzelAlan3.Trim();
+            }
+            else if (field == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(7943))
+            {
+                value = product.OzelAlan4.Trim();
+            }
+            else if (field == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(7962))
+            {
+                value = product.OzelAlan5.Trim();
+            }
+            // Returns an empty string when the field name matches none of the five. A matching
+            // field that holds null will throw on Trim.
+            return value;
+        }
+
+        public List<OmniKargoFirmaModel> c375d6bf09726252d3c5579c78f960838()
+        {
+            List<OmniKargoFirmaModel> companies = new List<OmniKargoFirmaModel>();
+            ShipmentCompanyServicePortClient client = new ShipmentCompanyServicePortClient();
+            GetShipmentCompaniesRequest request = new GetShipmentCompaniesRequest();
+            request.auth = new SoldeVan.N11KargoFirmaServis.Authentication
+            {
+                appKey = this.cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
+                appSecret = this.cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+            };
+            GetShipmentCompaniesResponse response = client.GetShipmentCompanies(request);
+            // Returns an empty list when the status does not match or no companies come back. A
+            // null result throws here.
+            if (response.result.status.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070)) && (response.shipmentCompanies != null))
+            {
+                // The mapping delegate is built once and cached in a static field, then reused on
+                // later calls.
+                companies.AddRange(response.shipmentCompanies.Select<ShipmentCompanyData, OmniKargoFirmaModel>(c396ba54568ccb6a0c02357835428a563.gz.c615b508e176ffe1d8fe413b0c151ca21 ??= new Func<ShipmentCompanyData, OmniKargoFirmaModel>(c396ba54568ccb6a0c02357835428a563.gz.cf52cbe6f207e0756efe9ee23a02cb935.c87731875665bd534372983bc9879c8a0)).ToList<OmniKargoFirmaModel>());
+            }
+            return companies;
+        }
+
+        private MakeOrderItemShipmentResponse c46fa7889dc36b58e2c56fbe9ee074968(MakeOrderItemShipmentRequest request)
+        {
+            // This creates a new service client on every call instead of using the client field
+            // that the other order calls share.
+            OrderServicePortClient client = new OrderServicePortClient();
+            request.auth = new Authentication
+            {
+                appKey = this.cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
+                appSecret = this.cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+            };
+            return client.MakeOrderItemShipment(request);
+        }
+
+        private OrderDetailResponse c964556ee92c02c4e9c55217928e47681(long orderId)
+        {
+            OrderDetailRequest request = new OrderDetailRequest();
+            request.auth = new Authentication
+            {
+                appKey = this.cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
+                appSecret = this.cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+            };
+            request.orderRequest = new OrderDataRequest();
+            request.orderRequest.id = orderId;
+            try
+            {
+                return this.c41e5ddf85c32aafdec981a6272ab2932.OrderDetail(request);
+            }
+            catch (Exception exception)
+            {
+                // Only this one failure message is retried. Every other exception is swallowed
+                // here and shows up to the caller as null.
+                if (!exception.Message.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720539)))
+                {
+                    return null;
+                }
+                // On a failure whose message matches the given text, waits one minute and retries
+                // by calling itself; there is no retry limit, so the call repeats for as long as
+                // that failure keeps coming back. Any other failure returns null, so callers must
+                // check for null.
+                Thread.Sleep(60000);
+                return this.c964556ee92c02c4e9c55217928e47681(orderId);
+            }
+        }
+    }
+}

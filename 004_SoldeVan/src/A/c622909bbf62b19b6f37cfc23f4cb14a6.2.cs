@@ -1,0 +1,436 @@
+#pragma warning disable
+using MarketPlace.Model;
+using MarketPlace.Calderel;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using RestSharp;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using SoldeVan.BL;
+using SoldeVan.BL.DBIslemleri;
+using SoldeVan.BL.Mail;
+using SoldeVan.Gecer;
+using System.IO;
+using SoldeVan.Sentry;
+using System.Threading;
+using WebResponse = MarketPlace.Model.WebResponse;
+
+namespace A
+{
+    partial class c622909bbf62b19b6f37cfc23f4cb14a6 : SoldeVan.BL.BLUrunAktarim
+    {
+        /// <summary>
+        /// Fetches one page of listings. A non-OK status is retried up to five times with a
+        /// one-minute pause before each retry, so a failing page blocks for about five minutes
+        /// before an error is reported and null is returned.
+        /// </summary>
+        public cea69ea28fac606560693d2feed01be89 c30dd06d44e7da104db84366a92ae439b(string URL)
+        {
+            int i = 0;
+            while (true)
+            {
+                try
+                {
+
+                    var client = new RestClient(URL);
+                    client.Timeout = -1;
+                    var request = new RestRequest(Method.GET);
+                    request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(81162), Apikey);
+                    IRestResponse response = client.Execute(request);
+                    if (response.StatusCode == HttpStatusCode.OK)
+                    {
+                        return JsonConvert.DeserializeObject<cea69ea28fac606560693d2feed01be89>(response.Content);
+                    }
+                    else
+                    {
+                        // The counter is shared across all attempts; once it reaches 5 the error
+                        // is reported and the loop falls through to the break below.
+                        if (i < 5)
+                        {
+                            System.Threading.Thread.Sleep(60000);
+                            i++;
+                            continue;
+                        }
+                        StatikMetodlar.BosModelGonder(new StatikMetodlar.ModelVeriRequestModel()
+                        {
+                            Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(356893),
+                            IsError = true,
+                            Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(356960) + response.Content,
+                            Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.CicekSepeti)
+                        });
+                    }
+
+                }
+                catch (Exception ex)
+                {
+                    // An exception is reported once and is never retried, unlike a non-OK status.
+                    StatikMetodlar.BosModelGonder(new StatikMetodlar.ModelVeriRequestModel()
+                    {
+                        Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(356893),
+                        IsError = true,
+                        ErrorException = ex,
+                        Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(356960),
+                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.CicekSepeti)
+                    });
+                }
+                // Reached only after an error report, which leaves the loop and returns null.
+                break;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Collects every page into one list. Failed pages are skipped silently, so the list can be
+        /// partial or empty.
+        /// </summary>
+        public List<ce7b94691b967f9d3529b6d23fc5f5cd0> ca76e4d651f5feb78366f32dfe483034b()
+        {
+            var Liste = new List<ce7b94691b967f9d3529b6d23fc5f5cd0>();
+            int size = 1;
+            // size starts at 1 so the first page is always fetched; later pages exist only once a
+            // response has raised size. If a page returns null, size keeps its last value and the
+            // loop still moves on to the next page.
+            for (int page = 1; page <= size; page++)
+            {
+                string url = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357053) + string.Format(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357142), page);
+                var result = c30dd06d44e7da104db84366a92ae439b(url);
+                // The pause runs after every page request, successful or not, so a full pull takes
+                // at least five seconds per page.
+                System.Threading.Thread.Sleep(5000);
+                if (result != null)
+                {
+                    // Integer division runs first, so the page count is totalCount / 60 rounded
+                    // down, plus one; 120 items gives 3 pages, 59 gives 1. The loop bound is
+                    // recomputed from every successful page.
+                    size = Convert.ToInt32(Convert.ToDouble(result.totalCount / 60)) + 1;
+                    Liste.AddRange(result.products);
+                }
+            }
+            return Liste;
+        }
+        /// <summary>
+        /// Clears this platform's stored products before fetching, so the table stays empty or
+        /// partial if the fetch fails. The update date is set regardless of how many products came
+        /// back.
+        /// </summary>
+        public void c45f52deb742a4020b11504adaa9bd118()
+        {
+            PlatformUrun.DeletByPlatformID(EntegrasyonTipi.CicekSepeti, false);
+            var TrendyolListe = ca76e4d651f5feb78366f32dfe483034b();
+
+            // Distinct relies on the converted model's equality; if that model does not override
+            // equality, only identical references are removed.
+            PlatformUrun.Ekle(TrendyolListe.Select(PlatformModelKonvertor).Distinct().ToList());
+            DBLocal.SyncTable_SetUpdateDate(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(79457), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357211), false, 1);
+        }
+
+        /// <summary>
+        /// Returns null when the request fails with a WebException. The error body is read and then
+        /// discarded; other exception types propagate to the caller.
+        /// </summary>
+        public CSCategoryModel cb4935c2c7b280625a21f0a202e13e4a0()
+        {
+            CSCategoryModel webResponse = null;
+            try
+            {
+                JObject paramater = new JObject();
+                string Body = paramater.ToString();
+                var httpWebRequest = (HttpWebRequest)WebRequest.Create(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357250));
+                httpWebRequest.Method = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763);
+                httpWebRequest.Headers[c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(81162)] = Apikey;
+                httpWebRequest.Timeout = -1;
+                webResponse = JsonConvert.DeserializeObject<CSCategoryModel>(new StreamReader(((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream()).ReadToEnd());
+                return webResponse;
+            }
+            catch (WebException we)
+            {
+                if (we.Response != null)
+                {
+                    using (Stream stream = we.Response.GetResponseStream())
+                    {
+                        string errr = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
+                    }
+                }
+                return webResponse;
+            }
+        }
+
+        /// <summary>
+        /// Unlike the category call, this starts from an empty model, so the caller gets a non-null
+        /// object even after a WebException. The pIsSub argument is never used.
+        /// </summary>
+        public CSAttributeModel c6712bc00ac086256777aa4fa1e62c93f(int pTopCatID, bool pIsSub = false)
+        {
+            CSAttributeModel webResponse = new CSAttributeModel();
+            try
+            {
+                JObject paramater = new JObject();
+                string Body = paramater.ToString();
+                var httpWebRequest = (HttpWebRequest)WebRequest.Create(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357343) + pTopCatID.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(297888));
+                httpWebRequest.Method = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763);
+                httpWebRequest.Headers[c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(81162)] = Apikey;
+                httpWebRequest.Timeout = -1;
+                webResponse = JsonConvert.DeserializeObject<CSAttributeModel>(new StreamReader(((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream()).ReadToEnd());
+                return webResponse;
+            }
+            catch (WebException we)
+            {
+                if (we.Response != null)
+                {
+                    using (Stream stream = we.Response.GetResponseStream())
+                    {
+                        string errr = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
+                    }
+                }
+                return webResponse;
+            }
+        }
+        /// <summary>
+        /// On an OK status this returns a fixed string in place of the body; on any other
+        /// non-throwing status it returns the body. A WebException returns the error body, or an
+        /// empty string when there is no response.
+        /// </summary>
+        private static string cd0b5f4d3ac8bbc1c2b6395295fc7bfc4(string MethodName, string jsonDataBody, string X, int Timeout = 100000)
+        {
+            string sonuc = string.Empty;
+            try
+            {
+                JObject paramater = new JObject();
+                string Body = jsonDataBody.ToString();
+                var httpWebRequest = (HttpWebRequest)WebRequest.Create(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(355677) + MethodName);
+                httpWebRequest.Method = String.IsNullOrEmpty(X) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763) : X;
+                httpWebRequest.Headers[c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(81162)] = Apikey;
+                httpWebRequest.ContentType = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770);
+                httpWebRequest.Timeout = -1;
+                // The body is written for every method other than that one string, and also when X
+                // is null or empty, even though the method then defaults to that same value.
+                if (X != c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763))
+                {
+                    using (var streamWriter = new StreamWriter(httpWebRequest.GetRequestStream()))
+                    {
+                        streamWriter.Write(Body.ToString());
+                        streamWriter.Close();
+                    }
+                }
+                var oo = (HttpWebResponse)httpWebRequest.GetResponse();
+                sonuc = new StreamReader(oo.GetResponseStream()).ReadToEnd();
+
+                return oo.StatusCode == HttpStatusCode.OK ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357438) : sonuc;
+            }
+            catch (System.Net.WebException we)
+            {
+                if (we.Response != null)
+                {
+                    using (Stream stream = we.Response.GetResponseStream())
+                    {
+                        sonuc = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
+                    }
+                }
+                return sonuc;
+            }
+        }
+
+        /// <summary>
+        /// Same as the previous helper, except that it always returns the raw response body,
+        /// whatever the status.
+        /// </summary>
+        private static string c656b20cdc905b257cedb3d5a8eb9ba5e(string MethodName, string jsonDataBody, string X, int Timeout = 100000)
+        {
+            string sonuc = string.Empty;
+            try
+            {
+                JObject paramater = new JObject();
+                string Body = jsonDataBody.ToString();
+                var httpWebRequest = (HttpWebRequest)WebRequest.Create(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(355677) + MethodName);
+                httpWebRequest.ContentType = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770);
+                httpWebRequest.Method = String.IsNullOrEmpty(X) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763) : X;
+                httpWebRequest.Headers[c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(81162)] = Apikey;
+                httpWebRequest.Timeout = -1;
+                if (X != c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763))
+                {
+                    using (var streamWriter = new StreamWriter(httpWebRequest.GetRequestStream()))
+                    {
+                        streamWriter.Write(Body.ToString());
+                        streamWriter.Close();
+                    }
+                }
+                sonuc = new StreamReader(((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream()).ReadToEnd();
+                return sonuc;
+            }
+            catch (System.Net.WebException we)
+            {
+                if (we.Response != null)
+                {
+                    using (Stream stream = we.Response.GetResponseStream())
+                    {
+                        sonuc = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
+                    }
+                }
+                return sonuc;
+            }
+        }
+
+
+
+        /// <summary>
+        /// Every status update waits six seconds first, which spaces out the per-order PUT calls.
+        /// On a non-OK status the transport error message is returned instead of the body; for an
+        /// HTTP error response that message can be null or empty.
+        /// </summary>
+        private static string c8314614380bc6840187bb7b642b2660d(string MethodName, string jsonDataBody)
+        {
+            System.Threading.Thread.Sleep(6000);
+            var client = new RestClient(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(355677) + MethodName);
+            var request = new RestRequest();
+            request.Method = Method.PUT;
+            request.AddParameter(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770), jsonDataBody, ParameterType.RequestBody);
+            request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(81162), Apikey);
+            IRestResponse response = client.Execute(request);
+            return response.StatusCode == HttpStatusCode.OK ? response.Content : response.ErrorMessage;
+        }
+
+        /// <summary>
+        /// Runs one pass per configured target status. If no list is configured, the single default
+        /// entry is used. Each pass reloads the order list with the same filter, so an order can be
+        /// handled once per entry.
+        /// </summary>
+        public List<WebResponse> c6fda8760ff4b3df900470820b1686f07()
+        {
+            List<WebResponse> Lists = new List<WebResponse>();
+            List<string> CSOrderStatusChangeList = new List<string>();
+            // Entries are split on commas without trimming, so a space after a comma makes an
+            // entry fail the equality check below and fall into the supplier branch.
+            if (!String.IsNullOrEmpty(c9211a8169c612dfa0b0219ebb51a5bb5.CSOrderStatusChange)) { CSOrderStatusChangeList = c9211a8169c612dfa0b0219ebb51a5bb5.CSOrderStatusChange.Split(',').ToList(); }
+            if (CSOrderStatusChangeList.Count == 0) CSOrderStatusChangeList.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2488));
+
+            foreach (string RenkByStatus in CSOrderStatusChangeList)
+            {
+                SiparisListeRequestModel sr = new SiparisListeRequestModel();
+                sr.Status = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357443);
+                sr.Saat = 120;
+                var Siparisler = c45c4a66ea8953f29bb13cbc827f50be1(sr);
+                // Orders come back as item lines; grouping by orderId sends one update per order
+                // covering all of its lines.
+                var orderIds = Siparisler.Select(x => x.orderId).Distinct().ToList();
+                foreach (var item in orderIds)
+                {
+                    var _OrderID = item;
+                    WebResponse response = new WebResponse();
+                    if (RenkByStatus == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2488))
+                    {
+                        ClientIntegrationData iwCalderel = new ClientIntegrationData();
+                        iwCalderel.orderItemsGroup = new List<orderItemDic>();
+                        orderItemDic cc = new orderItemDic();
+                        cc.orderItemIds = new List<int>();
+                        var Siparis = Siparisler.Where(x => x.orderId == _OrderID).ToList();
+                        foreach (var en in Siparis)
+                        {
+                            // Only lines whose status id is 1 are sent on this path. An order with
+                            // no such line is reported as an error without calling the service.
+                            if (en.orderItemStatusId == 1)
+                                cc.orderItemIds.Add(en.orderItemId);
+                        }
+                        if (cc.orderItemIds.Count > 0)
+                        {
+                            iwCalderel.orderItemsGroup.Add(cc);
+                            string Bodyiw = Newtonsoft.Json.JsonConvert.SerializeObject(iwCalderel);
+                            string ItemReturn = c8314614380bc6840187bb7b642b2660d(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357450), Bodyiw);
+                            // A non-JSON reply, such as an error message, makes the deserializer
+                            // throw; this is not caught here and ends the whole run.
+                            iwStatusUpdateResponse iwResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<iwStatusUpdateResponse>(ItemReturn);
+                            if (iwResponse != null)
+                            {
+                                if (iwResponse.statusUpdateResponse != null)
+                                {
+                                    // Only the first group is read, matching the single group sent
+                                    // above. An empty list at index 0 would throw rather than
+                                    // report.
+                                    if (iwResponse.statusUpdateResponse[0].orderItems.Count > 0)
+                                    {
+                                        response.Hatali = !iwResponse.statusUpdateResponse[0].isSuccess;
+                                        response.Mesaj = iwResponse.statusUpdateResponse[0].message;
+                                    }
+                                    else
+                                    {
+                                        response.Hatali = true;
+                                        response.Mesaj = ItemReturn;
+                                    }
+                                }
+                                else
+                                {
+                                    response.Hatali = true;
+                                    response.Mesaj = ItemReturn;
+                                }
+                            }
+                            else
+                            {
+                                response.Hatali = true;
+                                response.Mesaj = ItemReturn;
+                            }
+                        }
+                        else
+                        {
+                            response.Hatali = true;
+                            response.Mesaj = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357523);
+                        }
+                    }
+                    else
+                    {
+                        ClientIntegrationDataForSupplier iwCalderel = new ClientIntegrationDataForSupplier();
+                        iwCalderel.orderItems = new List<orderItemStatusIds>();
+
+                        var Siparis = Siparisler.Where(x => x.orderId == _OrderID).ToList();
+                        foreach (var en in Siparis)
+                        {
+                            // The supplier path moves every line of the order to status 11,
+                            // whatever its current status.
+                            iwCalderel.orderItems.Add(new orderItemStatusIds { orderItemId = en.orderItemId, orderItemStatusId = 11 });
+                        }
+                        string Bodyiw = Newtonsoft.Json.JsonConvert.SerializeObject(iwCalderel);
+                        string ItemReturn = c8314614380bc6840187bb7b642b2660d(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), Bodyiw);
+                        iwStatusUpdateResponse2 iwResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<iwStatusUpdateResponse2>(ItemReturn);
+                        if (iwResponse != null)
+                        {
+                            if (iwResponse.statusUpdateForSupplierIntegrations != null)
+                            {
+                                if (iwResponse.statusUpdateForSupplierIntegrations.Count > 0)
+                                {
+                                    // Only the first result decides success for the whole order,
+                                    // even when several lines were sent.
+                                    response.Hatali = !iwResponse.statusUpdateForSupplierIntegrations[0].isSuccess;
+                                    response.Mesaj = iwResponse.statusUpdateForSupplierIntegrations[0].message;
+                                }
+                                else
+                                {
+                                    response.Hatali = true;
+                                    response.Mesaj = ItemReturn;
+                                }
+                            }
+                            else
+                            {
+                                response.Hatali = true;
+                                response.Mesaj = ItemReturn;
+                            }
+                        }
+                        else
+                        {
+                            response.Hatali = true;
+                            response.Mesaj = ItemReturn;
+                        }
+                    }
+                    // One result is added per order per pass, in processing order, with no order
+                    // id attached.
+                    Lists.Add(response);
+                }
+            }
+            return Lists;
+        }
+    }
+
+}

@@ -1,0 +1,63 @@
+using AmazonClasses;
+using MarketPlace.Amazon;
+using MarketPlace.Amazon.Amazon;
+using MarketPlace.Amazon.Amazon.Entity;
+using MarketPlace.Amazon.Amazon.Entity.Enums;
+using MarketPlace.Calderel;
+using MarketPlace.Calderel.Urun;
+using MarketPlace.Tools;
+using MarketPlace.Tools.Classes;
+using MarketPlace.Tools.Model;
+using MarketPlaceApp;
+using Newtonsoft.Json.Linq;
+using RestSharp;
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using SoldeVan.BL;
+using static AmazonClasses.AttributeJsons;
+
+
+
+public partial class AmazonHelperDE
+{
+    /// <summary>
+    /// Returns true when at least one variation passes the data check; a null product, or one with
+    /// no variations, gives false. The amazonProductType argument is not read.
+    /// </summary>
+    public async static Task<bool> IsSendingAttributesAsync(UrunKarti seciliUrun,string amazonProductType)
+    {
+        if (seciliUrun != null)
+        {
+            return seciliUrun.Varyasyonlar.Any(varyasyon =>
+            {
+                // A barcode needs eight or more characters, but any brand or type mapping alone
+                // also passes, whatever the barcode.
+                if (varyasyon.Barkod != null && varyasyon.Barkod.Length >= 8 ||
+                    BLEslestirme.ComboboxModel.Markalar.Count() > 0
+                    || BLEslestirme.ComboboxModel.Turler.Count() > 0)
+                {
+
+                    // This checks every variation, not just the current one, so one variation with
+                    // any dimension set satisfies all.
+                    if (seciliUrun.Varyasyonlar.Any(x => x.Dimension.Weight != null || x.Dimension.Length != null || x.Dimension.Width != null || x.Dimension.Height != null))
+                    {
+                        return true;
+                    }
+
+                    // With no dimensions anywhere, a single product image is enough.
+                    return seciliUrun.Resimler.Count > 0;
+                }
+                else
+                {
+                    return false;
+
+                }
+            });
+        }
+        else
+        {
+            return false;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+#pragma warning disable 1591
+namespace SoldeVan.BL
+{
+    public partial class Boyner : BLUrunAktarim
+    {
+    }
+}

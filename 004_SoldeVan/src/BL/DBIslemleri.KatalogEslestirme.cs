@@ -1,0 +1,110 @@
+using MarketPlace.Model;
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+
+namespace SoldeVan.BL
+{
+    public static partial class DBIslemleri
+    {
+        public static partial class KatalogEslestirme
+        {
+            /// <summary>
+            /// Returns catalog entries joined to their category and, if one exists, their brand,
+            /// oldest first. Rows without a brand still appear because of the LEFT JOIN.
+            /// </summary>
+            public static List<BLKatalogEslestirme> Sec(KatalogEslestirmeFiltreModel f)
+            {
+                List<BLKatalogEslestirme> liste = new List<BLKatalogEslestirme>();
+                using (SQLiteConnection cnn = new SQLiteConnection(ConnectionString))
+                {
+                    SQLiteCommand cmd = new SQLiteCommand(string.Empty, cnn);
+
+                    cmd.CommandText = @"SELECT Katalog.*, Kategori.ID AS KategoriID, Kategori.PlatformKategori, Kategori.PlatformKategoriID, Kategori.PlatformKategoridekiKategoriID, 
+            Marka.ID AS MarkaID, Marka.Marka AS MarkaAdi, Marka.PlatformMarkaID 
+            FROM Katalog 
+            INNER JOIN Kategori ON Kategori.ID=Katalog.Kategori 
+            LEFT JOIN Marka ON Marka.ID=Katalog.Marka ";
+
+                    // Only this branch adds WHERE; every later condition starts with AND, so they
+                    // form valid SQL only when PlatformTipi is set.
+                    if (f.PlatformTipi != null)
+                    {
+                        cmd.CommandText += " WHERE Kategori.PlatformTipi=@PlatformTipi ";
+                        SQLiteParameter _PlatformTipi = cmd.Parameters.AddWithValue("PlatformTipi", (int)f.PlatformTipi);
+                    }
+
+
+                    // Zero or negative IDs mean "no filter" for this and the following numeric
+                    // fields.
+                    if (f.EslestirmeID > 0)
+                    {
+                        cmd.CommandText += " AND Urun.ID=@ID ";
+                        SQLiteParameter _ID = cmd.Parameters.AddWithValue("ID", f.EslestirmeID);
+                    }
+
+                    if (f.UrunKartiID > 0)
+                    {
+                        cmd.CommandText += " AND UrunKartiID=@UrunKartiID ";
+                        SQLiteParameter _UrunKartiID = cmd.Parameters.AddWithValue("UrunKartiID", f.UrunKartiID);
+                    }
+
+                    if (f.UrunID > 0)
+                    {
+                        cmd.CommandText += " AND UrunID=@UrunID ";
+                        SQLiteParameter _UrunID = cmd.Parameters.AddWithValue("UrunID", f.UrunID);
+                    }
+
+                    // Both null and empty mean "no barcode filter".
+                    if (!string.IsNullOrEmpty(f.Barkod))
+                    {
+                        cmd.CommandText += " AND Barkod=@Barkod ";
+                        cmd.Parameters.AddWithValue("Barkod", f.Barkod);
+                    }
+
+                    cmd.CommandText += " ORDER BY Katalog.EklemeTarih ";
+                    // The connection opens only after the full SQL text has been built.
+                    cnn.Open();
+
+                    SQLiteDataReader reader = cmd.ExecuteReader();
+                    while (reader.Read())
+                    {
+                        BLKatalogEslestirme katalog = new BLKatalogEslestirme();
+
+                        // Columns are read by name from Katalog.* plus the aliases, so renaming a
+                        // column in the SELECT breaks the matching read here.
+                        katalog.ID = Convert.ToInt32(reader["ID"]);
+                        katalog.PlatformTipi = (EntegrasyonTipi)Convert.ToInt32(reader["PlatformTipi"]);
+                        katalog.UrunKartiID = Convert.ToInt32(reader["UrunKartiID"]);
+                        katalog.UrunID = Convert.ToInt32(reader["UrunID"]);
+                        katalog.UrunAdi = reader["UrunAdi"].ToString();
+                        katalog.Barkod = reader["Barkod"].ToString();
+                        katalog.StokKodu = reader["StokKodu"].ToString();
+                        katalog.Marka = reader["Marka"].ToString();
+                        katalog.PlatformUrunID = reader["PlatformUrunID"].ToString();
+                        katalog.PlatformKatalogID = reader["PlatformKatalogID"].ToString();
+                        katalog.PlatformKategoriID = reader["PlatformKategoriID"].ToString();
+                        // Convert.ToInt32 throws on a DBNull value, so EslestirmeID and the other
+                        // integer columns must never be null.
+                        katalog.EslestirmeID = Convert.ToInt32(reader["EslestirmeID"]);
+
+                        // Stored dates must be parseable by Convert.ToDateTime, or the whole read
+                        // fails.
+                        katalog.EklemeTarih = Convert.ToDateTime(reader["EklemeTarih"]);
+                        katalog.DuzenlemeTarih = Convert.ToDateTime(reader["DuzenlemeTarih"]);
+
+                        liste.Add(katalog);
+                    }
+                    reader.Close();
+                    cmd.Dispose();
+                    cnn.Close();
+                    cnn.Dispose();
+                }
+                return liste;
+            }
+
+        }
+    }
+
+
+}

@@ -1,0 +1,538 @@
+using MarketPlace.Tools;
+using MarketPlace.Model;
+using Newtonsoft.Json.Linq;
+using System;
+using System.IO;
+using System.Net;
+using System.Text;
+using SoldeVan;
+
+namespace SoldeVan.BL
+{
+	public partial class HepsiBuradaV2
+	{
+		private string listingLink;
+
+		private string statusProductListingLink;
+
+		private string waitingActionDeleteProductLink;
+
+		private string authenticateLink;
+
+		private string orderLink;
+
+		private string packageLink;
+
+		private string userName;
+
+		private string password;
+
+		private string guid;
+
+		private string uploadLink;
+
+		private string categoryLink;
+
+		private string productStatusLink;
+
+		private string productUpdateStatusLink;
+
+		private string orderReturnLink;
+
+		private string preMatchedUrlLink;
+
+		private string claimsLink;
+
+		private string claimsResultLink;
+
+		private string updateProductLink;
+
+		private string transactionsLink;
+
+		private string orderCancelLink;
+
+		private string notification;
+
+		private string productAllLink;
+
+		private string campainLink;
+
+		private string campainCategoryLink;
+
+		/// <summary>
+		/// Settings are read once, when the object is built, and before the constructor body runs.
+		/// Settings saved later are not picked up by an existing instance.
+		/// </summary>
+		private MarketPlace.Model.BLAyar ayarlar = Statik.GetAyarlar();
+
+		public string ListingLink
+		{
+			get
+			{
+				return listingLink;
+			}
+			set
+			{
+				listingLink = value;
+			}
+		}
+
+		public string StatusProductListingLink
+		{
+			get
+			{
+				return statusProductListingLink;
+			}
+			set
+			{
+				statusProductListingLink = value;
+			}
+		}
+
+		public string WaitingActionDeleteProductLink
+		{
+			get
+			{
+				return waitingActionDeleteProductLink;
+			}
+			set
+			{
+				waitingActionDeleteProductLink = value;
+			}
+		}
+
+		public string AuthenticateLink
+		{
+			get
+			{
+				return authenticateLink;
+			}
+			set
+			{
+				authenticateLink = value;
+			}
+		}
+
+		public string OrderLink
+		{
+			get
+			{
+				return orderLink;
+			}
+			set
+			{
+				orderLink = value;
+			}
+		}
+
+		public string PackageLink
+		{
+			get
+			{
+				return packageLink;
+			}
+			set
+			{
+				packageLink = value;
+			}
+		}
+
+		public string UserName
+		{
+			get
+			{
+				return userName;
+			}
+			set
+			{
+				userName = value;
+			}
+		}
+
+		public string Password
+		{
+			get
+			{
+				return password;
+			}
+			set
+			{
+				password = value;
+			}
+		}
+
+		public string Guid
+		{
+			get
+			{
+				return guid;
+			}
+			set
+			{
+				guid = value;
+			}
+		}
+
+		public string UploadLink
+		{
+			get
+			{
+				return uploadLink;
+			}
+			set
+			{
+				uploadLink = value;
+			}
+		}
+
+		public string CategoryLink
+		{
+			get
+			{
+				return categoryLink;
+			}
+			set
+			{
+				categoryLink = value;
+			}
+		}
+
+		public string ProductStatusLink
+		{
+			get
+			{
+				return productStatusLink;
+			}
+			set
+			{
+				productStatusLink = value;
+			}
+		}
+
+		public string ProductUpdateStatusLink
+		{
+			get
+			{
+				return productUpdateStatusLink;
+			}
+			set
+			{
+				productUpdateStatusLink = value;
+			}
+		}
+
+		public string OrderReturnLink
+		{
+			get
+			{
+				return orderReturnLink;
+			}
+			set
+			{
+				orderReturnLink = value;
+			}
+		}
+
+		public string PreMatchedUrlLink
+		{
+			get
+			{
+				return preMatchedUrlLink;
+			}
+			set
+			{
+				preMatchedUrlLink = value;
+			}
+		}
+
+		public string ClaimsLink
+		{
+			get
+			{
+				return claimsLink;
+			}
+			set
+			{
+				claimsLink = value;
+			}
+		}
+
+		public string ClaimsResultLink
+		{
+			get
+			{
+				return claimsResultLink;
+			}
+			set
+			{
+				claimsResultLink = value;
+			}
+		}
+
+		public string UpdateProductLink
+		{
+			get
+			{
+				return updateProductLink;
+			}
+			set
+			{
+				updateProductLink = value;
+			}
+		}
+
+		public string TransactionsLink
+		{
+			get
+			{
+				return transactionsLink;
+			}
+			set
+			{
+				transactionsLink = value;
+			}
+		}
+
+		public string OrderCancelLink
+		{
+			get
+			{
+				return orderCancelLink;
+			}
+			set
+			{
+				orderCancelLink = value;
+			}
+		}
+
+		public string Notification
+		{
+			get
+			{
+				return notification;
+			}
+			set
+			{
+				notification = value;
+			}
+		}
+
+		public string ProductAllLink
+		{
+			get
+			{
+				return productAllLink;
+			}
+			set
+			{
+				productAllLink = value;
+			}
+		}
+
+		public string CampainLink
+		{
+			get
+			{
+				return campainLink;
+			}
+			set
+			{
+				campainLink = value;
+			}
+		}
+
+		public string CampainCategoryLink
+		{
+			get
+			{
+				return campainCategoryLink;
+			}
+			set
+			{
+				campainCategoryLink = value;
+			}
+		}
+
+		public HepsiBuradaV2()
+		{
+			// The merchant ID serves as both the user name and the path segment appended to most
+			// addresses, so changing it changes every per-merchant link.
+			Guid = ayarlar.HBMerchantID;
+			// This is overwritten in both branches below; the test branch never keeps the
+			// merchant's saved password.
+			Password = ayarlar.HBPassword;
+			// Live addresses are used only when the merchant ID matches neither of the two fixed
+			// values; otherwise the fixed test account below replaces the merchant's user name and
+			// password.
+			if (!(Guid == Common.Strings.Get(323992)) && !(Guid == Common.Strings.Get(324065)))
+			{
+				UserName = Guid;
+				Password = ayarlar.HBPassword;
+				ListingLink = Common.Strings.Get(326898) + Guid;
+				StatusProductListingLink = Common.Strings.Get(327021);
+				OrderLink = Common.Strings.Get(327205) + Guid;
+				PackageLink = Common.Strings.Get(321428) + Guid;
+				AuthenticateLink = Common.Strings.Get(327326);
+				UploadLink = Common.Strings.Get(327417);
+				CategoryLink = Common.Strings.Get(327530);
+				ProductStatusLink = Common.Strings.Get(320706);
+				ProductUpdateStatusLink = Common.Strings.Get(327637);
+				OrderReturnLink = Common.Strings.Get(327762);
+				PreMatchedUrlLink = Common.Strings.Get(327873) + Guid + Common.Strings.Get(313396);
+				ClaimsLink = Common.Strings.Get(328099) + Guid;
+				ClaimsResultLink = Common.Strings.Get(320096);
+				UpdateProductLink = Common.Strings.Get(328210);
+				TransactionsLink = Common.Strings.Get(328333) + Guid;
+				OrderCancelLink = Common.Strings.Get(328469) + Guid;
+				WaitingActionDeleteProductLink = Common.Strings.Get(328586);
+				ProductAllLink = Common.Strings.Get(328716) + Guid;
+				CampainLink = Common.Strings.Get(328868) + Guid;
+				CampainCategoryLink = Common.Strings.Get(328981) + Guid;
+				Notification = Common.Strings.Get(329088) + Guid + Common.Strings.Get(326869);
+			}
+			else
+			{
+				UserName = Common.Strings.Get(323992);
+				Password = Common.Strings.Get(324138);
+				ListingLink = Common.Strings.Get(324163) + Guid;
+				StatusProductListingLink = Common.Strings.Get(324295);
+				OrderLink = Common.Strings.Get(324487) + Guid;
+				PackageLink = Common.Strings.Get(324617) + Guid;
+				AuthenticateLink = Common.Strings.Get(324740);
+				UploadLink = Common.Strings.Get(324839);
+				CategoryLink = Common.Strings.Get(324960);
+				ProductStatusLink = Common.Strings.Get(325075);
+				ProductUpdateStatusLink = Common.Strings.Get(325198);
+				OrderReturnLink = Common.Strings.Get(325332);
+				PreMatchedUrlLink = Common.Strings.Get(325451) + Guid + Common.Strings.Get(313396);
+				ClaimsLink = Common.Strings.Get(325685) + Guid;
+				ClaimsResultLink = Common.Strings.Get(322705);
+				UpdateProductLink = Common.Strings.Get(325804);
+				TransactionsLink = Common.Strings.Get(325936) + Guid;
+				OrderCancelLink = Common.Strings.Get(326080) + Guid;
+				WaitingActionDeleteProductLink = Common.Strings.Get(326205);
+				ProductAllLink = Common.Strings.Get(326343) + Guid;
+				CampainLink = Common.Strings.Get(326503) + Guid;
+				CampainCategoryLink = Common.Strings.Get(326624) + Guid;
+				Notification = Common.Strings.Get(326739) + Guid + Common.Strings.Get(326869);
+			}
+		}
+
+		public string CreateWebRequest(string link, string postData, string method, string contentType)
+		{
+			WebRequest webRequest = WebRequest.Create(link);
+			// The body is encoded before the try block, so a null postData throws here to the
+			// caller instead of being logged.
+			byte[] bytes = Encoding.UTF8.GetBytes(postData);
+			string empty = string.Empty;
+			((HttpWebRequest)webRequest).UserAgent = Common.Strings.Get(317179);
+			((HttpWebRequest)webRequest).Headers.Add(Common.Strings.Get(80720), Common.Strings.Get(80747) + Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + Common.Strings.Get(80760) + Password)));
+			((HttpWebRequest)webRequest).Credentials = new NetworkCredential(UserName, Password);
+			webRequest.Method = method;
+			webRequest.ContentType = contentType;
+			// ContentLength is always set from the body, even for methods that never write one
+			// below.
+			webRequest.ContentLength = bytes.Length;
+			((HttpWebRequest)webRequest).Timeout = 500000;
+			// A body is written only for this one method. Any other method sends no payload,
+			// whatever postData holds.
+			if (method == Common.Strings.Get(294334))
+			{
+				using (Stream stream = webRequest.GetRequestStream())
+				{
+					stream.Write(bytes, 0, bytes.Length);
+				}
+			}
+			// Error statuses make GetResponse throw, so they reach the catch block and are logged.
+			// They are never seen by the status check.
+			try
+			{
+				using (HttpWebResponse httpWebResponse = (HttpWebResponse)webRequest.GetResponse())
+				{
+					// Any other success code, for example 202 or 204, is not read. It returns a
+					// formatted status text rather than throwing.
+					if (httpWebResponse.StatusCode != HttpStatusCode.OK && httpWebResponse.StatusCode != HttpStatusCode.Created)
+					{
+						return string.Format(Common.Strings.Get(80803), httpWebResponse.StatusCode);
+					}
+					using (Stream stream2 = httpWebResponse.GetResponseStream())
+					{
+						if (stream2 != null)
+						{
+							using (StreamReader streamReader = new StreamReader(stream2))
+							{
+								return streamReader.ReadToEnd();
+							}
+						}
+						// This path is taken when the response has no stream and returns an empty
+						// string.
+						return empty;
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				// On failure the exception message is returned in place of a response body.
+				// Callers receive a string either way and must tell the two apart themselves.
+				empty = ex.Message.ToString();
+				// Every failed call is logged against this marketplace, with the requested link in
+				// the message.
+				Common.Logger.Write(new Common.Logger.LogItem
+				{
+					Code = Common.Strings.Get(317202),
+					IsError = true,
+					ErrorException = ex,
+					Message = Common.Strings.Get(317259) + link + Common.Strings.Get(317338),
+					Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.HepsiBurada)
+				});
+				return empty;
+			}
+		}
+
+		/// <summary>
+		/// This builds a fixed one-item product array, with 24 and 1 as the only numeric fields,
+		/// and sends it through ImportProduct. The response is not used.
+		/// </summary>
+		public void deneme()
+		{
+			JArray jArray = new JArray();
+			JObject val = new JObject();
+			JObject val2 = new JObject();
+			val[Common.Strings.Get(310918)] = Common.Strings.Get(317421);
+			val[Common.Strings.Get(310966)] = Common.Strings.Get(317421);
+			val2[Common.Strings.Get(310983)] = Common.Strings.Get(317494);
+			val2[Common.Strings.Get(311035)] = Common.Strings.Get(317527);
+			val2[Common.Strings.Get(138346)] = Common.Strings.Get(317554);
+			val2[Common.Strings.Get(311050)] = Common.Strings.Get(317575);
+			val2[Common.Strings.Get(75086)] = Common.Strings.Get(318475);
+			val2[Common.Strings.Get(116945)] = 24;
+			val2[Common.Strings.Get(253783)] = 1;
+			val2[Common.Strings.Get(318484)] = Common.Strings.Get(318497);
+			val2[Common.Strings.Get(318651)] = Common.Strings.Get(318497);
+			val2[Common.Strings.Get(318664)] = Common.Strings.Get(318497);
+			val2[Common.Strings.Get(318677)] = Common.Strings.Get(318497);
+			val2[Common.Strings.Get(318690)] = Common.Strings.Get(318497);
+			val2[Common.Strings.Get(318703)] = Common.Strings.Get(318746);
+			val2[Common.Strings.Get(318757)] = Common.Strings.Get(318806);
+			// The inner object is nested under a single key of the outer object before being added
+			// to the array.
+			val[Common.Strings.Get(243799)] = val2;
+			jArray.Add(val);
+			respons respons = ImportProduct(jArray.ToString());
+		}
+
+		/// <summary>
+		/// The barcode comes from one of two sources, chosen by the HBBarkodaGoreAktar setting.
+		/// </summary>
+		public string CreateBarcode(BLAyar ayar, MarketPlace.Calderel.Urun.Varyasyon urun)
+		{
+			string text = string.Empty;
+			// When the setting is off, the barcode is the trimmed prefix followed by the product
+			// ID. For example, a prefix of " AB " and ID 15 gives "AB15". A null prefix throws
+			// here. When the setting is on, the stored barcode is returned as is, including null
+			// or empty.
+			text = ((!ayar.HBBarkodaGoreAktar) ? (ayar.HBPrefix.Trim() + urun.ID) : urun.Barkod);
+			return text;
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace SoldeVan.BL
+{
+    internal partial class UrunAktarimIslem : BLUrunAktarim
+    {
+    }
+}

@@ -1,0 +1,355 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
+using static SoldeVan.BL.Statik;
+using MarketPlace.Model;
+using MarketPlace.Tools;
+using System.Text.RegularExpressions;
+using SoldeVan.BL;
+using SoldeVan.Views.Shared;
+using MarketPlace.Calderel.Custom;
+using MarketPlace.Model.MarketplaceApi;
+
+namespace SoldeVan.Views.HepsiExpress
+{
+    /// <summary>
+    /// Interaction logic for Settings.xaml
+    /// </summary>
+    public partial class Settings : UserControl
+    {
+        /// <summary>
+        /// The combo boxes must be filled before FillPage runs; otherwise the saved SelectedValue
+        /// has no matching item to select.
+        /// </summary>
+        public Settings()
+        {
+            InitializeComponent();
+
+            FillFromCombobox();
+            FillPage();
+            SetHelpButtons();
+        }
+
+        #region Fill Page
+        private void FillFromCombobox()
+        {
+            List<OzellikDeger> dataSourceText1 = new List<OzellikDeger>();
+            dataSourceText1 = new List<OzellikDeger>();
+            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiAnaPara, Deger = EntegrasyonSatisFiyatiFiyatTipiAnaParaKodu });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiDoviz1, Deger = EntegrasyonSatisFiyatiFiyatTipiDoviz1Kodu });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiDoviz2, Deger = EntegrasyonSatisFiyatiFiyatTipiDoviz2Kodu });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiGenelIndirimDovizi, Deger = EntegrasyonSatisFiyatiFiyatTipiGenelIndirimDoviziKodu });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiGenelIndirimAnaPara, Deger = EntegrasyonSatisFiyatiFiyatTipiGenelIndirimAnaParaKodu });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiUrunIndirimDovizi, Deger = EntegrasyonSatisFiyatiFiyatTipiUrunIndirimDoviziKodu });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiUrunIndirimAnaPara, Deger = EntegrasyonSatisFiyatiFiyatTipiUrunIndirimAnaParaKodu });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiMagazaIndirimDovizi, Deger = EntegrasyonSatisFiyatiFiyatTipiMagazaIndirimDoviziKodu });
+            // These extra price types appear only for newer web site versions, so a saved value
+            // from them will not match any item on older sites.
+            if(Extends.WebSiteVersiyon >= new Version("8.10.5.42"))
+            {
+                dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonMagazaDigerKuponAnaPara, Deger = EntegrasyonMagazaDigerKuponAnaParaKodu });
+                // Adds 14 extra entries, for i = 7 through 20; each value is the plain number as
+                // text, for example "7".
+                for (int i = 7; i < 21; i++)
+                {
+                    dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonMagazaSatisFiyatDVZ + i, Deger = i.ToString() });
+                }
+            }
+            cmbHepsiExpressSatisFiyatiTuru.SelectedValuePath = KucukDeger;
+            cmbHepsiExpressSatisFiyatiTuru.DisplayMemberPath = BuyukDeger;
+            // Both combo boxes share this same list instance, so sale and discounted prices offer
+            // the same set of choices.
+            cmbHepsiExpressSatisFiyatiTuru.ItemsSource = dataSourceText1;
+            cmbHepsiExpressIndirimliFiyatTuru.SelectedValuePath = KucukDeger;
+            cmbHepsiExpressIndirimliFiyatTuru.DisplayMemberPath = BuyukDeger;
+            cmbHepsiExpressIndirimliFiyatTuru.ItemsSource = dataSourceText1;
+            // The marketplace-group checkboxes are shown only from this web site version on. On
+            // older versions they stay hidden, but their values are still saved.
+            grdBarkodaGore.Visibility = (Extends.WebSiteVersiyon >= new Version("8.11.143.10")) ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+        }
+        private void FillPage()
+        {
+            BLAyar ayarlar = Statik.GetAyarlar();
+            // The licence code from the marketplace API is used only when no licence is stored
+            // locally. A stored value always takes precedence.
+            if (String.IsNullOrEmpty(ayarlar.HepsiExpressLisansKodu) && MarketplaceApi.UygulamaKodlar != null && MarketplaceApi.UygulamaKodlar.Any(x => x.ApplicationCode == UstEntegrasyonKodu))
+            {
+                txtHepsiExpressLisansAdi.Text = MarketplaceApi.UygulamaKodlar.Where(x => x.ApplicationCode == UstEntegrasyonKodu).FirstOrDefault().LicenceCode;
+            }
+            else
+                txtHepsiExpressLisansAdi.Text = ayarlar.HepsiExpressLisansKodu;
+            txtHepsiExpressMerchantID.Text = ayarlar.HepsiExpressMerchantID;
+            // A stored Doviz2 selection is shown as Doviz1. Saving without changing the combo
+            // therefore writes Doviz1 back.
+            cmbHepsiExpressSatisFiyatiTuru.SelectedValue = ayarlar.HepsiExpressSatisFiyatiTuru == EntegrasyonSatisFiyatiFiyatTipiDoviz2Kodu ? EntegrasyonSatisFiyatiFiyatTipiDoviz1Kodu : ayarlar.HepsiExpressSatisFiyatiTuru;
+            cmbHepsiExpressIndirimliFiyatTuru.SelectedValue = ayarlar.HepsiExpressIndirimliFiyatTuru;
+            txtHepsiExpressEksiStokAdedi.Text = ayarlar.HepsiExpressEksiStokAdedi.ToString();
+            //Barkoda göre aktarım
+            var webservisKod = string.Empty;
+            // EntegrasyonParameters acts as a cache of the barcode setting. The web service is
+            // queried only when no entry exists for this integration and table.
+            if (!SoldeVan.BL.Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == UstEntegrasyonKodu && x.TabloAlan == EntegrasyonTablo))
+            {
+                Entegrasyon entegrasyon = new Entegrasyon();
+                entegrasyon.EntegrasyonKodu = UstEntegrasyonKodu;
+                entegrasyon.TabloAlan = EntegrasyonTablo;
+                entegrasyon.AlanDeger = entegrasyon.Tanim = BarkoduAlan;
+                //Web servisten barkodu al ve set et.
+                webservisKod = CalderelServis.SelectEntegrasyonId(entegrasyon);
+                // The result is cached only when it is non-empty, so an empty reply makes the next
+                // FillPage call the service again.
+                if (!string.IsNullOrEmpty(webservisKod))
+                {
+                    entegrasyon.Deger = webservisKod;
+                    SoldeVan.BL.Statik.EntegrasyonParameters.Add(entegrasyon);
+                }
+            }
+            else
+            {
+                // SingleOrDefault throws if more than one cached entry matches this integration
+                // and table.
+                webservisKod = SoldeVan.BL.Statik.EntegrasyonParameters.Where(x => x.EntegrasyonKodu == UstEntegrasyonKodu && x.TabloAlan == EntegrasyonTablo).SingleOrDefault().Deger;
+            }
+
+            chkHepsiExpressBarkodaGoreAktar.IsChecked = ayarlar.HepsiExpressBarkodaGoreAktar;
+
+            // The web service value has the form "<flag>|<prefix>". When present, it overrides the
+            // locally stored checkbox state.
+            if (!string.IsNullOrEmpty(webservisKod))
+            {
+                string[] gelenDeger = webservisKod.Split('|');
+                if (gelenDeger.Length > 0)
+                {
+                    chkHepsiExpressBarkodaGoreAktar.IsChecked = gelenDeger[0] == GelenDegerEvet;
+                    ayarlar.HepsiExpressBarkodaGoreAktar = gelenDeger[0] == GelenDegerEvet;
+                }
+                // The prefix is optional. A value with no '|' leaves the stored prefix unchanged.
+                if (gelenDeger.Length > 1)
+                {
+                    ayarlar.HepsiExpressBarkodPrefix = gelenDeger[1];
+                }
+
+            }
+            // The prefix labels are shown only when barcode transfer is off, and hidden when it is
+            // on.
+            if (!ayarlar.HepsiExpressBarkodaGoreAktar)
+            {
+                lblHepsiExpressBarkodPrefix.Visibility = System.Windows.Visibility.Visible;
+                lblHepsiExpressBarkodPrefixAciklama.Visibility = System.Windows.Visibility.Visible;
+            }
+            else
+            {
+                lblHepsiExpressBarkodPrefix.Visibility = System.Windows.Visibility.Collapsed;
+                lblHepsiExpressBarkodPrefixAciklama.Visibility = System.Windows.Visibility.Collapsed;
+            }
+
+            // Commission type 1 means an amount and 2 means a percentage. Any other value,
+            // including the -1 written on save, selects "no commission".
+            if (ayarlar.HepsiExpressKomisyonTipi == 1)
+            {
+                rdHepsiExpressKomisyonTutari.IsChecked = true;
+                txtHepsiExpressKomisyonTutari.Text = ayarlar.HepsiExpressKomisyonDegeri;
+
+            }
+            else if (ayarlar.HepsiExpressKomisyonTipi == 2)
+            {
+                rdHepsiExpressKomisyonYuzdesi.IsChecked = true;
+                txtHepsiExpressKomisyonYuzdesi.Text = ayarlar.HepsiExpressKomisyonDegeri;
+            }
+            else
+            {
+                txtHepsiExpressKomisyonYuzdesi.Text = "";
+                txtHepsiExpressKomisyonTutari.Text = "";
+                rdHepsiExpressKomisyonTutari.IsChecked = false;
+                rdHepsiExpressKomisyonYuzdesi.IsChecked = false;
+                rdHepsiExpressKomisyonYok.IsChecked = true;
+            }
+
+            //Marketplaceden Komisyonu Al
+            CalderelEslestirmeAlanlari.FillMarketPlaceAktifCombobox(cmbHepsiExpressKomisyonMarketPlaceGrupdanAktar, ayarlar.HepsiExpressMarketplaceAktif);
+
+
+            CalderelEslestirmeAlanlari.FillOzelAlanCombobox(cmbHepsiExpressGarantiSuresiBuradanAktar, ayarlar.HepsiExpressGarantiSuresiBuradanAktar, new List<UrunAdiEslestir> { new UrunAdiEslestir { Name = Seciniz, Value = 0 } });
+            // Value 0 is the "select" placeholder. Value 6 is the option to send variants in the
+            // variant code.
+            CalderelEslestirmeAlanlari.FillOzelAlanCombobox(cmbHepsiExpressVaryantGrupIDBuradanAktar, ayarlar.HepsiExpressVaryantGrupIDBuradanAktar, new List<UrunAdiEslestir> { new UrunAdiEslestir { Name = VaryantGrupSeciniz, Value = 0 }, new UrunAdiEslestir { Name = VaryantlarVaryantKodundaGonder, Value = 6 } });
+            chkHepsiExpressKomisyonMarketPlaceGrupdanAktar.IsChecked = ayarlar.HepsiExpressKomisyonMarketPlaceGrupdanAktar;
+            chkHepsiExpressEksiStokAdediMarketPlaceGrupdanAktar.IsChecked = ayarlar.HepsiExpressEksiStokAdediMarketPlaceGrupdanAktar;
+            SetTxtMerchantColorNeutral();
+        }
+        #endregion
+
+        #region Save Settings
+        private void btnSaveSettings_Click(object sender, RoutedEventArgs e)
+        {
+            var ayarlar = Statik.GetAyarlar();
+
+            // The checks run in this order: licence, then merchant ID, then online licence check.
+            // The button is disabled only after all of them pass, so an early return leaves it
+            // enabled.
+            if (string.IsNullOrEmpty(txtHepsiExpressLisansAdi.Text.Trim()))
+            {
+                MessageBoxResult messageFirmaBosMuKontrol = MessageBox.Show(LisansKodu, Uyari, MessageBoxButton.OK, MessageBoxImage.Warning);
+                txtHepsiExpressLisansAdi.Focus();
+                return;
+            }
+            if (string.IsNullOrEmpty(txtHepsiExpressMerchantID.Text.Trim()))
+            {
+                MessageBoxResult messageMerchantBosMuKontrol = MessageBox.Show(MerchantIDEmptyWarn, Uyari, MessageBoxButton.OK, MessageBoxImage.Warning);
+                txtHepsiExpressMerchantID.Focus();
+                return;
+            }
+
+            var tryCheck = new LisansKontrol().ControlLicenceCode();
+            if (!tryCheck)
+            {
+                var popup = new PopupWindow(Warning, LicenceCodeError, InfoStatus.Warning).ShowDialog();
+                return;
+            }
+
+            
+            btnSaveSettings.IsEnabled = false;
+            btnSaveSettings.Content = Base64Decode("S2F5ZGVkaWxpeW9y");
+
+            var OldAyarlar = SoldeVan.BL.DBIslemleri.AyarSec();
+
+            ayarlar.HepsiExpressLisansKodu = txtHepsiExpressLisansAdi.Text.Trim();
+            ayarlar.HepsiExpressMerchantID = txtHepsiExpressMerchantID.Text.Trim();
+
+            // If no radio button is checked, the commission type and value keep their previously
+            // stored values.
+            if (rdHepsiExpressKomisyonTutari.IsChecked == true)
+            {
+                ayarlar.HepsiExpressKomisyonTipi = 1;
+                ayarlar.HepsiExpressKomisyonDegeri = txtHepsiExpressKomisyonTutari.Text.Trim();
+            }
+            else if (rdHepsiExpressKomisyonYuzdesi.IsChecked == true)
+            {
+                ayarlar.HepsiExpressKomisyonTipi = 2;
+                ayarlar.HepsiExpressKomisyonDegeri = txtHepsiExpressKomisyonYuzdesi.Text.Trim();
+            }
+            else if (rdHepsiExpressKomisyonYok.IsChecked == true)
+            {
+                ayarlar.HepsiExpressKomisyonTipi = -1;
+                ayarlar.HepsiExpressKomisyonDegeri = "";
+            }
+            // This line throws if no item is selected in the combo box.
+            ayarlar.HepsiExpressSatisFiyatiTuru = cmbHepsiExpressSatisFiyatiTuru.SelectedValue.ToString();
+            ayarlar.HepsiExpressIndirimliFiyatTuru = cmbHepsiExpressIndirimliFiyatTuru.SelectedValue.ToString();
+            // An empty field saves 0. Text that is not a valid integer makes Convert.ToInt32
+            // throw; the input filter only blocks spaces and characters matching RegexSayi.
+            ayarlar.HepsiExpressEksiStokAdedi = !String.IsNullOrEmpty(txtHepsiExpressEksiStokAdedi.Text) ? Convert.ToInt32(txtHepsiExpressEksiStokAdedi.Text) : 0;
+            ayarlar.HepsiExpressMarketplaceAktif = Convert.ToInt32(cmbHepsiExpressKomisyonMarketPlaceGrupdanAktar.SelectedValue);
+            ayarlar.HepsiExpressGarantiSuresiBuradanAktar = Convert.ToInt32(cmbHepsiExpressGarantiSuresiBuradanAktar.SelectedValue);
+            // The prefix is read from the label, not from the value returned by the web service.
+            ayarlar.HepsiExpressBarkodPrefix = lblHepsiExpressBarkodPrefix.Content.ToString();
+            ayarlar.HepsiExpressVaryantGrupIDBuradanAktar = Convert.ToInt32(cmbHepsiExpressVaryantGrupIDBuradanAktar.SelectedValue);
+            ayarlar.HepsiExpressBarkodaGoreAktar = chkHepsiExpressBarkodaGoreAktar.IsChecked.Value;
+            ayarlar.HepsiExpressKomisyonMarketPlaceGrupdanAktar = chkHepsiExpressKomisyonMarketPlaceGrupdanAktar.IsChecked.Value;
+            ayarlar.HepsiExpressEksiStokAdediMarketPlaceGrupdanAktar = chkHepsiExpressEksiStokAdediMarketPlaceGrupdanAktar.IsChecked.Value;
+
+            if (txtHepsiExpressLisansAdi.Text != "")
+            {
+                // This informational message is shown only when barcode transfer is unchecked.
+                if (chkHepsiExpressBarkodaGoreAktar.IsChecked == false)
+                {
+                    MessageBoxResult messageBarkouda = MessageBox.Show(CalderelBarkodayaGore, Bilgi, MessageBoxButton.OK);
+                }
+            }
+            //Barkoda göre aktarım
+            if (!SoldeVan.BL.Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == UstEntegrasyonKodu && x.AlanDeger == BarkoduAlan))
+            {
+                // This value uses the same "<flag>|<prefix>" format that FillPage splits on '|'.
+                var resultKategoriServis = CalderelServis.SaveEntegrasyonId(new Entegrasyon { EntegrasyonKodu = UstEntegrasyonKodu, TabloAlan = EntegrasyonTablo, AlanDeger = BarkoduAlan, Tanim = BarkoduAlan, Deger = (ayarlar.HepsiExpressBarkodaGoreAktar ? GelenDegerEvet : GelenDegerHayir) + "|" + ayarlar.HepsiExpressBarkodPrefix });
+            }
+
+            // Settings are saved locally before the web service code is refreshed and the page is
+            // reloaded, so FillPage reads the new values.
+            DBIslemleri.AyarKaydet(ayarlar, true);
+            SoldeVan.BL.Statik.SetWebServisKodu();
+            FillPage();
+            btnSaveSettings.IsEnabled = true;
+            btnSaveSettings.Content = Base64Decode("S2F5ddydIEVEIC8gR8O8bmxlcg==");
+            // Marks the settings as saved for this platform, independently of the settings record
+            // itself.
+            var ayardurum = SoldeVan.BL.DBIslemleri.AyarDurumGetir(EntegrasyonTipi.hepsiexpress);
+            ayardurum.PlatformTipi = EntegrasyonTipi.hepsiexpress;
+            ayardurum.Durum.AyarKayitEdildi = true;
+            SoldeVan.BL.DBIslemleri.AyarDurumKaydet(ayardurum);
+
+            var resultPopup2 = new PopupWindow(Attention, AyarlarKaydedildi, InfoStatus.Success).ShowDialog();
+
+        }
+        /// <summary>
+        /// Blocks the space key. Space does not reach PreviewTextInput, so the regex alone cannot
+        /// reject it.
+        /// </summary>
+        private void Txt_PreviewKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Key == Key.Space)
+                e.Handled = true;
+        }
+
+        /// <summary>
+        /// Input is rejected when the text matches RegexSayi, because Handled = true stops the
+        /// character.
+        /// </summary>
+        private void Txt_PreviewTextInput(object sender, TextCompositionEventArgs e)
+        {
+            Regex regex = new Regex(RegexSayi);
+            e.Handled = regex.IsMatch(e.Text);
+        }
+
+        /// <summary>
+        /// The help code is the button's x:Name, so renaming a help button in XAML breaks its
+        /// lookup.
+        /// </summary>
+        private void HelpClick(object sender, RoutedEventArgs e)
+        {
+            var model = MarketplaceApi.GetHelpDocument((sender as Button).Name);
+            if (model != null)
+            {
+                MainWindow.main.PopupShow(model.HelpTitle, model.HelpDescription, InfoStatus.Help);
+            }
+        }
+
+        /// <summary>
+        /// Help buttons are collapsed in XAML. Only buttons whose name matches an active help code
+        /// become visible.
+        /// </summary>
+        private void SetHelpButtons()
+        {
+            var models = MarketplaceApi.GetHelpDocumentList(Base64Decode("SGVwc2lFeHByZXNzIE1hZ2F6YSBBbGFuIER5a21hcw=="));
+            if (models != null)
+            {
+                foreach (var model in models)
+                {
+                    var n = FindName(model.HelpCode) as Button;
+                    if (n != null)
+                    {
+                        n.Visibility = model.Active ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// This only sets the colours when a merchant ID is present; an empty field keeps its
+        /// current colours.
+        /// </summary>
+        private void SetTxtMerchantColorNeutral()
+        {
+            if (!String.IsNullOrEmpty(txtHepsiExpressMerchantID.Text))
+            {
+                lblHepsiExpressMerchantID.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#1C70B9");
+                txtHepsiExpressMerchantID.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#1C70B9");
+                txtHepsiExpressMerchantID.BorderBrush = (SolidColorBrush)new BrushConverter().ConvertFrom("#1C70B9");
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,308 @@
+using MarketPlace.Model;
+using MarketPlace.Calderel.Custom;
+using MarketPlace.Tools;
+using Newtonsoft.Json;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using SoldeVan.BL;
+using SoldeVan.Models;
+
+namespace SoldeVan.Views.Radium
+{
+    public partial class ReturnClaims : UserControl
+    {
+        public ReturnClaims()
+        {
+            this.InitializeComponent();
+            // The end date defaults to five days after today; if a picker is emptied, the list
+            // handler instead falls back to fifteen days before or after now.
+            this.datepostalatarih.SelectedDate = new DateTime?(DateTime.Now);
+            this.datepostalabittarih.SelectedDate = new DateTime?(DateTime.Now.AddDays(5.0));
+            this.BindSiparisKaynagi();
+        }
+
+        /// <summary>
+        /// Fills the source combo with four entries; the list handler compares the selected text
+        /// against three of them and shows a message for the fourth, so the order here only matters
+        /// for which item is preselected.
+        /// </summary>
+        public void BindSiparisKaynagi()
+        {
+            List<string> source = new List<string>();
+            source.Add(Value.Getirl(39936));
+            source.Add(Value.Getirl(49721));
+            source.Add(Value.Getirl(46148));
+            source.Add(Value.Getirl(49744));
+            this.cmbsiparisis.ItemsSource = (IEnumerable)source;
+            // Preselects the first entry; the list handler has no branch for it, so listing
+            // without changing the source shows the message instead of data.
+            this.cmbsiparisis.SelectedItem = (object)Value.Getirl(39936);
+        }
+
+        /// <summary>
+        /// Builds one IadeSiparisModel list for the chosen source and binds it to the grid; any
+        /// exception in any branch, including a product lookup that finds no match, is shown as a
+        /// message and leaves the grid unchanged.
+        /// </summary>
+        private void btnIadeTalepleriListele_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                List<IadeSiparisModel> iadeSiparisModelList = new List<IadeSiparisModel>();
+                string beginDate;
+                string endDate;
+                // SelectedItem is dereferenced without a null check, so a cleared combo throws and
+                // lands in the catch.
+                if (this.cmbsiparisis.SelectedItem.ToString() == Value.Getirl(49721))
+                {
+                    // Dates are parsed from the picker text and reformatted to one shared format
+                    // string; an empty picker gives a window of fifteen days on either side of
+                    // now.
+                    beginDate = !string.IsNullOrEmpty(this.datepostalatarih.Text) ? Convert.ToDateTime(this.datepostalatarih.Text).ToString(Value.Getirl(49759)) : DateTime.Now.AddDays(-15.0).ToString(Value.Getirl(49759));
+                    endDate = !string.IsNullOrEmpty(this.datepostalabittarih.Text) ? Convert.ToDateTime(this.datepostalabittarih.Text).ToString(Value.Getirl(49759)) : DateTime.Now.AddDays(15.0).ToString(Value.Getirl(49759));
+                    HepsiBuradaV2 hepsiBuradaV2iade = new HepsiBuradaV2();
+                    List<HepsiBuradaV2.HBIadeOrder> hbIadeOrderList = new List<HepsiBuradaV2.HBIadeOrder>();
+                    List<HepsiBuradaV2.HBIadeOrder> hbIadeOrderList1 = hepsiBuradaV2iade.HBOrderReturnList(beginDate, endDate, "");
+                    if (hbIadeOrderList1.Count == 0)
+                    {
+                        int num = (int)MessageBox.Show(Value.Getirl(49792), Value.Getirl(38095));
+                    }
+                    else
+                    {
+                        hbIadeOrderList = hbIadeOrderList1;
+                        foreach (HepsiBuradaV2.HBIadeOrder item in hbIadeOrderList)
+                        {
+                            HepsiBuradaV2.HBIadeOrder newIade = item;
+                            // Claims are grouped by prefixed claim number, so several returned
+                            // items with the same number become one model with several lines
+                            // instead of several rows.
+                            IadeSiparisModel iadeSiparisModel1 = iadeSiparisModelList.Where<IadeSiparisModel>((Func<IadeSiparisModel, bool>)(x => x.claimNumber == Value.Getirl(49512) + newIade.number)).FirstOrDefault<IadeSiparisModel>();
+                            if (iadeSiparisModel1 != null)
+                            {
+                                List<IadeSiparisLineModel> lines = iadeSiparisModel1.lines;
+                                IadeSiparisLineModel iadeSiparisLineModel = new IadeSiparisLineModel();
+                                // FirstOrDefault followed by UrunID throws when no platform
+                                // product matches the sku, which aborts the whole listing through
+                                // the catch.
+                                iadeSiparisLineModel.merchantSku = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel()
+                                {
+                                    PlatformTipi = new EntegrasyonTipi?(EntegrasyonTipi.Hepsiburada),
+                                    PlatformStokKodu = newIade.sku
+                                }).FirstOrDefault<PlatformUrunModel>().UrunID.ToString();
+                                iadeSiparisLineModel.productName = "";
+                                iadeSiparisLineModel.quantity = (double)newIade.quantity;
+                                lines.Add(iadeSiparisLineModel);
+                            }
+                            else
+                            {
+                                IadeSiparisModel iadeSiparisModel2 = new IadeSiparisModel();
+                                iadeSiparisModel2.claimNumber = Value.Getirl(49512) + newIade.number;
+                                iadeSiparisModel2.type = Value.Getirl(49875);
+                                iadeSiparisModel2.typeDescription = Value.Getirl(49888);
+                                iadeSiparisModel2.customerName = newIade.customerName;
+                                iadeSiparisModel2.orderNumber = newIade.orderNumber;
+                                iadeSiparisModel2.explanation = newIade.explanation;
+                                iadeSiparisModel2.claimDate = newIade.claimDate;
+                                iadeSiparisModel2.orderDate = newIade.orderDate;
+                                iadeSiparisModel2.lines = new List<IadeSiparisLineModel>();
+                                iadeSiparisModel2.lines.Add(new IadeSiparisLineModel()
+                                {
+                                    merchantSku = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel()
+                                    {
+                                        PlatformTipi = new EntegrasyonTipi?(EntegrasyonTipi.Hepsiburada),
+                                        PlatformStokKodu = newIade.sku
+                                    }).FirstOrDefault<PlatformUrunModel>().UrunID.ToString(),
+                                    productName = "",
+                                    quantity = (double)newIade.quantity
+                                });
+                                iadeSiparisModelList.Add(iadeSiparisModel2);
+                            }
+                        }
+                    }
+                }
+                else if (this.cmbsiparisis.SelectedItem.ToString() == Value.Getirl(46148))
+                {
+                    // The date is formatted to a string here and parsed back below to build
+                    // timestamps, so the shared format string must round-trip through
+                    // Convert.ToDateTime.
+                    string sDate = !string.IsNullOrEmpty(this.datepostalatarih.Text) ? Convert.ToDateTime(this.datepostalatarih.Text).ToString(Value.Getirl(49759)) : DateTime.Now.AddDays(-15.0).ToString(Value.Getirl(49759));
+                    endDate = !string.IsNullOrEmpty(this.datepostalabittarih.Text) ? Convert.ToDateTime(this.datepostalabittarih.Text).ToString(Value.Getirl(49759)) : DateTime.Now.AddDays(15.0).ToString(Value.Getirl(49759));
+                    TrendyolIadeServisi trendyolIadeServisi = new TrendyolIadeServisi();
+                    TrendyolIadeServisi.IadeTalepCevap cevap = new TrendyolIadeServisi.IadeTalepCevap();
+                    cevap = trendyolIadeServisi.IadeTalepleriGetir(TrendyolIadeServisi.TarihToTimestamp(Convert.ToDateTime(sDate)), TrendyolIadeServisi.TarihToTimestamp(Convert.ToDateTime(endDate)), "", "");
+                    // Only a null content is reported as empty; an empty but non-null content
+                    // gives an empty grid with no message.
+                    if (cevap.content == null)
+                    {
+                        int num = (int)MessageBox.Show(Value.Getirl(49792), Value.Getirl(38095));
+                    }
+                    else
+                    {
+                        foreach (TrendyolIadeServisi.IadeTalebi content in cevap.content)
+                        {
+                            TrendyolIadeServisi.IadeTalebi item = content;
+                            IadeSiparisModel iadeSiparisModel = new IadeSiparisModel();
+                            // The claim number takes a different prefix per source, which keeps
+                            // numbers from the three sources apart in the exported data.
+                            iadeSiparisModel.claimNumber = Value.Getirl(49524) + item.id;
+                            iadeSiparisModel.type = Value.Getirl(49875);
+                            iadeSiparisModel.typeDescription = Value.Getirl(49888);
+                            iadeSiparisModel.customerName = item.customerFirstName + Value.Getirl(2125) + item.customerLastName;
+                            iadeSiparisModel.orderNumber = item.orderNumber;
+                            iadeSiparisModel.explanation = "";
+                            IadeSiparisModel iadeSiparisModel2 = iadeSiparisModel;
+                            // endDate is reused here as a scratch variable for the formatted claim
+                            // date, after the request has already used it as the range end.
+                            endDate = TrendyolIadeServisi.TimestampToTarih(item.claimDate).ToString(Value.Getirl(49907)) + Value.Getirl(49928) + TrendyolIadeServisi.TimestampToTarih(item.claimDate).ToString(Value.Getirl(49931)) + Value.Getirl(49948);
+                            iadeSiparisModel2.claimDate = endDate;
+                            IadeSiparisModel iadeSiparisModel3 = iadeSiparisModel;
+                            endDate = TrendyolIadeServisi.TimestampToTarih(item.orderDate).ToString(Value.Getirl(49907)) + Value.Getirl(49928) + TrendyolIadeServisi.TimestampToTarih(item.orderDate).ToString(Value.Getirl(49931)) + Value.Getirl(49948);
+                            iadeSiparisModel3.orderDate = endDate;
+                            // lines is a new empty list, so the loop below never runs and every
+                            // claim from this source is listed with no lines.
+                            iadeSiparisModel.lines = new List<IadeSiparisLineModel>();
+                            foreach (IadeSiparisLineModel line in iadeSiparisModel.lines)
+                            {
+                                IadeSiparisLineModel iadeSiparisLineModel = line;
+                                PlatformUrunModel platformUrunModel = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel()
+                                {
+                                    PlatformTipi = new EntegrasyonTipi?(EntegrasyonTipi.Trendyol),
+                                    PlatformStokKodu = iadeSiparisLineModel.merchantSku
+                                }).FirstOrDefault<PlatformUrunModel>();
+                                // Adding to the list being enumerated would throw while iterating,
+                                // if the loop ever had items.
+                                iadeSiparisModel.lines.Add(new IadeSiparisLineModel()
+                                {
+                                    merchantSku = platformUrunModel.UrunID.ToString(),
+                                    productName = iadeSiparisLineModel.productName,
+                                    quantity = iadeSiparisLineModel.quantity
+                                });
+                            }
+                            iadeSiparisModelList.Add(iadeSiparisModel);
+                        }
+                    }
+                }
+                else if (this.cmbsiparisis.SelectedItem.ToString() == Value.Getirl(49744))
+                {
+                    string begintarih = !string.IsNullOrEmpty(this.datepostalatarih.Text) ? Convert.ToDateTime(this.datepostalatarih.Text).ToString(Value.Getirl(49759)) : DateTime.Now.AddDays(-15.0).ToString(Value.Getirl(49759));
+                    endDate = !string.IsNullOrEmpty(this.datepostalabittarih.Text) ? Convert.ToDateTime(this.datepostalabittarih.Text).ToString(Value.Getirl(49759)) : DateTime.Now.AddDays(15.0).ToString(Value.Getirl(49759));
+                    // Both bounds are parsed back from the formatted strings, so the time of day
+                    // they carry depends on the shared format.
+                    List<IadeTalep> iadeTalepList = Statik.CalderelIadeTalepleri(Convert.ToDateTime(begintarih), Convert.ToDateTime(endDate));
+                    if (iadeTalepList != null && iadeTalepList.Count > 0)
+                    {
+                        foreach (IadeTalep iadeTalep in iadeTalepList)
+                        {
+                            // One row is produced per returned product rather than per request, so
+                            // a request with three products gives three rows sharing the same
+                            // claim number.
+                            foreach (IadeTalepUrun iadeTalepUrun in Statik.CalderelIadeTalepUrunleri(iadeTalep.ID))
+                            {
+                                IadeSiparisModel iadeSiparisModel1 = new IadeSiparisModel();
+                                IadeSiparisModel iadeSiparisModel2 = iadeSiparisModel1;
+                                int num = iadeTalep.ID;
+                                string str1 = Value.Getirl(49531) + num.ToString();
+                                iadeSiparisModel2.claimNumber = str1;
+                                IadeSiparisModel iadeSiparisModel3 = iadeSiparisModel1;
+                                num = iadeTalepUrun.SiparisID;
+                                string str2 = num.ToString();
+                                iadeSiparisModel3.orderNumber = str2;
+                                iadeSiparisModel1.type = Value.Getirl(49875);
+                                iadeSiparisModel1.typeDescription = Value.Getirl(49888);
+                                iadeSiparisModel1.customerName = iadeTalep.IbanIsimSoyisim;
+                                IadeSiparisModel iadeSiparisModel4 = iadeSiparisModel1;
+                                DateTime dateTime = iadeTalep.EklemeTarihi;
+                                string str3 = dateTime.ToString(Value.Getirl(49907)) + Value.Getirl(49928);
+                                dateTime = iadeTalep.EklemeTarihi;
+                                string str4 = dateTime.ToString(Value.Getirl(49931)) + Value.Getirl(49948);
+                                iadeSiparisModel4.claimDate = str3 + str4;
+                                // The date is split into two format strings joined by a separator
+                                // and a suffix, the same layout used for the claim date in the
+                                // second branch.
+                                iadeSiparisModel1.orderDate = "";
+                                iadeSiparisModel1.lines = new List<IadeSiparisLineModel>();
+                                List<IadeSiparisLineModel> lines = iadeSiparisModel1.lines;
+                                IadeSiparisLineModel iadeSiparisLineModel = new IadeSiparisLineModel();
+                                num = iadeTalepUrun.UrunID;
+                                // The shop's own product id is used directly as merchantSku, while
+                                // the marketplace branches map platform sku to UrunID through the
+                                // database.
+                                iadeSiparisLineModel.merchantSku = num.ToString();
+                                iadeSiparisLineModel.productName = iadeTalepUrun.UrunAd;
+                                iadeSiparisLineModel.quantity = iadeTalepUrun.Adet;
+                                lines.Add(iadeSiparisLineModel);
+                                iadeSiparisModelList.Add(iadeSiparisModel1);
+                            }
+                        }
+                    }
+                    else
+                    {
+                        int num = (int)MessageBox.Show(Value.Getirl(49792), Value.Getirl(38095));
+                    }
+                }
+                else
+                {
+                    int num = (int)MessageBox.Show(Value.Getirl(49951), Value.Getirl(38095));
+                }
+                // The grid is rebound on every path that reaches here, so an empty result or an
+                // unhandled source clears the earlier listing.
+                this.DgrdSiparisler.ItemsSource = (IEnumerable)iadeSiparisModelList;
+            }
+            catch (Exception ex)
+            {
+                int num = (int)MessageBox.Show(ex.Message, Value.Getirl(38095));
+            }
+        }
+
+        /// <summary>
+        /// Sends each selected grid row as its own JSON request, one after another.
+        /// </summary>
+        private void btnRadiumIadeTalepAktar_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                // Cast requires every selected item to be an IadeSiparisModel, which holds because
+                // the grid is only bound to that list.
+                List<IadeSiparisModel> list = this.DgrdSiparisler.SelectedItems.Cast<IadeSiparisModel>().ToList<IadeSiparisModel>();
+                if (list.Count > 0)
+                {
+                    foreach (IadeSiparisModel iadeSiparisModel in list)
+                    {
+                        // Serializes the model with default Newtonsoft settings, so property names
+                        // go out exactly as declared on the model.
+                        string json = JsonConvert.SerializeObject((object)iadeSiparisModel);
+                        // The result of each call is not checked, so a rejected request shows no
+                        // message and the loop goes on to the next row; an exception stops the
+                        // remaining rows.
+                        Result result = new GcloudWebApi().RadiumCreateReturnRequest(json);
+                    }
+                }
+                else
+                {
+                    int num = (int)MessageBox.Show(Value.Getirl(50012), Value.Getirl(38095));
+                }
+            }
+            catch (Exception ex)
+            {
+                int num = (int)MessageBox.Show(ex.Message, Value.Getirl(38095));
+            }
+        }
+
+        private void btnRadiumIadeTalepleri_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                // Opens a new non-modal status window on each click; earlier ones stay open.
+                new RadiumIadeSiparisleriDurumlari().Show();
+            }
+            catch (Exception ex)
+            {
+                int num = (int)MessageBox.Show(ex.Message, Value.Getirl(38095));
+            }
+        }
+    }
+}

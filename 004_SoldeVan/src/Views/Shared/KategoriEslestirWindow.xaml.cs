@@ -1,0 +1,474 @@
+using MarketPlace.Model;
+using MarketPlace.Calderel.Urun;
+using Microsoft.Win32;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Net;
+using System.Windows;
+using System.Windows.Controls;
+using SoldeVan.BL;
+using SoldeVan.BL.AmazonApi;
+using SoldeVan.BL.Entegrasyon;
+using SoldeVan.Models;
+using SoldeVan.Properties;
+using MarketPlace.Tools.Excel;
+using SoldeVan.BL.Servis;
+using SoldeVan.Enum;
+using SoldeVan.BL.Bol;
+using System.Windows.Input.StylusPlugIns;
+using MarketPlace.Model.Model.Amazon;
+using static MarketPlace.Model.Model.Withmagic.ProductResponse;
+using SoldeVan.BL.Decathlon;
+using MarketPlace.Model.Model.Pttavm;
+
+namespace SoldeVan.Views.Shared
+{
+    public partial class KategoriEslestirWindow : System.Windows.Controls.UserControl
+    {
+        #region Değişkenler
+        /// <summary>
+        /// Marketplace whose category tree is mapped. It selects labels, visible panels and the
+        /// button flow.
+        /// </summary>
+        EntegrasyonTipi _tip;
+        /// <summary>
+        /// Null for a new mapping. When set, the screen is in edit mode for this saved mapping.
+        /// </summary>
+        BL.BLEslestirme _eslestirme = null;
+
+        bool isClosed = false;
+
+        long UstKategoriID = 0;
+        #endregion
+
+        #region Nesneler
+        /// <summary>
+        /// Loads the store's own categories in the background. It is started only when no mapping
+        /// is being edited.
+        /// </summary>
+        BackgroundWorker CalderelKategoriWorker = new BackgroundWorker();
+
+        /// <summary>
+        /// Loads marketplace categories. It is reused for every dropdown step, so only one load
+        /// runs at a time.
+        /// </summary>
+        BackgroundWorker OmniKategoriWorker = new BackgroundWorker();
+
+        BLAyar ayarlar = Statik.GetAyarlar();
+
+        List<Kategori> CalderelKategoriList = new List<Kategori>();
+
+        bool tanimWorkerStatus = true;
+        #endregion
+
+        public KategoriEslestirWindow(EntegrasyonTipi _tip, BL.BLEslestirme p = null)
+        {
+            InitializeComponent();
+
+            this._tip = _tip;
+            _eslestirme = p;
+
+            OmniKategoriWorker.DoWork += OmniKategoriWorker_DoWork;
+            OmniKategoriWorker.RunWorkerCompleted += OmniKategoriWorker_RunWorkerCompleted;
+
+            
+            CalderelKategoriWorker.DoWork += CalderelKategoriWorker_DoWork;
+            CalderelKategoriWorker.RunWorkerCompleted += CalderelKategoriWorker_RunWorkerCompleted;
+
+            // İsimler dışındaki başlıkları pazaryeri bazlı değiştir
+            switch (_tip)
+            {
+                // lblKategori holds a "{0}" placeholder that is replaced with the marketplace
+                // name. After the first Replace the placeholder is gone, so the label is filled
+                // only once per instance. ePTTAVMCategoryID receives a display name here, not an
+                // id.
+                case EntegrasyonTipi.HepsiBurada:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Hepsi Burada");
+                    ePTTAVMCategoryID = "Hepsi Burada";
+                    lblOzellikler.Content = "";
+                    break;
+                case EntegrasyonTipi.Ozon:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Ozon");
+                    ePTTAVMCategoryID = "Ozon";
+                    break;
+                case EntegrasyonTipi.GittiGidiyor:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Gitti Gidiyor");
+                    ePTTAVMCategoryID = "Gitti Gidiyor";
+                    break;
+                case EntegrasyonTipi.TrendyolGO:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Trendyol GO");
+                    ePTTAVMCategoryID = "Trendyol GO";
+                    break;
+                case EntegrasyonTipi.Amazon:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Amazon");
+                    ePTTAVMCategoryID = "Amazon";
+                    break;
+                case EntegrasyonTipi.YurticiMarketPlace:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Yurtici");
+                    ePTTAVMCategoryID = "Yurtici";
+                    break;
+                case EntegrasyonTipi.Cicek:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Çiçek Sepeti");
+                    ePTTAVMCategoryID = "Çiçek Sepeti";
+                    break;
+                case EntegrasyonTipi.N11:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "N11");
+                    ePTTAVMCategoryID = "N11";
+                    break;
+                case EntegrasyonTipi.Pazarama:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Pazarama");
+                    ePTTAVMCategoryID = "Pazarama";
+                    break;
+                case EntegrasyonTipi.Amerikanaza:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Amerikanaza");
+                    ePTTAVMCategoryID = "Amerikanaza";
+                    break;
+                case EntegrasyonTipi.ModaTrendleri:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "ModaTrend");
+                    ePTTAVMCategoryID = "ModaTrendleri";
+                    break;
+                case EntegrasyonTipi.Decathlon:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Decathlon");
+                    ePTTAVMCategoryID = "Decathlon";
+                    break;
+                case EntegrasyonTipi.Nike:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Nike");
+                    ePTTAVMCategoryID = "Nike";
+                    break;
+                case EntegrasyonTipi.Veesa:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Veesa");
+                    ePTTAVMCategoryID = "Nike";
+                    break;
+                case EntegrasyonTipi.PttAVM:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "PttAvm");
+                    ePTTAVMCategoryID = "PttAvm";
+                    break;
+                case EntegrasyonTipi.Yemeksepeti:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Yemeksepeti");
+                    ePTTAVMCategoryID = "Yemeksepeti";
+                    break;
+                case EntegrasyonTipi.Boyner:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Boyner");
+                    ePTTAVMCategoryID = "Boyner";
+                    break;
+                case EntegrasyonTipi.KLZMarket:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Kolay Gelsin");
+                    ePTTAVMCategoryID = "Kolay Gelsin";
+                    break;
+                case EntegrasyonTipi.Idefix:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "İdefix");
+                    ePTTAVMCategoryID = "Idefix";
+                    break;
+                case EntegrasyonTipi.Flo:
+                    lblKategori.Content = lblKategori.Content.ToString().Replace("{0}", "Flo");
+                    ePTTAVMCategoryID = "Flo";
+                    break;
+            }
+
+            // Setting TLS 1.2 on ServicePointManager changes the protocol for every later HTTP
+            // call in the process, not just this screen. It runs before any worker starts, so the
+            // category requests made by the workers use it.
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+
+            // Product3 and Boyner show no category label or category panels at all.
+            if (_tip == EntegrasyonTipi.Product3 || _tip == EntegrasyonTipi.Boyner)
+            {
+                lblKategori.Visibility = Visibility.Collapsed;
+                stpMagazaKategor.Visibility = Visibility.Collapsed;
+                stpPazaryeriKategori.Visibility = Visibility.Collapsed;
+            }
+
+            // Only these types show the attributes label. HepsiBurada also blanks its text in the
+            // switch above.
+            if (_tip == EntegrasyonTipi.GittiGidiyor || _tip == EntegrasyonTipi.TrendyolGO || _tip == EntegrasyonTipi.Idefix)
+            {
+                lblOzellikler.Visibility = Visibility.Visible;
+            }
+
+            // kategori düzenleme ekranıysa
+            if (_eslestirme != null)
+            {
+                // The edit screen sizes these rows to their content so the saved category rows
+                // appear.
+                rwUstKategori.Height = GridLength.Auto;
+                rwKategori.Height = GridLength.Auto;
+                rwOzellikler.Height = GridLength.Auto;
+
+                lblEntegrator.Content = Properties.Resources.KategoriEslestir_EntegrasyonTipiniSec;
+                btnDevam.HorizontalAlignment = HorizontalAlignment.Center;
+
+                cbEntegrasyonTipi.Visibility = Visibility.Collapsed;
+                cbCalderel.Visibility = Visibility.Collapsed;
+                stpMagazaKategor.Visibility = Visibility.Collapsed;
+
+                // Cleared so the edit screen is not treated as a first load.
+                isLoad = false;
+
+                tanimWorkerStatus = true;
+
+                lblTanim.Content = _eslestirme.Tanim;
+                lblTanim.Visibility = Visibility.Visible;
+
+                lblKategori.Visibility = Visibility.Collapsed;
+
+                // In edit mode the saved OmniKategori is passed as both the parent and the current
+                // category, so the sub-category list opens on the saved entry.
+                OmniKategoriWorkerParams omniParams = new OmniKategoriWorkerParams
+                {
+                    Tip = _tip,
+                    LbTip = KategoriWorkerIslemTipi.AltKategoriListeleme,
+                    UstKategori = _eslestirme.OmniKategori,
+                    OmniKategori = _eslestirme.OmniKategori,
+                    DuzenlemeModu = true
+                };
+
+                // Product3, PttAVM and Boyner load no marketplace categories when editing. For
+                // other types, the button stays disabled as "wait" until OmniKategoriWorker
+                // finishes.
+                if (_tip != EntegrasyonTipi.Product3 && _tip != EntegrasyonTipi.PttAVM && _tip != EntegrasyonTipi.Boyner)
+                {
+                    btnDevam.Content = Properties.Resources.Label_Bekleyin;
+                    btnDevam.IsEnabled = false;
+
+                    OmniKategoriWorker.RunWorkerAsync(omniParams);
+                }
+                else
+                {
+                    lblKategori.Visibility = Visibility.Collapsed;
+                }
+
+                lblKategori.Visibility = Visibility.Collapsed;
+            }
+            else
+            {
+                CalderelKategoriWorker.RunWorkerAsync();
+            }
+        }
+
+        private void OmniKategoriWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            if (e.Argument != null)
+            {
+                var param = e.Argument as OmniKategoriWorkerParams;
+
+                // The second argument tells the fill routine whether this is the edit screen.
+                OmniKategorileriDoldur(param, _eslestirme != null);
+
+                // DoWork runs off the UI thread, so control updates go through Dispatcher.Invoke.
+                // The three parent combos are locked and show the saved names, with the full name
+                // repeated in the tooltip.
+                Dispatcher.Invoke(() =>
+                {
+                    cbOmniKategoriUst.IsEnabled = false;
+                    cbOmniKategoriOluikUst.IsEnabled = false;
+                    cbOmniKategoriTipUst.IsEnabled = false;
+                    cbOmniKategoriUst.Text = _eslestirme.UKategoriAdi;
+                    cbOmniKategoriUst.ToolTip = _eslestirme.UKategoriAdi;
+                    cbOmniKategoriOluikUst.Text = _eslestirme.OKategoriAdi;
+                    cbOmniKategoriOluikUst.ToolTip = _eslestirme.OKategoriAdi;
+                    cbOmniKategoriTipUst.Text = _eslestirme.TKategoriAdi;
+                    cbOmniKategoriTipUst.ToolTip = _eslestirme.TKategoriAdi;
+
+                    XmlTitleAttribute xmlTitleAttribute = new XmlTitleAttribute();
+                    try
+                    {
+                        xmlTitleAttribute.FirstSelectedCategory = _eslestirme.UKategoriAdi;
+                        xmlTitleAttribute.SecondCategory = _eslestirme.OKategoriAdi;
+                        xmlTitleAttribute.ThirdCategory = _eslestirme.TKategoriAdi;
+                        // When Extra is empty, the saved OmniKategoriPrice is used. When Extra
+                        // holds JSON, only Trendyol takes its Commission, falling back to
+                        // OmniKategoriPrice if Commission is blank. Other types leave
+                        // OmniPriceValue unset.
+                        if (string.IsNullOrEmpty(_eslestirme.Extra))
+                        {
+                            xmlTitleAttribute.OmniPriceValue = _eslestirme.OmniKategoriPrice;
+                        }
+                        else
+                        {
+                            var extraObj = JsonHelper.Deserialize<ExtraJson>(_eslestirme.Extra);
+                            if (extraObj != null)
+                            {
+                                if (_tip == EntegrasyonTipi.Trendyol)
+                                {
+                                    xmlTitleAttribute.OmniPriceValue = !string.IsNullOrEmpty(extraObj.Commission) ? Convert.ToDecimal(extraObj.Commission) : _eslestirme.OmniKategoriPrice;
+                                }
+                            }
+                        }
+
+                    }
+                    catch (Exception ex)
+                    {
+                    }
+                });
+            }
+        }
+        private void OmniKategoriWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            Dispatcher.Invoke(() =>
+            {
+                cbOmniKategoriUst.Visibility = Visibility.Collapsed;
+                lblOmniKategoriUst.Visibility = Visibility.Visible;
+                if (_tip != EntegrasyonTipi.Decathlon)
+                {
+                    btnDevam.Content = Properties.Resources.Button_Save;
+                    btnDevam.IsEnabled = true;
+                }
+                else
+                {
+                    // Decathlon does not stop at a Save button after loading. It goes straight on
+                    // to GonderWorker.
+                    GonderWorker.RunWorkerAsync();
+                }
+            });
+        }
+
+        OnixKategoriFonksiyonlari fukat = new OnixKategoriFonksiyonlari();
+
+        Modanisa modanisaBL = new Modanisa();
+        Pazarama pazaramaBL = new Pazarama();
+        Flo floBL = new Flo();
+        HepsiBuradaV2 hepsiBL = new HepsiBuradaV2();
+        PttAvmBl pttAVMBL = new PttAvmBl();
+        Idefix IdefixBL = new Idefix();
+        Etsy etsyBL = new Etsy();
+        Boyner boynerBL = new Boyner();
+        AmazonApi amazonkat = new AmazonApi(EntegrasyonTipi.Amazon);
+        SoldeVan.BL.Emag emagkat = new SoldeVan.BL.Emag();
+        SoldeVan.BL.Dalrolor dalrolor = new SoldeVan.BL.Dalrolor();
+
+        private bool isLoad = true;
+        private void CalderelKategoriWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            // HTML is stripped from each store category name on the worker thread, before anything
+            // is bound. The items are changed in place and then copied into a new list.
+            CalderelKategoriList = ayarlar.CalderelKategoriGetir().Select(s => { s.KategoriTanim = s.KategoriTanim.StripHtml(); return s; }).ToList();
+
+            Dispatcher.Invoke(() =>
+            {
+                XmlTitleAttribute xmlTitleAttribute = new XmlTitleAttribute();
+                //Eşleştirme window'unda mıyız?
+                if (_eslestirme == null)
+                {
+                    SetCalderelKategoriToComboBox();
+                }
+            });
+        }
+        private void CalderelKategoriWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            Dispatcher.Invoke(() =>
+            {
+                // These types, and the edit screen, have no follow-up step, so the button saves.
+                // All other types get a Next button.
+                if (_tip == EntegrasyonTipi.Product3 || _tip == EntegrasyonTipi.Cdiscount || _tip == EntegrasyonTipi.PttAVM || _eslestirme != null
+                     || _tip == EntegrasyonTipi.Boyner)
+                {
+                    btnDevam.Content = Properties.Resources.Label_Save;
+                    btnDevam.IsEnabled = true;
+                    cbAttributeOpen = false;
+                }
+                else
+                {
+                    btnDevam.Content = Properties.Resources.Button_Next;
+                    btnDevam.IsEnabled = true;
+                    cbAttributeOpen = false;
+                }
+            });
+
+            // The category warning is kept only when creating a new Trendyol mapping.
+            if (_tip != EntegrasyonTipi.Trendyol || _eslestirme != null)
+            {
+                omniCategoryWarning.Visibility = Visibility.Collapsed;
+            }
+            
+        }
+        private void cbKategoriUst_DropDownClosed(object sender, EventArgs e)
+        {
+            omniKategoriSearchBox.IsReadOnly = true;
+            isOpenDropDown = false;
+            Dispatcher.Invoke(() =>
+            {
+                OmniKategoriWorkerParams paramOluk = new OmniKategoriWorkerParams
+                {
+                    Tip = _tip,
+                    LbTip = KategoriWorkerIslemTipi.TipListeleme,
+                    CmbOluk = cbOmniKategoriOluikUst,
+                    CmbTip = cbOmniKategoriTipUst,
+                    UstKategori = cbOmniKategoriUst.SelectedIndex == -1 ? cbOmniKategoriUst.Text.Trim() : omniListesi[cbOmniKategoriUst.SelectedIndex].Categoryid,
+                    OmniKategori = cbOmniKategoriUst.SelectedItem as OmniCategoryModel,
+                    DuzenlemeModu = _eslestirme != null
+                };
+                
+
+                // BackgroundWorker.RunWorkerAsync throws InvalidOperationException if the worker
+                // is still busy. Closing a dropdown while an earlier load is running hits this.
+                OmniKategoriWorker.RunWorkerAsync(paramOluk);
+
+            });
+        }
+        List<OmniCategoryModel> omniListesi = new List<OmniCategoryModel>();
+        string ePTTAVMCategoryID = "";
+
+        /// <summary>
+        /// Attribute lists keyed by an int. ozelliklerCacheKategoriID records which category the
+        /// cached entries belong to.
+        /// </summary>
+        Dictionary<int, List<OmniCategoryModel>> ozelliklerCache = new Dictionary<int, List<OmniCategoryModel>>();
+        string ozelliklerCacheKategoriID = "";
+
+        /// <summary>
+        /// Types that follow a separate category path. Cdiscount and Product3 also go straight to
+        /// Save when loading finishes.
+        /// </summary>
+        List<EntegrasyonTipi> ozelKategoriTipleri = new List<EntegrasyonTipi>() { EntegrasyonTipi.Cdiscount, EntegrasyonTipi.Product3 };
+
+        private void cbKategoriOluikUst_DropDownClosed(object sender, EventArgs e)
+        {
+            omniKategoriSearchBox.IsReadOnly = true;
+
+            isOpenDropDown = false;
+            Dispatcher.Invoke(() =>
+            {
+                OmniKategoriWorkerParams paramTip = new OmniKategoriWorkerParams
+                {
+                    Tip = _tip,
+                    LbTip = KategoriWorkerIslemTipi.TipListeleme,
+                    IsFirstDropdown = false,
+                    CmbOluk = cbOmniKategoriOluikUst,
+                    CmbTip = cbOmniKategoriTipUst,
+                    UstKategori = omniListesi.Where(k => k.Categoryname.Replace("&#39;", "'") == cbOmniKategoriUst.Text).FirstOrDefault().Categoryid,
+                    OmniKategori = cbOmniKategoriOluikUst.SelectedItem as OmniCategoryModel,
+                    DuzenlemeModu = _eslestirme != null,
+                    OmniSecilenKategori = omniListesi.Where(k => k.Categoryname.Replace("&#39;", "'") == cbOmniKategoriUst.Text).FirstOrDefault()
+                };
+                try
+                {
+                    // An empty parent id falls back to the first entry of omniListesi for both the
+                    // id and the selected model. Any exception in the fallback is swallowed, and
+                    // the worker still starts.
+                    if (paramTip.UstKategori == "" && paramTip.UstKategori != null)
+                    {
+                        paramTip.UstKategori = omniListesi.FirstOrDefault().Categoryid;
+                        paramTip.OmniKategori = omniListesi.FirstOrDefault();
+                    }
+                }
+                catch
+                {
+                }
+                
+
+                OmniKategoriWorker.RunWorkerAsync(paramTip);
+            });
+        }
+
+        private void cbKategoriTipUst_DropDownClosed(object sender, EventArgs e)
+        {
+            omniKategoriSearchBox.IsReadOnly = true;
+            isOpenDropDown = false;
+            // Only the final pick is stored. Closing this dropdown starts no further load.
+            CategoryIdCheck = cbOmniKategoriTipUst.SelectedItem as OmniCategoryModel;
+        }
+
+    }
+}

@@ -1,0 +1,31 @@
+using MarketPlace.Amazon;
+using MarketPlace.Model;
+using MarketPlace.Tools;
+using MarketPlace.Tools.Enums;
+using System.Runtime;
+using System.Timers;
+using System.Windows;
+using System.Windows.Controls;
+using SoldeVan.BL;
+using SoldeVan.Helpers;
+
+namespace SoldeVan.Views.Shared.UserControls
+{
+    /// <summary>
+    /// Interaction logic for AutoUpdate.xaml
+    /// </summary>
+    public partial class AutoUpdate : UserControl
+    {
+        private BLAyar _blAyar;
+        /// <summary>
+        /// Background workers that run the scheduled update jobs.
+        /// </summary>
+        private BackgroundWorkers _backgroundWorkers;
+        private MarketplaceTimers _marketplaceTimers;
+        /// <summary>
+        /// Shared instance other code reaches through the type; it holds whichever AutoUpdate was
+        /// last assigned, and stays null until one is.
+        /// </summary>
+        internal static AutoUpdate autoUpdate;
+    }
+}
