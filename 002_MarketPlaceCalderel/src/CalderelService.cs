@@ -3,18 +3,6 @@ using System.Collections.Generic;
 
 namespace MarketPlace.Calderel
 {
-    /// <summary>
-    /// Selects which service path GetServiceUrl builds for a shop domain.
-    /// </summary>
-    public enum CalderelServiceType
-    {
-        MemberService,
-        ProductService,
-        OrderService,
-        CustomService,
-        CalderelCustomService
-    }
-
     public class CalderelService
     {
         public string GetServiceUrl(CalderelServiceType type, string AlanAdi)

@@ -1,5 +1,6 @@
 namespace MarketPlace.Calderel {
     /// <summary>
+    /// Selects which service path GetServiceUrl builds for a shop domain.
     /// Values are explicit, so renumbering would change stored or transmitted codes.
     /// </summary>
     public enum CalderelServiceType { 

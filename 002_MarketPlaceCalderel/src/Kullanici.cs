@@ -16,11 +16,11 @@ namespace MarketPlace.Calderel
         {
             Result result = new Result
             {
-                Error = true,
-                ErrorCode = -1,
-                Mesaj = "İşlem Başarısız",
-                Aciklama = "Yetki alınamadı",
-                Value = null
+                Hatali = true,
+                Code = -1,
+                Kaynak = "İşlem Başarısız",
+                Mesaj = "Yetki alınamadı",
+                Model = null
             };
             Uye.UyeServisClient uyeclient = CalderelClientHeaderHelper.AddUyeServisHeader(Alan_Adi, Version);
             string OtpZorunlu = "";
@@ -42,11 +42,11 @@ namespace MarketPlace.Calderel
             {
                 result = new Result
                 {
-                    Error = false,
-                    ErrorCode = 0,
-                    Mesaj = "GirisYapBaşarılı",
-                    Aciklama = "Başarılı",
-                    Value = null
+                    Hatali = false,
+                    Code = 0,
+                    Kaynak = "GirisYapBaşarılı",
+                    Mesaj = "Başarılı",
+                    Model = null
                 };
                 uyeclient.Close();
             }
@@ -56,12 +56,12 @@ namespace MarketPlace.Calderel
                 // OtpZorunlu string, which is always empty here.
                 result = new Result
                 {
-                    Error = true,
-                    ErrorCode = 1,
-                    Mesaj = "GirisYapBaşarılı",
-                    Aciklama = res.Mesaj + "\n" + OtpZorunlu,
-                    Value = null,
-                    OtpZorunlu = res.OtpZorunlu
+                    Hatali = true,
+                    Code = 1,
+                    Kaynak = "GirisYapBaşarılı",
+                    Mesaj = res.Mesaj + "\n" + OtpZorunlu,
+                    Model = null,
+                    RequiresOtp = res.OtpZorunlu
                 };
             }
             return result;

@@ -13,11 +13,11 @@ namespace MarketPlace.Calderel
             // Starts as a failure, so a path that never assigns a result still reports an error.
             Result result = new Result
             {
-                Error = true,
-                ErrorCode = -1,
-                Mesaj = "İşlem Başarısız",
-                Aciklama = "Yetki alınamadı",
-                Value = null
+                Hatali = true,
+                Code = -1,
+                Kaynak = "İşlem Başarısız",
+                Mesaj = "Yetki alınamadı",
+                Model = null
             };
             try
             {
@@ -30,11 +30,11 @@ namespace MarketPlace.Calderel
                 {
                     result = new Result
                     {
-                        Error = false,
-                        ErrorCode = 0,
-                        Mesaj = "SelectKargoFirmaBaşarılı",
-                        Aciklama = "Başarılı",
-                        Value = kargos
+                        Hatali = false,
+                        Code = 0,
+                        Kaynak = "SelectKargoFirmaBaşarılı",
+                        Mesaj = "Başarılı",
+                        Model = kargos
                     };
                     // The client is closed only after a non-null reply; on the null path and on
                     // exceptions it stays open.
@@ -46,11 +46,11 @@ namespace MarketPlace.Calderel
                     // returned as success.
                     result = new Result
                     {
-                        Error = true,
-                        ErrorCode = 1,
-                        Mesaj = "SelectKargoFirmaBaşarılı",
-                        Aciklama = "Kargo firma listesine ulaşılamadı",
-                        Value = null
+                        Hatali = true,
+                        Code = 1,
+                        Kaynak = "SelectKargoFirmaBaşarılı",
+                        Mesaj = "Kargo firma listesine ulaşılamadı",
+                        Model = null
                     };
                 }
             }
@@ -58,7 +58,7 @@ namespace MarketPlace.Calderel
             {
                 // Any failure, including transport and service faults, is turned into a Result
                 // instead of being thrown to the caller.
-                result = ex.Result();
+                result = ex.set_Result();
             }
             return result;
         }
@@ -66,11 +66,11 @@ namespace MarketPlace.Calderel
         {
             Result result = new Result
             {
-                Error = true,
-                ErrorCode = -1,
-                Mesaj = "İşlem Başarısız",
-                Aciklama = "Yetki alınamadı",
-                Value = null
+                Hatali = true,
+                Code = -1,
+                Kaynak = "İşlem Başarısız",
+                Mesaj = "Yetki alınamadı",
+                Model = null
             };
             try
             {
@@ -86,11 +86,11 @@ namespace MarketPlace.Calderel
                 {
                     result = new Result
                     {
-                        Error = false,
-                        ErrorCode = 0,
-                        Mesaj = "SelectMagazaBaşarılı",
-                        Aciklama = "Başarılı",
-                        Value = magazalar
+                        Hatali = false,
+                        Code = 0,
+                        Kaynak = "SelectMagazaBaşarılı",
+                        Mesaj = "Başarılı",
+                        Model = magazalar
                     };
                     siparisclient.Close();
                 }
@@ -98,17 +98,17 @@ namespace MarketPlace.Calderel
                 {
                     result = new Result
                     {
-                        Error = true,
-                        ErrorCode = 1,
-                        Mesaj = "SelectMagazaBaşarılı",
-                        Aciklama = "Mağaza listesine ulaşılamadı",
-                        Value = null
+                        Hatali = true,
+                        Code = 1,
+                        Kaynak = "SelectMagazaBaşarılı",
+                        Mesaj = "Mağaza listesine ulaşılamadı",
+                        Model = null
                     };
                 }
             }
             catch (Exception ex)
             {
-                result = ex.Result();
+                result = ex.set_Result();
             }
             return result;
         }

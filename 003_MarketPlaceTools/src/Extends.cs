@@ -119,7 +119,7 @@ namespace MarketPlace.Tools
             return new Uri($"http://{Alan_Adi}{Path}");
         }
 
-        public static double KomisyonHesapla(double fiyat, KomisyonTip komisyonTipi, double komisyonDegeri)
+        public static double KomisyonHesapla(this double fiyat, KomisyonTip komisyonTipi, double komisyonDegeri)
         {
             double yeniFiyat = 0;
             // Zero or negative prices return 0, not the input price.
@@ -146,7 +146,7 @@ namespace MarketPlace.Tools
             }
             return yeniFiyat;
         }
-        public static double KomisyonHesaplaTLSonrasi(double kur, double alSalePrice, KomisyonTip komisyonTipi, double komisyonDegeri)
+        public static double KomisyonHesaplaTLSonrasi(this double kur, double alSalePrice, KomisyonTip komisyonTipi, double komisyonDegeri)
         {
             //tl cinsine çevirdik
             alSalePrice = alSalePrice * kur;
@@ -239,7 +239,7 @@ namespace MarketPlace.Tools
             }
         }
 
-        public static Result MailGonder(BLMailAyar bLMail, string MailBody, string MailKonu, Attachment attachment = null)
+        public static Result MailGonder(this BLMailAyar bLMail, string MailBody, string MailKonu, Attachment attachment = null)
         {
             Result sonuc = new Result();
 

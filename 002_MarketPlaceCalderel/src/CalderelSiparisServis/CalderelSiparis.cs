@@ -1,3 +1,4 @@
+using WebServisResponse = MarketPlace.Calderel.Custom.WebServisResponse;
 namespace MarketPlace.Calderel.CalderelSiparisServis {
     using System.Runtime.Serialization;
     using System;
@@ -198,9 +199,10 @@ namespace MarketPlace.Calderel.CalderelSiparisServis {
         }
     }
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/", Name="WebServisResponse")]
-    [System.SerializableAttribute()]
+}
+namespace MarketPlace.Calderel.Custom {
+    using MarketPlace.Calderel.CalderelSiparisServis;
+
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(WebHediyeCekiResponse))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(SetSiparisUrunDurumResponse))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(SelectEFaturaResponse))]
@@ -236,102 +238,10 @@ namespace MarketPlace.Calderel.CalderelSiparisServis {
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(WebSaveMagazaResponse))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(SiparisKargoTakipNoKontrolResponse))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(SiparisAnonimlestirResponse))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    public partial class WebServisResponse : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
-        
-        [System.NonSerializedAttribute()]
-        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int ErrorCodeField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string ErrorMessageField;
-        
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private bool IsErrorField;
-        
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent;
-        
-        [global::System.ComponentModel.BrowsableAttribute(false)]
-        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
-            get {
-                return this.extensionDataField;
-            }
-            set {
-                this.extensionDataField = value;
-            }
-        }
-        
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public int ErrorCode {
-            get {
-                return this.ErrorCodeField;
-            }
-            set {
-                if ((this.ErrorCodeField.Equals(value) != true)) {
-                    this.ErrorCodeField = value;
-                    this.RaisePropertyChanged("ErrorCode");
-                }
-            }
-        }
-        
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public string ErrorMessage {
-            get {
-                return this.ErrorMessageField;
-            }
-            set {
-                if ((object.ReferenceEquals(this.ErrorMessageField, value) != true)) {
-                    this.ErrorMessageField = value;
-                    this.RaisePropertyChanged("ErrorMessage");
-                }
-            }
-        }
-        
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public bool IsError {
-            get {
-                return this.IsErrorField;
-            }
-            set {
-                if ((this.IsErrorField.Equals(value) != true)) {
-                    this.IsErrorField = value;
-                    this.RaisePropertyChanged("IsError");
-                }
-            }
-        }
-        
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler handler2;
-                do {
-                    handler2 = handler;
-                    System.ComponentModel.PropertyChangedEventHandler handler3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, handler3, handler2);
-                }
-                while ((object.ReferenceEquals(handler, handler2) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler handler2;
-                do {
-                    handler2 = handler;
-                    System.ComponentModel.PropertyChangedEventHandler handler3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, handler3, handler2);
-                }
-                while ((object.ReferenceEquals(handler, handler2) != true));
-            }
-        }
-        
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
+    public partial class WebServisResponse {
     }
+}
+namespace MarketPlace.Calderel.CalderelSiparisServis {
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/", Name="SetSiparisUrunDurumResponse")]

@@ -1,3 +1,4 @@
+using WebServisResponse = MarketPlace.Calderel.Custom.WebServisResponse;
 namespace MarketPlace.Calderel.CalderelSiparisServis {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]

@@ -1,3 +1,4 @@
+using A = MarketPlace.Tools.CommonHelper;
 namespace MarketPlace.Calderel.CalderelSiparisServis
 {
     using System.Runtime.Serialization;

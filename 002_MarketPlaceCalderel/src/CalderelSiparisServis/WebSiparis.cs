@@ -1,3 +1,4 @@
+using A = MarketPlace.Tools.CommonHelper;
 namespace MarketPlace.Calderel.CalderelSiparisServis
 {
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/", Name="WebSiparis")]
@@ -317,7 +318,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.AdiSoyadiField, value) != true)) {
                     this.AdiSoyadiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21676));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21676));
                 }
             }
         }
@@ -330,7 +331,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.AfadYardimSiparisField.Equals(value) != true)) {
                     this.AfadYardimSiparisField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21695));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21695));
                 }
             }
         }
@@ -343,7 +344,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.BakiyeField.Equals(value) != true)) {
                     this.BakiyeField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21730));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21730));
                 }
             }
         }
@@ -356,7 +357,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.DigerFaturaNoField, value) != true)) {
                     this.DigerFaturaNoField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21743));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21743));
                 }
             }
         }
@@ -369,7 +370,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.DurumField.Equals(value) != true)) {
                     this.DurumField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21770));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21770));
                 }
             }
         }
@@ -382,7 +383,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.DurumGuncellemeTarihiField.Equals(value) != true)) {
                     this.DurumGuncellemeTarihiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21781));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21781));
                 }
             }
         }
@@ -395,7 +396,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.DuzenlemeTarihiField.Equals(value) != true)) {
                     this.DuzenlemeTarihiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(1337));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(1337));
                 }
             }
         }
@@ -408,7 +409,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.EFaturaUrlField, value) != true)) {
                     this.EFaturaUrlField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21824));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21824));
                 }
             }
         }
@@ -421,7 +422,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.EntegrasyonAktarildiField.Equals(value) != true)) {
                     this.EntegrasyonAktarildiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(20838));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(20838));
                 }
             }
         }
@@ -434,7 +435,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.FaturaAdresIDField.Equals(value) != true)) {
                     this.FaturaAdresIDField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21845));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21845));
                 }
             }
         }
@@ -447,7 +448,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.FaturaAdresiField, value) != true)) {
                     this.FaturaAdresiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21872));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21872));
                 }
             }
         }
@@ -460,7 +461,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.FaturaNoField, value) != true)) {
                     this.FaturaNoField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(20914));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(20914));
                 }
             }
         }
@@ -473,7 +474,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.FaturaTarihiField.Equals(value) != true)) {
                     this.FaturaTarihiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21897));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21897));
                 }
             }
         }
@@ -486,7 +487,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.FaturaUUIDField, value) != true)) {
                     this.FaturaUUIDField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21922));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21922));
                 }
             }
         }
@@ -499,7 +500,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.FaturaUrlField, value) != true)) {
                     this.FaturaUrlField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21943));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21943));
                 }
             }
         }
@@ -512,7 +513,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.HediyeCekiField, value) != true)) {
                     this.HediyeCekiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21962));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21962));
                 }
             }
         }
@@ -525,7 +526,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.HediyeCekiOlusturmaTipiField.Equals(value) != true)) {
                     this.HediyeCekiOlusturmaTipiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21983));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21983));
                 }
             }
         }
@@ -538,7 +539,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.HediyeCekiOlusturmaTipiTanimField, value) != true)) {
                     this.HediyeCekiOlusturmaTipiTanimField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22030));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22030));
                 }
             }
         }
@@ -551,7 +552,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.HediyeCekiTutariField.Equals(value) != true)) {
                     this.HediyeCekiTutariField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22087));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22087));
                 }
             }
         }
@@ -564,7 +565,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.HediyePaketiNotuField, value) != true)) {
                     this.HediyePaketiNotuField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22120));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22120));
                 }
             }
         }
@@ -577,7 +578,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.HediyePaketiTutariField.Equals(value) != true)) {
                     this.HediyePaketiTutariField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22153));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22153));
                 }
             }
         }
@@ -590,7 +591,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.HediyePaketiVarField.Equals(value) != true)) {
                     this.HediyePaketiVarField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22190));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22190));
                 }
             }
         }
@@ -603,7 +604,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.IDField.Equals(value) != true)) {
                     this.IDField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(1368));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(1368));
                 }
             }
         }
@@ -616,7 +617,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.IPAdresiField, value) != true)) {
                     this.IPAdresiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22221));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22221));
                 }
             }
         }
@@ -629,7 +630,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.IadeKomisyonFaturaNoField, value) != true)) {
                     this.IadeKomisyonFaturaNoField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22238));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22238));
                 }
             }
         }
@@ -642,7 +643,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.IadeKomisyonTutariField.Equals(value) != true)) {
                     this.IadeKomisyonTutariField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22279));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22279));
                 }
             }
         }
@@ -655,7 +656,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.IndirimDagitildiField.Equals(value) != true)) {
                     this.IndirimDagitildiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22316));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22316));
                 }
             }
         }
@@ -668,7 +669,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.IndirimTutariField.Equals(value) != true)) {
                     this.IndirimTutariField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22349));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22349));
                 }
             }
         }
@@ -681,7 +682,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.IsMarketplaceField.Equals(value) != true)) {
                     this.IsMarketplaceField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22376));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22376));
                 }
             }
         }
@@ -694,7 +695,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.IscilikTutariField.Equals(value) != true)) {
                     this.IscilikTutariField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22403));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22403));
                 }
             }
         }
@@ -707,7 +708,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.KampanyalarField, value) != true)) {
                     this.KampanyalarField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22430));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22430));
                 }
             }
         }
@@ -720,7 +721,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.KargoAdresIDField.Equals(value) != true)) {
                     this.KargoAdresIDField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22453));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22453));
                 }
             }
         }
@@ -733,7 +734,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.KargoEntegrasyonIDField.Equals(value) != true)) {
                     this.KargoEntegrasyonIDField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22478));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22478));
                 }
             }
         }
@@ -746,7 +747,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.KargoEntegrasyonTakipNoField, value) != true)) {
                     this.KargoEntegrasyonTakipNoField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22515));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22515));
                 }
             }
         }
@@ -759,7 +760,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.KargoFirmaIDField.Equals(value) != true)) {
                     this.KargoFirmaIDField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(20997));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(20997));
                 }
             }
         }
@@ -772,7 +773,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.KargoFirmaTanimField, value) != true)) {
                     this.KargoFirmaTanimField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22562));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22562));
                 }
             }
         }
@@ -785,7 +786,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.KargoKatkiPayiFaturaNoField, value) != true)) {
                     this.KargoKatkiPayiFaturaNoField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22593));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22593));
                 }
             }
         }
@@ -798,7 +799,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.KargoTakipLinkField, value) != true)) {
                     this.KargoTakipLinkField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22638));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22638));
                 }
             }
         }
@@ -811,7 +812,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.KargoTakipNoField, value) != true)) {
                     this.KargoTakipNoField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22667));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22667));
                 }
             }
         }
@@ -824,7 +825,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.KargoTutariField.Equals(value) != true)) {
                     this.KargoTutariField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22692));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22692));
                 }
             }
         }
@@ -837,7 +838,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.KaynakField.Equals(value) != true)) {
                     this.KaynakField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(2551));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2551));
                 }
             }
         }
@@ -850,7 +851,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.KomisyonFaturaNoField, value) != true)) {
                     this.KomisyonFaturaNoField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22715));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22715));
                 }
             }
         }
@@ -863,7 +864,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.KurField.Equals(value) != true)) {
                     this.KurField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(5543));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(5543));
                 }
             }
         }
@@ -876,7 +877,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.MagazaTeslimKoduField, value) != true)) {
                     this.MagazaTeslimKoduField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22748));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22748));
                 }
             }
         }
@@ -889,7 +890,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.MagazadanTeslimField.Equals(value) != true)) {
                     this.MagazadanTeslimField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22781));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22781));
                 }
             }
         }
@@ -902,7 +903,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.MailField, value) != true)) {
                     this.MailField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(546));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(546));
                 }
             }
         }
@@ -915,7 +916,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.MaliyetField.Equals(value) != true)) {
                     this.MaliyetField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22812));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22812));
                 }
             }
         }
@@ -928,7 +929,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.MarketPlaceOdemeAlindiField.Equals(value) != true)) {
                     this.MarketPlaceOdemeAlindiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22827));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22827));
                 }
             }
         }
@@ -941,7 +942,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.MarketplaceKampanyaKoduField, value) != true)) {
                     this.MarketplaceKampanyaKoduField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22872));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22872));
                 }
             }
         }
@@ -954,7 +955,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.MarketplaceParamsField, value) != true)) {
                     this.MarketplaceParamsField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22919));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22919));
                 }
             }
         }
@@ -967,7 +968,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.MusteriKargoTeslimTarihiField.Equals(value) != true)) {
                     this.MusteriKargoTeslimTarihiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(22954));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(22954));
                 }
             }
         }
@@ -980,7 +981,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.OdemeLinkiField, value) != true)) {
                     this.OdemeLinkiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23003));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23003));
                 }
             }
         }
@@ -993,7 +994,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.OdemeVadeTarihiField.Equals(value) != true)) {
                     this.OdemeVadeTarihiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23024));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23024));
                 }
             }
         }
@@ -1006,7 +1007,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.OdemelerField, value) != true)) {
                     this.OdemelerField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23055));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23055));
                 }
             }
         }
@@ -1019,7 +1020,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.OdenenTutarField.Equals(value) != true)) {
                     this.OdenenTutarField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23072));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23072));
                 }
             }
         }
@@ -1032,7 +1033,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.OlusturanIdField.Equals(value) != true)) {
                     this.OlusturanIdField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23095));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23095));
                 }
             }
         }
@@ -1045,7 +1046,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.OzelAlan1Field, value) != true)) {
                     this.OzelAlan1Field = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(7847));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(7847));
                 }
             }
         }
@@ -1058,7 +1059,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.OzelAlan2Field, value) != true)) {
                     this.OzelAlan2Field = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(7866));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(7866));
                 }
             }
         }
@@ -1071,7 +1072,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.OzelAlan3Field, value) != true)) {
                     this.OzelAlan3Field = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(7885));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(7885));
                 }
             }
         }
@@ -1084,7 +1085,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.OzellestirmeTutariField.Equals(value) != true)) {
                     this.OzellestirmeTutariField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23118));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23118));
                 }
             }
         }
@@ -1097,7 +1098,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.PaketlemeDurumuField, value) != true)) {
                     this.PaketlemeDurumuField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21116));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21116));
                 }
             }
         }
@@ -1110,7 +1111,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.PaketlemeDurumuIDField.Equals(value) != true)) {
                     this.PaketlemeDurumuIDField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23155));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23155));
                 }
             }
         }
@@ -1123,7 +1124,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.ParaBirimiField, value) != true)) {
                     this.ParaBirimiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(10963));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(10963));
                 }
             }
         }
@@ -1136,7 +1137,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.PazaryeriIhracatField.Equals(value) != true)) {
                     this.PazaryeriIhracatField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21147));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21147));
                 }
             }
         }
@@ -1149,7 +1150,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.PazaryeriKomisyonTutariField.Equals(value) != true)) {
                     this.PazaryeriKomisyonTutariField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23190));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23190));
                 }
             }
         }
@@ -1162,7 +1163,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.PazaryeriOdemeTutariField.Equals(value) != true)) {
                     this.PazaryeriOdemeTutariField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23237));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23237));
                 }
             }
         }
@@ -1175,7 +1176,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.PuanIndirimiField.Equals(value) != true)) {
                     this.PuanIndirimiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23278));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23278));
                 }
             }
         }
@@ -1188,7 +1189,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.PuanKullanimField, value) != true)) {
                     this.PuanKullanimField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23303));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23303));
                 }
             }
         }
@@ -1201,7 +1202,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.ReferansNoField, value) != true)) {
                     this.ReferansNoField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23328));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23328));
                 }
             }
         }
@@ -1214,7 +1215,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.RefererField, value) != true)) {
                     this.RefererField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23349));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23349));
                 }
             }
         }
@@ -1227,7 +1228,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.ReklamKaynagiField, value) != true)) {
                     this.ReklamKaynagiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23364));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23364));
                 }
             }
         }
@@ -1240,7 +1241,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.SepetKampanyasiIndirimiField.Equals(value) != true)) {
                     this.SepetKampanyasiIndirimiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23391));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23391));
                 }
             }
         }
@@ -1253,7 +1254,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.SiparisDiliField, value) != true)) {
                     this.SiparisDiliField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23438));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23438));
                 }
             }
         }
@@ -1266,7 +1267,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.SiparisDurumuField, value) != true)) {
                     this.SiparisDurumuField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21180));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21180));
                 }
             }
         }
@@ -1279,7 +1280,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.SiparisKaynagiField, value) != true)) {
                     this.SiparisKaynagiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21226));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21226));
                 }
             }
         }
@@ -1292,7 +1293,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.SiparisKoduField, value) != true)) {
                     this.SiparisKoduField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21255));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21255));
                 }
             }
         }
@@ -1305,7 +1306,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.SiparisNoField, value) != true)) {
                     this.SiparisNoField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21278));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21278));
                 }
             }
         }
@@ -1318,7 +1319,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.SiparisNotuField, value) != true)) {
                     this.SiparisNotuField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23461));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23461));
                 }
             }
         }
@@ -1331,7 +1332,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.SiparisTarihiField.Equals(value) != true)) {
                     this.SiparisTarihiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23484));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23484));
                 }
             }
         }
@@ -1344,7 +1345,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.SiparisToplamTutariField.Equals(value) != true)) {
                     this.SiparisToplamTutariField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23511));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23511));
                 }
             }
         }
@@ -1357,7 +1358,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.StokDustuField.Equals(value) != true)) {
                     this.StokDustuField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23550));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23550));
                 }
             }
         }
@@ -1370,7 +1371,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.TeslimMagazaKoduField, value) != true)) {
                     this.TeslimMagazaKoduField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23569));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23569));
                 }
             }
         }
@@ -1383,7 +1384,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.TeslimatAdresiField, value) != true)) {
                     this.TeslimatAdresiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23602));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23602));
                 }
             }
         }
@@ -1396,7 +1397,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.TeslimatGunuField.Equals(value) != true)) {
                     this.TeslimatGunuField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23631));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23631));
                 }
             }
         }
@@ -1409,7 +1410,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.TeslimatMagazaIDField.Equals(value) != true)) {
                     this.TeslimatMagazaIDField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(21520));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(21520));
                 }
             }
         }
@@ -1422,7 +1423,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.TeslimatSaatiField, value) != true)) {
                     this.TeslimatSaatiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23656));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23656));
                 }
             }
         }
@@ -1435,7 +1436,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.ToplamKdvField.Equals(value) != true)) {
                     this.ToplamKdvField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23683));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23683));
                 }
             }
         }
@@ -1448,7 +1449,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.ToplamTutarField.Equals(value) != true)) {
                     this.ToplamTutarField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(19539));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(19539));
                 }
             }
         }
@@ -1461,7 +1462,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.TutarField.Equals(value) != true)) {
                     this.TutarField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23702));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23702));
                 }
             }
         }
@@ -1474,7 +1475,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.UrunlerField, value) != true)) {
                     this.UrunlerField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23713));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23713));
                 }
             }
         }
@@ -1487,7 +1488,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.UyeAdiField, value) != true)) {
                     this.UyeAdiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23728));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23728));
                 }
             }
         }
@@ -1500,7 +1501,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.UyeIDField.Equals(value) != true)) {
                     this.UyeIDField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(1113));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(1113));
                 }
             }
         }
@@ -1513,7 +1514,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.UyeMusteriKoduField, value) != true)) {
                     this.UyeMusteriKoduField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23741));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23741));
                 }
             }
         }
@@ -1526,7 +1527,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.UyeSilindiField.Equals(value) != true)) {
                     this.UyeSilindiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23770));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23770));
                 }
             }
         }
@@ -1539,7 +1540,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((object.ReferenceEquals(this.UyeSoyadiField, value) != true)) {
                     this.UyeSoyadiField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23791));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23791));
                 }
             }
         }
@@ -1552,7 +1553,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
             set {
                 if ((this.UyeTuruIdField.Equals(value) != true)) {
                     this.UyeTuruIdField = value;
-                    this.RaisePropertyChanged(SecurityDecoder.DecodeString(23810));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(23810));
                 }
             }
         }

@@ -1,3 +1,4 @@
+using WebSiparisDurumlari = MarketPlace.Calderel.CalderelSiparisServis.WebSiparisDurumlari;
 namespace MarketPlace.Calderel.Custom
 {
     using System.Runtime.Serialization;

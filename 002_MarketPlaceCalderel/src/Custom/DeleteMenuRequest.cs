@@ -1,3 +1,4 @@
+using A = MarketPlace.Tools.CommonHelper;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -46,7 +47,7 @@ namespace MarketPlace.Calderel.Custom
 				if ((object)MenulerField != value)
 				{
 					MenulerField = value;
-					RaisePropertyChanged(StringDecoder.Decode(33647));
+					RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(33647));
 				}
 			}
 		}

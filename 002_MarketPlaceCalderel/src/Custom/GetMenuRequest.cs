@@ -1,3 +1,4 @@
+using A = MarketPlace.Tools.CommonHelper;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
@@ -50,7 +51,7 @@ namespace MarketPlace.Calderel.Custom
 				if (!AktifField.Equals(value))
 				{
 					AktifField = value;
-					RaisePropertyChanged(StringDecoder.Decode(692));
+					RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(692));
 				}
 			}
 		}
@@ -67,7 +68,7 @@ namespace MarketPlace.Calderel.Custom
 				if ((object)DilField != value)
 				{
 					DilField = value;
-					RaisePropertyChanged(StringDecoder.Decode(5246));
+					RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(5246));
 				}
 			}
 		}
@@ -84,7 +85,7 @@ namespace MarketPlace.Calderel.Custom
 				if (!MenuIDField.Equals(value))
 				{
 					MenuIDField = value;
-					RaisePropertyChanged(StringDecoder.Decode(37356));
+					RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(37356));
 				}
 			}
 		}

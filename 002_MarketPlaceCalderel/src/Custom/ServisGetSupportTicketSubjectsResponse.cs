@@ -1,3 +1,4 @@
+using A = MarketPlace.Tools.CommonHelper;
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
@@ -51,7 +52,7 @@ namespace MarketPlace.Calderel.Custom
 				if ((object)ErrorMessageField != value)
 				{
 					ErrorMessageField = value;
-					RaisePropertyChanged(StringDecoder.Decode(2422));
+					RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2422));
 				}
 			}
 		}
@@ -68,7 +69,7 @@ namespace MarketPlace.Calderel.Custom
 				if (!IsErrorField.Equals(value))
 				{
 					IsErrorField = value;
-					RaisePropertyChanged(StringDecoder.Decode(2447));
+					RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2447));
 				}
 			}
 		}
@@ -85,7 +86,7 @@ namespace MarketPlace.Calderel.Custom
 				if ((object)SubjectsField != value)
 				{
 					SubjectsField = value;
-					RaisePropertyChanged(StringDecoder.Decode(37382));
+					RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(37382));
 				}
 			}
 		}

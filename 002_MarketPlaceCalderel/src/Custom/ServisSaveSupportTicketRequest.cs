@@ -1,3 +1,4 @@
+using A = MarketPlace.Tools.CommonHelper;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -56,7 +57,7 @@ namespace MarketPlace.Calderel.Custom
 				if ((object)BaslikField != value)
 				{
 					BaslikField = value;
-					RaisePropertyChanged(StringDecoder.Decode(33892));
+					RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(33892));
 				}
 			}
 		}
@@ -73,7 +74,7 @@ namespace MarketPlace.Calderel.Custom
 				if (!CevaplayanField.Equals(value))
 				{
 					CevaplayanField = value;
-					RaisePropertyChanged(StringDecoder.Decode(35069));
+					RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(35069));
 				}
 			}
 		}
@@ -90,7 +91,7 @@ namespace MarketPlace.Calderel.Custom
 				if (!KonuIdField.Equals(value))
 				{
 					KonuIdField = value;
-					RaisePropertyChanged(StringDecoder.Decode(37369));
+					RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(37369));
 				}
 			}
 		}
@@ -107,7 +108,7 @@ namespace MarketPlace.Calderel.Custom
 				if ((object)MesajField != value)
 				{
 					MesajField = value;
-					RaisePropertyChanged(StringDecoder.Decode(622));
+					RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(622));
 				}
 			}
 		}
@@ -124,7 +125,7 @@ namespace MarketPlace.Calderel.Custom
 				if (!UyeIDField.Equals(value))
 				{
 					UyeIDField = value;
-					RaisePropertyChanged(StringDecoder.Decode(1113));
+					RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(1113));
 				}
 			}
 		}

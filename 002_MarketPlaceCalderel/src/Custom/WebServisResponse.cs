@@ -27,7 +27,7 @@ namespace MarketPlace.Calderel.Custom
     [KnownType(typeof(SaveMailListResponse))]
     [KnownType(typeof(SelectBankaResponse))]
     [KnownType(typeof(SelectSilinenUyelerResponse))]
-    public class WebServisResponse : IExtensibleDataObject, INotifyPropertyChanged
+    public partial class WebServisResponse : IExtensibleDataObject, INotifyPropertyChanged
     {
         [OptionalField]
         private int ErrorCodeField;

@@ -1,3 +1,5 @@
+using SiparisUrunDurumlari = MarketPlace.Calderel.CalderelSiparisServis.SiparisUrunDurumlari;
+using WebServisResponse = MarketPlace.Calderel.Custom.WebServisResponse;
 namespace MarketPlace.Calderel.Urun {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -1,3 +1,4 @@
+using A = MarketPlace.Tools.CommonHelper;
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using WebServisResponse = MarketPlace.Calderel.Custom.WebServisResponse;
 namespace MarketPlace.Calderel.Urun {
     
     

@@ -1,3 +1,5 @@
+using SiparisUrunDurumlari = MarketPlace.Calderel.CalderelSiparisServis.SiparisUrunDurumlari;
+using WebServisResponse = MarketPlace.Calderel.Custom.WebServisResponse;
 namespace MarketPlace.Calderel.Urun {
     
     

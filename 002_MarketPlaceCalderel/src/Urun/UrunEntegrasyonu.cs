@@ -1,3 +1,4 @@
+using A = MarketPlace.Tools.CommonHelper;
 namespace MarketPlace.Calderel.Urun
 {
     using MarketPlace.Tools;
@@ -45,7 +46,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((object.ReferenceEquals(this.DilField, value) != true)) {
                     this.DilField = value;
-                    this.RaisePropertyChanged(StringTable.Get(5246));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(5246));
                 }
             }
         }
@@ -58,7 +59,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((this.IDField.Equals(value) != true)) {
                     this.IDField = value;
-                    this.RaisePropertyChanged(StringTable.Get(1368));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(1368));
                 }
             }
         }
@@ -71,7 +72,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((this.UrunKartiIDField.Equals(value) != true)) {
                     this.UrunKartiIDField = value;
-                    this.RaisePropertyChanged(StringTable.Get(3837));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(3837));
                 }
             }
         }
@@ -84,7 +85,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((object.ReferenceEquals(this.UrunKartiTedarikciKoduField, value) != true)) {
                     this.UrunKartiTedarikciKoduField = value;
-                    this.RaisePropertyChanged(StringTable.Get(4160));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(4160));
                 }
             }
         }
@@ -159,7 +160,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((this.IDField.Equals(value) != true)) {
                     this.IDField = value;
-                    this.RaisePropertyChanged(StringTable.Get(1368));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(1368));
                 }
             }
         }
@@ -172,7 +173,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((object.ReferenceEquals(this.IcerikField, value) != true)) {
                     this.IcerikField = value;
-                    this.RaisePropertyChanged(StringTable.Get(2680));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2680));
                 }
             }
         }
@@ -185,7 +186,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((this.SiraField.Equals(value) != true)) {
                     this.SiraField = value;
-                    this.RaisePropertyChanged(StringTable.Get(2839));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2839));
                 }
             }
         }
@@ -198,7 +199,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((object.ReferenceEquals(this.TanimField, value) != true)) {
                     this.TanimField = value;
-                    this.RaisePropertyChanged(StringTable.Get(2313));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2313));
                 }
             }
         }
@@ -270,7 +271,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((this.IdField.Equals(value) != true)) {
                     this.IdField = value;
-                    this.RaisePropertyChanged(StringTable.Get(2531));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2531));
                 }
             }
         }
@@ -283,7 +284,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((this.UrunKartiIdField.Equals(value) != true)) {
                     this.UrunKartiIdField = value;
-                    this.RaisePropertyChanged(StringTable.Get(4137));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(4137));
                 }
             }
         }
@@ -296,7 +297,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((object.ReferenceEquals(this.UrunKartiTedarikciKoduField, value) != true)) {
                     this.UrunKartiTedarikciKoduField = value;
-                    this.RaisePropertyChanged(StringTable.Get(4160));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(4160));
                 }
             }
         }
@@ -374,7 +375,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((this.AksesuarGrupIdField.Equals(value) != true)) {
                     this.AksesuarGrupIdField = value;
-                    this.RaisePropertyChanged(StringTable.Get(3101));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(3101));
                 }
             }
         }
@@ -387,7 +388,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((object.ReferenceEquals(this.AksesuarUrunListField, value) != true)) {
                     this.AksesuarUrunListField = value;
-                    this.RaisePropertyChanged(StringTable.Get(3163));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(3163));
                 }
             }
         }
@@ -400,7 +401,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((this.OncekiAksesuarlariSilField.Equals(value) != true)) {
                     this.OncekiAksesuarlariSilField = value;
-                    this.RaisePropertyChanged(StringTable.Get(19968));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(19968));
                 }
             }
         }
@@ -413,7 +414,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((this.UrunKartiIdField.Equals(value) != true)) {
                     this.UrunKartiIdField = value;
-                    this.RaisePropertyChanged(StringTable.Get(4137));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(4137));
                 }
             }
         }
@@ -426,7 +427,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((object.ReferenceEquals(this.UrunKartiTedarikciKoduField, value) != true)) {
                     this.UrunKartiTedarikciKoduField = value;
-                    this.RaisePropertyChanged(StringTable.Get(4160));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(4160));
                 }
             }
         }
@@ -501,7 +502,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((this.AksesuarUrunKartiIdField.Equals(value) != true)) {
                     this.AksesuarUrunKartiIdField = value;
-                    this.RaisePropertyChanged(StringTable.Get(4602));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(4602));
                 }
             }
         }
@@ -514,7 +515,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((object.ReferenceEquals(this.AksesuarUrunKartiTedarikciKoduField, value) != true)) {
                     this.AksesuarUrunKartiTedarikciKoduField = value;
-                    this.RaisePropertyChanged(StringTable.Get(4641));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(4641));
                 }
             }
         }
@@ -527,7 +528,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((object.ReferenceEquals(this.AyarField, value) != true)) {
                     this.AyarField = value;
-                    this.RaisePropertyChanged(StringTable.Get(4702));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(4702));
                 }
             }
         }
@@ -540,7 +541,7 @@ namespace MarketPlace.Calderel.Urun
             set {
                 if ((this.SiraField.Equals(value) != true)) {
                     this.SiraField = value;
-                    this.RaisePropertyChanged(StringTable.Get(2839));
+                    this.RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2839));
                 }
             }
         }

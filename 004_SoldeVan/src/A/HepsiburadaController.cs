@@ -11,6 +11,7 @@ using SoldeVan.BL;
 using Statik = SoldeVan.BL.Statik;
 using System.Security.Cryptography;
 using System.Text;
+using WebResponse = MarketPlace.Model.WebResponse;
 
 namespace A
 {

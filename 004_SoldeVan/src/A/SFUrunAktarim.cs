@@ -5,10 +5,10 @@ namespace A
     using System.Runtime.Versioning;
     using SoldeVan.BL;
 
-    internal partial class SFUrunAktarim : BLUrunAktarim
+    internal partial class c158835e6c412c1986d6c2670e59342b4 : BLUrunAktarim
     {
         /// <summary>
-        /// These backing fields are static, so every SFUrunAktarim shares one set of values.
+        /// These backing fields are static, so every instance shares one set of values.
         /// Constructing a new instance overwrites them for all existing ones.
         /// </summary>
         private static string requestAdressValue;
@@ -22,7 +22,7 @@ namespace A
         /// </summary>
         private BLAyar ayarlar = Statik.GetAyarlar();
 
-        public SFUrunAktarim()
+        public c158835e6c412c1986d6c2670e59342b4()
         {
             token = this.ayarlar.SFToken;
             merchantId = this.ayarlar.SFMerchantID;

@@ -12,7 +12,7 @@ namespace A
 {
     internal partial class c396ba54568ccb6a0c02357835428a563 : BLUrunAktarim, IDisposable
     {
-        public void cbfa084655473099a85d23f5d50695786(List<Varyasyon> variants, List<MarketPlace.Model.PlatformUrunModel> platformProducts)
+        public void StokAktar(List<Varyasyon> variants, List<MarketPlace.Model.PlatformUrunModel> platformProducts)
         {
             new ProductStatusReport();
             string setId = MarketPlace.Tools.Extends.GetNewGuid();
@@ -210,7 +210,7 @@ namespace A
         /// failure it retries after 10 seconds for attempts 1 to 3. On the 4th failure it logs the
         /// error, optionally shows a message, and returns what was collected so far.
         /// </summary>
-        public List<ProductBasic> c111e15d1227debfc7a58d7592155e8ce(bool showMessage = false)
+        public List<ProductBasic> GetProductList(bool showMessage = false)
         {
             var settings = Statik.GetAyarlar();
             var products = new List<ProductBasic>();

@@ -13,7 +13,7 @@ using SoldeVan.BL;
 namespace A {
     internal partial class c396ba54568ccb6a0c02357835428a563 : SoldeVan.BL.BLUrunAktarim, IDisposable
     {
-        public List<UrunAktarimLogModel> c816b265dc3476fa3f57da132d4599198(List<MarketPlace.Calderel.Urun.Varyasyon> varyasyonlar, List<MarketPlace.Calderel.Urun.ParaBirimi> paraBirimleri, List<PlatformUrunModel> platformUrunler, bool ekSecenek = false)
+        public List<UrunAktarimLogModel> SatisAktar(List<MarketPlace.Calderel.Urun.Varyasyon> varyasyonlar, List<MarketPlace.Calderel.Urun.ParaBirimi> paraBirimleri, List<PlatformUrunModel> platformUrunler, bool ekSecenek = false)
         {
             SoldeVan.BL.Helper.GetCampaignProducts();
             // One new GUID tags every log row from this run as a single set (SetID).

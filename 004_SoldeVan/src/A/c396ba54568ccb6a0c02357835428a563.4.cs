@@ -9,7 +9,7 @@ namespace A
     using System.Linq;
     using System.Threading;
     using SoldeVan.BL;
-    using SoldeVan.BL.DBIslemleri;
+    using static SoldeVan.BL.DBIslemleri;
     using SoldeVan.N11KargoFirmaServis;
     using SoldeVan.N11SiparisServis;
     using SoldeVan.N11WebUrunServis;
@@ -199,12 +199,12 @@ namespace A
             return this.c41e5ddf85c32aafdec981a6272ab2932.OrderItemAccept(request);
         }
 
-        public void c45f52deb742a4020b11504adaa9bd118(bool fullSync = false)
+        public void LocalDbUrunGuncelle(bool fullSync = false)
         {
             // The stored N11 rows are deleted before the remote fetch starts. If the fetch or the
             // insert throws, the local table is left empty until the next successful sync.
             PlatformUrun.DeletByPlatformID(MarketPlace.Model.EntegrasyonTipi.N11, false, false);
-            List<ProductBasic> products = this.c111e15d1227debfc7a58d7592155e8ce(fullSync);
+            List<ProductBasic> products = this.GetProductList(fullSync);
             List<PlatformUrunModel> platformProducts = new List<PlatformUrunModel>();
             using (List<ProductBasic>.Enumerator enumerator = products.GetEnumerator())
             {

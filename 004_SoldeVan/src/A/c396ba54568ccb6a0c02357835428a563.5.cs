@@ -58,7 +58,7 @@ namespace A
         /// <param name="kargoTakipNo"></param>
         /// <param name="kargoFirmasi"></param>
         /// <returns></returns>
-        public WebResponse MakeOrderShipment(string platformSiparisNo, string kargoTakipNo, string kargoFirmasi)
+        public WebResponse SetKargoTakipNo(string platformSiparisNo, string kargoTakipNo, string kargoFirmasi)
         {
             WebResponse response = new WebResponse();
 

@@ -11,7 +11,7 @@ namespace A
 {
     internal partial class c396ba54568ccb6a0c02357835428a563 : BLUrunAktarim, IDisposable
     {
-        public List<UrunAktarimLogModel> c62e89bcf8bc12d4b45d72b776597fbaa(
+        public List<UrunAktarimLogModel> UrunAktar(
             BLEslestirme eslestirme,
             List<ParaBirimi> paraBirimleri,
             EslestirmeFiltreModel eslestirmeFiltre
@@ -39,12 +39,12 @@ namespace A
                 new SoldeVan.BL.DBIslemleri.PlatformUrunFiltreModel()
                     { PlatformTipi = EntegrasyonTipi.N11 });
             var platformUrunleri = mevcutPlatformUrunleri;
-            // When no N11 product records are stored yet, c45f52deb742a4020b11504adaa9bd118 is
+            // When no N11 product records are stored yet, LocalDbUrunGuncelle is
             // called and the table is read again. Matches by stock code or id against records that
             // already exist depend on this refresh.
             if (platformUrunleri.Count == 0)
             {
-                c45f52deb742a4020b11504adaa9bd118(false);
+                LocalDbUrunGuncelle(false);
                 var yenilenenPlatformUrunleri = SoldeVan.BL.DBIslemleri.PlatformUrun.Sec(
                     new SoldeVan.BL.DBIslemleri.PlatformUrunFiltreModel()
                         { PlatformTipi = EntegrasyonTipi.N11 });

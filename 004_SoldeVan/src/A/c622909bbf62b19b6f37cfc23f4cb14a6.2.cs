@@ -13,7 +13,7 @@ using System.Net;
 using System.Net.Http;
 using System.Text;
 using SoldeVan.BL;
-using SoldeVan.BL.DBIslemleri;
+using static SoldeVan.BL.DBIslemleri;
 using SoldeVan.BL.Mail;
 using SoldeVan.Gecer;
 using System.IO;

@@ -9,11 +9,11 @@ using System.Linq;
 using System.Net;
 using RestSharp;
 using SoldeVan.BL;
-using SoldeVan.BL.DBIslemleri;
+using static SoldeVan.BL.DBIslemleri;
 
 namespace A
 {
-    internal partial class cb879d6abaa8d9b524646b6bb9bab318b : BLUrunAktarim
+    internal partial class HopiHelpers : BLUrunAktarim
     {
         public List<UrunAktarimLogModel> UpdateStockAndPrice(List<Varyasyon> variations, List<ParaBirimi> currencies = null, bool skipCampaignCheck = false)
         {
@@ -191,7 +191,7 @@ namespace A
                     // Null values are ignored so an unset discounted price is omitted from the
                     // payload.
                     string json = JsonConvert.SerializeObject(batchRequest, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore, Formatting = Formatting.Indented });
-                    HopiShopUrunGuncellemeResponse response = c0bac4f1ddd479bbc0324c9a858b9ffd7(json);
+                    HopiShopUrunGuncellemeResponse response = UpdateUrun(json);
 
                     foreach (string sku in batch.Select(x => x.hopi_sku))
                     {

@@ -1,4 +1,5 @@
 namespace SoldeVan.AkakceCanlıService {
+    using SoldeVan.testserv;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]

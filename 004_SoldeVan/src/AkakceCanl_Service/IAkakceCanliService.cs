@@ -8,6 +8,7 @@ namespace SoldeVan.AkakceCanlıService
   using System.ServiceModel.Channels;
   using System.Threading.Tasks;
   using System.Xml.Serialization;
+  using SoldeVan.testserv;
   [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
   [SerializableAttribute(), DebuggerStepThroughAttribute(), DesignerCategoryAttribute("code"), XmlTypeAttribute(Namespace="http://orderservices.akakce.com/")]
   public class setStatusRejectOrder : object, INotifyPropertyChanged

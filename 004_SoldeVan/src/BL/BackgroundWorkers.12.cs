@@ -18,7 +18,7 @@ using static SoldeVan.BL.Amazon;
 
 namespace SoldeVan.BL
 {
-    public class BackgroundWorkers
+    public partial class BackgroundWorkers
     {
         #region PLATFORM FİYAT GÜNCELLEME
 

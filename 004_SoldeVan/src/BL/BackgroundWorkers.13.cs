@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace SoldeVan.BL
 {
-    public class BackgroundWorkers
+    public partial class BackgroundWorkers
     {
 
        

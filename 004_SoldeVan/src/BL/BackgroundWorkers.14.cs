@@ -23,7 +23,6 @@ namespace SoldeVan.BL
     public partial class BackgroundWorkers
     {
         #region TRENDYOL HEPSİBURADA ÜRÜN AKTARIMDA MAĞAZADAKİ ÜRÜNLERİ GETİRME
-        public BackgroundWorker trdgoAutoProductMagazaWorker;
         #endregion
 
         #region PAKET BÖLME
@@ -365,7 +364,7 @@ namespace SoldeVan.BL
         /// Collects shop products for the chosen platform and transfers them there; the argument is
         /// passed back as the result.
         /// </summary>
-        private void trdgoAutoProductMagazaWorker_DoWork(object sender, DoWorkEventArgs e)
+        private void MagazaOmniProductStockPriceWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -392,10 +391,10 @@ namespace SoldeVan.BL
             }
         }
         /// <summary>
-        /// Expects the listing result from DoWork1; the transfer is started only when products were
+        /// Expects the listing result from MagazaurunListelemeWorker_DoWork; the transfer is started only when products were
         /// found and the platform list holds OmniHepsiburada.
         /// </summary>
-        private void trdgoAutoProductMagazaWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void MagazaurunListelemeWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             var urunListeleme = (MagazaUrunListelemeWorkerResult)e.Result;
             List<MagazaProductModel> urunler = urunListeleme.Urunler;
@@ -414,7 +413,7 @@ namespace SoldeVan.BL
         /// Lists shop products for the requested platforms; for the users matched below an empty
         /// list is returned so no transfer follows.
         /// </summary>
-        private void trdgoAutoProductMagazaWorker_DoWork1(object sender, DoWorkEventArgs e)
+        private void MagazaurunListelemeWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             var workerArguments = (WorkerUrunListelemeRequestModel)e.Argument;
             var urunler = new MagazaUrunListelemeWorkerResult();
@@ -437,7 +436,7 @@ namespace SoldeVan.BL
             e.Result = urunler;
 
         }
-        private void trdgoAutoProductMagazaWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void magazaWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             MainWindow.main.SetLogLabel(e.ProgressPercentage.ToString() + " urun yollandı");
         }

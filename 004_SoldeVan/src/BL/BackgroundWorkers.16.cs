@@ -257,39 +257,6 @@ namespace SoldeVan.BL
 
         #region Trendyol
 
-        private void sfAutoProductWorker_DoWork(object sender, DoWorkEventArgs e)
-        {
-            var pazarama = new Pazarama();
-            var urunler = new List<UrunAktarimLogModel>();
-            var eslestirmeUrunFiltreModel = (EslestirmeUrunFiltreModel)e.Argument;
-            var eslesenKategori = eslestirmeUrunFiltreModel.EslesenKategori;
-            Statik.SetDurumLabel(Resources.Messages.BackgroundWorkersAutoUpdate);
-
-            // A category that throws is logged and skipped; the products from the other categories
-            // are still returned.
-            for (int i = 0; i < eslesenKategori.Count; i++)
-            {
-                try
-                {
-                    Statik.SetDurumLabel(Resources.Messages.BackgroundWorkersAutoProductWorkerDowork + eslesenKategori[i].Tanim + " <NAME> listesi aktarıldı.");
-                    urunler.AddRange(pazarama.UrunAktar(eslesenKategori[i], eslestirmeUrunFiltreModel.UrunFiltre));
-                }
-                catch (Exception exception)
-                {
-
-                    SeriLog.SeriLogOlustur(new SeriLog.LogModel()
-                    {
-                        Code = LogKodlari.Genel,
-                        ErrorException = exception,
-                        IsError = true,
-                        Message = exception.Message,
-                        Pazaryeri = EntegrasyonTipi.Trendyol.GetStringValue2()
-                    });
-                }
-            }
-
-            e.Result = urunler;
-        }
 
         private void TrendyolAutoProductWorker_DoWork(object sender, DoWorkEventArgs e)
         {

@@ -11,7 +11,7 @@ using System.ComponentModel;
 
 namespace SoldeVan.BL
 {
-    public class BackgroundWorkers
+    public partial class BackgroundWorkers
     {
         public void beymenVadeWorker_DoWork(object sender, DoWorkEventArgs e)
         {

@@ -21,43 +21,6 @@ namespace SoldeVan.BL
     {
         #region Etsy Otomatik Ürün Aktarım İşlemleri
 
-        /// <summary>
-        /// Etsy Otomatik Ürün Aktarım İşlemini gerçekleştirir
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void etsyAutoProductWorker_DoWork(object sender, DoWorkEventArgs e)
-        {
-            PttAVM etsy = new PttAVM();
-            List<UrunAktarimLogModel> result = new List<UrunAktarimLogModel>();
-            EslestirmeUrunFiltreModel filtre = (EslestirmeUrunFiltreModel)e.Argument;
-            System.Collections.Generic.List<BLEslestirme> _list = filtre.EslesenKategori;
-            Common.Statik.SetDurumLabel("Etsy Otomatik Ürün aktarımı hazırlanıyor...");
-            // Each matched category is sent separately. A failure in one is logged and the loop
-            // moves on, so the result holds only the categories that succeeded.
-            for (int i = 0; i < _list.Count; i++)
-            {
-                try
-                {
-                    Common.Statik.SetDurumLabel("Etsy - " + _list[i].Tanim + " kategorisi aktarılıyor");
-                    result.AddRange(etsy.UrunAktar(_list[i], filtre.UrunFiltre));
-                }
-                catch (Exception ex)
-                {
-                    MarketPlace.Calderel.MPLog.IslemloguKaydet(new MarketPlace.Calderel.MPLog.KayitRequest()
-                    {
-                        Code = "ETSY_OTO_AKTARIM_MANUEL_ERROR",
-                        ErrorException = ex,
-                        IsError = true,
-                        Message = ex.Message,
-                        Pazaryeri = Common.Statik.GetStringValue2(EntegrasyonTipi.PttAVM)
-                    });
-                }
-            }
-            // The collected logs reach RunWorkerCompleted through e.Result; an empty list means
-            // nothing was transferred.
-            e.Result = result;
-        }
 
         /// <summary>
         /// Etsy Otomatik Ürün Aktarım işlemi bittiğinde sonuçlarını ekrana yazdırır.

@@ -336,7 +336,7 @@ namespace SoldeVan.BL
 
         #region AutoProto
 
-        private void AutoProductWorker_PlatformsProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void autoProductWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             if (e.UserState != null)
             {
@@ -354,7 +354,7 @@ namespace SoldeVan.BL
             }
         }
 
-        private void AutoProductWorker_PlatformsRunCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void urunListelemeWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Result != null)
             {

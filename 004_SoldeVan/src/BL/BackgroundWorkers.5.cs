@@ -19,11 +19,10 @@ namespace SoldeVan.BL
     /// item count, sends the list, logs any failure, and records how long the run took. Each
     /// completion handler stores the last sync time and shows a message.
     /// </summary>
-    public class BackgroundWorkers
+    public partial class BackgroundWorkers
     {
         #region N11
-        public BackgroundWorker n11AutoProductWorker;
-        private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+        private void urunListelemeWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             // When the logged-in user name ends with this fixed suffix, listing is skipped and
             // e.Result stays null. The completion handler then receives no result object.
@@ -103,7 +102,7 @@ namespace SoldeVan.BL
         /// failed, because DoWork swallows its own exceptions and the completion handler cannot
         /// tell success from failure.
         /// </summary>
-        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void n11AutoProductWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
@@ -132,7 +131,7 @@ namespace SoldeVan.BL
         /// argument throws inside the outer try and is swallowed, so nothing is sent, nothing is
         /// recorded, and e.Result stays null.
         /// </summary>
-        private void backgroundWorker1_DoWork_2(object sender, DoWorkEventArgs e)
+        private void n11AutoProductWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -177,7 +176,6 @@ namespace SoldeVan.BL
         }
         #endregion
         #region Getir
-        public BackgroundWorker getirAutoProductWorker;
 
         /// <summary>
         /// Transfer job for Getir. It follows the same steps and the same failure behaviour as the
@@ -246,7 +244,6 @@ namespace SoldeVan.BL
         #endregion
 
         #region HepsiBurada
-        public BackgroundWorker hbAutoProductWorker;
 
         /// <summary>
         /// Transfer job for HepsiBurada. Unlike N11 and Getir, e.Result is set before
@@ -315,7 +312,6 @@ namespace SoldeVan.BL
         #endregion
 
         #region Hepsi Burada Express
-        public BackgroundWorker hbexAutoProductWorker;
 
         /// <summary>
         /// Transfer job for HepsiBurada Express. It uses the same order as HepsiBurada: result,
@@ -384,7 +380,6 @@ namespace SoldeVan.BL
         #endregion
 
         #region Trendyol
-        public BackgroundWorker trdyAutoProductWorker;
         /// <summary>
         /// Transfer job for Trendyol. The return value of UrunleriAktarV2 is not kept here.
         /// </summary>
@@ -449,7 +444,6 @@ namespace SoldeVan.BL
 
         #endregion
         #region CicekSepeti
-        public BackgroundWorker csAutoProductWorker;
 
         /// <summary>
         /// Transfer job for ÇiçekSepeti. It follows the same sequence as the other marketplace
@@ -514,7 +508,6 @@ namespace SoldeVan.BL
         #endregion
 
         #region Order Flow
-        public BackgroundWorker flAutoProductWorker;
 
         /// <summary>
         /// Transfer job for Order Flow. A null or wrong-typed argument is swallowed by the outer

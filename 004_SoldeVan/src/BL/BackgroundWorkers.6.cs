@@ -19,73 +19,8 @@ namespace SoldeVan.BL
     /// </summary>
     public partial class BackgroundWorkers
     {
-        private void trdyAutoProductWorker_DoWork(object sender, DoWorkEventArgs e)
-        {
-            try
-            {
-                var gelenUrunler = (List<Varyasyon>)e.Argument;
-                // The count is also passed as the progress value, so the listener receives the
-                // number of products rather than a percentage.
-                e.Result = gelenUrunler.Count;
-                UrunAktarimDurum urunAktarimDurum = new UrunAktarimDurum() { Platform = EntegrasyonTipi.Trendyol, Durum = "Ürünler eşleştirme yapılıyor." };
-                trdyAutoProductWorker.ReportProgress(gelenUrunler.Count, urunAktarimDurum);
-                Stopwatch stopWatch = new Stopwatch();
-                stopWatch.Start();
-                try
-                {
-                    // Any exception from the transfer is logged here under the same code that is
-                    // used for the duration, and timing continues.
-                    string result = Statik.UrunleriAktarV2(gelenUrunler, EntegrasyonTipi.Trendyol);
-                }
-                catch (Exception error)
-                {
-                    ErrorLog.HataCatch(new Errors
-                    {
-                        Code = "Trendyol-AT-1",
-                        IsError = true,
-                        ErrorException = error,
-                        Message = "Ürün Aktarma",
-                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.TrendyolPazaryeri),
-                    });
-                }
-
-                ErrorLog.SureLog(new SureLogModel
-                {
-                    Code = "Trendyol-AT-1",
-                    Message = "Eşleştirme Süresi",
-                    SureSaniye = (int)stopWatch.Elapsed.TotalSeconds
-                });
-                stopWatch.Stop();
-            }
-            catch
-            {
-            }
-        }
 
 
-        private void trdyAutoProductWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-        {
-            try
-            {
-                // The last-update time is written only after DoWork returns. DoWork swallows its
-                // own errors, so this runs even if matching failed.
-                DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.Trendyol);
-                // The product count on the main window is refreshed from here so that the update
-                // happens on completion, not while work is running.
-                MainWindow.main.UrunSayisiGuncelleTemelBilgiler(EntegrasyonTipi.Trendyol, "");
-            }
-            catch (Exception error)
-            {
-                ErrorLog.HataCatch(new Errors
-                {
-                    Code = "Trendyol-UR-2",
-                    IsError = true,
-                    ErrorException = error,
-                    Message = "Ürün Aktarma",
-                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.TrendyolPazaryeri),
-                });
-            }
-        }
 
         //Amazone-Ürün Aktarma İşlemi
         private void amznAutoProductWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

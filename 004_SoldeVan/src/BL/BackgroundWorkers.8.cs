@@ -29,7 +29,7 @@ namespace SoldeVan.BL
     /// payment-term fields from settlement data. Every DoWork body catches all exceptions and logs
     /// them, so the worker never reports an error through RunWorkerCompletedEventArgs.
     /// </summary>
-    public class BackgroundWorkers
+    public partial class BackgroundWorkers
     {
         /// <summary>
         /// Imports claims from the last day. A claim is skipped when it is already recorded

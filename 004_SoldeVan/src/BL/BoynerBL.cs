@@ -54,7 +54,7 @@ namespace SoldeVan.BL
             /// Request model for the invoice date and number that an invoice link is built from. It
             /// is nested inside Boyner, so outside code names it as Boyner.InvoiceLinkRequest.
             /// </summary>
-            public class InvoiceLinkRequest
+            public partial class InvoiceLinkRequest
             {
                 /// <summary>
                 /// Kept as a string, so no date format is enforced here; the caller must supply the

@@ -12,14 +12,8 @@ namespace SoldeVan.BL
     /// Data access for the local SQLite database, covering return status lookups and marketplace
     /// product listings. Every method opens its own connection and closes it before returning.
     /// </summary>
-    public static class DBIslemleri
+    public static partial class DBIslemleri
     {
-
-        /// <summary>
-        /// Must be set before any method here is called, because each call builds a new
-        /// SQLiteConnection from this value.
-        /// </summary>
-        public static string ConnectionString;
 
         /// <summary>
         /// Looks up one transferred return by its id together with its platform, since the same
@@ -206,7 +200,7 @@ namespace SoldeVan.BL
             }
         }
 
-        public static class PlatformUrun
+        public static partial class PlatformUrun
         {
 
             /// <summary>

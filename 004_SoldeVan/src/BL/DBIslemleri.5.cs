@@ -12,9 +12,8 @@ using SoldeVan.Views.Shared;
 
 namespace SoldeVan.BL
 {
-    public static class DBIslemleri
+    public static partial class DBIslemleri
     {
-        public static string ConnectionString;
 
         /// <summary>
         /// Applies one attribute mapping to several stored pairings in a single UPDATE after asking

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Reflection;
 
 namespace SoldeVan.BL
 {
@@ -17,6 +18,26 @@ namespace SoldeVan.BL
         /// user's locale.
         /// </summary>
         public static string ConnectionString = "Data Source=" + Path + ";Version=3;Pooling=True;Synchronous=Off;Journal Mode=WAL;Max Pool Size=100;DateTimeFormat=InvariantCulture";
+
+        /// <summary>
+        /// Before the first query, the schema embedded with the program (Data/Schema.sql) creates
+        /// the database file, its tables and the rows the program only updates. Every statement in
+        /// it is idempotent, so an existing database only gains what it lacks.
+        /// </summary>
+        static DBIslemleri()
+        {
+            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Path));
+            Assembly assembly = Assembly.GetExecutingAssembly();
+            using (StreamReader schema = new StreamReader(assembly.GetManifestResourceStream(assembly.GetName().Name + ".Data.Schema.sql")))
+            using (SQLiteConnection cn = new SQLiteConnection(ConnectionString))
+            {
+                cn.Open();
+                using (SQLiteCommand cm = new SQLiteCommand(schema.ReadToEnd(), cn))
+                {
+                    cm.ExecuteNonQuery();
+                }
+            }
+        }
 
         private static void WriteQuery()
         {

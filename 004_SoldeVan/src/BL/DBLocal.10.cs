@@ -11,7 +11,7 @@ using System.Text.RegularExpressions;
 
 namespace SoldeVan.BL
 {
-    public class DBLocal
+    public partial class DBLocal
     {
 
         #region ÇiçekSepeti

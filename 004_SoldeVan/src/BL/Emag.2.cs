@@ -27,7 +27,6 @@ namespace SoldeVan.BL
         readonly EmagAyar emagAyar;
         readonly BLAyar BLAyar;
         readonly EntegrasyonTipi platform;
-        public string RequestAdress { get; set; }
 
         #region SiparisGetir
 

@@ -17,11 +17,7 @@ namespace SoldeVan.BL
     {
         #region Değişkenler
 
-        private readonly EmagAyar _emagAyar;
-
         private readonly EntegrasyonTipi _entegasyonTipi;
-
-        public string RequestAdress { get; set; }
 
         #endregion
 

@@ -18,6 +18,9 @@ namespace SoldeVan.BL
         public Emag()
         {
             _emagAyar = _ayar.EmagAyar;
+            emagAyar = EmagAyar = _emagAyar;
+            BLAyar = _blayar = _ayar;
+            platform = _entegasyonTipi = _entegrasyonTipi = _eTipi;
         }
 
         public string RequestAdress

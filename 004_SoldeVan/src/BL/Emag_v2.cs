@@ -19,7 +19,6 @@ namespace SoldeVan.BL
         private readonly MarketPlace.Model.BLAyar _blayar;
         private readonly EntegrasyonTipi _entegrasyonTipi;
 
-        public string RequestAdress { get; set; }
         #region Emag
         
         /// <summary>

@@ -17,6 +17,10 @@ namespace SoldeVan.BL
             /// Ürün özellikleri
             /// </summary>
             private List<Flo.FLAttribute> _attributes = new List<Flo.FLAttribute>();
+            private string cf4eda93634a13f2fc2f2f84fa983264d, c0006845dacaf7897c4c4269ac6cd0ee1, c74b8997641ac2b98338eca4b41c796fb, c27c49b6050811bb6a4c8986a3e230f6f, c7c2bf0a19288d7a62738258dee24f949, c00db95c8c9001ee030ec6be62e025b59;
+            private int cbbdcf433fc5c02ac2d5d5966a91eadd9, c32eee0c9a1fdce3e470b6ba554df8491, c95fb5dcc9f3e11bd73948a5e9a99cc73, c5357ff6d8037b63a5c48609e86908171, cb43798cb3529d0c94ea6fc34e7626444;
+            private double c6e146cd7a6bcdb53e3e0c5026aa3220a, ca5009d09d6664b325313f3133854cef4, ce20dcda310c8498ff8d308d653265c56;
+            private int? c652068888c3a408974560b1a6adfd556, c5b06d5496e303fd9f52b459b7aa9ed2e;
 
             public string barcode
             {

@@ -28,7 +28,7 @@ namespace SoldeVan.BL
             stw.Start();
             foreach (var itemStatus in statuslist)
             {
-                List<global::Flo.orders.Response> fReponses = new List<global::Flo.orders.Response>();
+                List<global::SoldeVan.BL.Flo.orders.Response> fReponses = new List<global::SoldeVan.BL.Flo.orders.Response>();
                 string URL = Statik.ApiUrl+ "/rest/suppliers/" + SupplierID.ToString() +
                     "/packages?size=50";
                 // A positive hour count takes priority: the window runs from that many hours ago
@@ -75,7 +75,7 @@ namespace SoldeVan.BL
                 var Wresponse = HttpPostGetJson(URL, "", "GET", 100000);
                 if (!Wresponse.Hatali)
                 {
-                    global::Flo.orders.Response falahResponse1 = Newtonsoft.Json.JsonConvert.DeserializeObject<global::Flo.orders.Response>(Wresponse.Model.ToString());
+                    global::SoldeVan.BL.Flo.orders.Response falahResponse1 = Newtonsoft.Json.JsonConvert.DeserializeObject<global::SoldeVan.BL.Flo.orders.Response>(Wresponse.Model.ToString());
                     if (falahResponse1.totalPages == 1)
                     {
                         fReponses.Add(falahResponse1);
@@ -97,7 +97,7 @@ namespace SoldeVan.BL
                             if (!respp.Hatali)
                             {
                                 var _Ress2 = respp.Model;
-                                global::Flo.orders.Response falahResponse2 = Newtonsoft.Json.JsonConvert.DeserializeObject<global::Flo.orders.Response>(_Ress2.ToString());
+                                global::SoldeVan.BL.Flo.orders.Response falahResponse2 = Newtonsoft.Json.JsonConvert.DeserializeObject<global::SoldeVan.BL.Flo.orders.Response>(_Ress2.ToString());
 
                                 fReponses.Add(falahResponse2);
                             }
@@ -115,7 +115,7 @@ namespace SoldeVan.BL
                         {
                             if (item.content.Count() > 0)
                             {
-                                foreach (global::Flo.orders.Content itemContent in item.content)
+                                foreach (global::SoldeVan.BL.Flo.orders.Content itemContent in item.content)
                                 {
                                     // Entries without a positive id are skipped.
                                     if (itemContent.id > 0)
@@ -218,7 +218,7 @@ namespace SoldeVan.BL
                                                 package.barcode = string.IsNullOrEmpty(itemContent.cargoTrackingNumber) == false ? itemContent.cargoTrackingNumber.ToString() : itemContent.id.ToString();
 
                                                 List<SSItem> itemSSs = new List<SSItem>();
-                                                foreach (global::Flo.orders.Line itemX in itemContent.lines)
+                                                foreach (global::SoldeVan.BL.Flo.orders.Line itemX in itemContent.lines)
                                                 {
                                                     // Cancelled and undelivered lines are left out of
                                                     // the line items, even though the whole package is
@@ -283,10 +283,10 @@ namespace SoldeVan.BL
         /// goes into a single status parameter as it is, without being split, and the size is 200
         /// per page instead of 50.
         /// </summary>
-        public List<global::Flo.orders.Content> SiparisGetirByFloModel(SiparisListeRequestModel listeRequestModel)
+        public List<global::SoldeVan.BL.Flo.orders.Content> SiparisGetirByFloModel(SiparisListeRequestModel listeRequestModel)
         {
-            List<global::Flo.orders.Content> TotalfReponses = new List<global::Flo.orders.Content>();
-            List<global::Flo.orders.Response> fReponses = new List<global::Flo.orders.Response>();
+            List<global::SoldeVan.BL.Flo.orders.Content> TotalfReponses = new List<global::SoldeVan.BL.Flo.orders.Content>();
+            List<global::SoldeVan.BL.Flo.orders.Response> fReponses = new List<global::SoldeVan.BL.Flo.orders.Response>();
             string URL = Statik.ApiUrl +"/rest/suppliers/" + SupplierID.ToString() +
                 "/packages?size=200";
             // As in SiparisGetir, a positive hour count overrides the explicit date range. The
@@ -332,7 +332,7 @@ namespace SoldeVan.BL
             var Wresponse = HttpPostGetJson(URL, "", "GET", 100000);
             if (!Wresponse.Hatali)
             {
-                global::Flo.orders.Response falahResponse1 = Newtonsoft.Json.JsonConvert.DeserializeObject<global::Flo.orders.Response>(Wresponse.Model.ToString());
+                global::SoldeVan.BL.Flo.orders.Response falahResponse1 = Newtonsoft.Json.JsonConvert.DeserializeObject<global::SoldeVan.BL.Flo.orders.Response>(Wresponse.Model.ToString());
                 if (falahResponse1.totalPages == 1)
                 {
                     fReponses.Add(falahResponse1);
@@ -350,7 +350,7 @@ namespace SoldeVan.BL
                         if (!respp.Hatali)
                         {
                             var _Ress2 = respp.Model;
-                            global::Flo.orders.Response falahResponse2 = Newtonsoft.Json.JsonConvert.DeserializeObject<global::Flo.orders.Response>(_Ress2.ToString());
+                            global::SoldeVan.BL.Flo.orders.Response falahResponse2 = Newtonsoft.Json.JsonConvert.DeserializeObject<global::SoldeVan.BL.Flo.orders.Response>(_Ress2.ToString());
                             fReponses.Add(falahResponse2);
                         }
                         i++;
@@ -365,7 +365,7 @@ namespace SoldeVan.BL
                     {
                         if (item.content.Count() > 0)
                         {
-                            List<global::Flo.orders.Content> itemContents = item.content;
+                            List<global::SoldeVan.BL.Flo.orders.Content> itemContents = item.content;
                             TotalfReponses.AddRange(itemContents);
                         }
                     }

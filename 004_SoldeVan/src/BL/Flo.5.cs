@@ -9,8 +9,8 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
-using SoldeVan.Flo;
-using SoldeVan.Flo.orders;
+using static SoldeVan.BL.Flo;
+using static SoldeVan.BL.Flo.orders;
 using Package = MarketPlace.Model.Package;
 using static SoldeVan.Loglama;
 
@@ -19,12 +19,8 @@ namespace SoldeVan.BL
     /// <summary>
     /// Flo pazaryeri API işlemleri
     /// </summary>
-    public class Flo : BLUrunAktarim
+    public partial class Flo : BLUrunAktarim
     {
-        private static string ApiAddress { get; set; }
-        public static long SupplierID { get; set; }
-        public static string Username { get; set; }
-        public static string Password { get; set; }
 
 
         /// <summary>
@@ -35,7 +31,7 @@ namespace SoldeVan.BL
         public List<Package> IptalParcaliSiparisGetir(SiparisListeRequestModel listeRequestModel)
         {
             List<Package> siparisler = new List<Package>();
-            List<global::SoldeVan.Flo.orders.Response> siparisResponse = new List<global::SoldeVan.Flo.orders.Response>();
+            List<global::SoldeVan.BL.Flo.orders.Response> siparisResponse = new List<global::SoldeVan.BL.Flo.orders.Response>();
 
 
             DateTime kontrolET = DateTime.Now;
@@ -76,7 +72,7 @@ namespace SoldeVan.BL
             var response = SendRequest($"{SupplierID}/delivery/orders/packages?status=IN_PROGRESS,WAITING,CREATED,ASSIGNED,B2C_CRITICAL,REFUNDED,REDIRECTED,AT_COLLECTION_POINT,DELIVERED&orderByFieldName=id&orderByDirection=ASC&{filterParameter}", "", "GET");
             if (!response.Hatali)
             {
-                var strResponse = JsonConvert.DeserializeObject<global::SoldeVan.Flo.orders.Response>(response.Model.ToString());
+                var strResponse = JsonConvert.DeserializeObject<global::SoldeVan.BL.Flo.orders.Response>(response.Model.ToString());
                 // Only packages with exactly one cancel reason and exactly one line are kept from
                 // the first page; a package with two lines is discarded even if one of them was
                 // cancelled.
@@ -100,7 +96,7 @@ namespace SoldeVan.BL
                         // without any sign to the caller.
                         if (!nextResponse.Hatali)
                         {
-                            var _nextResponse = JsonConvert.DeserializeObject<global::SoldeVan.Flo.orders.Response>(nextResponse.Model.ToString());
+                            var _nextResponse = JsonConvert.DeserializeObject<global::SoldeVan.BL.Flo.orders.Response>(nextResponse.Model.ToString());
                             // Pages after the first keep only packages whose current packageStatus
                             // is CollectionAreaCancelled, which is a different rule from the one
                             // applied to the first page.

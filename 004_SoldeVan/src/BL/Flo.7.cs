@@ -324,22 +324,7 @@ namespace SoldeVan.BL
 
         public partial class FLUpdateItem
         {
-            public string barcode { get; set; }
-            public string title { get; set; }
-            public string productMainId { get; set; }
-            public int brandId { get; set; }
-            public int categoryId { get; set; }
-            public int quantity { get; set; }
-            public string stockCode { get; set; }
-            public double dimensionalWeight { get; set; }
-            public string description { get; set; }
-            public string currencyType { get; set; }
-            public double listPrice { get; set; }
-            public double salePrice { get; set; }
-            public int vatRate { get; set; }
-            public int cargoCompanyId { get; set; }
             public int? deliveryDuration { get; set; }
-            public int? shipmentAddressId { get; set; }
         }
     }
 }

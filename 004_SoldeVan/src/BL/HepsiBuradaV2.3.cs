@@ -12,7 +12,7 @@ using System.IO;
 using System.Net;
 using System.Text;
 using SoldeVan.BL;
-using static MarketPlace.Calderel.Custom;
+using MarketPlace.Calderel.Custom;
 
 namespace SoldeVan.BL
 {

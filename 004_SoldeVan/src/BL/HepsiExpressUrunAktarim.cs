@@ -8,7 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using SoldeVan.BL.DBIslemleri;
+using static SoldeVan.BL.DBIslemleri;
 using Newtonsoft.Json;
 using RestSharp;
 

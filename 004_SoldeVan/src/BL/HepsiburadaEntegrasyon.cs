@@ -7,7 +7,7 @@ using Newtonsoft.Json.Linq;
 using MarketPlace.Model;
 using MarketPlace.Model.CampaignModels;
 using MarketPlace.Tools;
-using SoldeVan.BL.DBIslemleri;
+using static SoldeVan.BL.DBIslemleri;
 
 namespace SoldeVan.BL
 {

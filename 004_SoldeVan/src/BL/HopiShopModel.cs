@@ -142,4 +142,37 @@ namespace SoldeVan.BL
         public HopiShopOrderShippingAddress shipping_address { get; set; }
         public List<HopiShopOrderItems> items { get; set; }
     }
+
+    /// <summary>
+    /// One page of the marketplace's product list; count_of_pages tells how many pages there are.
+    /// </summary>
+    public class GetProductResult
+    {
+        public int count_of_pages { get; set; }
+        public List<ProductResult> result { get; set; }
+    }
+
+    public class ProductResult
+    {
+        public string merchant_sku { get; set; }
+        public string hopi_sku { get; set; }
+        public string barcode { get; set; }
+        public string type { get; set; }
+    }
+
+    /// <summary>
+    /// Outcome of one sent batch: the batch status and, per line, its SKU, status and error.
+    /// </summary>
+    public class BatchResult
+    {
+        public string status { get; set; }
+        public List<BatchResultItem> items { get; set; }
+    }
+
+    public class BatchResultItem
+    {
+        public string merchant_sku { get; set; }
+        public string status { get; set; }
+        public string error_detail { get; set; }
+    }
 }

@@ -350,6 +350,8 @@ namespace SoldeVan.BL
             /// Gets or sets the value of the vat rate.
             /// </summary>
             public int vatRate { get; set; }
+
+            public string currencyCode { get; set; }
         }
 
         /// <summary>

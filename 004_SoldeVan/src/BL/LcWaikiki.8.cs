@@ -22,7 +22,7 @@ namespace SoldeVan.BL
         /// Asks for the approved-product count first, then reads that many products page by page
         /// and maps every page into common records.
         /// </summary>
-        public List<PlatformUrunModel> GetProducts()
+        public List<PlatformUrunModel> GetPlatformProducts()
         {
             List<PlatformUrunModel> productModels = new List<PlatformUrunModel>();
             List<GetProducts> allData = new List<GetProducts>();
@@ -127,7 +127,9 @@ namespace SoldeVan.BL
             public AttributeFilter[] attributeFilters { get; set; }
             public string message { get; set; }
             public string productMainId { get; set; }
-        
+            public List<Title> titles { get; set; }
+            public List<Description> descriptions { get; set; }
+            public List<Image> images { get; set; }
         }
 
         public class Page
@@ -164,15 +166,28 @@ namespace SoldeVan.BL
             public object mpn { get; set; }
             public string barcode { get; set; }
             public int? quantity { get; set; }
-            public Price[] prices { get; set; }
+            public List<Price> prices { get; set; } = new List<Price>();
             public object notification { get; set; }
+            public int? sizeId { get; set; }
+            public double listPrice { get; set; }
+            public double salePrice { get; set; }
+            public ProductContentIdentifier productContentIdentifier { get; set; }
         }
 
-        public class Price
+        public class ProductContentIdentifier
         {
-            public decimal salePrice { get; set; }
-            public decimal listPrice { get; set; }
-            public string currencyCode { get; set; }
+            public string supplierCode { get; set; }
+        }
+
+        public class Description
+        {
+            public string languageCode { get; set; }
+            public string value { get; set; }
+        }
+
+        public class Image
+        {
+            public string url { get; set; }
         }
 
 

@@ -15,8 +15,38 @@ using N11SiparisServis = SoldeVan.N11SiparisServis;
 
 namespace SoldeVan.BL
 {
-    internal partial class N11SiparisIslemleri : BLUrunAktarim, IDisposable
+    /// <summary>
+    /// The N11 client: the order calls here, the product and stock calls in A.c396ba54568ccb6a0c02357835428a563.
+    /// </summary>
+    internal partial class N11 : A.c396ba54568ccb6a0c02357835428a563, IDisposable
     {
+        private readonly BLAyar ayarlar = Statik.GetAyarlar();
+        private readonly N11SiparisServis.OrderServicePortClient service = new N11SiparisServis.OrderServicePortClient();
+        private readonly N11ClaimServis.ClaimCancelServicePortClient claimService = new N11ClaimServis.ClaimCancelServicePortClient();
+
+        public new void Dispose()
+        {
+            base.Dispose();
+            ((IDisposable)service).Dispose();
+            ((IDisposable)claimService).Dispose();
+        }
+
+        /// <summary>
+        /// Orders for the request; with iptal, the cancelled ones (claims and cancelled orders).
+        /// </summary>
+        public List<Package> SiparisGetir(SiparisListeRequestModel model, bool iptal = false)
+        {
+            return iptal ? n11_siparis_iptal_al(model) : n11_siparisleri_al(model);
+        }
+
+        /// <summary>
+        /// Order numbers with their N11 status, for bringing the store's order states up to date.
+        /// </summary>
+        public List<N11OrderStatusResponse> SiparisleriGetir(SiparisListeRequestModel model)
+        {
+            return n11_siparisleri_ikinci_al(model);
+        }
+
         /// <summary>
         /// Collects orders for each requested status and returns one Package per order whose detail
         /// call succeeded. Any exception thrown directly in this method ends collection, and the
@@ -788,4 +818,9 @@ namespace SoldeVan.BL
             }
         }
     }
+
+    /// <summary>
+    /// Callers also name the N11 client N11Api.
+    /// </summary>
+    internal class N11Api : N11 { }
 }

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace SoldeVan.BL
 {
-    internal partial class Trendyol : BLUrunAktarim
+    public partial class Trendyol : BLUrunAktarim
     {
         #region Api Codes
 

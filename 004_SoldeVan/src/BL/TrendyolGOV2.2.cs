@@ -19,6 +19,7 @@ using System.Linq;
 using System.Net;
 using System.Threading;
 using SoldeVan.Views.Shared;
+using WebResponse = MarketPlace.Model.WebResponse;
 
 namespace SoldeVan.BL
 {

@@ -12,7 +12,7 @@ using System.Net.Http.Headers;
 using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
-using SoldeVan.BL.DBIslemleri;
+using static SoldeVan.BL.DBIslemleri;
 using Urun = SoldeVan.BL.DBIslemleri.Urun;
 
 namespace SoldeVan.BL

@@ -12,7 +12,7 @@ using System.Text.RegularExpressions;
 using SoldeVan.BL;
 using SoldeVan.Desktop;
 
-namespace SoldeVan.Entegrasyon
+namespace Entegrasyon.Trendyol
 {
     partial class Trendyol : BLUrunAktarim
     {

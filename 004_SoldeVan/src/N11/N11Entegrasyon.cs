@@ -11,22 +11,22 @@ using SoldeVan.N11StokServis;
 using SoldeVan.N11WebKategoriServis;
 using SoldeVan.N11WebUrunServis;
 
-namespace SoldeVan.N11
+namespace A
 {
-    internal partial class N11Entegrasyon : SoldeVan.BL.BLUrunAktarim, IDisposable
+    internal partial class c396ba54568ccb6a0c02357835428a563 : SoldeVan.BL.BLUrunAktarim, IDisposable
     {
         /// <summary>
         /// Settings are read once per instance; later changes need a new instance.
         /// </summary>
         private readonly BLAyar ayarlar = Statik.GetAyarlar();
-        private readonly ProductServicePortService urunServis = new ProductServicePortService();
-        private readonly OrderServicePortClient siparisServis = new OrderServicePortClient();
-        private readonly ProductStockServicePortClient stokServis = new ProductStockServicePortClient();
+        private readonly ProductServicePortService c09aa064f3448f093627402b83177c609 = new ProductServicePortService();
+        private readonly OrderServicePortClient c41e5ddf85c32aafdec981a6272ab2932 = new OrderServicePortClient();
+        private readonly ProductStockServicePortClient ccdf80f275f5942ccc4cefb40857db133 = new ProductStockServicePortClient();
         private readonly CategoryServicePortService kategoriServis = new CategoryServicePortService();
         private readonly ClaimCancelServicePortClient claimServis = new ClaimCancelServicePortClient();
         private readonly SellerInvoiceServicePortClient faturaServis = new SellerInvoiceServicePortClient();
 
-        public N11Entegrasyon()
+        public c396ba54568ccb6a0c02357835428a563()
         {
             // Sets the process-wide protocol for every later HTTPS connection in the application,
             // not just these clients. The field initializers above already ran, but the clients

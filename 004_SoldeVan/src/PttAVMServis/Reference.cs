@@ -190,5 +190,9 @@ namespace SoldeVan.PttAVMServis {
         Yeni = 0,
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Mevcut = 1,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DosyaOlustu = 2,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        GuncellemeBasladi = 3,
     }
 }

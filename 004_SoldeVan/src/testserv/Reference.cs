@@ -1,5 +1,6 @@
 namespace SoldeVan.testserv {
     using System;
+    using SoldeVan.AkakceCanlıService;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://orderservices.akakce.com/", ConfigurationName="testserv.akakceOrderServicesSoap")]

@@ -1,7 +1,7 @@
-namespace SoldeVan.BL.Fruugo
+namespace SoldeVan.BL
 {
-    using SoldeVan.BL.Fruugo.OrderRespons;
-    
+    public partial class Fruugo
+    {
     /// <summary>
     /// Plain holder with no validation; every field starts at its default (null order, 0 step, null
     /// reason) until a caller sets it.
@@ -60,4 +60,5 @@ namespace SoldeVan.BL.Fruugo
             }
         }
     }
+}
 }

@@ -10,7 +10,7 @@ using System.Linq;
 using System.Net;
 using System.Threading;
 
-namespace SoldeVan.BL.MarketPlace.Trendyol
+namespace SoldeVan.BL
 {
     partial class TrendyolUrunAktarim : SoldeVan.BL.BLUrunAktarim
     {

@@ -1,0 +1,1330 @@
+-- The local database's schema, embedded in the program and run by DBIslemleri at each start
+-- (every statement is idempotent). It holds every table and column that the program's queries
+-- read and write, typed as their readers convert them; values default to 0 or '' because the
+-- readers convert without DBNull checks.
+CREATE TABLE IF NOT EXISTS AmazonMuafiyetler (
+    MuafiyetAyari TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS AmazonPaketler (
+    PaketTuru TEXT DEFAULT '',
+    SonGuncelleme TEXT DEFAULT '',
+    PaketDurumu TEXT DEFAULT '',
+    SubmissionID TEXT DEFAULT '',
+    KontrolEdildi TEXT DEFAULT '',
+    EslestirmeID TEXT DEFAULT '',
+    Kategori TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS AmazonProductTypes (
+    CategoryID TEXT DEFAULT '',
+    ProductTypeClassName TEXT DEFAULT '',
+    ProductTypeTR TEXT DEFAULT '',
+    ProductTypeDefinition TEXT DEFAULT '',
+    Ready TEXT DEFAULT '',
+    EslestirmeVar TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS AmazonSiparisler (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    AmazonOrderID TEXT DEFAULT '',
+    OrderDate TEXT DEFAULT '',
+    Aktarildi TEXT DEFAULT '',
+    Durum TEXT DEFAULT '',
+    DataOrder TEXT DEFAULT '',
+    DataOrderItem TEXT DEFAULT '',
+    OrderStatus TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS AmazonUrun (
+    Pakette TEXT DEFAULT '',
+    EslestirmeID TEXT DEFAULT '',
+    AmazonStandardProductID TEXT DEFAULT '',
+    Amazonda TEXT DEFAULT '',
+    Eslestirme TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS AmazonUrunler (
+    EslestirmeID INT DEFAULT 0,
+    UrunID TEXT DEFAULT '',
+    Silindi TEXT DEFAULT '',
+    FBIUrun TEXT DEFAULT '',
+    IsBuyBox TEXT DEFAULT '',
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    PaketTuru TEXT DEFAULT '',
+    PaketDurumu TEXT DEFAULT '',
+    SonGuncelleme TEXT DEFAULT '',
+    SubmissionID TEXT DEFAULT '',
+    KontrolEdildi TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Announcement (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Title TEXT DEFAULT '',
+    Content TEXT DEFAULT '',
+    PublishDate DATETIME,
+    IsDeleted BOOLEAN DEFAULT 0,
+    IsActive BOOLEAN DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS Ayar (
+    IptalSiparisListelemeSuresi INT DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS Ayar_Durum (
+    Durum TEXT DEFAULT '{}',
+    OrtakAyarKayitEdildi INTEGER DEFAULT 0,
+    Entegrasyon INTEGER PRIMARY KEY
+);
+CREATE TABLE IF NOT EXISTS Ayarlar (
+    AlanAdi TEXT DEFAULT '',
+    KullaniciAdi TEXT DEFAULT '',
+    Sifre TEXT DEFAULT '',
+    OtomatikGuncellemeSuresi INT DEFAULT 0,
+    SiparisListelemeSuresi INT DEFAULT 0,
+    KargoFirmaID INT DEFAULT 0,
+    UrunAdiEslestir INT DEFAULT 0,
+    UrunAciklamasiEslestir INT DEFAULT 0,
+    AltBaslikEslestir INT DEFAULT 0,
+    KomisyonHesaplaTLSonrasi BOOLEAN DEFAULT 0,
+    N11LisansKey TEXT DEFAULT '',
+    N11ApiKey TEXT DEFAULT '',
+    N11SecretKey TEXT DEFAULT '',
+    N11EksiStokAdedi INT DEFAULT 0,
+    N11StokKodunaGoreAktar INT DEFAULT 0,
+    N11UrunAdininSonunaKartIDAktar INT DEFAULT 0,
+    N11BarkodAktar INT DEFAULT 0,
+    N11MarketPlaceAktif INT DEFAULT 0,
+    N11OtomatikAktarimFiyatGuncelle INT DEFAULT 0,
+    N11IndirimliFiyatTip INT DEFAULT 0,
+    N11KomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    N11EksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    TYGOStokKodunuBuradanAktar INT DEFAULT 0,
+    HBLisansKey TEXT DEFAULT '',
+    HBMerchantID TEXT DEFAULT '',
+    HBPassword TEXT DEFAULT '',
+    HBKomisyonTipi INT DEFAULT 0,
+    HBKomisyonDeger TEXT DEFAULT '',
+    HBFiyatTuru INT DEFAULT 0,
+    HBEksiStokAdedi INT DEFAULT 0,
+    HBKargoSuresi INT DEFAULT 0,
+    HBSiparisNotu INT DEFAULT 0,
+    HBKargoSuresiGuncelle INT DEFAULT 0,
+    HBMarketPlaceAktif INT DEFAULT 0,
+    HBSiparisNo INT DEFAULT 0,
+    HBGarantiSuresiBuradanAktar INT DEFAULT 0,
+    HBPrefix TEXT DEFAULT '',
+    HBBarkodaGoreAktar INT DEFAULT 0,
+    HBVaryantGrupIDBuradanAktar INT DEFAULT 0,
+    HBKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    HBEksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    HBSiparisDurumuGuncelleme INT DEFAULT 0,
+    HBIadeAktar INT DEFAULT 0,
+    HBVadeAktar INT DEFAULT 0,
+    HBKargoTeslimAktar INT DEFAULT 0,
+    HBStokKodunaGoreAktar INT DEFAULT 0,
+    HepsiGlobalLisansKey TEXT DEFAULT '',
+    HepsiGlobalBearerToken TEXT DEFAULT '',
+    HepsiGlobalDiller TEXT DEFAULT '',
+    HepsiGlobalSatisFiyatiTuru TEXT DEFAULT '',
+    HepsiGlobalIndirimliFiyatTuru TEXT DEFAULT '',
+    HepsiGlobalKomisyonTipi INT DEFAULT 0,
+    HepsiGlobalKomisyonDegeri TEXT DEFAULT '',
+    HepsiGlobalMarketplaceAktif INT DEFAULT 0,
+    HepsiGlobalEksiStokAdedi INT DEFAULT 0,
+    HBGKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    HBGEksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    HBGVaryantGrupIDBuradanAktar INT DEFAULT 0,
+    HBGStoguMagadanAktar INT DEFAULT 0,
+    HBGStokMagaza INT DEFAULT 0,
+    HBGOmniChannel INT DEFAULT 0,
+    HBGUpdatePrice INT DEFAULT 0,
+    BvByLisansKey TEXT DEFAULT '',
+    BvByBusinessID TEXT DEFAULT '',
+    BvByToken TEXT DEFAULT '',
+    BvByThirdPartID TEXT DEFAULT '',
+    BvByEksiStokAdedi INT DEFAULT 0,
+    BvByPrefix TEXT DEFAULT '',
+    BvByBarkodaGoreAktar INT DEFAULT 0,
+    BvByRengiBuradanAktar INT DEFAULT 0,
+    BvByCinsiyetiBuradanAktar INT DEFAULT 0,
+    BvBySezonuBuradanAktar INT DEFAULT 0,
+    BvByMalzemeBuradanAktar INT DEFAULT 0,
+    BvByUrunKodunuBuradanAktar INT DEFAULT 0,
+    BvByKomisyonTipi INT DEFAULT 0,
+    BvByKomisyonDegeri TEXT DEFAULT '',
+    BvByFiyatTuru INT DEFAULT 0,
+    TYLisansKey TEXT DEFAULT '',
+    TYSupplierID TEXT DEFAULT '',
+    TYUsername TEXT DEFAULT '',
+    TYPassword TEXT DEFAULT '',
+    TYEksiStokAdedi INT DEFAULT 0,
+    TYPrefix TEXT DEFAULT '',
+    TYBarkodaGoreAktar INT DEFAULT 0,
+    TYRengiBuradanAktar INT DEFAULT 0,
+    TYCinsiyetiBuradanAktar INT DEFAULT 0,
+    TYMarkaBuradanAktar INT DEFAULT 0,
+    TYUrunKodunuBuradanAktar INT DEFAULT 0,
+    TYKomisyonTipi INT DEFAULT 0,
+    TYBarkodTuru INT DEFAULT 0,
+    TYKomisyonDegeri TEXT DEFAULT '',
+    TYFiyatTuru INT DEFAULT 0,
+    TYIndirimliFiyat INT DEFAULT 0,
+    TYStokKodunaBedenEkle INT DEFAULT 0,
+    TYMarketPlaceAktif INT DEFAULT 0,
+    TYShipmentAddressId INT DEFAULT 0,
+    TYReturningAddressId INT DEFAULT 0,
+    TYKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    TYEksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    TYIadeAktar INT DEFAULT 0,
+    TYVadeAktar INT DEFAULT 0,
+    TYKargoTeslimAktar INT DEFAULT 0,
+    TYNewProductSend INT DEFAULT 0,
+    TYGOLisansKey TEXT DEFAULT '',
+    TYGOSupplierID TEXT DEFAULT '',
+    TYGOUsername TEXT DEFAULT '',
+    TYGOPassword TEXT DEFAULT '',
+    TYGOEksiStokAdedi INT DEFAULT 0,
+    TYGOKomisyonTipi INT DEFAULT 0,
+    TYGOKomisyonDegeri TEXT DEFAULT '',
+    TYGOFiyatTuru INT DEFAULT 0,
+    TYGOIndirimliFiyat INT DEFAULT 0,
+    TYGOSiteAdetAktar INT DEFAULT 0,
+    TYGOMarketPlaceAktif INT DEFAULT 0,
+    TYGOUrunKodunuBuradanAktar INT DEFAULT 0,
+    TYGOBarkodaGoreAktar BOOLEAN DEFAULT 0,
+    TYGOStoguMagadanAktar INT DEFAULT 0,
+    TYGOStokMagaza INT DEFAULT 0,
+    TYGOPrefix TEXT DEFAULT '',
+    TYGOKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    TYGOEksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    TYGOStoreIDS TEXT DEFAULT '',
+    TYGOSiparisDurumlari TEXT DEFAULT '',
+    TYSiparisDurumuGuncelleme INT DEFAULT 0,
+    TYGOAlternatifTeslimatGonder INT DEFAULT 0,
+    TYFiyatGuncelle INT DEFAULT 0,
+    TYOmniChannel INT DEFAULT 0,
+    FLLisansKey TEXT DEFAULT '',
+    FLMerchantID TEXT DEFAULT '',
+    FLUsername TEXT DEFAULT '',
+    FLPassword TEXT DEFAULT '',
+    FLEksiStokAdedi INT DEFAULT 0,
+    FLPrefix TEXT DEFAULT '',
+    FLBarkodaGoreAktar INT DEFAULT 0,
+    FLRengiBuradanAktar INT DEFAULT 0,
+    FLCinsiyetiBuradanAktar INT DEFAULT 0,
+    FLMarkaBuradanAktar INT DEFAULT 0,
+    FLUrunKodunuBuradanAktar INT DEFAULT 0,
+    FLKomisyonTipi INT DEFAULT 0,
+    FLKomisyonDegeri TEXT DEFAULT '',
+    FLFiyatTuru INT DEFAULT 0,
+    FLIndirimliFiyat INT DEFAULT 0,
+    FLStokKodunaBedenEkle INT DEFAULT 0,
+    FLMarketPlaceAktif INT DEFAULT 0,
+    FLShipmentAddressId INT DEFAULT 0,
+    FLReturningAddressId INT DEFAULT 0,
+    FLSiparisDurumListeSuresi INT DEFAULT 0,
+    FLSiparisDurumGuncellemeSuresi INT DEFAULT 0,
+    FLKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    FLEksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    AZLisansKey TEXT DEFAULT '',
+    AZMerchantID TEXT DEFAULT '',
+    AZAccessKey TEXT DEFAULT '',
+    AZSecretKey TEXT DEFAULT '',
+    AZMWSAuthKey TEXT DEFAULT '',
+    AZKomisyonTipi INT DEFAULT 0,
+    AZKomisyonDegeri TEXT DEFAULT '',
+    AZFiyatTuru INT DEFAULT 0,
+    AZIndirimliFiyat INT DEFAULT 0,
+    AZEksiStokAdedi INT DEFAULT 0,
+    AZMarketPlaceAktif INT DEFAULT 0,
+    AZMensei INT DEFAULT 0,
+    AZTeslimatSuresi INT DEFAULT 0,
+    AZMarkaAlani INT DEFAULT 0,
+    AZKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    AzEksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    AZBarkodaGoreAktar INT DEFAULT 0,
+    AZFbaAdres TEXT DEFAULT '',
+    VarsayilanDil TEXT DEFAULT '',
+    OtomatikUrunGuncellemeSuresi INT DEFAULT 0,
+    HBOtomatikPaketle INT DEFAULT 0,
+    N11OtomatikOnayla INT DEFAULT 0,
+    N11OrderStatus TEXT DEFAULT '',
+    MailGonderilsin BOOLEAN DEFAULT 0,
+    AkakceLisansKey TEXT DEFAULT '',
+    AkakcePassword TEXT DEFAULT '',
+    AkakceUsername TEXT DEFAULT '',
+    AkakceOrderStatus TEXT DEFAULT '',
+    AkakceSiparisUrunEslesitirmeTipi INT DEFAULT 0,
+    MrLisansKey TEXT DEFAULT '',
+    MrUsername TEXT DEFAULT '',
+    MrPassword TEXT DEFAULT '',
+    MrEksiStokAdedi INT DEFAULT 0,
+    MrPrefix TEXT DEFAULT '',
+    MrBarkodaGoreAktar INT DEFAULT 0,
+    MrRengiBuradanAktar INT DEFAULT 0,
+    MrCinsiyetiBuradanAktar INT DEFAULT 0,
+    MrUrunKodunuBuradanAktar INT DEFAULT 0,
+    MrSezonBuradanAktar INT DEFAULT 0,
+    MrKomisyonTipi INT DEFAULT 0,
+    MrKomisyonDegeri TEXT DEFAULT '',
+    MrFiyatTuru INT DEFAULT 0,
+    MrIndirimliFiyat INT DEFAULT 0,
+    MrMarketPlaceAktif INT DEFAULT 0,
+    MROrderStatus TEXT DEFAULT '',
+    MorhipoOtomatikHazirla INT DEFAULT 0,
+    MorhipoOtomatikPaketle INT DEFAULT 0,
+    MorhipoOtomatikSiparisStatuGuncelle INT DEFAULT 0,
+    N11OtomatikSiparisStatuGuncelle INT DEFAULT 0,
+    AmazonOtomatikSiparisStatuGuncelle INT DEFAULT 0,
+    AZBarkodTuru INT DEFAULT 0,
+    MRKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    MREksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    OtomatikSiparisIptalGuncellemeSuresi INT DEFAULT 0,
+    MailAyar TEXT DEFAULT '',
+    MailBilgilendirmeAyar TEXT DEFAULT '',
+    SiparisIptalDurum TEXT DEFAULT '',
+    TYSiparisDurumListeSuresi INT DEFAULT 0,
+    TYSiparisDurumGuncellemeSuresi INT DEFAULT 0,
+    TYSiparisDurumlari TEXT DEFAULT '',
+    KargoTakipNoListeSuresi INT DEFAULT 0,
+    KargoTakipNoGuncellemeSuresi INT DEFAULT 0,
+    LocalDBSiparisKontrolEt INT DEFAULT 0,
+    IsBankAyar TEXT DEFAULT '',
+    PazaramaAyar TEXT DEFAULT '',
+    FaturaLinkListeSuresi INT DEFAULT 0,
+    FaturaLinkGuncellemeSuresi INT DEFAULT 0,
+    RadiumLisansKey TEXT DEFAULT '',
+    RadiumUserName TEXT DEFAULT '',
+    RadiumPassword TEXT DEFAULT '',
+    RadiumBarkodPrefix TEXT DEFAULT '',
+    RadiumSatisFiyatiTuru TEXT DEFAULT '',
+    RadiumIndirimliFiyatTuru TEXT DEFAULT '',
+    RadiumKomisyonDegeri TEXT DEFAULT '',
+    RadiumKomisyonTipi INT DEFAULT 0,
+    RadiumBarkodaGoreAktar INT DEFAULT 0,
+    RadiumStatuKargoBilgiGuncelle INT DEFAULT 0,
+    RadiumSiparisSaatAraligi INT DEFAULT 0,
+    RAKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    RAEksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    RAMarketplaceKampanyaKoduAktar BOOLEAN DEFAULT 0,
+    RAStokKodunaGoreAktar BOOLEAN DEFAULT 0,
+    RAOtomatikSiparisAktar BOOLEAN DEFAULT 0,
+    HepsiBuradaIadeSiparisSuresi INT DEFAULT 0,
+    TrendyolIadeSiparisSuresi INT DEFAULT 0,
+    RAOrderSource TEXT DEFAULT '',
+    CSLisansKey TEXT DEFAULT '',
+    CSSupplierID TEXT DEFAULT '',
+    CSApiKey TEXT DEFAULT '',
+    CSEksiStokAdedi INT DEFAULT 0,
+    CSPrefix TEXT DEFAULT '',
+    CSBarkodaGoreAktar INT DEFAULT 0,
+    CSStokKoduAktarimTuru INT DEFAULT 0,
+    CSRengiBuradanAktar INT DEFAULT 0,
+    CSCinsiyetiBuradanAktar INT DEFAULT 0,
+    CSMarkaBuradanAktar INT DEFAULT 0,
+    CSUrunKodunuBuradanAktar INT DEFAULT 0,
+    CSKomisyonTipi INT DEFAULT 0,
+    CSKomisyonDegeri TEXT DEFAULT '',
+    CSFiyatTuru INT DEFAULT 0,
+    CSIndirimliFiyat INT DEFAULT 0,
+    CSOrderStatus TEXT DEFAULT '',
+    CSOrderStatusChange TEXT DEFAULT '',
+    CSMarketPlaceAktif INT DEFAULT 0,
+    SiparisAktifUrunAktarilsin BOOLEAN DEFAULT 0,
+    CSKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    CSEksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    CSStoguMagadanAktar INT DEFAULT 0,
+    CSStokMagaza INT DEFAULT 0,
+    HopiLisans TEXT DEFAULT '',
+    HopiToken TEXT DEFAULT '',
+    HopiEksiStokAdedi INT DEFAULT 0,
+    HopiKomisyonTipi INT DEFAULT 0,
+    HopiKomisyonDegeri TEXT DEFAULT '',
+    HopiIndirimliFiyatTuru TEXT DEFAULT '',
+    HopiMarketplaceAktif INT DEFAULT 0,
+    HopiSatisFiyatiTuru TEXT DEFAULT '',
+    HopiStokKoduOnEk TEXT DEFAULT '',
+    HopiKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    HopiEksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    HopiBarkodAktar BOOLEAN DEFAULT 0,
+    HepsiExpressLisansKodu TEXT DEFAULT '',
+    HepsiExpressUsername TEXT DEFAULT '',
+    HepsiExpressPassword TEXT DEFAULT '',
+    HepsiExpressMerchantID TEXT DEFAULT '',
+    HepsiExpressEksiStokAdedi INT DEFAULT 0,
+    HepsiExpressKomisyonTipi INT DEFAULT 0,
+    HepsiExpressKomisyonDegeri TEXT DEFAULT '',
+    HepsiExpressIndirimliFiyatTuru TEXT DEFAULT '',
+    HepsiExpressMarketplaceAktif INT DEFAULT 0,
+    HepsiExpressSatisFiyatiTuru TEXT DEFAULT '',
+    HepsiExpressBarkodaGoreAktar BOOLEAN DEFAULT 0,
+    HepsiExpressBarkodPrefix TEXT DEFAULT '',
+    HepsiExpressGarantiSuresiBuradanAktar INT DEFAULT 0,
+    HepsiExpressVaryantGrupIDBuradanAktar INT DEFAULT 0,
+    HepsiExpressKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    HepsiExpressEksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    CSOtomatikHazirla INT DEFAULT 0,
+    CSOtomatikPaketle INT DEFAULT 0,
+    VodafoneOtomatikPaketle INT DEFAULT 0,
+    HBEXLisansKey TEXT DEFAULT '',
+    HBEXMerchantID TEXT DEFAULT '',
+    HBEXKomisyonTipi INT DEFAULT 0,
+    HBEXEksiStokAdedi INT DEFAULT 0,
+    HBEXKomisyonDeger TEXT DEFAULT '',
+    HBEXFiyatTuru TEXT DEFAULT '',
+    HBEXIndirimliFiyat TEXT DEFAULT '',
+    HBEXMarketPlaceAktif INT DEFAULT 0,
+    HBEXkargo TEXT DEFAULT '',
+    HBEXMaximumPurchasableQuantity INT DEFAULT 0,
+    SFLisansKey TEXT DEFAULT '',
+    SFMerchantID TEXT DEFAULT '',
+    SFToken TEXT DEFAULT '',
+    SFProvider TEXT DEFAULT '',
+    SFEksiStokAdedi INT DEFAULT 0,
+    SFPrefix TEXT DEFAULT '',
+    SFBarkodaGoreAktar INT DEFAULT 0,
+    SFUrunKodunuBuradanAktar INT DEFAULT 0,
+    SFKomisyonTipi INT DEFAULT 0,
+    SFKomisyonDegeri TEXT DEFAULT '',
+    SFFiyatTuru INT DEFAULT 0,
+    SFIndirimliFiyat INT DEFAULT 0,
+    SFMarketPlaceAktif INT DEFAULT 0,
+    SFEkesecenek TEXT DEFAULT '',
+    SFKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    SFEksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    SFResimEkle BOOLEAN DEFAULT 0,
+    SFUrunAdiStokKoduEkle BOOLEAN DEFAULT 0,
+    ALLisansKey TEXT DEFAULT '',
+    ALApiKey TEXT DEFAULT '',
+    ALApiScreet TEXT DEFAULT '',
+    ALPrefix TEXT DEFAULT '',
+    ALEksiStokAdedi INT DEFAULT 0,
+    ALKomisyonTipi INT DEFAULT 0,
+    ALKomisyonDegeri TEXT DEFAULT '',
+    ALFiyatTuru TEXT DEFAULT '',
+    ALIndirimliFiyat INT DEFAULT 0,
+    ALUrunKodunuBuradanAktar INT DEFAULT 0,
+    ALOrderStatus TEXT DEFAULT '',
+    ALMarketPlaceAktif INT DEFAULT 0,
+    ALDil TEXT DEFAULT '',
+    ALBarkodaGoreAktar TEXT DEFAULT '',
+    ALToken TEXT DEFAULT '',
+    ALCode TEXT DEFAULT '',
+    ALurl TEXT DEFAULT '',
+    ALCargoTeminSuresi INT DEFAULT 0,
+    ALOrderYontem TEXT DEFAULT '',
+    ALUrunAdiEslestir INT DEFAULT 0,
+    ALAciklamaEslestir INT DEFAULT 0,
+    ALKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    ALEksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    TelefonNo TEXT DEFAULT '',
+    IptalSiparisListelemeSuresi INT DEFAULT 0,
+    ModanisaLisansKey TEXT DEFAULT '',
+    ModanisaUserName TEXT DEFAULT '',
+    ModanisaPassword TEXT DEFAULT '',
+    ModanisaSatisFiyatiTuru TEXT DEFAULT '',
+    ModanisaIndirimliFiyatTuru TEXT DEFAULT '',
+    ModanisaKomisyonTipi INT DEFAULT 0,
+    ModanisaKomisyonDegeri TEXT DEFAULT '',
+    ModanisaMarketplaceAktif INT DEFAULT 0,
+    ModanisaEksiStokAdedi INT DEFAULT 0,
+    ModanisaUrunKodunuBuradanAktar INT DEFAULT 0,
+    ModanisaIptalEdilmeyecekSiparisDurumlari TEXT DEFAULT '',
+    ModanisaOtomatikSiparisDurumKontrolEt BOOLEAN DEFAULT 0,
+    ModanisaKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    ModanisaEksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    ModanisaFiyatGuncelle BOOLEAN DEFAULT 0,
+    GetirAyar TEXT DEFAULT '',
+    RabbitAyar TEXT DEFAULT '',
+    TYGOKafkaAyar TEXT DEFAULT '',
+    VodafoneLisans TEXT DEFAULT '',
+    VodafoneUsername TEXT DEFAULT '',
+    VodafonePassword TEXT DEFAULT '',
+    VodafoneEksiStokAdedi INT DEFAULT 0,
+    VodafoneKomisyonTipi INT DEFAULT 0,
+    VodafoneKomisyonDegeri TEXT DEFAULT '',
+    VodafoneIndirimliFiyatTuru TEXT DEFAULT '',
+    VodafoneMarketplaceAktif INT DEFAULT 0,
+    VodafoneSatisFiyatiTuru TEXT DEFAULT '',
+    VodafoneKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    VodafoneEksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    BeymenAyar TEXT DEFAULT '',
+    VodafoneOrderStatus TEXT DEFAULT '',
+    VodafoneStokKoduAktarimTuru INT DEFAULT 0,
+    VodafoneVariantCode INT DEFAULT 0,
+    FRLisansKey TEXT DEFAULT '',
+    FRMerchantID TEXT DEFAULT '',
+    FRUsername TEXT DEFAULT '',
+    FRPassword TEXT DEFAULT '',
+    FREksiStokAdedi INT DEFAULT 0,
+    FRKomisyonTipi INT DEFAULT 0,
+    FRKomisyonDegeri TEXT DEFAULT '',
+    FRFiyatTuru INT DEFAULT 0,
+    FRIndirimliFiyat INT DEFAULT 0,
+    FRUrunKodunuBuradanAktar INT DEFAULT 0,
+    FRMarketPlaceAktif INT DEFAULT 0,
+    FRKomisyonMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    FREksiStokAdediMarketPlaceGrupdanAktar BOOLEAN DEFAULT 0,
+    FRSiparisDurumlari TEXT DEFAULT '',
+    DordadorAyar TEXT DEFAULT '',
+    SkroutzAyar TEXT DEFAULT '',
+    EtsyAyar TEXT DEFAULT '',
+    BoynerAyar TEXT DEFAULT '',
+    AmazonDEAyar TEXT DEFAULT '',
+    PttAVMAyar TEXT DEFAULT '',
+    EmagAyar TEXT DEFAULT '',
+    LcwAyar TEXT DEFAULT '',
+    DalrolorAyar TEXT DEFAULT '',
+    BuyBoxAyar TEXT DEFAULT '',
+    TrendyolIhracatMerkeziAyar TEXT DEFAULT '',
+    UrunKampanyaAyar TEXT DEFAULT '',
+    SmsGonderilsin BOOLEAN DEFAULT 0,
+    IdefixAyar TEXT DEFAULT '',
+    UrunAktiflikSitedenAl BOOLEAN DEFAULT 0,
+    SonGuncellemeTarihi DATETIME,
+    BaslangicTarihi DATETIME,
+    Platform INT,
+    Durum TEXT DEFAULT '',
+    N11KomisyonTipi INT DEFAULT 0,
+    N11KomisyonDegeri TEXT DEFAULT '',
+    N11SatisFiyati TEXT DEFAULT '',
+    N11IndirimliFiyat TEXT DEFAULT '',
+    N11FiyatAlanlariniGenelAyardanOku INT DEFAULT 0,
+    N11VaryasyonFiyatiGenelFiyatlardanOku INT DEFAULT 0,
+    HBStokMagaza INT DEFAULT 0,
+    HBStoguMagadanAktar TEXT DEFAULT '',
+    HBOmniChannel INT DEFAULT 0,
+    HBUpdatePrice INT DEFAULT 0,
+    TYStokMagaza INT DEFAULT 0,
+    TYStoguMagadanAktar TEXT DEFAULT '',
+    GSMNo TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS BLEslestirme (
+    Aktif TEXT DEFAULT '',
+    OmniKategori TEXT DEFAULT '',
+    AmazonProductType TEXT DEFAULT '',
+    Tip INT DEFAULT 0,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    HepsiExpressproductTypeId INT DEFAULT 0,
+    HepsiExpressProductTypeName TEXT DEFAULT '',
+    AmazonStandardProductIDType TEXT DEFAULT '',
+    Tanim TEXT DEFAULT '',
+    CalderelKategoriID INT DEFAULT 0,
+    AnaKategori TEXT DEFAULT '',
+    Eslestirmevar TEXT DEFAULT '',
+    OzelAlan1 TEXT DEFAULT '',
+    CalderelMarkaID INT DEFAULT 0,
+    Ozellikler TEXT DEFAULT '',
+    SonAktarimDurum INT DEFAULT 0,
+    SonAktarimTarih DATETIME,
+    EslesmeDurumuIkon INT DEFAULT 0,
+    EslesmeDurumuAciklama TEXT DEFAULT '',
+    HepsiGlobalMarketplaceID INT DEFAULT 0,
+    HepsiGlobalCategoryRemoteID TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Calderel_Brand (
+    Calderel_BrandID INTEGER PRIMARY KEY AUTOINCREMENT,
+    ID INT DEFAULT 0,
+    Name TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Calderel_Category (
+    Calderel_CategoryID INTEGER PRIMARY KEY AUTOINCREMENT,
+    ID INT DEFAULT 0,
+    ParentID INT DEFAULT 0,
+    Name TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS calderel_marka (
+    ID TEXT DEFAULT '',
+    Tanim TEXT DEFAULT '',
+    Aktif TEXT DEFAULT '',
+    FirstSyncDateTime TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS calderel_teknik_detay_ozellik (
+    ID TEXT DEFAULT '',
+    Tanim TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS CalderelEkSecenekDeger (
+    ID TEXT DEFAULT '',
+    Tanim TEXT DEFAULT '',
+    GrupID TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS CalderelEkSecenekTipi (
+    ID TEXT DEFAULT '',
+    Tanim TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS CalderelFiyatTipleri (
+    Degeri1 TEXT DEFAULT '',
+    CalderelFiyatTipleriID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Degeri2 TEXT DEFAULT '',
+    Sil BOOLEAN DEFAULT 0,
+    Kod TEXT DEFAULT '',
+    Tanim TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS CalderelHepsiBuradaTahtaUrunleri (
+    NetsisStkKodu TEXT DEFAULT '',
+    VaryasyonId TEXT DEFAULT '',
+    UrunAdi TEXT DEFAULT '',
+    Barkod TEXT DEFAULT '',
+    Marka TEXT DEFAULT '',
+    SatisFiyat TEXT DEFAULT '',
+    IndirimliFiyat TEXT DEFAULT '',
+    EslestirmeDurumu TEXT DEFAULT '',
+    CalderelKategoriId TEXT DEFAULT '',
+    HepsiBuradaGonderildi TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS CalderelHepsiExpressTahtaUrunleri (
+    NetsisStkKodu TEXT DEFAULT '',
+    VaryasyonId TEXT DEFAULT '',
+    UrunAdi TEXT DEFAULT '',
+    Barkod TEXT DEFAULT '',
+    Marka TEXT DEFAULT '',
+    SatisFiyat TEXT DEFAULT '',
+    IndirimliFiyat TEXT DEFAULT '',
+    EslestirmeDurumu TEXT DEFAULT '',
+    CalderelKategoriId TEXT DEFAULT '',
+    HepsiExpressGonderildi TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS CalderelHepsiExpressUrunleri (
+    CalderelKategoriId INT DEFAULT 0,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    NetsisStkKodu TEXT DEFAULT '',
+    Barkod TEXT DEFAULT '',
+    Marka TEXT DEFAULT '',
+    SatisFiyat TEXT DEFAULT '',
+    IndirimliFiyat TEXT DEFAULT '',
+    UrunAdi TEXT DEFAULT '',
+    VaryasyonId TEXT DEFAULT '',
+    EslestirmeDurumu TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS CalderelKategori (
+    Sira TEXT DEFAULT '',
+    ID TEXT DEFAULT '',
+    PID TEXT DEFAULT '',
+    Tanim TEXT DEFAULT '',
+    Kod TEXT DEFAULT '',
+    Url TEXT DEFAULT '',
+    Icerik TEXT DEFAULT '',
+    Aktif TEXT DEFAULT '',
+    SeoSayfaBaslik TEXT DEFAULT '',
+    SeoAnahtarKelime TEXT DEFAULT '',
+    SeoSayfaAciklama TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS CalderelParaBirimi (
+    ID TEXT DEFAULT '',
+    Aktif TEXT DEFAULT '',
+    DovizKodu TEXT DEFAULT '',
+    GuncellemeTarihi TEXT DEFAULT '',
+    Kur TEXT DEFAULT '',
+    Tanim TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS CalderelPazaramaListingUrunleri (
+    VaryasyonId INT DEFAULT 0,
+    CalderelKategoriId INT DEFAULT 0,
+    PlatformProductId TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS CalderelTedarikci (
+    ID TEXT DEFAULT '',
+    Tanim TEXT DEFAULT '',
+    Aktif TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS CalderelTeknikDetayDeger (
+    CalderelTeknikDetayDegerID INTEGER PRIMARY KEY AUTOINCREMENT,
+    ID INT DEFAULT 0,
+    UrunKartiID INT DEFAULT 0,
+    TeknikDetayOzellikID INT DEFAULT 0,
+    TeknikDetayOzellikBaslik TEXT DEFAULT '',
+    Deger TEXT DEFAULT '',
+    DegerKisaltma TEXT DEFAULT '',
+    DilKodu TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS CalderelTeknikDetayOzellik (
+    CalderelTeknikDetayOzellikID INTEGER PRIMARY KEY AUTOINCREMENT,
+    ID INT DEFAULT 0,
+    WSPK TEXT DEFAULT '',
+    TeknikDetayOzellikTipiWSPK TEXT DEFAULT '',
+    TeknikDetayOzellikTipiAdi TEXT DEFAULT '',
+    TeknikDetayOzellikTipiID INT DEFAULT 0,
+    Baslik TEXT DEFAULT '',
+    BaslikKisaltma TEXT DEFAULT '',
+    Siralama INT DEFAULT 0,
+    DilKodu TEXT DEFAULT '',
+    DurumKodu TEXT DEFAULT '',
+    DurumID INT DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS CalderelTeknikTanimDegerleri (
+    ID TEXT DEFAULT '',
+    Tanim TEXT DEFAULT '',
+    OzellikID TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS CalderelVaryasyonUrun (
+    CalderelVaryasyonUrunID INTEGER PRIMARY KEY AUTOINCREMENT,
+    UrunKartiID INT DEFAULT 0,
+    UrunStokID INT DEFAULT 0,
+    StokKodu TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Changelog (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Title TEXT DEFAULT '',
+    Content TEXT DEFAULT '',
+    PublishDate DATETIME,
+    IsDeleted BOOLEAN DEFAULT 0,
+    IsActive BOOLEAN DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS cs_urunler (
+    stockCode TEXT DEFAULT '',
+    barcode TEXT DEFAULT '',
+    createDate TEXT DEFAULT '',
+    lastUpdateDate TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS EkSecenek (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Tanim TEXT DEFAULT '',
+    TipID INT DEFAULT 0,
+    Silindi TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS EkSecenekID (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Tanim TEXT DEFAULT '',
+    Silindi TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Entegrasyon_Queue (
+    EntegrasyonTipi TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS eslestirme (
+    Ozellikler TEXT DEFAULT '',
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Tanim TEXT DEFAULT '',
+    CalderelKategoriID INT DEFAULT 0,
+    CalderelMarkaID INT DEFAULT 0,
+    OmniKategori TEXT DEFAULT '',
+    Tip INT DEFAULT 0,
+    EslesmeDurumuAciklama TEXT DEFAULT '',
+    AmazonProductType TEXT DEFAULT '',
+    AmazonStandardProductIDType TEXT DEFAULT '',
+    AnaKategori TEXT DEFAULT '',
+    OzelAlan1 TEXT DEFAULT '',
+    HepsiGlobalMarketplaceID INT DEFAULT 0,
+    HepsiGlobalCategoryRemoteID TEXT DEFAULT '',
+    HepsiExpressproductTypeId INT DEFAULT 0,
+    HepsiExpressProductTypeName TEXT DEFAULT '',
+    OmniDefDeger TEXT DEFAULT '',
+    OmniTanim TEXT DEFAULT '',
+    EslesmeDurumuIkon INT DEFAULT 0,
+    SonAktarimDurum INT DEFAULT 0,
+    SonAktarimTarih DATETIME,
+    AmazonAsinID TEXT DEFAULT '',
+    SonGuncelleme TEXT DEFAULT '',
+    SanalKategoriID INT DEFAULT 0,
+    UrunID INT DEFAULT 0,
+    AmazonBarkodTip TEXT DEFAULT '',
+    AmazonSilinsin TEXT DEFAULT '',
+    Eslendi TEXT DEFAULT '',
+    EslestirmeTipi TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Eslestirme_Deger (
+    DegerID TEXT DEFAULT '',
+    CalderelID TEXT DEFAULT '',
+    OmniID TEXT DEFAULT '',
+    OmniTanim TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Eslestirme_Fiyat (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    WebSitesCountry TEXT DEFAULT '',
+    PriceType TEXT DEFAULT '',
+    PriceType2 TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Eslestirme_Magaza (
+    CalderelMagazaID TEXT DEFAULT '',
+    CalderelMagazaTanim TEXT DEFAULT '',
+    OmniMagazaID TEXT DEFAULT '',
+    PlatformOzellik TEXT DEFAULT '',
+    Zaman TEXT DEFAULT '',
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+CREATE TABLE IF NOT EXISTS Eslestirme_Secenek (
+    OmniDeger TEXT DEFAULT '',
+    OmniTanim TEXT DEFAULT '',
+    CalderelKategoriID TEXT DEFAULT '',
+    Entegrasyon TEXT DEFAULT '',
+    OmniID TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Eslestirmeler (
+    EslestirmeID TEXT DEFAULT '',
+    PlatformTipi TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Eslestirmeler_Deger (
+    CalderelID INT DEFAULT 0,
+    SecenekID INT DEFAULT 0,
+    MyCount INT DEFAULT 0,
+    DegerID INT DEFAULT 0,
+    OmniID TEXT DEFAULT '',
+    OmniTanim TEXT DEFAULT '',
+    CalderelDegerAdi TEXT DEFAULT '',
+    CalderelDegerID TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Eslestirmeler_Deger_Ozellik (
+    SecenekID INT DEFAULT 0,
+    DegerID INT DEFAULT 0,
+    OmniTanim TEXT DEFAULT '',
+    OmniID TEXT DEFAULT '',
+    CalderelAlanTipi INT DEFAULT 0,
+    CalderelDegerAdi TEXT DEFAULT '',
+    CalderelID INT DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS Eslestirmeler_Ozellik (
+    CalderelKategoriID TEXT DEFAULT '',
+    Tip TEXT DEFAULT '',
+    EslestirmeID TEXT DEFAULT '',
+    OmniID INT DEFAULT 0,
+    OmniTanim TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Eslestirmeler_Secenek (
+    EslesmeDurumu TEXT DEFAULT '',
+    EslesmeDurumuAciklama TEXT DEFAULT '',
+    isGroupAttribute INT DEFAULT 0,
+    SecenekID INT DEFAULT 0,
+    OmniID TEXT DEFAULT '',
+    OmniTanim TEXT DEFAULT '',
+    CalderelAlanTipi TEXT DEFAULT '',
+    Zorunlu TEXT DEFAULT '',
+    IsVariant TEXT DEFAULT '',
+    AllowCustom TEXT DEFAULT '',
+    CalderelID TEXT DEFAULT '',
+    CalderelKategoriID TEXT DEFAULT '',
+    CalderelAlanTipleri TEXT DEFAULT '',
+    PlatformTipi TEXT DEFAULT '',
+    ZorunluYaz TEXT DEFAULT '',
+    DefaultDeger TEXT DEFAULT '',
+    OmniFieldAttributeType TEXT DEFAULT '',
+    EslestirmeID TEXT DEFAULT '',
+    Tip TEXT DEFAULT '',
+    CalderelAlanID TEXT DEFAULT '',
+    CalderelAlanAdi TEXT DEFAULT '',
+    DefaultDegerAtanmis TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Eslestirmeler_Secenek_Grid (
+    SecenekID TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Eslestirmeler_Secenekler (
+    EslestirmeID TEXT DEFAULT '',
+    OmniSecenekTanim TEXT DEFAULT '',
+    EntegrasyonTipi TEXT DEFAULT '',
+    CalderelSecenekAdi TEXT DEFAULT '',
+    CalderelSecenekID TEXT DEFAULT '',
+    CalderelOzelVeri TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Eslestirmeler_Sistem_Ozellik (
+    SecenekID INT DEFAULT 0,
+    DefaultDeger TEXT DEFAULT '',
+    DefaultDegerAtanmis INT DEFAULT 0,
+    OmniTanim TEXT DEFAULT '',
+    OmniTanimTur TEXT DEFAULT '',
+    OmniID TEXT DEFAULT '',
+    CalderelID INT DEFAULT 0,
+    CalderelKategoriID INT DEFAULT 0,
+    PlatformTipi INT DEFAULT 0,
+    CalderelAlanTipi INT DEFAULT 0,
+    CalderelAlanAdi TEXT DEFAULT '',
+    Zorunlu INT DEFAULT 0,
+    IsVariant INT DEFAULT 0,
+    AllowCustom INT DEFAULT 0,
+    EslesmeDurumuIkon INT DEFAULT 0,
+    EslesmeDurumuAciklama TEXT DEFAULT '',
+    OmniFieldAttributeType INT DEFAULT 0,
+    IsGroupAttribute INT DEFAULT 0,
+    EslestirmeID INT DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS Eslestirmeler_Smart (
+    OmniFieldAttributeType INT DEFAULT 0,
+    IsGroupAttribute BOOLEAN DEFAULT 0,
+    EslestirmeID INT DEFAULT 0,
+    SecenekID TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Eslestirmeler_Urunler (
+    urunid INT DEFAULT 0,
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    Silindi INT DEFAULT 0,
+    EslestirmeID INT DEFAULT 0,
+    Barkod TEXT DEFAULT '',
+    StokKodu TEXT DEFAULT '',
+    UrunAdi TEXT DEFAULT '',
+    AmazonFiyat DOUBLE DEFAULT 0,
+    Stok INT DEFAULT 0,
+    AmazonSKU TEXT DEFAULT '',
+    AmazonErrorCode TEXT DEFAULT '',
+    AmazonErrorDesc TEXT DEFAULT '',
+    DurumKodu TEXT DEFAULT '',
+    DurumAciklama TEXT DEFAULT '',
+    AmazonStandardProductID TEXT DEFAULT '',
+    AmazonStandardProductIDType INT DEFAULT 0,
+    Pakette TEXT DEFAULT '',
+    Amazonda INT DEFAULT 0,
+    BaskaKatalogda INT DEFAULT 0,
+    FBIUrun BOOLEAN DEFAULT 0,
+    IsBuyBox BOOLEAN DEFAULT 0,
+    Marka TEXT DEFAULT '',
+    SatisFiyati TEXT DEFAULT '',
+    IndirimliFiyat TEXT DEFAULT '',
+    VaryasyonID TEXT DEFAULT '',
+    EslesmeDurumu TEXT DEFAULT '',
+    CalderelKategoriId INT DEFAULT 0,
+    UrunKartID INT DEFAULT 0,
+    Fiyat DOUBLE DEFAULT 0,
+    FiyatIndirimli DOUBLE DEFAULT 0,
+    OmniUrunID INT DEFAULT 0,
+    TarihEklenme DATETIME,
+    TarihSonGuncelleme DATETIME
+);
+CREATE TABLE IF NOT EXISTS EslestirmeSecenek_Deger (
+    SecenekID TEXT DEFAULT '',
+    OmniDeger TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS EslestirmeSecenek_Eslesme (
+    SecenekID TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS EslestirmeSecili (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+CREATE TABLE IF NOT EXISTS EslestirmeUrun (
+    EslestirmeID INT DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS Firma1 (
+    jsonFreeShipment TEXT DEFAULT '',
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+CREATE TABLE IF NOT EXISTS GetirCategory (
+    KategoriEslestirmeCacheTemizle TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Haberler (
+    HaberID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Kod TEXT DEFAULT '',
+    Baslik TEXT DEFAULT '',
+    Icerik TEXT DEFAULT '',
+    Tarih DATETIME,
+    Okundu INT DEFAULT 0,
+    Aktif INT DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS hepsiburada_urunler (
+    barcode TEXT DEFAULT '',
+    model TEXT DEFAULT '',
+    hbId TEXT DEFAULT '',
+    varyasyonId TEXT DEFAULT '',
+    createDate TEXT DEFAULT '',
+    lastUpdateDate TEXT DEFAULT '',
+    id INTEGER PRIMARY KEY AUTOINCREMENT
+);
+CREATE TABLE IF NOT EXISTS iadebilgileri (
+    IadeId TEXT DEFAULT '',
+    Platform TEXT DEFAULT '',
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    CalderelIadeId INT DEFAULT 0,
+    EntegrasyonKaydedildi INT DEFAULT 0,
+    AktarilmaTarih DATETIME,
+    CevaplanmaTarih DATETIME
+);
+CREATE TABLE IF NOT EXISTS ImportItemSkuLog (
+    ImportItemSkuLogID INTEGER PRIMARY KEY AUTOINCREMENT,
+    ImportLogID INT DEFAULT 0,
+    ProductMainID TEXT DEFAULT '',
+    ProductSku TEXT DEFAULT '',
+    StockCode TEXT DEFAULT '',
+    Barcode TEXT DEFAULT '',
+    ImportDate DATETIME,
+    UrunKartiID INT DEFAULT 0,
+    HasError BOOLEAN DEFAULT 0,
+    ErrorDetail TEXT DEFAULT '',
+    Ozet TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS ImportLog (
+    ImportLogID INTEGER PRIMARY KEY AUTOINCREMENT,
+    SiteID TEXT DEFAULT '',
+    ImportType INT DEFAULT 0,
+    ImportStatus INT DEFAULT 0,
+    ImportDate DATETIME,
+    ImportFinishDate DATETIME,
+    TotalImportCount INT DEFAULT 0,
+    NotImportedCount INT DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS kargoeslestirme (
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    calderel_kargofirma_id INT DEFAULT 0,
+    calderel_kargofirma_tanim TEXT DEFAULT '',
+    omni_kargofirma_id TEXT DEFAULT '',
+    omni_kargofirma_tanim TEXT DEFAULT '',
+    eklemetarihi DATETIME,
+    guncellemetarihi DATETIME,
+    platform_id INT DEFAULT 0,
+    omni_kargofirma_sube TEXT DEFAULT '',
+    omni_kargofirma_tel TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Katalog (
+    Kategori TEXT DEFAULT '',
+    Marka TEXT DEFAULT '',
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    PlatformTipi INT DEFAULT 0,
+    UrunKartiID INT DEFAULT 0,
+    UrunID INT DEFAULT 0,
+    UrunAdi TEXT DEFAULT '',
+    Barkod TEXT DEFAULT '',
+    StokKodu TEXT DEFAULT '',
+    PlatformUrunID TEXT DEFAULT '',
+    PlatformKatalogID TEXT DEFAULT '',
+    PlatformKategoriID TEXT DEFAULT '',
+    EslestirmeID INT DEFAULT 0,
+    EklemeTarih DATETIME,
+    DuzenlemeTarih DATETIME
+);
+CREATE TABLE IF NOT EXISTS Kategori (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    PlatformKategori TEXT DEFAULT '',
+    PlatformKategoriID TEXT DEFAULT '',
+    PlatformKategoridekiKategoriID TEXT DEFAULT '',
+    Aktif INT DEFAULT 0,
+    Icerik TEXT DEFAULT '',
+    Kod TEXT DEFAULT '',
+    PID INT DEFAULT 0,
+    SeoAnahtarKelime TEXT DEFAULT '',
+    SeoSayfaAciklama TEXT DEFAULT '',
+    SeoSayfaBaslik TEXT DEFAULT '',
+    Sira INT DEFAULT 0,
+    Tanim TEXT DEFAULT '',
+    Url TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS KullaniciAyar (
+    AlanAdi TEXT DEFAULT '',
+    KullaniciAdi TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Marka (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Marka TEXT DEFAULT '',
+    PlatformMarkaID TEXT DEFAULT '',
+    Tanim TEXT DEFAULT '',
+    Aktif TEXT DEFAULT '',
+    TyName TEXT DEFAULT '',
+    TyValue TEXT DEFAULT '',
+    FLName TEXT DEFAULT '',
+    FLValue TEXT DEFAULT '',
+    sfName TEXT DEFAULT '',
+    sfValue TEXT DEFAULT '',
+    MaximumName TEXT DEFAULT '',
+    MaximumValue TEXT DEFAULT '',
+    ModanisaName TEXT DEFAULT '',
+    ModanisaValue TEXT DEFAULT '',
+    HopiName TEXT DEFAULT '',
+    HopiValue TEXT DEFAULT '',
+    TyGOName TEXT DEFAULT '',
+    TyGOValue TEXT DEFAULT '',
+    VodafoneName TEXT DEFAULT '',
+    VodafoneValue TEXT DEFAULT '',
+    BeymenName TEXT DEFAULT '',
+    BeymenValue TEXT DEFAULT '',
+    DordadorName TEXT DEFAULT '',
+    DordadorValue TEXT DEFAULT '',
+    BoynerName TEXT DEFAULT '',
+    BoynerValue TEXT DEFAULT '',
+    LcwName TEXT DEFAULT '',
+    LcwValue TEXT DEFAULT '',
+    DalrolorName TEXT DEFAULT '',
+    DalrolorValue TEXT DEFAULT '',
+    IdfxName TEXT DEFAULT '',
+    IdfxValue TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Marka_Tanimlari (
+    KategoriID INTEGER DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS MarketPlacePairing (
+    CalderelCategoryID TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Node (
+    BrowseNodeId INTEGER DEFAULT 0,
+    BrowseParentNodeId INTEGER DEFAULT 0,
+    BrowsePathByName TEXT DEFAULT '',
+    HasChildren INT DEFAULT 0,
+    ProductTypeDefinitions TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS OmniCategoryPairings (
+    GoUnused TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS omnimagazaeslestirme (
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    calderel_magaza_id INT DEFAULT 0,
+    calderel_magaza_tanim TEXT DEFAULT '',
+    eklemetarihi DATETIME,
+    guncellemetarihi DATETIME,
+    platform_id INT DEFAULT 0,
+    omni_magaza_id TEXT DEFAULT '',
+    platform_ozellik TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS OmniOzellik (
+    OmniTip INT DEFAULT 0,
+    OmniOzellikID TEXT DEFAULT '',
+    OmniOzellikDeger TEXT DEFAULT '',
+    OmniOzellikTipID TEXT DEFAULT '',
+    OmniOzellikTipDeger TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS OranOtomatikGuncelleme (
+    UpdateDate DATETIME,
+    InsertDate DATETIME,
+    EntegrasyonTipi TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS PaketKontrolTarih (
+    Tarih DATETIME
+);
+CREATE TABLE IF NOT EXISTS ParaBirimi (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Tanim TEXT DEFAULT '',
+    Aktif INT DEFAULT 0,
+    DovizKodu TEXT DEFAULT '',
+    GuncellemeTarihi DATETIME,
+    Kur DOUBLE DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS PazaryeriAyarDurum (
+    Durum TEXT DEFAULT '{}',
+    OrtakAyarKayitEdildi INT DEFAULT 0,
+    PazaryeriId INTEGER PRIMARY KEY
+);
+CREATE TABLE IF NOT EXISTS PazaryeriOtomatikAktarimlar (
+    PazaryeriJson TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS platformozellik (
+    platformid INT DEFAULT 0,
+    ozellik1 TEXT DEFAULT '',
+    ozellik2 TEXT DEFAULT '',
+    ozellik3 TEXT DEFAULT '',
+    ozellikadi TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS PlatformUrun (
+    PlatformUniqId TEXT DEFAULT '',
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    PlatformTipi INT DEFAULT 0,
+    PlatformUrunID TEXT DEFAULT '',
+    PlatformStokAdet DOUBLE DEFAULT 0,
+    PlatformListeFiyat DOUBLE DEFAULT 0,
+    PlatformSatisFiyat DOUBLE DEFAULT 0,
+    PlatformKategori TEXT DEFAULT '',
+    PlatformKargoKod TEXT DEFAULT '',
+    UrunKartiID INT DEFAULT 0,
+    UrunID INT DEFAULT 0,
+    EklemeTarih DATETIME,
+    GuncellemeTarih DATETIME,
+    PlatformKargoSuresi TEXT DEFAULT '',
+    StokKod TEXT DEFAULT '',
+    Barkod TEXT DEFAULT '',
+    PlatformVaryasyonFiyat DOUBLE DEFAULT 0,
+    KatalogID TEXT DEFAULT '',
+    IsBuybox INT DEFAULT 0,
+    PlatformTipiText TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS PlatformUrunleri (
+    PlatformTipi INT DEFAULT 0,
+    PlatformUrunID TEXT DEFAULT '',
+    PlatformStokAdet DOUBLE DEFAULT 0,
+    PlatformListeFiyat DOUBLE DEFAULT 0,
+    PlatformSatisFiyat DOUBLE DEFAULT 0,
+    PlatformKategori TEXT DEFAULT '',
+    PlatformKargoKod TEXT DEFAULT '',
+    UrunKartiID INT DEFAULT 0,
+    UrunID INT DEFAULT 0,
+    EklemeTarih DATETIME,
+    DuzenlemeTarih DATETIME,
+    PlatformKargoSuresi TEXT DEFAULT '',
+    PlatformStokKod TEXT DEFAULT '',
+    PlatformBarkod TEXT DEFAULT '',
+    PlatformVaryasyonFiyat DOUBLE DEFAULT 0,
+    PlatformUniqId TEXT DEFAULT '',
+    KatalogID TEXT DEFAULT '',
+    PlatformTipiText TEXT DEFAULT '',
+    IsBuyBox INT DEFAULT 0,
+    ID INTEGER PRIMARY KEY AUTOINCREMENT
+);
+CREATE TABLE IF NOT EXISTS ProductDefinitions (
+    DefinitionName TEXT DEFAULT '',
+    DefinitionNameTR TEXT DEFAULT '',
+    MainCategoryName TEXT DEFAULT '',
+    SubCategoryName TEXT DEFAULT '',
+    IsMainCategory TEXT DEFAULT '',
+    Hazir TEXT DEFAULT '',
+    EslestirmeVar TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Refinement (
+    BrowseNodeId INTEGER DEFAULT 0,
+    MainNodeId TEXT DEFAULT '',
+    Name TEXT DEFAULT '',
+    AcceptedValues TEXT DEFAULT '',
+    HasModifier INT DEFAULT 0,
+    RefinementAttribute TEXT DEFAULT '',
+    AcceptedValuesTR TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS SearchingHelper (
+    CaptainDateTime DATETIME DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS Siparis_Adres (
+    Platform TEXT DEFAULT '',
+    SiparisNo TEXT DEFAULT '',
+    KargoAdresID INT DEFAULT 0,
+    FaturaAdresID INT DEFAULT 0,
+    Zaman TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS SiparisDurum (
+    PackageNumber TEXT DEFAULT '',
+    Platform TEXT DEFAULT '',
+    SiparisAktarildi INT DEFAULT 0,
+    CalderelSiparisId INT DEFAULT 0,
+    TeslimEdildi INT DEFAULT 0,
+    EntegrasyonKaydedildi INT DEFAULT 0,
+    SonGuncelleme DATETIME,
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    PlatformDurum TEXT DEFAULT '',
+    KargoTeslimTarihi DATETIME,
+    VadeTarihi DATETIME,
+    OdemeYapildi INT DEFAULT 0,
+    PazaryeriFaturaNo TEXT DEFAULT '',
+    PazaryeriOdemeTutari DOUBLE DEFAULT 0,
+    PazaryeriKomisyonTutari DOUBLE DEFAULT 0,
+    PazarYeriIadeKomisyon DOUBLE DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS SiparisKayit (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    SiparisAktarildi INT DEFAULT 0,
+    PackageNumber TEXT DEFAULT '',
+    Platform TEXT DEFAULT '',
+    guncellemeTarihi DATETIME DEFAULT CURRENT_TIMESTAMP,
+    IptalEdildi INT DEFAULT 0,
+    EntegrasyonKaydedildi INT DEFAULT 0,
+    PlatformSiparisDurum TEXT DEFAULT '',
+    KargoTakipNo TEXT DEFAULT '',
+    KargoTakipNoDurum TEXT DEFAULT '',
+    FaturaLinkDurum TEXT DEFAULT '',
+    FaturaLink TEXT DEFAULT '',
+    TeslimEdildi INT DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS SiparisLog (
+    Tarih DATETIME,
+    IsSuccess INT DEFAULT 0,
+    Platform TEXT DEFAULT '',
+    Siparisno TEXT DEFAULT '',
+    Message TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS SiteURunIliskisi (
+    SiteURunIliskisiID INTEGER PRIMARY KEY AUTOINCREMENT,
+    SiteKodu TEXT DEFAULT '',
+    StokKodu TEXT DEFAULT '',
+    UrunKartiID INTEGER DEFAULT 0,
+    ProductID INTEGER DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS StokElementleri (
+    EslestirmeDegeri TEXT DEFAULT '',
+    EslestirmeIsEslestirme TEXT DEFAULT '',
+    OzellikID TEXT DEFAULT '',
+    EslestirmeDegiskenID TEXT DEFAULT '',
+    EslestirmeKategorTipi TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Sync_Table (
+    Kod TEXT DEFAULT '',
+    SonGuncellemeTarihi DATETIME DEFAULT CURRENT_TIMESTAMP,
+    IsCalderel INT DEFAULT 0,
+    GundeBirGuncelle INT DEFAULT 0,
+    Aciklama TEXT DEFAULT '',
+    PlatformTipi INT DEFAULT 0,
+    SyncID INTEGER PRIMARY KEY AUTOINCREMENT,
+    IsCalderelTable BOOLEAN DEFAULT 0,
+    GundeBirKereGuncelle BOOLEAN DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS Tedarikci (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Tanim TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS TeknikDetayDeger (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Tanim TEXT DEFAULT '',
+    OzellikID INT DEFAULT 0,
+    Silindi TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS TeknikDetayOzellik (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Tanim TEXT DEFAULT '',
+    Silindi TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS TrendyolMarkalar (
+    id TEXT DEFAULT '',
+    name TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Urun_OzellikBirden (
+    OOzellik_ID TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Urun_Secenek (
+    VaryasyonID TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS UrunBenzerUrun (
+    UrunBenzerUrunID INTEGER PRIMARY KEY AUTOINCREMENT,
+    UrunKartiID INT DEFAULT 0,
+    BenzerUrunKartiID INT DEFAULT 0,
+    SiteTipleri INT DEFAULT 0,
+    UrunAdi TEXT DEFAULT '',
+    StokKodu TEXT DEFAULT '',
+    Barkod TEXT DEFAULT '',
+    SeoLink TEXT DEFAULT '',
+    Deleted BOOLEAN DEFAULT 0,
+    LastUpdateDate DATETIME
+);
+CREATE TABLE IF NOT EXISTS Urunler (
+    id INTEGER PRIMARY KEY AUTOINCREMENT
+);
+CREATE TABLE IF NOT EXISTS urunozellikseslestirme (
+    ozellikDeger TEXT DEFAULT '',
+    ozelliktipi TEXT DEFAULT '',
+    SecenekID INT DEFAULT 0,
+    DegerID INT DEFAULT 0,
+    OmniTanim TEXT DEFAULT '',
+    OmniID TEXT DEFAULT '',
+    CalderelAlanTipi INT DEFAULT 0,
+    CalderelDegerAdi TEXT DEFAULT '',
+    CalderelID INT DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS UrunPlatform (
+    PlatformUrunUniqID TEXT DEFAULT '',
+    UrunID TEXT DEFAULT '',
+    UrunKartiID TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS UrunResim (
+    Degeri1 TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS UrunTedarikciStokAktarim (
+    Stok TEXT DEFAULT '',
+    SonTarih TEXT DEFAULT '',
+    UrunID TEXT DEFAULT '',
+    Platform TEXT DEFAULT '',
+    Tip TEXT DEFAULT '',
+    CalderelKategoriID TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS Version (
+    Surum TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS YB_BradeNexMarkalar (
+    id TEXT DEFAULT '',
+    value TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS YB_CicekSepetiEslestirme (
+    csId TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS YB_FloMarkalar (
+    id TEXT DEFAULT '',
+    value TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS YB_HopiMarkalar (
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    value TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS YB_MaximumMarkalar (
+    id TEXT DEFAULT '',
+    value TEXT DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS YB_ModanisaMarkalar (
+    id INT DEFAULT 0,
+    value TEXT DEFAULT ''
+);
+-- Rows that the program only ever updates.
+-- The settings row has no Platform; the per-platform rows of Ayarlar carry only dates.
+INSERT INTO Ayarlar (Durum) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM Ayarlar WHERE Platform IS NULL);
+-- AyarKaydet writes Ayarlar and AyarSec reads BLAyar: the settings row under that name.
+CREATE VIEW IF NOT EXISTS BLAyar AS SELECT rowid AS BLAyarID, * FROM Ayarlar WHERE Platform IS NULL;
+-- One settings-state row per EntegrasyonTipi value.
+WITH RECURSIVE n(i) AS (SELECT 0 UNION ALL SELECT i + 1 FROM n WHERE i < 320)
+INSERT OR IGNORE INTO Ayar_Durum (Entegrasyon) SELECT i FROM n;
+INSERT INTO PazaryeriOtomatikAktarimlar (PazaryeriJson) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM PazaryeriOtomatikAktarimlar);
+INSERT INTO KullaniciAyar (AlanAdi) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM KullaniciAyar);
+INSERT INTO Version (Surum) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM Version);
+INSERT OR IGNORE INTO Firma1 (ID) VALUES (1);

@@ -1,0 +1,55 @@
+namespace MarketPlace.Model
+{
+    /// <summary>
+    /// Which store field a marketplace option is matched to (Eslestirmeler_Secenek.CalderelAlanTipi).
+    /// Stored as a number in the SQLite option tables: 0 is the free-text field and also the "any"
+    /// default of the lookups, 1 the variant group, 99 the attribute value (AmazonHelperDE casts these).
+    /// </summary>
+    public enum CalderelAlanTipleri
+    {
+        Text = 0,
+        Varsayilan = Text,
+        Yok = Text,
+        Varyant = 1,
+        Varyasyon = Varyant,
+        Varyasyonlar = Varyant,
+        TeknikDetay = 2,
+        TeknikOzellik = 3,
+        DigerTeknikOzellik = 4,
+        Ozellik = 5,
+        EkSecenek = 6,
+        Marka = 7,
+        GercekDeger = 8,
+        SabitDeger = 9,
+        OzellikAl = 99,
+        Select = 10,
+        CheckBox = 11,
+        Manuel = 12,
+        DefaultHarcitanAyarlanacak = 13,
+        Serbest = 14,
+        YokSayilacak = 15,
+        TeknikOzellikSeciniz = 16,
+        VaryantOzellikSeciniz = 17,
+        Teknik = 18,
+        Sistem = 19,
+        Urun_Marka = 20,
+        Tedarikci = 21,
+        String = 22,
+        VaryantOzellik = 23,
+        MarkaDeger = 24,
+        Bulunamadi = 25,
+        KategoriOzelAlanTanim = 26,
+        VaryasyonOzel = 27,
+        Belirsiz = 28,
+        OzellikDeger = 29,
+        ComboBox = 30,
+        ComboBoxOrText = 31,
+        AliexpressCategoryAttribute = 32,
+        HazirDeger = 33,
+        SecenekGrubu = 34,
+        Secenekler = 35,
+        Otomatik = 36,
+        MarketPlaceSecim = 37,
+        GenelTeknikOzellik = 38,
+    }
+}

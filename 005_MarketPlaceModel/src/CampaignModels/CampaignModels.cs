@@ -1,0 +1,6 @@
+namespace MarketPlace.Model.CampaignModels
+{
+    public class CampaignProductRequestModel
+    {
+    }
+}

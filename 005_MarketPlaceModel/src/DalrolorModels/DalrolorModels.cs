@@ -1,0 +1,14 @@
+namespace MarketPlace.Model.DalrolorModels
+{
+    public class SubCategory
+    {
+    }
+
+    public class DalrolorToken
+    {
+    }
+
+    public class DalrolorGetOrdersRespons
+    {
+    }
+}

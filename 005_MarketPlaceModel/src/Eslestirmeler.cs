@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+
+namespace MarketPlace.Model
+{
+    /// <summary>
+    /// One marketplace attribute of a category matching and the store field it is matched to
+    /// (Eslestirmeler_Secenek table).
+    /// </summary>
+    public class Eslestirmeler_Secenek
+    {
+        public bool Aktif { get; set; }
+        public string Alan_Degeri { get; set; }
+        public bool AllowCustom { get; set; }
+        public string AmazonAlan { get; set; }
+        public string CalderelAlanAdi { get; set; }
+        public string CalderelAlanDeger { get; set; }
+        public int CalderelAlanId { get; set; }
+        public CalderelAlanTipleri CalderelAlanTipi { get; set; }
+        public int CalderelDegerID { get; set; }
+        public string CalderelEslestirmeTanim { get; set; }
+        public int CalderelID { get; set; }
+        public int CalderelKategoriID { get; set; }
+        public string DefaultDeger { get; set; }
+        public bool DefaultDegerAtanmis { get; set; }
+        public List<Eslestirmeler_Deger> DegerlerList { get; set; }
+        public int EslesenID { get; set; }
+        public string EslesmeDurumuAciklama { get; set; }
+        public string EslesmeDurumuIkon { get; set; }
+        public int EslestirmeID { get; set; }
+        public CalderelAlanTipleri ExpressAlanTipi { get; set; }
+        public int FilterOzellikId { get; set; }
+        public int FilterOzellikTipiId { get; set; }
+        public bool IsGroupAttribute { get; set; }
+        public bool IsVariant { get; set; }
+        public string Klasor { get; set; }
+        public string OmniAlanTipi { get; set; }
+        public int OmniAttributeID { get; set; }
+        public Enum OmniFieldAttributeType { get; set; }
+        public string OmniFieldAttributeTypeAdi { get; set; }
+        public string OmniID { get; set; }
+        public int OmniID1 { get; set; }
+        public string OmniTanim { get; set; }
+        public string OmniTanimTur { get; set; }
+        public string OmnitEmsalID { get; set; }
+        public int PlatformAlanTipi { get; set; }
+        public int PlatformTipi { get; set; }
+        public int SecenekID { get; set; }
+        public string Tanim { get; set; }
+        public int TeknikDetayID { get; set; }
+        public bool Zorunlu { get; set; }
+        public string ZorunluAlanAdi { get; set; }
+        public string ZorunluAlan_Tanim { get; set; }
+        public bool ozelDurum { get; set; }
+        public string type { get; set; }
+    }
+
+    /// <summary>
+    /// One matched value of an attribute (Eslestirmeler_Deger table).
+    /// </summary>
+    public class Eslestirmeler_Deger
+    {
+        public CalderelAlanTipleri CalderelAlanTipi { get; set; }
+        public string CalderelDegerAdi { get; set; }
+        public int CalderelID { get; set; }
+        public List<int> CalderelIDs { get; set; }
+        public string CalderelValue { get; set; }
+        public int DegerID { get; set; }
+        public string Durum { get; set; }
+        public string OmniID { get; set; }
+        public string OmniTanim { get; set; }
+        public int SecenekID { get; set; }
+    }
+}

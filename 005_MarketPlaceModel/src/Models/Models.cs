@@ -1,0 +1,6 @@
+namespace MarketPlace.Model.Models
+{
+    public class ProductInfo
+    {
+    }
+}

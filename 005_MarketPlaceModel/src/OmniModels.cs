@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+
+namespace MarketPlace.Model
+{
+    /// <summary>
+    /// A cargo company as a marketplace lists it.
+    /// </summary>
+    public class OmniKargoFirmaModel
+    {
+        public string KargoAdi { get; set; }
+        public string KargoFirmaAdi { get; set; }
+        public string KargoFirmaID { get; set; }
+        public string KargoFirmaKodu { get; set; }
+        public string NetsisKargoKodu { get; set; }
+    }
+
+    /// <summary>
+    /// A marketplace category, with its sub-categories when the marketplace sends a tree.
+    /// </summary>
+    public class OmniCategoryModel
+    {
+        public string CatName { get; set; }
+        public int Categoryid { get; set; }
+        public string Categoryname { get; set; }
+        public int Id { get; set; }
+        public string code { get; set; }
+        public int id { get; set; }
+        public string name { get; set; }
+        public string omniOtherValue { get; set; }
+        public string parentCode { get; set; }
+        public int parentId { get; set; }
+        public List<OmniCategoryModel> subCategories { get; set; }
+    }
+}

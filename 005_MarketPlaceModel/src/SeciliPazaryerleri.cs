@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+
+namespace MarketPlace.Model
+{
+    /// <summary>
+    /// One saved background transfer choice (PazaryeriOtomatikAktarimlar.PazaryeriJson): which
+    /// job (AktarimTip, e.g. "SiparisIptal", "KargoTakipNoAktar", "OTOMATIK"), whether it runs,
+    /// and for which marketplaces.
+    /// </summary>
+    public class SeciliPazaryerleri
+    {
+        public int ID { get; set; }
+        public EntegrasyonTipi EntegrasyonTipi { get; set; }
+        public string AktarimTip { get; set; }
+        public bool AktarimAktif { get; set; }
+        public string PazaryeriDurum { get; set; }
+        public List<EntegrasyonTipi> Pazaryeri { get; set; }
+        public List<int> WebSiparisDurumlari { get; set; }
+        public bool SiparisListele { get; set; }
+    }
+}
