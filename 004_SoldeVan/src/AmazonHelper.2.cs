@@ -10,7 +10,9 @@ using System.Linq;
 using SoldeVan;
 using SoldeVan.BL;
 using UpdateProductBySellerSku;
-using static AmazonClasses;
+using static SoldeVan.AmazonClasses;
+
+namespace SoldeVan.BL;
 
 public partial class AmazonHelper
 {

@@ -1,4 +1,4 @@
-using AmazonClasses;
+using static SoldeVan.AmazonClasses;
 using System;
 using System.Linq;
 using SoldeVan.BL;
@@ -6,6 +6,8 @@ using static SoldeVan.BL.Statik;
 using A = MarketPlace.Amazon;
 using MarketPlace.Amazon;
 using MarketPlace.Model;
+
+namespace SoldeVan.BL;
 
 public partial class AmazonHelper
 {

@@ -4,9 +4,11 @@ using SoldeVan.BL;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static AmazonClasses;
+using static SoldeVan.AmazonClasses;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
+
+namespace SoldeVan.BL;
 
 public partial class AmazonHelper
 {

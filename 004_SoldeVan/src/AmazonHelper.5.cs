@@ -24,11 +24,13 @@ using MarketPlace.Calderel.UrunKart.Models;
 using MarketPlace.Calderel.Urun.Models.Cevap;
 using System.Globalization;
 using System.Windows.Media.Media3D;
-using AmazonClasses;
+using static SoldeVan.AmazonClasses;
 using Newtonsoft.Json.Linq;
 using SoldeVan.BL.Models;
 using Variation = MarketPlace.Amazon.Variation;
 using static SoldeVan.MainApp;
+
+namespace SoldeVan.BL;
 
 public partial class AmazonHelper
 {

@@ -7,18 +7,20 @@ using System.Windows;
 using SoldeVan.BL;
 using SoldeVan.BL.AmazonApi;
 
+namespace SoldeVan.BL;
+
 public partial class AmazonHelper
 {
 	public BLAyar ayar;
 
-	private AmazonApi amazonApi;
+	private AmazonApi.AmazonApi c496f80334d1514081453564c0d2592a5;
 
 	public string ConnectionString = "Data Source=" + Statik.MarketPlaceKlasorYolu + "MarketPlace.db;Version=3";
 
 	public AmazonHelper()
 	{
 		ayar = Statik.GetAyarlar();
-		amazonApi = new AmazonApi(EntegrasyonTipi.Amazon);
+		c496f80334d1514081453564c0d2592a5 = new AmazonApi.AmazonApi(EntegrasyonTipi.Amazon);
 	}
 
 	public AmazonBarkodMuafiyeti GetMuafiyetler()

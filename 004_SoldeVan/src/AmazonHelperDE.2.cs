@@ -17,6 +17,8 @@ using SoldeVan.BL;
 using System.Security.Cryptography;
 using MarketPlace.Model.Filters;
 
+namespace SoldeVan;
+
 public partial class AmazonHelperDE
 {
     /// <summary>

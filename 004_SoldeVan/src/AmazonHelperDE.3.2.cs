@@ -1,4 +1,4 @@
-using AmazonClasses;
+using static SoldeVan.AmazonClasses;
 
 using MarketPlace.Amazon;
 using MarketPlace.Model;
@@ -28,7 +28,6 @@ namespace SoldeVan
     public partial class AmazonHelperDE
     {
 
-        public BLAyar ayar;
         /// <summary>
         /// Returns null when no mapping matches EslestirmeID; otherwise returns every active
         /// product that has at least one active variant with options, and saves each of its

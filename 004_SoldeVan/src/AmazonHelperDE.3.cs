@@ -1,4 +1,4 @@
-using AmazonClasses;
+using static SoldeVan.AmazonClasses;
 using MarketPlace.Amazon;
 using MarketPlace.Model;
 using MarketPlace.Calderel.Urun;
@@ -7,6 +7,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SoldeVan.BL;
+
+namespace SoldeVan;
 
 public partial class AmazonHelperDE
 {

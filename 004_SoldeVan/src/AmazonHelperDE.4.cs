@@ -9,6 +9,8 @@ using MarketPlace.Calderel;
 using MarketPlace.Tools;
 using SoldeVan.BL;
 
+namespace SoldeVan;
+
 public partial class AmazonHelperDE
 {
 

@@ -1,4 +1,4 @@
-using AmazonClasses;
+using static SoldeVan.AmazonClasses;
 using MarketPlace.Amazon;
 using MarketPlace.Amazon.Amazon;
 using MarketPlace.Amazon.Amazon.Entity;
@@ -16,6 +16,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using SoldeVan.BL;
 using static AmazonClasses.AttributeJsons;
+
+namespace SoldeVan;
 
 
 

@@ -5,7 +5,7 @@ using MarketPlace.Calderel.Urun;
 using MarketPlace.Amazon;
 using SoldeVan.BL;
 using System.IO;
-using AmazonClasses;
+using static SoldeVan.AmazonClasses;
 using MarketPlace.Model;
 using AmazonFeedProcessor;
 using MarketPlace.Model.CampaignModels;

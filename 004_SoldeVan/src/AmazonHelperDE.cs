@@ -16,6 +16,8 @@ using SoldeVan.BL;
 
 using SoldeVan.BL.AmazonApi;
 
+namespace SoldeVan;
+
 public partial class AmazonHelperDE
 {
 	public BLAyar ayar;

@@ -70,5 +70,14 @@ namespace MarketPlace.Model
         public string OmniID { get; set; }
         public string OmniTanim { get; set; }
         public int SecenekID { get; set; }
+        public string CalderelBuyukKucuk { get; set; }
+        public int CalderelDegerID { get; set; }
+        public string CalderelName { get; set; }
+        public string CalderelOmniID { get; set; }
+        public int CalderelOzellikDegerID { get; set; }
+        public string CalderelTanim { get; set; }
+        public string Deger { get; set; }
+        public string FirmaDeger { get; set; }
+        public int TeknikDetayDegerID { get; set; }
     }
 }

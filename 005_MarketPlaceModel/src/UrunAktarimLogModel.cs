@@ -50,5 +50,7 @@ namespace MarketPlace.Model
         public bool UrunAktarildiMi { get; set; }
         public int UrunID { get; set; }
         public int UrunKartiID { get; set; }
+        public string Status { get; set; }
+        public DateTime StatusUpdateDateTime { get; set; }
     }
 }

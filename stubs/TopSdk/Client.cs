@@ -33,21 +33,15 @@ namespace Top.Api
 
     public abstract class TopResponse
     {
+        /// <summary>The code of an error answer, null when the call succeeded.</summary>
         public string ErrCode { get; set; }
 
-        public string ErrMsg { get; set; }
+        public string ErrorCode => ErrCode;
 
-        public string SubErrCode { get; set; }
+        public bool IsError => !string.IsNullOrEmpty(ErrCode);
 
-        public string SubErrMsg { get; set; }
-
-        /// <summary>The raw answer of the server.</summary>
+        /// <summary>The raw answer of the server (an error answer's message is read from it).</summary>
         public string Body { get; set; }
-
-        public bool IsError => !string.IsNullOrEmpty(ErrCode) || !string.IsNullOrEmpty(SubErrCode);
-
-        /// <summary>The error code, null when the call succeeded.</summary>
-        public string ErrorCode => IsError ? (SubErrCode ?? ErrCode) : null;
     }
 
     public class DefaultTopClient : ITopClient
@@ -106,12 +100,7 @@ namespace Top.Api
             var content = error ?? root.Properties().Select(p => p.Value).OfType<JObject>().FirstOrDefault() ?? new JObject();
             var response = content.ToObject<T>(WireNames.Serializer);
             if (error != null)
-            {
-                response.ErrCode = (string)error["code"];
-                response.ErrMsg = (string)error["msg"];
-                response.SubErrCode = (string)error["sub_code"];
-                response.SubErrMsg = (string)error["sub_msg"];
-            }
+                response.ErrCode = (string)error["code"] ?? (string)error["sub_code"] ?? "error";
             response.Body = body;
             return response;
         }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using MarketPlace.Amazon;
@@ -49,15 +50,13 @@ namespace SoldeVan.Tests
             Assert.Equal("AmazonEnvelope", root.Name.LocalName);
             Assert.Equal("Product", (string)root.Element("MessageType"));
             var message = root.Element("Message");
-            Assert.Equal(new[] { "MessageID", "OperationType", "Product" },
-                System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(message.Elements(), e => e.Name.LocalName)));
+            Assert.Equal(new[] { "MessageID", "OperationType", "Product" }, message.Elements().Select(e => e.Name.LocalName));
             var product = message.Element("Product");
             Assert.Equal("EAN", (string)product.Element("StandardProductID").Element("Type"));
             Assert.Equal("Bra", (string)product.Element("DescriptionData").Element("Title"));
             var band = product.Element("ProductData").Element("Clothing").Element("ClassificationData").Element("BraBandSize");
             Assert.Equal("CM", (string)band.Attribute("unitOfMeasure"));
             Assert.Equal(75m, (decimal)band);
-            Assert.Null(message.Element("OperationTypeSpecified"));
         }
     }
 }

@@ -1,4 +1,4 @@
-using AmazonClasses;
+using static SoldeVan.AmazonClasses;
 using System.Collections.Generic;
 
 namespace SoldeVan.BL

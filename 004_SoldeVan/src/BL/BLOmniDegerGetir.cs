@@ -1,4 +1,4 @@
-using AmazonClasses;
+using static SoldeVan.AmazonClasses;
 using MarketPlace.Model;
 using MarketPlace.Model.BeymenModels;
 using MarketPlace.Model.EmagModels;

@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
+using MarketPlace.Model;
+using ProductTransfer;
 
 namespace SoldeVan.BL
 {
@@ -37,6 +41,53 @@ namespace SoldeVan.BL
                     cm.ExecuteNonQuery();
                 }
             }
+        }
+
+        /// <summary>
+        /// Reads the log written by ErrorLog.LogDB. With FiltreTipi.Date only entries from
+        /// baslangic to bitis are read; an empty code and a null isError filter nothing.
+        /// </summary>
+        public static List<ErrorLog.ErrorLogEntry> SelectErrorLogs(DateTime? baslangic, DateTime? bitis, string code, FiltreTipi? filtreTipi, bool? isError)
+        {
+            List<ErrorLog.ErrorLogEntry> list = new List<ErrorLog.ErrorLogEntry>();
+            using (SQLiteConnection con = new SQLiteConnection(ConnectionString))
+            {
+                SQLiteCommand cmd = new SQLiteCommand("SELECT * FROM ErrorLog WHERE 1=1", con);
+                if (filtreTipi == FiltreTipi.Date)
+                {
+                    cmd.CommandText += " AND LogDate BETWEEN @Baslangic AND @Bitis";
+                    cmd.Parameters.Add("@Baslangic", DbType.DateTime).Value = baslangic ?? DateTime.MinValue;
+                    cmd.Parameters.Add("@Bitis", DbType.DateTime).Value = bitis ?? DateTime.MaxValue;
+                }
+                if (!string.IsNullOrEmpty(code))
+                {
+                    cmd.CommandText += " AND Code = @Code";
+                    cmd.Parameters.Add("@Code", DbType.String).Value = code;
+                }
+                if (isError.HasValue)
+                {
+                    cmd.CommandText += " AND IsError = @IsError";
+                    cmd.Parameters.Add("@IsError", DbType.Boolean).Value = isError.Value;
+                }
+                con.Open();
+                using (SQLiteDataReader dr = cmd.ExecuteReader())
+                {
+                    while (dr.Read())
+                    {
+                        list.Add(new ErrorLog.ErrorLogEntry
+                        {
+                            Code = dr["Code"].ToString(),
+                            Message = dr["Message"].ToString(),
+                            IsError = Convert.ToBoolean(dr["IsError"]),
+                            LogDate = Convert.ToDateTime(dr["LogDate"]),
+                            Pazaryeri = dr["Pazaryeri"].ToString(),
+                            SureSaniye = Convert.ToInt64(dr["SureSaniye"])
+                        });
+                    }
+                }
+                cmd.Dispose();
+            }
+            return list;
         }
 
         private static void WriteQuery()

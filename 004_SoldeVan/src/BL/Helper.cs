@@ -41,6 +41,19 @@ namespace SoldeVan.BL
     /// </summary>
     public static class Helper
     {
+        /// <summary>
+        /// A text of the program's hidden string table, by its id.
+        /// </summary>
+        public static string Lang(int id)
+        {
+            return MarketPlace.Tools.CommonHelper.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(id);
+        }
+
+        public static string GetMessage(int id)
+        {
+            return Lang(id);
+        }
+
         public static string GetDataFolderPath()
         {
             return Statik.MarketPlaceKlasorYolu;

@@ -261,7 +261,7 @@ namespace SoldeVan.BL
             }
         }
 
-        public static List<Entegrasyon> EntegrasyonParameters { get; set; }
+        public static List<MarketPlace.Calderel.Custom.Entegrasyon> EntegrasyonParameters { get; set; }
 
         /// <summary>
         /// Depth-first search for the first T, named childName when that is given. A T whose name
@@ -384,7 +384,7 @@ namespace SoldeVan.BL
             Myaccount.myAccount.TokenExpireDate = DateTime.Now.AddYears(-1);
             Myaccount.myAccount.UserName = "";
             Myaccount.myAccount.Password = "";
-            EntegrasyonParameters = new List<Entegrasyon>();
+            EntegrasyonParameters = new List<MarketPlace.Calderel.Custom.Entegrasyon>();
         }
 
         /// <summary>

@@ -100,9 +100,9 @@ namespace SoldeVan.BL
         #endregion
 
         #region Entegrasyon
-        public static List<Entegrasyon> EntegrasyonListesiniGetir(string platform)
+        public static List<MarketPlace.Calderel.Custom.Entegrasyon> EntegrasyonListesiniGetir(string platform)
         {
-            List<Entegrasyon> entegrasyonListesi = new List<Entegrasyon>();
+            List<MarketPlace.Calderel.Custom.Entegrasyon> entegrasyonListesi = new List<MarketPlace.Calderel.Custom.Entegrasyon>();
             // The two trailing arguments are passed as fixed values for every caller.
             entegrasyonListesi.AddRange(CalderelServis.SelectEntegrasyon(platform, "", true));
             return entegrasyonListesi;

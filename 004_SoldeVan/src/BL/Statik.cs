@@ -667,6 +667,66 @@ namespace SoldeVan.BL
         /// the new domain and addresses. Call this before any service call that uses these
         /// addresses.
         /// </summary>
+        /// <summary>
+        /// The signed-in store user (App.UserName); empty before sign-in.
+        /// </summary>
+        public static string UserName
+        {
+            get { return App.UserName ?? string.Empty; }
+        }
+
+        public static string GetStringValue(Enum value)
+        {
+            return EnumHelper.GetStringValue(value);
+        }
+
+        public static string GetStringValue2(Enum value)
+        {
+            return EnumHelper.GetStringValue2(value);
+        }
+
+        /// <summary>
+        /// The first uzunluk characters of metin, all of a shorter one; "" for null or empty.
+        /// </summary>
+        public static string CropLetter(this string metin, int uzunluk)
+        {
+            return metin.Left(uzunluk);
+        }
+
+        /// <summary>
+        /// The VAT on a net amount, as Extends.KDVHesapla, for a rate of any numeric type: at 18
+        /// percent, 100 gives 18.
+        /// </summary>
+        public static double KDVHesapla(double kdvOrani, double kdvsizTutar)
+        {
+            return kdvsizTutar / 100 * kdvOrani;
+        }
+
+        /// <summary>
+        /// Writes the entry to the program's log (the local ErrorLog table).
+        /// </summary>
+        public static void LogKaydet(Log log)
+        {
+            ProductTransfer.ErrorLog.LogDB(new ProductTransfer.ErrorLog.ErrorLogEntry
+            {
+                Code = log.Code,
+                Message = log.Message,
+                IsError = log.IsError,
+                LogDate = log.LogDate,
+                Pazaryeri = log.Pazaryeri,
+                ErrorException = log.ErrorException,
+                SureSaniye = log.SureSaniye
+            });
+        }
+
+        /// <summary>
+        /// Writes a job's timing record to the program's log.
+        /// </summary>
+        public static void SqlKayitEkle(IslemKaydiModel kayit)
+        {
+            ProductTransfer.ErrorLog.LogDB(kayit);
+        }
+
         public static void SetServisAdres(string alanAdi)
         {
             string link = Defines.TELRANOR_URL;

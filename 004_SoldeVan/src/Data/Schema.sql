@@ -875,6 +875,16 @@ CREATE TABLE IF NOT EXISTS EslestirmeSecenek_Deger (
 CREATE TABLE IF NOT EXISTS EslestirmeSecenek_Eslesme (
     SecenekID TEXT DEFAULT ''
 );
+CREATE TABLE IF NOT EXISTS ErrorLog (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Code TEXT DEFAULT '',
+    Message TEXT DEFAULT '',
+    IsError BOOLEAN DEFAULT 0,
+    LogDate DATETIME,
+    Pazaryeri TEXT DEFAULT '',
+    ErrorException TEXT DEFAULT '',
+    SureSaniye INTEGER DEFAULT 0
+);
 CREATE TABLE IF NOT EXISTS EslestirmeSecili (
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );

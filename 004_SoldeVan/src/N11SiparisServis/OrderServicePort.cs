@@ -75,8 +75,9 @@ namespace SoldeVan.N11SiparisServis {
     [XmlType(AnonymousType=true, Namespace="http://www.n11.com/ws/schemas")]
     public class OrderDetailRequest {
         [XmlElement(Form=Unqualified)] public Authentication auth { get; set; }
-        [XmlElement(Form=Unqualified)] public long id { get; set; }
         [XmlElement(Form=Unqualified)] public OrderDataRequest orderRequest { get; set; }
+        /// <remarks>The order id travels in orderRequest; the service has no id element here.</remarks>
+        [XmlIgnore] public long id { get => orderRequest?.id ?? 0; set => orderRequest = new OrderDataRequest { id = value }; }
     }
 
     [XmlType(AnonymousType=true, Namespace="http://www.n11.com/ws/schemas")]

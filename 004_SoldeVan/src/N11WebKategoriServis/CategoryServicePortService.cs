@@ -79,7 +79,7 @@ namespace SoldeVan.N11WebKategoriServis {
     [XmlType(AnonymousType=true, Namespace="http://www.n11.com/ws/schemas")]
     public class GetSubCategoriesResponse {
         [XmlElement(Form=Unqualified)] public ResultInfo result { get; set; }
-        [XmlElement("category", Form=Unqualified)] public CategoryData[] category { get; set; }
+        [XmlElement("category", Form=Unqualified)] public SubCategoryData[] category { get; set; }
     }
 
     [XmlType(AnonymousType=true, Namespace="http://www.n11.com/ws/schemas")]
@@ -97,8 +97,8 @@ namespace SoldeVan.N11WebKategoriServis {
     [XmlType(AnonymousType=true, Namespace="http://www.n11.com/ws/schemas")]
     public class GetCategoryAttributeValueRequest {
         [XmlElement(Form=Unqualified)] public Authentication auth { get; set; }
-        [XmlElement(Form=Unqualified)] public long categoryId { get; set; }
         [XmlElement(Form=Unqualified)] public long categoryProductAttributeId { get; set; }
+        [XmlElement(Form=Unqualified)] public long categoryId { get; set; }
         [XmlElement(Form=Unqualified)] public RequestPagingData pagingData { get; set; }
     }
 
@@ -143,7 +143,7 @@ namespace SoldeVan.N11WebKategoriServis {
     }
 
     [XmlType(Namespace="http://www.n11.com/ws/schemas")]
-    public class CategoryData {
+    public class SubCategoryData {
         [XmlArray(Form=Unqualified)] [XmlArrayItem("subCategory", Form=Unqualified, IsNullable=false)] public SubCategory[] subCategoryList { get; set; }
     }
 

@@ -101,8 +101,8 @@ namespace SoldeVan.N11WebUrunServis {
     [XmlType(AnonymousType=true, Namespace="http://www.n11.com/ws/schemas")]
     public class GetProductListResponse {
         [XmlElement(Form=Unqualified)] public ResultInfo result { get; set; }
-        [XmlElement(Form=Unqualified)] public PagingData pagingData { get; set; }
         [XmlArray(Form=Unqualified)] [XmlArrayItem("product", Form=Unqualified, IsNullable=false)] public ProductBasic[] products { get; set; }
+        [XmlElement(Form=Unqualified)] public PagingData pagingData { get; set; }
     }
 
     [XmlType(AnonymousType=true, Namespace="http://www.n11.com/ws/schemas")]
@@ -122,7 +122,7 @@ namespace SoldeVan.N11WebUrunServis {
     [XmlType(AnonymousType=true, Namespace="http://www.n11.com/ws/schemas")]
     public class SaveProductResponse {
         [XmlElement(Form=Unqualified)] public ResultInfo result { get; set; }
-        [XmlElement(Form=Unqualified)] public ProductDetail product { get; set; }
+        [XmlElement(Form=Unqualified)] public ProductBasic product { get; set; }
     }
 
     [XmlType(AnonymousType=true, Namespace="http://www.n11.com/ws/schemas")]
@@ -135,7 +135,7 @@ namespace SoldeVan.N11WebUrunServis {
     [XmlType(AnonymousType=true, Namespace="http://www.n11.com/ws/schemas")]
     public class UpdateProductBasicResponse {
         [XmlElement(Form=Unqualified)] public ResultInfo result { get; set; }
-        [XmlElement(Form=Unqualified)] public ProductDetail product { get; set; }
+        [XmlElement(Form=Unqualified)] public ProductBasic product { get; set; }
     }
 
     [XmlType(Namespace="http://www.n11.com/ws/schemas")]
@@ -164,16 +164,10 @@ namespace SoldeVan.N11WebUrunServis {
 
     [XmlType(Namespace="http://www.n11.com/ws/schemas")]
     public class ProductBasic {
+        [XmlElement(Form=Unqualified)] public long id { get; set; }
         [XmlElement(Form=Unqualified)] public string productSellerCode { get; set; }
         [XmlElement(Form=Unqualified)] public decimal price { get; set; }
         [XmlElement(Form=Unqualified)] public decimal displayPrice { get; set; }
-        [XmlElement(Form=Unqualified)] public ProductSkuList stockItems { get; set; }
-    }
-
-    [XmlType(Namespace="http://www.n11.com/ws/schemas")]
-    public class ProductDetail {
-        [XmlElement(Form=Unqualified)] public long id { get; set; }
-        [XmlElement(Form=Unqualified)] public string productSellerCode { get; set; }
         [XmlElement(Form=Unqualified)] public ProductSkuList stockItems { get; set; }
     }
 
@@ -198,19 +192,19 @@ namespace SoldeVan.N11WebUrunServis {
         [XmlElement(Form=Unqualified)] public string productSellerCode { get; set; }
         [XmlElement(Form=Unqualified)] public string title { get; set; }
         [XmlElement(Form=Unqualified)] public string description { get; set; }
+        [XmlElement(Form=Unqualified)] public bool domestic { get; set; }
         [XmlElement(Form=Unqualified)] public CategoryRequest category { get; set; }
         [XmlElement(Form=Unqualified)] public decimal price { get; set; }
         [XmlElement(Form=Unqualified)] public string currencyType { get; set; }
         [XmlArray(Form=Unqualified)] [XmlArrayItem("image", Form=Unqualified, IsNullable=false)] public ProductImage[] images { get; set; }
+        [XmlElement(Form=Unqualified)] public string groupAttribute { get; set; }
+        [XmlElement(Form=Unqualified)] public string groupItemCode { get; set; }
         [XmlArray(Form=Unqualified)] [XmlArrayItem("attribute", Form=Unqualified, IsNullable=false)] public ProductAttributeRequest[] attributes { get; set; }
         [XmlElement(Form=Unqualified)] public string productCondition { get; set; }
         [XmlElement(Form=Unqualified)] public string preparingDay { get; set; }
         [XmlElement(Form=Unqualified)] public ProductDiscountRequest discount { get; set; }
         [XmlElement(Form=Unqualified)] public string shipmentTemplate { get; set; }
         [XmlArray(Form=Unqualified)] [XmlArrayItem("stockItem", Form=Unqualified, IsNullable=false)] public ProductSkuRequest[] stockItems { get; set; }
-        [XmlElement(Form=Unqualified)] public bool domestic { get; set; }
-        [XmlElement(Form=Unqualified)] public string groupAttribute { get; set; }
-        [XmlElement(Form=Unqualified)] public string groupItemCode { get; set; }
         [XmlElement(Form=Unqualified)] public string sellerNote { get; set; }
     }
 
@@ -241,14 +235,14 @@ namespace SoldeVan.N11WebUrunServis {
 
     [XmlType(Namespace="http://www.n11.com/ws/schemas")]
     public class ProductSkuRequest {
-        [XmlArray(Form=Unqualified)] [XmlArrayItem("attribute", Form=Unqualified, IsNullable=false)] public ProductAttributeRequest[] attributes { get; set; }
-        [XmlElement(Form=Unqualified)] public string sellerStockCode { get; set; }
-        [XmlElement(Form=Unqualified)] public decimal optionPrice { get; set; }
-        [XmlElement(Form=Unqualified)] public string quantity { get; set; }
-        [XmlElement(Form=Unqualified)] public long n11CatalogId { get; set; }
-        [XmlElement(Form=Unqualified)] public string gtin { get; set; }
-        [XmlElement(Form=Unqualified)] public string mpn { get; set; }
         [XmlElement(Form=Unqualified)] public bool bundle { get; set; }
+        [XmlElement(Form=Unqualified)] public string mpn { get; set; }
+        [XmlElement(Form=Unqualified)] public string gtin { get; set; }
+        [XmlElement(Form=Unqualified)] public long? n11CatalogId { get; set; }
+        [XmlElement(Form=Unqualified)] public string quantity { get; set; }
+        [XmlElement(Form=Unqualified)] public string sellerStockCode { get; set; }
+        [XmlArray(Form=Unqualified)] [XmlArrayItem("attribute", Form=Unqualified, IsNullable=false)] public ProductAttributeRequest[] attributes { get; set; }
+        [XmlElement(Form=Unqualified)] public decimal optionPrice { get; set; }
         [XmlArray(Form=Unqualified)] [XmlArrayItem("image", Form=Unqualified, IsNullable=false)] public ProductImage[] images { get; set; }
     }
 

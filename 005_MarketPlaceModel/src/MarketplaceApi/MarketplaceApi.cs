@@ -66,4 +66,11 @@ namespace MarketPlace.Model.MarketplaceApi
         public string Pazaryeri { get; set; }
         public bool MevcutMu { get; set; }
     }
+
+    /// <summary>Suggested fix that the service returns for a failed transfer's error.</summary>
+    public class MarketplaceErrorViewModel
+    {
+        public bool IsError { get; set; }
+        public string ErrorSolition { get; set; }
+    }
 }

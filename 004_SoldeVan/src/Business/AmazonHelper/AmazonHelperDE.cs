@@ -6,7 +6,7 @@ using MarketPlace.Model;
 using MarketPlace.Calderel.Urun;
 using SoldeVan.BL;
 
-namespace SoldeVan.Business.AmazonHelper
+namespace SoldeVan
 {
     public partial class AmazonHelperDE
     {

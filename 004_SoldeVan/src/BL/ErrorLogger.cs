@@ -1,0 +1,26 @@
+using ProductTransfer;
+
+namespace SoldeVan.BL
+{
+    /// <summary>
+    /// A log entry as the main window writes it.
+    /// </summary>
+    public class ErrorModel : ErrorLog.ErrorLogEntry
+    {
+    }
+
+    /// <summary>
+    /// A timing record of a finished job (Code, Message, SureSaniye), kept in the same log.
+    /// </summary>
+    public class IslemKaydiModel : ErrorLog.ErrorLogEntry
+    {
+    }
+
+    public static class ErrorLogger
+    {
+        public static void CreateErrorLog(ErrorModel model)
+        {
+            ErrorLog.LogDB(model);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+
+namespace MarketPlace.Model
+{
+    /// <summary>
+    /// The sellers answer of the Maximum marketplace.
+    /// </summary>
+    public class MaximumGetSellersResultModel
+    {
+        public string message { get; set; }
+        public bool success { get; set; }
+    }
+
+    /// <summary>
+    /// A brand of the Maximum marketplace.
+    /// </summary>
+    public class MaximumBrandModel
+    {
+        public string id { get; set; }
+        public string name { get; set; }
+    }
+}
