@@ -390,7 +390,7 @@ namespace MarketPlace.Tools
             // example, "Büyük Boy 2.5" becomes "BuyukBoy25".
             UrlAdres = ReplaceTRChar(UrlAdres).Replace(".", "");
 
-            string GecerliKarakterler = "1234567890çqwertyuopasdfghjklzxcvbnmQWERTYUOPASDFGHJKLZXCVBNM";
+            string GecerliKarakterler = "1234567890çqwertyuiopasdfghjklzxcvbnmQWERTYUIOPASDFGHJKLZXCVBNM";
             StringBuilder Sonuc = new StringBuilder();
             for (int i = 0; i < UrlAdres.Length; i++)
             {

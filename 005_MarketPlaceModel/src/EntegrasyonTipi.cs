@@ -37,13 +37,13 @@ namespace MarketPlace.Model
         Flo = 13,
         FLO = Flo,
         flo = Flo,
+        [StringValue("Pazaryeri14", "HepsiExpress")]
         HepsiExpress = 14,
+        Pazaryeri14 = HepsiExpress,
         Hepsiexpress = HepsiExpress,
         HEPSIEXPRESS = HepsiExpress,
         HepsiExPress = HepsiExpress,
         hepsiexpress = HepsiExpress,
-        [StringValue("Pazaryeri14")]
-        Pazaryeri14 = 14,
         SporThemAPI = 16,
         Aliexpress = 18,
         AliExpress = Aliexpress,
@@ -61,35 +61,35 @@ namespace MarketPlace.Model
         Dordador = 27,
         DORDADOR = Dordador,
         Etsy = 28,
+        [StringValue("Pazaryeri29", "Boyner")]
         Boyner = 29,
-        [StringValue("Pazaryeri29")]
-        Pazaryeri29 = 29,
-        [StringValue("Pazaryeri30")]
-        Pazaryeri30 = 30,
+        Pazaryeri29 = Boyner,
+        [StringValue("Pazaryeri31", "Emag")]
         Emag = 31,
+        Pazaryeri31 = Emag,
         EMAG = Emag,
         eMag = Emag,
-        [StringValue("Pazaryeri31")]
-        Pazaryeri31 = 31,
+        [StringValue("Pazaryeri32", "LcWaikiki")]
         LcWaikiki = 32,
+        Pazaryeri32 = LcWaikiki,
         LCWaikiki = LcWaikiki,
         Lcwaikiki = LcWaikiki,
         LCWAIKIKI = LcWaikiki,
-        [StringValue("Pazaryeri32")]
-        Pazaryeri32 = 32,
         [StringValue("Pazaryeri33")]
         Pazaryeri33 = 33,
         [StringValue("Pazaryeri35")]
         Pazaryeri35 = 35,
-        [StringValue("Pazaryeri36")]
-        Pazaryeri36 = 36,
+        [StringValue("Pazaryeri36", "TrendyolIhracat")]
         TrendyolIhracat = 36,
+        Pazaryeri36 = TrendyolIhracat,
+        [StringValue("Pazaryeri37", "Idefix")]
         Idefix = 37,
+        Pazaryeri37 = Idefix,
         idefix = Idefix,
         İdefix = Idefix,
-        [StringValue("Pazaryeri37")]
-        Pazaryeri37 = 37,
-        PttAVM = 38,
+        [StringValue("Pazaryeri30", "PttAVM")]
+        PttAVM = 30,
+        Pazaryeri30 = PttAVM,
         PTTAVM = PttAVM,
         Pttavm = PttAVM,
         PttAvm = PttAVM,

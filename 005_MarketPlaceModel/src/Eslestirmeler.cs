@@ -79,5 +79,6 @@ namespace MarketPlace.Model
         public string Deger { get; set; }
         public string FirmaDeger { get; set; }
         public int TeknikDetayDegerID { get; set; }
+        public List<int> ids { get; set; }
     }
 }

@@ -33,7 +33,7 @@ namespace MarketPlace.Model
     {
         public int CalderelMagazaID { get; set; }
         public EntegrasyonTipi? EntegrasyonTipi { get; set; }
-        public int FiltreTipi { get; set; }
+        public FiltreTipi FiltreTipi { get; set; }
         public string OmniMagazaID { get; set; }
     }
 }

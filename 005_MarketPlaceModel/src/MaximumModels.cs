@@ -10,6 +10,19 @@ namespace MarketPlace.Model
     {
         public string message { get; set; }
         public bool success { get; set; }
+        public class Delivery
+        {
+            public string deliveryId { get; set; }
+            public string campaignText { get; set; }
+        }
+
+        public class SellerData
+        {
+            public Delivery cargoCompany { get; set; }
+            public Delivery fastDelivery { get; set; }
+        }
+
+        public SellerData data { get; set; }
     }
 
     /// <summary>

@@ -94,6 +94,42 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         TeslimEdilemedi = 18,
+        
+        // Statuses that the program sets and the service names no further. EnumMember puts them in the contract.
+        [System.Runtime.Serialization.EnumMemberAttribute()] Hazir = 19,
+        [System.Runtime.Serialization.EnumMemberAttribute()] Hazirlaniyor = 20,
+        [System.Runtime.Serialization.EnumMemberAttribute()] HazirlaniyorOdemeTamam = 21,
+        [System.Runtime.Serialization.EnumMemberAttribute()] OnayVerildi = 22,
+        [System.Runtime.Serialization.EnumMemberAttribute()] FaturaSonraKargoda = 23,
+        [System.Runtime.Serialization.EnumMemberAttribute()] TeslimatadresiniKontrolEt = 24,
+        [System.Runtime.Serialization.EnumMemberAttribute()] Tamamlandi = 25,
+        [System.Runtime.Serialization.EnumMemberAttribute()] ComplatedOrder = 26,
+        [System.Runtime.Serialization.EnumMemberAttribute()] PandingOrder = 27,
+        [System.Runtime.Serialization.EnumMemberAttribute()] IptalSatici = 28,
+        [System.Runtime.Serialization.EnumMemberAttribute()] IptalMusteriServis = 29,
+        [System.Runtime.Serialization.EnumMemberAttribute()] TedarikEdmemeden_iade = 30,
+        [System.Runtime.Serialization.EnumMemberAttribute()] Boyner_Beyaz_Market_Kargoya_Verildi = 31,
+        [System.Runtime.Serialization.EnumMemberAttribute()] Boyner_Beyaz_Market_Teslim_Edildi = 32,
+        [System.Runtime.Serialization.EnumMemberAttribute()] Boyner_Beyaz_Market_Tamamlandı = 33,
+        
+        // Second names of the values above, as the order workers compare and store them (their
+        // status switches give the numbers). Without EnumMember they go on the wire under the first name.
+        Beklemede = 0,
+        Onaylandı = 2,
+        PaketEditor = 4,
+        SevkiyataHazirlaniyor = 4,
+        Kargoya_Verildi = 4,
+        Kargoda = 6,
+        Kargolandı = 6,
+        Teslim_Edildi = 6,
+        PaketlendiYaziciBekliyorKargoyaVerilmedi = 6,
+        KargoyaVerilmis = 7,
+        Iptal_Edildi_Musteri = 7,
+        KargoTeslimAlindi = 8,
+        IptalEdildi = 8,
+        iade = 9,
+        IadeEdildi = 9,
+        KismiIade = 17,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

@@ -1,3 +1,4 @@
+using A = MarketPlace.Tools.CommonHelper;
 using MarketPlace.Engine.Helpers;
 using MarketPlace.Helper;
 using MarketPlace.Model;

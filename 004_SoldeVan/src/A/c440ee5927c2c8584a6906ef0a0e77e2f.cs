@@ -10,7 +10,7 @@ using SoldeVan.BL;
 // ReSharper disable ALL
 namespace A
 {
-    internal partial class c440ee5927c2c8584a6906ef0a0e77e2f : SoldeVan.BL.BLUrunAktarim
+    internal partial class HepsiExpressApi : SoldeVan.BL.BLUrunAktarim
     {
         public HepsiExpressUrunGuncelleResponse c790e4bf5b812535bd9cf49e01547a45b(string jsonBody, string merchantId)
         {
@@ -91,7 +91,7 @@ namespace A
         /// reported by the service. The returned object is the response of the last page requested,
         /// not a merge of all pages.
         /// </summary>
-        public HepsiExpressEslesenUrunler c8fdc560962d53cbe7bf89b6eebb9ba01()
+        public HepsiExpressEslesenUrunler BekleyeneEslesenUrunleriGetir()
         {
             var result = new HepsiExpressEslesenUrunler();
             var allData = new List<HepsiExpressEslesenUrunlerData>();
@@ -152,7 +152,7 @@ namespace A
         /// <summary>
         /// Bulk-uploads products as one JSON array in a single POST.
         /// </summary>
-        public HepsiExpressHizliUrunResponse c994e24488cbb0f20bb7a85d53f77d55f(List<HepsiExpressHizliUrunYukle> products)
+        public HepsiExpressHizliUrunResponse UrunTrendyoldaHizliEslestir(List<HepsiExpressHizliUrunYukle> products)
         {
             var result = new HepsiExpressHizliUrunResponse();
 
@@ -192,7 +192,7 @@ namespace A
         /// Approve and reject share one request shape. Only the URL suffix depends on the flag. The
         /// service's reply is not read or returned, so the caller gets no result for this call.
         /// </summary>
-        public void cfaa46f777faee313a5639577b2b45049(List<HPEApproveRejectPost> items, bool approve)
+        public void BekleyeneEslesenOnaylariGonder(List<HPEApproveRejectPost> items, bool approve)
         {
             try
             {

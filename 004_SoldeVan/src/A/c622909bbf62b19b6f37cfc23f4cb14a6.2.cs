@@ -119,7 +119,7 @@ namespace A
         /// partial if the fetch fails. The update date is set regardless of how many products came
         /// back.
         /// </summary>
-        public void c45f52deb742a4020b11504adaa9bd118()
+        public void LocalDbUrunGuncelle()
         {
             PlatformUrun.DeletByPlatformID(EntegrasyonTipi.CicekSepeti, false);
             var TrendyolListe = ca76e4d651f5feb78366f32dfe483034b();
@@ -165,7 +165,7 @@ namespace A
         /// Unlike the category call, this starts from an empty model, so the caller gets a non-null
         /// object even after a WebException. The pIsSub argument is never used.
         /// </summary>
-        public CSAttributeModel c6712bc00ac086256777aa4fa1e62c93f(int pTopCatID, bool pIsSub = false)
+        public CSAttributeModel GetCategoryAttributes(int pTopCatID, bool pIsSub = false)
         {
             CSAttributeModel webResponse = new CSAttributeModel();
             try

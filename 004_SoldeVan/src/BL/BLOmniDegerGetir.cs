@@ -633,10 +633,10 @@ namespace SoldeVan.BL
             }
             else if (prms.Tip == EntegrasyonTipi.Hepsiexpress)
             {
-                Hepsiexpress hepsiexpress = new Hepsiexpress();
+                A.HepsiExpressApi hepsiexpress = new A.HepsiExpressApi();
                 // The attribute is taken from prms.OmniOzellikID. The value text is used as both
                 // display name and OmniID.
-                HepsiExpressAttributesValues attributesValues = hepsiexpress.GetAttributesValues(Convert.ToInt32(prms.OmniKategori), prms.HepsiExpressproductTypeId, prms.OmniOzellikID.ToString());
+                HepsiExpressAttributesValues attributesValues = hepsiexpress.GetOzellikDegerleri(Convert.ToInt32(prms.OmniKategori), prms.HepsiExpressproductTypeId, prms.OmniOzellikID.ToString());
                 if (attributesValues != null)
                 {
                     if (attributesValues.data.Count > 0)
@@ -1986,8 +1986,8 @@ namespace SoldeVan.BL
             }
             else if (prms.Tip == EntegrasyonTipi.Hepsiexpress)
             {
-                Hepsiexpress hepsiexpress = new Hepsiexpress();
-                HepsiExpressOzellikResponse attributesOfLeaf = hepsiexpress.GetAttributesOfLeaf(Convert.ToInt32(prms.OmniKategori), prms.HepsiExpressproductTypeId);
+                A.HepsiExpressApi hepsiexpress = new A.HepsiExpressApi();
+                HepsiExpressOzellikResponse attributesOfLeaf = hepsiexpress.GetOzellikler(Convert.ToInt32(prms.OmniKategori), prms.HepsiExpressproductTypeId);
                 if (attributesOfLeaf != null)
                 {
                     if (attributesOfLeaf.data != null)

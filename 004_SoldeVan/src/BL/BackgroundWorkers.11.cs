@@ -12,10 +12,6 @@ using System.Windows;
 using System.Windows.Threading;
 using System.Xml.Serialization;
 using SoldeVan.BL.AmazonApi;
-using SoldeVan.BL.Logger;
-using SoldeVan.BL.N11AppBL;
-using SoldeVan.BL.NecaldeRelServiceBL;
-using SoldeVan.BL.PttBL;
 using SoldeVan.Views.Shared;
 
 namespace SoldeVan.BL

@@ -15,7 +15,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using SoldeVan.BL.Workers.AktarimLog;
 using SoldeVan.Views.Shared;
 
 namespace SoldeVan.BL

@@ -8,7 +8,6 @@ using MarketPlace.Tools;
 using MarketPlace.Model;
 using System.Diagnostics;
 using CheckBox = System.Windows.Controls.CheckBox;
-using SoldeVan.Views.Settings;
 
 namespace SoldeVan.BL
 {

@@ -20,7 +20,7 @@ namespace SoldeVan.BL
         /// Sends the given variant list to LCWaikiki. The variant count is reported at the start
         /// and returned as the result, whether or not the send succeeds.
         /// </summary>
-        private void alAutoProductWorker_DoWorkv2(object sender, DoWorkEventArgs e)
+        private void alAutoProductWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -429,7 +429,7 @@ namespace SoldeVan.BL
         /// grid row per product and passes all rows to the site cancellation check. The duration is
         /// logged only when orders came back.
         /// </summary>
-        private void modanisaSiparisIptalWorker_DoWork(object sender, DoWorkEventArgs e)
+        private void ModanisaSiparisIptalWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             Modanisa modanisa = new Modanisa();
             Stopwatch timer = new Stopwatch();

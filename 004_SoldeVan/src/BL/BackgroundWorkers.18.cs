@@ -10,8 +10,6 @@ using System.Linq;
 using System.ServiceModel;
 using System.Windows;
 using System.Windows.Controls;
-using SoldeVan.Service;
-using SoldeVan.Tamsoft;
 using SoldeVan.Views.Shared;
 using Trendyol;
 

@@ -14,7 +14,6 @@ using MarketPlace.Model.HepsiBuradaSiparis;
 using BaseOzellikAdaptor = MarketPlace.Model.BaseOzellikAdaptor;
 using BaseKategoriAdaptor = MarketPlace.Model.BaseKategoriAdaptor;
 using SoldeVan.Views.Shared;
-using SoldeVan.Views.Filter;
 using System.ComponentModel.Design;
 
 

@@ -455,7 +455,7 @@ namespace SoldeVan.BL
         #endregion
 
         #region Amazon 
-        void auto_amznDEAutoProductWorker_DoWork(object sender, DoWorkEventArgs e)
+        void amznDEAutoProductWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -502,7 +502,7 @@ namespace SoldeVan.BL
 
             }
         }
-        void auto_amznDEAutoProductWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        void amznDEAutoProductWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
@@ -528,7 +528,7 @@ namespace SoldeVan.BL
 
         #region Pttavm
 
-        void auto_pttavmAutoProductWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        void pttavmAutoProductWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
@@ -550,7 +550,7 @@ namespace SoldeVan.BL
             }
         }
 
-        void auto_pttavmAutoProductWorker_DoWork(object sender, DoWorkEventArgs e)
+        void pttavmAutoProductWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {

@@ -27,8 +27,6 @@ using HtmlAgilityPack;
 using CalderelUstaTicaretAPI.Entities;
 using CalderelUstaTicaretAPI.Servis;
 using ServiceReference17_2 = SoldeVan.UstaServis.CalderelUstaTicaretAPI.Servis.ServiceReference17_2;
-using SoldeVan.BL.Helpers;
-using SoldeVan.BL.LcWaikikiService;
 using System.Windows.Interop;
 using System.Windows.Forms;
 using System.Diagnostics;
@@ -41,7 +39,6 @@ using BLUrunFiyat = MarketPlace.Model.BLUrunFiyat;
 using BLGonderiOdemeKurallari = MarketPlace.Model.BLGonderiOdemeKurallari;
 using BLKategoriEslestirme = MarketPlace.Model.BLEslestirme;
 using DNA.HttpClients;
-using SoldeVan.Properties;
 using BLUrun = MarketPlace.Model.BLUrun;
 using BLCSKategoriOzellik = MarketPlace.Model.BLCSKategoriOzellik;
 using MarketPlace.Model.DalrolorModels.DalrolorUpdateProductV2;
@@ -127,7 +124,7 @@ namespace SoldeVan.BL
         /// Stamps the Idefix last-update time and refreshes its label. A failure here is logged and
         /// not rethrown, so the worker completes either way.
         /// </summary>
-        private void IdefixAutoProductWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void idfxAutoProductWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
@@ -152,7 +149,7 @@ namespace SoldeVan.BL
         /// catch. e.Result is set to the count before the transfer, so the completed handler gets
         /// it even if the transfer fails.
         /// </summary>
-        private void IdefixAutoProductWorker_DoWork(object sender, DoWorkEventArgs e)
+        private void idfxAutoProductWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {

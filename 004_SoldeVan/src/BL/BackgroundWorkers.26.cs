@@ -1,7 +1,7 @@
 namespace SoldeVan.BL
 {
-    using Fruugo;
-    using HepsiBuradaV2.ClaimsRespons;
+    using static Fruugo;
+    using static HepsiBuradaV2.ClaimsRespons;
     using MarketPlace.Calderel.Custom;
     using MarketPlace.Calderel.CalderelSiparisServis;
     using MarketPlace.Model;
@@ -12,12 +12,12 @@ namespace SoldeVan.BL
     using MarketPlace.Calderel;
     using System.Collections.Generic;
     using MarketPlace.Calderel.Urun;
-    using Trendyol.orders;
+    using static Trendyol.orders;
     using MarketPlace.Calderel.Common;
     using SoldeVan.BL.AmazonApi;
     using MarketPlace.Calderel.Stok;
     using MaterialDesignThemes.Wpf;
-    using Boyner.GetClaimRespons;
+    using static Boyner.GetClaimRespons;
     using MarketPlace.Model.TrendyolIhracatMerkeziModels.Respons;
 
     public partial class BackgroundWorkers

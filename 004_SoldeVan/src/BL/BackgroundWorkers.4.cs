@@ -18,7 +18,7 @@ namespace SoldeVan.BL
 
         private static BackgroundWorkers instance = null;
 
-        private void TimerWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void timerWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             MarketplaceTimers instens = MarketplaceTimers.GetInstense();
             // When the timer flag is off, the shared timer is stopped so no further runs are

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using MarketPlace.Model.VodafoneModel;
 using System.Windows.Forms;
-using SoldeVan.Model;
 using System.Windows.Markup;
 
 namespace SoldeVan.BL
@@ -366,7 +365,6 @@ namespace SoldeVan.BL
                             HBEXIndirimliFiyat = read["HBEXIndirimliFiyat"].ToString(),
                             HBEXkargo = read["HBEXkargo"].ToString(),
                             HBEXMaximumPurchasableQuantity = Convert.ToInt32(read["HBEXMaximumPurchasableQuantity"].ToString()),
-                            MrCinsiyetiBuradanAktar = Convert.ToInt32(read["MrCinsiyetiBuradanAktar"].ToString()),
                             MailAyar = new BLMailAyar(),
                             MailBilgilendirmeAyar = new BLMailNotificationSettings(),
                             SiparisIptalDurum = read["SiparisIptalDurum"].ToString(),

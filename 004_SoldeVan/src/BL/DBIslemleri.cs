@@ -90,6 +90,42 @@ namespace SoldeVan.BL
             return list;
         }
 
+        /// <summary>
+        /// The access token each marketplace's client keeps between runs, one row per platform.
+        /// </summary>
+        public static class PlatformToken
+        {
+            /// <summary>
+            /// The platform's saved token, or null when none was saved.
+            /// </summary>
+            public static BLPlatformToken Sec(EntegrasyonTipi platform)
+            {
+                using (SQLiteConnection con = new SQLiteConnection(ConnectionString))
+                using (SQLiteCommand cmd = new SQLiteCommand("SELECT Token FROM PlatformToken WHERE Platform = @Platform", con))
+                {
+                    cmd.Parameters.Add("@Platform", DbType.Int32).Value = (int)platform;
+                    con.Open();
+                    object token = cmd.ExecuteScalar();
+                    return token == null ? null : new BLPlatformToken { Platform = platform, Token = token.ToString() };
+                }
+            }
+
+            /// <summary>
+            /// Saves the token in place of the platform's earlier one.
+            /// </summary>
+            public static void Kaydet(BLPlatformToken token)
+            {
+                using (SQLiteConnection con = new SQLiteConnection(ConnectionString))
+                using (SQLiteCommand cmd = new SQLiteCommand("INSERT OR REPLACE INTO PlatformToken (Platform, Token) VALUES (@Platform, @Token)", con))
+                {
+                    cmd.Parameters.Add("@Platform", DbType.Int32).Value = (int)token.Platform;
+                    cmd.Parameters.Add("@Token", DbType.String).Value = token.Token;
+                    con.Open();
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
         private static void WriteQuery()
         {
             SQLiteConnection CN = new SQLiteConnection(ConnectionString);

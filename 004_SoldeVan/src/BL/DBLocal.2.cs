@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
-using SoldeVan.Log;
-using SoldeVan.Repository;
-using SoldeVan.Service;
 using System.Data;
 using MarketPlace.Model;
 using MarketPlace.Model.Repository.Base;

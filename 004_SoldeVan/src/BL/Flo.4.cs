@@ -214,7 +214,7 @@ namespace SoldeVan.BL
                                                 ci.NumberFormat.PercentDecimalSeparator = ",";
                                                 ci.NumberFormat.PercentGroupSeparator = ".";
 
-                                                package.notes = package.packageNumber + AddInvoiceHistory(itemContent.packageHistories) + AddInvoiceLine(itemContent.lines) + System.Environment.NewLine + System.Environment.NewLine + "Kargo takip no : " + itemContent.cargoTrackingNumber;
+                                                package.notes = package.packageNumber + GetPackageHistoryNote(itemContent.packageHistories) + GetCampign(itemContent.lines) + System.Environment.NewLine + System.Environment.NewLine + "Kargo takip no : " + itemContent.cargoTrackingNumber;
                                                 package.barcode = string.IsNullOrEmpty(itemContent.cargoTrackingNumber) == false ? itemContent.cargoTrackingNumber.ToString() : itemContent.id.ToString();
 
                                                 List<SSItem> itemSSs = new List<SSItem>();

@@ -73,6 +73,50 @@ namespace SoldeVan.BL
                 public List<Content> content { get; set; }
                 public int totalElements { get; set; }
             }
+
+            /// <summary>
+            /// One order line; amounts and quantity arrive as text with a dot decimal separator.
+            /// </summary>
+            public class Line
+            {
+                public int id { get; set; }
+                public string barcode { get; set; }
+                public string merchantSku { get; set; }
+                public string productName { get; set; }
+                public string quantity { get; set; }
+                public string price { get; set; }
+                public string vatBaseAmount { get; set; }
+                public string orderLineItemStatusName { get; set; }
+                public int? salesCampaignId { get; set; }
+            }
+
+            public class PackageHistory
+            {
+                public string status { get; set; }
+            }
+
+            public class ShipmentAddress
+            {
+                public string fullName { get; set; }
+                public string fullAddress { get; set; }
+                public string city { get; set; }
+                public string district { get; set; }
+                public string postalCode { get; set; }
+            }
+
+            public class InvoiceAddress
+            {
+                public string firstName { get; set; }
+                public string lastName { get; set; }
+                public string company { get; set; }
+                public string fullAddress { get; set; }
+                public string city { get; set; }
+                public string district { get; set; }
+                public string postalCode { get; set; }
+                public string phone { get; set; }
+                public string taxNumber { get; set; }
+                public string taxOffice { get; set; }
+            }
         }
         /// <summary>
         /// Carries only the paging totals, so a count can be read without binding the content list.

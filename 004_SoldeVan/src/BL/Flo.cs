@@ -1,3 +1,4 @@
+using A = MarketPlace.Tools.CommonHelper;
 namespace SoldeVan.BL
 {
     public partial class Flo: BLUrunAktarim

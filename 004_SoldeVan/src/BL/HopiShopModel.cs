@@ -144,6 +144,15 @@ namespace SoldeVan.BL
     }
 
     /// <summary>
+    /// Parts of an order that no caller reads yet; they only give the order result its shape.
+    /// </summary>
+    public class HopiShopOrderBillingAddress { }
+
+    public class HopiShopOrderShippingAddress { }
+
+    public class HopiShopOrderItems { }
+
+    /// <summary>
     /// One page of the marketplace's product list; count_of_pages tells how many pages there are.
     /// </summary>
     public class GetProductResult

@@ -1,3 +1,4 @@
+using A = MarketPlace.Tools.CommonHelper;
 using System.Text.Json;
 using System.Collections.Generic;
 using System.Net.Http;

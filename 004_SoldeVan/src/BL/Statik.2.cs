@@ -41,7 +41,6 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using MarketPlace.Calderel.BL.Business.Turknet;
 using MarketPlace.Tools;
-using SoldeVan.SistemAyar;
 using System.Xml.Serialization;
 using System.Management;
 using System.Diagnostics.Eventing.Reader;

@@ -5,7 +5,7 @@ using RestSharp;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using static SoldeVan.Statik;
-using Trendyol.orders;
+using static SoldeVan.BL.Trendyol.orders;
 using DataGridColumn = SoldeVan.Statik.DataGridColumn;
 using System.Linq;
 using Newtonsoft.Json.Linq;

@@ -13,9 +13,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Forms;
-namespace SoldeVan.BL
+using SoldeVan.BL;
+
+namespace A
 {
-    internal partial class c440ee5927c2c8584a6906ef0a0e77e2f : BLUrunAktarim
+    internal partial class HepsiExpressApi : BLUrunAktarim
     {
         private IRestResponse PostJson ( string firstPathPart , string secondPathPart , string jsonBody )
         {
@@ -178,7 +180,7 @@ namespace SoldeVan.BL
         class HepsiExpressUpdateRequest
         {
             public string MerchantId { get ; set ; }
-            public List < c440ee5927c2c8584a6906ef0a0e77e2f . HepsiExpressUpdateProduct > hepsiExPressUpdateProducts { get ; set ; }
+            public List < HepsiExpressApi . HepsiExpressUpdateProduct > hepsiExPressUpdateProducts { get ; set ; }
         }
     }
 }

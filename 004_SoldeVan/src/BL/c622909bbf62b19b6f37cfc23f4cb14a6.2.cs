@@ -1,6 +1,7 @@
 using System.Collections.Generic;
+using SoldeVan.BL;
 
-namespace SoldeVan.BL
+namespace A
 {
     internal partial class c622909bbf62b19b6f37cfc23f4cb14a6 : BLUrunAktarim
     {

@@ -6,8 +6,9 @@ using System;
 using System.Linq;
 using System.Net;
 using WebResponse = MarketPlace.Model.WebResponse;
+using SoldeVan.BL;
 
-namespace SoldeVan.BL
+namespace A
 {
     internal partial class c622909bbf62b19b6f37cfc23f4cb14a6 : BLUrunAktarim
     {
@@ -325,7 +326,7 @@ namespace SoldeVan.BL
 
         }
 
-        public WebResponse c34ed76956e6229ec0d348496995dcb19(WebSiparis siparis)
+        public WebResponse SetFaturaLink(WebSiparis siparis)
         {
             WebResponse rs = new WebResponse();
             JArray packagesN = new JArray();

@@ -1096,6 +1096,10 @@ CREATE TABLE IF NOT EXISTS platformozellik (
     ozellik3 TEXT DEFAULT '',
     ozellikadi TEXT DEFAULT ''
 );
+CREATE TABLE IF NOT EXISTS PlatformToken (
+    Platform INTEGER PRIMARY KEY,
+    Token TEXT DEFAULT ''
+);
 CREATE TABLE IF NOT EXISTS PlatformUrun (
     PlatformUniqId TEXT DEFAULT '',
     ID INTEGER PRIMARY KEY AUTOINCREMENT,

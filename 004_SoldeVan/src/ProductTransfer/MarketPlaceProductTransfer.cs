@@ -9,7 +9,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using SoldeVan.BL;
-using SoldeVan.Log;
 using static SoldeVan.BL.BLUrunAktarim;
 
 namespace ProductTransfer

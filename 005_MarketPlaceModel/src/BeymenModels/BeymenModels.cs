@@ -173,6 +173,7 @@ namespace MarketPlace.Model.BeymenModels
 
     public class Shipmentline
     {
+        public string id { get; set; }
         public string productId { get; set; }
         public int quantity { get; set; }
         public float price { get; set; }

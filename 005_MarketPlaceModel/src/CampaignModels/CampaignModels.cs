@@ -20,6 +20,7 @@ namespace MarketPlace.Model.CampaignModels
         public int ExternalCampaignId { get; set; }
         public EntegrasyonTipi PlatformID { get; set; }
         public string ProductCode { get; set; }
+        public string productCode { get; set; }
         public string StockCode { get; set; }
         public string stockCode { get; set; }
         public string StokKodu { get; set; }
@@ -35,10 +36,16 @@ namespace MarketPlace.Model.CampaignModels
         public bool ProductCampaignStatus { get; set; }
         public DateTime? CampaignFinishDate { get; set; }
         public List<CampaignProductBarcode> products { get; set; }
+        public CampaignPlatformProduct PlatformProduct { get; set; }
     }
 
     public class CampaignProductBarcode
     {
         public string barcode { get; set; }
+    }
+
+    public class CampaignPlatformProduct
+    {
+        public string Barcode { get; set; }
     }
 }

@@ -20,6 +20,7 @@ namespace MarketPlace.Model.MarketplaceApi
         public const string N11 = "TCM2319";
         public const string HepsiBurada = "HB2319";
         public const string AmazonEU = "AMZ2024";
+        public const string ÇiçekSepeti = "CS2023";
     }
 
     public class NewsModel

@@ -3,7 +3,7 @@ namespace MarketPlace.Model.Pazarama
     /// <summary>Body of the order/updateStatus call.</summary>
     public class PazaramaUpdateStatusRequestModel
     {
-        public long orderNumber { get; set; }
+        public string orderNumber { get; set; }
         public int status { get; set; }
     }
 

@@ -54,8 +54,23 @@ namespace MarketPlace.Model.WmsModel
         public long SiparisKalemID { get; set; }
     }
 
+    /// <summary>Queue message envelope; on the WMS return queue its Model is a return order.</summary>
     public class RabbitResultModel
     {
-        public object Model { get; set; }
+        public ReturnOrderModel Model { get; set; }
+    }
+
+    /// <summary>Marketplaces a WMS message can come from (its OrderSource).</summary>
+    public enum WmsOrderSource
+    {
+        Trendyol,
+        HepsiExpress,
+        PttAvm
+    }
+
+    public static class WmsOrderSourceExtensions
+    {
+        /// <summary>The source as the WMS writes it, lower-cased, e.g. "hepsiexpress".</summary>
+        public static string GetDescription(this WmsOrderSource source) => source.ToString().ToLowerInvariant();
     }
 }

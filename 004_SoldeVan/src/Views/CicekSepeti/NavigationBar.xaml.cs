@@ -1,3 +1,4 @@
+using A = MarketPlace.Tools.CommonHelper;
 #pragma warning disable CS1591
 
 namespace SoldeVan.Views.CicekSepeti

@@ -1,3 +1,4 @@
+using A = MarketPlace.Tools.CommonHelper;
 using MarketPlace.Model;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;

@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using MarketPlace.Model;
+using Newtonsoft.Json;
+using SoldeVan.BL;
+using Xunit;
+
+namespace SoldeVan.Tests
+{
+    /// <summary>
+    /// The settings, log and automatic-transfer stores, against a database that the program's own
+    /// schema creates in a temporary data folder.
+    /// </summary>
+    public class CoreTests
+    {
+        static CoreTests()
+        {
+            // Before DBIslemleri is first used, so its database is created in this folder.
+            Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanCoreTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        }
+
+        [Fact]
+        public void SavedSettingsAreReadBack()
+        {
+            BLAyar ayar = new BLAyar
+            {
+                AlanAdi = "magaza.example",
+                KullaniciAdi = "kullanici",
+                Sifre = "gizli'sifre",
+                OtomatikGuncellemeSuresi = 15,
+                N11ApiKey = "n11-anahtar",
+                KomisyonHesaplaTLSonrasi = true
+            };
+
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            BLAyar okunan = Statik.GetAyarlar();
+
+            Assert.NotSame(ayar, okunan);
+            Assert.Equal("magaza.example", okunan.AlanAdi);
+            Assert.Equal("kullanici", okunan.KullaniciAdi);
+            Assert.Equal("gizli'sifre", okunan.Sifre);
+            Assert.Equal(15, okunan.OtomatikGuncellemeSuresi);
+            Assert.Equal("n11-anahtar", okunan.N11ApiKey);
+            Assert.True(okunan.KomisyonHesaplaTLSonrasi);
+        }
+
+        [Fact]
+        public void ErrorBannerCountsOnlyTheLastHoursErrorsOfItsCode()
+        {
+            string code = "banner-" + Guid.NewGuid().ToString("N");
+            for (int i = 0; i < 3; i++)
+                ErrorLogger.CreateErrorLog(new ErrorModel { Code = code, IsError = true, Message = "hata " + i });
+            ErrorLogger.CreateErrorLog(new ErrorModel { Code = code, IsError = false, Message = "bilgi" });
+            ErrorLogger.CreateErrorLog(new ErrorModel { Code = code, IsError = true, Message = "eski", LogDate = DateTime.Now.AddHours(-2) });
+            ErrorLogger.CreateErrorLog(new ErrorModel { Code = "baska-" + code, IsError = true, Message = "baska" });
+
+            // The main window's banner query: the last hour, one code, errors only.
+            var logs = DBIslemleri.SelectErrorLogs(DateTime.Now.AddHours(-1), DateTime.Now, code, FiltreTipi.Date, true);
+
+            Assert.Equal(3, logs.Count);
+            Assert.All(logs, l => Assert.True(l.IsError && l.Code == code));
+        }
+
+        [Fact]
+        public void AutomaticTransferSelectionIsReadBack()
+        {
+            var secim = new List<SeciliPazaryerleri>
+            {
+                new SeciliPazaryerleri
+                {
+                    AktarimTip = "OTOMATIK",
+                    AktarimAktif = true,
+                    Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.N11, EntegrasyonTipi.Trendyol }
+                }
+            };
+
+            DBIslemleri.OtomatikAktarimlarKaydet(secim);
+            var okunan = JsonConvert.DeserializeObject<List<SeciliPazaryerleri>>(DBIslemleri.OtomatikAktarimlarJsonModel());
+
+            Assert.Single(okunan);
+            Assert.Equal("OTOMATIK", okunan[0].AktarimTip);
+            Assert.True(okunan[0].AktarimAktif);
+            Assert.Equal(new List<EntegrasyonTipi> { EntegrasyonTipi.N11, EntegrasyonTipi.Trendyol }, okunan[0].Pazaryeri);
+        }
+    }
+}
