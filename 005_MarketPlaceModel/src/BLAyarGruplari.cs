@@ -3,6 +3,9 @@ using System.Collections.Generic;
 
 namespace MarketPlace.Model
 {
+    /// <summary>
+    /// The RabbitMQ connection of the order queue (RabbitAyar column, JSON).
+    /// </summary>
     public class BLRabbitAyar
     {
         public string HostName { get; set; }
@@ -11,6 +14,9 @@ namespace MarketPlace.Model
         public string VirtualHost { get; set; }
     }
 
+    /// <summary>
+    /// The Kafka consumer of the Trendyol GO orders (TYGOKafkaAyar column, JSON).
+    /// </summary>
     public class BLKafkaAyar
     {
         public string BootstrapServers { get; set; }
@@ -21,12 +27,18 @@ namespace MarketPlace.Model
         public string Topic { get; set; }
     }
 
+    /// <summary>
+    /// Where alert mails go (MailBilgilendirmeAyar column, JSON).
+    /// </summary>
     public class BLMailNotificationSettings
     {
         public string MailAddress { get; set; }
         public bool SendShutdownNotify { get; set; }
     }
 
+    /// <summary>
+    /// Settings of one marketplace (GetirAyar column of the settings table, JSON).
+    /// </summary>
     public class GetirAyar
     {
         public int BarkodTuru { get; set; }
@@ -47,6 +59,9 @@ namespace MarketPlace.Model
         public bool SiteAdetAktar { get; set; }
     }
 
+    /// <summary>
+    /// Settings of one marketplace (IsBankAyar column of the settings table, JSON).
+    /// </summary>
     public class IsBankAyar
     {
         public string AuthCode { get; set; }
@@ -63,19 +78,25 @@ namespace MarketPlace.Model
         public int MarketPlaceAktif { get; set; }
     }
 
+    /// <summary>
+    /// Settings of one marketplace (PazaramaAyar column of the settings table, JSON).
+    /// </summary>
     public class PazaramaAyar
     {
         public string BarkodPrefix { get; set; }
         public bool BarkodaGoreAktar { get; set; }
         public string ClientID { get; set; }
         public string ClientSecret { get; set; }
-        public object EksiStokAdedi { get; set; }
+        public int EksiStokAdedi { get; set; }
         public string LisansKodu { get; set; }
         public int MarketPlaceAktif { get; set; }
         public bool OrderStatusUpdate { get; set; }
         public bool OtomatikSiparisHazirla { get; set; }
     }
 
+    /// <summary>
+    /// Settings of one marketplace (BeymenAyar column of the settings table, JSON).
+    /// </summary>
     public class BeymenAyar
     {
         public string ApiKey { get; set; }
@@ -98,6 +119,9 @@ namespace MarketPlace.Model
         public bool VadeAktar { get; set; }
     }
 
+    /// <summary>
+    /// Settings of one marketplace (DordadorAyar column of the settings table, JSON).
+    /// </summary>
     public class DordadorAyar
     {
         public string ApiKey { get; set; }
@@ -118,6 +142,9 @@ namespace MarketPlace.Model
         public int VariantGroupCode { get; set; }
     }
 
+    /// <summary>
+    /// Settings of one marketplace (SkroutzAyar column of the settings table, JSON).
+    /// </summary>
     public class SkroutzAyar
     {
         public string LisansKodu { get; set; }
@@ -125,6 +152,9 @@ namespace MarketPlace.Model
         public string SkroutzToken { get; set; }
     }
 
+    /// <summary>
+    /// Settings of one marketplace (EtsyAyar column of the settings table, JSON).
+    /// </summary>
     public class EtsyAyar
     {
         public string Dil { get; set; }
@@ -142,6 +172,9 @@ namespace MarketPlace.Model
         public string shopId { get; set; }
     }
 
+    /// <summary>
+    /// Settings of one marketplace (BoynerAyar column of the settings table, JSON).
+    /// </summary>
     public class BoynerAyar
     {
         public string ApiKey { get; set; }
@@ -163,6 +196,9 @@ namespace MarketPlace.Model
         public string SupplierId { get; set; }
     }
 
+    /// <summary>
+    /// Settings of one marketplace (LcwAyar column of the settings table, JSON).
+    /// </summary>
     public class LcwAyar
     {
         public int BarkodTuru { get; set; }
@@ -186,6 +222,9 @@ namespace MarketPlace.Model
         public string UrunAdi { get; set; }
     }
 
+    /// <summary>
+    /// Settings of one marketplace (IdefixAyar column of the settings table, JSON).
+    /// </summary>
     public class IdefixAyar
     {
         public string ApiKey { get; set; }
@@ -209,6 +248,9 @@ namespace MarketPlace.Model
         public int VendorStockCode { get; set; }
     }
 
+    /// <summary>
+    /// Settings of one marketplace (AmazonDEAyar column of the settings table, JSON).
+    /// </summary>
     public class AmazonDEAyar
     {
         public int BarkodaGoreAktar { get; set; }
@@ -230,6 +272,9 @@ namespace MarketPlace.Model
         public int TeslimatSuresi { get; set; }
     }
 
+    /// <summary>
+    /// Settings of one marketplace (PttAVMAyar column of the settings table, JSON).
+    /// </summary>
     public class PttAVMAyar
     {
         public int EksiStokAdedi { get; set; }
@@ -248,6 +293,9 @@ namespace MarketPlace.Model
         public bool VaryasyonAyriUrunAktar { get; set; }
     }
 
+    /// <summary>
+    /// Settings of one marketplace (EmagAyar column of the settings table, JSON).
+    /// </summary>
     public class EmagAyar
     {
         public bool AutoPackage { get; set; }
@@ -289,6 +337,9 @@ namespace MarketPlace.Model
         public EmagAyarAwbSetting AwbSettings { get; set; } = new EmagAyarAwbSetting();
     }
 
+    /// <summary>
+    /// Settings of one marketplace (DalrolorAyar column of the settings table, JSON).
+    /// </summary>
     public class DalrolorAyar
     {
         public int EksiStokAdedi { get; set; }
@@ -307,6 +358,9 @@ namespace MarketPlace.Model
         public int StockCodeArea { get; set; }
     }
 
+    /// <summary>
+    /// A buy box price rule of one marketplace (BuyBoxAyar column, JSON list).
+    /// </summary>
     public class BuyBoxAyar
     {
         public bool CalderelBuyBox { get; set; }
@@ -318,6 +372,9 @@ namespace MarketPlace.Model
         public int TriggerDate { get; set; }
     }
 
+    /// <summary>
+    /// Settings of one marketplace (TrendyolIhracatMerkeziAyar column of the settings table, JSON).
+    /// </summary>
     public class TrendyolIhracatMerkeziAyar
     {
         public string ApiKey { get; set; }
@@ -335,6 +392,9 @@ namespace MarketPlace.Model
         public int SupplierID { get; set; }
     }
 
+    /// <summary>
+    /// The product campaign settings (UrunKampanyaAyar column, JSON).
+    /// </summary>
     public class UrunKampanyaAyar
     {
         public DateTime? EndDate { get; set; }

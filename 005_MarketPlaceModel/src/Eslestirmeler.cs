@@ -36,7 +36,7 @@ namespace MarketPlace.Model
         public string Klasor { get; set; }
         public string OmniAlanTipi { get; set; }
         public int OmniAttributeID { get; set; }
-        public Enum OmniFieldAttributeType { get; set; }
+        public OmniFieldAttributeType OmniFieldAttributeType { get; set; }
         public string OmniFieldAttributeTypeAdi { get; set; }
         public string OmniID { get; set; }
         public int OmniID1 { get; set; }

@@ -8,6 +8,17 @@ namespace MarketPlace.Model
     /// </summary>
     public class BLKargoEslestirme
     {
+        public int CalderelKargoFirmaID { get; set; }
+        public string CalderelKargoFirmaTanim { get; set; }
+        public DateTime EklemeTarih { get; set; }
+        public DateTime GuncellemeTarih { get; set; }
+        public int ID { get; set; }
+        public string KargoFirmaSube { get; set; }
+        public string KargoFirmaTel { get; set; }
+        public string OmniKargoFirmaID { get; set; }
+        public string OmniKargoFrimaTanim { get; set; }
+        public EntegrasyonTipi Platform { get; set; }
+        public string PlatformTanim { get; set; }
     }
 
     /// <summary>
@@ -15,5 +26,10 @@ namespace MarketPlace.Model
     /// </summary>
     public class BLKargoEslestirmeFiltre
     {
+        public int CalderelKargoFirmaID { get; set; }
+        public EntegrasyonTipi? EntegrasyonTipi { get; set; }
+        public FiltreTipi FiltreTipi { get; set; }
+        public string OmniKargoFirmaID { get; set; }
+        public string OmniKargoFirmaTanim { get; set; }
     }
 }

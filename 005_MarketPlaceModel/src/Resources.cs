@@ -16,6 +16,18 @@ namespace MarketPlace.Model
         public static string SettingsUpdated => "Ayarlarınız kaydedildi.";
         public static string Baslasin => "İle Başlasın";
         public static string SearchResultNumber => "{0} sonuç";
+
+        /// <summary>
+        /// Status texts of the background jobs.
+        /// </summary>
+        public static class Messages
+        {
+            public static string FaturaConnectionErrorMessageCheckFillable => "Ürünler aktarılıyor. Fatura bağlantı bilgilerinin dolu olduğunu kontrol ediniz.";
+            public static string ProductLogTrendyolCompleted => "Trendyol ürün aktarımı tamamlandı.";
+            public static string ProductLogTrendyolCompleted2 => "Trendyol ürün aktarımı tamamlandı, aktarılacak ürün yok.";
+            public static string SiparisDurumlariGuncellendi => "Sipariş durumları güncellendi.";
+            public static string PazaramaSipDurumGuncellemeTamam => "Pazarama sipariş durumu güncellemesi tamamlandı.";
+        }
     }
 
     /// <summary>
@@ -41,6 +53,26 @@ namespace MarketPlace.Model
         public static string KategoriEslestirmeleriGuncelleniyor => "Kategori eşleştirmeleri güncelleniyor...";
         public static string EslestirmeSecilmedi => "Eşleştirme seçilmedi.";
         public static string EslestirmeSilmeOnay => "Seçilen {0} eşleştirme silinsin mi?";
+        public static string Isleniyor => "İşleniyor...";
+        public static string UrunAktariUyarisi => "Ürün aktarımı için stok kodu giriniz.";
+        public static string Seciniz => "Seçiniz";
+        public static string BosBirak => "-1";
+        public static string zeroItem => "Seçiniz";
+        public static string urunTanim => "Ürün Tanımı";
+        public static string ozelAlan1 => "Özel Alan 1";
+        public static string ozelAlan2 => "Özel Alan 2";
+        public static string ozelAlan3 => "Özel Alan 3";
+        public static string ozelAlan4 => "Özel Alan 4";
+        public static string ozelAlan5 => "Özel Alan 5";
+        public static string digerMPUrunAdi => "Diğer Pazaryeri Ürün Adı";
+        public static string digerMPUrunMensei => "Diğer Pazaryeri Ürün Menşei";
+        public static string kategoriAdi => "Kategori Adı";
+        public static string sistemOzel => "Sistem Özel";
+        public static string aksiyon => "Aksiyon";
+        public static string pasif => "Pasif";
+        public static string ertele => "Ertele";
+        public static string ammortiman => "Amortisman";
+        public static string kooperatif => "Kooperatif";
     }
 
     public static class Text

@@ -4,8 +4,7 @@ using System.Collections.Generic;
 namespace MarketPlace.Model
 {
     /// <summary>
-    /// One product transfer result, kept in the local transfer log table and shown in the log
-    /// screens.
+    /// One product transfer result, as the transfer jobs report it and the log screens list it.
     /// </summary>
     public class UrunAktarimLogModel
     {

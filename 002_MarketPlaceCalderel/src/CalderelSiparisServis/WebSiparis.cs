@@ -6,6 +6,8 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class WebSiparis : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        [System.Runtime.Serialization.OptionalField] private string OdemeDurumuField;
+        [System.Runtime.Serialization.DataMember] public string OdemeDurumu { get { return this.OdemeDurumuField; } set { if (!object.Equals(this.OdemeDurumuField, value)) { this.OdemeDurumuField = value; this.RaisePropertyChanged("OdemeDurumu"); } } }
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         

@@ -4,6 +4,10 @@ namespace MarketPlace.Calderel.CalderelSiparisServis {
     [System.Runtime.Serialization.DataContractAttribute(Name="WebSiparisUrun", Namespace="http://schemas.datacontract.org/2004/07/")]
     [System.SerializableAttribute()]
     public class WebSiparisUrun : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        [System.Runtime.Serialization.OptionalField] private string EntegrasyonKoduField;
+        [System.Runtime.Serialization.DataMember] public string EntegrasyonKodu { get { return this.EntegrasyonKoduField; } set { if (!object.Equals(this.EntegrasyonKoduField, value)) { this.EntegrasyonKoduField = value; this.RaisePropertyChanged("EntegrasyonKodu"); } } }
+        [System.Runtime.Serialization.OptionalField] private bool IptalField;
+        [System.Runtime.Serialization.DataMember] public bool Iptal { get { return this.IptalField; } set { if (!object.Equals(this.IptalField, value)) { this.IptalField = value; this.RaisePropertyChanged("Iptal"); } } }
         
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;

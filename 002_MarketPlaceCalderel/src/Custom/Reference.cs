@@ -510,6 +510,18 @@ namespace MarketPlace.Calderel.Custom {
     [System.Runtime.Serialization.DataContractAttribute(Name="SiparisMarketplaceBilgi", Namespace="http://schemas.datacontract.org/2004/07/")]
     [System.SerializableAttribute()]
     public class SiparisMarketplaceBilgi : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        [System.Runtime.Serialization.OptionalField] private bool IsTamamlandiField;
+        [System.Runtime.Serialization.DataMember] public bool IsTamamlandi { get { return this.IsTamamlandiField; } set { if (!object.Equals(this.IsTamamlandiField, value)) { this.IsTamamlandiField = value; this.RaisePropertyChanged("IsTamamlandi"); } } }
+        [System.Runtime.Serialization.OptionalField] private string MarketplaceSiparisNoField;
+        [System.Runtime.Serialization.DataMember] public string MarketplaceSiparisNo { get { return this.MarketplaceSiparisNoField; } set { if (!object.Equals(this.MarketplaceSiparisNoField, value)) { this.MarketplaceSiparisNoField = value; this.RaisePropertyChanged("MarketplaceSiparisNo"); } } }
+        [System.Runtime.Serialization.OptionalField] private string PackageNumberField;
+        [System.Runtime.Serialization.DataMember] public string PackageNumber { get { return this.PackageNumberField; } set { if (!object.Equals(this.PackageNumberField, value)) { this.PackageNumberField = value; this.RaisePropertyChanged("PackageNumber"); } } }
+        [System.Runtime.Serialization.OptionalField] private string PaketlemeKoduField;
+        [System.Runtime.Serialization.DataMember] public string PaketlemeKodu { get { return this.PaketlemeKoduField; } set { if (!object.Equals(this.PaketlemeKoduField, value)) { this.PaketlemeKoduField = value; this.RaisePropertyChanged("PaketlemeKodu"); } } }
+        [System.Runtime.Serialization.OptionalField] private int ParcaNoField;
+        [System.Runtime.Serialization.DataMember] public int ParcaNo { get { return this.ParcaNoField; } set { if (!object.Equals(this.ParcaNoField, value)) { this.ParcaNoField = value; this.RaisePropertyChanged("ParcaNo"); } } }
+        [System.Runtime.Serialization.OptionalField] private string SiparisTakipNoField;
+        [System.Runtime.Serialization.DataMember] public string SiparisTakipNo { get { return this.SiparisTakipNoField; } set { if (!object.Equals(this.SiparisTakipNoField, value)) { this.SiparisTakipNoField = value; this.RaisePropertyChanged("SiparisTakipNo"); } } }
         
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;

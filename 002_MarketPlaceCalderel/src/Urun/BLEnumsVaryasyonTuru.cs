@@ -30,5 +30,9 @@ namespace MarketPlace.Calderel.Urun
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         YasGrubu = 8,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()] Ozellik = 9,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()] Token = 10,
     }
 }

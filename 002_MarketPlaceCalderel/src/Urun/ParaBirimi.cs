@@ -6,6 +6,8 @@ namespace MarketPlace.Calderel.Urun
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/", Name="ParaBirimi")]
     [System.SerializableAttribute()]
     public class ParaBirimi : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        // Name of the local SQLite table that holds this entity (see BL/DBLocal of the program).
+        public const string TableName = "CalderelParaBirimi";
         
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;

@@ -11,6 +11,8 @@ namespace MarketPlace.Calderel.Urun
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/", Name="TeknikDetayDeger")]
     public class TeknikDetayDeger : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        // Name of the local SQLite table that holds this entity (see BL/DBLocal of the program).
+        public const string TableName = "CalderelTeknikTanimDegerleri";
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         

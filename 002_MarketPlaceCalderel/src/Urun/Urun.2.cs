@@ -148,5 +148,12 @@ namespace MarketPlace.Calderel.Urun {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Resimsiz = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()] VaryasyonVeUrunResmiOlanlar = 3,
+        
+        // Second names of Resimli that the product filters of the program use; on the wire they stay Resimli.
+        ResimliUrun = 1,
+        ResmiOlan = 1,
+        ResmiOlanlar = 1,
     }
 }

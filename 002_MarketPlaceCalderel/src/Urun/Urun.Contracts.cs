@@ -60,6 +60,8 @@ namespace MarketPlace.Calderel.Urun {
     }
     [DataContract(Namespace="http://schemas.datacontract.org/2004/07/", Name="EkSecenekGrup")]
     public partial class EkSecenekGrup : object, IExtensibleDataObject, INotifyPropertyChanged {
+        // Name of the local SQLite table that holds this entity (see BL/DBLocal of the program).
+        public const string TableName = "CalderelEkSecenekTipi";
         [System.NonSerialized] private ExtensionDataObject extensionDataField;
         public ExtensionDataObject ExtensionData { get { return this.extensionDataField; } set { this.extensionDataField = value; } }
         public event PropertyChangedEventHandler PropertyChanged;
@@ -85,6 +87,8 @@ namespace MarketPlace.Calderel.Urun {
     }
     [DataContract(Namespace="http://schemas.datacontract.org/2004/07/", Name="Kategori")]
     public partial class Kategori : object, IExtensibleDataObject, INotifyPropertyChanged {
+        // Name of the local SQLite table that holds this entity (see BL/DBLocal of the program).
+        public const string TableName = "CalderelKategori";
         [System.NonSerialized] private ExtensionDataObject extensionDataField;
         public ExtensionDataObject ExtensionData { get { return this.extensionDataField; } set { this.extensionDataField = value; } }
         public event PropertyChangedEventHandler PropertyChanged;
@@ -121,6 +125,16 @@ namespace MarketPlace.Calderel.Urun {
     }
     [DataContract(Namespace="http://schemas.datacontract.org/2004/07/", Name="Marka")]
     public partial class Marka : object, IExtensibleDataObject, INotifyPropertyChanged {
+        [OptionalField] private int IDField;
+        [DataMember] public int ID { get { return this.IDField; } set { if (!object.Equals(this.IDField, value)) { this.IDField = value; this.RaisePropertyChanged("ID"); } } }
+        [OptionalField] private string TanimField;
+        [DataMember] public string Tanim { get { return this.TanimField; } set { if (!object.Equals(this.TanimField, value)) { this.TanimField = value; this.RaisePropertyChanged("Tanim"); } } }
+        [OptionalField] private bool AktifField;
+        [DataMember] public bool Aktif { get { return this.AktifField; } set { if (!object.Equals(this.AktifField, value)) { this.AktifField = value; this.RaisePropertyChanged("Aktif"); } } }
+        // The brand id under the name that the callers read it by; not a member of the contract.
+        public int MarkaID { get { return this.ID; } set { this.ID = value; } }
+        // The local brand table (calderel_marka) keeps the id, name and active flag of each store brand.
+        public static explicit operator MarketPlace.Model.CalderelMarka(Marka m) { return m == null ? null : new MarketPlace.Model.CalderelMarka { ID = m.ID, Tanim = m.Tanim, Aktif = m.Aktif }; }
         [System.NonSerialized] private ExtensionDataObject extensionDataField;
         public ExtensionDataObject ExtensionData { get { return this.extensionDataField; } set { this.extensionDataField = value; } }
         public event PropertyChangedEventHandler PropertyChanged;
@@ -417,6 +431,14 @@ namespace MarketPlace.Calderel.Urun {
     }
     [DataContract(Namespace="http://schemas.datacontract.org/2004/07/", Name="UrunKarti")]
     public partial class UrunKarti : object, IExtensibleDataObject, INotifyPropertyChanged {
+        [OptionalField] private string ParaBirimiField;
+        [DataMember] public string ParaBirimi { get { return this.ParaBirimiField; } set { if (!object.Equals(this.ParaBirimiField, value)) { this.ParaBirimiField = value; this.RaisePropertyChanged("ParaBirimi"); } } }
+        [OptionalField] private int UrunKartiIDField;
+        [DataMember] public int UrunKartiID { get { return this.UrunKartiIDField; } set { if (!object.Equals(this.UrunKartiIDField, value)) { this.UrunKartiIDField = value; this.RaisePropertyChanged("UrunKartiID"); } } }
+        [OptionalField] private Marka UrunMarkaField;
+        [DataMember] public Marka UrunMarka { get { return this.UrunMarkaField; } set { if (!object.Equals(this.UrunMarkaField, value)) { this.UrunMarkaField = value; this.RaisePropertyChanged("UrunMarka"); } } }
+        // The brand id as text, for matching against mapped values; not a member of the contract.
+        public string MarkaId { get { return this.MarkaID.ToString(); } }
         [System.NonSerialized] private ExtensionDataObject extensionDataField;
         public ExtensionDataObject ExtensionData { get { return this.extensionDataField; } set { this.extensionDataField = value; } }
         public event PropertyChangedEventHandler PropertyChanged;
@@ -601,6 +623,8 @@ namespace MarketPlace.Calderel.Urun {
     }
     [DataContract(Namespace="http://schemas.datacontract.org/2004/07/", Name="VaryasyonOzellik")]
     public partial class VaryasyonOzellik : object, IExtensibleDataObject, INotifyPropertyChanged {
+        [OptionalField] private string VaryasyonOzellikOlcuField;
+        [DataMember] public string VaryasyonOzellikOlcu { get { return this.VaryasyonOzellikOlcuField; } set { if (!object.Equals(this.VaryasyonOzellikOlcuField, value)) { this.VaryasyonOzellikOlcuField = value; this.RaisePropertyChanged("VaryasyonOzellikOlcu"); } } }
         [System.NonSerialized] private ExtensionDataObject extensionDataField;
         public ExtensionDataObject ExtensionData { get { return this.extensionDataField; } set { this.extensionDataField = value; } }
         public event PropertyChangedEventHandler PropertyChanged;

@@ -421,6 +421,8 @@ namespace MarketPlace.Calderel.Urun
     [System.SerializableAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="UrunKartiTeknikDetay", Namespace="http://schemas.datacontract.org/2004/07/")]
     public class UrunKartiTeknikDetay : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        [System.Runtime.Serialization.OptionalField] private string TanimField;
+        [System.Runtime.Serialization.DataMember] public string Tanim { get { return this.TanimField; } set { if (!object.Equals(this.TanimField, value)) { this.TanimField = value; this.RaisePropertyChanged("Tanim"); } } }
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         

@@ -7,6 +7,10 @@ namespace MarketPlace.Calderel.Urun
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/", Name="WebMagazaStok")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class WebMagazaStok : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        [System.Runtime.Serialization.OptionalField] private string BarkodField;
+        [System.Runtime.Serialization.DataMember] public string Barkod { get { return this.BarkodField; } set { if (!object.Equals(this.BarkodField, value)) { this.BarkodField = value; this.RaisePropertyChanged("Barkod"); } } }
+        [System.Runtime.Serialization.OptionalField] private string StokKoduField;
+        [System.Runtime.Serialization.DataMember] public string StokKodu { get { return this.StokKoduField; } set { if (!object.Equals(this.StokKoduField, value)) { this.StokKoduField = value; this.RaisePropertyChanged("StokKodu"); } } }
         
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;

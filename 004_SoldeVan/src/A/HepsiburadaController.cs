@@ -13,9 +13,9 @@ using System.Security.Cryptography;
 using System.Text;
 using WebResponse = MarketPlace.Model.WebResponse;
 
-namespace A
+namespace SoldeVan.BL
 {
-    internal partial class HepsiburadaController
+    public partial class HepsiBuradaV2
     {
         public WebResponse GetIssues()
         {

@@ -1,10 +1,10 @@
 namespace A
 {
     /// <summary>
-    /// Every instance writes the same static fields, so constructing a new connector replaces the
+    /// Every instance writes the same static fields, so constructing a new instance replaces the
     /// values seen by all callers, including those holding earlier instances.
     /// </summary>
-    class TrendyolAPIConnector : SoldeVan.BL.BLUrunAktarim
+    partial class cff98145fb9fc6e8d91c9108bb3ceda00 : SoldeVan.BL.BLUrunAktarim
     {
         private static string requestAdress;
         private static long supplierID;
@@ -13,7 +13,7 @@ namespace A
         private static string userAgentValue;
         private MarketPlace.Model.BLAyar ayarlar = SoldeVan.BL.Statik.GetAyarlar();
 
-        public TrendyolAPIConnector()
+        public cff98145fb9fc6e8d91c9108bb3ceda00()
         {
             SupplierID = ayarlar.TYSupplierID;
             Username = ayarlar.TYUsername;

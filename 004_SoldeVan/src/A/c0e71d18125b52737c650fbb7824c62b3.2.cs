@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
 using SoldeVan.BL;
+using A;
 using MarketPlace.Amazon.Models._2024_04_01;
 using MarketPlace.Amazon.Models;
 using MarketPlace.Model.Enums;
@@ -19,9 +20,9 @@ using MarketPlace.Amazon.VatCategories;
 using ProductInfo = MarketPlace.Model.Models.ProductInfo;
 
 
-namespace A
+namespace SoldeVan.BL
 {
-    internal partial class c0e71d18125b52737c650fbb7824c62b3
+    public partial class HepsiBuradaV2
     {
         private sealed partial class ce87f17a37ecbdafeb56052d8c0bc598d
         {

@@ -14,9 +14,9 @@ using System.Xml.Linq;
 using SoldeVan.Entities;
 using MarketPlace.Tools;
 
-namespace A
+namespace SoldeVan.BL
 {
-    partial class c0e71d18125b52737c650fbb7824c62b3
+    public partial class HepsiBuradaV2
     {
         /// <summary>
         /// Polls the status of a submitted batch by its id. Returns true while the status is

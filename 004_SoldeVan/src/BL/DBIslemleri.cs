@@ -126,6 +126,37 @@ namespace SoldeVan.BL
             }
         }
 
+        /// <summary>
+        /// The store's return status, reason and action mapped to a marketplace return status, or
+        /// null when that status has no mapping.
+        /// </summary>
+        public static UrunIadeEslestirmeleri GetUrunIadeEslestirmesi(string omniStatus)
+        {
+            using (SQLiteConnection con = new SQLiteConnection(ConnectionString))
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT * FROM UrunIadeEslestirmeleri WHERE OmniStatus = @OmniStatus", con))
+            {
+                cmd.Parameters.Add("@OmniStatus", DbType.String).Value = omniStatus;
+                con.Open();
+                using (SQLiteDataReader dr = cmd.ExecuteReader())
+                {
+                    if (!dr.Read())
+                        return null;
+                    return new UrunIadeEslestirmeleri
+                    {
+                        ID = Convert.ToInt32(dr["ID"]),
+                        PlatformTipi = Convert.ToInt32(dr["PlatformTipi"]),
+                        OmniStatus = dr["OmniStatus"].ToString(),
+                        OmniStatusText = dr["OmniStatusText"].ToString(),
+                        CalderelDurumId = Convert.ToInt32(dr["CalderelDurumId"]),
+                        CalderelDurum = dr["CalderelDurum"].ToString(),
+                        CalderelUrunIadeNedenId = Convert.ToInt32(dr["CalderelUrunIadeNedenId"]),
+                        CalderelUrunIadeNeden = dr["CalderelUrunIadeNeden"].ToString(),
+                        CalderelUrunIslemId = Convert.ToInt32(dr["CalderelUrunIslemId"])
+                    };
+                }
+            }
+        }
+
         private static void WriteQuery()
         {
             SQLiteConnection CN = new SQLiteConnection(ConnectionString);

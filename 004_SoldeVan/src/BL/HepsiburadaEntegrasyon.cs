@@ -11,7 +11,7 @@ using static SoldeVan.BL.DBIslemleri;
 
 namespace SoldeVan.BL
 {
-    internal partial class HepsiburadaEntegrasyon
+    public partial class HepsiBuradaV2
     {
         /// <summary>
         /// Sends one batch of up to 100 listings per step, price first, then stock, then dispatch

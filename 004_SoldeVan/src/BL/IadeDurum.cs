@@ -22,6 +22,10 @@ namespace SoldeVan.BL
         public string Platform { get => _Platform; set => _Platform = value; }
         public int TicimxIadeId { get => _TicimxIadeId; set => _TicimxIadeId = value; }
         /// <summary>
+        /// The same store return id under the name the database code uses.
+        /// </summary>
+        public int MelnotoIadeId { get => _TicimxIadeId; set => _TicimxIadeId = value; }
+        /// <summary>
         /// An int rather than a bool, so it may carry more than two states.
         /// </summary>
         public int EntegrasyonKaydedildi { get => _EntegrasyonKaydedildi; set => _EntegrasyonKaydedildi = value; }

@@ -1288,6 +1288,17 @@ CREATE TABLE IF NOT EXISTS urunozellikseslestirme (
     CalderelDegerAdi TEXT DEFAULT '',
     CalderelID INT DEFAULT 0
 );
+CREATE TABLE IF NOT EXISTS UrunIadeEslestirmeleri (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    PlatformTipi INT DEFAULT 0,
+    OmniStatus TEXT DEFAULT '',
+    OmniStatusText TEXT DEFAULT '',
+    CalderelDurumId INT DEFAULT 0,
+    CalderelDurum TEXT DEFAULT '',
+    CalderelUrunIadeNedenId INT DEFAULT 0,
+    CalderelUrunIadeNeden TEXT DEFAULT '',
+    CalderelUrunIslemId INT DEFAULT 0
+);
 CREATE TABLE IF NOT EXISTS UrunPlatform (
     PlatformUrunUniqID TEXT DEFAULT '',
     UrunID TEXT DEFAULT '',

@@ -18,10 +18,11 @@ using AppResources = MarketPlace.Calderel.Properties.Resources;
 
 namespace SoldeVan.Views.Emag
 {
-	public class Settings : UserControl, System.Windows.Markup.IComponentConnector
+	public partial class Settings : UserControl, System.Windows.Markup.IComponentConnector
 	{
 		private SoldeVan.BL.MarketplaceTimers _Timers;
 
+#if XAML_REPEAT // Settings.xaml generates these fields in Settings.g.cs
 		internal Grid topMenu;
 		internal StackPanel stpEmgLisansKodu;
 		internal StackPanel stpUserName;
@@ -79,6 +80,7 @@ namespace SoldeVan.Views.Emag
 		internal Button btnBkysInfoSixteen;
 		internal Button btnSaveSetting;
 		private bool _contentLoaded;
+#endif
 
 		private SoldeVan.BL.Emag emagBl = new SoldeVan.BL.Emag();
 
@@ -652,6 +654,7 @@ namespace SoldeVan.Views.Emag
 			stackStoguMagadanAktar.Visibility = Visibility.Collapsed;
 		}
 
+#if XAML_REPEAT // Settings.xaml generates these members (same fields and connection ids) in Settings.g.cs
 		[System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
 		[System.Diagnostics.DebuggerNonUserCode]
 		public void InitializeComponent()
@@ -873,5 +876,6 @@ namespace SoldeVan.Views.Emag
 				}
 				this._contentLoaded = true;
 		}
+#endif
 	}
 }
