@@ -95,7 +95,7 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
         [System.Runtime.Serialization.EnumMemberAttribute()]
         TeslimEdilemedi = 18,
         
-        // Statuses that the program sets and the service names no further. EnumMember puts them in the contract.
+        // Statuses the program sets that the list above lacks; they continue its numbering.
         [System.Runtime.Serialization.EnumMemberAttribute()] Hazir = 19,
         [System.Runtime.Serialization.EnumMemberAttribute()] Hazirlaniyor = 20,
         [System.Runtime.Serialization.EnumMemberAttribute()] HazirlaniyorOdemeTamam = 21,
@@ -112,8 +112,9 @@ namespace MarketPlace.Calderel.CalderelSiparisServis
         [System.Runtime.Serialization.EnumMemberAttribute()] Boyner_Beyaz_Market_Teslim_Edildi = 32,
         [System.Runtime.Serialization.EnumMemberAttribute()] Boyner_Beyaz_Market_Tamamlandı = 33,
         
-        // Second names of the values above, as the order workers compare and store them (their
-        // status switches give the numbers). Without EnumMember they go on the wire under the first name.
+        // Second names that the order workers use for values above: the number comes from the
+        // worker's own status switch, else from the value of the same meaning. Without EnumMember
+        // they are written to the service under the first name.
         Beklemede = 0,
         Onaylandı = 2,
         PaketEditor = 4,

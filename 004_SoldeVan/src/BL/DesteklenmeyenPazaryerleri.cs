@@ -1,7 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Model;
+using MarketPlace.Model.DalrolorModels;
+using MarketPlace.Model.TrendyolIhracatMerkeziModels;
+using MarketPlace.Model.TrendyolIhracatMerkeziModels.Request;
+using MarketPlace.Model.TrendyolIhracatMerkeziModels.Respons;
+using RestSharp;
 
 namespace SoldeVan.BL
 {
@@ -100,5 +108,78 @@ namespace SoldeVan.BL
     public class Temu
     {
         public BatchResult GetBatchResult(string batchId) => throw DesteklenmeyenPazaryeri.Hata(nameof(Temu));
+    }
+
+    /// <summary>
+    /// The Etsy client: its request and answer shapes are in the Etsy*.cs models, but no file holds
+    /// its addresses or sign-in. Only the PKCE helpers of the sign-in window work (RFC 7636).
+    /// </summary>
+    public class Etsy
+    {
+        public List<Package> SiparisGetir(SiparisListeRequestModel model) => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));
+        public EtsyShippingCarrierRespons GetCargoCompany() => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));
+        public EtsyCategoryRespons GetCategories() => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));
+        public EtsyCategoryAttributesRespons GetCategoryAttributes(string kategoriID, string ozellikID) => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));
+        public void LocalDbUrunGuncelle() => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));
+        public List<UrunAktarimLogModel> StokFiyatGuncelle(List<Varyasyon> urunler, List<PlatformUrunModel> platformUrunler, List<ParaBirimi> doviz = null, bool isCampaign = false) => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));
+        public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));
+        public IRestResponse ShopID(string saticiID) => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));
+
+        /// <summary>A random text of the given length from the code-verifier alphabet.</summary>
+        public string GenerateNonce(int uzunluk)
+        {
+            const string harfler = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789-._~";
+            byte[] rastgele = new byte[uzunluk];
+            using (var rng = RandomNumberGenerator.Create())
+                rng.GetBytes(rastgele);
+            return new string(rastgele.Select(b => harfler[b % harfler.Length]).ToArray());
+        }
+
+        /// <summary>The S256 code challenge: the verifier's SHA-256 hash in URL-safe Base64, unpadded.</summary>
+        public string GenerateCodeChallenge(string codeVerifier)
+        {
+            using (var sha = SHA256.Create())
+                return Convert.ToBase64String(sha.ComputeHash(Encoding.ASCII.GetBytes(codeVerifier))).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+        }
+    }
+
+    /// <summary>Answers whose shape no file shows are left untyped.</summary>
+    public class TrendyolIhracatMerkezi
+    {
+        public bool GetLogin(string apiKey, string apiSecret, string saticiID) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
+        public List<Package> SiparisGetir(SiparisListeRequestModel model) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
+        public dynamic GetOrders(SiparisListeRequestModel model) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
+        public List<TrendyolPackage> GetPackages(PackageListRequest request) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
+        public dynamic GetCheckStatus(string batchId) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
+        public LookUp GetOrigins() => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
+        public LookUp GetCompositions() => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
+        public void LocalDbUrunGuncelle() => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
+        public List<UrunAktarimLogModel> StokFiyatGuncelle(List<Varyasyon> urunler, List<PlatformUrunModel> platformUrunler, List<ParaBirimi> doviz) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
+        public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
+    }
+
+    public class Dalrolor
+    {
+        public DalrolorToken TestServis(string email, string sifre) => throw DesteklenmeyenPazaryeri.Hata(nameof(Dalrolor));
+        public List<DalrolorGetOrdersRespons> GetOrders(SiparisListeRequestModel model) => throw DesteklenmeyenPazaryeri.Hata(nameof(Dalrolor));
+        public void LocalDbUrunGuncelle() => throw DesteklenmeyenPazaryeri.Hata(nameof(Dalrolor));
+        public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(Dalrolor));
+    }
+
+    /// <summary>The HepsiGlobal client: its shapes are in the HepsiGlobal*.cs models, its addresses in no file.</summary>
+    public class HepsiGlobal
+    {
+        public HepsiGlobalCategorySearchRoot GetCategories(int sayfa, int ustKategoriID) => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiGlobal));
+        public List<Package> SiparisListesiGetir(SiparisListeRequestModel model) => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiGlobal));
+        public HepsiGlobalUnfilledOrderList KarsilanmamisSiparisleriGetir() => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiGlobal));
+        public HepsiGlobalCreatePackResponse PaketOlustur(string paketJson) => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiGlobal));
+        public HepsiGlobalPackageInvoiceResponse PaketFaturaEkle(string faturaJson, int paketID) => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiGlobal));
+        public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiGlobal));
+    }
+
+    public class HepsiGlobalAPI
+    {
+        public HepsiGlobalAttributeData GetAttributes(int marketplaceID, int kategoriID) => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiGlobalAPI));
+        public HepsiGlobalAttributeData GetAttributeValues(int marketplaceID, int ozellikID, int kategoriID) => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiGlobalAPI));
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Newtonsoft.Json;
 
 namespace SoldeVan.BL
@@ -10,4 +11,25 @@ namespace SoldeVan.BL
         public string message { get; set; }
         public HepsiExpressOzellikData data { get; set; }
     }
+
+    /// <summary>
+    /// The attribute lists of a leaf category, shaped as Hepsiburada's (VariantAttribute fields).
+    /// </summary>
+    public class HepsiExpressOzellikData
+    {
+        public List<HepsiExpressOzellikAttributes> attributes { get; set; }
+        public List<HepsiExpressOzellikVariantAttributes> variantAttributes { get; set; }
+    }
+
+    /// <summary>
+    /// AttributeName and Attribute are what the product transfer reads to match a custom field to
+    /// an attribute and its values.
+    /// </summary>
+    public class HepsiExpressOzellikAttributes : VariantAttribute
+    {
+        public string AttributeName { get; set; }
+        public List<HepsiExpressOzellikAttributes> Attribute { get; set; }
+    }
+
+    public class HepsiExpressOzellikVariantAttributes : VariantAttribute { }
 }

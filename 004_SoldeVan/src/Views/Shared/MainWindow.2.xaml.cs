@@ -1,5 +1,4 @@
 using MarketPlace.Model;
-using MarketPlace.Calderel.Custom;
 using MaterialDesignThemes.Wpf;
 using RestSharp;
 using System;
@@ -14,6 +13,9 @@ using SoldeVan.BL;
 
 namespace SoldeVan.Views.Shared
 {
+    // Inside the namespace, so that Entegrasyon is this type and not the root namespace Entegrasyon.
+    using MarketPlace.Calderel.Custom;
+
     /// <summary>
     /// Interaction logic for MainWindow.xaml
     /// </summary>

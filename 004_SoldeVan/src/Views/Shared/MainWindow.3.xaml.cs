@@ -7,7 +7,6 @@ using System.Windows.Media;
 using SoldeVan.BL;
 using SoldeVan.Views.HepsiExpress;
 using System.Security.Cryptography;
-using SoldeVan.Views.Utility;
 using MaterialDesignThemes.Wpf;
 
 namespace SoldeVan.Views.Shared

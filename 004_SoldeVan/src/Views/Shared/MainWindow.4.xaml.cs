@@ -5,15 +5,12 @@ using Microsoft.Win32;
 using System.Security.Policy;
 using Newtonsoft.Json;
 using MarketPlace.Tools;
-using Servis.Decont;
 using System.Xml.Serialization;
 using System.Windows.Threading;
 using System.Web.UI.WebControls;
 using System.Windows.Media.TextFormatting;
 using MarketPlace.Model;
-using MarketPlace.Model.Broker;
 using SoldeVan.BL;
-using SoldeVan.BL.Api.Base.BaseModels;
 using System.Timers;
 using System.Windows.Controls.Primitives;
 

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using RabbitMQ.Client;
 using RabbitMQ.Client.Events;
 using System;
 using System.ComponentModel;
@@ -40,7 +41,7 @@ namespace SoldeVan.Views.Shared
                 LoadContent(userControl);
             }
             else
-                new PopupWindow(Language.GetTitle("InfoTitle"), Language.GetTitle("HepsiburadaIntegrationNotAvailablePlan"), InfoStatus.Warning).Show();
+                new PopupWindow(TitleHelper.GetTitle("InfoTitle"), TitleHelper.GetTitle("HepsiburadaIntegrationNotAvailablePlan"), InfoStatus.Warning).Show();
 
             textEmpty();
             var page = sender as MenuItem;

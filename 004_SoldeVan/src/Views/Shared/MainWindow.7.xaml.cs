@@ -46,8 +46,6 @@ namespace SoldeVan.Views.Shared
 	/// </summary>
 	public partial class MainWindow : Window
 	{
-		protected IModel WmsSiparisDurum;
-
 		/// <summary>
 		/// Test routine: builds one fixed sample order and reports its status to the marketplace
 		/// named in OrderSource, then records the outcome in the platform log.

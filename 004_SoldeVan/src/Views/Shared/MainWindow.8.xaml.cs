@@ -23,21 +23,11 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Threading;
 using SoldeVan.BL;
-using SoldeVan.Views.Eslestirme;
-using SoldeVan.Views.Konsol;
-using SoldeVan.Views.Kupon;
 using SoldeVan.Views.Log;
-using SoldeVan.Views.PazaryeriSiparis;
-using SoldeVan.Views.PazaryeriSiparis.SiparisIslemleri;
-using SoldeVan.Views.Rapor;
-using SoldeVan.Views.Resource;
 using SoldeVan.Views.Shared;
-using SoldeVan.Views.TedarikciPazaryeriStok;
-using SoldeVan.Views.Urun;
-using SoldeVan.Views.UyumsoftEarchive;
-using TopSdk.T0.Tmc.Api;
 
 using Color = System.Windows.Media.Color;
+using WebResponse = MarketPlace.Model.WebResponse;
 
 namespace SoldeVan.Views.Shared
 {
@@ -46,7 +36,6 @@ namespace SoldeVan.Views.Shared
     /// </summary>
     public partial class MainWindow : Window
     {
-        protected IModel HepsiExpressSiparisDurum;
 
         /// <summary>
         /// This takes a JSON status-change message from the warehouse, forwards the status to the

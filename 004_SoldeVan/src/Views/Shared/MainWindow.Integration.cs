@@ -225,7 +225,7 @@ namespace SoldeVan.Views.Shared
 
                 // When mail sending is off, the customer address is changed so that shop
                 // notifications do not reach the real mailbox.
-                if (!c9211a8169c612dfa0b0219ebb51a5bb5.MailGonderilsin)
+                if (!Ayarlar.MailGonderilsin)
                 {
                     var email = item.invoice.address.email.Replace("amazon.com", "omni.com") + ".tr";
                     package.email = email;
@@ -347,16 +347,16 @@ namespace SoldeVan.Views.Shared
         {
             // Only one consumer thread is ever started. The settings argument is not used; the
             // settings are read again inside the thread.
-            if (c0bf18ecfb7d41a0edaec540be7c4b3ef == null)
+            if (rabbitThread == null)
             {
-                c0bf18ecfb7d41a0edaec540be7c4b3ef = new Thread(ConnectToTYGO);
-                c0bf18ecfb7d41a0edaec540be7c4b3ef.Start();
+                rabbitThread = new Thread(ConnectToTYGO);
+                rabbitThread.Start();
             }
         }
 
         private void ConnectToTYGO()
         {
-            var kafkaAyar = c9211a8169c612dfa0b0219ebb51a5bb5.TYGOKafkaAyar;
+            var kafkaAyar = Ayarlar.TYGOKafkaAyar;
             // Every connection setting must be non-empty; otherwise the thread ends without
             // connecting.
             if (kafkaAyar != null && !String.IsNullOrEmpty(kafkaAyar.BootstrapServers) && !string.IsNullOrEmpty(kafkaAyar.GroupId) && !string.IsNullOrEmpty(kafkaAyar.SaslUsername) && !string.IsNullOrEmpty(kafkaAyar.SaslPassword) && !string.IsNullOrEmpty(kafkaAyar.Topic))

@@ -9,13 +9,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using SoldeVan.BL;
-using SoldeVan.HelperClasses;
-using SoldeVan.Presenters.HepsiBurada.Create;
-using SoldeVan.Presenters.N11.Attribute;
-using SoldeVan.Presenters.Shared;
-using SoldeVan.Presenters.Calderel.Settings;
-using SoldeVan.Presenters.Trendyol.Attribute;
-using SoldeVan.Views.OtherPages;
 
 namespace SoldeVan.Views.Shared
 {

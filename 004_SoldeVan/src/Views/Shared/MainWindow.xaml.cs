@@ -1,23 +1,12 @@
-using MarketPlace.Amazon.Repositories;
 using SoldeVan.BL;
-using SoldeVan.Emoji;
-using SoldeVan.Views.Amazon.Pages;
-using SoldeVan.Views.eBay.Pages.PageHandlers;
-using SoldeVan.Views.eBay.Pages;
-using SoldeVan.Views.HepsiBurada.Pages;
-using SoldeVan.Views.Hepsiburada.Pages;
-using SoldeVan.Views.Ofix.Pages;
 using SoldeVan.Views.Shared.UserControls;
-using SoldeVan.Views.Wallmart.Pages;
 using SoldeVan.Utility;
 using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
-using SoldeVan.Views.Trendyol.Pages;
 using Newtonsoft.Json;
 using RabbitMQ.Client.Events;
 using RabbitMQ.Client;
 using RestSharp;
-using RestSharpAPI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -31,9 +20,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using MarketPlace.Tools;
-using SoldeVan.Views.PttAvm.Pages;
-using SoldeVan.Views.ModanisaPages;
-using SoldeVan.Views.HepsiBuradaIhracat.Pages;
 using MarketPlace.Calderel;
 namespace SoldeVan.Views.Shared
 {
