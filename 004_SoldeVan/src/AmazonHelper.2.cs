@@ -1,15 +1,12 @@
-using MarketPlace.Amazon.Service;
 using MarketPlace.Model;
 using MarketPlace.Tools;
 using MarketPlace.Calderel.Urun;
-using MarketPlace.Calderel.Urun.UrunServis;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using SoldeVan;
 using SoldeVan.BL;
-using UpdateProductBySellerSku;
 using static SoldeVan.AmazonClasses;
 
 namespace SoldeVan.BL;

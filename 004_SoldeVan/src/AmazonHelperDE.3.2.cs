@@ -2,7 +2,6 @@ using static SoldeVan.AmazonClasses;
 
 using MarketPlace.Amazon;
 using MarketPlace.Model;
-using MarketPlace.Calderel.Entegrasyon;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
 
@@ -17,11 +16,8 @@ using System.Web.SessionState;
 using System.Windows.Ink;
 using System.Xml.Serialization;
 
-using SoldeVan.AmazonServisleri;
 using SoldeVan.BL;
-using SoldeVan.SQL;
 
-using static AmazonClasses.ReportClass;
 
 namespace SoldeVan
 {

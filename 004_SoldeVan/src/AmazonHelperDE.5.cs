@@ -1,21 +1,14 @@
 using static SoldeVan.AmazonClasses;
 using MarketPlace.Amazon;
-using MarketPlace.Amazon.Amazon;
-using MarketPlace.Amazon.Amazon.Entity;
-using MarketPlace.Amazon.Amazon.Entity.Enums;
 using MarketPlace.Calderel;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
-using MarketPlace.Tools.Classes;
-using MarketPlace.Tools.Model;
-using MarketPlaceApp;
 using Newtonsoft.Json.Linq;
 using RestSharp;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
 using SoldeVan.BL;
-using static AmazonClasses.AttributeJsons;
 
 namespace SoldeVan;
 

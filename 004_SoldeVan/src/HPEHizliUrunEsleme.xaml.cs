@@ -1,6 +1,4 @@
 using MarketPlace.Model;
-using MarketPlace.Model.AmazonGenel;
-using MarketPlace.Tools.Amazon.SPAPI;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,8 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using SoldeVan.BL;
 using static SoldeVan.BL.DBLocal;
-using SoldeVan.BL.Hepsiexpress;
-using SoldeVan.Hepsiexpress;
 
 namespace SoldeVan
 {

@@ -1,22 +1,14 @@
 using MarketPlace.Model;
-using MarketPlace.Model.Model.TgUrun;
 using MarketPlace.Model.Models;
 using MarketPlace.Calderel;
-using MarketPlace.Calderel.Models;
-using MarketPlace.Calderel.Models.Requests;
 using MarketPlace.Tools;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
 using SoldeVan.BL;
 using A;
-using MarketPlace.Amazon.Models._2024_04_01;
-using MarketPlace.Amazon.Models;
 using MarketPlace.Model.Enums;
-using MarketPlace.Tools.Services.ProductOperations;
-using MarketPlace.Tools.Products;
 using MarketPlace.Amazon;
-using MarketPlace.Amazon.VatCategories;
 using ProductInfo = MarketPlace.Model.Models.ProductInfo;
 
 

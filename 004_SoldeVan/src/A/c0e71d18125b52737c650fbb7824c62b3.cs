@@ -11,7 +11,6 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
-using SoldeVan.Entities;
 using MarketPlace.Tools;
 
 namespace SoldeVan.BL

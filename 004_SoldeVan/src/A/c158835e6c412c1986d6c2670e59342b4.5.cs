@@ -2,10 +2,6 @@ using MarketPlace.Calderel;
 using MarketPlace.Tools;
 using System;
 using System.Collections.Generic;
-using SoldeVan.Pages.Controls.DialogMessage;
-using SoldeVan.Pages.Controls.Paketler;
-using SoldeVan.Pages.Controls.Popups;
-using SoldeVan.Pages.Controls.Urunler;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 
 namespace A

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using MarketPlace.Model;
 using SoldeVan.N11WebUrunServis;
-using SoldeVan.N11WebSiparisServis;
 using System.Threading;
 using MarketPlace.Calderel;
 using MarketPlace.Tools;

@@ -1,6 +1,3 @@
-using A = MarketPlace.Tools.CommonHelper;
-using MarketPlace.Engine.Helpers;
-using MarketPlace.Helper;
 using MarketPlace.Model;
 using MarketPlace.Model.Enums;
 using MarketPlace.Tools;
@@ -10,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SoldeVan.BL;
 using SoldeVan.N11SiparisServis;
-using ARService = MarketPlace.Calderel.CalderelSiparisServis.ARService;
 
 namespace A
 {

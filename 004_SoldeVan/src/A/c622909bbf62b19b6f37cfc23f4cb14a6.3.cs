@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using SoldeVan.BL;
-using SoldeVan.Component;
 
 namespace A
 {

@@ -1,21 +1,11 @@
-using MarketPlace.Amazon.Sistem;
-using MarketPlace.Helper;
 using MarketPlace.Model;
-using MarketPlace.Calderel.Katalog;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
-using MarketPlace.Tools.Calderel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using SoldeVan.BL;
-using SoldeVan.BL.PDF;
-using SoldeVan.BL.UrunAramaYMseller.Entity;
-using SoldeVan.Code.Eticaret;
-using SoldeVan.Code.Programlar;
-using SoldeVan.DAL.DALYAni;
-using SoldeVan.DAL.Eticaret;
 
 namespace A
 {

@@ -1,4 +1,3 @@
-using A = MarketPlace.Tools.CommonHelper;
 namespace SoldeVan.AkakceCanlıService
   {
   using System;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using SoldeVan.AkakceCanlıService;
-using SoldeVan.Helper;
 
 namespace SoldeVan.BL
 {

@@ -1,24 +1,9 @@
-using MarketPlace.Calderel.Action;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
 using System;
 using System.Linq;
 using MarketPlace.Model;
-using MarketPlace.Model.Amazon;
-using MarketPlace.Model.Allesgo;
-using MarketPlace.Model.Ciceksepeti;
-using MarketPlace.Model.Common;
-using MarketPlace.Model.Hepsiburada_v2;
-using MarketPlace.Model.N11;
-using MarketPlace.Model.OpenCart;
-using MarketPlace.Model.PttAVM;
 using MarketPlace.Model.Trendyol;
-using MarketPlace.Model.Woocommerce;
-using MarketPlace.Model.ODEONtrans;
-using MarketPlace.Model.Request;
-using MarketPlace.Model.Zalando;
-using MarketPlace.Model.Lcwaikiki;
-using MarketPlace.Model.Prestashop;
 using RestSharp;
 
 namespace SoldeVan.BL

@@ -4,25 +4,12 @@ using System.Text;
 using MarketPlace.Calderel;
 using MarketPlace.Tools;
 using MarketPlace.Calderel.Urun;
-using MarketPlace.Calderel.UrunStok;
-using MarketPlace.Amazon.Inventory;
-using MarketPlace.Amazon.Pricing;
 using System.Windows;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
 using RestSharp;
 using Newtonsoft.Json.Linq;
-using MarketPlace.Amazon.Catalog;
 using MarketPlace.Model;
-using MarketPlace.Amazon.Subscriptions;
-using MarketPlace.Amazon.Subscriptions.Model;
-using MarketPlace.Amazon.Inventory.Model;
-using MarketPlace.Amazon.Pricing.Model;
-using MarketPlace.Amazon.UploadVerifying.Model;
-using MarketPlace.Amazon.Catalog.Model;
-using MarketPlace.Amazon.Feeds.Model;
-using MarketPlace.Amazon.Reports;
-using MarketPlace.Amazon.Reports.Model;
 using System.ServiceModel;
 
 namespace SoldeVan.BL

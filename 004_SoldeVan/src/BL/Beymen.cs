@@ -1,4 +1,3 @@
-using A = MarketPlace.Tools.CommonHelper;
 using MarketPlace.Model;
 using MarketPlace.Model.BeymenModels;
 using MarketPlace.Model.CampaignModels;

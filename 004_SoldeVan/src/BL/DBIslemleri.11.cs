@@ -1,4 +1,3 @@
-using A = MarketPlace.Tools.CommonHelper;
 namespace SoldeVan.BL {
     using MarketPlace.Model;
     using MarketPlace.Tools;

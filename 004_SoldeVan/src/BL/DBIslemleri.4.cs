@@ -1,11 +1,8 @@
 using MarketPlace.Model;
-using MarketPlace.Model.ModalyticsModals;
-using MarketPlace.Model.TrendyolModels;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
-using MarketPlace.Model.VodafoneModel;
 using System.Windows.Forms;
 using System.Windows.Markup;
 

@@ -1,4 +1,3 @@
-using AmazonClasses;
 using MarketPlace.Model;
 using MarketPlace.Tools;
 using Newtonsoft.Json;

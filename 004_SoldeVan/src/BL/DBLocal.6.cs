@@ -1,6 +1,5 @@
 using MarketPlace.Model;
 using MarketPlace.Calderel.Urun;
-using MarketPlace.Calderel.UyeIslemleri;
 using MarketPlace.Tools;
 using Newtonsoft.Json.Linq;
 using System;

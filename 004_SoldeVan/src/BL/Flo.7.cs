@@ -1,6 +1,5 @@
 using MarketPlace.Model;
 using MarketPlace.Calderel;
-using MarketPlace.Calderel.Siparis;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using A = MarketPlace.Tools.CommonHelper;
 namespace SoldeVan.BL
 {
     public partial class Flo: BLUrunAktarim

@@ -8,8 +8,6 @@ using RestSharp;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
-using static MarketPlace.Amazon.Amazon;
-using static MarketPlace.Model.GlobalEnums;
 using static SoldeVan.BL.Fruugo.OrderProccessResponse;
 using static SoldeVan.BL.Fruugo.OrdersProccessRequest;
 namespace SoldeVan.BL

@@ -4,8 +4,6 @@ using Newtonsoft.Json.Linq;
 using RestSharp;
 using System;
 using System.Collections.Generic;
-using SoldeVan.Model;
-using static MarketPlace.Tools.Wording;
 
 namespace SoldeVan.BL
 {

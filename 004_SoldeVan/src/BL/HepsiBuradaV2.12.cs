@@ -1,7 +1,6 @@
 using MarketPlace.Model;
 using MarketPlace.Tools;
 using MarketPlace.Calderel;
-using MarketPlace.Calderel.CalderelUrunServis;
 using System;
 using System.Linq;
 

@@ -9,19 +9,10 @@ using System.Runtime.CompilerServices;
 using System.Timers;
 using System.Web;
 using System.Windows;
-using SoldeVan.Properties;
-using static SoldeVan.BL.AmazonDefaultView;
-using static SoldeVan.BL.Hepsiburada;
 using static SoldeVan.BL.HepsiBuradaV2;
 using static SoldeVan.BL.HepsiBuradaV2.listWarehouse;
 using static SoldeVan.BL.IdeaSoft;
-using static SoldeVan.BL.IdeaSoftWizard.TrendyolCategoryRoot;
-using static SoldeVan.BL.Instagram;
-using static SoldeVan.BL.Instagram.ProductListClass;
-using static SoldeVan.BL.Calderelorders;
 using static SoldeVan.BL.Trendyol;
-using static SoldeVan.BL.TrendyolClasses;
-using static SoldeVan.BL.TrendyolClasses.SupplierProductRoot;
 
 namespace SoldeVan.BL
 {

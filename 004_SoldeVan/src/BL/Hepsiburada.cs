@@ -275,4 +275,25 @@ namespace SoldeVan.BL
         public List<string> includedMerchants { get { return this._includedMerchants; } set { this._includedMerchants = value; } }
 
     }
+
+    /// <summary>
+    /// Values of one category attribute, as HepsiExpressApi.GetOzellikDegerleri reads them.
+    /// </summary>
+    public class HepsiExpressAttributesValues
+    {
+        public List<HepsiExpressAttributesValuesData> data { get; set; }
+    }
+
+    public class HepsiExpressAttributesValuesData
+    {
+        public string value { get; set; }
+    }
+
+    /// <summary>
+    /// The store's listings, read page by page; listings starts empty so pages can be added to it.
+    /// </summary>
+    public class HepsiExpressUrunler
+    {
+        public List<Listing> listings { get; set; } = new List<Listing>();
+    }
 }

@@ -153,6 +153,27 @@ namespace SoldeVan.BL
     public class HopiShopOrderItems { }
 
     /// <summary>
+    /// The marketplace's brand list; options starts empty so cached rows can be added to it.
+    /// </summary>
+    public class HopiShopMarkalar
+    {
+        public List<HopiMarkaOptions> options { get; set; } = new List<HopiMarkaOptions>();
+    }
+
+    /// <summary>
+    /// One brand; the local table keeps id and value, the brand screens read id and name.
+    /// </summary>
+    public class HopiMarkaOptions
+    {
+        public int id { get; set; }
+        public string name { get; set; }
+        public string value { get; set; }
+    }
+
+    /// <summary>The cargo company list; no caller reads its fields yet.</summary>
+    public class HopiShopKargolar { }
+
+    /// <summary>
     /// One page of the marketplace's product list; count_of_pages tells how many pages there are.
     /// </summary>
     public class GetProductResult

@@ -1,8 +1,4 @@
-using MarketPlace.Model.Attributes;
 using MarketPlace.Calderel;
-using MarketPlaceAPI;
-using MarketPlaceAPI.Model;
-using MarketPlaceAPI.CalderelServis;
 using Newtonsoft.Json;
 using RestSharp;
 using System;

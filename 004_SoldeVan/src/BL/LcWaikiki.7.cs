@@ -1,4 +1,3 @@
-using MarketPlace.Tools.Class;
 using System;
 using System.Collections.Generic;
 

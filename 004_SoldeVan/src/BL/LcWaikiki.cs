@@ -1,11 +1,9 @@
-using A = MarketPlace.Tools.CommonHelper;
 using MarketPlace.Model;
 using MarketPlace.Tools;
 using MarketPlace.Calderel;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Security.Principal;
-using SoldeVan.Common;
 
 namespace SoldeVan.BL
 {

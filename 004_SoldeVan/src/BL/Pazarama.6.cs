@@ -1,13 +1,8 @@
-using MarketPlace.Amazon.Model.Product;
-using MarketPlace.Amazon.Model.Sepetim;
-using MarketPlace.Amazon.XSD.ProductXSD;
-using MarketPlace.Callback.Model;
 using MarketPlace.Model;
 using MarketPlace.Model.CampaignModels;
 using MarketPlace.Calderel;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
-using MarketPlace.Tools.Seller;
 using Newtonsoft.Json;
 using RestSharp;
 using System.Data.SQLite;

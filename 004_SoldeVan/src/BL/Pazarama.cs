@@ -1,4 +1,3 @@
-using A = MarketPlace.Tools.CommonHelper;
 using System.Text.Json;
 using System.Collections.Generic;
 using System.Net.Http;

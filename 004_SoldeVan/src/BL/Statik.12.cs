@@ -7,7 +7,6 @@ using RabbitMQ.Client;
 using MarketPlace.Model;
 using System.Windows;
 using System.Globalization;
-using static MarketPlace.Model.DestekModel;
 using RabbitMQ.Client.Events;
 using MarketPlace.Calderel;
 using System.Windows.Controls;
@@ -19,12 +18,9 @@ using System.Security.Claims;
 using Newtonsoft.Json;
 using BarcodeLib;
 using BarcodeStandard;
-using static MarketPlace.Calderel.CalderelGonderiFiyatlariServis;
 using MarketPlace.Tools;
 using SoldeVan.Views.Shared;
-using static MarketPlace.Calderel.CalderelSiparisServisSb.UyeKaydetDB;
 using MarketPlace.Calderel.Urun;
-using static MarketPlace.Calderel.CalderelUrunServis;
 
 namespace SoldeVan.BL
 {

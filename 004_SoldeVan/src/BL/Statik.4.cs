@@ -1,7 +1,6 @@
 using MarketPlace.Amazon;
 using MarketPlace.Model;
 using MarketPlace.Calderel;
-using MarketPlace.Calderel.Siparis;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
 using MaterialDesignThemes.Wpf;

@@ -121,7 +121,7 @@ namespace SoldeVan.BL
                     {
                         if (siparisListe.content.Count() > 0)
                         {
-                            foreach (Content siparis in siparisListe.content)
+                            foreach (orders.Content siparis in siparisListe.content)
                             {
                                 try
                                 {
@@ -361,7 +361,7 @@ namespace SoldeVan.BL
         /// </summary>
         public List<Trendyol.orders.Content> SiparisGetirByTrendyolModel(SiparisListeRequestModel listeRequestModel)
         {
-            List<Content> contents = new List<Content>();
+            List<orders.Content> contents = new List<orders.Content>();
             List<Response> responseList = new List<Response>();
 
             string url = Config.Settings.TrendyolURL + "order/sellers/" + ApiKeyConfig.SellerID + "/orders?return=False";
@@ -423,7 +423,7 @@ namespace SoldeVan.BL
                     {
                         if (siparisListe.content.Count() > 0)
                         {
-                            List<Content> contentsListe = siparisListe.content;
+                            List<orders.Content> contentsListe = siparisListe.content;
                             contents.AddRange(contentsListe);
                         }
                     }

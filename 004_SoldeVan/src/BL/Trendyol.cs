@@ -18,7 +18,7 @@ namespace SoldeVan.BL
         public Trendyol()
         {
             SupplierID = Ayarlar.TYSupplierID;
-            Usurname = Ayarlar.TYUsername;
+            Username = Ayarlar.TYUsername;
             Password = Ayarlar.TYPassword;
             RequestAdress = "https://api.trendyol.com/sapigw/suppliers/" + SupplierID.ToString();
             RequestLabelAdress = "https://api.trendyol.com/sapigw/labels" + SupplierID.ToString();
@@ -31,7 +31,7 @@ namespace SoldeVan.BL
         public string RequestAdress { get; set; }
         public string RequestLabelAdress { get; set; }
         public long SupplierID { get; set; }
-        public string Usurname { get; set; }
+        public string Username { get; set; }
         public string Password { get; set; }
         public string UserAgentValue { get; set; }
     }

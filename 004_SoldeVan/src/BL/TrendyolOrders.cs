@@ -24,6 +24,18 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
+        /// One listed product of the marketplace, as the product list answers it.
+        /// </summary>
+        public class Content
+        {
+            public string barcode { get; set; }
+            public string categoryName { get; set; }
+            public double listPrice { get; set; }
+            public double salePrice { get; set; }
+            public int quantity { get; set; }
+        }
+
+        /// <summary>
         /// Shape of the marketplace's shipment-package (order) list, as SiparisGetir and
         /// SiparisGetirByTrendyolModel read it. Property names are the JSON keys; dates are Unix
         /// milliseconds.

@@ -1,16 +1,8 @@
-using MarketPlace.DAL;
-using MarketPlace.DAL.Kargolars;
-using MarketPlace.DAL.Kargolars.HepsijetKargo;
-using MarketPlace.DAL.Kargolars.MngKargo;
-using MarketPlace.DAL.Kargolars.PttKargo;
-using MarketPlace.DAL.Kargolars.PttKargo.Model;
-using MarketPlace.DAL.Siparis.Entegrasyonlar.Geliver;
 using MarketPlace.Model;
 using MarketPlace.Model.Enums;
 using MarketPlace.Tools;
 using Newtonsoft.Json;
 using System.Data.SQLite;
-using SoldeVan.ArasCargoService;
 
 
 namespace SoldeVan.BL

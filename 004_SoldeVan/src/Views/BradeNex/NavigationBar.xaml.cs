@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using SoldeVan.BL;
-using SoldeVan.FrameworkExtentions;
 using SoldeVan.Views.Shared;
 
 namespace SoldeVan.Views.BradeNex

@@ -1,4 +1,3 @@
-using MarketPlace.Tools.Service;
 using MarketPlace.Calderel;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using A = MarketPlace.Tools.CommonHelper;
 #pragma warning disable CS1591
 
 namespace SoldeVan.Views.CicekSepeti

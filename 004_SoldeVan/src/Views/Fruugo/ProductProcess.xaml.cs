@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using MarketPlace.Model;
-using SoldeVan.Classes;
 using SoldeVan.Views.Shared;
 using SoldeVan.BL;
 using System.Windows.Media.Animation;

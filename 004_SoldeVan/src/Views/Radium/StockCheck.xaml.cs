@@ -1,4 +1,3 @@
-using A = MarketPlace.Tools.CommonHelper;
 using MarketPlace.Model;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;

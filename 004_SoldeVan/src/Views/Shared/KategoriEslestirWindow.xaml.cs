@@ -247,82 +247,6 @@ namespace SoldeVan.Views.Shared
             }
         }
 
-        private void OmniKategoriWorker_DoWork(object sender, DoWorkEventArgs e)
-        {
-            if (e.Argument != null)
-            {
-                var param = e.Argument as OmniKategoriWorkerParams;
-
-                // The second argument tells the fill routine whether this is the edit screen.
-                OmniKategorileriDoldur(param, _eslestirme != null);
-
-                // DoWork runs off the UI thread, so control updates go through Dispatcher.Invoke.
-                // The three parent combos are locked and show the saved names, with the full name
-                // repeated in the tooltip.
-                Dispatcher.Invoke(() =>
-                {
-                    cbOmniKategoriUst.IsEnabled = false;
-                    cbOmniKategoriOluikUst.IsEnabled = false;
-                    cbOmniKategoriTipUst.IsEnabled = false;
-                    cbOmniKategoriUst.Text = _eslestirme.UKategoriAdi;
-                    cbOmniKategoriUst.ToolTip = _eslestirme.UKategoriAdi;
-                    cbOmniKategoriOluikUst.Text = _eslestirme.OKategoriAdi;
-                    cbOmniKategoriOluikUst.ToolTip = _eslestirme.OKategoriAdi;
-                    cbOmniKategoriTipUst.Text = _eslestirme.TKategoriAdi;
-                    cbOmniKategoriTipUst.ToolTip = _eslestirme.TKategoriAdi;
-
-                    XmlTitleAttribute xmlTitleAttribute = new XmlTitleAttribute();
-                    try
-                    {
-                        xmlTitleAttribute.FirstSelectedCategory = _eslestirme.UKategoriAdi;
-                        xmlTitleAttribute.SecondCategory = _eslestirme.OKategoriAdi;
-                        xmlTitleAttribute.ThirdCategory = _eslestirme.TKategoriAdi;
-                        // When Extra is empty, the saved OmniKategoriPrice is used. When Extra
-                        // holds JSON, only Trendyol takes its Commission, falling back to
-                        // OmniKategoriPrice if Commission is blank. Other types leave
-                        // OmniPriceValue unset.
-                        if (string.IsNullOrEmpty(_eslestirme.Extra))
-                        {
-                            xmlTitleAttribute.OmniPriceValue = _eslestirme.OmniKategoriPrice;
-                        }
-                        else
-                        {
-                            var extraObj = JsonHelper.Deserialize<ExtraJson>(_eslestirme.Extra);
-                            if (extraObj != null)
-                            {
-                                if (_tip == EntegrasyonTipi.Trendyol)
-                                {
-                                    xmlTitleAttribute.OmniPriceValue = !string.IsNullOrEmpty(extraObj.Commission) ? Convert.ToDecimal(extraObj.Commission) : _eslestirme.OmniKategoriPrice;
-                                }
-                            }
-                        }
-
-                    }
-                    catch (Exception ex)
-                    {
-                    }
-                });
-            }
-        }
-        private void OmniKategoriWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-        {
-            Dispatcher.Invoke(() =>
-            {
-                cbOmniKategoriUst.Visibility = Visibility.Collapsed;
-                lblOmniKategoriUst.Visibility = Visibility.Visible;
-                if (_tip != EntegrasyonTipi.Decathlon)
-                {
-                    btnDevam.Content = Properties.Resources.Button_Save;
-                    btnDevam.IsEnabled = true;
-                }
-                else
-                {
-                    // Decathlon does not stop at a Save button after loading. It goes straight on
-                    // to GonderWorker.
-                    GonderWorker.RunWorkerAsync();
-                }
-            });
-        }
 
         OnixKategoriFonksiyonlari fukat = new OnixKategoriFonksiyonlari();
 
@@ -339,50 +263,6 @@ namespace SoldeVan.Views.Shared
         SoldeVan.BL.Dalrolor dalrolor = new SoldeVan.BL.Dalrolor();
 
         private bool isLoad = true;
-        private void CalderelKategoriWorker_DoWork(object sender, DoWorkEventArgs e)
-        {
-            // HTML is stripped from each store category name on the worker thread, before anything
-            // is bound. The items are changed in place and then copied into a new list.
-            CalderelKategoriList = ayarlar.CalderelKategoriGetir().Select(s => { s.KategoriTanim = s.KategoriTanim.StripHtml(); return s; }).ToList();
-
-            Dispatcher.Invoke(() =>
-            {
-                XmlTitleAttribute xmlTitleAttribute = new XmlTitleAttribute();
-                //Eşleştirme window'unda mıyız?
-                if (_eslestirme == null)
-                {
-                    SetCalderelKategoriToComboBox();
-                }
-            });
-        }
-        private void CalderelKategoriWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-        {
-            Dispatcher.Invoke(() =>
-            {
-                // These types, and the edit screen, have no follow-up step, so the button saves.
-                // All other types get a Next button.
-                if (_tip == EntegrasyonTipi.Product3 || _tip == EntegrasyonTipi.Cdiscount || _tip == EntegrasyonTipi.PttAVM || _eslestirme != null
-                     || _tip == EntegrasyonTipi.Boyner)
-                {
-                    btnDevam.Content = Properties.Resources.Label_Save;
-                    btnDevam.IsEnabled = true;
-                    cbAttributeOpen = false;
-                }
-                else
-                {
-                    btnDevam.Content = Properties.Resources.Button_Next;
-                    btnDevam.IsEnabled = true;
-                    cbAttributeOpen = false;
-                }
-            });
-
-            // The category warning is kept only when creating a new Trendyol mapping.
-            if (_tip != EntegrasyonTipi.Trendyol || _eslestirme != null)
-            {
-                omniCategoryWarning.Visibility = Visibility.Collapsed;
-            }
-            
-        }
         private void cbKategoriUst_DropDownClosed(object sender, EventArgs e)
         {
             omniKategoriSearchBox.IsReadOnly = true;

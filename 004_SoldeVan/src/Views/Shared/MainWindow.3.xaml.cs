@@ -18,9 +18,9 @@ namespace SoldeVan.Views.Shared
     {
         private void btnLeftMenu_Click(object sender, RoutedEventArgs e)
         {
-            // The clicked button's Name is the routing key: it is lower-cased and matched against
-            // the EntegrasyonTipi values and, separately, against the Platform names in
-            // MarketplaceDurumList, so renaming a button in XAML changes which marketplace opens.
+            // The clicked button's Name is the routing key: it is matched, without regard to case,
+            // against the EntegrasyonTipi member names and, separately, against the Platform names
+            // in MarketplaceDurumList, so renaming a button changes which marketplace opens.
             var btnLeftMenu = (sender as Button);
             // Before the new selection is built, everything left from the last one is cleared: the
             // header text, button colours, the left menu, the navigation bar area and the progress
@@ -34,12 +34,10 @@ namespace SoldeVan.Views.Shared
             MenuItem.Children.Clear();
             ProgressPanel.Children.Clear();
             currentMarketplace = MarketPlace.Model.EntegrasyonTipi.None;
-            // The match compares each enum value's string form with the lower-cased button name,
-            // so it only succeeds for values whose text is already lower case. With no match,
-            // FirstOrDefault returns a default pair whose Key is then cast to EntegrasyonTipi.
-            var settingType = EnumHelper.GetAllV2<EntegrasyonTipi>().Where(x => x.Value.ToString() == btnLeftMenu.Name.ToLower()).FirstOrDefault();
-
-            currentMarketplace = (EntegrasyonTipi)settingType.Key;
+            // A name that is no member's name leaves None.
+            EntegrasyonTipi settingType;
+            if (Enum.TryParse(btnLeftMenu.Name, true, out settingType))
+                currentMarketplace = settingType;
             // The "getir212" button has its own name but opens the Pazarama screens. This runs
             // after the enum lookup, so it always wins for that button.
             if(btnLeftMenu.Name == "getir212")
@@ -198,7 +196,28 @@ Daha fazla bilgi için, destek talebi oluşturarak destek alabilirsiniz.",
                     // None is reached when the button name matched no enum value. The progress bar
                     // below is still added, with None.
                     case MarketPlace.Model.EntegrasyonTipi.None:
-
+                        // Dalrolor has no EntegrasyonTipi; its button is told by its name.
+                        if (btnLeftMenu.Name == "Dalrolor")
+                        {
+                            LoadContent(new Views.Dalrolor.Settings());
+                            MenuItem.Children.Add(new Views.Dalrolor.NavigationBar());
+                        }
+                        break;
+                    case MarketPlace.Model.EntegrasyonTipi.HepsiBurada:
+                        if (result.Durum.AyarKayitEdildi)
+                        {
+                            type = "2";
+                            LoadContent(new Views.HepsiBurada.Settings());
+                        }
+                        MenuItem.Children.Add(new Views.HepsiBurada.NavigationBar(type));
+                        break;
+                    case MarketPlace.Model.EntegrasyonTipi.Akakce:
+                        if (result.Durum.AyarKayitEdildi)
+                        {
+                            type = "2";
+                            LoadContent(new Views.Akakce.Settings());
+                        }
+                        MenuItem.Children.Add(new Views.Akakce.NavigationBar(type));
                         break;
                     #region Pasif Pazaryerleri
                     case MarketPlace.Model.EntegrasyonTipi.CicekSepeti:

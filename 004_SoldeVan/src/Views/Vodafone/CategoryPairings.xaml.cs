@@ -1,5 +1,4 @@
 using MarketPlace.Model;
-using MarketPlace.Tools.Helper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,9 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using SoldeVan.BL;
 using SoldeVan.Views.Shared;
-using MarketPlace.Model.Models.Vodafone;
-using SoldeVan.Views.TopTan;
-using SoldeVan.Views.Hepsiburada;
 
 namespace SoldeVan.Views.Vodafone
 {

@@ -1,8 +1,6 @@
 using MarketPlace.Amazon;
 using MarketPlace.Model;
 using MarketPlace.Tools;
-using MarketPlace.Tools.API;
-using MarketPlace.Tools.Helper;
 using Newtonsoft.Json;
 using System;
 using System.Data;
@@ -10,12 +8,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using SoldeVan.BL;
-using SoldeVan.BL.Repository;
-using TICSAAS = MarketPlace.Tools.Helper.CalderelHelper;
 using MP_TI = MarketPlace.Calderel;
 using MP_TO = MarketPlace.Tools;
 using SoldeVan.Views.Shared;
-using SoldeVan.Views.Shared.StaticMethod;
 
 namespace SoldeVan.Views.Shared.UserControls
 {

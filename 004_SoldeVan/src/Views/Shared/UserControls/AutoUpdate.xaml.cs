@@ -1,13 +1,11 @@
 using MarketPlace.Amazon;
 using MarketPlace.Model;
 using MarketPlace.Tools;
-using MarketPlace.Tools.Enums;
 using System.Runtime;
 using System.Timers;
 using System.Windows;
 using System.Windows.Controls;
 using SoldeVan.BL;
-using SoldeVan.Helpers;
 
 namespace SoldeVan.Views.Shared.UserControls
 {

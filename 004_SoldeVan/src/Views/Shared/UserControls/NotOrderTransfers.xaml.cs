@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using SoldeVan.BL;
-using SoldeVan.Properties;
 
 
 namespace SoldeVan.Views.Shared.UserControls
