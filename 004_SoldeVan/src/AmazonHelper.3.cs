@@ -3,11 +3,11 @@ using System;
 using System.Linq;
 using SoldeVan.BL;
 using static SoldeVan.BL.Statik;
-using A = MarketPlace.Amazon;
 using MarketPlace.Amazon;
 using MarketPlace.Model;
 
 namespace SoldeVan.BL;
+using A = MarketPlace.Amazon;
 
 public partial class AmazonHelper
 {

@@ -1,21 +1,12 @@
-using Amazon.SellingPartner;
 using MarketPlace.Calderel;
-using MarketPlace.Model.Helpers;
 using Newtonsoft.Json.Linq;
 
 
 using Newtonsoft.Json;
 using RestSharp;
-using MarketPlace.Amazon.Models.ProductTypeDefinition;
-using MarketPlace.Amazon.Models.FeedDocument;
-using AmazonProductCreator.Builders;
-using AmazonProductCreator.Models;
-using AmazonProductCreator;
 using MarketPlace.Model;
-using AmazonProductCreator.Models.ProductTypeMaps;
 using SoldeVan.BL;
 using System.Security.Cryptography;
-using MarketPlace.Model.Filters;
 
 namespace SoldeVan;
 

@@ -7,9 +7,7 @@ using SoldeVan.BL;
 using System.IO;
 using static SoldeVan.AmazonClasses;
 using MarketPlace.Model;
-using AmazonFeedProcessor;
 using MarketPlace.Model.CampaignModels;
-using MarketPlace.Model.Classes;
 using MarketPlace.Tools;
 
 namespace SoldeVan

@@ -1,4 +1,4 @@
-using AmazonClasses;
+using static SoldeVan.AmazonClasses;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

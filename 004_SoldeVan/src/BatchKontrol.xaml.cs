@@ -7,7 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows;
-using SoldeVan.BL.DBIslemleri;
+using static SoldeVan.BL.DBIslemleri;
 using System.Windows.Controls;
 using SoldeVan.BL;
 

@@ -20,7 +20,6 @@ using MarketPlace.Model.HepsiburadaModel;
 using MarketPlace.Model.GittiGidiyor;
 using static SoldeVan.BL.TrendyolGo;
 using Result = MarketPlace.Tools.Result;
-using WebSockerProtocol = SoldeVan.BL.WebSockerProtocol;
 using static SoldeVan.BL.WebSockerProtocol;
 using MarketPlace.Model.TikTokShopModel;
 

@@ -14,7 +14,6 @@ using System.Windows.Input;
 using System.Windows.Markup;
 
 using SoldeVan.BL;
-using MarketPlace.Tes;
 
 
 

@@ -52,20 +52,20 @@ namespace MarketPlace.Model
         public int HBSiparisNo { get; set; }
         public int HBGarantiSuresiBuradanAktar { get; set; }
         public string HBPrefix { get; set; }
-        public string HBBarkodaGoreAktar { get; set; }
+        public bool HBBarkodaGoreAktar { get; set; }
         public int HBVaryantGrupIDBuradanAktar { get; set; }
         public bool HBKomisyonMarketPlaceGrupdanAktar { get; set; }
         public bool HBEksiStokAdediMarketPlaceGrupdanAktar { get; set; }
         public int HBSiparisDurumuGuncelleme { get; set; }
         public int HBStokMagaza { get; set; }
         public int TYGOStokKodunuBuradanAktar { get; set; }
-        public string HBStoguMagadanAktar { get; set; }
+        public bool HBStoguMagadanAktar { get; set; }
         public int HBIadeAktar { get; set; }
         public int HBVadeAktar { get; set; }
         public int HBKargoTeslimAktar { get; set; }
         public int HBStokKodunaGoreAktar { get; set; }
-        public int HBOmniChannel { get; set; }
-        public int HBUpdatePrice { get; set; }
+        public bool HBOmniChannel { get; set; }
+        public bool HBUpdatePrice { get; set; }
         public string HopiLisans { get; set; }
         public string HopiToken { get; set; }
         public string HopiSatisFiyatiTuru { get; set; }
@@ -100,7 +100,7 @@ namespace MarketPlace.Model
         public string BvByThirdPartID { get; set; }
         public int BvByEksiStokAdedi { get; set; }
         public string BvByPrefix { get; set; }
-        public string BvByBarkodaGoreAktar { get; set; }
+        public bool BvByBarkodaGoreAktar { get; set; }
         public int BvByRengiBuradanAktar { get; set; }
         public int BvByCinsiyetiBuradanAktar { get; set; }
         public int BvBySezonuBuradanAktar { get; set; }
@@ -110,12 +110,12 @@ namespace MarketPlace.Model
         public string BvByKomisyonDegeri { get; set; }
         public string BvByFiyatTuru { get; set; }
         public string TYLisansKey { get; set; }
-        public string TYSupplierID { get; set; }
+        public int TYSupplierID { get; set; }
         public string TYUsername { get; set; }
         public string TYPassword { get; set; }
         public int TYEksiStokAdedi { get; set; }
         public string TYPrefix { get; set; }
-        public string TyBarkodaGoreAktar { get; set; }
+        public bool TyBarkodaGoreAktar { get; set; }
         public int TYRengiBuradanAktar { get; set; }
         public int TYCinsiyetiBuradanAktar { get; set; }
         public int TYMarkaBuradanAktar { get; set; }
@@ -132,14 +132,14 @@ namespace MarketPlace.Model
         public bool TYEksiStokAdediMarketPlaceGrupdanAktar { get; set; }
         public int TYBarkodTuru { get; set; }
         public int TYStokMagaza { get; set; }
-        public string TYStoguMagadanAktar { get; set; }
+        public bool TYStoguMagadanAktar { get; set; }
         public int TYIadeAktar { get; set; }
         public int TYVadeAktar { get; set; }
         public int TYKargoTeslimAktar { get; set; }
         public int TYSiparisDurumuGuncelleme { get; set; }
         public int TYFiyatGuncelle { get; set; }
-        public int TYOmniChannel { get; set; }
-        public int TYNewProductSend { get; set; }
+        public bool TYOmniChannel { get; set; }
+        public bool TYNewProductSend { get; set; }
         public string ALLisansKey { get; set; }
         public string ALApiKey { get; set; }
         public string ALApiScreet { get; set; }
@@ -157,14 +157,14 @@ namespace MarketPlace.Model
         public string ALurl { get; set; }
         public int ALCargoTeminSuresi { get; set; }
         public AliexpressTokenModel ALToken { get; set; }
-        public string ALBarkodaGoreAktar { get; set; }
+        public bool ALBarkodaGoreAktar { get; set; }
         public int ALMarketPlaceAktif { get; set; }
         public int ALUrunAdiEslestir { get; set; }
         public int ALAciklamaEslestir { get; set; }
         public bool ALKomisyonMarketPlaceGrupdanAktar { get; set; }
         public bool ALEksiStokAdediMarketPlaceGrupdanAktar { get; set; }
         public string TYGOLisansKey { get; set; }
-        public string TYGOSupplierID { get; set; }
+        public int TYGOSupplierID { get; set; }
         public string TYGOUsername { get; set; }
         public string TYGOPassword { get; set; }
         public int TYGOEksiStokAdedi { get; set; }
@@ -172,7 +172,7 @@ namespace MarketPlace.Model
         public string TYGOKomisyonDegeri { get; set; }
         public string TYGOFiyatTuru { get; set; }
         public string TYGOIndirimliFiyat { get; set; }
-        public string TYGOSiteAdetAktar { get; set; }
+        public bool TYGOSiteAdetAktar { get; set; }
         public int TYGOMarketPlaceAktif { get; set; }
         public int TYGOUrunKodunuBuradanAktar { get; set; }
         public bool TYGOBarkodaGoreAktar { get; set; }
@@ -181,13 +181,13 @@ namespace MarketPlace.Model
         public bool TYGOEksiStokAdediMarketPlaceGrupdanAktar { get; set; }
         public string TYGOStoreIDS { get; set; }
         public string TYGOSiparisDurumlari { get; set; }
-        public string TYGOAlternatifTeslimatGonder { get; set; }
+        public bool TYGOAlternatifTeslimatGonder { get; set; }
         public string CSLisansKey { get; set; }
-        public string CSSupplierID { get; set; }
+        public int CSSupplierID { get; set; }
         public string CSApiKey { get; set; }
         public int CSEksiStokAdedi { get; set; }
         public string CSPrefix { get; set; }
-        public string CSBarkodaGoreAktar { get; set; }
+        public bool CSBarkodaGoreAktar { get; set; }
         public int CSStokKoduAktarimTuru { get; set; }
         public int CSRengiBuradanAktar { get; set; }
         public int CSCinsiyetiBuradanAktar { get; set; }
@@ -206,7 +206,7 @@ namespace MarketPlace.Model
         public bool CSKomisyonMarketPlaceGrupdanAktar { get; set; }
         public bool CSEksiStokAdediMarketPlaceGrupdanAktar { get; set; }
         public int CSStokMagaza { get; set; }
-        public string CSStoguMagadanAktar { get; set; }
+        public bool CSStoguMagadanAktar { get; set; }
         public string AZLisansKey { get; set; }
         public string AZMerchantID { get; set; }
         public string AZAccessKey { get; set; }
@@ -241,7 +241,7 @@ namespace MarketPlace.Model
         public string MrPassword { get; set; }
         public int MrEksiStokAdedi { get; set; }
         public string MrPrefix { get; set; }
-        public string MrBarkodaGoreAktar { get; set; }
+        public bool MrBarkodaGoreAktar { get; set; }
         public int MrRengiBuradanAktar { get; set; }
         public int MrCinsiyetiBuradanAktar { get; set; }
         public int MrUrunKodunuBuradanAktar { get; set; }
@@ -270,8 +270,8 @@ namespace MarketPlace.Model
         public string RadiumKomisyonDegeri { get; set; }
         public int RadiumKomisyonTipi { get; set; }
         public int RAStokKodunaGoreAktar { get; set; }
-        public string RadiumBarkodaGoreAktar { get; set; }
-        public string RadiumStatuKargoBilgiGuncelle { get; set; }
+        public bool RadiumBarkodaGoreAktar { get; set; }
+        public bool RadiumStatuKargoBilgiGuncelle { get; set; }
         public int RadiumSiparisSaatAraligi { get; set; }
         public bool RAKomisyonMarketPlaceGrupdanAktar { get; set; }
         public bool RAEksiStokAdediMarketPlaceGrupdanAktar { get; set; }
@@ -312,17 +312,17 @@ namespace MarketPlace.Model
         public int KargoTakipNoGuncellemeSuresi { get; set; }
         public int FaturaLinkListeSuresi { get; set; }
         public int FaturaLinkGuncellemeSuresi { get; set; }
-        public string LocalDBSiparisKontrolEt { get; set; }
+        public bool LocalDBSiparisKontrolEt { get; set; }
         public bool SiparisAktifUrunAktarilsin { get; set; }
         public IsBankAyar IsBankAyar { get; set; }
         public PazaramaAyar PazaramaAyar { get; set; }
         public string FLLisansKey { get; set; }
-        public string FLMerchantID { get; set; }
+        public int FLMerchantID { get; set; }
         public string FLUsername { get; set; }
         public string FLPassword { get; set; }
         public int FLEksiStokAdedi { get; set; }
         public string FLPrefix { get; set; }
-        public string FLBarkodaGoreAktar { get; set; }
+        public bool FLBarkodaGoreAktar { get; set; }
         public int FLRengiBuradanAktar { get; set; }
         public int FLCinsiyetiBuradanAktar { get; set; }
         public int FLMarkaBuradanAktar { get; set; }
@@ -340,12 +340,12 @@ namespace MarketPlace.Model
         public bool FLKomisyonMarketPlaceGrupdanAktar { get; set; }
         public bool FLEksiStokAdediMarketPlaceGrupdanAktar { get; set; }
         public string SFLisansKey { get; set; }
-        public string SFMerchantID { get; set; }
+        public int SFMerchantID { get; set; }
         public string SFToken { get; set; }
         public string SFProvider { get; set; }
         public int SFEksiStokAdedi { get; set; }
         public string SFPrefix { get; set; }
-        public string SFBarkodaGoreAktar { get; set; }
+        public bool SFBarkodaGoreAktar { get; set; }
         public int SFUrunKodunuBuradanAktar { get; set; }
         public int SFKomisyonTipi { get; set; }
         public string SFKomisyonDegeri { get; set; }
@@ -392,7 +392,7 @@ namespace MarketPlace.Model
         public int VodafoneVariantCode { get; set; }
         public BeymenAyar BeymenAyar { get; set; }
         public string FRLisansKey { get; set; }
-        public string FRMerchantID { get; set; }
+        public int FRMerchantID { get; set; }
         public string FRUsername { get; set; }
         public string FRPassword { get; set; }
         public int FREksiStokAdedi { get; set; }

@@ -14,10 +14,7 @@ using System.Net.Http;
 using System.Text;
 using SoldeVan.BL;
 using static SoldeVan.BL.DBIslemleri;
-using SoldeVan.BL.Mail;
-using SoldeVan.Gecer;
 using System.IO;
-using SoldeVan.Sentry;
 using System.Threading;
 using WebResponse = MarketPlace.Model.WebResponse;
 

@@ -2,14 +2,12 @@ using MarketPlace.Amazon;
 using MarketPlace.Model;
 using MarketPlace.Model.CampaignModels;
 using MarketPlace.Tools;
-using MarketPlace.Calderel.Siparis;
 using MarketPlace.Calderel.Urun;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using SoldeVan.Localize;
 
 namespace SoldeVan.BL
 {

@@ -1,5 +1,4 @@
 using MarketPlace.Model;
-using MarketPlace.Model.HepsiExpressModels;
 using MarketPlace.Model.WmsModel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

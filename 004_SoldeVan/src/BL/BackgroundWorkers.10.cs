@@ -19,7 +19,7 @@ using System.Linq;
 using System.Net.Mail;
 using System.Windows.Forms;
 using SoldeVan.Views.Shared;
-using Trendyol.orders;
+using static SoldeVan.BL.Trendyol.orders;
 
 
 namespace SoldeVan.BL
@@ -46,7 +46,7 @@ namespace SoldeVan.BL
                         // to the log.
                         if (!tyr.Hatali)
                         {
-                            SQL.LogYaz(new SQL.Log
+                            Statik.SqlKayitEkle(new IslemKaydiModel
                             {
                                 Code = "SiparisPlatformDurum",
                                 Message = $"Siparis Platformuna Durum Bildrmi Yapıldı. SiparisId : {item.SiparisID}",
@@ -59,7 +59,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                SQL.HataLogYaz(new SQL.HataLog
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "SiparisPlatformDurum",
                     IsError = true,
@@ -247,7 +247,7 @@ namespace SoldeVan.BL
                         if (response.Hatali)
                         {
                             response.Mesaj = string.Format("TrendyolSiparisPaketDurumBildrimi||SiparisId:{0}||", siparis.ID) + response.Mesaj;
-                            SQL.HataLogYaz(new SQL.HataLog
+                            ErrorLogger.CreateErrorLog(new ErrorModel
                             {
                                 Code = string.Format("ManuelPaketDurumBildirimi||SiparisId:{0}||", siparis.ID),
                                 IsError = true,
@@ -261,7 +261,7 @@ namespace SoldeVan.BL
                             // Saving the new status here is what stops the local check above from
                             // sending it twice.
                             DBIslemleri.SetSiparisPlatformDurum(siparis.SiparisNo.Replace(Statik.MarketPlaceSiparisPrefix, ""), "Trendyol", TrendyolDurum);
-                            SQL.LogYaz(new SQL.Log
+                            Statik.SqlKayitEkle(new IslemKaydiModel
                             {
                                 Code = $"ManuelPaketDurumBildirimi||SiparisId:{siparis.ID}||",
                                 Message = $"Sipraiş Durumu Bildrimi Başarılı.",
@@ -318,11 +318,11 @@ namespace SoldeVan.BL
                     Result mailResult = Ayar.MailAyar.MailGonder(MailGovde, "Kayıp Siparişler", null);
                     if (mailResult.Hatali)
                     {
-                        SQL.HataLogYaz(new SQL.HataLog { Code = "SiparisLog", IsError = mailResult.Hatali, Message = mailResult.Mesaj });
+                        ErrorLogger.CreateErrorLog(new ErrorModel { Code = "SiparisLog", IsError = mailResult.Hatali, Message = mailResult.Mesaj });
                     }
                     else
                     {
-                        SQL.LogYaz(new SQL.Log { Code = "SiparisLog", Message = mailResult.Mesaj, LogDate = DateTime.Now });
+                        Statik.SqlKayitEkle(new IslemKaydiModel { Code = "SiparisLog", Message = mailResult.Mesaj, LogDate = DateTime.Now });
                     }
                 }
 
@@ -364,11 +364,11 @@ namespace SoldeVan.BL
 
                     if (mailResult.Hatali)
                     {
-                        SQL.HataLogYaz(new SQL.HataLog { Code = "StokFiyatKontrolMail", IsError = mailResult.Hatali, Message = mailResult.Mesaj });
+                        ErrorLogger.CreateErrorLog(new ErrorModel { Code = "StokFiyatKontrolMail", IsError = mailResult.Hatali, Message = mailResult.Mesaj });
                     }
                     else
                     {
-                        SQL.LogYaz(new SQL.Log { Code = "StokFiyatKontrolMail", Message = mailResult.Mesaj });
+                        Statik.SqlKayitEkle(new IslemKaydiModel { Code = "StokFiyatKontrolMail", Message = mailResult.Mesaj });
                     }
                 }
 
@@ -394,7 +394,7 @@ namespace SoldeVan.BL
             catch (Exception ex)
             {
                 // Failures are logged and signalled by returning null rather than thrown.
-                SQL.HataLogYaz(new SQL.HataLog { Code = "ExportToStream", IsError = true, Message = "Error Malzeme Emirleri Export..." + ex.Message, LogDate = DateTime.Now });
+                ErrorLogger.CreateErrorLog(new ErrorModel { Code = "ExportToStream", IsError = true, Message = "Error Malzeme Emirleri Export..." + ex.Message, LogDate = DateTime.Now });
             }
             return null;
         }

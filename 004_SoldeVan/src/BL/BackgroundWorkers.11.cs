@@ -198,7 +198,7 @@ namespace SoldeVan.BL
                 catch (Exception ex)
                 {
                     Statik.SetDurumLabel($"({eslesenUrunler[i].Tanim}) Ürünleri Aktarılıyor Hatası..");
-                    HataLoglari.HataKaydet(new HataLoglari.HataModel { Code = $"Eşleşen Ürünler Aktarma({eslesenUrunler[i].ID})", ErrorException = ex, LogDate = DateTime.Now, IsError = true, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.N11) });
+                    ErrorLogger.CreateErrorLog(new ErrorModel { Code = $"Eşleşen Ürünler Aktarma({eslesenUrunler[i].ID})", ErrorException = ex, LogDate = DateTime.Now, IsError = true, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.N11) });
                 }
             }
             // Dispose runs only after the loop finishes. Since each category catches its own
@@ -219,7 +219,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                HataLoglari.HataKaydet(new HataLoglari.HataModel { Code = "N11 OnHold Siparisi Getir Servis", IsError = true, ErrorException = ex, Message = "Servis Takıldı.", Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.N11) });
+                ErrorLogger.CreateErrorLog(new ErrorModel { Code = "N11 OnHold Siparisi Getir Servis", IsError = true, ErrorException = ex, Message = "Servis Takıldı.", Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.N11) });
             }
 
         }
@@ -248,7 +248,7 @@ namespace SoldeVan.BL
             // rather than return quietly.
             if (marketPlaceBilgiRespone.IsError)
             {
-                HataLoglari.HataKaydet(new HataLoglari.HataModel { Code = "Calderel Eski Sipariş Durum Güncelle", IsError = true, Message = marketPlaceBilgiRespone.ErrorMessage, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.N11) });
+                ErrorLogger.CreateErrorLog(new ErrorModel { Code = "Calderel Eski Sipariş Durum Güncelle", IsError = true, Message = marketPlaceBilgiRespone.ErrorMessage, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.N11) });
                 return;
             }
             if (marketPlaceBilgiRespone == null || marketPlaceBilgiRespone.MarketPlaceBilgiList == null)

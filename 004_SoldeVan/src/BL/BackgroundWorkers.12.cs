@@ -1,4 +1,4 @@
-using DBIslemleri;
+using static SoldeVan.BL.DBIslemleri;
 using MarketPlace.Model;
 using MarketPlace.Calderel;
 using MarketPlace.Calderel.Siparis;

@@ -123,7 +123,7 @@ namespace SoldeVan.BL
 
                                             if (denemeUrun == null)
                                             {
-                                                Logger.Ex_Logging(new Logger.Log
+                                                ErrorLogger.CreateErrorLog(new ErrorModel
                                                 {
                                                     Code = "hbIadeCalderelAktarWorker",
                                                     IsError = true,
@@ -156,7 +156,7 @@ namespace SoldeVan.BL
 
                                             if (sonuc.IsError)
                                             {
-                                                Logger.Ex_Logging(new Logger.Log
+                                                ErrorLogger.CreateErrorLog(new ErrorModel
                                                 {
                                                     Code = "hbIadeCalderelAktarWorker",
                                                     IsError = true,
@@ -214,7 +214,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Logger.Ex_Logging(new Logger.Log
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "hbIadeCalderelAktarWorker",
                     ErrorException = ex,
@@ -358,7 +358,7 @@ namespace SoldeVan.BL
                             }
                             else
                             {
-                                Logger.Ex_Logging(new Logger.Log
+                                ErrorLogger.CreateErrorLog(new ErrorModel
                                 {
                                     Code = "hbIadePazaryeriAktarWorker",
                                     IsError = true,
@@ -370,7 +370,7 @@ namespace SoldeVan.BL
                         }
                         else
                         {
-                            Logger.Ex_Logging(new Logger.Log
+                            ErrorLogger.CreateErrorLog(new ErrorModel
                             {
                                 Code = "hbIadePazaryeriAktarWorker",
                                 IsError = true,
@@ -385,7 +385,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Logger.Ex_Logging(new Logger.Log
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "hbIadePazaryeriAktarWorker",
                     ErrorException = ex,
@@ -426,7 +426,7 @@ namespace SoldeVan.BL
                 // On a failed order query the run ends without calling the marketplace.
                 if (resultSiparis.IsError)
                 {
-                    Logger.Ex_Logging(new Logger.Log
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "hbVadeWorker",
                         IsError = true,
@@ -462,7 +462,7 @@ namespace SoldeVan.BL
                             }
                         }
                         else {
-                            Logger.Ex_Logging(new Logger.Log
+                            ErrorLogger.CreateErrorLog(new ErrorModel
                             {
                                 Code = "hbVadeWorker",
                                 IsError = true,
@@ -477,7 +477,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Logger.Ex_Logging(new Logger.Log
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "hbVadeWorker",
                     ErrorException = ex,
@@ -534,7 +534,7 @@ namespace SoldeVan.BL
                     // On a failed order query the run ends before any update is made.
                     if (resutl.IsError)
                     {
-                        Logger.Ex_Logging(new Logger.Log
+                        ErrorLogger.CreateErrorLog(new ErrorModel
                         {
                             Code = "hbKargoTeslimWorker",
                             IsError = true,
@@ -594,7 +594,7 @@ namespace SoldeVan.BL
             catch (Exception ex)
             {
 
-                Logger.Ex_Logging(new Logger.Log
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "hbKargoTeslimWorker",
                     ErrorException = ex,

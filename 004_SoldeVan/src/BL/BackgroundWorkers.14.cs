@@ -104,7 +104,7 @@ namespace SoldeVan.BL
                                     var OmniSiparisacParams = melvaZo.GetRouteInformation(calderelSiparis.SiparisNo.Replace("TCMX", ""));
                                     if (OmniSiparisacParams == null || string.IsNullOrEmpty(OmniSiparisacParams.orderNumber))
                                     {
-                                        LogHelpers.CommonErrorLog(new LogHelpers.CommonErrorLogModel
+                                        ErrorLogger.CreateErrorLog(new ErrorModel
                                         {
                                             Code = "ORDER_FIS",
                                             IsError = true,
@@ -167,7 +167,7 @@ namespace SoldeVan.BL
                                                 // result text must be checked here.
                                                 if (entegrasyonUpdate.StartsWith("Hata_"))
                                                 {
-                                                    LogHelpers.CommonErrorLog(new LogHelpers.CommonErrorLogModel
+                                                    ErrorLogger.CreateErrorLog(new ErrorModel
                                                     {
                                                         Code = "ORDER_FIS",
                                                         IsError = true,
@@ -211,7 +211,7 @@ namespace SoldeVan.BL
                                             }
                                             else
                                             {
-                                                LogHelpers.CommonErrorLog(new LogHelpers.CommonErrorLogModel
+                                                ErrorLogger.CreateErrorLog(new ErrorModel
                                                 {
                                                     Code = "ORDER_FIS",
                                                     IsError = true,
@@ -226,7 +226,7 @@ namespace SoldeVan.BL
                                 }
                                 else
                                 {
-                                    LogHelpers.CommonErrorLog(new LogHelpers.CommonErrorLogModel
+                                    ErrorLogger.CreateErrorLog(new ErrorModel
                                     {
                                         Code = "ORDER_FIS",
                                         IsError = true,
@@ -292,7 +292,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                LogHelpers.CommonErrorLog(new LogHelpers.CommonErrorLogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "ORDER_FIS",
                     IsError = true,
@@ -330,7 +330,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogHelpers.CommonErrorLog(new LogHelpers.CommonErrorLogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "GetProductException",
                         ErrorException = ex,

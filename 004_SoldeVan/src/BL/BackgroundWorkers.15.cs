@@ -99,11 +99,11 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogHelper.Error(new LogHelper.ErrorLog() { Code = "sf_auto_product_worker110", IsError = true, ErrorException = ex, Message = "Ürünleri SF'ye Aktar | Arka Plan | Aktarım tamamlanamadı.", Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.SF) });
+                    ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "sf_auto_product_worker110", IsError = true, ErrorException = ex, Message = "Ürünleri SF'ye Aktar | Arka Plan | Aktarım tamamlanamadı.", Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.SF) });
                 }
 
                 // The duration is truncated to whole seconds, so a 2.9 s run is logged as 2.
-                LogHelper.Information(new LogHelper.InformationLog() { Code = "sf_auto_product_worker110", Message = "Ürünleri aktar kodu içinde yapılan performans ölçümü", SureSaniye = (int)sw.Elapsed.TotalSeconds });
+                Statik.SqlKayitEkle(new IslemKaydiModel() { Code = "sf_auto_product_worker110", Message = "Ürünleri aktar kodu içinde yapılan performans ölçümü", SureSaniye = (int)sw.Elapsed.TotalSeconds });
 
                 sw.Stop();
             }
@@ -136,7 +136,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogHelper.Error(new LogHelper.ErrorLog() { Code = "worker_error_eslestirme_110", ErrorException = ex, IsError = true, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Flo) });
+                    ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "worker_error_eslestirme_110", ErrorException = ex, IsError = true, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Flo) });
                     continue;
                 }
             }
@@ -165,7 +165,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogHelper.Error(new LogHelper.ErrorLog() { Code = "worker_error_eslestirme_100", ErrorException = ex, IsError = true, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Amazon) });
+                    ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "worker_error_eslestirme_100", ErrorException = ex, IsError = true, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Amazon) });
                     continue;
                 }
             }
@@ -193,7 +193,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogHelper.Error(new LogHelper.ErrorLog() { Code = "worker_error_eslestirme_105", ErrorException = ex, IsError = true, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.SF) });
+                    ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "worker_error_eslestirme_105", ErrorException = ex, IsError = true, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.SF) });
                     continue;
                 }
             }
@@ -209,7 +209,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                LogHelper.Error(new LogHelper.ErrorLog() { Code = "sf_auto_product_worker_300", IsError = true, ErrorException = ex, Message = "Ürünleri SF'ye Aktar | Arka Plan | Aktarım tamamlanamadı.", Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.SF) });
+                ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "sf_auto_product_worker_300", IsError = true, ErrorException = ex, Message = "Ürünleri SF'ye Aktar | Arka Plan | Aktarım tamamlanamadı.", Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.SF) });
             }
         }
         #endregion
@@ -235,7 +235,7 @@ namespace SoldeVan.BL
             }
 			catch (Exception ex)
 			{
-				LogHelper.Error(new LogHelper.ErrorLog() { Code = "sip_paketleme_cs_200", IsError = true, ErrorException = ex, Message = "Cargo Service otomatik paketleme yapılamadı.", Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.CargoService) });
+				ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "sip_paketleme_cs_200", IsError = true, ErrorException = ex, Message = "Cargo Service otomatik paketleme yapılamadı.", Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.CargoService) });
 			}
         }
         private void csSiparisPaketleme_RunWorkerComplete(object sender, RunWorkerCompletedEventArgs e)
@@ -272,7 +272,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                LogHelper.Error(new LogHelper.ErrorLog() { Code = "sip_hazirlama_cs_200", IsError = true, ErrorException = ex, Message = "Cargo Service gönderileri hazırlanamadı.", Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.CargoService) });
+                ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "sip_hazirlama_cs_200", IsError = true, ErrorException = ex, Message = "Cargo Service gönderileri hazırlanamadı.", Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.CargoService) });
             }
         }
         private void csSiparisHazirla_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -301,7 +301,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogHelper.Error(new LogHelper.ErrorLog() { Code = "worker_error_eslestirme_120", ErrorException = ex, IsError = true, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.CargoService) });
+                    ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "worker_error_eslestirme_120", ErrorException = ex, IsError = true, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.CargoService) });
                     continue;
                 }
             }

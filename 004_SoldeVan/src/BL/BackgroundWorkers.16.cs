@@ -17,7 +17,6 @@ using ConfigurationManager = System.Configuration.ConfigurationManager;
 using Environment = System.Environment;
 using Monitor = System.Threading.Monitor;
 using System.Threading;
-using Q = MarketPlace.Calderel.Urun.Q;
 using System.Windows.Media.Animation;
 using MarketPlace.Tools;
 using System.Net.Http;
@@ -278,7 +277,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception exception)
                 {
-                    SeriLog.SeriLogOlustur(new SeriLog.LogModel()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = LogKodlari.ModelCevirmeHatasi,
                         IsError = true,
@@ -288,7 +287,7 @@ namespace SoldeVan.BL
                     });
                 }
 
-                SeriLog.SureLogOlustur(new SeriLog.SureLogModel()
+                Statik.SqlKayitEkle(new IslemKaydiModel()
                 {
                     Code = LogKodlari.ModelCevirmeHatasi,
                     Message = Resources.Messages.ProductLogTrendyolCompleted2,
@@ -327,7 +326,7 @@ namespace SoldeVan.BL
             // reaching that check.
             if (calderelResult.IsError)
             {
-                SeriLog.SeriLogOlustur(new SeriLog.LogModel()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = LogKodlari.CalderelServiceConnectionError,
                     IsError = true,
@@ -480,7 +479,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                SeriLog.SeriLogOlustur(new SeriLog.LogModel() 
+                ErrorLogger.CreateErrorLog(new ErrorModel() 
                 { 
                     Code = LogKodlari.Genel,
                     IsError = true,

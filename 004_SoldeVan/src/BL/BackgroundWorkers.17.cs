@@ -38,7 +38,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogIslemleri.HataLogEkle(new LogIslemleri.HataLogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "LCW-URUN",
                         IsError = true,
@@ -47,7 +47,7 @@ namespace SoldeVan.BL
                         Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.LCWaikiki)
                     });
                 }
-                LogIslemleri.LogEkle(new LogIslemleri.LogModel
+                Statik.SqlKayitEkle(new IslemKaydiModel
                 {
                     Code = "LCW-URUN",
                     Message = "Ürün Yolla Bitti",
@@ -83,7 +83,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogIslemleri.HataLogEkle(new LogIslemleri.HataLogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "LCW-RAPOR",
                         ErrorException = ex,
@@ -116,7 +116,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogIslemleri.HataLogEkle(new LogIslemleri.HataLogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "HG-RAPOR",
                         ErrorException = ex,
@@ -142,7 +142,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                LogIslemleri.HataLogEkle(new LogIslemleri.HataLogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "HG-RAPOR-TAMAM",
                     IsError = true,
@@ -174,7 +174,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogIslemleri.HataLogEkle(new LogIslemleri.HataLogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "HG-URUN",
                         IsError = true,
@@ -183,7 +183,7 @@ namespace SoldeVan.BL
                         Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HepsiGlobal)
                     });
                 }
-                LogIslemleri.LogEkle(new LogIslemleri.LogModel
+                Statik.SqlKayitEkle(new IslemKaydiModel
                 {
                     Code = "HG-URUN",
                     Message = "HepsiGlobal Ürün Yolla Bitti",
@@ -278,7 +278,7 @@ namespace SoldeVan.BL
                                 // message, and the package stays created.
                                 if (hepsiGlobal.PaketFaturaEkle(faturaJson, paketCevap.data.id).error_code != 0)
                                 {
-                                    LogIslemleri.HataLogEkle(new LogIslemleri.HataLogModel
+                                    ErrorLogger.CreateErrorLog(new ErrorModel
                                     {
                                         Code = "HG-SIPARIS",
                                         IsError = true,
@@ -292,7 +292,7 @@ namespace SoldeVan.BL
                             // package creation gets its own error log entry.
                             if (paketCevap.error_code != 0)
                             {
-                                LogIslemleri.HataLogEkle(new LogIslemleri.HataLogModel
+                                ErrorLogger.CreateErrorLog(new ErrorModel
                                 {
                                     Code = "HG-SIPARIS",
                                     IsError = true,
@@ -307,7 +307,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                LogIslemleri.HataLogEkle(new LogIslemleri.HataLogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "HG-SIPARIS",
                     IsError = true,
@@ -342,7 +342,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogIslemleri.HataLogEkle(new LogIslemleri.HataLogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "MODANISA-RAPOR",
                         ErrorException = ex,
@@ -368,7 +368,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                LogIslemleri.HataLogEkle(new LogIslemleri.HataLogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "MODANISA-RAPOR-TAMAM",
                     IsError = true,
@@ -398,7 +398,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogIslemleri.HataLogEkle(new LogIslemleri.HataLogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "MODANISA-URUN",
                         IsError = true,
@@ -407,7 +407,7 @@ namespace SoldeVan.BL
                         Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Modanisa)
                     });
                 }
-                LogIslemleri.LogEkle(new LogIslemleri.LogModel
+                Statik.SqlKayitEkle(new IslemKaydiModel
                 {
                     Code = "MODANISA-URUN",
                     Message = "Modanisa Ürün Yolla Bitti",
@@ -472,7 +472,7 @@ namespace SoldeVan.BL
                 timer.Stop();
                 // The count is the number of product rows checked, not the number of orders. For
                 // example, two orders with three products each log 6.
-                LogIslemleri.LogEkle(new LogIslemleri.LogModel
+                Statik.SqlKayitEkle(new IslemKaydiModel
                 {
                     Message = string.Format("{0} adet sipariş iptal kontrolünden geçti", lstSiparisler.Count),
                     Code = "MODANISA-IPTAL",
@@ -502,7 +502,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogIslemleri.HataLogEkle(new LogIslemleri.HataLogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "TRENDYOLGO-RAPOR",
                         ErrorException = ex,

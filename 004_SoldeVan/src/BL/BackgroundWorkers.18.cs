@@ -11,7 +11,6 @@ using System.ServiceModel;
 using System.Windows;
 using System.Windows.Controls;
 using SoldeVan.Views.Shared;
-using Trendyol;
 
 namespace SoldeVan.BL
 {
@@ -39,7 +38,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception exception)
                 {
-                    MPLogger.Log(new MPLogger.LogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "1003",
                         ErrorException = exception,
@@ -63,7 +62,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                MPLogger.Log(new MPLogger.LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "1004",
                     IsError = true,
@@ -100,7 +99,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception exception)
                 {
-                    MPLogger.Log(new MPLogger.LogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "1005",
                         IsError = true,
@@ -109,7 +108,7 @@ namespace SoldeVan.BL
                         Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.SaticiBaskenti)
                     });
                 }
-                MPLogger.LogAppend(new MPLogger.LogAppendModel
+                Statik.SqlKayitEkle(new IslemKaydiModel
                 {
                     Code = "1005",
                     Message = $"{vList.Count} adet ürün aktarımı tamamlandı.",
@@ -147,7 +146,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception exception)
                 {
-                    MPLogger.Log(new MPLogger.LogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "1006",
                         ErrorException = exception,
@@ -169,7 +168,7 @@ namespace SoldeVan.BL
             }
             catch (Exception exception)
             {
-                MPLogger.Log(new MPLogger.LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "1007",
                     IsError = true,
@@ -202,7 +201,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception exception)
                 {
-                    MPLogger.Log(new MPLogger.LogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "1008",
                         IsError = true,
@@ -211,7 +210,7 @@ namespace SoldeVan.BL
                         Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.GetirMarket)
                     });
                 }
-                MPLogger.LogAppend(new MPLogger.LogAppendModel
+                Statik.SqlKayitEkle(new IslemKaydiModel
                 {
                     Code = "1008",
                     Message = $"{products.Count} adet ürün aktarımı tamamlandı.",
@@ -262,7 +261,7 @@ namespace SoldeVan.BL
             {
                 // This catch covers the whole order loop, so one failing order stops the orders
                 // after it. The log is tagged with the GetirMarket name, not VodafonePay.
-                MPLogger.Log(new MPLogger.LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "1009",
                     ErrorException = exception,
@@ -375,7 +374,7 @@ namespace SoldeVan.BL
             }
             catch (Exception exception)
             {
-                MPLogger.Log(new MPLogger.LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "10012",
                     ErrorException = exception,
@@ -395,7 +394,7 @@ namespace SoldeVan.BL
             }
             catch (Exception exception)
             {
-                MPLogger.Log(new MPLogger.LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "10013",
                     IsError = true,
@@ -429,7 +428,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception exception)
                 {
-                    MPLogger.Log(new MPLogger.LogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "10014",
                         IsError = true,
@@ -438,7 +437,7 @@ namespace SoldeVan.BL
                         Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.VodafonePayEPttAVM)
                     });
                 }
-                MPLogger.LogAppend(new MPLogger.LogAppendModel
+                Statik.SqlKayitEkle(new IslemKaydiModel
                 {
                     Code = "10014",
                     Message = $"{vList.Count} adet ürün aktarımı tamamlandı.",
@@ -477,7 +476,7 @@ namespace SoldeVan.BL
                 {
                     // The log is tagged with the VodafonePayEPttAVM name even though this loop
                     // sends products to Beymen.
-                    MPLogger.Log(new MPLogger.LogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "10015",
                         ErrorException = exception,

@@ -11,8 +11,6 @@ using MarketPlace.Calderel.MusteriSiparis;
 using System.Windows;
 using MarketPlace.Tools;
 using MarketPlace.Model.HepsiBuradaSiparis;
-using BaseOzellikAdaptor = MarketPlace.Model.BaseOzellikAdaptor;
-using BaseKategoriAdaptor = MarketPlace.Model.BaseKategoriAdaptor;
 using SoldeVan.Views.Shared;
 using System.ComponentModel.Design;
 

@@ -42,8 +42,6 @@ using TopSdk.Top.Api;
 using TopSdk.Top.Api.Request;
 using TopSdk.Top.Api.Response;
 using MarketPlace.Calderel.CalderelUrunServis;
-using Siparis = MarketPlace.Calderel.CalderelSiparisServis.Siparis;
-using AmazonEntity = MarketPlace.Amazon.model;
 using SoldeVan.Views.Shared;
 using SoldeVan.Views.Shared.UserControls;
 using System.Text.Encodings.Web;
@@ -72,7 +70,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                LogService.AddLog(new LogService.LogModel()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "FruugoWorkerWorkerCompleted",
                     IsError = true,
@@ -105,7 +103,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogService.AddLog(new LogService.LogModel()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "UrunleriAktarV2",
                         IsError = true,
@@ -114,7 +112,7 @@ namespace SoldeVan.BL
                         Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Fruugo)
                     });
                 }
-                LogService.AddInfoLog(new LogService.InfoLogModel()
+                Statik.SqlKayitEkle(new IslemKaydiModel()
                 {
                     Code = "UrunleriAktarV2",
                     Message = "Fruugo Auto Product Worker Do Work",
@@ -142,7 +140,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogService.AddLog(new LogService.LogModel() { Code = "Fruugo-UrunAktarma", ErrorException = ex, IsError = true, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Fruugo) });
+                    ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "Fruugo-UrunAktarma", ErrorException = ex, IsError = true, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Fruugo) });
                 }
             }
             e.Result = AktarildiList;
@@ -212,7 +210,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogService.AddLog(new LogService.LogModel() { IsError = true, Code = "Fruugo Ürün Aktarımı", Message = "", ErrorException = ex, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Fruugo) });
+                    ErrorLogger.CreateErrorLog(new ErrorModel() { IsError = true, Code = "Fruugo Ürün Aktarımı", Message = "", ErrorException = ex, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Fruugo) });
                 }
             }
 
@@ -239,7 +237,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogService.AddLog(new LogService.LogModel()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "UrunleriAktarV2",
                         IsError = true,
@@ -249,7 +247,7 @@ namespace SoldeVan.BL
                     });
                 }
 
-                LogService.AddInfoLog(new LogService.InfoLogModel()
+                Statik.SqlKayitEkle(new IslemKaydiModel()
                 {
                     Code = "UrunleriAktarV2",
                     Message = "Dordador Auto Product Worker Do Work",
@@ -279,7 +277,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    LogService.AddLog(new LogService.LogModel() { Code = "Dordador-UrunAktarma", ErrorException = ex, IsError = true, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Dordador) });
+                    ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "Dordador-UrunAktarma", ErrorException = ex, IsError = true, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Dordador) });
                 }
             }
             e.Result = AktarildiList;
@@ -295,7 +293,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                LogService.AddLog(new LogService.LogModel()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "DordadorWorkerWorkerCompleted",
                     IsError = true,
@@ -343,7 +341,7 @@ namespace SoldeVan.BL
             }
             catch (Exception exc)
             {
-                LogService.AddLog(new LogService.LogModel() { Code = "dordadorOrderWorker_DoWork", ErrorException = exc, IsError = true, Message = exc.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Dordador) });
+                ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "dordadorOrderWorker_DoWork", ErrorException = exc, IsError = true, Message = exc.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Dordador) });
             }
 
 
@@ -362,7 +360,7 @@ namespace SoldeVan.BL
             // than reach the return on the next check.
             if (sel.IsError)
             {
-                LogService.AddLog(new LogService.LogModel() { Code = "siparişmarketplacebilgilerisonuc", IsError = true, Message = sel.ErrorMessage });
+                ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "siparişmarketplacebilgilerisonuc", IsError = true, Message = sel.ErrorMessage });
                 return;
             }
 

@@ -49,7 +49,7 @@ namespace SoldeVan.BL
             // under the "Boyner" code.
             if (dordadorListe == null || dordadorListe.orders == null || dordadorListe.orders.Count <= 0)
             {
-                Logger.LogMessageToFile(new LogModel() { Code = "Boyner", IsError = true, Message = "Boyner sipariş bulunamadı " });
+                ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "Boyner", IsError = true, Message = "Boyner sipariş bulunamadı " });
             }
             else
             {
@@ -185,11 +185,11 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    Logger.LogMessageToFile(new LogModel() { Code = "Etsy", IsError = true, ErrorException = ex, Message = $"Etsy aktarımı başarısız", Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Etsy) });
+                    ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "Etsy", IsError = true, ErrorException = ex, Message = $"Etsy aktarımı başarısız", Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Etsy) });
                 }
                 // The completion entry is written even after a failed transfer, with the elapsed
                 // whole seconds; 2.9 seconds logs as 2.
-                Logger.LogMessageToFile(new LogModel()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "Etsy",
                     Message = $"Etsy aktarımı tamamladı",
@@ -220,9 +220,9 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    Logger.LogMessageToFile(new LogModel() { Code = "Boyner", IsError = true, ErrorException = ex, Message = $"Boyner aktarımı başarısız", Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Boyner) });
+                    ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "Boyner", IsError = true, ErrorException = ex, Message = $"Boyner aktarımı başarısız", Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Boyner) });
                 }
-                Logger.LogMessageToFile(new LogModel()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "Boyner",
                     Message = $"Boyner aktarımı tamamladı",
@@ -255,7 +255,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    Logger.LogMessageToFile(new LogModel()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "Ürün-Aktarım",
                         ErrorException = ex,
@@ -283,7 +283,7 @@ namespace SoldeVan.BL
             }
             catch (Exception cx)
             {
-                Logger.LogMessageToFile(new LogModel()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "Ürün-Aktarım",
                     ErrorException = cx,
@@ -315,7 +315,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    Logger.LogMessageToFile(new LogModel()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "Ürün-Aktarım",
                         ErrorException = ex,
@@ -340,7 +340,7 @@ namespace SoldeVan.BL
             }
             catch (Exception cx)
             {
-                Logger.LogMessageToFile(new LogModel()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "Ürün-Aktarım",
                     ErrorException = cx,
@@ -373,7 +373,7 @@ namespace SoldeVan.BL
             // rather than returning quietly.
             if (result.IsError)
             {
-                Logger.LogMessageToFile(new LogModel() { Code = "Boyner", IsError = true, Message = result.ErrorMessage, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Boyner) });
+                ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "Boyner", IsError = true, Message = result.ErrorMessage, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Boyner) });
                 return;
             }
             if (result == null || result.MarketPlaceBilgiList == null)

@@ -1,10 +1,6 @@
-using Boyner;
-using Boyner.ClaimApproveRequest;
-using Boyner.GetClaimRespons;
+using static SoldeVan.BL.Boyner;
 using MarketPlace.Amazon;
-using MarketPlace.Amazon.Entities.CancelOrderItems;
 using MarketPlace.Model;
-using MarketPlace.Model.Response;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using MarketPlace.Amazon;
-using MarketPlace.Amazon.Type;
 using MarketPlace.Model;
 using MarketPlace.Tools;
 using RestSharp.Extensions;
@@ -38,7 +37,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                MarketPlace.Calderel.MPLog.IslemloguKaydet(new MarketPlace.Calderel.MPLog.KayitRequest()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "ETSY_OTO_AKTARIM_MANUEL_ERROR_COMPLETED",
                     IsError = true,
@@ -81,7 +80,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    MarketPlace.Calderel.MPLog.IslemloguKaydet(new MarketPlace.Calderel.MPLog.KayitRequest()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "ETSY_OTO_AKTARIM_MANUEL_ERROR_2",
                         IsError = true,
@@ -94,7 +93,7 @@ namespace SoldeVan.BL
                 // The duration is read before the stopwatch is stopped and is truncated to whole
                 // seconds, e.g. 59.9 s is logged as 59. It is logged under the error code even on
                 // success.
-                MarketPlace.Calderel.MPLog.SureOlc(new MarketPlace.Calderel.MPLog.Kayit()
+                Statik.SqlKayitEkle(new IslemKaydiModel()
                 {
                     Code = "ETSY_OTO_AKTARIM_MANUEL_ERROR_2",
                     Message = "Toplu urun aktarımı",
@@ -136,7 +135,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    MarketPlace.Calderel.MPLog.IslemloguKaydet(new MarketPlace.Calderel.MPLog.KayitRequest()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "TRENDYOL_OTO_AKTARIM_MANUEL_ERROR",
                         ErrorException = ex,
@@ -174,7 +173,7 @@ namespace SoldeVan.BL
             // of reaching the else branch.
             if (emagListe.IsError)
             {
-                MarketPlace.Calderel.MPLog.IslemloguKaydet(new MarketPlace.Calderel.MPLog.KayitRequest()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "EMAG_SIPARIS_DURUMLARI_ALINMASI_ERROR",
                     IsError = true,
@@ -281,7 +280,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                MarketPlace.Calderel.MPLog.IslemloguKaydet(new MarketPlace.Calderel.MPLog.KayitRequest()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "TRENDYOL_OTO_IP_SIPARIS_ONAY_ERROR",
                     IsError = true,
@@ -319,7 +318,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    MarketPlace.Calderel.MPLog.IslemloguKaydet(new MarketPlace.Calderel.MPLog.KayitRequest()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "LCW_OTO_AKTARIM_MANUEL_ERROR",
                         ErrorException = ex,
@@ -343,7 +342,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                MarketPlace.Calderel.MPLog.IslemloguKaydet(new MarketPlace.Calderel.MPLog.KayitRequest()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "LCW_OTO_URUN_HAZIRLAMA",
                     IsError = true,
@@ -364,7 +363,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                MarketPlace.Calderel.MPLog.IslemloguKaydet(new MarketPlace.Calderel.MPLog.KayitRequest()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "LCW_OTO_URUN_PAKETLEME",
                     IsError = true,
@@ -390,7 +389,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                MarketPlace.Calderel.MPLog.IslemloguKaydet(new MarketPlace.Calderel.MPLog.KayitRequest()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "LCW_OTO_AKTARIM_MANUEL_ERROR_COMPLETED",
                     IsError = true,
@@ -430,7 +429,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    MarketPlace.Calderel.MPLog.IslemloguKaydet(new MarketPlace.Calderel.MPLog.KayitRequest()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "LCW_OTO_AKTARIM_MANUEL_ERROR_2",
                         IsError = true,
@@ -442,7 +441,7 @@ namespace SoldeVan.BL
 
                 // The duration is truncated to whole seconds and read before Stop, e.g. 2.7 s is
                 // logged as 2.
-                MarketPlace.Calderel.MPLog.SureOlc(new MarketPlace.Calderel.MPLog.Kayit()
+                Statik.SqlKayitEkle(new IslemKaydiModel()
                 {
                     Code = "LCW_OTO_AKTARIM_MANUEL_ERROR_2",
                     Message = "Toplu urun aktarımı",
@@ -481,7 +480,7 @@ namespace SoldeVan.BL
             // response throws here.
             if (lcwListe.IsError)
             {
-                MarketPlace.Calderel.MPLog.IslemloguKaydet(new MarketPlace.Calderel.MPLog.KayitRequest()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "LCWAIKIK_SIPARIS_DURUMLARI_ALINMASI_ERROR",
                     IsError = true,

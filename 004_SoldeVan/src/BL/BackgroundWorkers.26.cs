@@ -40,7 +40,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    Error.ErrorKaydi(new Error
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "TİHM1",
                         ErrorException = ex,
@@ -65,7 +65,7 @@ namespace SoldeVan.BL
             var res = CalderelServis.SelectSiparisMarketplaceBilgi(new SelectMarketPlaceBilgiRequest() { SiparisTarihiBas = System.DateTime.Now.AddDays(-30), SiparisTarihiSon = System.DateTime.Now, IsMarketplace = true, SiparisKaynagi = nameof(TrendyolIhracatMerkezi) });
             if (res.IsError)
             {
-                Error.ErrorKaydi(new Error() { Code = "TİHM2", IsError = true, Message = res.ErrorMessage, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.TrendyolİhracatMerkezi) });
+                ErrorLogger.CreateErrorLog(new ErrorModel() { Code = "TİHM2", IsError = true, Message = res.ErrorMessage, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.TrendyolİhracatMerkezi) });
 
                 return;
             }

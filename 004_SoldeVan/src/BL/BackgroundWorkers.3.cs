@@ -446,7 +446,7 @@ namespace SoldeVan.BL
 			}
 			catch (Exception ex)
 			{
-				LogHelper.LogKaydet(new LogHelper.LogHareket
+				ErrorLogger.CreateErrorLog(new ErrorModel
 				{
 					Code = "ERROR_5004",
 					IsError = true,

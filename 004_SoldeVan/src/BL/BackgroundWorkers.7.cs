@@ -4,7 +4,6 @@ using MarketPlace.Calderel;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using MarketPlace.Tools;
 using Newtonsoft.Json;
-using PaginatedRequestModel = MarketPlace.Calderel.PaginatedRequestModel;
 using RestSharp;
 using System;
 using System.Collections.Generic;
@@ -13,12 +12,9 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Threading;
 using System.Windows;
-using Trendyol;
-using Trendyol.orders;
-using Trendyol.product;
+using static SoldeVan.BL.Trendyol.orders;
 using SoldeVan.BL;
 using StatikMarket = SoldeVan.BL.Statik;
-using TrendyolProductModels = Trendyol.product;
 namespace SoldeVan.BL
 {
     public partial class BackgroundWorkers

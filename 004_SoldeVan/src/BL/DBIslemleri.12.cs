@@ -296,7 +296,7 @@ namespace SoldeVan.BL
                     }
                     catch (Exception ex)
                     {
-                        Logger.WriteLog(new LogParameters()
+                        ErrorLogger.CreateErrorLog(new ErrorModel()
                         {
                             IsError = true,
                             Code = "DBIslemleri Platformurun Sec",
@@ -407,7 +407,7 @@ namespace SoldeVan.BL
                         }
                         else
                         {
-                            Logger.WriteLog(new LogParameters()
+                            ErrorLogger.CreateErrorLog(new ErrorModel()
                             {
                                 Code = "DBMPUrun-Ekle",
                                 Message = "Veritabanı erişiminde hata",

@@ -222,7 +222,7 @@ namespace SoldeVan.BL
                             // coming back.
                             SonGuncellemeTarihiDuzenle(tarih, platform);
                         }
-                        LogHelper.LogError(new LogHelper.ErrorArgs
+                        ErrorLogger.CreateErrorLog(new ErrorModel
                         {
                             IsError = true,
                             Code = "SonGuncellemeTarihiDuzenle",
@@ -242,7 +242,7 @@ namespace SoldeVan.BL
                     {
                         SonGuncellemeTarihiDuzenle(tarih, platform);
                     }
-                    LogHelper.LogError(new LogHelper.ErrorArgs
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         IsError = true,
                         Code = "SonGuncellemeTarihiDuzenle",

@@ -97,7 +97,7 @@ Values(@PlatformTipi,@PlatformUrunID,@PlatformStokAdet,@PlatformListeFiyat,
                                         }
                                         else
                                         {
-                                            Logger.Log(new Logger.LogModel { Code = "Platform Urun Ekle", Message = "", ErrorException = ex, IsError = true });
+                                            ErrorLogger.CreateErrorLog(new ErrorModel { Code = "Platform Urun Ekle", Message = "", ErrorException = ex, IsError = true });
                                         }
                                     }
                                 }
@@ -125,7 +125,7 @@ Values(@PlatformTipi,@PlatformUrunID,@PlatformStokAdet,@PlatformListeFiyat,
                         }
                         else
                         {
-                            Logger.Log(new Logger.LogModel { Code = "Platform Urun Ekle", Message = "", ErrorException = ex, IsError = true });
+                            ErrorLogger.CreateErrorLog(new ErrorModel { Code = "Platform Urun Ekle", Message = "", ErrorException = ex, IsError = true });
                         }
 
                     }

@@ -57,7 +57,7 @@ namespace SoldeVan.BL
             {
                 // Read failures are logged, and an empty or partly filled list is returned instead
                 // of throwing. Callers cannot tell a failure apart from an empty table.
-                Logger.Capture(new Logger.LogData
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "DBLocal.SelectcicekUrunler",
                     ErrorException = ex,
@@ -282,7 +282,7 @@ namespace SoldeVan.BL
             {
                 // On a failure the error is logged and the caller receives whatever rows were read
                 // before it, possibly none.
-                Logger.Capture(new Logger.LogData
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "DBLocal.SelectHBUrunler",
                     ErrorException = ex,

@@ -522,7 +522,7 @@ DateTime.Now, CalendarWeekRule.FirstDay, DayOfWeek.Monday);
             }
             catch (Exception ex)
             {
-                LogIslemleri.LogKaydet(new LogIslemleri.LogClass() { IsError = true, Code = DosyalarIDR.logyaz, Message = DosyalarIDR.dbnedenkaydettin, ErrorException = ex });
+                ErrorLogger.CreateErrorLog(new ErrorModel() { IsError = true, Code = DosyalarIDR.logyaz, Message = DosyalarIDR.dbnedenkaydettin, ErrorException = ex });
             }
         }
     }

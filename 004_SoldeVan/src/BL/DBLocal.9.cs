@@ -1,5 +1,5 @@
 using MarketPlace.Model;
-using Modanisa;
+using static SoldeVan.BL.Modanisa;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -142,7 +142,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                LogHelper.WriteLog(new LogHelper.LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "SelectBradeNexMarkalar",
                     ErrorException = ex,
@@ -252,7 +252,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                LogHelper.WriteLog(new LogHelper.LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "SelectFloMarkalar",
                     ErrorException = ex,
@@ -358,7 +358,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                LogHelper.WriteLog(new LogHelper.LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "SelectMaximumMarkalar",
                     ErrorException = ex,
@@ -464,7 +464,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                LogHelper.WriteLog(new LogHelper.LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "SelectModanisaMarkalar",
                     ErrorException = ex,
@@ -512,7 +512,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                LogHelper.WriteLog(new LogHelper.LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "SelectHopiMarkalar",
                     ErrorException = ex,

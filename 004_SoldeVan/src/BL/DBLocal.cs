@@ -204,12 +204,12 @@ FROM     Eslestirmeler_Sistem_Ozellik LEFT JOIN
                     o.Zorunlu = Convert.ToInt16(r["Zorunlu"].ToString()) == 1;
                     o.IsVariant = Convert.ToInt16(r["IsVariant"].ToString())==1;
                     o.AllowCustom = Convert.ToInt16(r["AllowCustom"].ToString()) == 1;
-                    o.EslesmeDurumuIkon = MarketPlace.Tools.Statik.GetStringValue((EslesmeDurumuIkon)Convert.ToInt32(r["EslesmeDurumuIkon"].ToString()));
+                    o.EslesmeDurumuIkon = Statik.GetStringValue((EslesmeDurumuIkon)Convert.ToInt32(r["EslesmeDurumuIkon"].ToString()));
                     o.EslesmeDurumuAciklama = r["EslesmeDurumuAciklama"].ToString();
                     // A zero here is the column default, applied when the Smart row was created
                     // without an explicit type.
                     o.OmniFieldAttributeType = (OmniFieldAttributeType)Convert.ToInt32(r["OmniFieldAttributeType"].ToString());
-                    o.OmniFieldAttributeTypeAdi = MarketPlace.Tools.Statik.GetStringValue2(o.OmniFieldAttributeType);
+                    o.OmniFieldAttributeTypeAdi = Statik.GetStringValue2(o.OmniFieldAttributeType);
                     o.IsGroupAttribute = Convert.ToInt16(r["IsGroupAttribute"].ToString()) == 1;
                     o.EslestirmeID = Convert.ToInt32(r["EslestirmeID"]);
 

@@ -8,7 +8,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Windows;
 
-using MtPlaceAyar = MarketPlace.Model.Ayar;
 using im = MarketPlace.Calderel.Urun;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Amazon;
@@ -17,7 +16,6 @@ using System.Threading;
 using System.Web.UI;
 using MarketPlace.Calderel;
 using MarketPlace.Tools;
-using P = MarketPlace.Tools.Helper;
 
 namespace SoldeVan.BL
 {
@@ -55,7 +53,7 @@ namespace SoldeVan.BL
                     List<string> JunkPathList = new List<string>();
                     JunkPathList.Add(versionFolder + @"Log\" + dbFile);
                     JunkPathList.Add(versionFolder + @"Log\" + dbFile_BackUp);
-                    using (ZipFile zip = new ZipFile())
+                    using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
                     {
                         foreach (string filenameToAdd in JunkPathList)
                         {
@@ -75,10 +73,10 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                HataYaz(new Hata
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     IsError = true,
-                    Code = ErrorCode.DBHatasi,
+                    Code = "DBHatasi",
                     Message = "Yedekleme İşlemi Sırasında Hata Oluştu",
                     ErrorException = ex
                 });
@@ -565,7 +563,7 @@ namespace SoldeVan.BL
                 if (lstTeknikDetayOzellik != null)
                 {
                     var x = SqlExec("DELETE FROM CalderelTeknikDetayOzellik");
-                    DBLocal.TeknikDetayOzellik_Upsert(lstTeknikDetayOzellik, bulkInsertIleGonder: false).ToString();
+                    DBLocal.TeknikDetayOzellik_Upsert(lstTeknikDetayOzellik, kontrolEtEkle: false).ToString();
                 }
             }
             catch (Exception ex)
@@ -615,9 +613,9 @@ namespace SoldeVan.BL
                 }
                 else
                 {
-                    HataYaz(new Hata()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
-                        Code = ErrorCode.XMLIslemiSirasindaBirHataOlustu,
+                        Code = "XMLIslemiSirasindaBirHataOlustu",
                         IsError = true,
                         ErrorException = ex,
                         Message = "Calderel TeknikDetayOzellik Güncellenemedi"
@@ -638,7 +636,7 @@ namespace SoldeVan.BL
                 if (lstTeknikDetayDeger != null)
                 {
                     var x = SqlExec("DELETE FROM CalderelTeknikDetayDeger");
-                    var x2 = DBLocal.TeknikDetayDeger_Upsert(lstTeknikDetayDeger, bulkInsertIleGonder: false);
+                    var x2 = DBLocal.TeknikDetayDeger_Upsert(lstTeknikDetayDeger, kontrolEtEkle: false);
                 }
             }
             catch (Exception ex)
@@ -680,9 +678,9 @@ namespace SoldeVan.BL
                 }
                 else
                 {
-                    HataYaz(new Hata()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
-                        Code = ErrorCode.XMLIslemiSirasindaBirHataOlustu,
+                        Code = "XMLIslemiSirasindaBirHataOlustu",
                         IsError = true,
                         ErrorException = ex,
                         Message = "Calderel TeknikDetayDeger Güncellenemedi"

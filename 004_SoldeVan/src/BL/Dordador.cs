@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using BarcodeLib.Barcode;
 using System.Xml.Serialization;
 using System.Text;
 using System.Diagnostics;

@@ -9,7 +9,6 @@ using System.Text;
 using System.Text.Json;
 using System.Windows;
 using MarketPlace;
-using MarketPlace.Entegrator;
 using MarketPlace.Model;
 using MarketPlace.Model.EmagModels;
 using MarketPlace.Model.CalderelModels;
@@ -17,8 +16,6 @@ using MarketPlace.Tools;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
-using TopSdk.QimenCloud;
-using static MarketPlace.Model.Statik;
 
 namespace SoldeVan.BL
 {

@@ -7,6 +7,10 @@ namespace SoldeVan.BL
     /// </summary>
     public class ErrorModel : ErrorLog.ErrorLogEntry
     {
+        /// <summary>
+        /// The error text a marketplace returned; it is logged after the message.
+        /// </summary>
+        public string IsErrorStr { get; set; }
     }
 
     /// <summary>
@@ -20,6 +24,8 @@ namespace SoldeVan.BL
     {
         public static void CreateErrorLog(ErrorModel model)
         {
+            if (!string.IsNullOrEmpty(model.IsErrorStr))
+                model.Message += " " + model.IsErrorStr;
             ErrorLog.LogDB(model);
         }
     }

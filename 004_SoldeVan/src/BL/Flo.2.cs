@@ -1,4 +1,3 @@
-using SoldeVan.Helpers;
 using MarketPlace.Model;
 using MarketPlace.Model.CampaignModels;
 using MarketPlace.Tools;
@@ -9,10 +8,8 @@ using System.Threading;
 using SoldeVan.BL;
 using SoldeVan.Models;
 using SoldeVan.Properties;
-using MarketPlaceApp.Models;
 using MarketPlace.Calderel;
 using Newtonsoft.Json;
-using MarketPlace.Calderel.Siparis;
 using System.Windows;
 using MarketPlace.Calderel.Urun;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using MarketPlace.DB;
 using MarketPlace.Model;
 using MarketPlace.Tools;
 using System;

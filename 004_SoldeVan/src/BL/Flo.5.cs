@@ -12,7 +12,6 @@ using System.Text.RegularExpressions;
 using static SoldeVan.BL.Flo;
 using static SoldeVan.BL.Flo.orders;
 using Package = MarketPlace.Model.Package;
-using static SoldeVan.Loglama;
 
 namespace SoldeVan.BL
 {

@@ -6,11 +6,9 @@ using System.Net;
 using System.Text;
 using System.IO;
 using Newtonsoft.Json;
-using MarketPlace.Model.FloTipleri;
 using MarketPlace.Model;
 using System.Globalization;
 using System.Net.Http;
-using SoldeVan.FloTipleri;
 using WebResponse = MarketPlace.Model.WebResponse;
 
 namespace SoldeVan.BL

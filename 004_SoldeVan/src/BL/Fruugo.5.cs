@@ -1,6 +1,5 @@
 using MarketPlace.Model;
 using MarketPlace.Tools;
-using MarketPlace.Calderel.BL;
 using Newtonsoft.Json;
 using RestSharp;
 using RestSharp.Extensions;
@@ -12,7 +11,6 @@ using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
-using SoldeVan.Statics;
 using static SoldeVan.BL.Fruugo.OrderRespons;
 
 namespace SoldeVan.BL

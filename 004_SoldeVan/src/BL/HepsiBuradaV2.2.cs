@@ -1,5 +1,6 @@
 using MarketPlace.Model;
 using MarketPlace.Tools;
+using SoldeVan.Properties;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -3,7 +3,6 @@ using MarketPlace.Model;
 using MarketPlace.Calderel;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using MarketPlace.Tools;
-using MarketPlace.Tools.ActivityTools;
 using Newtonsoft.Json;
 using RestSharp;
 using System;

@@ -10,7 +10,6 @@ using System.Timers;
 using System.Web;
 using System.Windows;
 using static SoldeVan.BL.HepsiBuradaV2;
-using static SoldeVan.BL.HepsiBuradaV2.listWarehouse;
 using static SoldeVan.BL.IdeaSoft;
 using static SoldeVan.BL.Trendyol;
 

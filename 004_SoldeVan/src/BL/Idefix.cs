@@ -12,8 +12,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Text;
-using SoldeVan.DBIslemleri;
-using static SoldeVan.Helper;
 using WebResponse = MarketPlace.Model.WebResponse;
 
 namespace SoldeVan.BL

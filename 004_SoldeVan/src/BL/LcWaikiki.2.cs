@@ -1,6 +1,5 @@
 using MarketPlace.Model;
 using MarketPlace.Model.CampaignModels;
-using MarketPlace.Calderel.Entity;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
 using Newtonsoft.Json.Linq;
@@ -10,9 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Threading;
-using SoldeVan.PazarYerleriAPI;
-using SoldeVan.PazaryeriAPI;
-using SoldeVan.Utilities;
 
 namespace SoldeVan.BL
 {

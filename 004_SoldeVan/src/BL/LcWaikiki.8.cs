@@ -1,6 +1,5 @@
 using MarketPlace.Model;
 using MarketPlace.Model.CampaignModels;
-using MarketPlace.Calderel.Siparis;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools; 
 using Newtonsoft.Json;

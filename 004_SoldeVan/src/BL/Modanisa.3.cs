@@ -1,5 +1,4 @@
 using MarketPlace.Model;
-using MarketPlace.Model.ModanisaCategoryModels;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
 using Newtonsoft.Json;

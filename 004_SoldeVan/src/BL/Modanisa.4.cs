@@ -1,5 +1,3 @@
-using Ecalderel_Api_Client;
-using FG.TFS.B2B.MSGTransferModel;
 using MarketPlace.Model;
 using MarketPlace.Tools;
 using Newtonsoft.Json.Linq;
@@ -12,20 +10,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows;
-using SoldeVan.BL.NewAppSiparis;
-using SoldeVan.Model;
-using SoldeVan.Model.Apimpos;
-using SoldeVan.Model.CicekSepetim;
-using SoldeVan.Model.Modanisa;
-using SoldeVan.Model.NewApp;
-using SoldeVan.Model.NewApp.ThreeSud;
-using SoldeVan.Model.NewApp.ThreeSudCarGo;
-using SoldeVan.Model.ThreeSArge.Common;
-using SoldeVan.Model.ThreeSArge.Order;
-using SoldeVan.Model.ThreeSArge.Response;
-using SoldeVan.Model.ThreeSArge.Status;
-using SoldeVan.Model.Trendyol;
-using Order = SoldeVan.Model.NewApp.Order;
 
 namespace SoldeVan.BL
 {

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using SoldeVan.Modanisa;
-using SoldeVan.Calderel;
 using MarketPlace.Model;
 using RestSharp;
 using Newtonsoft.Json;

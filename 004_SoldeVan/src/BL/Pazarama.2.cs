@@ -10,12 +10,10 @@ using System.Net;
 
 
 using MarketPlace.Model;
-using MarketPlace.Calderel.Siparis;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Calderel;
 using SoldeVan.BL;
 using Newtonsoft.Json;
-using SoldeVan.Model;
 using MarketPlace.Model.CampaignModels;
 
 namespace SoldeVan.BL

@@ -9,8 +9,6 @@ using MarketPlace.Calderel;
 using System.Windows.Documents;
 using System.Windows.Media.Animation;
 using System.Management.Instrumentation;
-using MarketPlace.Calderel.Siparis;
-using MarketPlace.Calderel.ServisReferans;
 using System.Security.Policy;
 using System.Security.Principal;
 using System.Net.NetworkInformation;
@@ -21,12 +19,11 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using Newtonsoft.Json.Linq;
 using System.Windows;
-using DBIslemleri;
+using static SoldeVan.BL.DBIslemleri;
 using MarketPlace.Model.CampaignModels;
 using System.Security.AccessControl;
 using SoldeVan.BL;
 using System.Security.RightsManagement;
-using MarketPlace.Amazon.Siparis;
 
 namespace SoldeVan.BL
 {

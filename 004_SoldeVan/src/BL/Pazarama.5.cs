@@ -10,7 +10,6 @@ using JsonSerializer = System.Text.Json.JsonSerializer;
 using JsonSerializerOptions = System.Text.Json.JsonSerializerOptions;
 using JsonException = System.Text.Json.JsonException;
 using MarketPlace.Tools;
-using MarketPlace.Calderel.BL;
 
 namespace SoldeVan.BL
 {

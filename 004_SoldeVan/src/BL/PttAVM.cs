@@ -2,7 +2,6 @@ using BarcodeStandard;
 using MarketPlace.Amazon;
 using MarketPlace.Model;
 using MarketPlace.Model.CampaignModels;
-using MarketPlace.Calderel.Siparis;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
 using RabbitMQ.Client;
@@ -13,7 +12,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows;
 using SoldeVan.PttAVMServis;
-using LogLevels = MarketPlace.Model.LogLevels;
 
 namespace SoldeVan.BL
 {

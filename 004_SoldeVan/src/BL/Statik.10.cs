@@ -52,7 +52,6 @@ using MarketPlace.Tools.POpenCart;
 using MarketPlace.Calderel.Firma;
 using MarketPlace.Tools.MemixHepsiSiparisi.Response;
 using Confluent.Kafka;
-using MarketPlace.Calderel.Kullanici;
 using MarketPlace.Tools.Ozon.Models.Api.Response;
 using MarketPlace.Tools.Ozon.Models.Api.Request;
 using MarketPlace.Tools.Ozon.Models.Models.Status;

@@ -5,7 +5,7 @@ using System.Threading;
 using MarketPlace.Model;
 using MarketPlace.Tools;
 using MarketPlace.Calderel.Urun;
-using DBIslemleri;
+using static SoldeVan.BL.DBIslemleri;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using MarketPlace.Calderel.Custom;
 

@@ -43,7 +43,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -68,7 +68,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -89,7 +89,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -115,7 +115,7 @@ public static partial class Statik
                 }
                 catch (Exception ex)
                 {
-                    Hatalar.HataEkle(new()
+                    ErrorLogger.CreateErrorLog(new()
                     {
                         Code = "",
                         ErrorException = ex,
@@ -138,7 +138,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -162,7 +162,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -186,7 +186,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -207,7 +207,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -229,7 +229,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -252,7 +252,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -275,7 +275,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -297,7 +297,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -321,7 +321,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -343,7 +343,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -365,7 +365,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -387,7 +387,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -411,7 +411,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -433,7 +433,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -454,7 +454,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -477,7 +477,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -499,7 +499,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -520,7 +520,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -541,7 +541,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -562,7 +562,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -583,7 +583,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -604,7 +604,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -629,7 +629,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,
@@ -650,7 +650,7 @@ public static partial class Statik
             }
             catch (Exception ex)
             {
-                Hatalar.HataEkle(new()
+                ErrorLogger.CreateErrorLog(new()
                 {
                     Code = "",
                     ErrorException = ex,

@@ -2,19 +2,15 @@ using Entegrasyon.Trendyol;
 using MarketPlace.Amazon;
 using MarketPlace.Calderel;
 using MarketPlace.Tools;
-using MarketPlaceAciklamaGuncelleme;
-using MarketPlaceEntegrasyon;
 using RestSharp;
 using System;
 using System.Collections.Generic;
 using System.Windows;
 using SoldeVan.BL;
 using SoldeVan;
-using Flo;
 using MarketPlace.Calderel.Urun;
+using Urun = MarketPlace.Calderel.Urun;
 using MarketPlace.Calderel.CalderelSiparisServis;
-using SoldeVan.N11WebSiparisServis;
-using SoldeVan.N11WebStokServis;
 using MarketPlace.Calderel.Custom;
 using MarketPlace.Model;
 using SoldeVan.N11WebUrunServis;
@@ -610,7 +606,7 @@ namespace SoldeVan.BL
         /// </summary>
         public static List<Flo.Contents> GetFloUrunleri()
         {
-            Flo.Flo flo = new Flo.Flo();
+            Flo flo = new Flo();
             return flo.VarolanUrunBarkodlari();
         }
         /// <summary>
@@ -621,7 +617,7 @@ namespace SoldeVan.BL
         {
             if (N11Urunleri == null || N11Urunleri.Count == 0)
             {
-                N11.N11 n11 = new N11.N11();
+                N11 n11 = new N11();
                 N11Urunleri = n11.GetProductList(false);
             }
             return N11Urunleri;

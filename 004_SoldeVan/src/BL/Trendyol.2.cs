@@ -7,8 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using SoldeVan.DBIslemleri;
-using SoldeVan.TyApi;
 
 namespace SoldeVan.BL
 {

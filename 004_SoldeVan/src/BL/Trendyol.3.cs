@@ -4,15 +4,12 @@ using Newtonsoft.Json;
 using RestSharp;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using static SoldeVan.Statik;
 using static SoldeVan.BL.Trendyol.orders;
-using DataGridColumn = SoldeVan.Statik.DataGridColumn;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using static MarketPlace.Tools.Extends;
 using System;
 using System.Diagnostics;
-using static SoldeVan.Log;
 namespace SoldeVan.BL
 {
     public partial class Trendyol : BLUrunAktarim

@@ -1,11 +1,7 @@
 using MarketPlace.Model;
-using MarketPlace.Model.CommonModels;
 using MarketPlace.Model.CalderelModels;
-using MarketPlace.Model.CalderelModels.Request;
-using MarketPlace.Model.CalderelModels.Response;
 using MarketPlace.Model.TrendyolGOModels;
 using MarketPlace.Model.TrendyolGOModels.Request;
-using MarketPlace.Model.TrendyolGOModels.Request.Order;
 using MarketPlace.Model.TrendyolGOModels.Response;
 using MarketPlace.Model.WmsModel;
 using MarketPlace.Calderel;

@@ -1,5 +1,4 @@
 using MarketPlace.Model;
-using MarketPlace.Calderel.Siparis;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
 using Newtonsoft.Json;
@@ -12,8 +11,7 @@ using System.Net.Http.Headers;
 using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
-using SoldeVan.BL.DBIslemleri;
-using Urun = SoldeVan.BL.DBIslemleri.Urun;
+using static SoldeVan.BL.DBIslemleri;
 
 namespace SoldeVan.BL
 {

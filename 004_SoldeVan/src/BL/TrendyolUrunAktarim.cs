@@ -1,5 +1,4 @@
 using MarketPlace.Model;
-using MarketPlace.Calderel.Siparis;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
 using Newtonsoft.Json;
@@ -13,7 +12,6 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using static SoldeVan.BL.DBIslemleri;
-using Urun = SoldeVan.BL.DBIslemleri.Urun;
 
 namespace SoldeVan.BL
 {

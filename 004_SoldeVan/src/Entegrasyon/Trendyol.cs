@@ -10,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using SoldeVan.BL;
-using SoldeVan.Desktop;
 
 namespace Entegrasyon.Trendyol
 {

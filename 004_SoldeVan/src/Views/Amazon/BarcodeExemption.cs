@@ -1,6 +1,6 @@
 namespace SoldeVan.Views.Amazon;
 
-using AmazonClasses;
+using static SoldeVan.AmazonClasses;
 using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
 using Newtonsoft.Json;

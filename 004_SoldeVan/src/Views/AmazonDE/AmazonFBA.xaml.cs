@@ -8,7 +8,7 @@ using System.Windows;
 using System.Windows.Controls;
 using SoldeVan.BL;
 using SoldeVan.BL.AmazonApi;
-using SoldeVan.BL.AmazonApi.InventoryRespons;
+using static SoldeVan.BL.AmazonApi.InventoryRespons;
 using SoldeVan.Views.Shared;
 
 namespace SoldeVan.Views.AmazonDE

@@ -1,4 +1,4 @@
-using AmazonClasses;
+using static SoldeVan.AmazonClasses;
 using MarketPlace.Model.MarketplaceApi;
 using SoldeVan.BL.AmazonApi;
 using Newtonsoft.Json;

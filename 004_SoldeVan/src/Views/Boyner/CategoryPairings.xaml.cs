@@ -1,12 +1,10 @@
 using MarketPlace.Model;
-using MarketPlace.Calderel.EntegrasyonToplama;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
-using SoldeVan.Model;
 using static SoldeVan.BL.DBIslemleri;
 using SoldeVan.BL;
 using System.Data;

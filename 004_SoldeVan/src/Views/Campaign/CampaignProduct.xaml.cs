@@ -1,7 +1,6 @@
 using MarketPlace.Amazon;
 using MarketPlace.Model;
 using MarketPlace.Model.CampaignModels;
-using MarketPlace.Model.UrunKampanyaAyar;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
 using System;
@@ -14,7 +13,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using SoldeVan.BL;
-using SoldeVan.BL.DBIslemleri;
+using static SoldeVan.BL.DBIslemleri;
 using SoldeVan.Views.Shared;
 
 namespace SoldeVan.Views.Campaign

@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using MarketPlace.Model;
 using MarketPlace.Calderel.Urun;
 using SoldeVan.BL;
-using SoldeVan.BL.DBIslemleri;
+using static SoldeVan.BL.DBIslemleri;
 
 namespace SoldeVan.Views.HepsiBurada
 {

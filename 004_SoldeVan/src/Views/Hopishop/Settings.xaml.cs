@@ -16,11 +16,8 @@ using System.Text.RegularExpressions;
 using SoldeVan.BL;
 using SoldeVan.Views.Shared;
 using MarketPlace.Model.MarketplaceApi;
-using Magaza = MarketPlace.Calderel.Custom.Magaza;
 using WebServisResponse = MarketPlace.Calderel.Custom.WebServisResponse;
 using System.Web;
-using SearchOption = MarketPlace.Calderel.Custom.SearchOption;
-using SearchSelect = MarketPlace.Calderel.Custom.SearchSelect;
 using System.Data;
 using System.Net.Http;
 

@@ -1,5 +1,4 @@
 using MarketPlace.Amazon;
-using MarketPlace.Amazon.Models;
 using MarketPlace.Model;
 using MarketPlace.Model.Pazarama;
 using MarketPlace.Calderel;
@@ -13,7 +12,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using SoldeVan.BL;
-using SoldeVan.BL.Pazarama;
+using static SoldeVan.BL.Pazarama;
 using Button = System.Windows.Controls.Button;
 using ListBox = System.Windows.Controls.ListBox;
 using TextBox = System.Windows.Controls.TextBox;

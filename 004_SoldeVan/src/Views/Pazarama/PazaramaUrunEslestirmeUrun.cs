@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using SoldeVan.A;
 using SoldeVan.BL;
 using static SoldeVan.BL.Pazarama;
 

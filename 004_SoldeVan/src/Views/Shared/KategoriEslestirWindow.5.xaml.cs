@@ -8,7 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using MaterialDesignThemes.Wpf;
 using System.ComponentModel;
-using AmazonClasses;
+using static SoldeVan.AmazonClasses;
 using SoldeVan.Views.Main;
 using MarketPlace.Tools;
 using SoldeVan.BL.AmazonApi;

@@ -1,4 +1,3 @@
-using AmazonClasses;
 using MarketPlace.Model;
 using MarketPlace.Model.BeymenModels;
 using MarketPlace.Model.IdefixModels;
@@ -23,7 +22,6 @@ using ListBox = System.Windows.Controls.ListBox;
 using MessageBox = System.Windows.MessageBox;
 using StackPanel = System.Windows.Controls.StackPanel;
 using SoldeVan.BL;
-using SoldeVan.BL.Boyner;
 
 namespace SoldeVan.Views.Shared
 {

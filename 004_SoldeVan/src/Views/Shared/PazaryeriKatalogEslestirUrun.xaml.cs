@@ -1,6 +1,6 @@
 using MarketPlace.Model;
 using SoldeVan.BL;
-using SoldeVan.BL.DBIslemleri;
+using static SoldeVan.BL.DBIslemleri;
 using System;
 using System.Collections.Generic;
 using System.Linq;
