@@ -17,7 +17,7 @@ namespace MarketPlace.Calderel
             Result result = new Result
             {
                 Hatali = true,
-                Code = -1,
+                Kod = -1,
                 Kaynak = "İşlem Başarısız",
                 Mesaj = "Yetki alınamadı",
                 Model = null
@@ -43,7 +43,7 @@ namespace MarketPlace.Calderel
                 result = new Result
                 {
                     Hatali = false,
-                    Code = 0,
+                    Kod = 0,
                     Kaynak = "GirisYapBaşarılı",
                     Mesaj = "Başarılı",
                     Model = null
@@ -57,7 +57,7 @@ namespace MarketPlace.Calderel
                 result = new Result
                 {
                     Hatali = true,
-                    Code = 1,
+                    Kod = 1,
                     Kaynak = "GirisYapBaşarılı",
                     Mesaj = res.Mesaj + "\n" + OtpZorunlu,
                     Model = null,

@@ -14,7 +14,7 @@ namespace MarketPlace.Calderel
             Result result = new Result
             {
                 Hatali = true,
-                Code = -1,
+                Kod = -1,
                 Kaynak = "İşlem Başarısız",
                 Mesaj = "Yetki alınamadı",
                 Model = null
@@ -31,7 +31,7 @@ namespace MarketPlace.Calderel
                     result = new Result
                     {
                         Hatali = false,
-                        Code = 0,
+                        Kod = 0,
                         Kaynak = "SelectKargoFirmaBaşarılı",
                         Mesaj = "Başarılı",
                         Model = kargos
@@ -47,7 +47,7 @@ namespace MarketPlace.Calderel
                     result = new Result
                     {
                         Hatali = true,
-                        Code = 1,
+                        Kod = 1,
                         Kaynak = "SelectKargoFirmaBaşarılı",
                         Mesaj = "Kargo firma listesine ulaşılamadı",
                         Model = null
@@ -67,7 +67,7 @@ namespace MarketPlace.Calderel
             Result result = new Result
             {
                 Hatali = true,
-                Code = -1,
+                Kod = -1,
                 Kaynak = "İşlem Başarısız",
                 Mesaj = "Yetki alınamadı",
                 Model = null
@@ -87,7 +87,7 @@ namespace MarketPlace.Calderel
                     result = new Result
                     {
                         Hatali = false,
-                        Code = 0,
+                        Kod = 0,
                         Kaynak = "SelectMagazaBaşarılı",
                         Mesaj = "Başarılı",
                         Model = magazalar
@@ -99,7 +99,7 @@ namespace MarketPlace.Calderel
                     result = new Result
                     {
                         Hatali = true,
-                        Code = 1,
+                        Kod = 1,
                         Kaynak = "SelectMagazaBaşarılı",
                         Mesaj = "Mağaza listesine ulaşılamadı",
                         Model = null

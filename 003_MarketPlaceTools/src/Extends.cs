@@ -45,7 +45,7 @@ namespace MarketPlace.Tools
             {
                 result.Kaynak = ex.Source;
             }
-            result.Code = 1;
+            result.Kod = 1;
             result.Model = null;
             result.Mesaj = ex.Message;
 

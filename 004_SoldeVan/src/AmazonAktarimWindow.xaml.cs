@@ -1,9 +1,7 @@
 using MarketPlace.Amazon;
-using MarketPlace.Helpers;
 using MarketPlace.Model;
 using MarketPlace.Calderel;
 using MarketPlace.Calderel.Urun;
-using MarketPlace.Tools.Loggers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,7 +12,6 @@ using System.Windows;
 using System.Windows.Controls;
 using SoldeVan.BL;
 using SoldeVan.BL.AmazonApi;
-using SoldeVan.Helpers;
 using SoldeVan.Views.Shared;
 
 namespace SoldeVan

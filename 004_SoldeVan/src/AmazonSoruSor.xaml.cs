@@ -1,5 +1,4 @@
 using MarketPlace.Model;
-using MarketPlace.Model.AmazonSPR;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -3,25 +3,16 @@ using MarketPlace.Tools;
 using System.Windows;
 using System.Windows.Controls;
 using SoldeVan.BL;
-using SoldeVan.Model;
 using System.Threading.Tasks;
 using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using MarketPlace.Calderel.Custom;
-using MarketPlace.Model.CurrencyApiModel;
 using MarketPlace.Calderel;
 using System.Net.Http;
-using MarketPlace.Model.LcWaikiki;
 using MarketPlace.Model.IdefixModels;
-using MarketPlace.Hepsiburada;
-using MarketPlace.Model.HepsiburadaModel;
-using MarketPlace.Model.GittiGidiyor;
-using static SoldeVan.BL.TrendyolGo;
 using Result = MarketPlace.Tools.Result;
-using static SoldeVan.BL.WebSockerProtocol;
-using MarketPlace.Model.TikTokShopModel;
 
 namespace SoldeVan
 {

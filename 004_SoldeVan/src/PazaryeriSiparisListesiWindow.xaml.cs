@@ -1,5 +1,4 @@
 using MarketPlace.Model;
-using MarketPlace.Calderel.Moduller;
 using MarketPlace.Tools;
 using System;
 using System.Collections.Generic;

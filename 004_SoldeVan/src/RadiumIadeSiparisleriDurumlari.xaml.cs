@@ -16,9 +16,6 @@ using System.ServiceModel.Description;
 using System.Data.OleDb;
 using Newtonsoft.Json.Linq;
 using static SoldeVan.BL.TrendyolIade;
-using static SoldeVan.Api.RadiumApi;
-using static SoldeVan.RadiumFaturaKarsilastirma;
-using static SoldeVan.User;
 
 namespace SoldeVan
 {

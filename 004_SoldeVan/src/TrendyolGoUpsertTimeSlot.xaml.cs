@@ -4,15 +4,10 @@ using MarketPlace.Model.TrendyolGOModels.Response;
 using System;
 using SoldeVan.BL;
 using SoldeVan.Views.Shared;
-using static MarketPlace.Model.Enumlar;
 using System.Windows;
 using System.Windows.Controls;
-using SoldeVan.BL.Tools;
 using System.Collections.Generic;
 using SoldeVan.Controls;
-using SoldeVan.BL.Manager;
-using SoldeVan.BL.Clients;
-using MarketPlace.Model.BLModels.Packages;
 
 namespace SoldeVan
 {

@@ -1,6 +1,5 @@
 using Confluent.Kafka;
 using Ionic.Zip;
-using MarketPlace.Amazon.Helper;
 using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
 using MarketPlace.Model.SqlLiteModel.TwoWaySync;
@@ -12,7 +11,6 @@ using System.Windows;
 using System.Windows.Controls;
 using SoldeVan;
 using SoldeVan.BL;
-using SoldeVan.Core;
 using static MarketPlace.Model.Trendyol.CoreApiResponse;
 using static MarketPlace.Model.Trendyol.EmptyResponse;
 using static SoldeVan.BL.Statik;

@@ -92,6 +92,20 @@ namespace MarketPlace.Model
         public int MarketPlaceAktif { get; set; }
         public bool OrderStatusUpdate { get; set; }
         public bool OtomatikSiparisHazirla { get; set; }
+        public string FiyatTuru { get; set; }
+        public string IndirimliFiyat { get; set; }
+        public int KomisyonTipi { get; set; }
+        public string KomisyonDegeri { get; set; }
+        public int GrupKoduAlan { get; set; }
+        public bool KomisyonMarketPlaceGrupdanAktar { get; set; }
+        public bool EksiStokAdediMarketPlaceGrupdanAktar { get; set; }
+        public bool FiyatGuncelle { get; set; }
+        public bool StoguMagazadanAktar { get; set; }
+        public int StokMagaza { get; set; }
+        /// <summary>
+        /// The order statuses queried one by one; empty means a single query without a status.
+        /// </summary>
+        public List<int> OrderStatuses { get; set; } = new List<int>();
     }
 
     /// <summary>
@@ -194,6 +208,10 @@ namespace MarketPlace.Model
         public bool SetClaim { get; set; }
         public int ShipmentAddressId { get; set; }
         public string SupplierId { get; set; }
+        /// <summary>
+        /// The name (Tanim) of the store currency the prices are converted to.
+        /// </summary>
+        public string DovizTipi { get; set; }
     }
 
     /// <summary>
@@ -302,7 +320,7 @@ namespace MarketPlace.Model
         public string Dil { get; set; }
         public int Ean { get; set; }
         public int EksiStokAdedi { get; set; }
-        public bool? EksiStokAdediMarketPlaceGrupdanAktar { get; set; }
+        public bool EksiStokAdediMarketPlaceGrupdanAktar { get; set; }
         public string IndirimliFiyatTur { get; set; }
         public string KomisyonDegeri { get; set; }
         public bool KomisyonMarketPlaceGrupdanAktar { get; set; }
@@ -314,9 +332,9 @@ namespace MarketPlace.Model
         public int PartNumberKey { get; set; }
         public string Password { get; set; }
         public string Prefix { get; set; }
-        public bool? ProductUpdate { get; set; }
+        public bool ProductUpdate { get; set; }
         public string SatisFiyatTuru { get; set; }
-        public bool? StoguMagazadanAktar { get; set; }
+        public bool StoguMagazadanAktar { get; set; }
         public int StokMagaza { get; set; }
         public string UserName { get; set; }
         /// <summary>

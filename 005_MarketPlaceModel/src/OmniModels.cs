@@ -25,11 +25,11 @@ namespace MarketPlace.Model
         public string Categoryname { get; set; }
         public int Id { get; set; }
         public string code { get; set; }
-        public int id { get; set; }
+        public long id { get; set; }
         public string name { get; set; }
-        public string omniOtherValue { get; set; }
+        public object omniOtherValue { get; set; }
         public string parentCode { get; set; }
-        public int parentId { get; set; }
+        public long? parentId { get; set; }
         public List<OmniCategoryModel> subCategories { get; set; }
     }
 }

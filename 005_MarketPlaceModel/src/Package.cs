@@ -25,10 +25,7 @@ namespace MarketPlace.Model
         public string listingId { get; set; }
         public string hbSku { get; set; }
         public string merchantSku { get; set; }
-        /// <summary>
-        /// Quantity is whole here, whereas the shop item stores it as a double.
-        /// </summary>
-        public int quantity { get; set; }
+        public double quantity { get; set; }
         public SSPrice price { get; set; }
         public double vat { get; set; }
         public SSPrice totalPrice { get; set; }
@@ -144,7 +141,7 @@ namespace MarketPlace.Model
         public OmniChannelOrder OmniChannel { get; set; }
         public string OzelAlan1 { get; set; }
         public string OzelAlan2 { get; set; }
-        public int bankCommissionPrice { get; set; }
+        public double bankCommissionPrice { get; set; }
         public string billingCountry { get; set; }
         public string billingNeighbourhood { get; set; }
         public string billingPostalCode { get; set; }

@@ -8,7 +8,7 @@ namespace MarketPlace.Model
     /// </summary>
     public class PlatformUrunModel
     {
-        public int ALAdedi { get; set; }
+        public long ALAdedi { get; set; }
         public string ALParaBirimi { get; set; }
         public decimal? ALUrunFiyati { get; set; }
         public string ALUrunKodu { get; set; }
@@ -25,7 +25,7 @@ namespace MarketPlace.Model
         public decimal Fiyat { get; set; }
         public DateTime GuncellemeTarih { get; set; }
         public string HataMesaj { get; set; }
-        public int ID { get; set; }
+        public long ID { get; set; }
         public string IDUrun { get; set; }
         public decimal IndirimliFiyat { get; set; }
         public string InjectionData { get; set; }
@@ -51,7 +51,7 @@ namespace MarketPlace.Model
         public string PlatformMarka { get; set; }
         public string PlatformMarkaID { get; set; }
         public double PlatformSatisFiyat { get; set; }
-        public int PlatformStokAdet { get; set; }
+        public double? PlatformStokAdet { get; set; }
         public string PlatformStokKod { get; set; }
         public string PlatformStokKodu { get; set; }
         public EntegrasyonTipi PlatformTipi { get; set; }

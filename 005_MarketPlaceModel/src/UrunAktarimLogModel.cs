@@ -28,13 +28,13 @@ namespace MarketPlace.Model
         public string HataMesaj { get; set; }
         public int ID { get; set; }
         public int Id { get; set; }
-        public double IndirimliFiyat { get; set; }
+        public double? IndirimliFiyat { get; set; }
         public bool IsError { get; set; }
         public string Islem { get; set; }
         public string IslemID { get; set; }
         public DateTime IslemTarih { get; set; }
         public string IzlemeID { get; set; }
-        public double ListeFiyat { get; set; }
+        public double? ListeFiyat { get; set; }
         public Guid LogGrupID { get; set; }
         public string MagazaID { get; set; }
         public string Mesaj { get; set; }
@@ -42,7 +42,7 @@ namespace MarketPlace.Model
         public EntegrasyonTipi PlatformTip { get; set; }
         public int ProductId { get; set; }
         public string SetID { get; set; }
-        public int StokAdet { get; set; }
+        public double? StokAdet { get; set; }
         public string StokKod { get; set; }
         public bool StoklariDus { get; set; }
         public string TalepId { get; set; }

@@ -56,9 +56,9 @@ namespace A
             List<string> Status = item.Status.Split(',').ToList().Where(x => x.Length > 0).ToList();
             if (Status == null || Status.Count == 0)
             {
-                if (!string.IsNullOrEmpty(blAyar.ALOrderStatus))
+                if (!string.IsNullOrEmpty(ayarlar.ALOrderStatus))
                 {
-                    Status = blAyar.ALOrderStatus.Split(',').ToList().Where(x => x.Length > 0).ToList();
+                    Status = ayarlar.ALOrderStatus.Split(',').ToList().Where(x => x.Length > 0).ToList();
                 }
             }
 
@@ -84,7 +84,7 @@ namespace A
             }
 
             order.OrderStatusList = Status;
-            order.BuyerLoginId = blAyar.ALToken.user_id;
+            order.BuyerLoginId = ayarlar.ALToken.user_id;
             // 200 orders are requested per page.
             order.PageSize = 200;
             order.OrderStatus = "";
@@ -96,7 +96,7 @@ namespace A
                 order.CurrentPage = i + 1;
 
                 req.Param0_ = order;
-                AliexpressSolutionOrderGetResponse response = client.Execute(req, blAyar.ALToken.access_token);
+                AliexpressSolutionOrderGetResponse response = client.Execute(req, ayarlar.ALToken.access_token);
                 if (!response.IsError)
                 {
                     Orders.AddRange(response.Result.TargetList);
@@ -117,7 +117,7 @@ namespace A
                         AliexpressSolutionOrderInfoGetRequest.OrderDetailQueryDomain orderinfo = new AliexpressSolutionOrderInfoGetRequest.OrderDetailQueryDomain();
                         orderinfo.OrderId = item1.OrderId;
                         Info.Param1_ = orderinfo;
-                        AliexpressSolutionOrderInfoGetResponse infoRsp = client.Execute(Info, blAyar.ALToken.access_token);
+                        AliexpressSolutionOrderInfoGetResponse infoRsp = client.Execute(Info, ayarlar.ALToken.access_token);
 
                         // Orders whose status holds both AWAITING and SELLER_PART_SEND_GOODS are
                         // skipped. This check comes after the detail call, so that request is
@@ -145,7 +145,7 @@ namespace A
 
                         package.emailEski = item1.BuyerLoginId + "@m.aliexpress.com";
                         package.email = item1.BuyerLoginId + "@m.aliexpress.com";
-                        if (!blAyar.MailGonderilsin)
+                        if (!ayarlar.MailGonderilsin)
                         {
                             if (!package.email.Contains("@temp.com.tr"))
                             {

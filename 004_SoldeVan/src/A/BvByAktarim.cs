@@ -23,7 +23,7 @@ namespace A
         public BvByAktarim()
         {
 
-            RequestAdress = Metinler.DokunGit(719379);
+            RequestAdress = SoldeVan.BL.Helper.Lang(719379);
             Token = ayar.BvByToken;
             BusinessID = ayar.BvByBusinessID;
             ThirdPartID = ayar.BvByThirdPartID;
@@ -102,9 +102,9 @@ namespace A
                             sonucs.Add(new BLSonuc()
                             {
                                 Basarili = false,
-                                HataKodu = Metinler.DokunGit(717987),
+                                HataKodu = SoldeVan.BL.Helper.Lang(717987),
                                 HataMesaji = "",
-                                RequestXml = string.Concat(Metinler.DokunGit(120588), barcode, Metinler.DokunGit(254019), br.Adet.ToString(), Metinler.DokunGit(254040)),
+                                RequestXml = string.Concat(SoldeVan.BL.Helper.Lang(120588), barcode, SoldeVan.BL.Helper.Lang(254019), br.Adet.ToString(), SoldeVan.BL.Helper.Lang(254040)),
                                 Tarih = DateTime.Now,
                                 EslestirmeTanim = "",
                                 OmniUrunID = 0,
@@ -118,11 +118,11 @@ namespace A
                     // match, from the product's technical details. An empty value is treated the
                     // same as not found.
                     bool bedenVar = VaryasyonOzellikBul(varyasyon, ref beden,
-                        Metinler.DokunGit(7344), Metinler.DokunGit(717996), Metinler.DokunGit(718003), Metinler.DokunGit(718016), Metinler.DokunGit(2150));
+                        SoldeVan.BL.Helper.Lang(7344), SoldeVan.BL.Helper.Lang(717996), SoldeVan.BL.Helper.Lang(718003), SoldeVan.BL.Helper.Lang(718016), SoldeVan.BL.Helper.Lang(2150));
                     if (!bedenVar)
                     {
                         bedenVar = TeknikDetayBul(urun, teknikOzellikler, teknikDetayDegerler, ref beden,
-                            Metinler.DokunGit(7344), Metinler.DokunGit(717996), Metinler.DokunGit(718003), Metinler.DokunGit(718016), Metinler.DokunGit(2150));
+                            SoldeVan.BL.Helper.Lang(7344), SoldeVan.BL.Helper.Lang(717996), SoldeVan.BL.Helper.Lang(718003), SoldeVan.BL.Helper.Lang(718016), SoldeVan.BL.Helper.Lang(2150));
                     }
                     if (bedenVar && !string.IsNullOrEmpty(beden))
                     {
@@ -134,8 +134,8 @@ namespace A
                         sonucs.Add(new BLSonuc()
                         {
                             Basarili = false,
-                            HataKodu = Metinler.DokunGit(43398),
-                            HataMesaji = Metinler.DokunGit(718025),
+                            HataKodu = SoldeVan.BL.Helper.Lang(43398),
+                            HataMesaji = SoldeVan.BL.Helper.Lang(718025),
                             Tarih = DateTime.Now,
                             UrunKartID = urun.ID,
                             OmniUrunID = 0
@@ -144,7 +144,7 @@ namespace A
                     }
 
                     string renk = "";
-                    bool renkVar = VaryasyonOzellikBul(varyasyon, ref renk, Metinler.DokunGit(66979), Metinler.DokunGit(2139));
+                    bool renkVar = VaryasyonOzellikBul(varyasyon, ref renk, SoldeVan.BL.Helper.Lang(66979), SoldeVan.BL.Helper.Lang(2139));
                     if (!renkVar)
                     {
                         // Colour falls back to a custom field only when no variation attribute
@@ -161,8 +161,8 @@ namespace A
                         sonucs.Add(new BLSonuc()
                         {
                             Basarili = false,
-                            HataKodu = Metinler.DokunGit(43398),
-                            HataMesaji = Metinler.DokunGit(718277),
+                            HataKodu = SoldeVan.BL.Helper.Lang(43398),
+                            HataMesaji = SoldeVan.BL.Helper.Lang(718277),
                             Tarih = DateTime.Now,
                             UrunKartID = urun.ID,
                             OmniUrunID = 0
@@ -171,9 +171,9 @@ namespace A
                     }
 
                     string cinsiyet = "";
-                    if (!VaryasyonOzellikBul(varyasyon, ref cinsiyet, Metinler.DokunGit(718525), Metinler.DokunGit(718542)))
+                    if (!VaryasyonOzellikBul(varyasyon, ref cinsiyet, SoldeVan.BL.Helper.Lang(718525), SoldeVan.BL.Helper.Lang(718542)))
                     {
-                        TeknikDetayBul(urun, teknikOzellikler, teknikDetayDegerler, ref cinsiyet, Metinler.DokunGit(718525), Metinler.DokunGit(718542));
+                        TeknikDetayBul(urun, teknikOzellikler, teknikDetayDegerler, ref cinsiyet, SoldeVan.BL.Helper.Lang(718525), SoldeVan.BL.Helper.Lang(718542));
                     }
                     // The custom field is applied after the attribute lookups, so a configured
                     // field number in the range 1 to 5 overrides any found gender, even with an
@@ -182,17 +182,17 @@ namespace A
                     product.ProductGender = !string.IsNullOrEmpty(cinsiyet) ? cinsiyet : "";
 
                     string sezon = "";
-                    if (!VaryasyonOzellikBul(varyasyon, ref sezon, Metinler.DokunGit(718555), Metinler.DokunGit(718566)))
+                    if (!VaryasyonOzellikBul(varyasyon, ref sezon, SoldeVan.BL.Helper.Lang(718555), SoldeVan.BL.Helper.Lang(718566)))
                     {
-                        TeknikDetayBul(urun, teknikOzellikler, teknikDetayDegerler, ref sezon, Metinler.DokunGit(718555), Metinler.DokunGit(718566));
+                        TeknikDetayBul(urun, teknikOzellikler, teknikDetayDegerler, ref sezon, SoldeVan.BL.Helper.Lang(718555), SoldeVan.BL.Helper.Lang(718566));
                     }
                     sezon = OzelAlan(urun, ayar.BvBySezonuBuradanAktar, sezon);
                     product.ProductSeason = !string.IsNullOrEmpty(sezon) ? sezon : "";
 
                     string malzeme = "";
-                    if (!VaryasyonOzellikBul(varyasyon, ref malzeme, Metinler.DokunGit(346150), Metinler.DokunGit(718579), Metinler.DokunGit(718590), Metinler.DokunGit(718607)))
+                    if (!VaryasyonOzellikBul(varyasyon, ref malzeme, SoldeVan.BL.Helper.Lang(346150), SoldeVan.BL.Helper.Lang(718579), SoldeVan.BL.Helper.Lang(718590), SoldeVan.BL.Helper.Lang(718607)))
                     {
-                        TeknikDetayBul(urun, teknikOzellikler, teknikDetayDegerler, ref malzeme, Metinler.DokunGit(346150), Metinler.DokunGit(718579), Metinler.DokunGit(718590), Metinler.DokunGit(718607));
+                        TeknikDetayBul(urun, teknikOzellikler, teknikDetayDegerler, ref malzeme, SoldeVan.BL.Helper.Lang(346150), SoldeVan.BL.Helper.Lang(718579), SoldeVan.BL.Helper.Lang(718590), SoldeVan.BL.Helper.Lang(718607));
                     }
                     malzeme = OzelAlan(urun, ayar.BvByMalzemeBuradanAktar, malzeme);
                     product.ProductMaterial = !string.IsNullOrEmpty(malzeme) ? malzeme : "";
@@ -239,7 +239,7 @@ namespace A
                     Statik.GetKategoriTree(kategoriId, ref kategori, true);
                     product.ProductCategory = kategori;
                     product.ProductDescription = string.IsNullOrEmpty(urun.Aciklama)
-                        ? Metinler.DokunGit(718624) + product.ProductColor + Metinler.DokunGit(718635) + urunAdi
+                        ? SoldeVan.BL.Helper.Lang(718624) + product.ProductColor + SoldeVan.BL.Helper.Lang(718635) + urunAdi
                         : urun.Aciklama;
                     product.ProductTaxRate = (int)varyasyon.KdvOrani;
                     product.ProductBrand = urun.Marka;
@@ -251,7 +251,7 @@ namespace A
                     product.ProductStock = satilabilirStok < 0 ? 0 : satilabilirStok;
 
                     var parabirimi = paraBirimleri.FirstOrDefault(c => c.Tanim.ToUpper() == urun.Varyasyonlar[0].ParaBirimi.ToUpper());
-                    double satisFiyati = BLUrunAktarim.FiyatTuruHesapla(varyasyon, Metinler.DokunGit(2179));
+                    double satisFiyati = BLUrunAktarim.FiyatTuruHesapla(varyasyon, SoldeVan.BL.Helper.Lang(2179));
                     double satisKomisyonlu = BLUrunAktarim.KomisyonHesapla(satisFiyati, ayar.BvByKomisyonTipi.ToString(), ayar.BvByKomisyonDegeri);
                     double secilenFiyat = BLUrunAktarim.FiyatTuruHesapla(varyasyon, ayar.BvByFiyatTuru);
                     // The "selected" price is chosen by the configured price type, while the sale
@@ -272,7 +272,7 @@ namespace A
                     // when it is positive and lower than the selected price; otherwise it is the
                     // selected price. Example: selected 120 and discounted 100 give purchase 100
                     // and list 120.
-                    if (ayar.BvByFiyatTuru == Metinler.DokunGit(2179) || ayar.BvByFiyatTuru == Metinler.DokunGit(30643))
+                    if (ayar.BvByFiyatTuru == SoldeVan.BL.Helper.Lang(2179) || ayar.BvByFiyatTuru == SoldeVan.BL.Helper.Lang(30643))
                     {
                         alisFiyati = indirimliKomisyonlu > 0 && indirimliKomisyonlu < secilenKomisyonlu ? indirimliKomisyonlu : secilenKomisyonlu;
                         listeFiyati = secilenKomisyonlu;
@@ -329,16 +329,16 @@ namespace A
                 // even if earlier variations were added to the list.
                 if (!varyasyonHatali)
                 {
-                    var snc = TRequest(Metinler.DokunGit(718648), jsonString, Metinler.DokunGit(294334));
-                    Statik.SetDurumLabel(String.Format(Metinler.DokunGit(718691) + Environment.NewLine + Metinler.DokunGit(349280),
+                    var snc = TRequest(SoldeVan.BL.Helper.Lang(718648), jsonString, SoldeVan.BL.Helper.Lang(294334));
+                    Statik.SetDurumLabel(String.Format(SoldeVan.BL.Helper.Lang(718691) + Environment.NewLine + SoldeVan.BL.Helper.Lang(349280),
                         eslestirmeTanimi.Tanim, sayi, urunler.Count,
-                        (snc.Hatali ? Metinler.DokunGit(349296) : Metinler.DokunGit(349287)) + Statik.CropLetter(urun.UrunAdi, 50)));
+                        (snc.Hatali ? SoldeVan.BL.Helper.Lang(349296) : SoldeVan.BL.Helper.Lang(349287)) + Statik.CropLetter(urun.UrunAdi, 50)));
                     if (snc.Hatali)
                     {
                         sonucs.Add(new BLSonuc()
                         {
                             Basarili = false,
-                            HataKodu = Metinler.DokunGit(2179),
+                            HataKodu = SoldeVan.BL.Helper.Lang(2179),
                             HataMesaji = snc.Mesaj,
                             Tarih = DateTime.Now,
                             UrunKartID = urun.ID
@@ -362,7 +362,7 @@ namespace A
                                 sonucs.Add(new BLSonuc()
                                 {
                                     Basarili = true,
-                                    HataKodu = Metinler.DokunGit(2179),
+                                    HataKodu = SoldeVan.BL.Helper.Lang(2179),
                                     HataMesaji = sonuc.StatusMessage,
                                     RequestXml = jsonString,
                                     Tarih = DateTime.Now,
@@ -453,7 +453,7 @@ namespace A
             try
             {
                 var jsonString = JsonConvert.SerializeObject(istek);
-                return !TRequest(Metinler.DokunGit(718764), jsonString, Metinler.DokunGit(294334)).Hatali;
+                return !TRequest(SoldeVan.BL.Helper.Lang(718764), jsonString, SoldeVan.BL.Helper.Lang(294334)).Hatali;
             }
             catch
             {
@@ -473,7 +473,7 @@ namespace A
             int p = 0;
             foreach (var stock in katalog)
             {
-                Statik.SetDurumLabel(String.Format(Metinler.DokunGit(718819), Statik.GetPercent(katalog.Count, p)));
+                Statik.SetDurumLabel(String.Format(SoldeVan.BL.Helper.Lang(718819), Statik.GetPercent(katalog.Count, p)));
                 int satilabilirStok = (int)stock.StokAdedi - (int)stock.EksiStokAdedi - ayar.BvByEksiStokAdedi;
 
                 productStocks.Add(new StockUpdate.ProductStock()
@@ -489,7 +489,7 @@ namespace A
 
             var jsonString = JsonConvert.SerializeObject(jsonData);
 
-            var getStockSonuc = TRequest(Metinler.DokunGit(718902), jsonString, Metinler.DokunGit(294334));
+            var getStockSonuc = TRequest(SoldeVan.BL.Helper.Lang(718902), jsonString, SoldeVan.BL.Helper.Lang(294334));
             if (getStockSonuc.Hatali)
             {
                 return false;
@@ -508,7 +508,7 @@ namespace A
 
             var jsonString = JsonConvert.SerializeObject(jsonData);
 
-            var getProductSonuc = TRequest(Metinler.DokunGit(718935), jsonString, Metinler.DokunGit(294334));
+            var getProductSonuc = TRequest(SoldeVan.BL.Helper.Lang(718935), jsonString, SoldeVan.BL.Helper.Lang(294334));
             if (!getProductSonuc.Hatali)
             {
                 var responseModel = JsonConvert.DeserializeObject<ProductQueryResponse.Response>(getProductSonuc.Model.ToString());
@@ -526,7 +526,7 @@ namespace A
         public List<Package> GetSiparisler(int sonSiparisSaat)
         {
 
-            Statik.SetDurumLabel(Metinler.DokunGit(718992));
+            Statik.SetDurumLabel(SoldeVan.BL.Helper.Lang(718992));
             List<Package> packages = new List<Package>();
 
             // A new instance is made only to read the third-party ID from the settings.
@@ -537,11 +537,11 @@ namespace A
 
             // Orders are requested by last-update time, counted back the given number of hours
             // from the local clock.
-            filter1.LastUpdateDateTime = DateTime.Now.AddHours(-sonSiparisSaat).ToString(Metinler.DokunGit(719057));
+            filter1.LastUpdateDateTime = DateTime.Now.AddHours(-sonSiparisSaat).ToString(SoldeVan.BL.Helper.Lang(719057));
             filter1.ThirdPartyId = f.ThirdPartID;
 
             var jsonData = JsonConvert.SerializeObject(filter1);
-            var getOrderSonuc = TRequest(Metinler.DokunGit(358271), jsonData, Metinler.DokunGit(294334));
+            var getOrderSonuc = TRequest(SoldeVan.BL.Helper.Lang(358271), jsonData, SoldeVan.BL.Helper.Lang(294334));
             if (!getOrderSonuc.Hatali)
             {
                 var responseModel1 = JsonConvert.DeserializeObject<OrderResponse.Response>(getOrderSonuc.Model.ToString());
@@ -550,7 +550,7 @@ namespace A
                 {
                     foreach (var order in responseModel.FirstOrDefault().Body)
                     {
-                        string customerName = order.BillingAddressFirstName + Metinler.DokunGit(2125) + order.BillingAddressLastName;
+                        string customerName = order.BillingAddressFirstName + SoldeVan.BL.Helper.Lang(2125) + order.BillingAddressLastName;
                         var package = new Package()
                         {
                             billingAddress = order.BillingAddress,
@@ -559,12 +559,12 @@ namespace A
                             billingCompanyName = customerName,
                             taxNumber = order.BillingAddressTaxNumber,
                             taxOffice = order.BillingAddressTaxOffice,
-                            email = new Regex(Metinler.DokunGit(255078)).Replace(customerName, "") + DateTime.Now.Millisecond.ToString() + Metinler.DokunGit(719096),
+                            email = new Regex(SoldeVan.BL.Helper.Lang(255078)).Replace(customerName, "") + DateTime.Now.Millisecond.ToString() + SoldeVan.BL.Helper.Lang(719096),
                             isCorporate = false,
                             packageNumber = order.OrderIndex.ToString(),
                             recipientName = customerName,
                             phoneNumber = "",
-                            omniMame = Metinler.DokunGit(719115),
+                            omniMame = SoldeVan.BL.Helper.Lang(719115),
                             companyName = customerName,
                             orderDate = DateTime.Now,
                             shippingAddressDetail = order.DeliveryAddress,
@@ -584,7 +584,7 @@ namespace A
                 }
             }
 
-            Statik.SetDurumLabel(Metinler.DokunGit(719124));
+            Statik.SetDurumLabel(SoldeVan.BL.Helper.Lang(719124));
             return packages;
         }
 
@@ -600,15 +600,15 @@ namespace A
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(hw.RequestAdress + url);
             byte[] data = Encoding.UTF8.GetBytes(json);
 
-            request.Headers.Add(Metinler.DokunGit(255975), hw.Token);
-            request.Headers.Add(Metinler.DokunGit(719223), hw.BusinessID);
-            request.Headers.Add(Metinler.DokunGit(719244), hw.ThirdPartID);
-            request.Method = Metinler.DokunGit(294334);
-            request.ContentType = Metinler.DokunGit(361253);
-            request.MediaType = Metinler.DokunGit(80770);
+            request.Headers.Add(SoldeVan.BL.Helper.Lang(255975), hw.Token);
+            request.Headers.Add(SoldeVan.BL.Helper.Lang(719223), hw.BusinessID);
+            request.Headers.Add(SoldeVan.BL.Helper.Lang(719244), hw.ThirdPartID);
+            request.Method = SoldeVan.BL.Helper.Lang(294334);
+            request.ContentType = SoldeVan.BL.Helper.Lang(361253);
+            request.MediaType = SoldeVan.BL.Helper.Lang(80770);
             request.ContentLength = data.LongLength;
             request.Timeout = 100000;
-            if (type == Metinler.DokunGit(294334))
+            if (type == SoldeVan.BL.Helper.Lang(294334))
             {
                 using (var requestStream = request.GetRequestStream())
                 {
@@ -625,7 +625,7 @@ namespace A
                     if (response.StatusCode != HttpStatusCode.OK && response.StatusCode != HttpStatusCode.Created)
                     {
                         result.Hatali = true;
-                        result.Mesaj = String.Format(Metinler.DokunGit(80803), response.StatusCode);
+                        result.Mesaj = String.Format(SoldeVan.BL.Helper.Lang(80803), response.StatusCode);
                     }
 
                     using (Stream stream = response.GetResponseStream())
@@ -635,7 +635,7 @@ namespace A
                             using (StreamReader sr = new StreamReader(stream))
                             {
                                 result.Hatali = false;
-                                result.Mesaj = Metinler.DokunGit(80870);
+                                result.Mesaj = SoldeVan.BL.Helper.Lang(80870);
                                 result.Model = sr.ReadToEnd();
                             }
                         }
@@ -645,7 +645,7 @@ namespace A
             catch (Exception e)
             {
                 result.Hatali = true;
-                result.Mesaj = e.Message.Contains(Metinler.DokunGit(719269)) ? Metinler.DokunGit(719276) : e.Message;
+                result.Mesaj = e.Message.Contains(SoldeVan.BL.Helper.Lang(719269)) ? SoldeVan.BL.Helper.Lang(719276) : e.Message;
             }
             return result;
         }
@@ -675,13 +675,13 @@ namespace A
             {
                 new Eslestirmeler_Secenek
                 {
-                    OmniTanim=Metinler.DokunGit(75086),
+                    OmniTanim=SoldeVan.BL.Helper.Lang(75086),
                     PlatformTipi=(byte)PlatformTipi.Kelepir,
                     CalderelAlanTipi=default(CalderelAlanTipleri),
                     CalderelID=0,
                     CalderelKategoriID=0,
                     Zorunlu=false,
-                    OmniID=Metinler.DokunGit(2179)
+                    OmniID=SoldeVan.BL.Helper.Lang(2179)
                 },
             };
             return ekOps;

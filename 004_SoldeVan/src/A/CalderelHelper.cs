@@ -15,6 +15,7 @@ namespace A
 {
     partial class CalderelHelper : BLUrunAktarim
     {
+        private MarketPlace.Model.BLAyar Ayarlar = SoldeVan.BL.Statik.GetAyarlar();
         /// <summary>
         /// Builds stock and price updates for variants already on the platform, sends them in
         /// batches of 200, and returns the stock logs followed by the price logs. Campaign products

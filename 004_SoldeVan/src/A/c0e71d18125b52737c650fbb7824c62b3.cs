@@ -243,7 +243,7 @@ namespace SoldeVan.BL
                     // The flag decides how the log identifies the item: by numeric product id
                     // parsed from MerchantSku, which throws if MerchantSku is not a number, or by
                     // the stock code itself.
-                    if (cdb6de3a86436581ee349e6375fa72eed.HBStokKodunaGoreAktar == 0)
+                    if (ayarlar.HBStokKodunaGoreAktar == 0)
                     {
                         urunAktarimLog.Add(new UrunAktarimLogModel
                         {
@@ -259,7 +259,7 @@ namespace SoldeVan.BL
                                               ,
                             SetID = setID
                                               ,
-                            EksiStokAdet = cdb6de3a86436581ee349e6375fa72eed.HBEksiStokAdedi
+                            EksiStokAdet = ayarlar.HBEksiStokAdedi
                                               ,
                             IslemTarih = DateTime.Now
                         });
@@ -280,7 +280,7 @@ namespace SoldeVan.BL
                                           ,
                             SetID = setID
                                           ,
-                            EksiStokAdet = cdb6de3a86436581ee349e6375fa72eed.HBEksiStokAdedi
+                            EksiStokAdet = ayarlar.HBEksiStokAdedi
                                           ,
                             IslemTarih = DateTime.Now
                         });

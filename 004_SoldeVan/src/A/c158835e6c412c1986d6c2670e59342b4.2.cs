@@ -225,11 +225,11 @@ namespace A
                         {
                             // The barcode and stock are worked out for each group again, even
                             // though they depend only on the variant.
-                            var barkod = BarkodOlustur(c9211a8169c612dfa0b0219ebb51a5bb5, v);
+                            var barkod = BarkodOlustur(ayarlar, v);
                             Option option = new Option();
-                            // Stock rules come from the c9211a8169c612dfa0b0219ebb51a5bb5
+                            // Stock rules come from the ayarlar
                             // settings, and the result is converted to int for the marketplace.
-                            var qt = Convert.ToInt32(Helper.StokAdediBul(v, c9211a8169c612dfa0b0219ebb51a5bb5.SFEksiStokAdediMarketPlaceGrupdanAktar, c9211a8169c612dfa0b0219ebb51a5bb5.SFMarketPlaceAktif, c9211a8169c612dfa0b0219ebb51a5bb5.SFEksiStokAdedi));
+                            var qt = Convert.ToInt32(Helper.StokAdediBul(v, ayarlar.SFEksiStokAdediMarketPlaceGrupdanAktar, ayarlar.SFMarketPlaceAktif, ayarlar.SFEksiStokAdedi));
                             option.quantity = qt;
                             option.optionId = deger.group_id;
                             option.barcode = barkod;

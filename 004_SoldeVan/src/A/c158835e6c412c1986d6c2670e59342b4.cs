@@ -48,7 +48,7 @@ namespace A
                         log.StokAdet = (double)secenek.quantity;
                         log.IndirimliFiyat = fiyatUrun.salePrice;
                         log.SetID = setId;
-                        log.EksiStokAdet = (double)this.c9211a8169c612dfa0b0219ebb51a5bb5.SFEksiStokAdedi;
+                        log.EksiStokAdet = (double)this.ayarlar.SFEksiStokAdedi;
                         logListesi.Add(log);
                     }
                     // Returning here keeps the single-product entry from being added after the
@@ -75,7 +75,7 @@ namespace A
             urunAktarimLogModel.StokAdet = (double)fiyatUrun.quantity;
             urunAktarimLogModel.IndirimliFiyat = fiyatUrun.salePrice;
             urunAktarimLogModel.SetID = setId;
-            urunAktarimLogModel.EksiStokAdet = (double)this.c9211a8169c612dfa0b0219ebb51a5bb5.SFEksiStokAdedi;
+            urunAktarimLogModel.EksiStokAdet = (double)this.ayarlar.SFEksiStokAdedi;
             urunLogListesi.Add(urunAktarimLogModel);
         }
     }

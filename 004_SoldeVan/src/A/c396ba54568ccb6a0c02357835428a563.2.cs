@@ -67,11 +67,11 @@ namespace A
 
                         var variant = variants[index];
                         int stock = Convert.ToInt32(Helper.StokAdediBul(variant,
-                            cdb6de3a86436581ee349e6375fa72eed.N11EksiStokAdediMarketPlaceGrupdanAktar, cdb6de3a86436581ee349e6375fa72eed.N11MarketPlaceAktif, cdb6de3a86436581ee349e6375fa72eed.N11EksiStokAdedi));
+                            ayarlar.N11EksiStokAdediMarketPlaceGrupdanAktar, ayarlar.N11MarketPlaceAktif, ayarlar.N11EksiStokAdedi));
                         // The seller stock code sent to the marketplace is either the trimmed
                         // stock code or the variant ID, depending on the setting. The same choice
                         // is used to match platformProducts.
-                        stockCodeMatch.cacc6d6aac0735dddca4ef443be823f0d = (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1) ? variant.StokKodu.Trim() : (variant.ID).ToString();
+                        stockCodeMatch.cacc6d6aac0735dddca4ef443be823f0d = (ayarlar.N11StokKodunaGoreAktar == 1) ? variant.StokKodu.Trim() : (variant.ID).ToString();
                         // Negative stock, or an inactive variant or product card, is sent as 0.
                         // This takes the item off sale instead of sending a negative quantity.
                         stock = (stock < 0 || variant.Aktif == false || variant.UrunKartiAktif == false) ? 0 : stock;
@@ -97,7 +97,7 @@ namespace A
                             PlatformTip = EntegrasyonTipi.N11,
                             AktarimTip = MarketPlace.Model.AktarimTip.Stok,
                             SetID = setId,
-                            EksiStokAdet = cdb6de3a86436581ee349e6375fa72eed.N11EksiStokAdedi
+                            EksiStokAdet = ayarlar.N11EksiStokAdedi
                         });
 
                         stockItems.Add(new StockItemForUpdateStockWithSellerStockCode()
@@ -112,7 +112,7 @@ namespace A
                     // reached the loop exits without writing any log for this batch.
                     int attempt = 0;
                     var request = new UpdateStockByStockSellerCodeRequest();
-                    request.auth = new SoldeVan.N11StokServis.Authentication { appKey = cdb6de3a86436581ee349e6375fa72eed.N11ApiKey, appSecret = cdb6de3a86436581ee349e6375fa72eed.N11SecretKey };
+                    request.auth = new SoldeVan.N11StokServis.Authentication { appKey = ayarlar.N11ApiKey, appSecret = ayarlar.N11SecretKey };
                     request.stockItems = stockItems.ToArray();
                     while (true)
                     {

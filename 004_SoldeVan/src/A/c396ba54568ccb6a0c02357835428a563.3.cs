@@ -61,7 +61,7 @@ namespace A {
                     // its ID. In each mode the name is checked first and then PlatformStokKod. The
                     // first variant in the group that matches decides the listing for the whole
                     // group.
-                    if (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1)
+                    if (ayarlar.N11StokKodunaGoreAktar == 1)
                     {
                         foreach (MarketPlace.Calderel.Urun.Varyasyon item3 in urunGrup)
                         {
@@ -121,8 +121,8 @@ namespace A {
                             SoldeVan.N11WebUrunServis.UpdateProductBasicRequest guncellemeIstegi = new SoldeVan.N11WebUrunServis.UpdateProductBasicRequest();
                             guncellemeIstegi.auth = new SoldeVan.N11WebUrunServis.Authentication
                             {
-                                appKey = cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
-                                appSecret = cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+                                appKey = ayarlar.N11ApiKey,
+                                appSecret = ayarlar.N11SecretKey
                             };
                             guncellemeIstegi.stockItems = new SoldeVan.N11WebUrunServis.ProductUpdateSkuBasicRequest[urunGrup.Count()];
                             guncellemeIstegi.productDiscount = new SoldeVan.N11WebUrunServis.SellerProductDiscount();
@@ -149,7 +149,7 @@ namespace A {
 
                                 double Komisyon = 0;
                                 KomisyonTip komisyonTip = KomisyonTip.DegerYok;
-                                SoldeVan.BL.Helper.KomisyonTipDegerBul(varyasyon, cdb6de3a86436581ee349e6375fa72eed.N11KomisyonMarketPlaceGrupdanAktar, cdb6de3a86436581ee349e6375fa72eed.N11MarketPlaceAktif,
+                                SoldeVan.BL.Helper.KomisyonTipDegerBul(varyasyon, ayarlar.N11KomisyonMarketPlaceGrupdanAktar, ayarlar.N11MarketPlaceAktif,
                                     !string.IsNullOrEmpty(marketPlaceId) ? Convert.ToInt32(marketPlaceId) : -1, Extends.ToDouble(marketPlaceKomisyon),
                                     ref komisyonTip, ref Komisyon);
 
@@ -160,7 +160,7 @@ namespace A {
                                 // Kur. In the else branch the commission is applied to the
                                 // original-currency price, and the result is then multiplied by
                                 // Kur and rounded to 2 decimals.
-                                if (cdb6de3a86436581ee349e6375fa72eed.KomisyonHesaplaTLSonrasi)
+                                if (ayarlar.KomisyonHesaplaTLSonrasi)
                                 {
                                     fiyatTL = Math.Round(Extends.KomisyonHesaplaTLSonrasi(pbr.Kur, BLUrunAktarim.FiyatTuruHesapla(varyasyon, fiyatAlani), komisyonTip, Komisyon), 2);
                                     aktifFiyatTL = Math.Round(Extends.KomisyonHesaplaTLSonrasi(pbr.Kur, BLUrunAktarim.FiyatTuruHesapla(varyasyon, indirimliFiyatAlani), komisyonTip, Komisyon), 2);
@@ -174,7 +174,7 @@ namespace A {
                                     aktifFiyatTL = Math.Round(aktifFiyatTL * pbr.Kur, 2);
                                 }
 
-                                int stokAdedi = Convert.ToInt32(SoldeVan.BL.Helper.StokAdediBul(varyasyon, cdb6de3a86436581ee349e6375fa72eed.N11EksiStokAdediMarketPlaceGrupdanAktar, cdb6de3a86436581ee349e6375fa72eed.N11MarketPlaceAktif, cdb6de3a86436581ee349e6375fa72eed.N11EksiStokAdedi));
+                                int stokAdedi = Convert.ToInt32(SoldeVan.BL.Helper.StokAdediBul(varyasyon, ayarlar.N11EksiStokAdediMarketPlaceGrupdanAktar, ayarlar.N11MarketPlaceAktif, ayarlar.N11EksiStokAdedi));
                                 // An inactive variant, or a variant whose product card is
                                 // inactive, is pushed with stock 0 so that it is no longer sold.
                                 // This happens regardless of what StokAdediBul returned.
@@ -185,7 +185,7 @@ namespace A {
                                 // by a fixed text value.
                                 stokKalemi.quantity = stokAdedi < 0 ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2179) : stokAdedi.ToString();
                                 stokKalemi.optionPrice = (decimal)fiyatTL;
-                                stokKalemi.sellerStockCode = cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar != 1
+                                stokKalemi.sellerStockCode = ayarlar.N11StokKodunaGoreAktar != 1
                                     ? varyasyon.ID.ToString()
                                     : varyasyon.StokKodu.Trim();
 
@@ -198,7 +198,7 @@ namespace A {
                                     indirim.discountType = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(43398);
                                     indirim.discountValue = aktifFiyatTL;
 
-                                    if (cdb6de3a86436581ee349e6375fa72eed.N11IndirimliFiyatTip == 1)
+                                    if (ayarlar.N11IndirimliFiyatTip == 1)
                                     {
                                         // The ratio is rounded to 2 decimals before it is scaled
                                         // to a percentage, so the percentage has whole-number
@@ -236,7 +236,7 @@ namespace A {
                                     IndirimliFiyat = aktifFiyatTL,
                                     IslemTarih = DateTime.Now,
                                     SetID = odemeParaBirimi,
-                                    EksiStokAdet = cdb6de3a86436581ee349e6375fa72eed.N11EksiStokAdedi
+                                    EksiStokAdet = ayarlar.N11EksiStokAdedi
                                 });
                             }
 
@@ -315,7 +315,7 @@ namespace A {
 
                                                     try
                                                     {
-                                                        if (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1)
+                                                        if (ayarlar.N11StokKodunaGoreAktar == 1)
                                                         {
                                                             // When matching by stock code, the first variant
                                                             // with that code supplies UrunID. Otherwise the code

@@ -64,8 +64,8 @@ namespace A
         {
             request.auth = new Authentication
             {
-                appKey = this.cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
-                appSecret = this.cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+                appKey = this.ayarlar.N11ApiKey,
+                appSecret = this.ayarlar.N11SecretKey
             };
             return this.c41e5ddf85c32aafdec981a6272ab2932.DetailedOrderList(request);
         }
@@ -114,7 +114,7 @@ namespace A
                             // This makes one detail call per order, each one sent in order. If any
                             // single call throws, the whole list is dropped and the catch reports
                             // an error.
-                            details.Add(this.c41e5ddf85c32aafdec981a6272ab2932.OrderDetail(new OrderDetailRequest { auth = new Authentication { appKey = this.cdb6de3a86436581ee349e6375fa72eed.N11ApiKey, appSecret = this.cdb6de3a86436581ee349e6375fa72eed.N11SecretKey }, orderRequest = new OrderDataRequest { id = order.id } }).orderDetail);
+                            details.Add(this.c41e5ddf85c32aafdec981a6272ab2932.OrderDetail(new OrderDetailRequest { auth = new Authentication { appKey = this.ayarlar.N11ApiKey, appSecret = this.ayarlar.N11SecretKey }, orderRequest = new OrderDataRequest { id = order.id } }).orderDetail);
                         }
                     }
                     result.Model = details;
@@ -193,8 +193,8 @@ namespace A
         {
             request.auth = new Authentication
             {
-                appKey = this.cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
-                appSecret = this.cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+                appKey = this.ayarlar.N11ApiKey,
+                appSecret = this.ayarlar.N11SecretKey
             };
             return this.c41e5ddf85c32aafdec981a6272ab2932.OrderItemAccept(request);
         }
@@ -280,8 +280,8 @@ namespace A
             GetShipmentCompaniesRequest request = new GetShipmentCompaniesRequest();
             request.auth = new SoldeVan.N11KargoFirmaServis.Authentication
             {
-                appKey = this.cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
-                appSecret = this.cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+                appKey = this.ayarlar.N11ApiKey,
+                appSecret = this.ayarlar.N11SecretKey
             };
             GetShipmentCompaniesResponse response = client.GetShipmentCompanies(request);
             // Returns an empty list when the status does not match or no companies come back. A
@@ -302,8 +302,8 @@ namespace A
             OrderServicePortClient client = new OrderServicePortClient();
             request.auth = new Authentication
             {
-                appKey = this.cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
-                appSecret = this.cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+                appKey = this.ayarlar.N11ApiKey,
+                appSecret = this.ayarlar.N11SecretKey
             };
             return client.MakeOrderItemShipment(request);
         }
@@ -313,8 +313,8 @@ namespace A
             OrderDetailRequest request = new OrderDetailRequest();
             request.auth = new Authentication
             {
-                appKey = this.cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
-                appSecret = this.cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+                appKey = this.ayarlar.N11ApiKey,
+                appSecret = this.ayarlar.N11SecretKey
             };
             request.orderRequest = new OrderDataRequest();
             request.orderRequest.id = orderId;

@@ -58,8 +58,8 @@ namespace A
             olr.searchData = new OrderDataListRequest() { orderNumber = platformSiparisNo };
             olr.auth = new SoldeVan.N11SiparisServis.Authentication()
             {
-                appKey = cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
-                appSecret = cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+                appKey = ayarlar.N11ApiKey,
+                appSecret = ayarlar.N11SecretKey
             };
             olr.pagingData = new SoldeVan.N11SiparisServis.RequestPagingData();
             OrderListResponse r1 = cf983c86bf90cba5ce9f9f5b59e1c4e93(olr);
@@ -227,8 +227,8 @@ namespace A
             {
                 auth = new SoldeVan.N11WebKategoriServis.Authentication()
                 {
-                    appKey = cdb6de3a86436581ee349e6375fa72eed.N11ApiKey, //n11 Api Key
-                    appSecret = cdb6de3a86436581ee349e6375fa72eed.N11SecretKey //n11 Api Secret Key
+                    appKey = ayarlar.N11ApiKey, //n11 Api Key
+                    appSecret = ayarlar.N11SecretKey //n11 Api Secret Key
                 },
                 categoryId = categoryId
             });
@@ -321,7 +321,7 @@ namespace A
             request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(195947), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(722158));
             // Credentials and search fields are put into the body by string.Format, so their
             // values go into the payload as they are, without escaping.
-            string body = string.Format(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(722175), cdb6de3a86436581ee349e6375fa72eed.N11ApiKey, cdb6de3a86436581ee349e6375fa72eed.N11SecretKey, barcode, categoryId, brandName, searchKey, page);
+            string body = string.Format(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(722175), ayarlar.N11ApiKey, ayarlar.N11SecretKey, barcode, categoryId, brandName, searchKey, page);
             request.AddParameter(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(722158), body, ParameterType.RequestBody);
             IRestResponse response = client.Execute(request);
 
@@ -383,8 +383,8 @@ namespace A
                     sellerCode = sellerCode,
                     auth = new SoldeVan.N11WebUrunServis.Authentication()
                     {
-                        appKey = cdb6de3a86436581ee349e6375fa72eed.N11ApiKey, //n11 Api Key
-                        appSecret = cdb6de3a86436581ee349e6375fa72eed.N11SecretKey //n11 Api Secret Key
+                        appKey = ayarlar.N11ApiKey, //n11 Api Key
+                        appSecret = ayarlar.N11SecretKey //n11 Api Secret Key
                     }
                 });
                 return r;
@@ -417,8 +417,8 @@ namespace A
 
                 r.auth = new SoldeVan.N11FaturaServis.Authentication()
                 {
-                    appKey = cdb6de3a86436581ee349e6375fa72eed.N11ApiKey, //n11 Api Key
-                    appSecret = cdb6de3a86436581ee349e6375fa72eed.N11SecretKey //n11 Api Secret Key
+                    appKey = ayarlar.N11ApiKey, //n11 Api Key
+                    appSecret = ayarlar.N11SecretKey //n11 Api Secret Key
                 };
 
                 SaveLinkSellerInvoiceResponse r1 = c07c4a2c0b5820fbc0924db442046c564.SaveLinkSellerInvoice(r);

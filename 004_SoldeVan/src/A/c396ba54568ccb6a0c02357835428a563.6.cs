@@ -108,7 +108,7 @@ namespace A
                             // When mailing is off, the buyer e-mail is rewritten and then stored
                             // in both email and emailEski, so the original address is kept in
                             // neither field.
-                            if (!this.c5b86ace0e17360c83b063b2cbb0ecc49.c59edee94300057ab6e06fea29476c4d6.cdb6de3a86436581ee349e6375fa72eed.MailGonderilsin)
+                            if (!this.c5b86ace0e17360c83b063b2cbb0ecc49.c59edee94300057ab6e06fea29476c4d6.ayarlar.MailGonderilsin)
                             {
                                 string email = orderDetail.buyer.email.Replace(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133638), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2176)) + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720426);
                                 package.email = email;

@@ -121,7 +121,7 @@ namespace A
 
             // Only the marketplace-active flag that matches the configured slot from 1 to 5 is
             // set. Any other value leaves every flag unset and adds no filter of this kind.
-            switch (cdb6de3a86436581ee349e6375fa72eed.N11MarketPlaceAktif)
+            switch (ayarlar.N11MarketPlaceAktif)
             {
                 case 1: urunFiltre.MarketPlaceAktif = true; break;
                 case 2: urunFiltre.MarketPlaceAktif2 = true; break;
@@ -192,7 +192,7 @@ namespace A
             // across all cards is collected, with whitespace trimmed. Such variants are refused
             // further down, because the stock code is their identity on the marketplace.
             var coklananStokKodList = new List<CoklananStokKodu>();
-            if (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1)
+            if (ayarlar.N11StokKodunaGoreAktar == 1)
             {
                 var varyasyonList = urunKarti.SelectMany(a => a.Varyasyonlar).ToList();
                 // StokKodu.Trim() throws when a variant has no stock code.
@@ -316,27 +316,27 @@ namespace A
                     // The fallback brand can come from one of the custom fields 1 to 5, cleaned of
                     // HTML. If the setting is outside 1 to 5, the product's brand is used.
                     var _deger = urun.Marka;
-                    if (cdb6de3a86436581ee349e6375fa72eed.TYMarkaBuradanAktar == 1)
+                    if (ayarlar.TYMarkaBuradanAktar == 1)
                     {
                         _deger = Statik.HtmlElementTemizle(urun.OzelAlan1);
                     }
 
-                    if (cdb6de3a86436581ee349e6375fa72eed.TYMarkaBuradanAktar == 2)
+                    if (ayarlar.TYMarkaBuradanAktar == 2)
                     {
                         _deger = Statik.HtmlElementTemizle(urun.OzelAlan2);
                     }
 
-                    if (cdb6de3a86436581ee349e6375fa72eed.TYMarkaBuradanAktar == 3)
+                    if (ayarlar.TYMarkaBuradanAktar == 3)
                     {
                         _deger = Statik.HtmlElementTemizle(urun.OzelAlan3);
                     }
 
-                    if (cdb6de3a86436581ee349e6375fa72eed.TYMarkaBuradanAktar == 4)
+                    if (ayarlar.TYMarkaBuradanAktar == 4)
                     {
                         _deger = Statik.HtmlElementTemizle(urun.OzelAlan4);
                     }
 
-                    if (cdb6de3a86436581ee349e6375fa72eed.TYMarkaBuradanAktar == 5)
+                    if (ayarlar.TYMarkaBuradanAktar == 5)
                     {
                         _deger = Statik.HtmlElementTemizle(urun.OzelAlan5);
                     }
@@ -484,7 +484,7 @@ namespace A
                         AktarimTip = AktarimTip.Kategori,
                         Platform = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(77626),
                         PlatformTip = EntegrasyonTipi.N11,
-                        EksiStokAdet = cdb6de3a86436581ee349e6375fa72eed.N11EksiStokAdedi,
+                        EksiStokAdet = ayarlar.N11EksiStokAdedi,
                         Basarili = false,
                         HataMesaj = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(253970),
                         IslemTarih = System.DateTime.Now
@@ -617,7 +617,7 @@ namespace A
                 // The product name can be replaced by one alternative source at a time. The
                 // settings 1 to 6 are checked in sequence, but only one can match. An empty source
                 // keeps the original name.
-                if (cdb6de3a86436581ee349e6375fa72eed.UrunAdiEslestir == 6)
+                if (ayarlar.UrunAdiEslestir == 6)
                 {
                     if (!string.IsNullOrEmpty(urun.OnYazi))
                     {
@@ -626,7 +626,7 @@ namespace A
                     }
                 }
 
-                if (cdb6de3a86436581ee349e6375fa72eed.UrunAdiEslestir == 1)
+                if (ayarlar.UrunAdiEslestir == 1)
                 {
                     if (!string.IsNullOrEmpty(urun.OzelAlan1))
                     {
@@ -634,7 +634,7 @@ namespace A
                     }
                 }
 
-                if (cdb6de3a86436581ee349e6375fa72eed.UrunAdiEslestir == 2)
+                if (ayarlar.UrunAdiEslestir == 2)
                 {
                     if (!string.IsNullOrEmpty(urun.OzelAlan2))
                     {
@@ -642,7 +642,7 @@ namespace A
                     }
                 }
 
-                if (cdb6de3a86436581ee349e6375fa72eed.UrunAdiEslestir == 3)
+                if (ayarlar.UrunAdiEslestir == 3)
                 {
                     if (!string.IsNullOrEmpty(urun.OzelAlan3))
                     {
@@ -650,7 +650,7 @@ namespace A
                     }
                 }
 
-                if (cdb6de3a86436581ee349e6375fa72eed.UrunAdiEslestir == 4)
+                if (ayarlar.UrunAdiEslestir == 4)
                 {
                     if (!string.IsNullOrEmpty(urun.OzelAlan4))
                     {
@@ -658,7 +658,7 @@ namespace A
                     }
                 }
 
-                if (cdb6de3a86436581ee349e6375fa72eed.UrunAdiEslestir == 5)
+                if (ayarlar.UrunAdiEslestir == 5)
                 {
                     if (!string.IsNullOrEmpty(urun.OzelAlan5))
                     {
@@ -667,12 +667,12 @@ namespace A
                 }
 
                 // Adding the card id keeps titles different when several cards share a name.
-                if (cdb6de3a86436581ee349e6375fa72eed.N11UrunAdininSonunaKartIDAktar == 1)
+                if (ayarlar.N11UrunAdininSonunaKartIDAktar == 1)
                 {
                     urunAdi = urunAdi + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2176) + urun.ID.ToString();
                 }
 
-                string urunAciklama = Statik.GetUrunAciklamasi(urun, cdb6de3a86436581ee349e6375fa72eed, -1);
+                string urunAciklama = Statik.GetUrunAciklamasi(urun, ayarlar, -1);
 
                 bool urunSellerNot = true;
 
@@ -720,8 +720,8 @@ namespace A
                     : -1);
                 Helper.KomisyonTipDegerBul(
                     varyasyon,
-                    cdb6de3a86436581ee349e6375fa72eed.N11KomisyonMarketPlaceGrupdanAktar,
-                    cdb6de3a86436581ee349e6375fa72eed.N11MarketPlaceAktif,
+                    ayarlar.N11KomisyonMarketPlaceGrupdanAktar,
+                    ayarlar.N11MarketPlaceAktif,
                     !string.IsNullOrEmpty(komisyonTipDeger) ? Convert.ToInt32(komisyonTipDeger) : -1,
                     MarketPlace.Tools.Extends.ToDouble(komisyonOranDeger),
                     ref komisyonTipi, ref komisyonOran);
@@ -733,7 +733,7 @@ namespace A
                 // conversion or before it. Both branches must end with values rounded to 2
                 // decimals in the converted currency, because fiyat and indirimliFiyat are
                 // compared and sent as they are.
-                if (cdb6de3a86436581ee349e6375fa72eed.KomisyonHesaplaTLSonrasi)
+                if (ayarlar.KomisyonHesaplaTLSonrasi)
                 {
                     fiyat = MarketPlace.Tools.Extends.KomisyonHesaplaTLSonrasi(para.Kur,
                         BLUrunAktarim.FiyatTuruHesapla(varyasyon, fiyatTuru),
@@ -815,7 +815,7 @@ namespace A
                     // is sent, so the value does not depend on the machine's decimal mark.
                     denormalPricing.value = indirimliFiyat.ToString()
                         .Replace(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(30648), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(41537));
-                    if (cdb6de3a86436581ee349e6375fa72eed.N11IndirimliFiyatTip == 1)
+                    if (ayarlar.N11IndirimliFiyatTip == 1)
                     {
                         // The ratio is rounded to 2 decimals before it is multiplied by 100, so
                         // the percentage is always a whole number. For example, 200 and 150 give
@@ -863,7 +863,7 @@ namespace A
                     // The stored record is looked up by trimmed stock code or by variant id,
                     // matching the seller stock code that is sent. Changing either side breaks the
                     // link to products that already exist.
-                    if (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1)
+                    if (ayarlar.N11StokKodunaGoreAktar == 1)
                     {
                         pu1 = platformUrunleri.FirstOrDefault(a =>
                             a.PlatformStokKod.Trim() == urunVaryasyon.StokKodu.Trim());
@@ -890,7 +890,7 @@ namespace A
                     // The variant's own price, worked out the same way as the product price but
                     // from this variant.
                     double listPrice = 0;
-                    if (cdb6de3a86436581ee349e6375fa72eed.KomisyonHesaplaTLSonrasi)
+                    if (ayarlar.KomisyonHesaplaTLSonrasi)
                     {
                         listPrice = Math.Round(MarketPlace.Tools.Extends.KomisyonHesaplaTLSonrasi(para.Kur,
                             BLUrunAktarim.FiyatTuruHesapla(urunVaryasyon, fiyatTuru),
@@ -915,9 +915,9 @@ namespace A
                     // negative-stock setting. An inactive variant always sends 0.
                     var quantity = Convert.ToInt32(
                         Helper.StokAdediBul(urunVaryasyon,
-                            cdb6de3a86436581ee349e6375fa72eed.N11EksiStokAdediMarketPlaceGrupdanAktar,
-                            cdb6de3a86436581ee349e6375fa72eed.N11MarketPlaceAktif,
-                            cdb6de3a86436581ee349e6375fa72eed.N11EksiStokAdedi));
+                            ayarlar.N11EksiStokAdediMarketPlaceGrupdanAktar,
+                            ayarlar.N11MarketPlaceAktif,
+                            ayarlar.N11EksiStokAdedi));
 
                     quantity = !urunVaryasyon.Aktif ? 0 : quantity;
 
@@ -928,13 +928,13 @@ namespace A
                     sku.quantity = quantity < 0
                         ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2179)
                         : quantity.ToString();
-                    sku.sellerStockCode = cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar != 1
+                    sku.sellerStockCode = ayarlar.N11StokKodunaGoreAktar != 1
                         ? urunVaryasyon.ID.ToString()
                         : urunVaryasyon.StokKodu.Trim();
 
                     // A stock code that occurs more than once is logged as failed, with its count
                     // in the message, and the variant is left out of the request.
-                    if (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1)
+                    if (ayarlar.N11StokKodunaGoreAktar == 1)
                     {
                         if (coklananStokKodList.Any(a =>
                                 a.StokKod.Trim() == urunVaryasyon.StokKodu.Trim()))
@@ -954,7 +954,7 @@ namespace A
                                 AktarimTip = AktarimTip.Kategori,
                                 Platform = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(77626),
                                 PlatformTip = EntegrasyonTipi.N11,
-                                EksiStokAdet = cdb6de3a86436581ee349e6375fa72eed.N11EksiStokAdedi,
+                                EksiStokAdet = ayarlar.N11EksiStokAdedi,
                                 Basarili = false,
                                 IslemTarih = System.DateTime.Now,
                                 HataMesaj =
@@ -990,7 +990,7 @@ namespace A
                         }
                     }
 
-                    if (cdb6de3a86436581ee349e6375fa72eed.N11BarkodAktar == 1)
+                    if (ayarlar.N11BarkodAktar == 1)
                     {
                         sku.gtin = urunVaryasyon.Barkod.ToString();
                     }
@@ -1037,7 +1037,7 @@ namespace A
                             AktarimTip = ShouldUpdate ? AktarimTip.Kategori : AktarimTip.StokFiyat,
                             Platform = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(77626),
                             PlatformTip = EntegrasyonTipi.N11,
-                            EksiStokAdet = cdb6de3a86436581ee349e6375fa72eed.N11EksiStokAdedi
+                            EksiStokAdet = ayarlar.N11EksiStokAdedi
                         });
 
                         if (urunVaryasyon.Ozellikler != null)
@@ -1157,7 +1157,7 @@ namespace A
                                                     if (ozellikAdi == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(1937))
                                                     {
                                                         string seller = urunVaryasyon.ID.ToString();
-                                                        if (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1)
+                                                        if (ayarlar.N11StokKodunaGoreAktar == 1)
                                                         {
                                                             seller = urunVaryasyon.StokKodu;
                                                         }
@@ -1210,7 +1210,7 @@ namespace A
                                             if (ozellikAdi == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(1937))
                                             {
                                                 string seller = urunVaryasyon.ID.ToString();
-                                                if (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1)
+                                                if (ayarlar.N11StokKodunaGoreAktar == 1)
                                                 {
                                                     seller = urunVaryasyon.StokKodu;
                                                 }
@@ -1291,7 +1291,7 @@ namespace A
                 // variant's stock code. An already stored record for any variant takes priority,
                 // so updates reuse the same code.
                 string urunSaticiKodu = urun.ID.ToString();
-                if (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1)
+                if (ayarlar.N11StokKodunaGoreAktar == 1)
                 {
                     urunSaticiKodu = urun.Varyasyonlar.FirstOrDefault().StokKodu.Trim();
                     foreach (var kayitliVaryasyon in urun.Varyasyonlar)
@@ -1354,8 +1354,8 @@ namespace A
                             {
                                 auth = new N11WebUrunServis.Authentication()
                                 {
-                                    appKey = cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
-                                    appSecret = cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+                                    appKey = ayarlar.N11ApiKey,
+                                    appSecret = ayarlar.N11SecretKey
                                 },
                                 product = new N11WebUrunServis.ProductRequest()
                                 {
@@ -1441,7 +1441,7 @@ namespace A
                                                 pu.PlatformVaryasyonFiyat = (double)sti.optionPrice;
                                                 pu.PlatformBarkod = sti.mpn;
                                                 pu.UrunKartiID = urun.ID;
-                                                if (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1)
+                                                if (ayarlar.N11StokKodunaGoreAktar == 1)
                                                 {
                                                     // FirstOrDefault throws when the returned stock code
                                                     // matches no variant exactly. The comparison here
@@ -1505,7 +1505,7 @@ namespace A
                                                     pu.PlatformVaryasyonFiyat = (double)sti.optionPrice;
                                                     pu.PlatformBarkod = sti.mpn;
                                                     pu.UrunKartiID = urun.ID;
-                                                    if (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1)
+                                                    if (ayarlar.N11StokKodunaGoreAktar == 1)
                                                     {
                                                         pu.UrunID = urun.Varyasyonlar
                                                             .FirstOrDefault(a => a.StokKodu == sti.sellerStockCode)
@@ -1638,8 +1638,8 @@ namespace A
                         {
                             auth = new N11WebUrunServis.Authentication()
                             {
-                                appKey = cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
-                                appSecret = cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+                                appKey = ayarlar.N11ApiKey,
+                                appSecret = ayarlar.N11SecretKey
                             },
                             product = new N11WebUrunServis.ProductRequest()
                             {
@@ -1714,7 +1714,7 @@ namespace A
                                             pu.PlatformVaryasyonFiyat = (double)sti.optionPrice;
                                             pu.PlatformBarkod = sti.mpn;
                                             pu.UrunKartiID = urun.ID;
-                                            if (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1)
+                                            if (ayarlar.N11StokKodunaGoreAktar == 1)
                                             {
                                                 pu.UrunID = urun.Varyasyonlar
                                                     .FirstOrDefault(a => a.StokKodu == sti.sellerStockCode)
@@ -1770,7 +1770,7 @@ namespace A
                                                 pu.PlatformVaryasyonFiyat = (double)sti.optionPrice;
                                                 pu.PlatformBarkod = sti.mpn;
                                                 pu.UrunKartiID = urun.ID;
-                                                if (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1)
+                                                if (ayarlar.N11StokKodunaGoreAktar == 1)
                                                 {
                                                     pu.UrunID = urun.Varyasyonlar
                                                         .FirstOrDefault(a => a.StokKodu == sti.sellerStockCode)
@@ -1863,8 +1863,8 @@ namespace A
                     {
                         auth = new N11WebUrunServis.Authentication()
                         {
-                            appKey = cdb6de3a86436581ee349e6375fa72eed.N11ApiKey,
-                            appSecret = cdb6de3a86436581ee349e6375fa72eed.N11SecretKey
+                            appKey = ayarlar.N11ApiKey,
+                            appSecret = ayarlar.N11SecretKey
                         },
                         product = new N11WebUrunServis.ProductRequest()
                         {
@@ -1938,7 +1938,7 @@ namespace A
                                         pu.PlatformVaryasyonFiyat = (double)sti.optionPrice;
                                         pu.PlatformBarkod = sti.mpn;
                                         pu.UrunKartiID = urun.ID;
-                                        if (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1)
+                                        if (ayarlar.N11StokKodunaGoreAktar == 1)
                                         {
                                             pu.UrunID = urun.Varyasyonlar
                                                 .FirstOrDefault(a => a.StokKodu == sti.sellerStockCode)
@@ -1979,7 +1979,7 @@ namespace A
                                             pu.PlatformVaryasyonFiyat = (double)sti.optionPrice;
                                             pu.PlatformBarkod = sti.mpn;
                                             pu.UrunKartiID = urun.ID;
-                                            if (cdb6de3a86436581ee349e6375fa72eed.N11StokKodunaGoreAktar == 1)
+                                            if (ayarlar.N11StokKodunaGoreAktar == 1)
                                             {
                                                 pu.UrunID = urun.Varyasyonlar
                                                     .FirstOrDefault(a => a.StokKodu == sti.sellerStockCode).ID;

@@ -66,7 +66,7 @@ namespace A
             {
                 // The tracking id is appended directly to the URL, so it must already be safe to
                 // use in a URL path.
-                var result1 = new RestClient(c28377e47ea3afef13ba7267bf41cc9c9 + c9211a8169c612dfa0b0219ebb51a5bb5.HepsiExpressMerchantID + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(311877) + trackingId);
+                var result1 = new RestClient(c28377e47ea3afef13ba7267bf41cc9c9 + ayarlar.HepsiExpressMerchantID + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(311877) + trackingId);
                 var request = new RestRequest(Method.GET);
                 request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                 var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(303149));
@@ -104,7 +104,7 @@ namespace A
                 
                 do
                 {
-                    var result1 = new RestClient(c5352aed4192334843b2f4a6624922cd7 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313240) + page.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313333) + c9211a8169c612dfa0b0219ebb51a5bb5.HepsiExpressMerchantID+ c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313396));
+                    var result1 = new RestClient(c5352aed4192334843b2f4a6624922cd7 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313240) + page.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313333) + ayarlar.HepsiExpressMerchantID+ c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313396));
                     var request = new RestRequest(Method.GET);
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                     var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(303149));
@@ -237,7 +237,7 @@ namespace A
                 {
                     // The store lookup uses its own base address and the configured merchant id,
                     // not a parameter.
-                    var result1 = new RestClient(c9a6f6469ae3d8677402900504f3c95f1 + c9211a8169c612dfa0b0219ebb51a5bb5.HepsiExpressMerchantID + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314148));
+                    var result1 = new RestClient(c9a6f6469ae3d8677402900504f3c95f1 + ayarlar.HepsiExpressMerchantID + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314148));
                     var request = new RestRequest(Method.GET);
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                     var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(303149));

@@ -22,6 +22,7 @@ namespace A
 {
     partial class c622909bbf62b19b6f37cfc23f4cb14a6 : SoldeVan.BL.BLUrunAktarim
     {
+        private MarketPlace.Model.BLAyar Ayarlar = SoldeVan.BL.Statik.GetAyarlar();
         /// <summary>
         /// Fetches one page of listings. A non-OK status is retried up to five times with a
         /// one-minute pause before each retry, so a failing page blocks for about five minutes
@@ -303,7 +304,7 @@ namespace A
             List<string> CSOrderStatusChangeList = new List<string>();
             // Entries are split on commas without trimming, so a space after a comma makes an
             // entry fail the equality check below and fall into the supplier branch.
-            if (!String.IsNullOrEmpty(c9211a8169c612dfa0b0219ebb51a5bb5.CSOrderStatusChange)) { CSOrderStatusChangeList = c9211a8169c612dfa0b0219ebb51a5bb5.CSOrderStatusChange.Split(',').ToList(); }
+            if (!String.IsNullOrEmpty(Ayarlar.CSOrderStatusChange)) { CSOrderStatusChangeList = Ayarlar.CSOrderStatusChange.Split(',').ToList(); }
             if (CSOrderStatusChangeList.Count == 0) CSOrderStatusChangeList.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2488));
 
             foreach (string RenkByStatus in CSOrderStatusChangeList)

@@ -67,24 +67,24 @@ namespace A
 
                 double commissionValue = 0d;
                 KomisyonTip commissionType = KomisyonTip.Yok;
-                Helper.KomisyonTipDegerBul(variation, c9211a8169c612dfa0b0219ebb51a5bb5.HopiKomisyonMarketPlaceGrupdanAktar, c9211a8169c612dfa0b0219ebb51a5bb5.HopiMarketplaceAktif, c9211a8169c612dfa0b0219ebb51a5bb5.HopiKomisyonTipi, Extends.ToDouble(c9211a8169c612dfa0b0219ebb51a5bb5.HopiKomisyonDegeri), ref commissionType, ref commissionValue);
+                Helper.KomisyonTipDegerBul(variation, ayar.HopiKomisyonMarketPlaceGrupdanAktar, ayar.HopiMarketplaceAktif, ayar.HopiKomisyonTipi, Extends.ToDouble(ayar.HopiKomisyonDegeri), ref commissionType, ref commissionValue);
 
                 double discountedPrice;
                 double listPrice;
                 // This setting decides whether the commission is applied to the price already
                 // converted by the rate or to the raw price before converting; both paths round to
                 // two decimals.
-                if (c9211a8169c612dfa0b0219ebb51a5bb5.KomisyonHesaplaTLSonrasi)
+                if (ayar.KomisyonHesaplaTLSonrasi)
                 {
-                    discountedPrice = Extends.KomisyonHesaplaTLSonrasi(currency.Kur, FiyatTuruHesapla(variation, c9211a8169c612dfa0b0219ebb51a5bb5.HopiIndirimliFiyatTuru), commissionType, commissionValue);
-                    listPrice = Extends.KomisyonHesaplaTLSonrasi(currency.Kur, FiyatTuruHesapla(variation, c9211a8169c612dfa0b0219ebb51a5bb5.HopiSatisFiyatiTuru), commissionType, commissionValue);
+                    discountedPrice = Extends.KomisyonHesaplaTLSonrasi(currency.Kur, FiyatTuruHesapla(variation, ayar.HopiIndirimliFiyatTuru), commissionType, commissionValue);
+                    listPrice = Extends.KomisyonHesaplaTLSonrasi(currency.Kur, FiyatTuruHesapla(variation, ayar.HopiSatisFiyatiTuru), commissionType, commissionValue);
                     discountedPrice = Math.Round(discountedPrice, 2);
                     listPrice = Math.Round(listPrice, 2);
                 }
                 else
                 {
-                    discountedPrice = Extends.KomisyonHesapla(FiyatTuruHesapla(variation, c9211a8169c612dfa0b0219ebb51a5bb5.HopiIndirimliFiyatTuru), commissionType, commissionValue);
-                    listPrice = Extends.KomisyonHesapla(FiyatTuruHesapla(variation, c9211a8169c612dfa0b0219ebb51a5bb5.HopiSatisFiyatiTuru), commissionType, commissionValue);
+                    discountedPrice = Extends.KomisyonHesapla(FiyatTuruHesapla(variation, ayar.HopiIndirimliFiyatTuru), commissionType, commissionValue);
+                    listPrice = Extends.KomisyonHesapla(FiyatTuruHesapla(variation, ayar.HopiSatisFiyatiTuru), commissionType, commissionValue);
                     discountedPrice = Math.Round(discountedPrice * currency.Kur, 2);
                     listPrice = Math.Round(listPrice * currency.Kur, 2);
                 }
@@ -95,7 +95,7 @@ namespace A
                     discountedPrice = listPrice;
                 }
 
-                int stock = Convert.ToInt32(Helper.StokAdediBul(variation, c9211a8169c612dfa0b0219ebb51a5bb5.HopiEksiStokAdediMarketPlaceGrupdanAktar, c9211a8169c612dfa0b0219ebb51a5bb5.HopiMarketplaceAktif, c9211a8169c612dfa0b0219ebb51a5bb5.HopiEksiStokAdedi));
+                int stock = Convert.ToInt32(Helper.StokAdediBul(variation, ayar.HopiEksiStokAdediMarketPlaceGrupdanAktar, ayar.HopiMarketplaceAktif, ayar.HopiEksiStokAdedi));
                 // Inactive variations or inactive product cards are sent with zero stock instead
                 // of being skipped, and negative stock is clamped to zero.
                 if (!variation.Aktif || !variation.UrunKartiAktif)
@@ -104,7 +104,7 @@ namespace A
                 }
                 stock = stock < 0 ? 0 : stock;
 
-                string barcode = CreateBarcode(c9211a8169c612dfa0b0219ebb51a5bb5, variation, EntegrasyonTipi.Hopi);
+                string barcode = CreateBarcode(ayar, variation, EntegrasyonTipi.Hopi);
                 // Matching is by the generated barcode against the marketplace merchant SKU stored
                 // during the product reload; variations with no match are skipped without a log
                 // entry.

@@ -83,7 +83,7 @@ namespace A
                     // and a TotalPage of 3, pages 1, 2 and 3 are fetched, up to 600 orders.
                     param0.CurrentPage = l + 1;
                     req.Param0_ = param0;
-                    AliexpressSolutionOrderGetResponse response = client.Execute(req, c9211a8169c612dfa0b0219ebb51a5bb5.ALToken.access_token);
+                    AliexpressSolutionOrderGetResponse response = client.Execute(req, ayarlar.ALToken.access_token);
                     if (!response.IsError)
                     {
                         targetList.AddRange(response.Result.TargetList);
@@ -147,7 +147,7 @@ namespace A
                             // The email rewrite runs only when the MailGonderilsin flag is false.
                             // Because email has just been set to empty, the result here is the
                             // suffix alone.
-                            if (!c9211a8169c612dfa0b0219ebb51a5bb5.MailGonderilsin)
+                            if (!ayarlar.MailGonderilsin)
                             {
                                 if (!package.email.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(255156)))
                                 {
@@ -232,7 +232,7 @@ namespace A
                 req.CategoryId =  parentId;
                 // Categories the seller has no permission for are filtered out by the service.
                 req.FilterNoPermission = true;
-                AliexpressSolutionSellerCategoryTreeQueryResponse rsp = client.Execute(req, c9211a8169c612dfa0b0219ebb51a5bb5.ALToken.access_token);
+                AliexpressSolutionSellerCategoryTreeQueryResponse rsp = client.Execute(req, ayarlar.ALToken.access_token);
                 return rsp.ChildrenCategoryList;
             }
             catch
@@ -255,7 +255,7 @@ namespace A
                 AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathRequest req = new AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathRequest();
                 req.Param1 = categoryId.ToString();
                 req.Locale = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(255790);
-                var rsp = client.Execute(req, c9211a8169c612dfa0b0219ebb51a5bb5.ALToken.access_token);
+                var rsp = client.Execute(req, ayarlar.ALToken.access_token);
                 foreach (var item in rsp.Result.Attributes)
                 {
                     string ad = "";
@@ -335,7 +335,7 @@ namespace A
                 AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathRequest req = new AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathRequest();
                 req.Param1 = categoryId.ToString();
                 req.Locale = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(255790);
-                var rsp = client.Execute(req, c9211a8169c612dfa0b0219ebb51a5bb5.ALToken.access_token);
+                var rsp = client.Execute(req, ayarlar.ALToken.access_token);
                 foreach (var item in rsp.Result.Attributes)
                 {
                     string ad = "";
@@ -432,7 +432,7 @@ namespace A
                 
                 DefaultTopClient client = new DefaultTopClient(RequestAdress, appkey, secret);
                 AliexpressFreightRedefiningListfreighttemplateRequest req = new AliexpressFreightRedefiningListfreighttemplateRequest();
-                response = client.Execute(req, c9211a8169c612dfa0b0219ebb51a5bb5.ALToken.access_token);
+                response = client.Execute(req, ayarlar.ALToken.access_token);
                 return response.AeopFreightTemplateDTOList;
             }
             catch
@@ -449,7 +449,7 @@ namespace A
         {
             DefaultTopClient client = new DefaultTopClient(RequestAdress, appkey, secret);
             AliexpressLogisticsRedefiningListlogisticsserviceRequest req = new AliexpressLogisticsRedefiningListlogisticsserviceRequest();
-            return client.Execute(req, c9211a8169c612dfa0b0219ebb51a5bb5.ALToken.access_token).ResultList;
+            return client.Execute(req, ayarlar.ALToken.access_token).ResultList;
         }
     }
 }

@@ -41,7 +41,7 @@ namespace A
                 DefaultTopClient client = new DefaultTopClient(RequestAdress, appkey, secret);
                 client.SetTimeout(200000000);
                 var req = new AliexpressProductProductgroupsGetRequest();
-                r = client.Execute(req, c9211a8169c612dfa0b0219ebb51a5bb5.ALToken.access_token);
+                r = client.Execute(req, ayarlar.ALToken.access_token);
                 return r.Result.TargetList;
             }
             catch
@@ -56,7 +56,7 @@ namespace A
             DefaultTopClient client = new DefaultTopClient(RequestAdress, appkey, secret);
             var req = new AliexpressSolutionBatchProductDeleteRequest();
             req.ProductIds = urunIdleri;
-            var r = client.Execute(req, c9211a8169c612dfa0b0219ebb51a5bb5.ALToken.access_token).Body;
+            var r = client.Execute(req, ayarlar.ALToken.access_token).Body;
             return r;
         }
         /// <summary>
@@ -74,7 +74,7 @@ namespace A
             req.ServiceName = "";
             req.TrackingWebsite = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(255885);
             req.SendType = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(255904);
-            AliexpressSolutionOrderFulfillResponse response = client.Execute(req, c9211a8169c612dfa0b0219ebb51a5bb5.ALToken.access_token);
+            AliexpressSolutionOrderFulfillResponse response = client.Execute(req, ayarlar.ALToken.access_token);
             r.Hatali = response.IsError;
             // The message is the string form of the ResultSuccess flag, so the response's Result
             // must not be null here.
@@ -96,7 +96,7 @@ namespace A
             req.ServiceName = "";
             req.TrackingWebsite = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(255885);
             req.SendType = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(255904);
-            AliexpressSolutionOrderFulfillResponse response = client.Execute(req, c9211a8169c612dfa0b0219ebb51a5bb5.ALToken.access_token);
+            AliexpressSolutionOrderFulfillResponse response = client.Execute(req, ayarlar.ALToken.access_token);
             r.Hatali = response.IsError;
             r.Mesaj = response.Result.ResultSuccess.ToString();
             return r;
@@ -106,7 +106,7 @@ namespace A
             DefaultTopClient client = new DefaultTopClient(RequestAdress, appkey, secret);
             var req = new AliexpressPostproductRedefiningOfflineaeproductRequest();
             req.ProductIds = urunIdleri;
-            var r = client.Execute(req, c9211a8169c612dfa0b0219ebb51a5bb5.ALToken.access_token).Body;
+            var r = client.Execute(req, ayarlar.ALToken.access_token).Body;
             return r;
         }
         public string TopluUrunSil(string urunIdleri)
@@ -114,7 +114,7 @@ namespace A
             DefaultTopClient client = new DefaultTopClient(RequestAdress, appkey, secret);
             var req = new AliexpressSolutionBatchProductDeleteRequest();
             req.ProductIds = urunIdleri;
-            var r = client.Execute(req, c9211a8169c612dfa0b0219ebb51a5bb5.ALToken.access_token).Body;
+            var r = client.Execute(req, ayarlar.ALToken.access_token).Body;
             return r;
         }
         public AliexpressTokenModel TokenAl(string kod)
@@ -144,9 +144,9 @@ namespace A
                         // The token, code and settings are saved only when the response has a
                         // non-empty access_token. A token that fails to parse or comes back empty
                         // still returns r without saving anything.
-                        c9211a8169c612dfa0b0219ebb51a5bb5.ALToken = r;
-                        c9211a8169c612dfa0b0219ebb51a5bb5.ALCode = kod;
-                        DBIslemleri.AyarKaydet(c9211a8169c612dfa0b0219ebb51a5bb5);
+                        ayarlar.ALToken = r;
+                        ayarlar.ALCode = kod;
+                        DBIslemleri.AyarKaydet(ayarlar);
 
                     }
                 }
@@ -194,7 +194,7 @@ namespace A
                         ProductStatusType = Status
                     };
                     newresult.AeopAEProductListQuery_ = item;
-                    var productListResponse = client.Execute(newresult, c9211a8169c612dfa0b0219ebb51a5bb5.ALToken.access_token);
+                    var productListResponse = client.Execute(newresult, ayarlar.ALToken.access_token);
                     int deneme = 0;
                     // A failed page request is retried up to six more times, seven calls in all.
                     // If every attempt fails, that page is skipped and the loop moves on to the
@@ -224,7 +224,7 @@ namespace A
                                 break;
                             }
                             deneme += 1;
-                            productListResponse = client.Execute(newresult, c9211a8169c612dfa0b0219ebb51a5bb5.ALToken.access_token);
+                            productListResponse = client.Execute(newresult, ayarlar.ALToken.access_token);
                         }
                     }
                 }
@@ -271,9 +271,9 @@ namespace A
                     Eslesmedi = false,
                     EslesmeNedeni = "",
                     IDUrun = x.SkuId.ToString(),
-                    PlatformID = c9211a8169c612dfa0b0219ebb51a5bb5.ALId,
+                    PlatformID = ayarlar.ALId,
                     Resim = urun.AeopAEProductPropertys.FirstOrDefault(p => p.AttrNameId != null) == null ? (urun.ImageURLs.Split(';')[0]) : "",
-                    Satilabilir = Convert.ToInt32(Convert.ToDecimal(x.Sku_Stock ?? 0) - c9211a8169c612dfa0b0219ebb51a5bb5.KritikStok) < 1,
+                    Satilabilir = Convert.ToInt32(Convert.ToDecimal(x.Sku_Stock ?? 0) - ayarlar.KritikStok) < 1,
                     UrunAdi = urun.Subject,
                     UyariMesaji = "",
 

@@ -12,6 +12,7 @@ namespace SoldeVan.BL
 {
     partial class BLHepsiExpressAktarim : BLUrunAktarim
     {
+        private MarketPlace.Model.BLAyar Ayarlar = SoldeVan.BL.Statik.GetAyarlar();
         public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, List<ParaBirimi> calderelParaBirimiListesi, EslestirmeFiltreModel filtre)
         {
             // A single SetID groups all log entries written in this run.

@@ -17,6 +17,7 @@ namespace SoldeVan.BL
 {
     internal partial class BLHopi : BLUrunAktarim
     {
+        private MarketPlace.Model.BLAyar ayar = SoldeVan.BL.Statik.GetAyarlar();
         public List<UrunAktarimLogModel> UrunAktarimGonder(BLEslestirme calderelKategori, EslestirmeFiltreModel eslestirmeFiltre)
         {
             var campaignProducts = Helper.GetCampaignProducts();

@@ -181,7 +181,7 @@ namespace SoldeVan.BL
 				case "UyeTipiFiyat7":
 					satisFiyat = !v.KdvDahil ? v.UyeTipiFiyat7 + Statik.KDVHesapla(v.KdvOrani, v.UyeTipiFiyat7) : v.UyeTipiFiyat7;
 					break;
-				case "UkeTipiFiyat8":
+				case "UyeTipiFiyat8":
 					satisFiyat = !v.KdvDahil ? v.UyeTipiFiyat8 + Statik.KDVHesapla(v.KdvOrani, v.UyeTipiFiyat8) : v.UyeTipiFiyat8;
 					break;
 				case "UyeTipiFiyat9":

@@ -23,15 +23,15 @@ namespace SoldeVan.BL
             public BLUrunAktarimHopi.TekVaryasyonKapsam varyasyonKapsam;
 
             /// <summary>
-            /// A listing matches on either stock-code form (prefix, Metinler.Getir(2176) separator,
+            /// A listing matches on either stock-code form (prefix, SoldeVan.BL.Helper.Lang(2176) separator,
             /// variant ID; or prefix, card ID, separator, variant ID) or on the variant's own
             /// barcode or the separate barkod. Variant barcode comparisons trim both sides, but the
             /// barkod field is compared untrimmed. A null PlatformBarkod or variant Barkod throws.
             /// </summary>
             internal bool PlatformUrunEslesir(PlatformUrunModel platformUrun)
             {
-                return platformUrun.PlatformUrunID == this.varyasyonKapsam.aktarimKapsam.urunAktarim.hopiAyarlari.HopiStokKoduOnEk + Metinler.Getir(2176) + this.varyasyonKapsam.varyasyon.ID.ToString()
-                    || platformUrun.PlatformUrunID == this.varyasyonKapsam.aktarimKapsam.urunAktarim.hopiAyarlari.HopiStokKoduOnEk + Metinler.Getir(2176) + this.varyasyonKapsam.varyasyon.UrunKartiID.ToString() + Metinler.Getir(2176) + this.varyasyonKapsam.varyasyon.ID.ToString()
+                return platformUrun.PlatformUrunID == this.varyasyonKapsam.aktarimKapsam.urunAktarim.hopiAyarlari.HopiStokKoduOnEk + SoldeVan.BL.Helper.Lang(2176) + this.varyasyonKapsam.varyasyon.ID.ToString()
+                    || platformUrun.PlatformUrunID == this.varyasyonKapsam.aktarimKapsam.urunAktarim.hopiAyarlari.HopiStokKoduOnEk + SoldeVan.BL.Helper.Lang(2176) + this.varyasyonKapsam.varyasyon.UrunKartiID.ToString() + SoldeVan.BL.Helper.Lang(2176) + this.varyasyonKapsam.varyasyon.ID.ToString()
                     || platformUrun.PlatformBarkod.Trim() == this.varyasyonKapsam.varyasyon.Barkod.Trim()
                     || platformUrun.PlatformBarkod.Trim() == this.barkod;
             }
@@ -65,12 +65,12 @@ namespace SoldeVan.BL
 
             /// <summary>
             /// Overwrites the log as a failure; the message is the mapping name, a
-            /// Metinler.Getir(782213) text, then the web exception message.
+            /// SoldeVan.BL.Helper.Lang(782213) text, then the web exception message.
             /// </summary>
             internal void LogHataYaz(UrunAktarimLogModel log)
             {
                 log.Basarili = false;
-                log.HataMesaj = this.eslestirmeKapsam.eslestirme.Tanim + Metinler.Getir(782213) + this.hata.Message.ToString();
+                log.HataMesaj = this.eslestirmeKapsam.eslestirme.Tanim + SoldeVan.BL.Helper.Lang(782213) + this.hata.Message.ToString();
                 log.IslemTarih = DateTime.Now;
                 log.EslestirmeID = this.eslestirmeKapsam.eslestirme.ID;
                 log.EslestirmeAdi = this.eslestirmeKapsam.eslestirme.Tanim;
@@ -97,11 +97,11 @@ namespace SoldeVan.BL
             public BLUrunAktarimHopi.VaryasyonKapsam varyasyonKapsam;
 
             /// <summary>
-            /// Matches only the short stock-code form: prefix, Metinler.Getir(0x880) separator,
+            /// Matches only the short stock-code form: prefix, SoldeVan.BL.Helper.Lang(0x880) separator,
             /// variant ID.
             /// </summary>
             internal bool PlatformUrunEslesir(PlatformUrunModel platformUrun) => 
-                platformUrun.PlatformUrunID == this.varyasyonKapsam.urunKartiKapsam.urunIdKapsam.eslestirmeKapsam.urunAktarim.hopiAyarlari.HopiStokKoduOnEk + Metinler.Getir(0x880) + this.varyasyon.ID.ToString();
+                platformUrun.PlatformUrunID == this.varyasyonKapsam.urunKartiKapsam.urunIdKapsam.eslestirmeKapsam.urunAktarim.hopiAyarlari.HopiStokKoduOnEk + SoldeVan.BL.Helper.Lang(0x880) + this.varyasyon.ID.ToString();
         }
 
         private class UrunIdKapsam
@@ -179,7 +179,7 @@ namespace SoldeVan.BL
             /// separator "-" and prefix "H", card 10 and variant 7 give "H-10-7".
             /// </summary>
             internal bool PlatformUrunEslesir(PlatformUrunModel platformUrun) => 
-                platformUrun.PlatformUrunID == this.urunKartiKapsam.urunIdKapsam.eslestirmeKapsam.urunAktarim.hopiAyarlari.HopiStokKoduOnEk + Metinler.Getir(0x880) + this.urunKartiKapsam.urunKarti.ID.ToString() + Metinler.Getir(0x880) + this.varyasyon.ID.ToString();
+                platformUrun.PlatformUrunID == this.urunKartiKapsam.urunIdKapsam.eslestirmeKapsam.urunAktarim.hopiAyarlari.HopiStokKoduOnEk + SoldeVan.BL.Helper.Lang(0x880) + this.urunKartiKapsam.urunKarti.ID.ToString() + SoldeVan.BL.Helper.Lang(0x880) + this.varyasyon.ID.ToString();
 
             internal bool ParaBirimiEslesir(ParaBirimi paraBirimi) => 
                 paraBirimi.Tanim.ToUpper() == this.varyasyon.ParaBirimi.ToUpper();

@@ -1,7 +1,6 @@
 using static SoldeVan.BL.DBIslemleri;
 using MarketPlace.Model;
 using MarketPlace.Calderel;
-using MarketPlace.Calderel.Siparis;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
@@ -12,9 +11,8 @@ using System.IO.Compression;
 using System.Linq;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
-using static MarketPlace.Calderel.Custom.SiparisExportWriteToModel;
+using MarketPlace.Calderel.Custom;
 using static MarketPlace.Calderel.Urun.Varyasyon;
-using static SoldeVan.BL.Amazon;
 
 namespace SoldeVan.BL
 {

@@ -1,15 +1,8 @@
 using MarketPlace.Amazon;
 using MarketPlace.Hepsiburada;
 using MarketPlace.Model;
-using MarketPlace.Models.Huawei;
 using MarketPlace.Calderel;
 using MarketPlace.Calderel.CalderelSiparisServis;
-using MarketPlace.Trendyol;
-using MarketPlace.Trendyol.TrendyolSiparisModel;
-using MarketPlace.Trendyol.TrendyolUrunRequests;
-using MarketPlace.Tools.Helpers;
-using MarketPlace.Tools.Helpers.ExceptionHelpers;
-using MarketPlace.Tools.Models;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

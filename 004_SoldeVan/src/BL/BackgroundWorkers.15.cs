@@ -217,11 +217,6 @@ namespace SoldeVan.BL
         #region Sipariş Paketleme & Onaylama
         private void csOtomatikPaketleme_DoWork(object sender, DoWorkEventArgs e)
         {
-			// This handler returns silently while the packaging worker is already running, so two
-			// packaging passes never overlap from this entry point.
-			if (CSPaketleWorker.IsBusy)
-				return;
-
 			// Packaging is skipped while orders are still being saved, so it does not run against
 			// a partly written order set; the next trigger retries.
 			if (siparisWorker.IsBusy)

@@ -20,7 +20,6 @@ using System.Threading;
 using System.Windows.Media.Animation;
 using MarketPlace.Tools;
 using System.Net.Http;
-using MarketPlace.Calderel.Entities;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using Newtonsoft.Json;
 

@@ -1,7 +1,6 @@
 using MarketPlace.Model;
 using MarketPlace.Calderel;
 using MarketPlace.Calderel.CalderelSiparisServis;
-using MarketPlace.Calderel.CalderelUrunServis;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

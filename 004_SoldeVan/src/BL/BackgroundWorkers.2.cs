@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Linq;
 using MarketPlace.Model;
 using System.Diagnostics;
-using MarketPlace.Trendyol;
 using MarketPlace.Calderel.Urun;
 using System.ServiceModel.Syndication;
-using MarketPlace.Calderel.MusteriSiparis;
 using System.Windows;
 using MarketPlace.Tools;
 using MarketPlace.Model.HepsiBuradaSiparis;
@@ -36,7 +34,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Statik.LogYaz(new LogModel()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "Platformdan Ürün Çek",
                     IsError = true,
@@ -77,7 +75,7 @@ namespace SoldeVan.BL
 
 
 
-                    Statik.LogYaz(new LogModel()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "Urun Aktarim Hatası",
                         IsError = true,
@@ -90,7 +88,7 @@ namespace SoldeVan.BL
               
                 // The timing entry is written whether or not the transfer failed; elapsed seconds
                 // are truncated to an int, so a 59.9 s run logs 59.
-                Statik.StopWatchLogYaz(new StopWatchLogModel()
+                Statik.SqlKayitEkle(new IslemKaydiModel()
                 {
                     Code = "Urun Aktarim Hatası",
                     Message = "Urun aktarimi basariyla tamamlandi",
@@ -144,7 +142,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    Statik.LogYaz(new LogModel()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "Platformdan Ürün Çekme Hatası",
                         IsError = true,
@@ -169,7 +167,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Statik.LogYaz(new LogModel()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Code = "Calderel Datasi Hazirlama hatasi",
                     IsError = true,

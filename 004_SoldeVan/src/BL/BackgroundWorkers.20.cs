@@ -1,6 +1,5 @@
 using MarketPlace.Model;
 using MarketPlace.Model.BeymenModels;
-using MarketPlace.Tools.Decryption;
 using MarketPlace.Calderel;
 using MarketPlace.Calderel.Custom;
 using MarketPlace.Calderel.CalderelSiparisServis;

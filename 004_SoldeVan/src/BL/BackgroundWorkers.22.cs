@@ -2,7 +2,6 @@ using LiveCharts;
 using LiveCharts.Wpf;
 using MarketPlace.Model;
 using MarketPlace.Model.SkroutzModels;
-using MarketPlace.Calderel.Code;
 using MarketPlace.Calderel.Custom;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using MarketPlace.Calderel.Urun;

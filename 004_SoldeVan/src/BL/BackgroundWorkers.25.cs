@@ -1,10 +1,6 @@
 using MarketPlace.Model;
-using MarketPlace.Model.AlijetModels;
-using MarketPlace.Model.GittiGidiyorModels;
 using MarketPlace.Model.IdefixModels;
 using MarketPlace.Model.DalrolorModels;
-using MarketPlace.Model.N11Models;
-using MarketPlace.Model.SetupModels;
 using MarketPlace.Model.TrendyolIhracatMerkeziModels;
 using MarketPlace.Model.TrendyolIhracatMerkeziModels.Request;
 using MarketPlace.Calderel;
@@ -24,19 +20,10 @@ using System.Windows.Documents;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Amazon;
 using HtmlAgilityPack;
-using CalderelUstaTicaretAPI.Entities;
-using CalderelUstaTicaretAPI.Servis;
 using System.Windows.Interop;
 using System.Windows.Forms;
 using System.Diagnostics;
-using MarketPlace.Model.BaykonurModels;
-using MarketPlace.Model.ElektrikliEsyaModels;
-using MarketPlace.Model.HepsiBuradaModels;
 using SoldeVan.Views.Shared;
-using MarketPlace.Model.BLL;
-using DNA.HttpClients;
-using MarketPlace.Model.DalrolorModels.DalrolorUpdateProductV2;
-using MarketPlace.Calderel.Urun.Stok;
 namespace SoldeVan.BL
 {
     public partial class BackgroundWorkers

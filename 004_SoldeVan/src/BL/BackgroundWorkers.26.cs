@@ -13,9 +13,7 @@ namespace SoldeVan.BL
     using System.Collections.Generic;
     using MarketPlace.Calderel.Urun;
     using static Trendyol.orders;
-    using MarketPlace.Calderel.Common;
     using SoldeVan.BL.AmazonApi;
-    using MarketPlace.Calderel.Stok;
     using MaterialDesignThemes.Wpf;
     using static Boyner.GetClaimRespons;
     using MarketPlace.Model.TrendyolIhracatMerkeziModels.Respons;

@@ -7,7 +7,6 @@ using System.Runtime;
 using System.Windows;
 using MarketPlace.Model;
 using MarketPlace.Calderel;
-using MarketPlace.Calderel.Models;
 using MarketPlace.Calderel.Urun;
 using SoldeVan.Models;
 using SoldeVan.Views.Shared;

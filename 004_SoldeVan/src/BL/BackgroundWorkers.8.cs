@@ -10,11 +10,9 @@ using MarketPlace.Model;
 using MarketPlace.Calderel;
 using MaterialDesignThemes.Wpf;
 using RestSharp;
-using static MarketPlace.Model.SSRequestModels.SiparisKabulReddetRequestModel;
 using System.ComponentModel;
 using System.Windows.Controls;
 using Newtonsoft.Json.Linq;
-using static MarketPlace.Model.Trendyol;
 using System.Net;
 using Ionic.Crc;
 

@@ -61,7 +61,7 @@ namespace SoldeVan.BL
                         PlatformTip = EntegrasyonTipi.Boyner,
                         IslemTarih = DateTime.Now,
                         SetID = aktarimID,
-                        EksiStokAdet = _Ayar.BoynerAyar.EksiStokAdedi
+                        EksiStokAdet = Ayar.BoynerAyar.EksiStokAdedi
                     };
 
                     // This log is written straight away, one row per call. It is not added to
@@ -101,7 +101,7 @@ namespace SoldeVan.BL
                     }
                     // The configured currency is matched by name, ignoring case and surrounding
                     // spaces.
-                    var durum = doviz.FirstOrDefault(x => x.Tanim.Trim().ToLower() == _Ayar.BoynerAyar.DovizTipi.Trim().ToLower());
+                    var durum = doviz.FirstOrDefault(x => x.Tanim.Trim().ToLower() == Ayar.BoynerAyar.DovizTipi.Trim().ToLower());
                     if (durum == null)
                     {
                         // If no currency matches, prices are sent unconverted with a rate of 1.
@@ -109,19 +109,19 @@ namespace SoldeVan.BL
                     }
                     double komOran = 0;
                     KomisyonTip komTip = KomisyonTip.Oran;
-                    Helper.KomisyonTipDegerBul(Urun, _Ayar.BoynerAyar.KomisyonMarketPlaceGrupdanAktar, _Ayar.BoynerAyar.MarketPlaceAktif, _Ayar.BoynerAyar.KomisyonTipi, _Ayar.BoynerAyar.KomisyonDegeri.ToDouble(), out komTip, out komOran);
+                    Helper.KomisyonTipDegerBul(Urun, Ayar.BoynerAyar.KomisyonMarketPlaceGrupdanAktar, Ayar.BoynerAyar.MarketPlaceAktif, Ayar.BoynerAyar.KomisyonTipi, Ayar.BoynerAyar.KomisyonDegeri.ToDouble(), out komTip, out komOran);
                     double urunFiyat = 0, urunIndirimliFiyat = 0;
                     // KomisyonHesaplaTLSonrasi takes the rate as an extra input. Prices are still
                     // multiplied by Kur again just below in both branches.
-                    if (_Ayar.KomisyonHesaplaTLSonrasi)
+                    if (Ayar.KomisyonHesaplaTLSonrasi)
                     {
-                        urunFiyat = durum.Kur.KomisyonHesaplaTLSonrasi(FiyatTuruHesapla(Urun, _Ayar.BoynerAyar.IndirimliFiyatTur), komTip, komOran);
-                        urunIndirimliFiyat = durum.Kur.KomisyonHesaplaTLSonrasi(FiyatTuruHesapla(Urun, _Ayar.BoynerAyar.SatisFiyatTuru), komTip, komOran);
+                        urunFiyat = durum.Kur.KomisyonHesaplaTLSonrasi(FiyatTuruHesapla(Urun, Ayar.BoynerAyar.IndirimliFiyatTur), komTip, komOran);
+                        urunIndirimliFiyat = durum.Kur.KomisyonHesaplaTLSonrasi(FiyatTuruHesapla(Urun, Ayar.BoynerAyar.SatisFiyatTuru), komTip, komOran);
                     }
                     else
                     {
-                        urunFiyat = FiyatTuruHesapla(Urun, _Ayar.BoynerAyar.IndirimliFiyatTur).KomisyonHesapla(komTip, komOran);
-                        urunIndirimliFiyat = FiyatTuruHesapla(Urun, _Ayar.BoynerAyar.SatisFiyatTuru).KomisyonHesapla(komTip, komOran);
+                        urunFiyat = FiyatTuruHesapla(Urun, Ayar.BoynerAyar.IndirimliFiyatTur).KomisyonHesapla(komTip, komOran);
+                        urunIndirimliFiyat = FiyatTuruHesapla(Urun, Ayar.BoynerAyar.SatisFiyatTuru).KomisyonHesapla(komTip, komOran);
                     }
                     // The rate is applied after commission and rounded to 2 decimals. For example,
                     // 10.5 × rate 1.2 gives 12.6.
@@ -129,7 +129,7 @@ namespace SoldeVan.BL
                     urunIndirimliFiyat = Math.Round(urunIndirimliFiyat * durum.Kur, 2);
                     // Stock comes from the shop variant, with the negative-stock settings applied.
                     // It is truncated to int for the request.
-                    int stokAdet = Convert.ToInt32(Helper.StokAdediBul(Urun, Convert.ToBoolean(_Ayar.BoynerAyar.EksiStokAdediMarketPlaceGrupdanAktar), _Ayar.BoynerAyar.MarketPlaceAktif, _Ayar.BoynerAyar.EksiStokAdedi));
+                    int stokAdet = Convert.ToInt32(Helper.StokAdediBul(Urun, Convert.ToBoolean(Ayar.BoynerAyar.EksiStokAdediMarketPlaceGrupdanAktar), Ayar.BoynerAyar.MarketPlaceAktif, Ayar.BoynerAyar.EksiStokAdedi));
                     UpdatePriceAndInventory.Item item = new UpdatePriceAndInventory.Item();
                     // listPrice takes the value built from SatisFiyatTuru, and salePrice takes the
                     // value built from IndirimliFiyatTur. The log fields below use the same
@@ -364,7 +364,7 @@ namespace SoldeVan.BL
                         // When mail sending is off, the customer address is rewritten to a fixed
                         // domain with "@" removed from the local part, so mail never reaches the
                         // buyer. Addresses already on that domain are left as they are.
-                        if (!_Ayar.MailGonderilsin)
+                        if (!Ayar.MailGonderilsin)
                         {
                             if (!pck.email.Contains("@quaneria"))
                             {

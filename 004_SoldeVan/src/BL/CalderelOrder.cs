@@ -1,5 +1,4 @@
 using MarketPlace.Amazon;
-using MarketPlace.Amazon.Controllers;
 using MarketPlace.Model;
 using MarketPlace.Calderel;
 using MarketPlace.Calderel.Siparis;
@@ -11,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SoldeVan.BL;
-using static MarketPlace.Calderel.SiparisMakeHelper;
 
 
 namespace SoldeVan.BL

@@ -127,6 +127,77 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
+        /// The local record of orders already sent to the store (AktarilanSiparisler), so an
+        /// operation done once on an order is not repeated.
+        /// </summary>
+        public static class AktarilanSiparisler
+        {
+            /// <summary>
+            /// The records of the filter's order number, operation and platform.
+            /// </summary>
+            public static List<DLAktarilanSiparisler> Sec(DLAktarilanSiparisler filtre)
+            {
+                List<DLAktarilanSiparisler> list = new List<DLAktarilanSiparisler>();
+                using (SQLiteConnection con = new SQLiteConnection(ConnectionString))
+                using (SQLiteCommand cmd = new SQLiteCommand("SELECT * FROM AktarilanSiparisler WHERE SiparisNo = @SiparisNo AND IslemTipi = @IslemTipi AND PlatformTipi = @PlatformTipi", con))
+                {
+                    cmd.Parameters.Add("@SiparisNo", DbType.String).Value = (object)filtre.SiparisNo ?? DBNull.Value;
+                    cmd.Parameters.Add("@IslemTipi", DbType.String).Value = (object)filtre.IslemTipi ?? DBNull.Value;
+                    cmd.Parameters.Add("@PlatformTipi", DbType.Int32).Value = (int)filtre.PlatformTipi;
+                    con.Open();
+                    using (SQLiteDataReader dr = cmd.ExecuteReader())
+                    {
+                        while (dr.Read())
+                        {
+                            list.Add(new DLAktarilanSiparisler
+                            {
+                                ID = Convert.ToInt64(dr["ID"]),
+                                SiparisNo = dr["SiparisNo"].ToString(),
+                                IslemTipi = dr["IslemTipi"].ToString(),
+                                PlatformTipi = (EntegrasyonTipi)Convert.ToInt32(dr["PlatformTipi"]),
+                                PlatformTanim = dr["PlatformTanim"].ToString(),
+                                IslemTarih = Convert.ToDateTime(dr["IslemTarih"]),
+                                AktarimDurum = Convert.ToInt32(dr["AktarimDurum"]),
+                                Aciklama = dr["Aciklama"].ToString(),
+                                RabbitData = dr["RabbitData"].ToString()
+                            });
+                        }
+                    }
+                }
+                return list;
+            }
+
+            public static void Ekle(DLAktarilanSiparisler kayit)
+            {
+                Yaz("INSERT INTO AktarilanSiparisler (SiparisNo, IslemTipi, PlatformTipi, PlatformTanim, IslemTarih, AktarimDurum, Aciklama, RabbitData) VALUES (@SiparisNo, @IslemTipi, @PlatformTipi, @PlatformTanim, @IslemTarih, @AktarimDurum, @Aciklama, @RabbitData)", kayit);
+            }
+
+            public static void Guncelle(DLAktarilanSiparisler kayit)
+            {
+                Yaz("UPDATE AktarilanSiparisler SET SiparisNo = @SiparisNo, IslemTipi = @IslemTipi, PlatformTipi = @PlatformTipi, PlatformTanim = @PlatformTanim, IslemTarih = @IslemTarih, AktarimDurum = @AktarimDurum, Aciklama = @Aciklama, RabbitData = @RabbitData WHERE ID = @ID", kayit);
+            }
+
+            private static void Yaz(string sql, DLAktarilanSiparisler kayit)
+            {
+                using (SQLiteConnection con = new SQLiteConnection(ConnectionString))
+                using (SQLiteCommand cmd = new SQLiteCommand(sql, con))
+                {
+                    cmd.Parameters.Add("@ID", DbType.Int64).Value = kayit.ID;
+                    cmd.Parameters.Add("@SiparisNo", DbType.String).Value = (object)kayit.SiparisNo ?? DBNull.Value;
+                    cmd.Parameters.Add("@IslemTipi", DbType.String).Value = (object)kayit.IslemTipi ?? DBNull.Value;
+                    cmd.Parameters.Add("@PlatformTipi", DbType.Int32).Value = (int)kayit.PlatformTipi;
+                    cmd.Parameters.Add("@PlatformTanim", DbType.String).Value = (object)kayit.PlatformTanim ?? DBNull.Value;
+                    cmd.Parameters.Add("@IslemTarih", DbType.DateTime).Value = kayit.IslemTarih;
+                    cmd.Parameters.Add("@AktarimDurum", DbType.Int32).Value = kayit.AktarimDurum;
+                    cmd.Parameters.Add("@Aciklama", DbType.String).Value = (object)kayit.Aciklama ?? DBNull.Value;
+                    cmd.Parameters.Add("@RabbitData", DbType.String).Value = (object)kayit.RabbitData ?? DBNull.Value;
+                    con.Open();
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>
         /// The store's return status, reason and action mapped to a marketplace return status, or
         /// null when that status has no mapping.
         /// </summary>
@@ -179,5 +250,25 @@ namespace SoldeVan.BL
             CN.Close();
             CN.Dispose();
         }
+    }
+}
+
+namespace SoldeVan.BL
+{
+    /// <summary>
+    /// One row of AktarilanSiparisler: an operation (IslemTipi, e.g. "iptal") done on a marketplace
+    /// order in the store; AktarimDurum is 1 when it succeeded and 0 when it failed.
+    /// </summary>
+    public class DLAktarilanSiparisler
+    {
+        public long ID { get; set; }
+        public string SiparisNo { get; set; }
+        public string IslemTipi { get; set; }
+        public EntegrasyonTipi PlatformTipi { get; set; }
+        public string PlatformTanim { get; set; }
+        public DateTime IslemTarih { get; set; }
+        public int AktarimDurum { get; set; }
+        public string Aciklama { get; set; }
+        public string RabbitData { get; set; }
     }
 }

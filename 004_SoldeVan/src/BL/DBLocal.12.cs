@@ -2,13 +2,11 @@ using MarketPlace.Model;
 using MarketPlace.Calderel;
 using MarketPlace.Calderel.Uye;
 using MarketPlace.Tools;
-using MesssageParam;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
-using static SoldeVan.BL.BLSQLLiteHelper;
 
 namespace SoldeVan.BL
 {
@@ -37,7 +35,7 @@ namespace SoldeVan.BL
                 {
 
                     //Herşeyi sil
-                    var a = SqlExec(Enums.Enums.GetCalderelEkSecenekTipiDeleteNO_PRIMARY_KEY_QUERY);
+                    var a = SqlExec("DELETE FROM CalderelEkSecenekTipi");
                     //Yenilerini ekle
                     var b = EkSecenekTipi_Upsert(liste);
                 }
@@ -57,7 +55,7 @@ namespace SoldeVan.BL
 
                     try
                     {
-                        var son = SelectSync_Table(MesssageParam.Constants.CalderelSyncDataType.CaldereltanEkSecenekTipleri).FirstOrDefault();
+                        var son = SelectSync_Table(MarketPlace.Model.C.SyncEnum.Product.ToString()).FirstOrDefault();
                         if (son != null)
                         {
                             // Skips the retry when the last recorded sync for this data type is
@@ -83,7 +81,7 @@ namespace SoldeVan.BL
                     }
                 }
                 else
-                    Statik.onMessageAddedNumbered_Calderel(new CalderelExceptionEventArgs()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "CaldereltanAl_EkSecenekTipi",
                         IsError = true,
@@ -106,7 +104,7 @@ namespace SoldeVan.BL
                 {
 
                     //Herşeyi sil
-                    var a = SqlExec(Enums.Enums.GetCalderelEkSecenekDegerDeleteNO_PRIMARY_KEY_QUERY);
+                    var a = SqlExec("DELETE FROM CalderelEkSecenekDeger");
                     //Yenilerini ekle
                     var b = EkSecenekDeger_Upsert(liste);
                 }
@@ -122,7 +120,7 @@ namespace SoldeVan.BL
                 {
                     // Reads the sync time recorded for option types rather than option values, so
                     // the four-hour skip depends on when option types were last synced.
-                    var son = SelectSync_Table(MesssageParam.Constants.CalderelSyncDataType.CaldereltanEkSecenekTipleri).FirstOrDefault();
+                    var son = SelectSync_Table(MarketPlace.Model.C.SyncEnum.Product.ToString()).FirstOrDefault();
                     if (son != null)
                     {
                         if (son.SonGuncellemeTarihi > DateTime.Now.AddHours(-4))
@@ -141,7 +139,7 @@ namespace SoldeVan.BL
                     }
                 }
                 else
-                    Statik.onMessageAddedNumbered_Calderel(new CalderelExceptionEventArgs()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "CaldereltanAl_EkSecenekDeger",
                         IsError = true,
@@ -179,7 +177,7 @@ namespace SoldeVan.BL
                 else
                     if (guncellemeyeZorla || ( SelectCalderelMarka(0, 0,"").Count == 0 && exp.Message.Contains("SECRET_KEY_NOT_VERIFIED") || exp.Message.Contains("Güvenlik kapısında")))
                 {
-                    var son = SelectSync_Table(MesssageParam.Constants.CalderelSyncDataType.CaldereltanMarkaListesi).FirstOrDefault();
+                    var son = SelectSync_Table("calderel_marka").FirstOrDefault();
                     if (son != null)
                     {
                         if (son.SonGuncellemeTarihi > DateTime.Now.AddHours(-4))
@@ -198,7 +196,7 @@ namespace SoldeVan.BL
                     }
                 }
                 else
-                    Statik.onMessageAddedNumbered_Calderel(new CalderelExceptionEventArgs()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "CaldereltanAl_Markalar",
                         IsError = true,
@@ -223,7 +221,7 @@ namespace SoldeVan.BL
                 {
 
                     //Herşeyi sil
-                    var a = SqlExec(Enums.Enums.GetCalderelTedarikciDeleteNO_PRIMARY_KEY_QUERY);
+                    var a = SqlExec("DELETE FROM " + MarketPlace.Calderel.Urun.Tedarikci.TableName);
                     //Yenilerini ekle
                     var b = Tedarikci_Upsert(liste);
                 }
@@ -251,7 +249,7 @@ namespace SoldeVan.BL
                     }
                 }
                 else
-                    Statik.onMessageAddedNumbered_Calderel(new CalderelExceptionEventArgs()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "CaldereltanAl_Tedarikciler",
                         IsError = true,
@@ -288,7 +286,7 @@ namespace SoldeVan.BL
                 else
                  if (guncellemeyeZorla || (SelectCalderelKategori(0,-1, 0).Count == 0 && exp.Message.Contains("SECRET_KEY_NOT_VERIFIED") || exp.Message.Contains("Güvenlik kapısında")))
                 {
-                    var son = SelectSync_Table(MesssageParam.Constants.CalderelSyncDataType.CaldereltanKategoriTree).FirstOrDefault();
+                    var son = SelectSync_Table(MarketPlace.Model.C.SyncEnum.Category.ToString()).FirstOrDefault();
                     if (son != null)
                     {
                         if (son.SonGuncellemeTarihi > DateTime.Now.AddHours(-1))
@@ -309,7 +307,7 @@ namespace SoldeVan.BL
                     }
                 }
                 else
-                    Statik.onMessageAddedNumbered_Calderel(new CalderelExceptionEventArgs()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "CaldereltanAl_Kategoriler",
                         IsError = true,
@@ -349,7 +347,7 @@ namespace SoldeVan.BL
                 // leads to a retry.
                 if (guncellemeyeZorla || (exp.Message.Contains("SECRET_KEY_NOT_VERIFIED") || exp.Message.Contains("Güvenlik kapısında")))
                 {
-                    var son = SelectSync_Table(MesssageParam.Constants.CalderelSyncDataType.CaldereltanParaBirimi).FirstOrDefault();
+                    var son = SelectSync_Table(MarketPlace.Model.C.SyncEnum.ParaBirimi.ToString()).FirstOrDefault();
                     if (son != null)
                     {
                         if (son.SonGuncellemeTarihi > DateTime.Now.AddHours(-1))
@@ -370,7 +368,7 @@ namespace SoldeVan.BL
                     }
                 }
                 else
-                    Statik.onMessageAddedNumbered_Calderel(new CalderelExceptionEventArgs()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         Code = "BL.DBLocal.CaldereltanAl_ParaBirimi()",
                         IsError = true,
@@ -473,7 +471,7 @@ namespace SoldeVan.BL
             {
                 // Errors are reported with the marketplace name taken from the option's platform
                 // type.
-                Statik.onMessageAddedNumbered_Calderel(new CalderelExceptionEventArgs()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     IsError = true,
                     Code = "SetSecenekEslestirmeDurumu",

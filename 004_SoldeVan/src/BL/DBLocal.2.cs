@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Data;
 using MarketPlace.Model;
-using MarketPlace.Model.Repository.Base;
 
 namespace SoldeVan.BL
 {

@@ -19,7 +19,7 @@ namespace SoldeVan.BL
         /// Returns the brand rows whose ID equals MarkaID. Each row carries a Name and Value pair
         /// for every marketplace, and an ID with no row gives an empty list.
         /// </summary>
-        public static List<CalderelMarka> SelectCalderelMarka(int MarkaID, int silindi = 0, string tanim = "")
+        public static List<CalderelMarka> SelectCalderelMarka(int MarkaID = 0, int silindi = 0, string tanim = "")
         {
             List<CalderelMarka> markalar = new List<CalderelMarka>();
 

@@ -460,7 +460,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Statik.AddErrorLog(new Hata()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     Pazaryeri = EntegrasyonTipi.Trendyol.GetStringValue2(),
                     Code = "SelectTrendyolMarkalar",

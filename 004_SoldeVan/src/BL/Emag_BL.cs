@@ -48,7 +48,7 @@ namespace SoldeVan.BL
             // Only entries exactly two characters long after trimming count as language codes. For
             // example, "ro, en,xyz" keeps "ro" and " en". The kept entries are not trimmed, so the
             // leading space stays in the key.
-            var aktifDiller = Setting.EmagAyar.Dil.Split(',').Where(d => d.Trim().Length == 2).ToList();
+            var aktifDiller = _ayar.EmagAyar.Dil.Split(',').Where(d => d.Trim().Length == 2).ToList();
             // With no valid code in the setting, the default language is used, so at least one
             // product fetch always runs.
             if (aktifDiller == null || aktifDiller.Count == 0)
@@ -110,7 +110,7 @@ namespace SoldeVan.BL
 
                 // The setting selects which of the five marketplace-active flags must be set on a
                 // product. Any value outside 1 to 5 leaves all five flags unset.
-                switch (Setting.EmagAyar.MarketPlaceAktif)
+                switch (_ayar.EmagAyar.MarketPlaceAktif)
                 {
                     case 1:
                         filter.MarketPlaceAktif = true;
@@ -150,7 +150,7 @@ namespace SoldeVan.BL
 
             // Store stock is loaded only when stock comes from a store. Otherwise this stays null
             // and the per-variation stock helper is used instead.
-            var magazaStoklari = Setting.EmagAyar.StoguMagazadanAktar ? Statik.MagazaStokListGetir(Setting.EmagAyar.StokMagaza) : null;
+            var magazaStoklari = _ayar.EmagAyar.StoguMagazadanAktar ? Statik.MagazaStokListGetir(_ayar.EmagAyar.StokMagaza) : null;
 
 
             // The default warranty is resolved once per mapping. An empty value leaves warranty
@@ -179,7 +179,7 @@ namespace SoldeVan.BL
 
                 // A variant index of -1 is passed for the description. An empty result falls back
                 // to the product name below.
-                var urunAciklamasi = Statik.GetUrunAciklamasi(urun, Setting, -1);
+                var urunAciklamasi = Statik.GetUrunAciklamasi(urun, _ayar, -1);
 
                 #region Ürün Açıklama Değişken Düzeltme
 
@@ -212,7 +212,7 @@ namespace SoldeVan.BL
                 // chosen field is empty, the product name stays.
                 string cropLetterUrunAdi = Statik.CropLetter(Statik.HtmlElementTemizle(urun.UrunAdi), 250);
 
-                if (Setting.UrunAdiEslestir == 6)
+                if (_ayar.UrunAdiEslestir == 6)
                 {
                     if (!String.IsNullOrEmpty(urun.OnYazi))
                     {
@@ -220,35 +220,35 @@ namespace SoldeVan.BL
                         cropLetterUrunAdi = String.IsNullOrEmpty(onYaziCropUrunAdi) ? cropLetterUrunAdi : onYaziCropUrunAdi;
                     }
                 }
-                if (Setting.UrunAdiEslestir == 1)
+                if (_ayar.UrunAdiEslestir == 1)
                 {
                     if (!String.IsNullOrEmpty(urun.OzelAlan1))
                     {
                         cropLetterUrunAdi = Statik.CropLetter(Statik.HtmlElementTemizle(urun.OzelAlan1), 250); ;
                     }
                 }
-                if (Setting.UrunAdiEslestir == 2)
+                if (_ayar.UrunAdiEslestir == 2)
                 {
                     if (!String.IsNullOrEmpty(urun.OzelAlan2))
                     {
                         cropLetterUrunAdi = Statik.CropLetter(Statik.HtmlElementTemizle(urun.OzelAlan2), 250); ;
                     }
                 }
-                if (Setting.UrunAdiEslestir == 3)
+                if (_ayar.UrunAdiEslestir == 3)
                 {
                     if (!String.IsNullOrEmpty(urun.OzelAlan3))
                     {
                         cropLetterUrunAdi = Statik.CropLetter(Statik.HtmlElementTemizle(urun.OzelAlan3), 250); ;
                     }
                 }
-                if (Setting.UrunAdiEslestir == 4)
+                if (_ayar.UrunAdiEslestir == 4)
                 {
                     if (!String.IsNullOrEmpty(urun.OzelAlan4))
                     {
                         cropLetterUrunAdi = Statik.CropLetter(Statik.HtmlElementTemizle(urun.OzelAlan4), 250); ;
                     }
                 }
-                if (Setting.UrunAdiEslestir == 5)
+                if (_ayar.UrunAdiEslestir == 5)
                 {
                     if (!String.IsNullOrEmpty(urun.OzelAlan5))
                     {
@@ -295,7 +295,7 @@ namespace SoldeVan.BL
                     product.id = varyasyon.ID;
 
                     product.brand = urun.Marka;
-                    product.part_number = CalderelStokToEmagStok(Setting.EmagAyar.PartNumber, urun, varyasyon);
+                    product.part_number = CalderelStokToEmagStok(_ayar.EmagAyar.PartNumber, urun, varyasyon);
                     product.category_id = Convert.ToInt64(eslestirme.OmniKategori);
                     product.vendor_category_id = urun.AnaKategoriID;
 
@@ -304,7 +304,7 @@ namespace SoldeVan.BL
                     // are skipped here without any log row.
                     var onlineProduct = entegrasyonUrunleri.FirstOrDefault(p => p.UrunID == varyasyon.ID);
 
-                    if (onlineProduct == null || !Setting.EmagAyar.ProductUpdate)
+                    if (onlineProduct == null || !_ayar.EmagAyar.ProductUpdate)
                     {
                         if (onlineProduct != null)
                         {
@@ -337,7 +337,7 @@ namespace SoldeVan.BL
                         // found, and eMAG needs one.
                         if (product.vat_id == 0)
                         {
-                            UrunAktarimLogModel akt = new UrunAktarimLogModel() { UrunID = varyasyon.ID, UrunKartiID = urun.ID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, Basarili = false, HataMesaj = "Emag vat_id bulunamadı.", AktarimTip = AktarimTip.StokAktarimi, Platform = "Emag", PlatformTip = Enums.PlatformTipi.Emag, IslemTarih = DateTime.Now, EslestirmeAdi = eslestirme.Tanim, EslestirmeID = eslestirme.ID, SetID = buAktarimSetID, EksiStokAdet = Setting.EmagAyar.EksiStokAdedi};
+                            UrunAktarimLogModel akt = new UrunAktarimLogModel() { UrunID = varyasyon.ID, UrunKartiID = urun.ID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, Basarili = false, HataMesaj = "Emag vat_id bulunamadı.", AktarimTip = AktarimTip.StokAktarimi, Platform = "Emag", PlatformTip = Enums.PlatformTipi.Emag, IslemTarih = DateTime.Now, EslestirmeAdi = eslestirme.Tanim, EslestirmeID = eslestirme.ID, SetID = buAktarimSetID, EksiStokAdet = _ayar.EmagAyar.EksiStokAdedi};
                             todoList.Add(akt);
                             continue;
                         }
@@ -346,7 +346,7 @@ namespace SoldeVan.BL
                         product.currency_type = "RON";
                         product.description = urunAciklamasi;
                         product.name = cropLetterUrunAdi;
-                        product.ean = new List<string> { CalderelStokToEmagStok(Setting.EmagAyar.Ean, urun, varyasyon) };
+                        product.ean = new List<string> { CalderelStokToEmagStok(_ayar.EmagAyar.Ean, urun, varyasyon) };
                         product.force_images_download = true;
                         product.images = new List<ImageModel>();
 
@@ -387,13 +387,13 @@ namespace SoldeVan.BL
 
                         if (product.images.Count == 0)
                         {
-                            UrunAktarimLogModel akt = new UrunAktarimLogModel() { UrunID = varyasyon.ID, UrunKartiID = urun.ID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, Basarili = false, HataMesaj = "Ürünün aktarılacağı kategoride resim özelliği zorunlu. Ürünün bir resmi bile bulunmamaktadır.", AktarimTip = AktarimTip.StokAktarimi, Platform = "Emag", PlatformTip = Enums.PlatformTipi.Emag, IslemTarih = DateTime.Now, EslestirmeAdi = eslestirme.Tanim, EslestirmeID = eslestirme.ID, SetID = buAktarimSetID, EksiStokAdet = Setting.EmagAyar.EksiStokAdedi };
+                            UrunAktarimLogModel akt = new UrunAktarimLogModel() { UrunID = varyasyon.ID, UrunKartiID = urun.ID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, Basarili = false, HataMesaj = "Ürünün aktarılacağı kategoride resim özelliği zorunlu. Ürünün bir resmi bile bulunmamaktadır.", AktarimTip = AktarimTip.StokAktarimi, Platform = "Emag", PlatformTip = Enums.PlatformTipi.Emag, IslemTarih = DateTime.Now, EslestirmeAdi = eslestirme.Tanim, EslestirmeID = eslestirme.ID, SetID = buAktarimSetID, EksiStokAdet = _ayar.EmagAyar.EksiStokAdedi };
                             todoList.Add(akt);
                             continue;
                         }
                         if (product.ean.Count <= 0)
                         {
-                            UrunAktarimLogModel akt = new UrunAktarimLogModel() { UrunID = varyasyon.ID, UrunKartiID = urun.ID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, Basarili = false, HataMesaj = "Ürünün aktarılacağı kategoride EAN özelliği zorunlu. Ürün üzerinde ReyonKodu boş.", AktarimTip = AktarimTip.StokAktarimi, Platform = "Emag", PlatformTip = Enums.PlatformTipi.Emag, IslemTarih = DateTime.Now, EslestirmeAdi = eslestirme.Tanim, EslestirmeID = eslestirme.ID, SetID = buAktarimSetID, EksiStokAdet = Setting.EmagAyar.EksiStokAdedi };
+                            UrunAktarimLogModel akt = new UrunAktarimLogModel() { UrunID = varyasyon.ID, UrunKartiID = urun.ID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, Basarili = false, HataMesaj = "Ürünün aktarılacağı kategoride EAN özelliği zorunlu. Ürün üzerinde ReyonKodu boş.", AktarimTip = AktarimTip.StokAktarimi, Platform = "Emag", PlatformTip = Enums.PlatformTipi.Emag, IslemTarih = DateTime.Now, EslestirmeAdi = eslestirme.Tanim, EslestirmeID = eslestirme.ID, SetID = buAktarimSetID, EksiStokAdet = _ayar.EmagAyar.EksiStokAdedi };
                             todoList.Add(akt);
                             continue;
                         }
@@ -591,7 +591,7 @@ namespace SoldeVan.BL
 
                         // FiyatBelirle returning true means the price came out as zero, and such a
                         // variation is not sent.
-                        if (FiyatBelirle(varyasyon, paraBirimleri, Setting.EmagAyar.SatisFiyatTuru, Setting.EmagAyar.IndirimliFiyatTur, ref listeFiyat, ref indirimliFiyat))
+                        if (FiyatBelirle(varyasyon, paraBirimleri, _ayar.EmagAyar.SatisFiyatTuru, _ayar.EmagAyar.IndirimliFiyatTur, ref listeFiyat, ref indirimliFiyat))
                         {
                             UrunAktarimLogModel akt = new UrunAktarimLogModel() { UrunID = varyasyon.ID, UrunKartiID = urun.ID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, Basarili = false, HataMesaj = "Ürünün fiyatı sıfır olduğu için aktarılamadı", AktarimTip = AktarimTip.StokFiyatAktarimi, Platform = "Emag", PlatformTip = Enums.PlatformTipi.Emag, IslemTarih = DateTime.Now, EslestirmeAdi = eslestirme.Tanim, EslestirmeID = eslestirme.ID, SetID = buAktarimSetID  };
                             todoList.Add(akt);
@@ -604,9 +604,9 @@ namespace SoldeVan.BL
 
                         //stok
                         var stok = 0;
-                        if (!Setting.EmagAyar.StoguMagazadanAktar)
+                        if (!_ayar.EmagAyar.StoguMagazadanAktar)
                         {
-                            stok = Convert.ToInt32(Helper.StokAdediBul(varyasyon, Setting.EmagAyar.EksiStokAdediMarketPlaceGrupdanAktar, Setting.EmagAyar.MarketPlaceAktif, Setting.EmagAyar.EksiStokAdedi));
+                            stok = Convert.ToInt32(Helper.StokAdediBul(varyasyon, _ayar.EmagAyar.EksiStokAdediMarketPlaceGrupdanAktar, _ayar.EmagAyar.MarketPlaceAktif, _ayar.EmagAyar.EksiStokAdedi));
                         }
                         else
                         {
@@ -617,7 +617,7 @@ namespace SoldeVan.BL
                                 // reserve of 2 sends 3, and 1 with a reserve of 2 sends 0. Any
                                 // exception here, including a missing row, skips the variation
                                 // with a store-sync message.
-                                stok = Convert.ToInt32((magazaStoklari?.Where(p => p.UrunID == varyasyon.UrunKartiID && p.VaryasyonID == varyasyon.ID).FirstOrDefault()).StokAdedi - Setting.EmagAyar.EksiStokAdedi);
+                                stok = Convert.ToInt32((magazaStoklari?.Where(p => p.UrunID == varyasyon.UrunKartiID && p.VaryasyonID == varyasyon.ID).FirstOrDefault()).StokAdedi - _ayar.EmagAyar.EksiStokAdedi);
                                 if (stok <= 0)
                                 {
                                     stok = 0;
@@ -625,7 +625,7 @@ namespace SoldeVan.BL
                             }
                             catch
                             {
-                                UrunAktarimLogModel akt = new UrunAktarimLogModel() { UrunID = varyasyon.ID, UrunKartiID = urun.ID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, Basarili = false, HataMesaj = "Ürünlerinizin mağazaları senkronize edilemedi Ürünün mağaza stoğu aktarılamadı istenirse aktarım butonuna " + varyasyon.ID + " numarasıyla mağaza aktarımı yapınız.", AktarimTip = AktarimTip.StokAktarimi, Platform = "Emag", PlatformTip = Enums.PlatformTipi.Emag, IslemTarih = DateTime.Now, EslestirmeAdi = eslestirme.Tanim, EslestirmeID = eslestirme.ID, SetID = buAktarimSetID, EksiStokAdet = Setting.EmagAyar.EksiStokAdedi};
+                                UrunAktarimLogModel akt = new UrunAktarimLogModel() { UrunID = varyasyon.ID, UrunKartiID = urun.ID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, Basarili = false, HataMesaj = "Ürünlerinizin mağazaları senkronize edilemedi Ürünün mağaza stoğu aktarılamadı istenirse aktarım butonuna " + varyasyon.ID + " numarasıyla mağaza aktarımı yapınız.", AktarimTip = AktarimTip.StokAktarimi, Platform = "Emag", PlatformTip = Enums.PlatformTipi.Emag, IslemTarih = DateTime.Now, EslestirmeAdi = eslestirme.Tanim, EslestirmeID = eslestirme.ID, SetID = buAktarimSetID, EksiStokAdet = _ayar.EmagAyar.EksiStokAdedi};
                                 todoList.Add(akt);
                                 continue;
                             }
@@ -716,7 +716,7 @@ namespace SoldeVan.BL
                             var rootVaryasyon = varyasyonMapping[product.part_number];
                             // Every product in the batch gets the batch's success flag and
                             // messages, so one error marks all of them as failed.
-                            UrunAktarimLogModel akt = new UrunAktarimLogModel() { UrunID = rootVaryasyon.ID, UrunKartiID = urun.ID, StokKod = rootVaryasyon.StokKodu, Barkod = rootVaryasyon.Barkod, Basarili = results.isError == false ? true : false, HataMesaj = results.messages != null ? string.Join(",", results.messages) : "", AktarimTip = AktarimTip.StokAktarimi, Platform = "Emag", PlatformTip = Enums.PlatformTipi.Emag, IslemTarih = DateTime.Now, EslestirmeAdi = eslestirme.Tanim, EslestirmeID = eslestirme.ID, SetID = buAktarimSetID, EksiStokAdet = Setting.EmagAyar.EksiStokAdedi };
+                            UrunAktarimLogModel akt = new UrunAktarimLogModel() { UrunID = rootVaryasyon.ID, UrunKartiID = urun.ID, StokKod = rootVaryasyon.StokKodu, Barkod = rootVaryasyon.Barkod, Basarili = results.isError == false ? true : false, HataMesaj = results.messages != null ? string.Join(",", results.messages) : "", AktarimTip = AktarimTip.StokAktarimi, Platform = "Emag", PlatformTip = Enums.PlatformTipi.Emag, IslemTarih = DateTime.Now, EslestirmeAdi = eslestirme.Tanim, EslestirmeID = eslestirme.ID, SetID = buAktarimSetID, EksiStokAdet = _ayar.EmagAyar.EksiStokAdedi };
                             todoList.Add(akt);
                         }
 

@@ -40,14 +40,14 @@ namespace SoldeVan.BL
                 // if it leaves them unchanged.
                 double altKomisyon = 0;
                 KomisyonTip tip = KomisyonTip.Komisyon;
-                Helper.KomisyonTipDegerBul(urun, blAyar.FLKomisyonMarketPlaceGrupdanAktar, blAyar.FLMarketPlaceAktif, blAyar.FLKomisyonTipi, blAyar.FLKomisyonDegeri.ToDouble(), ref tip, ref altKomisyon);
+                Helper.KomisyonTipDegerBul(urun, ayarlar.FLKomisyonMarketPlaceGrupdanAktar, ayarlar.FLMarketPlaceAktif, ayarlar.FLKomisyonTipi, ayarlar.FLKomisyonDegeri.ToDouble(), ref tip, ref altKomisyon);
                 var fiyat = 0.0;
                 var ozelFiyat = 0.0;
                 var indirimliFiyat = 0.0;
-                if (blAyar.KomisyonHesaplaTLSonrasi)
+                if (ayarlar.KomisyonHesaplaTLSonrasi)
                 {
                     fiyat = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(urun, "2"), tip, altKomisyon);
-                    ozelFiyat = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(urun, blAyar.FLFiyatTuru), tip, altKomisyon);
+                    ozelFiyat = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(urun, ayarlar.FLFiyatTuru), tip, altKomisyon);
                     // A discounted price of zero or less means no discount, so indirimliFiyat
                     // stays 0. A VAT-exclusive discount gets VAT added before commission.
                     if (urun.IndirimliFiyati > 0)
@@ -57,7 +57,7 @@ namespace SoldeVan.BL
                 else
                 {
                     fiyat = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, "2"), tip, altKomisyon);
-                    ozelFiyat = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, blAyar.FLFiyatTuru), tip, altKomisyon);
+                    ozelFiyat = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, ayarlar.FLFiyatTuru), tip, altKomisyon);
                     if (urun.IndirimliFiyati > 0)
                         indirimliFiyat = Extends.KomisyonHesapla(urun.KdvDahil ? urun.IndirimliFiyati : urun.IndirimliFiyati + Statik.KDVHesapla(urun.KdvOrani, urun.IndirimliFiyati), tip, altKomisyon);
 
@@ -66,7 +66,7 @@ namespace SoldeVan.BL
                 double listeFiyat = 0;
                 // For price types other than "2" and "6", the list price is the higher of the base
                 // and chosen prices, so list is never below sale.
-                if (blAyar.FLFiyatTuru != "2" && blAyar.FLFiyatTuru != "6")
+                if (ayarlar.FLFiyatTuru != "2" && ayarlar.FLFiyatTuru != "6")
                 {
                     satisFiyat = ozelFiyat;
                     listeFiyat = fiyat > ozelFiyat ? fiyat : ozelFiyat;
@@ -81,23 +81,23 @@ namespace SoldeVan.BL
 
                 // Any FLIndirimliFiyat setting other than "6" replaces both prices computed above
                 // with the configured price types.
-                if (blAyar.FLIndirimliFiyat != "6")
+                if (ayarlar.FLIndirimliFiyat != "6")
                 {
-                    if (blAyar.KomisyonHesaplaTLSonrasi)
+                    if (ayarlar.KomisyonHesaplaTLSonrasi)
                     {
-                        satisFiyat = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(urun, blAyar.FLIndirimliFiyat), tip, altKomisyon);
-                        listeFiyat = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(urun, blAyar.FLFiyatTuru), tip, altKomisyon);
+                        satisFiyat = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(urun, ayarlar.FLIndirimliFiyat), tip, altKomisyon);
+                        listeFiyat = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(urun, ayarlar.FLFiyatTuru), tip, altKomisyon);
                     }
                     else
                     {
-                        satisFiyat = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, blAyar.FLIndirimliFiyat), tip, altKomisyon);
-                        listeFiyat = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, blAyar.FLFiyatTuru), tip, altKomisyon);
+                        satisFiyat = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, ayarlar.FLIndirimliFiyat), tip, altKomisyon);
+                        listeFiyat = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, ayarlar.FLFiyatTuru), tip, altKomisyon);
                     }
                 }
                 // In TL-after mode the rate was already applied inside KomisyonHesaplaTLSonrasi,
                 // so only rounding is left. Otherwise the rate is applied here. For example,
                 // 10.555 at rate 1 becomes 10.56.
-                if (!blAyar.KomisyonHesaplaTLSonrasi)
+                if (!ayarlar.KomisyonHesaplaTLSonrasi)
                 {
                     satisFiyat = Math.Round(satisFiyat * pb.Kur, 2);
                     listeFiyat = Math.Round(listeFiyat * pb.Kur, 2);
@@ -113,12 +113,12 @@ namespace SoldeVan.BL
                     satisFiyat = listeFiyat;
                     listeFiyat = satisFiyat;
                 }
-                var stokAd = Convert.ToInt32(Helper.StokAdediBul(urun, blAyar.FLEksiStokAdediMarketPlaceGrupdanAktar, blAyar.FLMarketPlaceAktif, blAyar.FLEksiStokAdedi));
+                var stokAd = Convert.ToInt32(Helper.StokAdediBul(urun, ayarlar.FLEksiStokAdediMarketPlaceGrupdanAktar, ayarlar.FLMarketPlaceAktif, ayarlar.FLEksiStokAdedi));
                 // Inactive variants or cards are sent with zero stock so they stop selling without
                 // being removed.
                 if (!urun.Aktif || !urun.UrunKartiAktif)
                     stokAd = 0;
-                var barkod = CreateBarcode(blAyar, urun);
+                var barkod = CreateBarcode(ayarlar, urun);
                 // Matching is by generated barcode first, then by stock code. Products with no
                 // platform match are silently left out of the upload.
                 var flUrun = flUrunler.FirstOrDefault(f => f.PlatformBarkodNo == barkod);
@@ -154,7 +154,7 @@ namespace SoldeVan.BL
                     }
                     var inventory = new Flo.updatePriceAndInventory.Item
                     {
-                        barcode = CreateBarcode(blAyar, urun),
+                        barcode = CreateBarcode(ayarlar, urun),
                         quantity = stokAd < 0 ? 0 : stokAd,
                         salePrice = satisFiyat,
                         listPrice = listeFiyat
@@ -210,7 +210,7 @@ namespace SoldeVan.BL
                     if (urun == null)
                     {
                         var i2 = 0;
-                        int.TryParse(inventoryItems[n].barcode.Replace(blAyar.FLPrefix, "").Trim(), out i2);
+                        int.TryParse(inventoryItems[n].barcode.Replace(ayarlar.FLPrefix, "").Trim(), out i2);
                         if (i2 > 0)
                             urun = urunler.FirstOrDefault(f => f.ID == i2);
 
@@ -229,7 +229,7 @@ namespace SoldeVan.BL
                         Platform = EntegrasyonTipi.Flo.ToString(),
                         PlatformTip = EntegrasyonTipi.Flo,
                         SetID = setID,
-                        EksiStokAdet = Convert.ToDouble(blAyar.FLEksiStokAdedi)
+                        EksiStokAdet = Convert.ToDouble(ayarlar.FLEksiStokAdedi)
                     });
                     // Only platform rows matched by platform barcode get their stored prices and
                     // stock refreshed. The stock-code fallback used above is not applied here.
@@ -308,7 +308,7 @@ namespace SoldeVan.BL
                                 x.Platform = EntegrasyonTipi.Flo.ToString();
                                 x.PlatformTip = 0;
                                 x.SetID = setID;
-                                x.EksiStokAdet = Convert.ToDouble(blAyar.FLEksiStokAdedi);
+                                x.EksiStokAdet = Convert.ToDouble(ayarlar.FLEksiStokAdedi);
                             });
                         }
 
@@ -325,7 +325,7 @@ namespace SoldeVan.BL
                             x.Platform = EntegrasyonTipi.Flo.ToString();
                             x.PlatformTip = EntegrasyonTipi.Flo;
                             x.SetID = setID;
-                            x.EksiStokAdet = Convert.ToDouble(blAyar.FLEksiStokAdedi);
+                            x.EksiStokAdet = Convert.ToDouble(ayarlar.FLEksiStokAdedi);
                             x.ErrorMessage = "Fiyat güncellenirken hatayla karşılaşıldı";
                         });
                     }

@@ -167,7 +167,7 @@ namespace SoldeVan.BL
                                                 Regex YalnizRakam = new Regex(@"^[0-9]");
                                                 package.emailEski = itemContent.customerId.ToString() + "@flo.marketplace.com";
                                                 package.email = itemContent.customerEmail;
-                                                if (!Ayar.MailGonderilsin)
+                                                if (!ayarlar.MailGonderilsin)
                                                 {
                                                     if (!string.IsNullOrEmpty(package.email) && !package.email.Contains("@marketplace.gittigidiyor.com"))
                                                     {
@@ -242,7 +242,7 @@ namespace SoldeVan.BL
                                                             itemSS.merchantSku = string.IsNullOrEmpty(itemX.merchantSku) == false ? itemX.merchantSku : "";
                                                             itemSS.productName = string.IsNullOrEmpty(itemX.productName) == false ? itemX.productName : "";
                                                             itemSS.vat = Convert.ToDouble(itemX.vatBaseAmount);
-                                                            itemSS.barkodaGore = Ayar.FLBarkodaGoreAktar;
+                                                            itemSS.barkodaGore = ayarlar.FLBarkodaGoreAktar;
                                                             itemSS.omnLineId = itemX.id.ToString();
                                                             itemSS.storeId = eslestirme != null ? eslestirme.CalderelMagazaID : 0;
                                                             // Lines whose quantity comes out as zero or less are

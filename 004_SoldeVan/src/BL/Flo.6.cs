@@ -58,8 +58,8 @@ namespace SoldeVan.BL
 
                 InjectionData = x.Colors.SelectMany(c => c.ColorItems).Select(y => new MarketPlace.Calderel.Urun.InjectionData()
                 {
-                    Barcode = c9211a8169c612dfa0b0219ebb51a5bb5.FLBarkodaGoreAktar ? y.Barcode : c9211a8169c612dfa0b0219ebb51a5bb5.FLPrefix + y.ProductItemCode,
-                    StockCode = c9211a8169c612dfa0b0219ebb51a5bb5.FLBarkodaGoreAktar ? y.Barcode : c9211a8169c612dfa0b0219ebb51a5bb5.FLPrefix + y.ProductItemCode,
+                    Barcode = ayarlar.FLBarkodaGoreAktar ? y.Barcode : ayarlar.FLPrefix + y.ProductItemCode,
+                    StockCode = ayarlar.FLBarkodaGoreAktar ? y.Barcode : ayarlar.FLPrefix + y.ProductItemCode,
                     Price = (decimal)y.SalePriceDealerVat,
                     Quantity = y.ProductItemStock,
                 }).ToList()
@@ -74,7 +74,7 @@ namespace SoldeVan.BL
         private void HttRequestAddHeader(ref RestSharp.RestRequest request)
         {
             var head = request.AddHeader("Contenet-Type", "application/json");
-            request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(c9211a8169c612dfa0b0219ebb51a5bb5.FLUsername + ":" + c9211a8169c612dfa0b0219ebb51a5bb5.FLPassword)));
+            request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(ayarlar.FLUsername + ":" + ayarlar.FLPassword)));
         }
 
         /// <summary>

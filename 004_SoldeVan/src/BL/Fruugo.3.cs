@@ -64,7 +64,7 @@ namespace SoldeVan.BL
                         string _SkuId = "";
                         // Setting 6 uses the trimmed stock code as the sku id. Any other value,
                         // including 0, uses the variant ID.
-                        switch (ayarlar.FRUrunKodunuBuradanAktar)
+                        switch (AyarlarTablosuCEK.FRUrunKodunuBuradanAktar)
                         {
                             case 0:
                                 _SkuId = urun.ID.ToString();
@@ -77,7 +77,7 @@ namespace SoldeVan.BL
                                 break;
                         }
                         sku.skuId = _SkuId.ReplaceTrChar();
-                        var _stokAdet = Convert.ToInt32(Helper.StokAdediBul(urun, ayarlar.FREksiStokAdediMarketPlaceGrupdanAktar, ayarlar.FRMarketPlaceAktif, ayarlar.FREksiStokAdedi));
+                        var _stokAdet = Convert.ToInt32(Helper.StokAdediBul(urun, AyarlarTablosuCEK.FREksiStokAdediMarketPlaceGrupdanAktar, AyarlarTablosuCEK.FRMarketPlaceAktif, AyarlarTablosuCEK.FREksiStokAdedi));
                         sku.supplyInfo = new FruugoProductUpdate.SupplyInfo
                         {
                             stockStatus = _stokAdet != 0 ? "IN_STOCK" : "OUT_OF_STOCK",
@@ -100,19 +100,19 @@ namespace SoldeVan.BL
                         }
                         double listFiyat = 0, satisFiyat = 0, komisyonDegeri = 0;
                         KomisyonTip komisyonTip = KomisyonTip.YOK;
-                        Helper.KomisyonTipDegerBul(urun, ayarlar.FRKomisyonMarketPlaceGrupdanAktar, ayarlar.FRMarketPlaceAktif, ayarlar.FRKomisyonTipi, ayarlar.FRKomisyonDegeri.ToDouble(), ref komisyonTip, ref komisyonDegeri);
-                        if (ayarlar.KomisyonHesaplaTLSonrasi)
+                        Helper.KomisyonTipDegerBul(urun, AyarlarTablosuCEK.FRKomisyonMarketPlaceGrupdanAktar, AyarlarTablosuCEK.FRMarketPlaceAktif, AyarlarTablosuCEK.FRKomisyonTipi, AyarlarTablosuCEK.FRKomisyonDegeri.ToDouble(), ref komisyonTip, ref komisyonDegeri);
+                        if (AyarlarTablosuCEK.KomisyonHesaplaTLSonrasi)
                         {
                             // With KomisyonHesaplaTLSonrasi set, the price is converted with the
                             // currency rate before commission is applied. Otherwise commission is
                             // applied to the raw price.
-                            listFiyat = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(BLUrunAktarim.FiyatTuruHesapla(urun, ayarlar.FRIndirimliFiyat), komisyonTip, komisyonDegeri);
-                            satisFiyat = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(BLUrunAktarim.FiyatTuruHesapla(urun, ayarlar.FRFiyatTuru), komisyonTip, komisyonDegeri);
+                            listFiyat = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(BLUrunAktarim.FiyatTuruHesapla(urun, AyarlarTablosuCEK.FRIndirimliFiyat), komisyonTip, komisyonDegeri);
+                            satisFiyat = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(BLUrunAktarim.FiyatTuruHesapla(urun, AyarlarTablosuCEK.FRFiyatTuru), komisyonTip, komisyonDegeri);
                         }
                         else
                         {
-                            listFiyat = BLUrunAktarim.FiyatTuruHesapla(urun, ayarlar.FRIndirimliFiyat).KomisyonHesapla(komisyonTip, komisyonDegeri);
-                            satisFiyat = BLUrunAktarim.FiyatTuruHesapla(urun, ayarlar.FRFiyatTuru).KomisyonHesapla(komisyonTip, komisyonDegeri);
+                            listFiyat = BLUrunAktarim.FiyatTuruHesapla(urun, AyarlarTablosuCEK.FRIndirimliFiyat).KomisyonHesapla(komisyonTip, komisyonDegeri);
+                            satisFiyat = BLUrunAktarim.FiyatTuruHesapla(urun, AyarlarTablosuCEK.FRFiyatTuru).KomisyonHesapla(komisyonTip, komisyonDegeri);
                         }
                         // Both prices are rounded to 2 decimals before the zero check, so a value
                         // under 0.005 counts as zero.

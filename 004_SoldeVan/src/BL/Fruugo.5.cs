@@ -148,7 +148,7 @@ namespace SoldeVan.BL
                 // sent again on every retry.
                 if (string.IsNullOrEmpty(Tools.Password.Token))
                 {
-                    Tools.Password.AuthenticationDirektValue(c9211a8169c612dfa0b0219ebb51a5bb5.AlanAdi.Replace(Statik.GetStringValue2(c382b5b19fa5136c811c2046d79d1ce22), ""), Tools.Password.UserName, Tools.Password.Password);
+                    Tools.Password.AuthenticationDirektValue(AyarlarTablosuCEK.AlanAdi.Replace(Statik.GetStringValue2(c382b5b19fa5136c811c2046d79d1ce22), ""), Tools.Password.UserName, Tools.Password.Password);
                 }
                 request.AddHeader("Authorization", "bearer " + Tools.Password.Token);
                 IRestResponse response = client.Execute(request);
@@ -181,7 +181,7 @@ namespace SoldeVan.BL
                 request.AddHeader("Accept", "application/json");
                 if (string.IsNullOrEmpty(Tools.Password.Token))
                 {
-                    Tools.Password.AuthenticationDirektValue(c9211a8169c612dfa0b0219ebb51a5bb5.AlanAdi.Replace(Statik.GetStringValue2(c382b5b19fa5136c811c2046d79d1ce22), ""), Tools.Password.UserName, Tools.Password.Password);
+                    Tools.Password.AuthenticationDirektValue(AyarlarTablosuCEK.AlanAdi.Replace(Statik.GetStringValue2(c382b5b19fa5136c811c2046d79d1ce22), ""), Tools.Password.UserName, Tools.Password.Password);
                 }
                 request.AddHeader("Authorization", "bearer " + Tools.Password.Token);
                 IRestResponse response = client.Execute(request);
@@ -252,7 +252,7 @@ namespace SoldeVan.BL
                 request.AddHeader("Accept", "application/json");
                 if (string.IsNullOrEmpty(Tools.Password.Token))
                 {
-                    Tools.Password.AuthenticationDirektValue(c9211a8169c612dfa0b0219ebb51a5bb5.AlanAdi.Replace(Statik.GetStringValue2(c382b5b19fa5136c811c2046d79d1ce22), ""), Tools.Password.UserName, Tools.Password.Password);
+                    Tools.Password.AuthenticationDirektValue(AyarlarTablosuCEK.AlanAdi.Replace(Statik.GetStringValue2(c382b5b19fa5136c811c2046d79d1ce22), ""), Tools.Password.UserName, Tools.Password.Password);
                 }
                 request.AddHeader("Authorization", "bearer " + Tools.Password.Token);
                 IRestResponse response = client.Execute(request);

@@ -147,7 +147,7 @@ namespace SoldeVan.BL
                 // below reads the token.
                 if (string.IsNullOrEmpty(TopSdk.ApiAuth.Token))
                 {
-                    var _resmob = TopSdk.ApiAuth.FruugoTokenKeyID(c9211a8169c612dfa0b0219ebb51a5bb5.AlanAdi.Replace("https://", ""), TopSdk.ApiAuth.UserName, TopSdk.ApiAuth.Password);
+                    var _resmob = TopSdk.ApiAuth.FruugoTokenKeyID(AyarlarTablosuCEK.AlanAdi.Replace("https://", ""), TopSdk.ApiAuth.UserName, TopSdk.ApiAuth.Password);
                 }
 
                 request.AddHeader("Authorization", $"Bearer {TopSdk.ApiAuth.Token}");

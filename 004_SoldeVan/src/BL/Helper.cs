@@ -252,7 +252,7 @@ namespace SoldeVan.BL
                 {
                     SiparisNo = item.packageNumber,
                     IslemTipi = "iptal",
-                    EntegrasyonTipi = item.omniPlatform
+                    PlatformTipi = item.omniPlatform
                 }).FirstOrDefault();
                 if (sonuc != null && sonuc.AktarimDurum == 1)
                 {

@@ -364,57 +364,57 @@ namespace SoldeVan.BL
 			// Live addresses are used only when the merchant ID matches neither of the two fixed
 			// values; otherwise the fixed test account below replaces the merchant's user name and
 			// password.
-			if (!(Guid == Common.Strings.Get(323992)) && !(Guid == Common.Strings.Get(324065)))
+			if (!(Guid == Helper.Lang(323992)) && !(Guid == Helper.Lang(324065)))
 			{
 				UserName = Guid;
 				Password = ayarlar.HBPassword;
-				ListingLink = Common.Strings.Get(326898) + Guid;
-				StatusProductListingLink = Common.Strings.Get(327021);
-				OrderLink = Common.Strings.Get(327205) + Guid;
-				PackageLink = Common.Strings.Get(321428) + Guid;
-				AuthenticateLink = Common.Strings.Get(327326);
-				UploadLink = Common.Strings.Get(327417);
-				CategoryLink = Common.Strings.Get(327530);
-				ProductStatusLink = Common.Strings.Get(320706);
-				ProductUpdateStatusLink = Common.Strings.Get(327637);
-				OrderReturnLink = Common.Strings.Get(327762);
-				PreMatchedUrlLink = Common.Strings.Get(327873) + Guid + Common.Strings.Get(313396);
-				ClaimsLink = Common.Strings.Get(328099) + Guid;
-				ClaimsResultLink = Common.Strings.Get(320096);
-				UpdateProductLink = Common.Strings.Get(328210);
-				TransactionsLink = Common.Strings.Get(328333) + Guid;
-				OrderCancelLink = Common.Strings.Get(328469) + Guid;
-				WaitingActionDeleteProductLink = Common.Strings.Get(328586);
-				ProductAllLink = Common.Strings.Get(328716) + Guid;
-				CampainLink = Common.Strings.Get(328868) + Guid;
-				CampainCategoryLink = Common.Strings.Get(328981) + Guid;
-				Notification = Common.Strings.Get(329088) + Guid + Common.Strings.Get(326869);
+				ListingLink = Helper.Lang(326898) + Guid;
+				StatusProductListingLink = Helper.Lang(327021);
+				OrderLink = Helper.Lang(327205) + Guid;
+				PackageLink = Helper.Lang(321428) + Guid;
+				AuthenticateLink = Helper.Lang(327326);
+				UploadLink = Helper.Lang(327417);
+				CategoryLink = Helper.Lang(327530);
+				ProductStatusLink = Helper.Lang(320706);
+				ProductUpdateStatusLink = Helper.Lang(327637);
+				OrderReturnLink = Helper.Lang(327762);
+				PreMatchedUrlLink = Helper.Lang(327873) + Guid + Helper.Lang(313396);
+				ClaimsLink = Helper.Lang(328099) + Guid;
+				ClaimsResultLink = Helper.Lang(320096);
+				UpdateProductLink = Helper.Lang(328210);
+				TransactionsLink = Helper.Lang(328333) + Guid;
+				OrderCancelLink = Helper.Lang(328469) + Guid;
+				WaitingActionDeleteProductLink = Helper.Lang(328586);
+				ProductAllLink = Helper.Lang(328716) + Guid;
+				CampainLink = Helper.Lang(328868) + Guid;
+				CampainCategoryLink = Helper.Lang(328981) + Guid;
+				Notification = Helper.Lang(329088) + Guid + Helper.Lang(326869);
 			}
 			else
 			{
-				UserName = Common.Strings.Get(323992);
-				Password = Common.Strings.Get(324138);
-				ListingLink = Common.Strings.Get(324163) + Guid;
-				StatusProductListingLink = Common.Strings.Get(324295);
-				OrderLink = Common.Strings.Get(324487) + Guid;
-				PackageLink = Common.Strings.Get(324617) + Guid;
-				AuthenticateLink = Common.Strings.Get(324740);
-				UploadLink = Common.Strings.Get(324839);
-				CategoryLink = Common.Strings.Get(324960);
-				ProductStatusLink = Common.Strings.Get(325075);
-				ProductUpdateStatusLink = Common.Strings.Get(325198);
-				OrderReturnLink = Common.Strings.Get(325332);
-				PreMatchedUrlLink = Common.Strings.Get(325451) + Guid + Common.Strings.Get(313396);
-				ClaimsLink = Common.Strings.Get(325685) + Guid;
-				ClaimsResultLink = Common.Strings.Get(322705);
-				UpdateProductLink = Common.Strings.Get(325804);
-				TransactionsLink = Common.Strings.Get(325936) + Guid;
-				OrderCancelLink = Common.Strings.Get(326080) + Guid;
-				WaitingActionDeleteProductLink = Common.Strings.Get(326205);
-				ProductAllLink = Common.Strings.Get(326343) + Guid;
-				CampainLink = Common.Strings.Get(326503) + Guid;
-				CampainCategoryLink = Common.Strings.Get(326624) + Guid;
-				Notification = Common.Strings.Get(326739) + Guid + Common.Strings.Get(326869);
+				UserName = Helper.Lang(323992);
+				Password = Helper.Lang(324138);
+				ListingLink = Helper.Lang(324163) + Guid;
+				StatusProductListingLink = Helper.Lang(324295);
+				OrderLink = Helper.Lang(324487) + Guid;
+				PackageLink = Helper.Lang(324617) + Guid;
+				AuthenticateLink = Helper.Lang(324740);
+				UploadLink = Helper.Lang(324839);
+				CategoryLink = Helper.Lang(324960);
+				ProductStatusLink = Helper.Lang(325075);
+				ProductUpdateStatusLink = Helper.Lang(325198);
+				OrderReturnLink = Helper.Lang(325332);
+				PreMatchedUrlLink = Helper.Lang(325451) + Guid + Helper.Lang(313396);
+				ClaimsLink = Helper.Lang(325685) + Guid;
+				ClaimsResultLink = Helper.Lang(322705);
+				UpdateProductLink = Helper.Lang(325804);
+				TransactionsLink = Helper.Lang(325936) + Guid;
+				OrderCancelLink = Helper.Lang(326080) + Guid;
+				WaitingActionDeleteProductLink = Helper.Lang(326205);
+				ProductAllLink = Helper.Lang(326343) + Guid;
+				CampainLink = Helper.Lang(326503) + Guid;
+				CampainCategoryLink = Helper.Lang(326624) + Guid;
+				Notification = Helper.Lang(326739) + Guid + Helper.Lang(326869);
 			}
 		}
 
@@ -425,8 +425,8 @@ namespace SoldeVan.BL
 			// caller instead of being logged.
 			byte[] bytes = Encoding.UTF8.GetBytes(postData);
 			string empty = string.Empty;
-			((HttpWebRequest)webRequest).UserAgent = Common.Strings.Get(317179);
-			((HttpWebRequest)webRequest).Headers.Add(Common.Strings.Get(80720), Common.Strings.Get(80747) + Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + Common.Strings.Get(80760) + Password)));
+			((HttpWebRequest)webRequest).UserAgent = Helper.Lang(317179);
+			((HttpWebRequest)webRequest).Headers.Add(Helper.Lang(80720), Helper.Lang(80747) + Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + Helper.Lang(80760) + Password)));
 			((HttpWebRequest)webRequest).Credentials = new NetworkCredential(UserName, Password);
 			webRequest.Method = method;
 			webRequest.ContentType = contentType;
@@ -436,7 +436,7 @@ namespace SoldeVan.BL
 			((HttpWebRequest)webRequest).Timeout = 500000;
 			// A body is written only for this one method. Any other method sends no payload,
 			// whatever postData holds.
-			if (method == Common.Strings.Get(294334))
+			if (method == Helper.Lang(294334))
 			{
 				using (Stream stream = webRequest.GetRequestStream())
 				{
@@ -453,7 +453,7 @@ namespace SoldeVan.BL
 					// formatted status text rather than throwing.
 					if (httpWebResponse.StatusCode != HttpStatusCode.OK && httpWebResponse.StatusCode != HttpStatusCode.Created)
 					{
-						return string.Format(Common.Strings.Get(80803), httpWebResponse.StatusCode);
+						return string.Format(Helper.Lang(80803), httpWebResponse.StatusCode);
 					}
 					using (Stream stream2 = httpWebResponse.GetResponseStream())
 					{
@@ -477,12 +477,12 @@ namespace SoldeVan.BL
 				empty = ex.Message.ToString();
 				// Every failed call is logged against this marketplace, with the requested link in
 				// the message.
-				Common.Logger.Write(new Common.Logger.LogItem
+				Statik.LogKaydet(new MarketPlace.Model.Log
 				{
-					Code = Common.Strings.Get(317202),
+					Code = Helper.Lang(317202),
 					IsError = true,
 					ErrorException = ex,
-					Message = Common.Strings.Get(317259) + link + Common.Strings.Get(317338),
+					Message = Helper.Lang(317259) + link + Helper.Lang(317338),
 					Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.HepsiBurada)
 				});
 				return empty;
@@ -498,25 +498,25 @@ namespace SoldeVan.BL
 			JArray jArray = new JArray();
 			JObject val = new JObject();
 			JObject val2 = new JObject();
-			val[Common.Strings.Get(310918)] = Common.Strings.Get(317421);
-			val[Common.Strings.Get(310966)] = Common.Strings.Get(317421);
-			val2[Common.Strings.Get(310983)] = Common.Strings.Get(317494);
-			val2[Common.Strings.Get(311035)] = Common.Strings.Get(317527);
-			val2[Common.Strings.Get(138346)] = Common.Strings.Get(317554);
-			val2[Common.Strings.Get(311050)] = Common.Strings.Get(317575);
-			val2[Common.Strings.Get(75086)] = Common.Strings.Get(318475);
-			val2[Common.Strings.Get(116945)] = 24;
-			val2[Common.Strings.Get(253783)] = 1;
-			val2[Common.Strings.Get(318484)] = Common.Strings.Get(318497);
-			val2[Common.Strings.Get(318651)] = Common.Strings.Get(318497);
-			val2[Common.Strings.Get(318664)] = Common.Strings.Get(318497);
-			val2[Common.Strings.Get(318677)] = Common.Strings.Get(318497);
-			val2[Common.Strings.Get(318690)] = Common.Strings.Get(318497);
-			val2[Common.Strings.Get(318703)] = Common.Strings.Get(318746);
-			val2[Common.Strings.Get(318757)] = Common.Strings.Get(318806);
+			val[Helper.Lang(310918)] = Helper.Lang(317421);
+			val[Helper.Lang(310966)] = Helper.Lang(317421);
+			val2[Helper.Lang(310983)] = Helper.Lang(317494);
+			val2[Helper.Lang(311035)] = Helper.Lang(317527);
+			val2[Helper.Lang(138346)] = Helper.Lang(317554);
+			val2[Helper.Lang(311050)] = Helper.Lang(317575);
+			val2[Helper.Lang(75086)] = Helper.Lang(318475);
+			val2[Helper.Lang(116945)] = 24;
+			val2[Helper.Lang(253783)] = 1;
+			val2[Helper.Lang(318484)] = Helper.Lang(318497);
+			val2[Helper.Lang(318651)] = Helper.Lang(318497);
+			val2[Helper.Lang(318664)] = Helper.Lang(318497);
+			val2[Helper.Lang(318677)] = Helper.Lang(318497);
+			val2[Helper.Lang(318690)] = Helper.Lang(318497);
+			val2[Helper.Lang(318703)] = Helper.Lang(318746);
+			val2[Helper.Lang(318757)] = Helper.Lang(318806);
 			// The inner object is nested under a single key of the outer object before being added
 			// to the array.
-			val[Common.Strings.Get(243799)] = val2;
+			val[Helper.Lang(243799)] = val2;
 			jArray.Add(val);
 			respons respons = ImportProduct(jArray.ToString());
 		}

@@ -16,6 +16,7 @@ namespace SoldeVan.BL
 {
     internal partial class HepsiExpressUrunAktarim : BLUrunAktarim
     {
+        private MarketPlace.Model.BLAyar Ayarlar = SoldeVan.BL.Statik.GetAyarlar();
 
         #region HepsiExpress
 
@@ -341,7 +342,7 @@ namespace SoldeVan.BL
                 // The payload is first written to a timestamped file under Temp, because
                 // UploadFile sends a file path, not a string. Substring requires the merchant id
                 // to be at least 10 characters long.
-                string filepath = BL.Statik.KlasorYolu + @"Temp\" + c9211a8169c612dfa0b0219ebb51a5bb5.HepsiExpressMerchantID.Substring(0, 10) + DateTime.Now.ToString("_dd-MM-yyyy_HH-mm-ss_FFF") + ".json";
+                string filepath = BL.Statik.KlasorYolu + @"Temp\" + Ayarlar.HepsiExpressMerchantID.Substring(0, 10) + DateTime.Now.ToString("_dd-MM-yyyy_HH-mm-ss_FFF") + ".json";
                 System.IO.File.WriteAllText(filepath,JsonDataStr);
 
                 var url_ = c5352aed4192334843b2f4a6624922cd7 + "import";

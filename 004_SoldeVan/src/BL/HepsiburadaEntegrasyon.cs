@@ -90,7 +90,7 @@ namespace SoldeVan.BL
                             // the percentage.
                             if (campaignProducts.Where(x => x.barcode == item.MerchantSku).Count() > 0 && !kampanyaBirakildi) //ürün kampanyaya dahil eklendi veya yenilendi ve kampanya bıraktı değil
                             {
-                                new LogIslemleri.UrunAktarimLogKayit().LogEkle(
+                                new BLRaporlama().UrunStokFiyatAktarimLog(
                                     new UrunAktarimLogModel
                                     {
                                         UrunID = 0,
@@ -101,7 +101,7 @@ namespace SoldeVan.BL
                                         IndirimliFiyat = 0,
                                         StokAdet = 0,
                                         AktarimTip = AktarimTip.Pasif,
-                                        Platform = Tools.HepsiBuradaKey,
+                                        Platform = Statik.GetStringValue2(EntegrasyonTipi.HepsiBurada),
                                         PlatformTip = EntegrasyonTipi.HepsiBurada,
                                         IslemTarih = DateTime.Now,
                                         HataMesaj = "Ürün Kampanyada",
@@ -167,14 +167,14 @@ namespace SoldeVan.BL
                                 {
                                     UrunID = Convert.ToInt32(item.MerchantSku),
                                     UrunKartiID = item.ProductCardId,
-                                    Platform = Tools.HepsiBuradaKey,
+                                    Platform = Statik.GetStringValue2(EntegrasyonTipi.HepsiBurada),
                                     PlatformTip = EntegrasyonTipi.HepsiBurada,
                                     AktarimTip = AktarimTip.TeslimatSuresi,
                                     StokAdet = Convert.ToDouble(item.AvailableStock),
                                     IndirimliFiyat = item.Price,
                                     SetID = transferID,
 
-                                    EksiStokAdet = Convert.ToDouble(HepsiburadaAyarlari.HBEksiStokAdedi)
+                                    EksiStokAdet = Convert.ToDouble(ayar.HBEksiStokAdedi)
                                 });
 
                             }
@@ -185,14 +185,14 @@ namespace SoldeVan.BL
                                     UrunID = item.ProductId,
                                     UrunKartiID = item.ProductCardId,
                                     StokKod = item.MerchantSku,
-                                    Platform = Tools.HepsiBuradaKey,
+                                    Platform = Statik.GetStringValue2(EntegrasyonTipi.HepsiBurada),
                                     PlatformTip = EntegrasyonTipi.HepsiBurada,
                                     AktarimTip = AktarimTip.TeslimatSuresi,
                                     StokAdet = Convert.ToDouble(item.AvailableStock),
                                     IndirimliFiyat = item.Price,
                                     SetID = transferID,
 
-                                    EksiStokAdet = Convert.ToDouble(HepsiburadaAyarlari.HBEksiStokAdedi)
+                                    EksiStokAdet = Convert.ToDouble(ayar.HBEksiStokAdedi)
                                 });
                             }
                         }
@@ -206,12 +206,12 @@ namespace SoldeVan.BL
                                 UrunID = Convert.ToInt32(item.MerchantSku),
                                 UrunKartiID = item.ProductCardId,
                                 StokAdet = Convert.ToDouble(item.AvailableStock),
-                                Platform = Tools.HepsiBuradaKey,
+                                Platform = Statik.GetStringValue2(EntegrasyonTipi.HepsiBurada),
                                 PlatformTip = EntegrasyonTipi.HepsiBurada,
                                 AktarimTip = AktarimTip.Stok,
                                 SetID = transferID,
 
-                                EksiStokAdet = Convert.ToDouble(HepsiburadaAyarlari.HBEksiStokAdedi)
+                                EksiStokAdet = Convert.ToDouble(ayar.HBEksiStokAdedi)
                             });
 
 
@@ -219,7 +219,7 @@ namespace SoldeVan.BL
                             // Every listing gets a Fiyat row, even when the price was not sent
                             // because of buybox or settings. Those rows are only marked by the
                             // price call's outcome.
-                            tlogs.Add(new UrunAktarimLogModel { UrunID = Convert.ToInt32(item.MerchantSku), UrunKartiID = item.ProductCardId, Platform = Tools.HepsiBuradaKey, PlatformTip = EntegrasyonTipi.HepsiBurada, AktarimTip = AktarimTip.Fiyat, IndirimliFiyat = item.Price, SetID = transferID, EksiStokAdet = Convert.ToDouble(HepsiburadaAyarlari.HBEksiStokAdedi) });
+                            tlogs.Add(new UrunAktarimLogModel { UrunID = Convert.ToInt32(item.MerchantSku), UrunKartiID = item.ProductCardId, Platform = Statik.GetStringValue2(EntegrasyonTipi.HepsiBurada), PlatformTip = EntegrasyonTipi.HepsiBurada, AktarimTip = AktarimTip.Fiyat, IndirimliFiyat = item.Price, SetID = transferID, EksiStokAdet = Convert.ToDouble(ayar.HBEksiStokAdedi) });
 
                         }
                         else
@@ -230,15 +230,15 @@ namespace SoldeVan.BL
                                 UrunKartiID = item.ProductCardId,
                                 StokKod = item.MerchantSku,
                                 StokAdet = Convert.ToDouble(item.AvailableStock),
-                                Platform = Tools.HepsiBuradaKey,
+                                Platform = Statik.GetStringValue2(EntegrasyonTipi.HepsiBurada),
                                 PlatformTip = EntegrasyonTipi.HepsiBurada,
                                 AktarimTip = AktarimTip.Stok,
                                 SetID = transferID,
 
-                                EksiStokAdet = Convert.ToDouble(HepsiburadaAyarlari.HBEksiStokAdedi)
+                                EksiStokAdet = Convert.ToDouble(ayar.HBEksiStokAdedi)
                             });
 
-                            tlogs.Add(new UrunAktarimLogModel { UrunID = item.ProductId, UrunKartiID = item.ProductCardId, StokKod = item.MerchantSku, Platform = Tools.HepsiBuradaKey, PlatformTip = EntegrasyonTipi.HepsiBurada, AktarimTip = AktarimTip.Fiyat, IndirimliFiyat = item.Price, SetID = transferID, EksiStokAdet = Convert.ToDouble(HepsiburadaAyarlari.HBEksiStokAdedi) });
+                            tlogs.Add(new UrunAktarimLogModel { UrunID = item.ProductId, UrunKartiID = item.ProductCardId, StokKod = item.MerchantSku, Platform = Statik.GetStringValue2(EntegrasyonTipi.HepsiBurada), PlatformTip = EntegrasyonTipi.HepsiBurada, AktarimTip = AktarimTip.Fiyat, IndirimliFiyat = item.Price, SetID = transferID, EksiStokAdet = Convert.ToDouble(ayar.HBEksiStokAdedi) });
                         }
                         // A listing with no matching platform row hits a null reference. It is
                         // swallowed, so that listing is just left out of productList.
@@ -269,7 +269,7 @@ namespace SoldeVan.BL
                     if (amazonUpdateItemsPrice.Any())
                     {
                         var hb_updatePricejson = JsonConvert.SerializeObject(amazonUpdateItemsPrice);
-                        var hb_updatePricestatus = MakePostCurlStandart(ListingLink + "merchantProducts/PriceOnly?version=1", hb_updatePricejson, "POST", "application/json");
+                        var hb_updatePricestatus = CreateWebRequest(ListingLink + "merchantProducts/PriceOnly?version=1", hb_updatePricejson, "POST", "application/json");
                         var res_pr = JsonConvert.DeserializeObject<InventoryStatus>(hb_updatePricestatus);
 
                         if (res_pr != null)
@@ -281,7 +281,7 @@ namespace SoldeVan.BL
                                 // HBTransferControll returns true while the job is still running.
                                 // Polling is once a second, and there is no upper limit on how
                                 // many times it polls.
-                                while (HBTransferControll(res_pr.id, ref latestResult, ref content))
+                                while (c2eacae1ab58e1270fb4dffffacec25fa(res_pr.id, ref latestResult, ref content))
                                 {
                                     //update sonucu beklenildiği aralıklarla
                                     System.Threading.Thread.Sleep(1000);
@@ -378,7 +378,7 @@ namespace SoldeVan.BL
                     // Stock for the whole batch is serialised after any removals made by the price
                     // step.
                     var hsjson = JsonConvert.SerializeObject(hepsiburadaUpdateStockList);
-                    var hb_updateStockstatus = MakePostCurlStandart(ListingLink + "merchantProducts/InventoryOnly?version=1", hsjson, "POST", "application/json");
+                    var hb_updateStockstatus = CreateWebRequest(ListingLink + "merchantProducts/InventoryOnly?version=1", hsjson, "POST", "application/json");
                     var res = JsonConvert.DeserializeObject<InventoryStatus>(hb_updateStockstatus);
 
                     if (res != null)
@@ -387,7 +387,7 @@ namespace SoldeVan.BL
                         {
                             string latestResult = "";
                             string content = "";
-                            while (HBTransferControll(res.id, ref latestResult, ref content))
+                            while (c2eacae1ab58e1270fb4dffffacec25fa(res.id, ref latestResult, ref content))
                             {
                                 //rate limite gelmek istemiyoruz
                                 System.Threading.Thread.Sleep(1000);
@@ -465,7 +465,7 @@ namespace SoldeVan.BL
                     if (hepsiburadaUpdateDispatchTimes.Count > 0)
                     {
                         var hb_updateDispatchTimejson = JsonConvert.SerializeObject(hepsiburadaUpdateDispatchTimes);
-                        var hb_updateDispatchTimestatus = MakePostCurlStandart(ListingLink + "merchantProducts/DispatchTimeOnly?version=1", hb_updateDispatchTimejson, "POST", "application/json");
+                        var hb_updateDispatchTimestatus = CreateWebRequest(ListingLink + "merchantProducts/DispatchTimeOnly?version=1", hb_updateDispatchTimejson, "POST", "application/json");
                         var res2 = JsonConvert.DeserializeObject<InventoryStatus>(hb_updateDispatchTimestatus);
 
                         if (res2 != null)
@@ -474,7 +474,7 @@ namespace SoldeVan.BL
                             {
                                 string latestResult = "";
                                 string content = "";
-                                while (HBTransferControll(res2.id, ref latestResult, ref content))
+                                while (c2eacae1ab58e1270fb4dffffacec25fa(res2.id, ref latestResult, ref content))
                                 {
                                     //update sonucu beklenildiği aralıklarla
                                     System.Threading.Thread.Sleep(1000);

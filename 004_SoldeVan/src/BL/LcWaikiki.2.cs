@@ -82,7 +82,7 @@ namespace SoldeVan.BL
 			urunFiltre.StokKoduList = filtreModel.StokKoduList;
 			// Only products flagged for the configured marketplace group (1–5) are selected. Any
 			// other value leaves every group flag unset.
-			switch (PazarYeriAyar.LcwAyar.MarketPlaceAktif)
+			switch (ayar.LcwAyar.MarketPlaceAktif)
 			{
 			case 1:
 				urunFiltre.MarketPlaceAktif = true;
@@ -135,7 +135,7 @@ namespace SoldeVan.BL
 			{
 				List<Eslestirmeler_Secenek> secenekler = DBLocal.SelectEslestirmeSecenek(PlatformTipi, "", eslestirme.CalderelKategoriID, true, 0, "", 0, true, null);
 				CreateProductRequest createProductRequest = new CreateProductRequest();
-				createProductRequest.supplierid = Convert.ToInt32(PazarYeriAyar.LcwAyar.SupplierId);
+				createProductRequest.supplierid = Convert.ToInt32(ayar.LcwAyar.SupplierId);
 				Category category = new Category();
 				LcWaikiki.Option currentOption = new LcWaikiki.Option();
 				foreach (UrunKarti urun in urunler)
@@ -215,7 +215,7 @@ namespace SoldeVan.BL
 					}
 					currentOption.brandId = Convert.ToInt32(calderelMarka.LcwValue);
 					string productMainId = "";
-					switch (PazarYeriAyar.LcwAyar.ProductMainIdBuradaAktar)
+					switch (ayar.LcwAyar.ProductMainIdBuradaAktar)
 					{
 					case 0:
 						productMainId = urun.Varyasyonlar[0].StokKodu.HtmlElementTemizle();
@@ -276,7 +276,7 @@ namespace SoldeVan.BL
 					// request points at the same category id.
 					category.categoryId = Convert.ToInt32(eslestirme.OmniKategori);
 					currentOption.categories.Add(category);
-					string aciklama = Statik.GetUrunAciklamasi(urun, PazarYeriAyar, -1);
+					string aciklama = Statik.GetUrunAciklamasi(urun, ayar, -1);
 					if (!string.IsNullOrEmpty(aciklama))
 					{
 						// The description's field-name tags and escaped brackets are rewritten
@@ -322,7 +322,7 @@ namespace SoldeVan.BL
 					}
 					foreach (Varyasyon varyasyon in urun.Varyasyonlar)
 					{
-						Result barkodSonuc = CreateBarcodeV2(EntegrasyonTipi.LcWaikiki, PazarYeriAyar, varyasyon);
+						Result barkodSonuc = CreateBarcodeV2(EntegrasyonTipi.LcWaikiki, ayar, varyasyon);
 						if (barkodSonuc.Hatali)
 						{
 							UrunAktarimLogModel barkodHataLog = new UrunAktarimLogModel
@@ -340,7 +340,7 @@ namespace SoldeVan.BL
 								EslestirmeAdi = eslestirme.Tanim,
 								EslestirmeID = eslestirme.ID,
 								SetID = setId,
-								EksiStokAdet = (double)((PazaryeriAyar)PazarYeriAyar.LcwAyar).EksiStokAdedi
+								EksiStokAdet = (double)((PazaryeriAyar)ayar.LcwAyar).EksiStokAdedi
 							};
 							logKaydedici.LogEkle(barkodHataLog);
 							aktarimLogList.Add(barkodHataLog);
@@ -368,7 +368,7 @@ namespace SoldeVan.BL
 								EslestirmeAdi = eslestirme.Tanim,
 								EslestirmeID = eslestirme.ID,
 								SetID = setId,
-								EksiStokAdet = (double)PazarYeriAyar.PazaramaAyar.EksiStokAdedi
+								EksiStokAdet = (double)ayar.PazaramaAyar.EksiStokAdedi
 							};
 							logKaydedici.LogEkle(tekrarLog);
 							aktarimLogList.Add(tekrarLog);
@@ -393,7 +393,7 @@ namespace SoldeVan.BL
 								EslestirmeAdi = eslestirme.Tanim,
 								EslestirmeID = eslestirme.ID,
 								SetID = setId,
-								EksiStokAdet = (double)PazarYeriAyar.TYEksiStokAdedi
+								EksiStokAdet = (double)ayar.TYEksiStokAdedi
 							};
 							logKaydedici.LogEkle(skuBosLog);
 							aktarimLogList.Add(skuBosLog);
@@ -470,7 +470,7 @@ namespace SoldeVan.BL
 							// Inactive products are sent with a quantity of 0.
 							if (urun.Aktif)
 							{
-								stokAdedi = Convert.ToInt32(Helper.StokAdediBul(varyasyon, PazarYeriAyar.LcwAyar.EksiStokAdediMarketPlaceGrupdanAktar, PazarYeriAyar.LcwAyar.MarketPlaceAktif, PazarYeriAyar.LcwAyar.EksiStokAdedi));
+								stokAdedi = Convert.ToInt32(Helper.StokAdediBul(varyasyon, ayar.LcwAyar.EksiStokAdediMarketPlaceGrupdanAktar, ayar.LcwAyar.MarketPlaceAktif, ayar.LcwAyar.EksiStokAdedi));
 								product.quantity = stokAdedi;
 							}
 							else
@@ -495,16 +495,16 @@ namespace SoldeVan.BL
 							double listeFiyat = 0.0;
 							double vadeFarki = 0.0;
 							KomisyonTip komisyonTip = KomisyonTip.Tutar;
-							Helper.KomisyonTipDegerBul(varyasyon, PazarYeriAyar.LcwAyar.KomisyonMarketPlaceGrupdanAktar, PazarYeriAyar.LcwAyar.MarketPlaceAktif, PazarYeriAyar.LcwAyar.KomisyonTipi, ((PazaryeriAyar)PazarYeriAyar.LcwAyar).KomisyonDegeri.ToDouble(), ref komisyonTip, ref vadeFarki);
-							if (PazarYeriAyar.KomisyonHesaplaTLSonrasi)
+							Helper.KomisyonTipDegerBul(varyasyon, ayar.LcwAyar.KomisyonMarketPlaceGrupdanAktar, ayar.LcwAyar.MarketPlaceAktif, ayar.LcwAyar.KomisyonTipi, ((PazaryeriAyar)ayar.LcwAyar).KomisyonDegeri.ToDouble(), ref komisyonTip, ref vadeFarki);
+							if (ayar.KomisyonHesaplaTLSonrasi)
 							{
-								indirimliFiyat = Extends.KomisyonHesaplaTLSonrasi(paraBirimi.Kur, BLUrunAktarim.FiyatTuruHesapla(varyasyon, PazarYeriAyar.LcwAyar.IndirimliFiyatTur), komisyonTip, vadeFarki);
-								listeFiyat = Extends.KomisyonHesaplaTLSonrasi(paraBirimi.Kur, BLUrunAktarim.FiyatTuruHesapla(varyasyon, PazarYeriAyar.LcwAyar.SatisFiyatTuru), komisyonTip, vadeFarki);
+								indirimliFiyat = Extends.KomisyonHesaplaTLSonrasi(paraBirimi.Kur, BLUrunAktarim.FiyatTuruHesapla(varyasyon, ayar.LcwAyar.IndirimliFiyatTur), komisyonTip, vadeFarki);
+								listeFiyat = Extends.KomisyonHesaplaTLSonrasi(paraBirimi.Kur, BLUrunAktarim.FiyatTuruHesapla(varyasyon, ayar.LcwAyar.SatisFiyatTuru), komisyonTip, vadeFarki);
 							}
 							else
 							{
-								indirimliFiyat = Extends.KomisyonHesapla(BLUrunAktarim.FiyatTuruHesapla(varyasyon, PazarYeriAyar.LcwAyar.IndirimliFiyatTur), komisyonTip, vadeFarki);
-								listeFiyat = Extends.KomisyonHesapla(BLUrunAktarim.FiyatTuruHesapla(varyasyon, PazarYeriAyar.LcwAyar.SatisFiyatTuru), komisyonTip, vadeFarki);
+								indirimliFiyat = Extends.KomisyonHesapla(BLUrunAktarim.FiyatTuruHesapla(varyasyon, ayar.LcwAyar.IndirimliFiyatTur), komisyonTip, vadeFarki);
+								listeFiyat = Extends.KomisyonHesapla(BLUrunAktarim.FiyatTuruHesapla(varyasyon, ayar.LcwAyar.SatisFiyatTuru), komisyonTip, vadeFarki);
 							}
 							// The price computed above is multiplied by the exchange rate and
 							// rounded to 2 decimals. For example, 10.00 at a rate of 32.5 gives
@@ -787,7 +787,7 @@ namespace SoldeVan.BL
 									IndirimliFiyat = indirimliFiyat,
 									SetID = setId,
 									EslestirmeID = eslestirme.ID,
-									EksiStokAdet = (double)((PazaryeriAyar)PazarYeriAyar.LcwAyar).EksiStokAdedi
+									EksiStokAdet = (double)((PazaryeriAyar)ayar.LcwAyar).EksiStokAdedi
 								});
 							}
 							continue;

@@ -22,16 +22,16 @@ namespace SoldeVan.BL
         string GetAmazonUrunAdi(UrunKarti item)
         {
             string pAdi = "";
-            if (string.IsNullOrEmpty(Ayar.LcwAyar.UrunAdi))
+            if (string.IsNullOrEmpty(ayar.LcwAyar.UrunAdi))
             {
                 // When no name source is configured, the fallback is called with a limit of 50000.
                 // The fallback after an empty chosen field uses 5000.
-                return Statik.GetUrunAdi(item, Ayar, 50000);
+                return Statik.GetUrunAdi(item, ayar, 50000);
             }
             else
             {
 
-                switch (Ayar.LcwAyar.UrunAdi.ToString())
+                switch (ayar.LcwAyar.UrunAdi.ToString())
                 {
                     case "0":
                         pAdi = item.UrunAdi;
@@ -60,7 +60,7 @@ namespace SoldeVan.BL
                 }
                 if (string.IsNullOrEmpty(pAdi))
                 {
-                    return Statik.GetUrunAdi(item, Ayar, 5000);
+                    return Statik.GetUrunAdi(item, ayar, 5000);
                 }
                 else
                 {
@@ -112,7 +112,7 @@ namespace SoldeVan.BL
 
                 // The marketplace barcode comes from CreateBarcodeV2, not from Urun.Barkod. It is
                 // the key used to find the listed product in LocalDbUrunler.
-                Result Sonuc = CreateBarcodeV2(EntegrasyonTipi.LcWaikiki, Ayar, Urun);
+                Result Sonuc = CreateBarcodeV2(EntegrasyonTipi.LcWaikiki, ayar, Urun);
                 if (Sonuc.Hatali)
                 {
                     var aktarimLog = new UrunAktarimLogModel()
@@ -128,7 +128,7 @@ namespace SoldeVan.BL
                         PlatformTip = EntegrasyonTipi.LcWaikiki,
                         IslemTarih = DateTime.Now,
                         SetID = AktarimSetId,
-                        EksiStokAdet = Ayar.LcwAyar.EksiStokAdedi
+                        EksiStokAdet = ayar.LcwAyar.EksiStokAdedi
                     };
                     LogDB.UrunAktarimLogEkle(aktarimLog);
                     continue;
@@ -154,7 +154,7 @@ namespace SoldeVan.BL
                         PlatformTip = EntegrasyonTipi.LcWaikiki,
                         IslemTarih = DateTime.Now,
                         SetID = AktarimSetId,
-                        EksiStokAdet = Ayar.LcwAyar.EksiStokAdedi
+                        EksiStokAdet = ayar.LcwAyar.EksiStokAdedi
                     };
                     LogDB.UrunAktarimLogEkle(aktarimLog);
                     continue;
@@ -201,20 +201,20 @@ namespace SoldeVan.BL
                 }
                 double komisyonDegeri = 0;
                 KomisyonTip komisyonTipi = KomisyonTip.Fiyat;
-                Helper.KomisyonTipDegerBul(Urun, Ayar.LcwAyar.KomisyonMarketPlaceGrupdanAktar, Ayar.LcwAyar.MarketPlaceAktif, Ayar.LcwAyar.KomisyonTipi, Ayar.LcwAyar.KomisyonDegeri.ToDouble(), ref komisyonTipi, ref komisyonDegeri);
+                Helper.KomisyonTipDegerBul(Urun, ayar.LcwAyar.KomisyonMarketPlaceGrupdanAktar, ayar.LcwAyar.MarketPlaceAktif, ayar.LcwAyar.KomisyonTipi, ayar.LcwAyar.KomisyonDegeri.ToDouble(), ref komisyonTipi, ref komisyonDegeri);
                 double indirimliFiyat = 0;
                 double satisFiyat = 0;
                 // KomisyonHesaplaTLSonrasi also receives the rate, so the commission is applied to
                 // the converted amount. Otherwise it is applied to the raw price.
-                if (Ayar.KomisyonHesaplaTLSonrasi)
+                if (ayar.KomisyonHesaplaTLSonrasi)
                 {
-                    indirimliFiyat = Extends.KomisyonHesaplaTLSonrasi(para.Kur, FiyatTuruHesapla(Urun, Ayar.LcwAyar.IndirimliFiyatTur), komisyonTipi, komisyonDegeri);
-                    satisFiyat = Extends.KomisyonHesaplaTLSonrasi(para.Kur, FiyatTuruHesapla(Urun, Ayar.LcwAyar.SatisFiyatTuru), komisyonTipi, komisyonDegeri);
+                    indirimliFiyat = Extends.KomisyonHesaplaTLSonrasi(para.Kur, FiyatTuruHesapla(Urun, ayar.LcwAyar.IndirimliFiyatTur), komisyonTipi, komisyonDegeri);
+                    satisFiyat = Extends.KomisyonHesaplaTLSonrasi(para.Kur, FiyatTuruHesapla(Urun, ayar.LcwAyar.SatisFiyatTuru), komisyonTipi, komisyonDegeri);
                 }
                 else
                 {
-                    indirimliFiyat = Extends.KomisyonHesapla(FiyatTuruHesapla(Urun, Ayar.LcwAyar.IndirimliFiyatTur), komisyonTipi, komisyonDegeri);
-                    satisFiyat = Extends.KomisyonHesapla(FiyatTuruHesapla(Urun, Ayar.LcwAyar.SatisFiyatTuru), komisyonTipi, komisyonDegeri);
+                    indirimliFiyat = Extends.KomisyonHesapla(FiyatTuruHesapla(Urun, ayar.LcwAyar.IndirimliFiyatTur), komisyonTipi, komisyonDegeri);
+                    satisFiyat = Extends.KomisyonHesapla(FiyatTuruHesapla(Urun, ayar.LcwAyar.SatisFiyatTuru), komisyonTipi, komisyonDegeri);
                 }
                 // Both prices are multiplied by the rate and rounded to two decimals. For example,
                 // 33.3333 with rate 3 gives 100.00.
@@ -231,7 +231,7 @@ namespace SoldeVan.BL
                 // zero stock, which takes them off sale without removing the listing.
                 if (Urun.UrunKartiAktif && Urun.Aktif)
                 {
-                    itemStok = Convert.ToInt32(Helper.StokAdediBul(Urun, Ayar.LcwAyar.EksiStokAdediMarketPlaceGrupdanAktar, Ayar.LcwAyar.MarketPlaceAktif, Ayar.LcwAyar.EksiStokAdedi));
+                    itemStok = Convert.ToInt32(Helper.StokAdediBul(Urun, ayar.LcwAyar.EksiStokAdediMarketPlaceGrupdanAktar, ayar.LcwAyar.MarketPlaceAktif, ayar.LcwAyar.EksiStokAdedi));
                 }
                 else
                 {
@@ -240,14 +240,14 @@ namespace SoldeVan.BL
 
                 LcWaikiki.UpdateModel.StockItem updateStockModel = new UpdateModel.StockItem()
                 {
-                    supplierId = Convert.ToInt32(Ayar.LcwAyar.SupplierId),
+                    supplierId = Convert.ToInt32(ayar.LcwAyar.SupplierId),
                     barcode = barkod,
                     quantity = itemStok,
                 };
 
                 LcWaikiki.UpdateModel.PriceItem updatePriceModel = new UpdateModel.PriceItem()
                 {
-                    supplierId = Convert.ToInt32(Ayar.LcwAyar.SupplierId),
+                    supplierId = Convert.ToInt32(ayar.LcwAyar.SupplierId),
                     productId = Convert.ToInt32(LocalDb.PlatformUrunID),
                     salePrice = indirimliFiyat,
                     listPrice = satisFiyat,
@@ -282,13 +282,13 @@ namespace SoldeVan.BL
                     Basarili = true,
                     StokKod = Urun.StokKodu,
                     SetID = AktarimSetId,
-                    EksiStokAdet = Ayar.LcwAyar.EksiStokAdedi
+                    EksiStokAdet = ayar.LcwAyar.EksiStokAdedi
                 };
                 sonucListesi.Add(stokAktarimLog);
 
                 // Price log rows are created only when price updating is enabled. This matches the
                 // check before the price request below.
-                if (Ayar.LcwAyar.FiyatGuncelle == 1)
+                if (ayar.LcwAyar.FiyatGuncelle == 1)
                 {
                     var fiyatAktarimLog = new UrunAktarimLogModel()
                     {
@@ -305,7 +305,7 @@ namespace SoldeVan.BL
                         Basarili = true,
                         StokKod = Urun.StokKodu,
                         SetID = AktarimSetId,
-                        EksiStokAdet = Ayar.LcwAyar.EksiStokAdedi
+                        EksiStokAdet = ayar.LcwAyar.EksiStokAdedi
                     };
                     sonucListesi.Add(fiyatAktarimLog);
 
@@ -427,7 +427,7 @@ namespace SoldeVan.BL
 
                 if (pItems.products.Count > 0)
                 {
-                    if (Ayar.LcwAyar.FiyatGuncelle == 1)
+                    if (ayar.LcwAyar.FiyatGuncelle == 1)
                     {
 
                         RestResponse priceResponse = UpdatePriceProducts(pItems);

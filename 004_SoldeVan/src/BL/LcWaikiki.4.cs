@@ -276,7 +276,7 @@ namespace SoldeVan.BL
                 var q = new RestRequest(Method.GET);
                 q.AddHeader("Authorization", "Bearer " + token.access_token);
                 q.AddParameter("page", page);
-                q.AddParameter("supplierId", c9211a8169c612dfa0b0219ebb51a5bb5.LcwAyar.SupplierId);
+                q.AddParameter("supplierId", ayar.LcwAyar.SupplierId);
                 IRestResponse p = v.Execute(q);
                 switch (p.StatusCode)
                 {

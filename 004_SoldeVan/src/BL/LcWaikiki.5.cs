@@ -74,7 +74,7 @@ namespace SoldeVan.BL
                 var request = new RestRequest(Method.GET);
                 request.AddHeader("Authorization", "Bearer " + token.access_token);
                 request.AddParameter("page", i);
-                request.AddParameter("supplierId", c9211a8169c612dfa0b0219ebb51a5bb5.LcwAyar.SupplierId);
+                request.AddParameter("supplierId", ayar.LcwAyar.SupplierId);
                 if (!string.IsNullOrWhiteSpace(barcodeList))
                     request.AddParameter("barcodeList", barcodeList);
                 if (!string.IsNullOrWhiteSpace(productMainIdList))
@@ -254,7 +254,7 @@ namespace SoldeVan.BL
                         }
                         requestData["page"] = i;
                         requestData["size"] = 50;
-                        requestData["supplierId"] = Convert.ToInt64(c9211a8169c612dfa0b0219ebb51a5bb5.LcwAyar.SupplierId);
+                        requestData["supplierId"] = Convert.ToInt64(ayar.LcwAyar.SupplierId);
                         if (!string.IsNullOrEmpty(siparisListeRequest.SiparisNo))
                             requestData["shippingPackageId"] = siparisListeRequest.SiparisNo;
                         else

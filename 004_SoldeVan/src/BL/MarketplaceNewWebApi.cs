@@ -99,8 +99,11 @@ namespace SoldeVan.BL
         public List<UygulamaKodu> UygulamaKodlar { get; set; } = new List<UygulamaKodu>();
     }
 
-    /// <summary>One licensed application: its code and the authorisation code it grants.</summary>
-    public class UygulamaKodu
+    /// <summary>
+    /// One licensed application: its code and the authorisation code it grants, and the
+    /// application and licence code that the settings screens read (LicenceAdditionViewModel).
+    /// </summary>
+    public class UygulamaKodu : LicenceAdditionViewModel
     {
         public string ApiCode { get; set; }
         public string AuthCode { get; set; }

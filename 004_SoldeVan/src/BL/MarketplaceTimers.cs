@@ -1286,7 +1286,7 @@ namespace SoldeVan.BL
             }
         }
 
-        private void FaturaLinkGuncelle(object sender, EventArgs e)
+        internal void FaturaLinkGuncelle(object sender, EventArgs e)
         {
             if (StaticVariables.orderInvoiceLinkPlatforms.Count > 0)
             {

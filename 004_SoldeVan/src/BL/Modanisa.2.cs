@@ -88,7 +88,7 @@ namespace SoldeVan.BL
 
             // The configured marketplace slot (1–5) picks which marketplace-active flag the
             // products must have. Any other value adds no such filter.
-            switch (GenelAyar.ModanisaMarketplaceAktif)
+            switch (_ayarlar.ModanisaMarketplaceAktif)
             {
                 case 1:
                     urunFiltre.MarketPlaceAktif = true;
@@ -197,7 +197,7 @@ namespace SoldeVan.BL
                     // UrunAdiEslestir chooses the listing title. A value of 6 uses the short text
                     // (OnYazi), and 1–5 use custom fields 1–5. An empty chosen field keeps the
                     // cleaned product name.
-                    if (GenelAyar.UrunAdiEslestir == 6)
+                    if (_ayarlar.UrunAdiEslestir == 6)
                     {
                         if (!string.IsNullOrEmpty(urunKarti.OnYazi))
                         {
@@ -205,27 +205,27 @@ namespace SoldeVan.BL
                             urunAdi = string.IsNullOrEmpty(onYazi) ? urunAdi : onYazi;
                         }
                     }
-                    if (GenelAyar.UrunAdiEslestir == 1)
+                    if (_ayarlar.UrunAdiEslestir == 1)
                     {
                         if (!string.IsNullOrEmpty(urunKarti.OzelAlan1))
                             urunAdi = Statik.CropLetter(Statik.HtmlElementTemizle(urunKarti.OzelAlan1), 250);
                     }
-                    if (GenelAyar.UrunAdiEslestir == 2)
+                    if (_ayarlar.UrunAdiEslestir == 2)
                     {
                         if (!string.IsNullOrEmpty(urunKarti.OzelAlan2))
                             urunAdi = Statik.CropLetter(Statik.HtmlElementTemizle(urunKarti.OzelAlan2), 250);
                     }
-                    if (GenelAyar.UrunAdiEslestir == 3)
+                    if (_ayarlar.UrunAdiEslestir == 3)
                     {
                         if (!string.IsNullOrEmpty(urunKarti.OzelAlan3))
                             urunAdi = Statik.CropLetter(Statik.HtmlElementTemizle(urunKarti.OzelAlan3), 250);
                     }
-                    if (GenelAyar.UrunAdiEslestir == 4)
+                    if (_ayarlar.UrunAdiEslestir == 4)
                     {
                         if (!string.IsNullOrEmpty(urunKarti.OzelAlan4))
                             urunAdi = Statik.CropLetter(Statik.HtmlElementTemizle(urunKarti.OzelAlan4), 250);
                     }
-                    if (GenelAyar.UrunAdiEslestir == 5)
+                    if (_ayarlar.UrunAdiEslestir == 5)
                     {
                         if (!string.IsNullOrEmpty(urunKarti.OzelAlan5))
                             urunAdi = Statik.CropLetter(Statik.HtmlElementTemizle(urunKarti.OzelAlan5), 250);
@@ -234,7 +234,7 @@ namespace SoldeVan.BL
                     // the final value.
                     productModel.product_name = Statik.CropLetter(urunAdi, 255);
 
-                    string aciklama = Statik.GetUrunAciklamasi(urunKarti, GenelAyar, -1);
+                    string aciklama = Statik.GetUrunAciklamasi(urunKarti, _ayarlar, -1);
                     if (!string.IsNullOrEmpty(aciklama))
                     {
                         aciklama = aciklama.Replace("" + Statik.AlanAdi.Replace("", "") + "", "");
@@ -263,17 +263,17 @@ namespace SoldeVan.BL
                     // The marketplace stock code comes from the first variant's stock code unless
                     // the setting picks custom field 1–5 (HTML stripped) or 6 (the card id). The
                     // last matching branch wins.
-                    if (GenelAyar.ModanisaUrunKodunuBuradanAktar == 1)
+                    if (_ayarlar.ModanisaUrunKodunuBuradanAktar == 1)
                         productModel.stock_code = Statik.HtmlElementTemizle(urunKarti.OzelAlan1);
-                    if (GenelAyar.ModanisaUrunKodunuBuradanAktar == 2)
+                    if (_ayarlar.ModanisaUrunKodunuBuradanAktar == 2)
                         productModel.stock_code = Statik.HtmlElementTemizle(urunKarti.OzelAlan2);
-                    if (GenelAyar.ModanisaUrunKodunuBuradanAktar == 3)
+                    if (_ayarlar.ModanisaUrunKodunuBuradanAktar == 3)
                         productModel.stock_code = Statik.HtmlElementTemizle(urunKarti.OzelAlan3);
-                    if (GenelAyar.ModanisaUrunKodunuBuradanAktar == 4)
+                    if (_ayarlar.ModanisaUrunKodunuBuradanAktar == 4)
                         productModel.stock_code = Statik.HtmlElementTemizle(urunKarti.OzelAlan4);
-                    if (GenelAyar.ModanisaUrunKodunuBuradanAktar == 5)
+                    if (_ayarlar.ModanisaUrunKodunuBuradanAktar == 5)
                         productModel.stock_code = Statik.HtmlElementTemizle(urunKarti.OzelAlan5);
-                    if (GenelAyar.ModanisaUrunKodunuBuradanAktar == 6)
+                    if (_ayarlar.ModanisaUrunKodunuBuradanAktar == 6)
                         productModel.stock_code = urunKarti.ID.ToString();
 
                     // A card with no stock code cannot be listed, so it is reported as failed and
@@ -313,20 +313,20 @@ namespace SoldeVan.BL
                     double satisFiyat = 0;
                     double komisyonDeger = 0;
                     KomisyonTip komisyonTip = KomisyonTip.Yok;
-                    Helper.KomisyonTipDegerBul(ilkVaryasyon, GenelAyar.ModanisaKomisyonMarketPlaceGrupdanAktar, GenelAyar.ModanisaMarketplaceAktif, GenelAyar.ModanisaKomisyonTipi, Extends.ToDouble(GenelAyar.ModanisaKomisyonDegeri), ref komisyonTip, ref komisyonDeger);
+                    Helper.KomisyonTipDegerBul(ilkVaryasyon, _ayarlar.ModanisaKomisyonMarketPlaceGrupdanAktar, _ayarlar.ModanisaMarketplaceAktif, _ayarlar.ModanisaKomisyonTipi, Extends.ToDouble(_ayarlar.ModanisaKomisyonDegeri), ref komisyonTip, ref komisyonDeger);
                     // There are two pricing orders. With KomisyonHesaplaTLSonrasi on, the exchange
                     // rate is passed into the commission calculation. Otherwise commission is
                     // applied in the source currency, then the result is converted and rounded to
                     // 2 decimals. For example, 10.15 × 30 = 304.50.
-                    if (GenelAyar.KomisyonHesaplaTLSonrasi)
+                    if (_ayarlar.KomisyonHesaplaTLSonrasi)
                     {
-                        indirimliFiyat = Extends.KomisyonHesaplaTLSonrasi(paraBirimi.Kur, BLUrunAktarim.FiyatTuruHesapla(ilkVaryasyon, GenelAyar.ModanisaIndirimliFiyatTuru), komisyonTip, komisyonDeger);
-                        satisFiyat = Extends.KomisyonHesaplaTLSonrasi(paraBirimi.Kur, BLUrunAktarim.FiyatTuruHesapla(ilkVaryasyon, GenelAyar.ModanisaSatisFiyatiTuru), komisyonTip, komisyonDeger);
+                        indirimliFiyat = Extends.KomisyonHesaplaTLSonrasi(paraBirimi.Kur, BLUrunAktarim.FiyatTuruHesapla(ilkVaryasyon, _ayarlar.ModanisaIndirimliFiyatTuru), komisyonTip, komisyonDeger);
+                        satisFiyat = Extends.KomisyonHesaplaTLSonrasi(paraBirimi.Kur, BLUrunAktarim.FiyatTuruHesapla(ilkVaryasyon, _ayarlar.ModanisaSatisFiyatiTuru), komisyonTip, komisyonDeger);
                     }
                     else
                     {
-                        indirimliFiyat = Extends.KomisyonHesapla(BLUrunAktarim.FiyatTuruHesapla(ilkVaryasyon, GenelAyar.ModanisaIndirimliFiyatTuru), komisyonTip, komisyonDeger);
-                        satisFiyat = Extends.KomisyonHesapla(BLUrunAktarim.FiyatTuruHesapla(ilkVaryasyon, GenelAyar.ModanisaSatisFiyatiTuru), komisyonTip, komisyonDeger);
+                        indirimliFiyat = Extends.KomisyonHesapla(BLUrunAktarim.FiyatTuruHesapla(ilkVaryasyon, _ayarlar.ModanisaIndirimliFiyatTuru), komisyonTip, komisyonDeger);
+                        satisFiyat = Extends.KomisyonHesapla(BLUrunAktarim.FiyatTuruHesapla(ilkVaryasyon, _ayarlar.ModanisaSatisFiyatiTuru), komisyonTip, komisyonDeger);
                         indirimliFiyat = Math.Round(indirimliFiyat * paraBirimi.Kur, 2);
                         satisFiyat = Math.Round(satisFiyat * paraBirimi.Kur, 2);
                     }
@@ -401,7 +401,7 @@ namespace SoldeVan.BL
                         variants.barcode = varyasyon.Barkod.Trim();
                         // Stock is sent as 0 when either the variant or the whole card is
                         // inactive, even if units are in stock.
-                        var stockAmount = Convert.ToInt32(Helper.StokAdediBul(varyasyon, GenelAyar.ModanisaEksiStokAdediMarketPlaceGrupdanAktar, GenelAyar.ModanisaMarketplaceAktif, GenelAyar.ModanisaEksiStokAdedi));
+                        var stockAmount = Convert.ToInt32(Helper.StokAdediBul(varyasyon, _ayarlar.ModanisaEksiStokAdediMarketPlaceGrupdanAktar, _ayarlar.ModanisaMarketplaceAktif, _ayarlar.ModanisaEksiStokAdedi));
                         variants.quantity = varyasyon.Aktif ? urunKarti.Aktif ? stockAmount : 0 : 0;
 
                         foreach (Eslestirmeler_Secenek modanisaSecenek in modanisaSecenekList)
@@ -1000,10 +1000,10 @@ namespace SoldeVan.BL
                             request.Timeout = -1;
                             request.AddHeader("apiKey", "<api-key>");
                             request.AddHeader("publisherId", "application/json");
-                            request.AddHeader("xApiKey", $"{GenelAyar.ModanisaUserName}");
+                            request.AddHeader("xApiKey", $"{_ayarlar.ModanisaUserName}");
                             // Basic authentication sends base64 of "user:password" built from the
                             // configured Modanisa credentials.
-                            request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(GenelAyar.ModanisaUserName + ":" + GenelAyar.ModanisaPassword)));
+                            request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
                             request.AddParameter("application/json", jSonMode, ParameterType.RequestBody);
                             var response = client.Execute(request);
                             // A create is expected to return 201 Created. The returned request_id
@@ -1096,8 +1096,8 @@ namespace SoldeVan.BL
                             request.Timeout = -1;
                             request.AddHeader("apiKey", "<api-key>");
                             request.AddHeader("publisherId", "application/json");
-                            request.AddHeader("xApiKey", $"{GenelAyar.ModanisaUserName}");
-                            request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(GenelAyar.ModanisaUserName + ":" + GenelAyar.ModanisaPassword)));
+                            request.AddHeader("xApiKey", $"{_ayarlar.ModanisaUserName}");
+                            request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
                             request.AddParameter("application/json", content, ParameterType.RequestBody);
 
                             var response = client.Execute(request);

@@ -69,7 +69,7 @@ namespace SoldeVan.BL
                     }
                     var komisyon = 0.0d;
                     var komisyonTip = KomisyonTip.Kapali;
-                    Helper.KomisyonTipDegerBul(urun, c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaKomisyonMarketPlaceGrupdanAktar, c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaMarketplaceAktif, c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaKomisyonTipi, c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaKomisyonDegeri.ToDouble(), ref komisyonTip, ref komisyon);
+                    Helper.KomisyonTipDegerBul(urun, _ayarlar.ModanisaKomisyonMarketPlaceGrupdanAktar, _ayarlar.ModanisaMarketplaceAktif, _ayarlar.ModanisaKomisyonTipi, _ayarlar.ModanisaKomisyonDegeri.ToDouble(), ref komisyonTip, ref komisyon);
                     // With no currency, or an unknown one, the rate is 1, so prices go out
                     // unconverted.
                     if (pb == null)
@@ -81,7 +81,7 @@ namespace SoldeVan.BL
                         };
                     }
                     #region Stok Adetlerinin Belirlenmesi
-                    var stokAdet = Convert.ToInt32(Helper.StokAdediBul(urun, c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaEksiStokAdediMarketPlaceGrupdanAktar, c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaMarketplaceAktif, c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaEksiStokAdedi));
+                    var stokAdet = Convert.ToInt32(Helper.StokAdediBul(urun, _ayarlar.ModanisaEksiStokAdediMarketPlaceGrupdanAktar, _ayarlar.ModanisaMarketplaceAktif, _ayarlar.ModanisaEksiStokAdedi));
                     // A passive variant or product card always sends stock 0, whatever the
                     // computed quantity is.
                     if (urun.Aktif == false || urun.UrunKartiAktif == false)
@@ -98,15 +98,15 @@ namespace SoldeVan.BL
                     // When this flag is on, the rate goes into the commission calculation.
                     // Otherwise commission is applied first, then the result is multiplied by the
                     // rate and rounded to 2 places, e.g. 10.004 at rate 3 gives 30.01.
-                    if (c9211a8169c612dfa0b0219ebb51a5bb5.KomisyonHesaplaTLSonrasi)
+                    if (_ayarlar.KomisyonHesaplaTLSonrasi)
                     {
-                        indirimliTutar = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(urun, c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaIndirimliFiyatTuru), komisyonTip, komisyon);
-                        normalTutar = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(urun, c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaSatisFiyatiTuru), komisyonTip, komisyon);
+                        indirimliTutar = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(urun, _ayarlar.ModanisaIndirimliFiyatTuru), komisyonTip, komisyon);
+                        normalTutar = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(urun, _ayarlar.ModanisaSatisFiyatiTuru), komisyonTip, komisyon);
                     }
                     else
                     {
-                        indirimliTutar = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaIndirimliFiyatTuru), komisyonTip, komisyon);
-                        normalTutar = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaSatisFiyatiTuru), komisyonTip, komisyon);
+                        indirimliTutar = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, _ayarlar.ModanisaIndirimliFiyatTuru), komisyonTip, komisyon);
+                        normalTutar = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, _ayarlar.ModanisaSatisFiyatiTuru), komisyonTip, komisyon);
                         indirimliTutar = Math.Round(indirimliTutar * pb.Kur, 2);
                         normalTutar = Math.Round(normalTutar * pb.Kur, 2);
                     }
@@ -171,7 +171,7 @@ namespace SoldeVan.BL
                         // When supplier prices are on, the supplier entry is added before the
                         // stock/price entry. Both carry the same UrunID, so the FindIndex lookups
                         // below land on this first entry.
-                        if (c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaFiyatGuncelle)
+                        if (_ayarlar.ModanisaFiyatGuncelle)
                         {
                             productsLogLimit.Add(new UrunAktarimLogModel
                             {
@@ -185,7 +185,7 @@ namespace SoldeVan.BL
                                 AktarimTip = AktarimTip.TedarikciFiyat,
                                 Platform = MLanguage.Get(77756),
                                 PlatformTip = EntegrasyonTipi.Modanisa,
-                                EksiStokAdet = Convert.ToDouble(c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaEksiStokAdedi),
+                                EksiStokAdet = Convert.ToDouble(_ayarlar.ModanisaEksiStokAdedi),
                                 IslemTarih = DateTime.Now,
                                 SetID = setID
                             });
@@ -202,7 +202,7 @@ namespace SoldeVan.BL
                             AktarimTip = AktarimTip.FiyatStok,
                             Platform = MLanguage.Get(77756),
                             PlatformTip = EntegrasyonTipi.Modanisa,
-                            EksiStokAdet = Convert.ToDouble(c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaEksiStokAdedi),
+                            EksiStokAdet = Convert.ToDouble(_ayarlar.ModanisaEksiStokAdedi),
                             IslemTarih = DateTime.Now,
                             SetID = setID
                         });
@@ -278,7 +278,7 @@ namespace SoldeVan.BL
                         productsLogLimit.Where(x => x.Basarili == true).ToList().ForEach(x => x.Basarili = false);
                     }
                     #region TedarikçiStokFiyat
-                    if (c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaFiyatGuncelle)
+                    if (_ayarlar.ModanisaFiyatGuncelle)
                     {
                         // The same payload goes to the supplier endpoint. Its outcome is written
                         // onto the same log entries, so it can overwrite the result of the first

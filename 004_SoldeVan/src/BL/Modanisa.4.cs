@@ -61,7 +61,7 @@ namespace SoldeVan.BL
                                     // When mail sending is off, the buyer's address is turned into
                                     // a dummy one by replacing "@" with "-" and adding a fixed
                                     // domain, so no mail reaches the real buyer.
-                                    if (!_AktifAyar.MailGonderilsin)
+                                    if (!_ayarlar.MailGonderilsin)
                                     {
                                         var a = companyInfo.email.Replace("@", "-") + "@gmail.com";
                                         package.email = a;
@@ -205,10 +205,10 @@ namespace SoldeVan.BL
                 request.Timeout = -1;
                 request.AddHeader("cache-control", "no-cache");
                 request.AddHeader("Postman-Token", "application/json");
-                request.AddHeader("Seller-Integration-Partner", _AktifAyar.ModanisaUserName + "-ecalderel");
+                request.AddHeader("Seller-Integration-Partner", _ayarlar.ModanisaUserName + "-ecalderel");
                 // Basic authentication: user name and password joined by a colon, UTF-8 encoded
                 // and Base64 encoded.
-                request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_AktifAyar.ModanisaUserName + ":" + _AktifAyar.ModanisaPassword)));
+                request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
                 IRestResponse response = client.Execute(request);
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
@@ -249,8 +249,8 @@ namespace SoldeVan.BL
             request.Timeout = -1;
             request.AddHeader("cache-control", "no-cache");
             request.AddHeader("Postman-Token", "application/json");
-            request.AddHeader("Seller-Integration-Partner", _AktifAyar.ModanisaUserName + "-ecalderel");
-            request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_AktifAyar.ModanisaUserName + ":" + _AktifAyar.ModanisaPassword)));
+            request.AddHeader("Seller-Integration-Partner", _ayarlar.ModanisaUserName + "-ecalderel");
+            request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
             return client.Execute(request);
         }
         IRestResponse SendModanisaOrders(string value)
@@ -262,8 +262,8 @@ namespace SoldeVan.BL
             request.Timeout = -1;
             request.AddHeader("cache-control", "no-cache");
             request.AddHeader("Postman-Token", "application/json");
-            request.AddHeader("Seller-Integration-Partner", _AktifAyar.ModanisaUserName + "-ecalderel");
-            request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_AktifAyar.ModanisaUserName + ":" + _AktifAyar.ModanisaPassword)));
+            request.AddHeader("Seller-Integration-Partner", _ayarlar.ModanisaUserName + "-ecalderel");
+            request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
             request.AddParameter("application/json", value, ParameterType.RequestBody);
             return client.Execute(request);
         }
@@ -277,8 +277,8 @@ namespace SoldeVan.BL
             request.Timeout = -1;
             request.AddHeader("cache-control", "no-cache");
             request.AddHeader("Postman-Token", "application/json");
-            request.AddHeader("Seller-Integration-Partner", _AktifAyar.ModanisaUserName + "-ecalderel");
-            request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_AktifAyar.ModanisaUserName + ":" + _AktifAyar.ModanisaPassword)));
+            request.AddHeader("Seller-Integration-Partner", _ayarlar.ModanisaUserName + "-ecalderel");
+            request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
             request.AddParameter("application/json", value, ParameterType.RequestBody);
             return client.Execute(request);
         }
@@ -321,8 +321,8 @@ namespace SoldeVan.BL
                     request.Timeout = -1;
                     request.AddHeader("cache-control", "no-cache");
                     request.AddHeader("Postman-Token", "application/json");
-                    request.AddHeader("Seller-Integration-Partner", _AktifAyar.ModanisaUserName + "-ecalderel");
-                    request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_AktifAyar.ModanisaUserName + ":" + _AktifAyar.ModanisaPassword)));
+                    request.AddHeader("Seller-Integration-Partner", _ayarlar.ModanisaUserName + "-ecalderel");
+                    request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
                     IRestResponse response = client.Execute(request);
 
                     // The body is parsed without checking the status code; a body that does not
@@ -408,8 +408,8 @@ namespace SoldeVan.BL
                 request.Timeout = -1;
                 request.AddHeader("cache-control", "no-cache");
                 request.AddHeader("Postman-Token", "application/json");
-                request.AddHeader("Seller-Integration-Partner", _AktifAyar.ModanisaUserName + "-ecalderel");
-                request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_AktifAyar.ModanisaUserName + ":" + _AktifAyar.ModanisaPassword)));
+                request.AddHeader("Seller-Integration-Partner", _ayarlar.ModanisaUserName + "-ecalderel");
+                request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
                 IRestResponse response = client.Execute(request);
 
                 // A body that does not parse to an object yields null, which is then returned in

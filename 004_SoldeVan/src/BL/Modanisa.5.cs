@@ -35,10 +35,10 @@ namespace SoldeVan.BL
                     request.AddHeader("Accept", "application/json");
                     request.AddHeader("X-API-Request-Language", "tr-TR");
                     // The user-name header appends "_api_request" to the configured user name.
-                    request.AddHeader("X-API-Request-UserName", c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaUserName + @"_api_request");
+                    request.AddHeader("X-API-Request-UserName", _ayarlar.ModanisaUserName + @"_api_request");
                     // Basic credentials are user:password encoded as UTF-8 and then Base64,
                     // rebuilt on every page request.
-                    request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaUserName + ":" + c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaPassword)));
+                    request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
                     IRestResponse response = client.Execute(request);
                     // A body that deserializes to null makes the following data.data access throw
                     // a NullReferenceException, which this WebException handler does not catch.
@@ -113,8 +113,8 @@ namespace SoldeVan.BL
                     request.AddHeader("Content-Type", "application/json");
                     request.AddHeader("Accept", "application/json");
                     request.AddHeader("X-API-Request-Language", "tr-TR");
-                    request.AddHeader("X-API-Request-UserName", c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaUserName + @"_api_request");
-                    request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaUserName + ":" + c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaPassword)));
+                    request.AddHeader("X-API-Request-UserName", _ayarlar.ModanisaUserName + @"_api_request");
+                    request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
                     IRestResponse response = client.Execute(request);
                     var data = JsonConvert.DeserializeObject<ModanisaFabrics>(response.Content);
                     if (data.data != null)
@@ -174,8 +174,8 @@ namespace SoldeVan.BL
                     request.AddHeader("Content-Type", "application/json");
                     request.AddHeader("Accept", "application/json");
                     request.AddHeader("X-API-Request-Language", "tr-TR");
-                    request.AddHeader("X-API-Request-UserName", c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaUserName + "_api_request");
-                    request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaUserName + ":" + c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaPassword)));
+                    request.AddHeader("X-API-Request-UserName", _ayarlar.ModanisaUserName + "_api_request");
+                    request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
                     IRestResponse response = client.Execute(request);
                     var data = JsonConvert.DeserializeObject<ModanisaSeasons>(response.Content);
                     if (data.data != null)
@@ -234,8 +234,8 @@ namespace SoldeVan.BL
                 request.AddHeader("Content-Type", "application/json");
                 request.AddHeader("Accept", "application/json");
                 request.AddHeader("X-API-Request-Language", "tr-TR");
-                request.AddHeader("X-API-Request-UserName", c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaUserName + @"_api_request");
-                request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaUserName + ":" + c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaPassword)));
+                request.AddHeader("X-API-Request-UserName", _ayarlar.ModanisaUserName + @"_api_request");
+                request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
                 results = JsonConvert.DeserializeObject<ModanisaAttributes>(client.Execute(request).Content);
 
             }
@@ -274,8 +274,8 @@ namespace SoldeVan.BL
                 request.AddHeader("Content-Type", "application/json");
                 request.AddHeader("Accept", "application/json");
                 request.AddHeader("X-API-Request-Language", "tr-TR");
-                request.AddHeader("X-API-Request-UserName", c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaUserName + @"_api_request");
-                request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaUserName + ":" + c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaPassword)));
+                request.AddHeader("X-API-Request-UserName", _ayarlar.ModanisaUserName + @"_api_request");
+                request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
                 results = JsonConvert.DeserializeObject<ModanisaVariantAttributes>(client.Execute(request).Content);
 
             }
@@ -327,8 +327,8 @@ namespace SoldeVan.BL
                     request.AddHeader("Content-Type", "application/json");
                     request.AddHeader("Accept", "application/json");
                     request.AddHeader("X-API-Request-Language", "tr-TR");
-                    request.AddHeader("X-API-Request-UserName", c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaUserName + @"_api_request");
-                    request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaUserName + ":" + c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaPassword)));
+                    request.AddHeader("X-API-Request-UserName", _ayarlar.ModanisaUserName + @"_api_request");
+                    request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
                     IRestResponse response = client.Execute(request);
                     // Any non-OK status is logged with the raw response body and ends paging,
                     // keeping products already collected from earlier pages.

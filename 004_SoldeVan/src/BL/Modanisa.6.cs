@@ -45,9 +45,9 @@ namespace SoldeVan.BL
                 var request = new RestRequest(Method.GET);
                 request.Timeout = -1;
                 request.AddHeader("accesstoken", "application/json");
-                request.AddHeader("sellerId", blAyar.ModanisaUserName+ "@satici.modanisa.com");
+                request.AddHeader("sellerId", _ayarlar.ModanisaUserName+ "@satici.modanisa.com");
 
-                client.Authenticator = new RestSharp.Authenticators.HttpBasicAuthenticator(blAyar.ModanisaUserName, blAyar.ModanisaPassword);
+                client.Authenticator = new RestSharp.Authenticators.HttpBasicAuthenticator(_ayarlar.ModanisaUserName, _ayarlar.ModanisaPassword);
               
                 IRestResponse responseMODANISA = client.Execute(request);
 
@@ -96,9 +96,9 @@ namespace SoldeVan.BL
                 request.Timeout = -1;
                 request.AddHeader("Content-Type", "application/json");
                 request.AddHeader("accept", "application/json");
-                request.AddHeader("sellerId", blAyar.ModanisaUserName + "@satici.modanisa.com");
+                request.AddHeader("sellerId", _ayarlar.ModanisaUserName + "@satici.modanisa.com");
 
-                client.Authenticator = new RestSharp.Authenticators.HttpBasicAuthenticator(blAyar.ModanisaUserName, blAyar.ModanisaPassword);
+                client.Authenticator = new RestSharp.Authenticators.HttpBasicAuthenticator(_ayarlar.ModanisaUserName, _ayarlar.ModanisaPassword);
                 
                 request.AddParameter("application/json", requestJson, ParameterType.RequestBody);
                 IRestResponse responseMODANISA = client.Execute(request);
@@ -160,9 +160,9 @@ namespace SoldeVan.BL
                 request.Timeout = -1;
                 request.AddHeader("Content-Type", "application/json");
                 request.AddHeader("accept", "application/json");
-                request.AddHeader("sellerId", blAyar.ModanisaUserName + "@satici.modanisa.com");
+                request.AddHeader("sellerId", _ayarlar.ModanisaUserName + "@satici.modanisa.com");
                 
-                client.Authenticator = new RestSharp.Authenticators.HttpBasicAuthenticator(blAyar.ModanisaUserName, blAyar.ModanisaPassword);
+                client.Authenticator = new RestSharp.Authenticators.HttpBasicAuthenticator(_ayarlar.ModanisaUserName, _ayarlar.ModanisaPassword);
                 
                 request.AddParameter("application/json", json,ParameterType.RequestBody);
                 IRestResponse responseMODANISA = client.Execute(request);

@@ -460,7 +460,7 @@ namespace SoldeVan.BL
                         // An order is processed item by item when the blocked-status setting is
                         // empty or does not contain the order's status. The check is a substring
                         // Contains on the setting's text, not a match against a parsed list.
-                        if (string.IsNullOrEmpty(c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaIptalEdilmeyecekSiparisDurumlari) || !c9211a8169c612dfa0b0219ebb51a5bb5.ModanisaIptalEdilmeyecekSiparisDurumlari.Contains(siparis.Durum.ToString()))
+                        if (string.IsNullOrEmpty(_ayarlar.ModanisaIptalEdilmeyecekSiparisDurumlari) || !_ayarlar.ModanisaIptalEdilmeyecekSiparisDurumlari.Contains(siparis.Durum.ToString()))
                             foreach (var siparisUrunuGrid in seciliSiparisler.Where(s => s.CalderelSiparisId == siparisId).ToList())
                             {
                                 // The local record is matched on ModanisaProductId against the

@@ -17,6 +17,7 @@ namespace SoldeVan.BL
 {
     internal partial class N11SiparisIslemleri : BLUrunAktarim, IDisposable
     {
+        private MarketPlace.Model.BLAyar ayarlar = SoldeVan.BL.Statik.GetAyarlar();
         /// <summary>
         /// Collects orders for each requested status and returns one Package per order whose detail
         /// call succeeded. Any exception thrown directly in this method ends collection, and the

@@ -10,6 +10,7 @@ namespace SoldeVan.BL
 {
     partial class OmniChannel
     {
+        private BLAyar ayarlar = Statik.GetAyarlar();
         public List<Package> GetYeniPackageByBarcode(int lokalID)
         {
             BLMagazaEslestirme eslestirme;
@@ -75,14 +76,14 @@ namespace SoldeVan.BL
                                 // returned.
                                 packageItem.orderNumber = packageItem.items.FirstOrDefault().orderNumber.Trim();
 
-                                if (cdb6de3a86436581ee349e6375fa72eed.HBOmniChannel)
+                                if (ayarlar.HBOmniChannel)
                                     packageItem.packageNumberOld = packageItem.packageNumber;
 
                                 // This runs after the HBOmniChannel step, so when both settings
                                 // apply it overwrites packageNumberOld with the same raw number.
                                 // It then builds a combined number, for example package "123" with
                                 // order "456" becomes "123_456".
-                                if (cdb6de3a86436581ee349e6375fa72eed.HBSiparisNo == 1)
+                                if (ayarlar.HBSiparisNo == 1)
                                 {
                                     packageItem.packageNumberOld = packageItem.packageNumber;
                                     packageItem.packageNumber = packageItem.packageNumber.Trim() + "_" + packageItem.items.FirstOrDefault().orderNumber.Trim();
@@ -102,7 +103,7 @@ namespace SoldeVan.BL
                                 }
                                 else
                                 {
-                                    if (cdb6de3a86436581ee349e6375fa72eed.MailGonderilsin == false)
+                                    if (ayarlar.MailGonderilsin == false)
                                     {
                                         packageItem.email = packageItem.email.Replace("@", "_") + "@otom.com";
                                     }
@@ -213,19 +214,19 @@ namespace SoldeVan.BL
                     }
                     else
                     {
-                        if (cdb6de3a86436581ee349e6375fa72eed.MailGonderilsin == false)
+                        if (ayarlar.MailGonderilsin == false)
                         {
                             packageItem.email = packageItem.email.Replace("@", "_") + "@otom.com";
                         }
 
                     }
 
-                    if (cdb6de3a86436581ee349e6375fa72eed.HBOmniChannel)
+                    if (ayarlar.HBOmniChannel)
                         packageItem.packageNumberOld = data.items.FirstOrDefault().packageNumber.Trim();
 
                     // Same numbering rule as the page-by-page fetch: the raw first package number
                     // goes into packageNumberOld, and packageNumber becomes "package_order".
-                    if (cdb6de3a86436581ee349e6375fa72eed.HBSiparisNo == 1)
+                    if (ayarlar.HBSiparisNo == 1)
                     {
                         packageItem.packageNumberOld = data.items.FirstOrDefault().packageNumber.Trim();
                         packageItem.packageNumber = data.items.FirstOrDefault().packageNumber.Trim() + "_" + data.items.FirstOrDefault().orderNumber.Trim();

@@ -86,7 +86,7 @@ namespace SoldeVan.BL
             filter.StokKoduList = filtreModel.StokKoduList;
             // The setting picks which of the five marketplace-active flags must be set on the
             // product. Any value outside 1 to 5 leaves all five flags unset.
-            switch (Ayar.PazaramaAyar.MarketPlaceAktif)
+            switch (ayarlar.PazaramaAyar.MarketPlaceAktif)
             {
                 case 1:
                     filter.MarketPlaceAktif = true;
@@ -128,7 +128,7 @@ namespace SoldeVan.BL
             // When sending by barcode, this collects every barcode shared by more than one
             // variation across the whole selection. Each entry records how many variations share
             // it, for example a barcode used by 3 variations gives Adet = 3.
-            if (Ayar.PazaramaAyar.BarkodaGoreAktar)
+            if (ayarlar.PazaramaAyar.BarkodaGoreAktar)
             {
                 barkods = urunler.SelectMany(x => x.Varyasyonlar)
             .GroupBy(x => x.Barkod)
@@ -160,7 +160,7 @@ namespace SoldeVan.BL
                     Dictionary<string, int> urunStok = new Dictionary<string, int>();
                     // The store stock list is loaded only when stock is taken from a store.
                     // Otherwise it stays null and is never read.
-                    var WebMagazaStokList = Ayar.PazaramaAyar.StoguMagazadanAktar ? Statik.MagazaStokListGetir(Ayar.PazaramaAyar.StokMagaza) : null;
+                    var WebMagazaStokList = ayarlar.PazaramaAyar.StoguMagazadanAktar ? Statik.MagazaStokListGetir(ayarlar.PazaramaAyar.StokMagaza) : null;
                     foreach (var u in urunler)
                     {
                         //Marka ID-Platorm ID
@@ -268,7 +268,7 @@ namespace SoldeVan.BL
                             {
                                  
                                 //Bu alanda Eğer Ayar Barkoda Göre Aktarma Yapılacak ise Barkod kontrolü Yapılıyor.
-                                if (Ayar.PazaramaAyar.BarkodaGoreAktar)
+                                if (ayarlar.PazaramaAyar.BarkodaGoreAktar)
                                 {
                                     // The check compares the code from GrupKoduBelirle against the
                                     // barcodes that occur more than once. On a match, this
@@ -292,7 +292,7 @@ namespace SoldeVan.BL
                                         urunLog.EslestirmeAdi = p.Tanim;
                                         urunLog.EslestirmeID = p.ID;
                                         urunLog.SetID = setID;
-                                        urunLog.EksiStokAdet = Convert.ToDouble(Ayar.PazaramaAyar.EksiStokAdedi);
+                                        urunLog.EksiStokAdet = Convert.ToDouble(ayarlar.PazaramaAyar.EksiStokAdedi);
                                         model.AddUrunAktarimLog(urunLog);
                                         aktarimLogs.Add(urunLog);
                                         aktarilmayacakVarMi = true;
@@ -312,7 +312,7 @@ namespace SoldeVan.BL
                                 // In every case the product name is kept when the chosen field is
                                 // empty, and the text is stripped of HTML and cut to 250
                                 // characters.
-                                if (Ayar.UrunAdiEslestir == 6)
+                                if (ayarlar.UrunAdiEslestir == 6)
                                 {
 
 
@@ -325,35 +325,35 @@ namespace SoldeVan.BL
                                         _urunAdi = string.IsNullOrEmpty(new_adi) ? _urunAdi : new_adi;
                                     }
                                 }
-                                if (Ayar.UrunAdiEslestir == 1)
+                                if (ayarlar.UrunAdiEslestir == 1)
                                 {
                                     if (!string.IsNullOrEmpty(u.OzelAlan1))
                                     {
                                         _urunAdi = Statik.CropLetter(Statik.HtmlElementTemizle(u.OzelAlan1), 250);
                                     }
                                 }
-                                if (Ayar.UrunAdiEslestir == 2)
+                                if (ayarlar.UrunAdiEslestir == 2)
                                 {
                                     if (!string.IsNullOrEmpty(u.OzelAlan2))
                                     {
                                         _urunAdi = Statik.CropLetter(Statik.HtmlElementTemizle(u.OzelAlan2), 250);
                                     }
                                 }
-                                if (Ayar.UrunAdiEslestir == 3)
+                                if (ayarlar.UrunAdiEslestir == 3)
                                 {
                                     if (!string.IsNullOrEmpty(u.OzelAlan3))
                                     {
                                         _urunAdi = Statik.CropLetter(Statik.HtmlElementTemizle(u.OzelAlan3), 250);
                                     }
                                 }
-                                if (Ayar.UrunAdiEslestir == 4)
+                                if (ayarlar.UrunAdiEslestir == 4)
                                 {
                                     if (!string.IsNullOrEmpty(u.OzelAlan4))
                                     {
                                         _urunAdi = Statik.CropLetter(Statik.HtmlElementTemizle(u.OzelAlan4), 250);
                                     }
                                 }
-                                if (Ayar.UrunAdiEslestir == 5)
+                                if (ayarlar.UrunAdiEslestir == 5)
                                 {
                                     if (!string.IsNullOrEmpty(u.OzelAlan5))
                                     {
@@ -365,7 +365,7 @@ namespace SoldeVan.BL
                                 model_product.displayName = _urunAdi;
                                 //Ürün Adı END
                                 //Ürün Açıklaması
-                                var _urunaciklama = Statik.GetUrunAciklamasi(u, Ayar, -1);
+                                var _urunaciklama = Statik.GetUrunAciklamasi(u, ayarlar, -1);
                                 if (!string.IsNullOrEmpty(_urunaciklama))
                                 {
                                     // These replacements remove the site-name headings from the
@@ -404,7 +404,7 @@ namespace SoldeVan.BL
                                 model_product.groupCode = u.ID.ToString();
                                 model_product.stockCode = var.StokKodu.Trim();
 
-                                switch (Ayar.PazaramaAyar.GrupKoduAlan)
+                                switch (ayarlar.PazaramaAyar.GrupKoduAlan)
                                 {
                                     case 0: //Varyasyon Stok kodu
                                         model_product.groupCode = Statik.HtmlElementTemizle(var.StokKodu);
@@ -432,11 +432,11 @@ namespace SoldeVan.BL
                                 //Model Stok adedi
                                 int stok = 0;
 
-                                if (!Ayar.PazaramaAyar.StoguMagazadanAktar)
+                                if (!ayarlar.PazaramaAyar.StoguMagazadanAktar)
                                 {
                                     // Stock here comes from Helper.StokAdediBul, which is given
                                     // the configured amount to hold back (EksiStokAdedi).
-                                    stok = Convert.ToInt32(Helper.StokAdediBul(var, Ayar.PazaramaAyar.EksiStokAdediMarketPlaceGrupdanAktar, Ayar.PazaramaAyar.MarketPlaceAktif, Ayar.PazaramaAyar.EksiStokAdedi));
+                                    stok = Convert.ToInt32(Helper.StokAdediBul(var, ayarlar.PazaramaAyar.EksiStokAdediMarketPlaceGrupdanAktar, ayarlar.PazaramaAyar.MarketPlaceAktif, ayarlar.PazaramaAyar.EksiStokAdedi));
 
                                 }
                                 else
@@ -449,7 +449,7 @@ namespace SoldeVan.BL
                                         // variation's stock code is not in the store list,
                                         // FirstOrDefault returns null and the access throws. The
                                         // catch then logs the variation and skips it.
-                                        stok = Convert.ToInt32(WebMagazaStokList.Where(x => x.StokKodu == var.StokKodu).FirstOrDefault().StokAdedi - Ayar.PazaramaAyar.EksiStokAdedi);
+                                        stok = Convert.ToInt32(WebMagazaStokList.Where(x => x.StokKodu == var.StokKodu).FirstOrDefault().StokAdedi - ayarlar.PazaramaAyar.EksiStokAdedi);
 
                                         if (stok <= 0)
                                         {
@@ -473,7 +473,7 @@ namespace SoldeVan.BL
                                             PlatformTip = EntegrasyonTipi.PAZARAMA,
                                             IslemTarih = DateTime.Now,
                                             SetID = setID,
-                                            EksiStokAdet = Convert.ToDouble(Ayar.PazaramaAyar.EksiStokAdedi)
+                                            EksiStokAdet = Convert.ToDouble(ayarlar.PazaramaAyar.EksiStokAdedi)
                                         };
                                         model.AddUrunAktarimLog(urunLog);
                                         aktarimLogs.Add(urunLog);

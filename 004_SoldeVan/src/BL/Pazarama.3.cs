@@ -58,23 +58,23 @@ namespace SoldeVan.BL
             double oran = 0;
             KomisyonTip komisyonTipi = KomisyonTip.KomisyonYok;
 
-            Helper.KomisyonTipDegerBul(urun, c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.KomisyonMarketPlaceGrupdanAktar, c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.MarketPlaceAktif,
-                                          c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.KomisyonTipi, c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.KomisyonDegeri.ToDouble(), ref komisyonTipi, ref oran);
+            Helper.KomisyonTipDegerBul(urun, ayarlar.PazaramaAyar.KomisyonMarketPlaceGrupdanAktar, ayarlar.PazaramaAyar.MarketPlaceAktif,
+                                          ayarlar.PazaramaAyar.KomisyonTipi, ayarlar.PazaramaAyar.KomisyonDegeri.ToDouble(), ref komisyonTipi, ref oran);
 
 
             // Commission is applied either after converting to local currency or before it. In the
             // second case both prices are rounded to 2 decimals after multiplying by the rate. For
             // example, 10.00 with 10 % commission at a rate of 3.5 gives 38.50, provided the
             // commission is computed as a plain percentage.
-            if (c9211a8169c612dfa0b0219ebb51a5bb5.KomisyonHesaplaTLSonrasi)
+            if (ayarlar.KomisyonHesaplaTLSonrasi)
             {
-                listFiyat = _DovizParaBirimi.Kur.KomisyonHesaplaTLSonrasi(BLUrunAktarim.FiyatTuruHesapla(urun, c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.IndirimliFiyat), komisyonTipi, oran);
-                satisFiyat = _DovizParaBirimi.Kur.KomisyonHesaplaTLSonrasi(BLUrunAktarim.FiyatTuruHesapla(urun, c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.FiyatTuru), komisyonTipi, oran);
+                listFiyat = _DovizParaBirimi.Kur.KomisyonHesaplaTLSonrasi(BLUrunAktarim.FiyatTuruHesapla(urun, ayarlar.PazaramaAyar.IndirimliFiyat), komisyonTipi, oran);
+                satisFiyat = _DovizParaBirimi.Kur.KomisyonHesaplaTLSonrasi(BLUrunAktarim.FiyatTuruHesapla(urun, ayarlar.PazaramaAyar.FiyatTuru), komisyonTipi, oran);
             }
             else
             {
-                listFiyat = BLUrunAktarim.FiyatTuruHesapla(urun, c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.IndirimliFiyat).KomisyonHesapla(komisyonTipi, oran);
-                satisFiyat = BLUrunAktarim.FiyatTuruHesapla(urun, c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.FiyatTuru).KomisyonHesapla(komisyonTipi, oran);
+                listFiyat = BLUrunAktarim.FiyatTuruHesapla(urun, ayarlar.PazaramaAyar.IndirimliFiyat).KomisyonHesapla(komisyonTipi, oran);
+                satisFiyat = BLUrunAktarim.FiyatTuruHesapla(urun, ayarlar.PazaramaAyar.FiyatTuru).KomisyonHesapla(komisyonTipi, oran);
                 listFiyat = Math.Round(listFiyat * _DovizParaBirimi.Kur, 2);
                 satisFiyat = Math.Round(satisFiyat * _DovizParaBirimi.Kur, 2);
             }
@@ -121,7 +121,7 @@ namespace SoldeVan.BL
 
                     // The store stock list is loaded only when stock comes from a store; otherwise
                     // it stays null and the lookup at the store-stock branch is never reached.
-                    List<WebMagazaStok> magazaStokListesi = c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.StoguMagazadanAktar == true ? Statik.MagazaStokListGetir(c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.StokMagaza) : null;
+                    List<WebMagazaStok> magazaStokListesi = ayarlar.PazaramaAyar.StoguMagazadanAktar == true ? Statik.MagazaStokListGetir(ayarlar.PazaramaAyar.StokMagaza) : null;
 
                     foreach (var urun in urunler)
                     {
@@ -180,11 +180,11 @@ namespace SoldeVan.BL
                         // Stock comes either from the product, through the reserve and group
                         // settings, or from the selected store's stock minus the reserved
                         // quantity.
-                        if (c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.StoguMagazadanAktar == false)
+                        if (ayarlar.PazaramaAyar.StoguMagazadanAktar == false)
                         {
-                            stok = Convert.ToInt32(Helper.StokAdediBul(urun, c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.EksiStokAdediMarketPlaceGrupdanAktar,
-                                                                         c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.MarketPlaceAktif,
-                                                                         c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.EksiStokAdedi));
+                            stok = Convert.ToInt32(Helper.StokAdediBul(urun, ayarlar.PazaramaAyar.EksiStokAdediMarketPlaceGrupdanAktar,
+                                                                         ayarlar.PazaramaAyar.MarketPlaceAktif,
+                                                                         ayarlar.PazaramaAyar.EksiStokAdedi));
                         }
                         else
                         {
@@ -196,7 +196,7 @@ namespace SoldeVan.BL
                                 // throws; the catch logs the product as failed and skips it,
                                 // leaving it out of the upload. The result is clamped at zero, so
                                 // reserving more units than the store holds sends 0.
-                                stok = Convert.ToInt32(magazaStok.StokAdedi - c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.EksiStokAdedi);
+                                stok = Convert.ToInt32(magazaStok.StokAdedi - ayarlar.PazaramaAyar.EksiStokAdedi);
                                 if (stok <= 0)
                                     stok = 0;
                             }
@@ -215,7 +215,7 @@ namespace SoldeVan.BL
                                     PlatformTip = EntegrasyonTipi.Pazarama,
                                     IslemTarih = DateTime.Now,
                                     SetID = SetID,
-                                    EksiStokAdet = c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.EksiStokAdedi
+                                    EksiStokAdet = ayarlar.PazaramaAyar.EksiStokAdedi
                                 });
 
                                 continue;
@@ -248,7 +248,7 @@ namespace SoldeVan.BL
 
                         // When price updating is off, the items carry only code and stock, and the
                         // stock-only endpoint is used for the post.
-                        if (c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.FiyatGuncelle)
+                        if (ayarlar.PazaramaAyar.FiyatGuncelle)
                         {
                             urunFiyatStoklari.Add(new MaximumProductStockPriceModel()
                             {
@@ -333,13 +333,13 @@ namespace SoldeVan.BL
                                     UrunKartiID = urun.UrunKartiID,
                                     StokKod = urun.StokKodu,
                                     Barkod = urun.Barkod,
-                                    ListeFiyat = c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.FiyatGuncelle == true ? urunFiyatStoklari[lastKey].listPrice : 0,
-                                    IndirimliFiyat = c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.FiyatGuncelle == true ? urunFiyatStoklari[lastKey].salePrice : 0,
+                                    ListeFiyat = ayarlar.PazaramaAyar.FiyatGuncelle == true ? urunFiyatStoklari[lastKey].listPrice : 0,
+                                    IndirimliFiyat = ayarlar.PazaramaAyar.FiyatGuncelle == true ? urunFiyatStoklari[lastKey].salePrice : 0,
                                     StokAdet = urunFiyatStoklari[lastKey].stockCount,
-                                    AktarimTip = c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.FiyatGuncelle == true ? AktarimTip.FiyatStok : AktarimTip.Stok,
+                                    AktarimTip = ayarlar.PazaramaAyar.FiyatGuncelle == true ? AktarimTip.FiyatStok : AktarimTip.Stok,
                                     Platform = "Pazarama",
                                     PlatformTip = EntegrasyonTipi.Pazarama,
-                                    EksiStokAdet = c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.EksiStokAdedi,
+                                    EksiStokAdet = ayarlar.PazaramaAyar.EksiStokAdedi,
                                     IslemTarih = DateTime.Now,
                                     SetID = SetID,
                                     Basarili = true
@@ -351,7 +351,7 @@ namespace SoldeVan.BL
                         var json = Newtonsoft.Json.JsonConvert.SerializeObject(pazaramaProductStockPriceRequestModel);
                         // The endpoint is chosen by the same setting that decided whether prices
                         // were filled into the items.
-                        var productStockWebResponse = Post(c9211a8169c612dfa0b0219ebb51a5bb5.PazaramaAyar.FiyatGuncelle == true ? Helper.ServisAdresi().UrunGonderStokFiyat : Helper.ServisAdresi().UrunGonderStok,
+                        var productStockWebResponse = Post(ayarlar.PazaramaAyar.FiyatGuncelle == true ? Helper.ServisAdresi().UrunGonderStokFiyat : Helper.ServisAdresi().UrunGonderStok,
                                                                 json, EntegrasyonTipi.Pazarama.ToString(), 100000, token.data.accessToken);
 
                         // A response counts as usable only when it is not flagged as faulty and

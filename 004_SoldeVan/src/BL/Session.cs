@@ -1,3 +1,5 @@
+using System;
+
 namespace SoldeVan.BL
 {
     /// <summary>
@@ -16,6 +18,15 @@ namespace SoldeVan.BL
         public static string UserName
         {
             get { return SessionInfo.UserName; }
+        }
+
+        /// <summary>
+        /// Sends the invoice links of the invoiced orders to their marketplaces: one run of the
+        /// invoice-link job, which does nothing unless that job is switched on in the settings.
+        /// </summary>
+        public static void BasariliFaturalaSendMpStatik()
+        {
+            MarketplaceTimers.GetInstense().FaturaLinkGuncelle(null, EventArgs.Empty);
         }
     }
 }

@@ -148,7 +148,7 @@ namespace SoldeVan.BL
 
             // The body is written only for PUT, yet ContentLength is set for every method from
             // postData.
-            if (method == Method.PUT)
+            if (method == "PUT")
             {
                 using (var stream = request.GetRequestStream())
                 {
@@ -379,7 +379,7 @@ namespace SoldeVan.BL
         public static void ImportSettingsAfterProccess()
         {
             Ayarlar = null; // import settings null tekrar olmalı.
-            Myaccount.myAccount.UygulamaKodlar = new List<MarketPlace.Model.MarketplaceApi.LicenceAdditionViewModel>();
+            uygulamaKodlar = new UygulamaKodlariModel();
             Myaccount.myAccount.Token = "";
             Myaccount.myAccount.TokenExpireDate = DateTime.Now.AddYears(-1);
             Myaccount.myAccount.UserName = "";

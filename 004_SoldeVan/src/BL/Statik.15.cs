@@ -8,11 +8,9 @@ using System.Deployment.Application;
 using System.Globalization;
 using System.Linq;
 using MarketPlace.Calderel;
-using MarketPlace.Calderel.Uyelik;
 using MarketPlace.Model;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Calderel.CalderelSiparisServis;
-using MarketPlace.Calderel.CalderelUyelikServis;
 
 namespace SoldeVan.BL
 {

@@ -134,15 +134,15 @@ namespace SoldeVan.BL
                 products = CalderelServis.SelectVaryasyon(varyasyonFiltre, bgWorker, selectVaryasyonAyar);
             }
             stopWatch.Stop();
-            LogIslem.LogModel log =
-                new LogIslem.LogModel
+            IslemKaydiModel log =
+                new IslemKaydiModel
                 {
                     Message = $"{products.Count} adet ürün çekildi. {string.Join(",", platformlar.Select(x => x.ToString()))}",
                     Code = "CalderelUrun",
                     SureSaniye = (long)stopWatch.Elapsed.TotalSeconds,
                     LogDate = DateTime.Now
                 };
-            LogIslem.LogKaydet(log);
+            SqlKayitEkle(log);
 
             // Lists over 50000 items are not written to this log, which keeps the serialized JSON
             // from growing unbounded.

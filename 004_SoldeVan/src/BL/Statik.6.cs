@@ -1,6 +1,5 @@
 using MarketPlace.Model;
 using MarketPlace.Tools;
-using MarketPlace.Calderel.SiparisIslemleri;
 using MarketPlace.Calderel.Urun;
 using System;
 using System.Collections.Generic;

@@ -6,8 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
-using MarketPlace.Tools.CustomException;
-using static MarketPlace.Model.Enums;
+using MarketPlace.Model.Enums;
 
 namespace SoldeVan.BL
 {

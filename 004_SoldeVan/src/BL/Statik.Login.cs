@@ -19,6 +19,15 @@ namespace SoldeVan.BL
         /// </summary>
         public static UygulamaKodlariModel uygulamaKodlar { get; set; } = new UygulamaKodlariModel();
 
+        /// <summary>
+        /// The licensed codes of uygulamaKodlar, which the settings screens read for a stored-key
+        /// fallback.
+        /// </summary>
+        public static List<UygulamaKodu> UygulamaKodlar
+        {
+            get { return uygulamaKodlar.UygulamaKodlar; }
+        }
+
         public static string UygulamaVersion { get; set; }
 
         /// <summary>

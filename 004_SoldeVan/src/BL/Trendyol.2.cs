@@ -38,7 +38,7 @@ namespace SoldeVan.BL
             BLRaporlama tyRapor = new BLRaporlama();
             // Store stock is read only when TYStoguMagadanAktar is set; otherwise the list stays
             // null and quantities come from Helper.StokAdediBul.
-            webMagazastok = ApiKaydi.TYStoguMagadanAktar ? Statik.MagazaStokListGetir(ApiKaydi.TYStokMagaza) : null;
+            webMagazastok = Ayarlar.TYStoguMagadanAktar ? Statik.MagazaStokListGetir(Ayarlar.TYStokMagaza) : null;
             foreach (var urun in urunler)
             {
                 double listeFiyat2 = 0;
@@ -65,7 +65,7 @@ namespace SoldeVan.BL
 
                 var komisyonTipi = KomisyonTip.Yok;
 
-                Helper.KomisyonTipDegerBul(urun, ApiKaydi.TYKomisyonMarketPlaceGrupdanAktar, ApiKaydi.TYMarketPlaceAktif, ApiKaydi.TYKomisyonTipi, ApiKaydi.TYKomisyonDegeri.ToDouble(), ref komisyonTipi, ref komisyon);
+                Helper.KomisyonTipDegerBul(urun, Ayarlar.TYKomisyonMarketPlaceGrupdanAktar, Ayarlar.TYMarketPlaceAktif, Ayarlar.TYKomisyonTipi, Ayarlar.TYKomisyonDegeri.ToDouble(), ref komisyonTipi, ref komisyon);
 
                 var tlKomisyonList = 0d;
                 var tlKomisyonInDic = 0d;
@@ -73,11 +73,11 @@ namespace SoldeVan.BL
                 // With KomisyonHesaplaTLSonrasi the rate is applied inside the commission call;
                 // otherwise the amounts stay in the product's currency and are multiplied by Kur
                 // further down.
-                if (ApiKaydi.KomisyonHesaplaTLSonrasi)
+                if (Ayarlar.KomisyonHesaplaTLSonrasi)
                 {
 
                     tlKomisyonList = Extends.KomisyonHesaplaTLSonrasi(ParaBirimi.Kur, FiyatTuruHesapla(urun, "ListeFiyati"), komisyonTipi, komisyon);
-                    tlKomisyonDic = Extends.KomisyonHesaplaTLSonrasi(ParaBirimi.Kur, FiyatTuruHesapla(urun, ApiKaydi.TYFiyatTuru), komisyonTipi, komisyon);
+                    tlKomisyonDic = Extends.KomisyonHesaplaTLSonrasi(ParaBirimi.Kur, FiyatTuruHesapla(urun, Ayarlar.TYFiyatTuru), komisyonTipi, komisyon);
                     // The discounted price counts only when positive; if KdvDahil is false, VAT
                     // from KdvOrani is added first so it compares with the other VAT-inclusive
                     // figures.
@@ -91,7 +91,7 @@ namespace SoldeVan.BL
                 else
                 {
                     tlKomisyonList = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, "ListeFiyati"), komisyonTipi, komisyon);
-                    tlKomisyonDic = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, ApiKaydi.TYFiyatTuru), komisyonTipi, komisyon);
+                    tlKomisyonDic = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, Ayarlar.TYFiyatTuru), komisyonTipi, komisyon);
                     if (urun.IndirimliFiyati > 0)
                     {
                         tlKomisyonInDic = Extends.KomisyonHesapla(urun.KdvDahil ? urun.IndirimliFiyati : urun.IndirimliFiyati + Statik.KDVHesapla(urun.KdvOrani, urun.IndirimliFiyati), komisyonTipi, komisyon);
@@ -105,7 +105,7 @@ namespace SoldeVan.BL
                 // In this branch the lower of discounted and configured price becomes the sale
                 // price, e.g. discounted 90 and configured 100 give sale 90 and list 100; a
                 // discounted value of 0 is ignored.
-                if (ApiKaydi.TYFiyatTuru == "ListeFiyati" || ApiKaydi.TYFiyatTuru == "Alış Fiyatı KDV Dahil")
+                if (Ayarlar.TYFiyatTuru == "ListeFiyati" || Ayarlar.TYFiyatTuru == "Alış Fiyatı KDV Dahil")
                 {
                     listeFiyat2 = tlKomisyonInDic < tlKomisyonDic && tlKomisyonInDic > 0 ? tlKomisyonInDic : tlKomisyonDic;
                     saticiFiyat2 = tlKomisyonDic;
@@ -119,17 +119,17 @@ namespace SoldeVan.BL
                 }
                 // Any TYIndirimliFiyat setting other than "Alış Fiyatı KDV Dahil" overrides both
                 // prices chosen above with the price types named in the settings.
-                if (ApiKaydi.TYIndirimliFiyat != "Alış Fiyatı KDV Dahil")
+                if (Ayarlar.TYIndirimliFiyat != "Alış Fiyatı KDV Dahil")
                 {
-                    if (ApiKaydi.KomisyonHesaplaTLSonrasi)
+                    if (Ayarlar.KomisyonHesaplaTLSonrasi)
                     {
-                        listeFiyat2 = Extends.KomisyonHesaplaTLSonrasi(ParaBirimi.Kur, FiyatTuruHesapla(urun, ApiKaydi.TYIndirimliFiyat), komisyonTipi, komisyon);
-                        saticiFiyat2 = Extends.KomisyonHesaplaTLSonrasi(ParaBirimi.Kur, FiyatTuruHesapla(urun, ApiKaydi.TYFiyatTuru), komisyonTipi, komisyon);
+                        listeFiyat2 = Extends.KomisyonHesaplaTLSonrasi(ParaBirimi.Kur, FiyatTuruHesapla(urun, Ayarlar.TYIndirimliFiyat), komisyonTipi, komisyon);
+                        saticiFiyat2 = Extends.KomisyonHesaplaTLSonrasi(ParaBirimi.Kur, FiyatTuruHesapla(urun, Ayarlar.TYFiyatTuru), komisyonTipi, komisyon);
                     }
                     else
                     {
-                        listeFiyat2 = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, ApiKaydi.TYIndirimliFiyat), komisyonTipi, komisyon);
-                        saticiFiyat2 = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, ApiKaydi.TYFiyatTuru), komisyonTipi, komisyon);
+                        listeFiyat2 = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, Ayarlar.TYIndirimliFiyat), komisyonTipi, komisyon);
+                        saticiFiyat2 = Extends.KomisyonHesapla(FiyatTuruHesapla(urun, Ayarlar.TYFiyatTuru), komisyonTipi, komisyon);
                     }
 
                 }
@@ -137,7 +137,7 @@ namespace SoldeVan.BL
 
                 // Conversion for the non-TL-after path, rounded to 2 decimals; e.g. 10.555 at rate
                 // 30 gives 316.65.
-                if (!ApiKaydi.KomisyonHesaplaTLSonrasi)
+                if (!Ayarlar.KomisyonHesaplaTLSonrasi)
                 {
                     listeFiyat2 = Math.Round(listeFiyat2 * ParaBirimi.Kur, 2);
                     saticiFiyat2 = Math.Round(saticiFiyat2 * ParaBirimi.Kur, 2);
@@ -152,9 +152,9 @@ namespace SoldeVan.BL
 
                 long stokAdet = 0;
 
-                if (!ApiKaydi.TYStoguMagadanAktar)
+                if (!Ayarlar.TYStoguMagadanAktar)
                 {
-                    stokAdet = Convert.ToInt64(Helper.StokAdediBul(urun, ApiKaydi.TYEksiStokAdediMarketPlaceGrupdanAktar, ApiKaydi.TYMarketPlaceAktif, ApiKaydi.TYEksiStokAdedi));
+                    stokAdet = Convert.ToInt64(Helper.StokAdediBul(urun, Ayarlar.TYEksiStokAdediMarketPlaceGrupdanAktar, Ayarlar.TYMarketPlaceAktif, Ayarlar.TYEksiStokAdedi));
 
                 }
                 else
@@ -165,7 +165,7 @@ namespace SoldeVan.BL
                         // throw, which the catch turns into a "stock not found" log entry before
                         // the product is skipped. The negative-stock margin TYEksiStokAdedi is
                         // subtracted and the result is floored at 0.
-                        stokAdet = Convert.ToInt64((webMagazastok?.Where(w => w.VaryasyonID == urun.ID).FirstOrDefault()).StokAdedi - ApiKaydi.TYEksiStokAdedi);
+                        stokAdet = Convert.ToInt64((webMagazastok?.Where(w => w.UrunID == urun.ID).FirstOrDefault()).StokAdedi - Ayarlar.TYEksiStokAdedi);
                         if (stokAdet <= 0)
                         {
                             stokAdet = 0;
@@ -187,7 +187,7 @@ namespace SoldeVan.BL
                             PlatformTip = EntegrasyonTipi.Trendyol,
                             IslemTarih = DateTime.Now,
                             SetID = setID,
-                            EksiStokAdet = ApiKaydi.TYEksiStokAdedi
+                            EksiStokAdet = Ayarlar.TYEksiStokAdedi
                         });
                         // The whole accumulated stokRapor list is written again each time this
                         // path runs, so earlier entries in it are logged once more.
@@ -201,7 +201,7 @@ namespace SoldeVan.BL
 
                 // Unless activity is taken from the site, an inactive variant or product card is
                 // sent with stock 0 rather than skipped, which takes it off sale.
-                if (!ApiKaydi.UrunAktiflikSitedenAl)
+                if (!Ayarlar.UrunAktiflikSitedenAl)
                 {
                     if (!urun.Aktif || !urun.UrunKartiAktif)
                     {
@@ -212,7 +212,7 @@ namespace SoldeVan.BL
                 string barcode = "";
                 // The barcode is built from the settings and the product; it is what gets matched
                 // against tyUrunler and sent in the request.
-                var barkod = CreateBarcodeV2(EntegrasyonTipi.Trendyol, ApiKaydi, urun);
+                var barkod = CreateBarcodeV2(EntegrasyonTipi.Trendyol, Ayarlar, urun);
 
                 if (barkod.Hatali)
                 {
@@ -229,7 +229,7 @@ namespace SoldeVan.BL
                         PlatformTip = EntegrasyonTipi.Trendyol,
                         IslemTarih = DateTime.Now,
                         SetID = setID,
-                        EksiStokAdet = ApiKaydi.TYEksiStokAdedi
+                        EksiStokAdet = Ayarlar.TYEksiStokAdedi
                     };
 
                     tyRapor.UrunStokFiyatAktarimLog(log);
@@ -252,7 +252,7 @@ namespace SoldeVan.BL
                             PlatformTip = EntegrasyonTipi.Trendyol,
                             IslemTarih = DateTime.Now,
                             SetID = setID,
-                            EksiStokAdet = ApiKaydi.TYEksiStokAdedi
+                            EksiStokAdet = Ayarlar.TYEksiStokAdedi
                         });
                         tyRapor.UrunStokFiyatAktarimLog(stokRapor);
                     }
@@ -303,7 +303,7 @@ namespace SoldeVan.BL
                             #endregion
                             // The barcode is generated again here, and this second result is what
                             // gets sent.
-                            var barkodEx1 = CreateBarcodeV2(EntegrasyonTipi.Trendyol, ApiKaydi, urun);
+                            var barkodEx1 = CreateBarcodeV2(EntegrasyonTipi.Trendyol, Ayarlar, urun);
 
                             if (barkodEx1.Hatali)
                             {
@@ -320,7 +320,7 @@ namespace SoldeVan.BL
                                     PlatformTip = EntegrasyonTipi.Trendyol,
                                     IslemTarih = DateTime.Now,
                                     SetID = setID,
-                                    EksiStokAdet = ApiKaydi.TYEksiStokAdedi
+                                    EksiStokAdet = Ayarlar.TYEksiStokAdedi
                                 };
 
                                 tyRapor.UrunStokFiyatAktarimLog(log);
@@ -331,7 +331,7 @@ namespace SoldeVan.BL
                                 // When TYFiyatGuncelle is 1, prices go along with stock; any other
                                 // value sends only quantity. Note that salePrice receives
                                 // listeFiyat2 and listPrice receives saticiFiyat2.
-                                if (ApiKaydi.TYFiyatGuncelle == 1)
+                                if (Ayarlar.TYFiyatGuncelle == 1)
                                 {
                                     stokFiyatItems.Add(new updatePriceAndInventory.Item()
                                     {
@@ -406,7 +406,7 @@ namespace SoldeVan.BL
                     // by removing TYPrefix from the barcode and parsing the rest as the variant
                     // ID. If no variant matches, urun stays null and building the log entry below
                     // throws.
-                    if (ApiKaydi.TyBarkodaGoreAktar)
+                    if (Ayarlar.TyBarkodaGoreAktar)
                     {
                         urun = urunler.FirstOrDefault(f => f.StokKodu == stokFiyatItems[stokFiyatIndex].barcode);
                         if (urun == null)
@@ -419,7 +419,7 @@ namespace SoldeVan.BL
                         if (urun == null)
                         {
                             int stokid = 0;
-                            bool isnum = int.TryParse(stokFiyatItems[stokFiyatIndex].barcode.Replace(ApiKaydi.TYPrefix, "").Trim(), out stokid);
+                            bool isnum = int.TryParse(stokFiyatItems[stokFiyatIndex].barcode.Replace(Ayarlar.TYPrefix, "").Trim(), out stokid);
                             if (stokid > 0)
                             {
                                 urun = urunler.Where(w => w.ID == stokid).FirstOrDefault();
@@ -439,11 +439,11 @@ namespace SoldeVan.BL
                         ListeFiyat = stokFiyatItems[stokFiyatIndex].listPrice,
                         IndirimliFiyat = stokFiyatItems[stokFiyatIndex].salePrice,
                         StokAdet = stokFiyatItems[stokFiyatIndex].quantity,
-                        AktarimTip = ApiKaydi.TYFiyatGuncelle == 1 ? AktarimTip.FiyatStokAktarim : AktarimTip.StokAktarim,
+                        AktarimTip = Ayarlar.TYFiyatGuncelle == 1 ? AktarimTip.FiyatStokAktarim : AktarimTip.StokAktarim,
                         Platform = "Trendyol",
                         PlatformTip = EntegrasyonTipi.Trendyol,
                         SetID = setID,
-                        EksiStokAdet = ApiKaydi.TYEksiStokAdedi
+                        EksiStokAdet = Ayarlar.TYEksiStokAdedi
                     });
 
                     // The matching platform record gets the values that were sent; these are saved
@@ -451,8 +451,8 @@ namespace SoldeVan.BL
                     PlatformUrunModel pUrun = tyUrunler.Where(w => w.PlatformBarkod == stokFiyatItems[stokFiyatIndex].barcode).FirstOrDefault();
                     if (pUrun != null)
                     {
-                        pUrun.PlatformSatisFiyat = ApiKaydi.TYFiyatGuncelle == 1 ? stokFiyatItems[stokFiyatIndex].salePrice : pUrun.PlatformSatisFiyat;
-                        pUrun.PlatformListeFiyat = ApiKaydi.TYFiyatGuncelle == 1 ? stokFiyatItems[stokFiyatIndex].listPrice : pUrun.PlatformListeFiyat;
+                        pUrun.PlatformSatisFiyat = Ayarlar.TYFiyatGuncelle == 1 ? stokFiyatItems[stokFiyatIndex].salePrice : pUrun.PlatformSatisFiyat;
+                        pUrun.PlatformListeFiyat = Ayarlar.TYFiyatGuncelle == 1 ? stokFiyatItems[stokFiyatIndex].listPrice : pUrun.PlatformListeFiyat;
                         pUrun.PlatformStokAdet = stokFiyatItems[stokFiyatIndex].quantity;
                         updateItems1.Add(pUrun);
                     }
@@ -462,7 +462,7 @@ namespace SoldeVan.BL
                 var tyRequestJson = JsonConvert.SerializeObject(tyRequest);
                 // The submit call returns a batch request id; the result is then polled with the
                 // same JSON using that id.
-                MarketPlace.Model.WebResponse tyStokResponse = StokFiyatAktarma(Statik.TYSelleIdAyar, tyRequestJson, "items");
+                MarketPlace.Model.WebResponse tyStokResponse = StokFiyatAktarma(SupplierID.ToString(), tyRequestJson, "items");
 
                 if (tyStokResponse.Model != null)
                 {
@@ -498,7 +498,7 @@ namespace SoldeVan.BL
                                         if (urun == null)
                                         {
                                             int stokid = 0;
-                                            bool isnum = int.TryParse(item.requestItem.barcode.Replace(ApiKaydi.TYPrefix, "").Trim(), out stokid);
+                                            bool isnum = int.TryParse(item.requestItem.barcode.Replace(Ayarlar.TYPrefix, "").Trim(), out stokid);
                                             if (stokid > 0)
                                             {
                                                 urun = urunler.Where(w => w.ID == stokid).FirstOrDefault();

@@ -240,7 +240,7 @@ namespace SoldeVan.BL
                                                 // appended, so it still has the shape of an email.
                                                 // Values that already contain "@" are left as they
                                                 // are.
-                                                if (c9211a8169c612dfa0b0219ebb51a5bb5.MailGonderilsin == false)
+                                                if (Ayarlar.MailGonderilsin == false)
                                                 {
                                                     if (!string.IsNullOrEmpty(myPackage.email))
                                                     {

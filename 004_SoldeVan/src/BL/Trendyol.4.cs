@@ -107,7 +107,7 @@ namespace SoldeVan.BL
                     vat = (package.micro
                         ? 0.0
                         : (double)line.vatBaseAmount),
-                    barkodaGore = storeClosure.owner.c9211a8169c612dfa0b0219ebb51a5bb5.TyBarkodaGoreAktar,
+                    barkodaGore = storeClosure.owner.Ayarlar.TyBarkodaGoreAktar,
                     omnLineId = line.id.ToString()
                 };
                 // With no store match the line gets store ID zero rather than failing.
@@ -166,7 +166,7 @@ namespace SoldeVan.BL
                     merchantSku = line.merchantSku,
                     productName = line.productName,
                     vat = line.vatBaseAmount,
-                    barkodaGore = owner.c9211a8169c612dfa0b0219ebb51a5bb5.TyBarkodaGoreAktar
+                    barkodaGore = owner.Ayarlar.TyBarkodaGoreAktar
                 };
             }
         }

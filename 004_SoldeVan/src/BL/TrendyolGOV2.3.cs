@@ -38,7 +38,7 @@ namespace SoldeVan.BL
             data.lineIds = lineIds;
             string body = JsonConvert.SerializeObject(data);
 
-            var client = new RestClient(string.Format("{0}suppliers/{1}/claims/{2}/items/approve",_endPoint,_ayar.TYGOSupplierID,claimId));
+            var client = new RestClient(string.Format("{0}suppliers/{1}/claims/{2}/items/approve",_endPoint,SiteAyar.TYGOSupplierID,claimId));
             // A timeout of -1 lets the request wait with no time limit; the same applies to every
             // call in this class.
             client.Timeout = -1;
@@ -53,7 +53,7 @@ namespace SoldeVan.BL
         {
             // Requests up to 999 claims in one page; any claims beyond that for the same order are
             // not returned.
-            var client = new RestClient(string.Format("{0}suppliers/{1}/claims?orderNumber={2}&size=999",_endPoint,_ayar.TYGOSupplierID, orderNumber));
+            var client = new RestClient(string.Format("{0}suppliers/{1}/claims?orderNumber={2}&size=999",_endPoint,SiteAyar.TYGOSupplierID, orderNumber));
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
             CreateHeader( ref request);
@@ -67,7 +67,7 @@ namespace SoldeVan.BL
         /// </summary>
         public IRestResponse GetBatchRequestResult(string batchRequestId)
         {
-            var client = new RestClient(string.Format("{0}suppliers/{1}/products/batch-requests/{2}",_endPoint,_ayar.TYGOSupplierID, batchRequestId));
+            var client = new RestClient(string.Format("{0}suppliers/{1}/products/batch-requests/{2}",_endPoint,SiteAyar.TYGOSupplierID, batchRequestId));
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
             CreateHeader( ref request);
@@ -153,7 +153,7 @@ namespace SoldeVan.BL
                             // for an alternative product it is rebuilt from OldOrderProduct,
                             // because the package line still carries the originally ordered item's
                             // barcode.
-                            var barcode = CreateBarcode(_ayar, new Varyasyon()
+                            var barcode = CreateBarcode(SiteAyar, new Varyasyon()
                             {
                                 ID = orderProduct.ProductVariationID,
                                 UrunKartiID = orderProduct.ProductCardID,
@@ -161,7 +161,7 @@ namespace SoldeVan.BL
                             }, EntegrasyonTipi.TrendyolGO);
                             if (orderProduct.IsAlternativeProduct)
                             {
-                                barcode = CreateBarcode(_ayar, new Varyasyon()
+                                barcode = CreateBarcode(SiteAyar, new Varyasyon()
                                 {
                                     ID = orderProduct.OldOrderProduct.ProductID,
                                     UrunKartiID = orderProduct.OldOrderProduct.ProductCardID,
@@ -220,7 +220,7 @@ namespace SoldeVan.BL
                                     
                                     foreach (var orderProduct in order.OrderProducts)
                                     {
-                                        var barcode = CreateBarcode(_ayar, new Varyasyon()
+                                        var barcode = CreateBarcode(SiteAyar, new Varyasyon()
                                         {
                                             ID = orderProduct.ProductVariationID,
                                             UrunKartiID = orderProduct.ProductCardID,
@@ -228,7 +228,7 @@ namespace SoldeVan.BL
                                         }, EntegrasyonTipi.TrendyolGO);
                                         if (orderProduct.IsAlternativeProduct)
                                         {
-                                            barcode = CreateBarcode(_ayar, new Varyasyon()
+                                            barcode = CreateBarcode(SiteAyar, new Varyasyon()
                                             {
                                                 ID = orderProduct.OldOrderProduct.ProductID,
                                                 UrunKartiID = orderProduct.OldOrderProduct.ProductCardID,
@@ -254,7 +254,7 @@ namespace SoldeVan.BL
                                     // Item ids go to the package endpoint keyed by the package id,
                                     // while the unsupplied call went to the order endpoint keyed
                                     // by the order number.
-                                    var client = new RestClient(string.Format("{0}suppliers/{1}/packages/{2}/update-items", _endPoint, _ayar.TYGOSupplierID,msorderlocal.id));
+                                    var client = new RestClient(string.Format("{0}suppliers/{1}/packages/{2}/update-items", _endPoint, SiteAyar.TYGOSupplierID,msorderlocal.id));
                                     client.Timeout = -1;
                                     var request = new RestRequest(Method.PUT);
                                     CreateHeader( ref request);
@@ -307,7 +307,7 @@ namespace SoldeVan.BL
         private IRestResponse Unsupplied( Unsupplied unsupplied, string orderNo)
         {
             var bodyClass = JsonConvert.SerializeObject(unsupplied);
-            var client = new RestClient(string.Format("{0}suppliers/{1}/orders/{2}/update-package", _endPoint, _ayar.TYGOSupplierID,orderNo));
+            var client = new RestClient(string.Format("{0}suppliers/{1}/orders/{2}/update-package", _endPoint, SiteAyar.TYGOSupplierID,orderNo));
             client.Timeout = -1;
             var request = new RestRequest(Method.PUT);
             CreateHeader( ref request);
@@ -322,10 +322,10 @@ namespace SoldeVan.BL
         /// </summary>
         private void CreateHeader(ref RestRequest request)
         {
-            request.AddHeader("User-Agent", string.Format("{0}_integration", _ayar.TYGOSupplierID));
+            request.AddHeader("User-Agent", string.Format("{0}_integration", SiteAyar.TYGOSupplierID));
             request.AddHeader("Accept", "application/json");
             request.AddHeader("storeFrontCode", App.UserName);
-            request.AddHeader("Authorization",  "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayar.TYGOUsername + ":" + _ayar.TYGOPassword)));
+            request.AddHeader("Authorization",  "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(SiteAyar.TYGOUsername + ":" + SiteAyar.TYGOPassword)));
         }
 
         /// <summary>
@@ -335,10 +335,10 @@ namespace SoldeVan.BL
         public WebResponse UpdateManuelShippedAndDelivered(string packageId, int status)
         {
             var webResponse = new WebResponse();
-            var url = string.Format("{0}suppliers/{1}/packages/{2}/visibility/shipped", _endPoint, _ayar.TYGOSupplierID,packageId);
+            var url = string.Format("{0}suppliers/{1}/packages/{2}/visibility/shipped", _endPoint, SiteAyar.TYGOSupplierID,packageId);
             if (status == 7)
             {
-                url = string.Format("{0}suppliers/{1}/packages/{2}/visibility/delivered", _endPoint, _ayar.TYGOSupplierID,packageId);
+                url = string.Format("{0}suppliers/{1}/packages/{2}/visibility/delivered", _endPoint, SiteAyar.TYGOSupplierID,packageId);
             }
             var client = new RestClient(url);
             client.Timeout = -1;

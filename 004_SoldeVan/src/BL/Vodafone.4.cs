@@ -16,6 +16,7 @@ namespace SoldeVan.BL
 {
     public partial class Vodafone : BLUrunAktarim
     {
+        private MarketPlace.Model.BLAyar Ayarlar = SoldeVan.BL.Statik.GetAyarlar();
         /// <summary>
         /// Posts a product-creation body that is already serialized. When a WebException occurs,
         /// the error body is logged and an empty response object is returned.
@@ -210,18 +211,18 @@ namespace SoldeVan.BL
 
                     double komisyonOran = 0;
                     MarketPlace.Model.KomisyonTip komisyonTip = MarketPlace.Model.KomisyonTip.Yok;
-                    Helper.KomisyonTipDegerBul(varyasyon, c9211a8169c612dfa0b0219ebb51a5bb5.VodafoneKomisyonMarketPlaceGrupdanAktar, c9211a8169c612dfa0b0219ebb51a5bb5.VodafoneMarketplaceAktif, c9211a8169c612dfa0b0219ebb51a5bb5.VodafoneKomisyonTipi, c9211a8169c612dfa0b0219ebb51a5bb5.VodafoneKomisyonDegeri.ToDouble(), ref komisyonTip, ref komisyonOran);
+                    Helper.KomisyonTipDegerBul(varyasyon, Ayarlar.VodafoneKomisyonMarketPlaceGrupdanAktar, Ayarlar.VodafoneMarketplaceAktif, Ayarlar.VodafoneKomisyonTipi, Ayarlar.VodafoneKomisyonDegeri.ToDouble(), ref komisyonTip, ref komisyonOran);
                     double komisyonHesaplanalisFiyat = 0;
                     double komisyonHesaplanverisFiyat = 0;
                     double komisyonHesaplanindirimliverisFiyat = 0;
                     // In this branch the rate goes into the commission calculation. The first two
                     // prices are both built from the configured sale price type, so the "alis"
                     // price and the "veris" price come out equal.
-                    if (c9211a8169c612dfa0b0219ebb51a5bb5.KomisyonHesaplaTLSonrasi)
+                    if (Ayarlar.KomisyonHesaplaTLSonrasi)
                     {
-                        komisyonHesaplanalisFiyat = MarketPlace.Tools.Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(varyasyon, c9211a8169c612dfa0b0219ebb51a5bb5.VodafoneSatisFiyatiTuru), komisyonTip, komisyonOran);
-                        komisyonHesaplanverisFiyat = MarketPlace.Tools.Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(varyasyon, c9211a8169c612dfa0b0219ebb51a5bb5.VodafoneSatisFiyatiTuru), komisyonTip, komisyonOran);
-                        komisyonHesaplanindirimliverisFiyat = MarketPlace.Tools.Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(varyasyon, c9211a8169c612dfa0b0219ebb51a5bb5.VodafoneIndirimliFiyatTuru), komisyonTip, komisyonOran);
+                        komisyonHesaplanalisFiyat = MarketPlace.Tools.Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(varyasyon, Ayarlar.VodafoneSatisFiyatiTuru), komisyonTip, komisyonOran);
+                        komisyonHesaplanverisFiyat = MarketPlace.Tools.Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(varyasyon, Ayarlar.VodafoneSatisFiyatiTuru), komisyonTip, komisyonOran);
+                        komisyonHesaplanindirimliverisFiyat = MarketPlace.Tools.Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(varyasyon, Ayarlar.VodafoneIndirimliFiyatTuru), komisyonTip, komisyonOran);
 
                     }
                     else
@@ -230,8 +231,8 @@ namespace SoldeVan.BL
                         // rounding to 2 decimals. The "alis" price is always based on the
                         // undiscounted price and is never multiplied by the rate.
                         komisyonHesaplanalisFiyat = MarketPlace.Tools.Extends.KomisyonHesapla(FiyatTuruHesapla(varyasyon, "IndirimsizFiyat"), komisyonTip, komisyonOran);
-                        komisyonHesaplanverisFiyat = MarketPlace.Tools.Extends.KomisyonHesapla(FiyatTuruHesapla(varyasyon, c9211a8169c612dfa0b0219ebb51a5bb5.VodafoneSatisFiyatiTuru), komisyonTip, komisyonOran);
-                        komisyonHesaplanindirimliverisFiyat = MarketPlace.Tools.Extends.KomisyonHesapla(FiyatTuruHesapla(varyasyon, c9211a8169c612dfa0b0219ebb51a5bb5.VodafoneIndirimliFiyatTuru), komisyonTip, komisyonOran);
+                        komisyonHesaplanverisFiyat = MarketPlace.Tools.Extends.KomisyonHesapla(FiyatTuruHesapla(varyasyon, Ayarlar.VodafoneSatisFiyatiTuru), komisyonTip, komisyonOran);
+                        komisyonHesaplanindirimliverisFiyat = MarketPlace.Tools.Extends.KomisyonHesapla(FiyatTuruHesapla(varyasyon, Ayarlar.VodafoneIndirimliFiyatTuru), komisyonTip, komisyonOran);
                         komisyonHesaplanverisFiyat = Math.Round(komisyonHesaplanverisFiyat * parabirimi.Kur, 2);
                         komisyonHesaplanindirimliverisFiyat = Math.Round(komisyonHesaplanindirimliverisFiyat * parabirimi.Kur, 2);
                     }
@@ -241,7 +242,7 @@ namespace SoldeVan.BL
                     // used as the sale price only if it is positive and lower than the list price.
                     // For example, list 120 and discounted 100 give a sale price of 100. A
                     // discounted price of 0 or 130 gives a sale price of 120.
-                    if (c9211a8169c612dfa0b0219ebb51a5bb5.VodafoneSatisFiyatiTuru == "IndirimsizFiyat" || c9211a8169c612dfa0b0219ebb51a5bb5.VodafoneSatisFiyatiTuru == "IndirimsizFiyat")
+                    if (Ayarlar.VodafoneSatisFiyatiTuru == "IndirimsizFiyat" || Ayarlar.VodafoneSatisFiyatiTuru == "IndirimsizFiyat")
                     {
                         salePrice = komisyonHesaplanindirimliverisFiyat > 0 && komisyonHesaplanindirimliverisFiyat < komisyonHesaplanverisFiyat ? komisyonHesaplanindirimliverisFiyat : komisyonHesaplanverisFiyat;
                         listFiyat = komisyonHesaplanverisFiyat;
@@ -261,7 +262,7 @@ namespace SoldeVan.BL
                         salePrice = listFiyat;
                         listFiyat = salePrice;
                     }
-                    var stokAdet = Convert.ToInt32(Helper.StokAdediBul(varyasyon, c9211a8169c612dfa0b0219ebb51a5bb5.VodafoneEksiStokAdediMarketPlaceGrupdanAktar, c9211a8169c612dfa0b0219ebb51a5bb5.VodafoneMarketplaceAktif, c9211a8169c612dfa0b0219ebb51a5bb5.VodafoneEksiStokAdedi));
+                    var stokAdet = Convert.ToInt32(Helper.StokAdediBul(varyasyon, Ayarlar.VodafoneEksiStokAdediMarketPlaceGrupdanAktar, Ayarlar.VodafoneMarketplaceAktif, Ayarlar.VodafoneEksiStokAdedi));
                     // Inactive variations and variations on an inactive product card are sent with
                     // zero stock rather than being left out, so the marketplace listing is
                     // emptied.

@@ -135,11 +135,11 @@ namespace A
         /// </summary>
         private void SetProductMerchant ( HepsiExpressHizliUrunYukle model )
         {
-            model . merchant = c9211a8169c612dfa0b0219ebb51a5bb5 . HepsiExpressMerchantID ;
+            model . merchant = ayarlar . HepsiExpressMerchantID ;
         }
         private void SetApproveRejectMerchant ( HPEApproveRejectPost model )
         {
-            model . merchant = c9211a8169c612dfa0b0219ebb51a5bb5 . HepsiExpressMerchantID ;
+            model . merchant = ayarlar . HepsiExpressMerchantID ;
         }
         private class LongTimeoutWebClient : WebClient
         {

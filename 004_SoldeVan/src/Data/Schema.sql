@@ -2,6 +2,17 @@
 -- (every statement is idempotent). It holds every table and column that the program's queries
 -- read and write, typed as their readers convert them; values default to 0 or '' because the
 -- readers convert without DBNull checks.
+CREATE TABLE IF NOT EXISTS AktarilanSiparisler (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    SiparisNo TEXT DEFAULT '',
+    IslemTipi TEXT DEFAULT '',
+    PlatformTipi INT DEFAULT 0,
+    PlatformTanim TEXT DEFAULT '',
+    IslemTarih DATETIME DEFAULT CURRENT_TIMESTAMP,
+    AktarimDurum INT DEFAULT 0,
+    Aciklama TEXT DEFAULT '',
+    RabbitData TEXT DEFAULT ''
+);
 CREATE TABLE IF NOT EXISTS AmazonMuafiyetler (
     MuafiyetAyari TEXT DEFAULT ''
 );

@@ -15,6 +15,7 @@ namespace Entegrasyon.Trendyol
 {
     partial class Trendyol : BLUrunAktarim
     {
+        private MarketPlace.Model.BLAyar Ayarlar = SoldeVan.BL.Statik.GetAyarlar();
         public List<Package> SiparisListele(SiparisListeRequestModel requestModel, bool IsArchived = false)
         {
 			Statik.SetDurumLabel("Siparişler Alınıyor");
@@ -48,7 +49,7 @@ namespace Entegrasyon.Trendyol
 							Regex re = new Regex("[^A-Za-z0-9]+");
 							package.emailEski = item.customerId.ToString() + "@noreply.com";
 							package.email = !string.IsNullOrEmpty(item.invoiceEmail) ? item.invoiceEmail : "noreply@noreply.com";
-							if (!c9211a8169c612dfa0b0219ebb51a5bb5.MailGonderilsin)
+							if (!Ayarlar.MailGonderilsin)
 							{
 							if (!package.email.Contains("noreply@noreply.com"))
 							{

@@ -1,5 +1,3 @@
-using MarketPlace.Amazon.Helpers;
-using MarketPlace.Amazon.Resources;
 using MarketPlace.Model;
 using MarketPlace.Calderel;
 using MarketPlace.Calderel.Urun;

@@ -36,7 +36,23 @@ namespace MarketPlace.Model.FruugoModels
         public string TrackingUrl { get; set; }
     }
 
+    /// <summary>Body of the order-return call: the returned items of each order.</summary>
     public class OrderReturnRequest
     {
+        public List<OrderReturn> orders { get; set; }
+    }
+
+    public class OrderReturn
+    {
+        public string orderId { get; set; }
+        public string returnReason { get; set; }
+        public List<OrderReturnItem> itemQuantities { get; set; }
+    }
+
+    public class OrderReturnItem
+    {
+        public string skuId { get; set; }
+        public string productId { get; set; }
+        public int quantity { get; set; }
     }
 }

@@ -20,6 +20,7 @@ namespace MarketPlace.AliExpress
 {
     partial class UrunAktarimLinq : BLUrunAktarim
     {
+        private MarketPlace.Model.BLAyar AppSettings = SoldeVan.BL.Statik.GetAyarlar();
         public List<UrunAktarimLogModel> Aktar(BLEslestirme Eslestirme, SoldeVan.BL.EslestirmeFiltreModel Filtre)
         {
             List<CampaignProductRequestModel> CampaignProducts = Helper.GetCampaignProducts();

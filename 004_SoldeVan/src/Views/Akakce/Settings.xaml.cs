@@ -58,12 +58,12 @@ namespace SoldeVan.Views.Akakce
 		{
 			var ayar = Statik.GetAyarlar();
 			// With no stored key, the key listed under "AKAKCE" in
-			// WebServiceLicence.UygulamaKodlar is shown instead; a stored key always wins.
+			// SoldeVan.BL.Statik.UygulamaKodlar is shown instead; a stored key always wins.
 			if (string.IsNullOrEmpty(ayar.AkakceLisansKey)
-				&& WebServiceLicence.UygulamaKodlar != null
-				&& WebServiceLicence.UygulamaKodlar.Any(c => c.ApplicationCode == "AKAKCE"))
+				&& SoldeVan.BL.Statik.UygulamaKodlar != null
+				&& SoldeVan.BL.Statik.UygulamaKodlar.Any(c => c.ApplicationCode == "AKAKCE"))
 			{
-				txtLicenceKey.Text = WebServiceLicence.UygulamaKodlar.Where(c => c.ApplicationCode == "AKAKCE").FirstOrDefault().LicenceCode;
+				txtLicenceKey.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(c => c.ApplicationCode == "AKAKCE").FirstOrDefault().LicenceCode;
 			}
 			else
 			{

@@ -118,11 +118,11 @@ namespace SoldeVan.Views.Aliexpress
             // saved AliExpress key is not what gets shown.
             if (string.IsNullOrEmpty(ayarlar.ALLisansKey))
             {
-                if (AppHelper.UygulamaKodlar != null)
+                if (SoldeVan.BL.Statik.UygulamaKodlar != null)
                 {
-                    if (AppHelper.UygulamaKodlar.Any(c => c.ApplicationCode == "ENTGRSYN2Y7AU56ZW"))
+                    if (SoldeVan.BL.Statik.UygulamaKodlar.Any(c => c.ApplicationCode == "ENTGRSYN2Y7AU56ZW"))
                     {
-                        txt_LisansKey.Text = AppHelper.UygulamaKodlar.Where(c => c.ApplicationCode == "ENTGRSYN2Y7AU56ZW").FirstOrDefault().LicenceCode;
+                        txt_LisansKey.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(c => c.ApplicationCode == "ENTGRSYN2Y7AU56ZW").FirstOrDefault().LicenceCode;
                         lisansKeyBulundu = true;
                     }
                 }

@@ -11,7 +11,6 @@ using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using SoldeVan.BL;
 using SoldeVan.BL.AmazonApi;
-using SoldeVan.BL.Log;
 
 namespace SoldeVan.Views.Amazon
 {

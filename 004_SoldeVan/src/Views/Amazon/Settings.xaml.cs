@@ -140,9 +140,9 @@ namespace SoldeVan.Views.Amazon
 
             #region MARKET PLACE POP-UP
             // An empty stored licence falls back to the application code list entry for "AZ".
-            if (string.IsNullOrEmpty(ayarlar.AZLisansKey) && Configuration.UygulamaKodlar != null && Configuration.UygulamaKodlar.Any(i => i.ApplicationCode == "AZ"))
+            if (string.IsNullOrEmpty(ayarlar.AZLisansKey) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(i => i.ApplicationCode == "AZ"))
             {
-                txtLisansKey.Text = Configuration.UygulamaKodlar.Where(i => i.ApplicationCode == "AZ").FirstOrDefault().LicenceCode;
+                txtLisansKey.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(i => i.ApplicationCode == "AZ").FirstOrDefault().LicenceCode;
             }
             else
             {

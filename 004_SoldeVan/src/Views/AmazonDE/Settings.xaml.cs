@@ -154,9 +154,9 @@ namespace SoldeVan.Views.AmazonDE
             // model is shown instead. The fallback only fills the text box; it is persisted only
             // when the user saves.
             if (string.IsNullOrEmpty(ayarlar.AmazonDEAyar.LisansKodu)
-                && Statik.HelpModel.UygulamaKodlar != null
-                && Statik.HelpModel.UygulamaKodlar.Any(x => x.ApplicationCode == _entegrasyonTipi.ToString()))
-                txt_LisansKodu.Text = Statik.HelpModel.UygulamaKodlar
+                && SoldeVan.BL.Statik.UygulamaKodlar != null
+                && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == _entegrasyonTipi.ToString()))
+                txt_LisansKodu.Text = SoldeVan.BL.Statik.UygulamaKodlar
                     .Where(x => x.ApplicationCode == _entegrasyonTipi.ToString()).FirstOrDefault().LicenceCode;
             else
                 txt_LisansKodu.Text = ayarlar.AmazonDEAyar.LisansKodu;

@@ -100,9 +100,9 @@ namespace SoldeVan.Views.Beymen
             #region Settings Shown
             // With no stored licence code, the code registered for the "PeraKombini" application
             // is offered as a default.
-            if (string.IsNullOrEmpty(ayar.BeymenAyar.LisansKodu) && AnaSayfa.UygulamaKodlar != null && AnaSayfa.UygulamaKodlar.Any(x => x.ApplicationCode == "PeraKombini"))
+            if (string.IsNullOrEmpty(ayar.BeymenAyar.LisansKodu) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == "PeraKombini"))
             {
-                txt_LisansKodu.Text = AnaSayfa.UygulamaKodlar.FirstOrDefault(x => x.ApplicationCode == "PeraKombini").LicenceCode;
+                txt_LisansKodu.Text = SoldeVan.BL.Statik.UygulamaKodlar.FirstOrDefault(x => x.ApplicationCode == "PeraKombini").LicenceCode;
             }
             else
             {

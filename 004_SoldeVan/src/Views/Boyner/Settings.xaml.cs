@@ -117,8 +117,8 @@ namespace SoldeVan.Views.Boyner
             ayarlar = BL.Statik.GetAyarlar();
             // The licence code is prefilled from the company's QUIICKMP application code only
             // while no code has been stored; a stored code always wins.
-            if (string.IsNullOrEmpty(ayarlar.BoynerAyar.LisansKodu) && BL.Statik.SdkFirma?.UygulamaKodlar != null && BL.Statik.SdkFirma.UygulamaKodlar.Any(x => x.ApplicationCode == "QUIICKMP"))
-                tbLisansKodu.Text = BL.Statik.SdkFirma.UygulamaKodlar.FirstOrDefault(x => x.ApplicationCode == "QUIICKMP").LicenceCode;
+            if (string.IsNullOrEmpty(ayarlar.BoynerAyar.LisansKodu) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == "QUIICKMP"))
+                tbLisansKodu.Text = SoldeVan.BL.Statik.UygulamaKodlar.FirstOrDefault(x => x.ApplicationCode == "QUIICKMP").LicenceCode;
             else
                 tbLisansKodu.Text = ayarlar.BoynerAyar.LisansKodu;
             tbApiKey.Text = ayarlar.BoynerAyar.ApiKey;

@@ -4,8 +4,6 @@ using MarketPlace.Calderel.Custom;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
 using Ozellik = MarketPlace.Calderel.Urun.Ozellik;
-using MarketPlace.Calderel.Kategori;
-using MarketPlaceTest.BL;
 using System;
 using System.Collections.Generic;
 using System.Dynamic;
@@ -113,9 +111,9 @@ namespace SoldeVan.Views.BradeNex
 
             // The licence code from the application list is used only while no licence key is
             // stored.
-            if (string.IsNullOrEmpty(ayar.SFLisansKey) && ApiHelper.UygulamaKodlar != null && ApiHelper.UygulamaKodlar.Any(x => x.ApplicationCode == CalderelTools.ApplicationCode))
+            if (string.IsNullOrEmpty(ayar.SFLisansKey) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == CalderelTools.ApplicationCode))
             {
-                txtLisansKey.Text = ApiHelper.UygulamaKodlar.Where(x => x.ApplicationCode == CalderelTools.ApplicationCode).FirstOrDefault().LicenceCode;
+                txtLisansKey.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(x => x.ApplicationCode == CalderelTools.ApplicationCode).FirstOrDefault().LicenceCode;
             }
             else
             {

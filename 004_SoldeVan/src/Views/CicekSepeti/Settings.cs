@@ -107,9 +107,9 @@ namespace SoldeVan.Views.CicekSepeti
 
             // An empty saved licence key falls back to the licence code registered for this
             // application code, if one is known. A non-empty saved key always wins.
-            if (string.IsNullOrEmpty(settings.CSLisansKey) && ApiHelper.UygulamaKodlar != null && ApiHelper.UygulamaKodlar.Any(x => x.ApplicationCode == Statik.AppCode))
+            if (string.IsNullOrEmpty(settings.CSLisansKey) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == Statik.AppCode))
             {
-                txtLisansKey.Text = ApiHelper.UygulamaKodlar.Where(x => x.ApplicationCode == Statik.AppCode).FirstOrDefault().LicenceCode;
+                txtLisansKey.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(x => x.ApplicationCode == Statik.AppCode).FirstOrDefault().LicenceCode;
             }
             else
             {

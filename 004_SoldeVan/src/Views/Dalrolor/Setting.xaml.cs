@@ -11,7 +11,6 @@ using System.ServiceModel.Configuration;
 using System.Timers;
 using static SoldeVan.BL.DBIslemleri;
 using SoldeVan.BL;
-using SoldeVan.VM;
 using MarketPlace.Model;
 using MarketPlace.Model.DalrolorModels;
 using MarketPlace.Tools;
@@ -98,10 +97,10 @@ namespace SoldeVan.Views.Dalrolor
             // Falls back to the user's "Dalrolor" application licence only when no licence is
             // stored yet. A stored licence always wins.
             if (string.IsNullOrEmpty(ayar.DalrolorAyar.LisansKodu)
-                && Statik.KullaniciBilgisi.UygulamaKodlar != null
-                && Statik.KullaniciBilgisi.UygulamaKodlar.Any(x => x.ApplicationCode == "Dalrolor"))
+                && SoldeVan.BL.Statik.UygulamaKodlar != null
+                && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == "Dalrolor"))
             {
-                txtLisansKodu.Text = Statik.KullaniciBilgisi.UygulamaKodlar.FirstOrDefault(x => x.ApplicationCode == "Dalrolor").LicenceCode;
+                txtLisansKodu.Text = SoldeVan.BL.Statik.UygulamaKodlar.FirstOrDefault(x => x.ApplicationCode == "Dalrolor").LicenceCode;
             }
             else
             {

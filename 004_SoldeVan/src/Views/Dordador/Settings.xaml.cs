@@ -88,7 +88,7 @@ namespace SoldeVan.Views.Dordador
     private void SetValues()
     {
       var obj = Statik.GetAyarlar();
-      var ccc = AppHelper.UygulamaKodlar;
+      var ccc = SoldeVan.BL.Statik.UygulamaKodlar;
       // A license code that is already saved wins. Only when it is empty does the code fall back
       // to the application code list entry for this integration.
       if (string.IsNullOrEmpty(obj.DordadorAyar.LisansKodu) && ccc != null && ccc.Any(a => a.ApplicationCode == ((int)EntegrasyonTipi.DordadorKuruBakkal).ToString()))

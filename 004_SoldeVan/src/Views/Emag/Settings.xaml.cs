@@ -243,9 +243,9 @@ namespace SoldeVan.Views.Emag
 		{
 			BLAyar emagParam = SoldeVan.BL.Statik.GetAyarlar();
 			CheckAndGetEntegrasyonName(ref emagParam);
-			if (string.IsNullOrEmpty(emagParam.EmagAyar.LisansKodu) && MarketPlaceApi.UygulamaKodlar != null && MarketPlaceApi.UygulamaKodlar.Any((LicenceAdditionViewModel x) => x.ApplicationCode == AppResources.RestEmagService))
+			if (string.IsNullOrEmpty(emagParam.EmagAyar.LisansKodu) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any((LicenceAdditionViewModel x) => x.ApplicationCode == AppResources.RestEmagService))
 			{
-				txtLisansKodu.Text = MarketPlaceApi.UygulamaKodlar.Where((LicenceAdditionViewModel x) => x.ApplicationCode == AppResources.RestEmagService).FirstOrDefault()?.LicenceCode;
+				txtLisansKodu.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where((LicenceAdditionViewModel x) => x.ApplicationCode == AppResources.RestEmagService).FirstOrDefault()?.LicenceCode;
 			}
 			else
 			{

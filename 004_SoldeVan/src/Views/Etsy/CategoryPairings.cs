@@ -8,7 +8,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using SoldeVan.BL;
-using SoldeVan.Classes;
 using SoldeVan.Views.Shared;
 
 namespace SoldeVan.Views.Etsy

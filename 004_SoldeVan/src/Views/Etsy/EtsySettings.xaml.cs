@@ -89,11 +89,11 @@ namespace SoldeVan.Views.Etsy
 
             // An empty stored licence is pre-filled from the application licence list when it has
             // an entry for this code. A stored licence always takes precedence.
-            if (string.IsNullOrEmpty(ayar.EtsyAyar.LisansKodu) && AppLicense.UygulamaKodlar != null)
+            if (string.IsNullOrEmpty(ayar.EtsyAyar.LisansKodu) && SoldeVan.BL.Statik.UygulamaKodlar != null)
             {
-                if (AppLicense.UygulamaKodlar.Any(a => a.ApplicationCode == "Web_Entegratör"))
+                if (SoldeVan.BL.Statik.UygulamaKodlar.Any(a => a.ApplicationCode == "Web_Entegratör"))
                 {
-                    txb_LisansKodu.Text = AppLicense.UygulamaKodlar.Where(e => e.ApplicationCode == "Web_Entegratör").FirstOrDefault().LicenceCode;
+                    txb_LisansKodu.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(e => e.ApplicationCode == "Web_Entegratör").FirstOrDefault().LicenceCode;
                 }
                 else
                 {

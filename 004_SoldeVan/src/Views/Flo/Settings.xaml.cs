@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Windows;
@@ -16,11 +17,18 @@ namespace SoldeVan.Views.Flo
     /// </summary>
     public partial class Settings : UserControl
     {
+        /// <summary>
+        /// The price keys that BLUrunAktarim.FiyatTuruHesapla understands; Flo's transfer also
+        /// reads "DegisiklikYok" (leave the price unchanged).
+        /// </summary>
+        private static readonly string[] FiyatTurleri = new[] { "DegisiklikYok", "Fiyat1", "Fiyat1Kdv", "IndirimliFiyat" }
+            .Concat(Enumerable.Range(1, 20).Select(i => "UyeTipiFiyat" + i)).ToArray();
+
         public Settings()
         {
             InitializeComponent();
-            cmbFiyatTuru.ItemsSource = Pazarama.Settings.FiyatTurleri;
-            cmbIndirimliFiyat.ItemsSource = Pazarama.Settings.FiyatTurleri;
+            cmbFiyatTuru.ItemsSource = FiyatTurleri;
+            cmbIndirimliFiyat.ItemsSource = FiyatTurleri;
             SetValues();
         }
 

@@ -88,10 +88,10 @@ namespace SoldeVan.Views.Fruugo
             // When no licence is stored, the licence code of the "FRUUG" application code from the
             // company information is shown instead. It is persisted only when the user saves.
             if (string.IsNullOrEmpty(ayarlar.FRLisansKey)
-                && CompanyInformation.UygulamaKodlar != null
-                && CompanyInformation.UygulamaKodlar.Any(c => c.ApplicationCode == "FRUUG"))
+                && SoldeVan.BL.Statik.UygulamaKodlar != null
+                && SoldeVan.BL.Statik.UygulamaKodlar.Any(c => c.ApplicationCode == "FRUUG"))
             {
-                txtFRLicenseKey.Text = CompanyInformation.UygulamaKodlar.Where(c => c.ApplicationCode == "FRUUG").FirstOrDefault().LicenceCode;
+                txtFRLicenseKey.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(c => c.ApplicationCode == "FRUUG").FirstOrDefault().LicenceCode;
             }
             else
             {

@@ -9,7 +9,6 @@ using System.Windows.Controls;
 using MaterialDesignThemes.Wpf;
 using SoldeVan.BL;
 using SoldeVan.Views.Shared;
-using MarketPlace.Model.Calderel;
 
 namespace SoldeVan.Views.HepsiBurada
 {

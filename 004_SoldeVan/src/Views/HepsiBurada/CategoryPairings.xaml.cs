@@ -1,5 +1,4 @@
 using MarketPlace.Hepsiburada;
-using MarketPlace.Hepsiburada.Model;
 using MarketPlace.Model;
 using System;
 using System.Collections.Generic;

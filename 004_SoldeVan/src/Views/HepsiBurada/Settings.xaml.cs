@@ -104,12 +104,12 @@ namespace SoldeVan.Views.HepsiBurada
         {
             var ayarlar = Statik.GetAyarlar();
             // With no stored licence key, the key registered under application code "HB" is used
-            // when Helper.UygulamaKodlar has one; otherwise the stored key, which may be empty, is
+            // when SoldeVan.BL.Statik.UygulamaKodlar has one; otherwise the stored key, which may be empty, is
             // shown.
-            if (string.IsNullOrEmpty(ayarlar.HBLisansKey) && Helper.UygulamaKodlar != null)
+            if (string.IsNullOrEmpty(ayarlar.HBLisansKey) && SoldeVan.BL.Statik.UygulamaKodlar != null)
             {
-                if (Helper.UygulamaKodlar.Any(a => a.ApplicationCode == "HB"))
-                    txtLisansKey.Text = Helper.UygulamaKodlar.Where(w => w.ApplicationCode == "HB").FirstOrDefault().LicenceCode;
+                if (SoldeVan.BL.Statik.UygulamaKodlar.Any(a => a.ApplicationCode == "HB"))
+                    txtLisansKey.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(w => w.ApplicationCode == "HB").FirstOrDefault().LicenceCode;
                 else
                     txtLisansKey.Text = ayarlar.HBLisansKey;
             }

@@ -77,9 +77,9 @@ namespace SoldeVan.Views.HepsiExpress
             BLAyar ayarlar = Statik.GetAyarlar();
             // The licence code from the marketplace API is used only when no licence is stored
             // locally. A stored value always takes precedence.
-            if (String.IsNullOrEmpty(ayarlar.HepsiExpressLisansKodu) && MarketplaceApi.UygulamaKodlar != null && MarketplaceApi.UygulamaKodlar.Any(x => x.ApplicationCode == UstEntegrasyonKodu))
+            if (String.IsNullOrEmpty(ayarlar.HepsiExpressLisansKodu) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == UstEntegrasyonKodu))
             {
-                txtHepsiExpressLisansAdi.Text = MarketplaceApi.UygulamaKodlar.Where(x => x.ApplicationCode == UstEntegrasyonKodu).FirstOrDefault().LicenceCode;
+                txtHepsiExpressLisansAdi.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(x => x.ApplicationCode == UstEntegrasyonKodu).FirstOrDefault().LicenceCode;
             }
             else
                 txtHepsiExpressLisansAdi.Text = ayarlar.HepsiExpressLisansKodu;

@@ -85,10 +85,10 @@ namespace SoldeVan.Views.HepsiGlobal
             // application code "CalderelHepsiGlobal" exists. Otherwise the stored key is shown.
             if (string.IsNullOrEmpty(ayarlar.FLLisansKey))
             {
-                if (CalderelAyarlar.UygulamaKodlar != null && CalderelAyarlar.UygulamaKodlar.Any(
+                if (SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(
                     x => x.ApplicationCode == "CalderelHepsiGlobal"))
                 {
-                    txtLisansKey.Text = CalderelAyarlar.UygulamaKodlar.Where(x => x.ApplicationCode == "CalderelHepsiGlobal").FirstOrDefault().LicenceCode;
+                    txtLisansKey.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(x => x.ApplicationCode == "CalderelHepsiGlobal").FirstOrDefault().LicenceCode;
                 }
                 else
                 {

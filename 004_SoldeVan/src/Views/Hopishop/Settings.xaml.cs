@@ -11,7 +11,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using static SoldeVan.Views.Shared.LogPage;
 using System.Text.RegularExpressions;
 using SoldeVan.BL;
 using SoldeVan.Views.Shared;
@@ -85,10 +84,10 @@ namespace SoldeVan.Views.Hopishop
             // licence.
             if (string.IsNullOrEmpty(ayar.ModanisaLisansKey))
             {
-                if (MarketPlaceApi.UygulamaKodlar != null)
+                if (SoldeVan.BL.Statik.UygulamaKodlar != null)
                 {
-                    if (MarketPlaceApi.UygulamaKodlar.Any(x => x.ApplicationCode == "ProjectName"))
-                        txtLisans.Text = MarketPlaceApi.UygulamaKodlar.Where(x => x.ApplicationCode == "ProjectName").FirstOrDefault().LicenceCode;
+                    if (SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == "ProjectName"))
+                        txtLisans.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(x => x.ApplicationCode == "ProjectName").FirstOrDefault().LicenceCode;
                     else
                         txtLisans.Text = ayar.HopiLisans;
                 }

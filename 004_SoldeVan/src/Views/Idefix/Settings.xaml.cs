@@ -159,15 +159,15 @@ namespace SoldeVan.Views.Idefix
             else
                 entegrasyonmId = Statik.EntegrasyonParameters.SingleOrDefault(x => x.EntegrasyonKodu == "idefix" && x.TabloAlan == "stok_kodu")?.Deger;
             // A stored license code always wins. If none is stored, the "idefix" entry in
-            // ApiBilgileri.UygulamaKodlar is used when present. Otherwise the stored value, which
+            // SoldeVan.BL.Statik.UygulamaKodlar is used when present. Otherwise the stored value, which
             // is empty, is shown.
             if (string.IsNullOrEmpty(ayarlar.IdefixAyar.LisansKodu))
             {
-                if (ApiBilgileri.UygulamaKodlar != null)
+                if (SoldeVan.BL.Statik.UygulamaKodlar != null)
                 {
-                    if (ApiBilgileri.UygulamaKodlar.Any(x => x.ApplicationCode == "idefix"))
+                    if (SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == "idefix"))
                     {
-                        txtLicenseCode.Text = ApiBilgileri.UygulamaKodlar.FirstOrDefault(x => x.ApplicationCode == "idefix").LicenceCode;
+                        txtLicenseCode.Text = SoldeVan.BL.Statik.UygulamaKodlar.FirstOrDefault(x => x.ApplicationCode == "idefix").LicenceCode;
                     }
                     else
                         txtLicenseCode.Text = ayarlar.IdefixAyar.LisansKodu;

@@ -1,4 +1,3 @@
-using MarketPlace.Calderel.Services;
 
 namespace SoldeVan.Views.LcWaikiki
 {

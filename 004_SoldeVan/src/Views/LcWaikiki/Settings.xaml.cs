@@ -11,7 +11,6 @@ using MarketPlace.Model;
 using MarketPlace.Tools;
 using SoldeVan.Views.Shared;
 using MarketPlace.Model.MarketplaceApi;
-using MarketPlace.Calderel.entegrasyon;
 
 namespace SoldeVan.Views.LcWaikiki
 {
@@ -131,9 +130,9 @@ namespace SoldeVan.Views.LcWaikiki
             ayar = BL.Statik.GetAyarlar();
             // A stored licence key always wins. Only when none is stored is the application-level
             // LCW_LICENCE_KEY code used, if that code is present.
-            if (string.IsNullOrEmpty(ayar.LcwAyar.LisansKodu) && DataService.UygulamaKodlar != null && DataService.UygulamaKodlar.Any(x => x.ApplicationCode == "LCW_LICENCE_KEY"))
+            if (string.IsNullOrEmpty(ayar.LcwAyar.LisansKodu) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == "LCW_LICENCE_KEY"))
             {
-                txtLicenceKey.Text = DataService.UygulamaKodlar.FirstOrDefault(x => x.ApplicationCode == "LCW_LICENCE_KEY").LicenceCode;
+                txtLicenceKey.Text = SoldeVan.BL.Statik.UygulamaKodlar.FirstOrDefault(x => x.ApplicationCode == "LCW_LICENCE_KEY").LicenceCode;
             }
             else
             {

@@ -8,7 +8,6 @@ namespace SoldeVan.Views.Maximum
     using MarketPlace.Model;
     using MarketPlace.Tools;
 
-    using MarketPlaceEntegrasyonlari.IsBankGittigidiyor;
 
     using SoldeVan.Views.Shared;
 
@@ -76,13 +75,13 @@ namespace SoldeVan.Views.Maximum
             // licensing data, if there is one; otherwise it stays empty.
             if (string.IsNullOrEmpty(ayar.IsBankAyar.LisansKodu))
             {
-                if (StaticValues.LicenceUserData.UygulamaKodlar != null)
+                if (SoldeVan.BL.Statik.UygulamaKodlar != null)
                 {
-                    if (StaticValues.LicenceUserData.UygulamaKodlar.Any(c => c.ApplicationCode == "Calderel"))
+                    if (SoldeVan.BL.Statik.UygulamaKodlar.Any(c => c.ApplicationCode == "Calderel"))
                     {
                         // FirstOrDefault cannot return null here, because the Any check above has
                         // already found a match.
-                        this.txtLisansKodu.Text = StaticValues.LicenceUserData.UygulamaKodlar.Where(c => c.ApplicationCode == "Calderel").FirstOrDefault().LicenceCode;
+                        this.txtLisansKodu.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(c => c.ApplicationCode == "Calderel").FirstOrDefault().LicenceCode;
                     }
                 }
             }

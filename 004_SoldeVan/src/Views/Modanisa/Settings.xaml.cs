@@ -65,8 +65,8 @@ namespace SoldeVan.Views.Modanisa
 
             // When no licence key is stored yet, the key registered for this application code is
             // offered instead. It only ends up stored once the user saves.
-            if (string.IsNullOrEmpty(ayarlar.ModanisaLisansKey) && ExtendsVariableMarketplaceApi.UygulamaKodlar != null && ExtendsVariableMarketplaceApi.UygulamaKodlar.Any(i => i.ApplicationCode == "133315007"))
-                txtLisansKey.Text = ExtendsVariableMarketplaceApi.UygulamaKodlar.Where(i => i.ApplicationCode == "133315007").FirstOrDefault().LicenceCode;
+            if (string.IsNullOrEmpty(ayarlar.ModanisaLisansKey) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(i => i.ApplicationCode == "133315007"))
+                txtLisansKey.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(i => i.ApplicationCode == "133315007").FirstOrDefault().LicenceCode;
             else
                 txtLisansKey.Text = ayarlar.ModanisaLisansKey;
 

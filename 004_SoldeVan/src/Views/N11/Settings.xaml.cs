@@ -1,6 +1,5 @@
 using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
-using MarketPlace.N11;
 using MarketPlace.Tools;
 using System;
 using System.Collections.Generic;

@@ -20,7 +20,7 @@ namespace SoldeVan.Views.Pazarama
         /// <summary>
         /// The price keys that BLUrunAktarim.FiyatTuruHesapla understands.
         /// </summary>
-        internal static readonly string[] FiyatTurleri = new[] { "Fiyat1", "Fiyat1Kdv", "IndirimliFiyat" }
+        private static readonly string[] FiyatTurleri = new[] { "Fiyat1", "Fiyat1Kdv", "IndirimliFiyat" }
             .Concat(Enumerable.Range(1, 20).Select(i => "UyeTipiFiyat" + i)).ToArray();
 
         public Settings()

@@ -91,10 +91,10 @@ namespace SoldeVan.Views.PttAVM
             // If no licence code is saved, the one registered for the PTTAVM application is shown
             // instead, so the first save stores it.
             if (string.IsNullOrEmpty(ayarlar.PttAVMAyar.LisansKodu)
-                && SelfInformationForCustomer.UygulamaKodlar != null
-                && SelfInformationForCustomer.UygulamaKodlar.Any(c => c.ApplicationCode == "PTTAVM"))
+                && SoldeVan.BL.Statik.UygulamaKodlar != null
+                && SoldeVan.BL.Statik.UygulamaKodlar.Any(c => c.ApplicationCode == "PTTAVM"))
             {
-                txtLisansKodu.Text = SelfInformationForCustomer.UygulamaKodlar.Where(c => c.ApplicationCode == "PTTAVM").FirstOrDefault().LicenceCode;
+                txtLisansKodu.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(c => c.ApplicationCode == "PTTAVM").FirstOrDefault().LicenceCode;
             }
             else
                 txtLisansKodu.Text = ayarlar.PttAVMAyar.LisansKodu;

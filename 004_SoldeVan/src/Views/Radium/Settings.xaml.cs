@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Windows;
@@ -16,11 +17,17 @@ namespace SoldeVan.Views.Radium
     /// </summary>
     public partial class Settings : UserControl
     {
+        /// <summary>
+        /// The price keys that BLUrunAktarim.FiyatTuruHesapla understands.
+        /// </summary>
+        private static readonly string[] FiyatTurleri = new[] { "Fiyat1", "Fiyat1Kdv", "IndirimliFiyat" }
+            .Concat(Enumerable.Range(1, 20).Select(i => "UyeTipiFiyat" + i)).ToArray();
+
         public Settings()
         {
             InitializeComponent();
-            cmbSatisFiyatiTuru.ItemsSource = Pazarama.Settings.FiyatTurleri;
-            cmbIndirimliFiyatTuru.ItemsSource = Pazarama.Settings.FiyatTurleri;
+            cmbSatisFiyatiTuru.ItemsSource = FiyatTurleri;
+            cmbIndirimliFiyatTuru.ItemsSource = FiyatTurleri;
             SetValues();
         }
 

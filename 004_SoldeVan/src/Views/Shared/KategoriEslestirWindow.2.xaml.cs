@@ -214,7 +214,7 @@ namespace SoldeVan.Views.Shared
             calderelIsBusy = true;
             // A selection made while a load is running is ignored, and the marketplace panel is
             // not refreshed for it.
-            if (!_omniKategoriWorker.IsBusy)
+            if (!OmniKategoriWorker.IsBusy)
             {
                 OmniKategoriWorkerParams par = new OmniKategoriWorkerParams
                 {
@@ -229,7 +229,7 @@ namespace SoldeVan.Views.Shared
                     // The panel is disabled so no level can be clicked while the worker replaces
                     // it.
                     WrapPanelContainer.IsEnabled = false;
-                    _omniKategoriWorker.RunWorkerAsync(par);
+                    OmniKategoriWorker.RunWorkerAsync(par);
                 }
                 else
                 {
@@ -243,7 +243,7 @@ namespace SoldeVan.Views.Shared
         {
             // This guard also absorbs the SelectionChanged events raised while the worker rebuilds
             // list boxes.
-            if (!_omniKategoriWorker.IsBusy)
+            if (!OmniKategoriWorker.IsBusy)
             {
                 ListBox listBox = (ListBox)sender;
                 // The list box name must be a six-character prefix followed by its level number.
@@ -269,7 +269,7 @@ namespace SoldeVan.Views.Shared
                     pnlTopluKategoriEslestir.Visibility = Visibility.Visible;
 
                 lblTopluKategoriEslestir.Visibility = Visibility.Collapsed;
-                _omniKategoriWorker.RunWorkerAsync(par);
+                OmniKategoriWorker.RunWorkerAsync(par);
 
             }
         }

@@ -313,7 +313,7 @@ namespace SoldeVan.Views.Shared
 			// worker finishes.
 			pnlBarkodListesi.Visibility = Visibility.Collapsed;
 			// Hepsiburada integrations never show the mapped-product transfer button.
-			if (isShow && entegrasyonTipi != EntegrasyonTipi.Hepsiburada && entegrasyonTipi != EntegrasyonTipi.HepsiburadaV2)
+			if (isShow && _entegrasyonTipi != EntegrasyonTipi.Hepsiburada && _entegrasyonTipi != EntegrasyonTipi.HepsiburadaV2)
 			{
 				btnEslestirmeliUrunAktarim.Visibility = Visibility.Visible;
 			}

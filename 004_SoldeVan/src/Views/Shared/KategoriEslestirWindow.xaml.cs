@@ -32,7 +32,7 @@ namespace SoldeVan.Views.Shared
         /// Marketplace whose category tree is mapped. It selects labels, visible panels and the
         /// button flow.
         /// </summary>
-        EntegrasyonTipi _tip;
+        EntegrasyonTipi _entegrasyonTipi;
         /// <summary>
         /// Null for a new mapping. When set, the screen is in edit mode for this saved mapping.
         /// </summary>
@@ -41,6 +41,15 @@ namespace SoldeVan.Views.Shared
         bool isClosed = false;
 
         long UstKategoriID = 0;
+
+        // State the handlers record; nothing reads it back yet.
+        OmniCategoryModel CategoryIdCheck;
+        bool isOpenDropDown;
+        bool _Sonkategoriwrklst;
+        string catlistname;
+        string _cbListboxName;
+        bool _isInited;
+        bool calderelIsBusy;
         #endregion
 
         #region Nesneler
@@ -58,7 +67,7 @@ namespace SoldeVan.Views.Shared
 
         BLAyar ayarlar = Statik.GetAyarlar();
 
-        List<Kategori> CalderelKategoriList = new List<Kategori>();
+        List<Kategori> _calderelKategoriler = new List<Kategori>();
 
         bool tanimWorkerStatus = true;
         #endregion
@@ -67,7 +76,7 @@ namespace SoldeVan.Views.Shared
         {
             InitializeComponent();
 
-            this._tip = _tip;
+            this._entegrasyonTipi = _tip;
             _eslestirme = p;
 
             OmniKategoriWorker.DoWork += OmniKategoriWorker_DoWork;
@@ -250,15 +259,15 @@ namespace SoldeVan.Views.Shared
 
         OnixKategoriFonksiyonlari fukat = new OnixKategoriFonksiyonlari();
 
-        Modanisa modanisaBL = new Modanisa();
+        Modanisa modanisa = new Modanisa();
         Pazarama pazaramaBL = new Pazarama();
         Flo floBL = new Flo();
         HepsiBuradaV2 hepsiBL = new HepsiBuradaV2();
         PttAvmBl pttAVMBL = new PttAvmBl();
-        Idefix IdefixBL = new Idefix();
+        Idefix idefixApi = new Idefix();
         Etsy etsyBL = new Etsy();
         Boyner boynerBL = new Boyner();
-        AmazonApi amazonkat = new AmazonApi(EntegrasyonTipi.Amazon);
+        AmazonApi amazonApi = new AmazonApi(EntegrasyonTipi.Amazon);
         SoldeVan.BL.Emag emagkat = new SoldeVan.BL.Emag();
         SoldeVan.BL.Dalrolor dalrolor = new SoldeVan.BL.Dalrolor();
 
@@ -271,7 +280,7 @@ namespace SoldeVan.Views.Shared
             {
                 OmniKategoriWorkerParams paramOluk = new OmniKategoriWorkerParams
                 {
-                    Tip = _tip,
+                    Tip = _entegrasyonTipi,
                     LbTip = KategoriWorkerIslemTipi.TipListeleme,
                     CmbOluk = cbOmniKategoriOluikUst,
                     CmbTip = cbOmniKategoriTipUst,
@@ -312,7 +321,7 @@ namespace SoldeVan.Views.Shared
             {
                 OmniKategoriWorkerParams paramTip = new OmniKategoriWorkerParams
                 {
-                    Tip = _tip,
+                    Tip = _entegrasyonTipi,
                     LbTip = KategoriWorkerIslemTipi.TipListeleme,
                     IsFirstDropdown = false,
                     CmbOluk = cbOmniKategoriOluikUst,

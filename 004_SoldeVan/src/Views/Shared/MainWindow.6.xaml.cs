@@ -345,7 +345,7 @@ namespace SoldeVan.Views.Shared
         {
             InfoPopup.IsOpen = false;
         }
-        public void PopupShow(string title, string content, InfoStatus type)
+        public void PopupShow(string title, string content = "", InfoStatus type = InfoStatus.Info)
         {
             PopupTitleLabel.Content = title;
             StringBuilder sb = new StringBuilder();

@@ -1,14 +1,9 @@
 using MarketPlace.Model;
-using MarketPlace.Model.WMS.Model;
 using MarketPlace.Model.WmsModel;
 using MarketPlace.Tools;
-using MarketPlace.WMS.Calderel;
 using MaterialDesignThemes.Wpf;
 using RabbitMQ.Client;
 using RabbitMQ.Client.Events;
-using Calderel.WMS.MarketPlace.Tools.Processes;
-using Calderel.WMS.Model;
-using MarketPlace.WMS.Tools.WMS;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -27,11 +22,6 @@ using ComboBox = System.Windows.Controls.ComboBox;
 using Button = System.Windows.Controls.Button;
 using WebResponse = MarketPlace.Model.WebResponse;
 using MarketPlace.Amazon.MWS.Tools;
-using MarketPlace.Trendyol.Tools.Model;
-using MarketPlace.Tools.Model;
-using SoldeVan.Views.Shared.Pazaryeri;
-using SoldeVan.Views.Shared.Pazaryeri.Log;
-using SoldeVan.BL.WMS;
 using System.Text.Json;
 
 namespace SoldeVan.Views.Shared

@@ -23,7 +23,6 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Threading;
 using SoldeVan.BL;
-using SoldeVan.Views.Log;
 using SoldeVan.Views.Shared;
 
 using Color = System.Windows.Media.Color;

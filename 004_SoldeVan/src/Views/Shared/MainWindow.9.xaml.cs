@@ -97,6 +97,9 @@ namespace SoldeVan.Views.Shared
                 connectionName = connectionName + "_" + version.ToString();
             }
             connectionName = connectionName + "_" + Environment.MachineName;
+            // Saving the settings again replaces the connection: the old one's consumers would
+            // otherwise ack on the new channels.
+            Connection?.Close();
             Connection = connectionFactory.CreateConnection(connectionName);
             // Listening starts only after Connection is assigned, since the listener depends on
             // it.

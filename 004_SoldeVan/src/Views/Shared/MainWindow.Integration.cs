@@ -13,7 +13,6 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using SoldeVan.BL;
-using SoldeVan.BL.Entities;
 using SoldeVan.Views.Shared;
 
 namespace SoldeVan.Views.Shared
@@ -345,9 +344,10 @@ namespace SoldeVan.Views.Shared
         #region TYGO
         public void BindTYGOKafkaAyar(BLKafkaAyar bLKafkaAyar)
         {
-            // Only one consumer thread is ever started. The settings argument is not used; the
-            // settings are read again inside the thread.
-            if (rabbitThread == null)
+            // One consumer thread runs at a time; a thread that ended (settings incomplete or the
+            // transfer switched off) is started again, e.g. after the settings are saved. The
+            // settings argument is not used; the settings are read again inside the thread.
+            if (rabbitThread == null || !rabbitThread.IsAlive)
             {
                 rabbitThread = new Thread(ConnectToTYGO);
                 rabbitThread.Start();
@@ -356,7 +356,7 @@ namespace SoldeVan.Views.Shared
 
         private void ConnectToTYGO()
         {
-            var kafkaAyar = Ayarlar.TYGOKafkaAyar;
+            var kafkaAyar = Statik.GetAyarlar().TYGOKafkaAyar;
             // Every connection setting must be non-empty; otherwise the thread ends without
             // connecting.
             if (kafkaAyar != null && !String.IsNullOrEmpty(kafkaAyar.BootstrapServers) && !string.IsNullOrEmpty(kafkaAyar.GroupId) && !string.IsNullOrEmpty(kafkaAyar.SaslUsername) && !string.IsNullOrEmpty(kafkaAyar.SaslPassword) && !string.IsNullOrEmpty(kafkaAyar.Topic))

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using SoldeVan.Views.ProductManagement;
 
 namespace SoldeVan.Views.Shared
 {

@@ -1,7 +1,5 @@
 using MarketPlace.Model;
-using MarketPlace.Model.Attributes;
 using MarketPlace.Model.MarketplaceApi;
-using MarketPlace.Skroutz;
 using MarketPlace.Tools;
 using RestSharp;
 using System;
@@ -19,7 +17,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using SoldeVan.BL;
 using SoldeVan.Views.Shared;
-using static SoldeVan.BL.Logger;
 
 namespace SoldeVan.Views.Skroutz
 {
@@ -70,9 +67,9 @@ namespace SoldeVan.Views.Skroutz
             // entry whose code is "SoldeVan", if one exists.
             if (string.IsNullOrEmpty(Ayar.SkroutzAyar.LisansKodu))
             {
-                if (AyarlarWizard.UygulamaKodlar != null && AyarlarWizard.UygulamaKodlar.Any(x => x.ApplicationCode == "SoldeVan"))
+                if (SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == "SoldeVan"))
                 {
-                    txtLisansKodu.Text = AyarlarWizard.UygulamaKodlar.Where(x => x.ApplicationCode == "SoldeVan").FirstOrDefault().LicenceCode;
+                    txtLisansKodu.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(x => x.ApplicationCode == "SoldeVan").FirstOrDefault().LicenceCode;
                 }
                 else
                     txtLisansKodu.Text = Ayar.SkroutzAyar.LisansKodu;

@@ -166,11 +166,11 @@ namespace SoldeVan.Views.Trendyol
             // shown.
             if (string.IsNullOrEmpty(ayar.TYLisansKey))
             {
-                if (ConnectionInfo.UygulamaKodlar != null)
+                if (SoldeVan.BL.Statik.UygulamaKodlar != null)
                 {
-                    if (ConnectionInfo.UygulamaKodlar.Any(t => t.ApplicationCode == "2c304ae860f07498c824cf4236a1e248"))
+                    if (SoldeVan.BL.Statik.UygulamaKodlar.Any(t => t.ApplicationCode == "2c304ae860f07498c824cf4236a1e248"))
                     {
-                        txtLisans.Text = ConnectionInfo.UygulamaKodlar.FirstOrDefault(t => t.ApplicationCode == "2c304ae860f07498c824cf4236a1e248").LicenceCode;
+                        txtLisans.Text = SoldeVan.BL.Statik.UygulamaKodlar.FirstOrDefault(t => t.ApplicationCode == "2c304ae860f07498c824cf4236a1e248").LicenceCode;
                     }
                     else
                     {

@@ -104,9 +104,9 @@ namespace SoldeVan.Views.TrendyolGO
 
 			// When no licence key is stored, the key falls back to the licence code of the
 			// "entegrasyonid" application, if one is present.
-			if (string.IsNullOrEmpty(settings.TYLisansKey) && Extends.UygulamaKodlar != null && Extends.UygulamaKodlar.Any(a => a.ApplicationCode == "entegrasyonid"))
+			if (string.IsNullOrEmpty(settings.TYLisansKey) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(a => a.ApplicationCode == "entegrasyonid"))
 			{
-				txtTYGOSiparisAktarimAnahtar.Text = Extends.UygulamaKodlar.Where(a => a.ApplicationCode == "entegrasyonid").FirstOrDefault().LicenceCode;
+				txtTYGOSiparisAktarimAnahtar.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(a => a.ApplicationCode == "entegrasyonid").FirstOrDefault().LicenceCode;
 			}
 			else
 			{

@@ -88,10 +88,10 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             // A stored licence code takes priority. Only when it is empty does the code come from
             // the licensed application entry "TrendyolIhracatMerkezi".
             if (string.IsNullOrEmpty(ayar.TrendyolIhracatMerkeziAyar.LisansKodu)
-                && LicenseCustomization.UygulamaKodlar != null
-                && LicenseCustomization.UygulamaKodlar.Any(x => x.ApplicationCode == "TrendyolIhracatMerkezi"))
+                && SoldeVan.BL.Statik.UygulamaKodlar != null
+                && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == "TrendyolIhracatMerkezi"))
             {
-                txtLicenceCode.Text = LicenseCustomization.UygulamaKodlar.Where(x => x.ApplicationCode == "TrendyolIhracatMerkezi").FirstOrDefault().LicenceCode;
+                txtLicenceCode.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(x => x.ApplicationCode == "TrendyolIhracatMerkezi").FirstOrDefault().LicenceCode;
             }
             else
             {

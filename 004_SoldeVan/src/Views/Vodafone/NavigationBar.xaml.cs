@@ -1,7 +1,4 @@
-using MarketPlace.BL;
-using MarketPlace.DataContext;
 using MarketPlace.Model;
-using MarketPlace.ViewModel.MarketPlaceModel;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Media;

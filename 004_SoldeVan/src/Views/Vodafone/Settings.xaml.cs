@@ -100,8 +100,8 @@ namespace SoldeVan.Views.Vodafone
 
             // If no licence is saved yet, the code issued for the Vodafone application is used
             // when one exists. Otherwise the saved value is shown, even if it is empty.
-            if (string.IsNullOrEmpty(Ayarlar.VodafoneLisans) && ApiService.UygulamaKodlar != null && ApiService.UygulamaKodlar.Any(x => x.ApplicationCode == ConfigurationObjects.MARKETPLACE_VODAFONE_KODU))
-                txtVdLisans.Text = ApiService.UygulamaKodlar.FirstOrDefault(x => x.ApplicationCode == ConfigurationObjects.MARKETPLACE_VODAFONE_KODU).LicenceCode;
+            if (string.IsNullOrEmpty(Ayarlar.VodafoneLisans) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == ConfigurationObjects.MARKETPLACE_VODAFONE_KODU))
+                txtVdLisans.Text = SoldeVan.BL.Statik.UygulamaKodlar.FirstOrDefault(x => x.ApplicationCode == ConfigurationObjects.MARKETPLACE_VODAFONE_KODU).LicenceCode;
             else
                 txtVdLisans.Text = Ayarlar.VodafoneLisans;
 

@@ -12,6 +12,7 @@ namespace MarketPlace.Omni.Insider
 {
     internal partial class BLeInvoice : BLUrunAktarim
     {
+        private MarketPlace.Model.BLAyar blAyar = SoldeVan.BL.Statik.GetAyarlar();
         public List<Package> Getinvoice(SiparisListeRequestModel siparisListeRequestModel)
         {
             Statik.SetDurumLabel("Başlıyor..");

@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using SoldeVan.BL;
-using SoldeVan.DAL;
 using SoldeVan.Views.Shared.UserControls;
 
 namespace SoldeVan.Views.Shared.NavigationBars

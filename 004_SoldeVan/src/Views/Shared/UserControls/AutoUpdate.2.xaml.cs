@@ -1,21 +1,8 @@
 using MarketPlace.Amazon;
-using MarketPlace.Hepsiburada;
-using MarketPlace.HepsiburadaService;
 using MarketPlace.Model;
-using MarketPlace.Model.HepsiBurada;
 using MarketPlace.Model.MarketplaceApi;
-using MarketPlace.N11;
-using MarketPlace.N11Entegrasyon;
 using MarketPlace.Calderel;
 using MarketPlace.Tools;
-using MarketPlace.Trendyol;
-using MarketPlace.TrendyolApi;
-using MarketPlace.VelmieAPI;
-using MarketPlace.Walmart;
-using MarketPlace.WooCommerceAPI;
-using MarketPlace.Ciceksepeti;
-using MarketPlace.OpenCart;
-using MarketPlace.WalmartCanada;
 using Newtonsoft.Json;
 using RabbitMQ.Client;
 using RestSharp;
@@ -27,11 +14,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using SoldeVan.BL;
-using MarketPlace.Pazarama;
-using MarketPlace.ePttAvm;
-using SoldeVan.Views.Windows;
-using MarketPlace.Pazaruvam;
-using MarketPlace.Mediamarkt;
 
 namespace SoldeVan.Views.Shared.UserControls
 {
@@ -72,7 +54,7 @@ namespace SoldeVan.Views.Shared.UserControls
 
             var urunAktarPazaryerIsimleri = new List<ComboBoxCheckBoxItem>();
 
-            foreach (var item in Statik.uygulamaKodlari.UygulamaKodlar)
+            foreach (var item in SoldeVan.BL.Statik.UygulamaKodlar)
             {
                 // The integration type is found by matching the enum's value text against the
                 // licensed application code. The code is not the display name. For example,
@@ -345,8 +327,8 @@ namespace SoldeVan.Views.Shared.UserControls
 
             // The item sources must be assigned before the restore loops below. Those loops walk
             // Items, which is empty until a source is set.
-            wpPazaryerleri.ItemsSource = pazaryerIsimleri;
-            wpAutoUpdatePazaryerleri.ItemsSource = urunAktarPazaryerIsimleri;
+            cmbSiparisPazaryerleri.ItemsSource = pazaryerIsimleri;
+            cmbUrunPazaryerleri.ItemsSource = urunAktarPazaryerIsimleri;
 
             // The saved selections are grouped by integration kind. At most the first group of
             // each kind is used: order import here, then stock and product below.
@@ -362,7 +344,7 @@ namespace SoldeVan.Views.Shared.UserControls
                     {
                         // A saved platform that is not in the list this session, for example
                         // because it is unlicensed or unsaved, is ignored without an error.
-                        foreach (ComboBoxCheckBoxItem secilenPazaryeri in wpPazaryerleri.Items)
+                        foreach (ComboBoxCheckBoxItem secilenPazaryeri in cmbSiparisPazaryerleri.Items)
                         {
                             // Matching is numeric. Every item's Value is the enum's integer
                             // written as a string, and the stored selection is converted the same
@@ -376,7 +358,7 @@ namespace SoldeVan.Views.Shared.UserControls
                         // With three saved platforms of which one is no longer listed, it still
                         // reads "3 Pazaryeri Seçildi". It is rewritten on every pass, so only the
                         // last value remains.
-                        wpPazaryerleri.Text = $"{seciliPazaryeri.Pazaryeri.Count} Pazaryeri Seçildi";
+                        cmbSiparisPazaryerleri.Text = $"{seciliPazaryeri.Pazaryeri.Count} Pazaryeri Seçildi";
                     }
                     // The order switch takes the saved flag as is, whether true or false.
                     cbAlwaysOrders.IsChecked = seciliPazaryeri.AktarimAktif;
@@ -393,7 +375,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     foreach (var item in seciliPazaryeri2.Pazaryeri)
                     {
-                        foreach (ComboBoxCheckBoxItem secilenPazaryeri in wpAutoUpdatePazaryerleri.Items)
+                        foreach (ComboBoxCheckBoxItem secilenPazaryeri in cmbUrunPazaryerleri.Items)
                         {
                             if (Convert.ToInt32(secilenPazaryeri.Value) == Convert.ToInt32(item))
                             {
@@ -402,7 +384,7 @@ namespace SoldeVan.Views.Shared.UserControls
                         }
                         // Like the order caption, this shows the saved count and is overwritten on
                         // each pass.
-                        wpAutoUpdatePazaryerleri.Text = $"{seciliPazaryeri2.Pazaryeri.Count} Pazaryeri Seçildi";
+                        cmbUrunPazaryerleri.Text = $"{seciliPazaryeri2.Pazaryeri.Count} Pazaryeri Seçildi";
                     }
                     // The stock switch is only ever set to true here. A saved false leaves the
                     // control as it was.

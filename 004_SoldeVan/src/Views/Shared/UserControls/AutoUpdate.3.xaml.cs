@@ -21,7 +21,7 @@ namespace SoldeVan.Views.Shared.UserControls
             try
             {
                 List<string> selectedItems = new List<string>();
-                foreach (ComboBoxCheckBoxItem item in cmbProduct.Items)
+                foreach (ComboBoxCheckBoxItem item in cmbUrunPazaryerleri.Items)
                 {
                     if (item.IsChecked) selectedItems.Add(item.Value);
                 }
@@ -29,11 +29,11 @@ namespace SoldeVan.Views.Shared.UserControls
                 // it is ignored so the toggle still takes effect.
                 if (selectedItems.Count > 0)
                 {
-                    cmbProduct.Text = $"{selectedItems.Count} Platform Seçildi";
+                    cmbUrunPazaryerleri.Text = $"{selectedItems.Count} Platform Seçildi";
                 }
                 else
                 {
-                    cmbProduct.Text = "Platform Seçiniz";
+                    cmbUrunPazaryerleri.Text = "Platform Seçiniz";
                 }
             }
             catch { }
@@ -188,7 +188,7 @@ namespace SoldeVan.Views.Shared.UserControls
             // middle of a run. If the worker is busy, the timer is left running.
             if (!StaticVariables.isEnableTimerWorker)
             {
-                if (!background.timerWorker.IsBusy)
+                if (!backgroundWorkers.timerWorker.IsBusy)
                 {
                     MainWindow.main.Log("Bekleyen otomatik sipariş tamamlanacak. Bu süre 1 dakika kadar sürebilir.");
                     timers.timer.Stop();
@@ -199,7 +199,7 @@ namespace SoldeVan.Views.Shared.UserControls
         {
             #region getselectedplatforms
             List<EntegrasyonTipi> selectedPlatforms = new List<EntegrasyonTipi>();
-            foreach (ComboBoxCheckBoxItem item in cmbPlatform.Items)
+            foreach (ComboBoxCheckBoxItem item in cmbSiparisPazaryerleri.Items)
             {
                 if (item.IsChecked)
                 {
@@ -211,37 +211,37 @@ namespace SoldeVan.Views.Shared.UserControls
             {
                 // Resetting the toggle raises its handler again before the warning popup is shown;
                 // the return then ends this start attempt.
-                tgPlatformAuto.IsChecked = false; new PopupWindow("Uyarı", "Otomatik siparişler için en az bir platform seçmelisiniz", InfoStatus.Error).ShowDialog(); return;
+                tgOrderAuto.IsChecked = false; new PopupWindow("Uyarı", "Otomatik siparişler için en az bir platform seçmelisiniz", InfoStatus.Error).ShowDialog(); return;
             }
 
             #endregion
             // A start happens only when the worker is idle and the flag is off. If the flag is
             // already set while the worker is idle, neither branch runs and nothing happens.
-            if (!background.timerWorker.IsBusy && !StaticVariables.isEnableTimerWorker)
+            if (!backgroundWorkers.timerWorker.IsBusy && !StaticVariables.isEnableTimerWorker)
             {
 
                 StaticVariables.isEnableTimerWorker = true;
                 lbOrderAuto.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF5484A2");
                 lbOrderAuto.Content = "Devam Ediyor";
-                timers.timer.Interval = new TimeSpan(0, ayar.OtomatikGuncellemeSuresi, 0);
+                timers.timer.Interval = new TimeSpan(0, gelenAyarlar.OtomatikGuncellemeSuresi, 0);
                 timers.timer.Start();
                 // The start date is set only on the first start after a stop. The shown first-run
                 // time is counted from that date, so a later start without a stop still reports
                 // the earlier time.
                 if (StaticVariables.dtAutoOrderStartDate == null)
                 {
-                    timers.timer.Interval = new TimeSpan(0, ayar.OtomatikGuncellemeSuresi, 0);
+                    timers.timer.Interval = new TimeSpan(0, gelenAyarlar.OtomatikGuncellemeSuresi, 0);
                     timers.timer.Start();
                     StaticVariables.dtAutoOrderStartDate = DateTime.Now;
                 }
-                MainWindow.main.Log("Otomatik sipariş, " + ayar.OtomatikGuncellemeSuresi +
+                MainWindow.main.Log("Otomatik sipariş, " + gelenAyarlar.OtomatikGuncellemeSuresi +
                     " dakikada bir başlatıldı\nİlk çalışma : "
-                    + StaticVariables.dtAutoOrderStartDate.Value.AddMinutes(ayar.OtomatikGuncellemeSuresi).ToString("dd.MM.yyyy HH:mm"));
+                    + StaticVariables.dtAutoOrderStartDate.Value.AddMinutes(gelenAyarlar.OtomatikGuncellemeSuresi).ToString("dd.MM.yyyy HH:mm"));
 
                 SeciliPazaryerleri aktarim = new SeciliPazaryerleri();
                 aktarim.AktarimTip = "orderTimerAPI";
                 aktarim.AktarimAktif = true;
-                // The order entry stores the platforms picked in cmbPlatform, not
+                // The order entry stores the platforms picked in cmbSiparisPazaryerleri, not
                 // autoProductPlatforms.
                 aktarim.Pazaryeri = selectedPlatforms;
                 if (StaticVariables.Pazaryerleri.FindIndex(p => p.AktarimTip == "orderTimerAPI") > -1) //zaten listede varsa
@@ -263,7 +263,7 @@ namespace SoldeVan.Views.Shared.UserControls
                         Code = "C022",
                         Message = "Otomatik siparişleriniz AKTİF duruma getirldi." +
                             $"\nİlk çalışma: " +
-                            $"{StaticVariables.dtAutoOrderStartDate.Value.AddMinutes(ayar.OtomatikGuncellemeSuresi).ToString("dd.MM.yyyy HH:mm")}" +
+                            $"{StaticVariables.dtAutoOrderStartDate.Value.AddMinutes(gelenAyarlar.OtomatikGuncellemeSuresi).ToString("dd.MM.yyyy HH:mm")}" +
                             $" Aktif işlem yapılan pazaryerlerinizin aktarımları sonlanınca aktarıma başlanılacaktır." +
                             $"\nEtkilenen Pazaryerleri : " +
                             $"{string.Join("-", StaticVariables.Pazaryerleri.Where(c => c.AktarimTip == "orderTimerAPI")?.FirstOrDefault()?.Pazaryeri.Select(x => x).ToList())}"
@@ -273,7 +273,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 { }
                 return;
             }
-            else if (background.timerWorker.IsBusy)
+            else if (backgroundWorkers.timerWorker.IsBusy)
             {
                 new PopupWindow("Uyarı", "Otomatik sipariş şuanda zaten çalışmaktadır", InfoStatus.Error).ShowDialog();
                 return;

@@ -50,14 +50,14 @@ namespace SoldeVan.Views.Shared.UserControls
             // null stops it.
             if (tgOrderAuto.IsChecked == true)
             {
-                SalesNumberStarted();
+                PlatformAutoStart();
                 // The label names the action the next click will take, so it reads "Durdur" while
                 // fetching is running.
                 lblOrderAutoTitle.Content = "Durdur";
             }
             else
             {
-                ShutDownNumberStarted();
+                OrderPlatformAutoStop();
                 lblOrderAutoTitle.Content = "Başlat";
             }
             // Saved after both branches, so the stored choice always follows the switch state.

@@ -6,8 +6,26 @@ namespace SoldeVan.Views.Shared.UserControls
 {
     public partial class AutoUpdate : System.Windows.Controls.UserControl
     {
+        /// <summary>
+        /// Shows a product transfer report on the row of its marketplace. Workers call it from their
+        /// own thread, so the controls are written through the dispatcher.
+        /// </summary>
+        internal void SetProductStatus(ProductStatusReport report)
+        {
+            Dispatcher.Invoke(new ProgressUpdate(this, report).Apply);
+        }
+
         private sealed partial class ProgressUpdate
         {
+            private readonly AutoUpdate owner;
+            private readonly ProductStatusReport progress;
+
+            internal ProgressUpdate(AutoUpdate owner, ProductStatusReport progress)
+            {
+                this.owner = owner;
+                this.progress = progress;
+            }
+
             /// <summary>
             /// Routes one progress report to the row of controls for its marketplace. Each branch
             /// matches a single EntegrasyonTipi value and writes only to the controls whose name

@@ -14,12 +14,12 @@ namespace SoldeVan.Views.Shared.UserControls
     /// </summary>
     public partial class AutoUpdate : UserControl
     {
-        private BLAyar _blAyar;
+        private BLAyar gelenAyarlar;
         /// <summary>
         /// Background workers that run the scheduled update jobs.
         /// </summary>
-        private BackgroundWorkers _backgroundWorkers;
-        private MarketplaceTimers _marketplaceTimers;
+        private BackgroundWorkers backgroundWorkers;
+        private MarketplaceTimers timers;
         /// <summary>
         /// Shared instance other code reaches through the type; it holds whichever AutoUpdate was
         /// last assigned, and stays null until one is.

@@ -31,7 +31,7 @@ namespace SoldeVan.Views.Shared.UserControls
             timers = MarketplaceTimers.GetInstense();
 
             #region Trendyol
-            if (StaticVariables.Lisans.UygulamaKodlar.Any(x => x.ApplicationCode == MarketPlace.Model.MarketplaceApi.LisansUrunKodEnum.Trendyol))
+            if (SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == MarketPlace.Model.MarketplaceApi.LisansUrunKodEnum.Trendyol))
             {
                 var pazaryeriAyarDurum = DBIslemleri.AyarDurumGetir(EntegrasyonTipi.TrendyolCom);
                 if (pazaryeriAyarDurum.PlatformTipi != EntegrasyonTipi.Pazaryeri)
@@ -46,7 +46,7 @@ namespace SoldeVan.Views.Shared.UserControls
             #endregion
 
             #region N11
-            if (StaticVariables.Lisans.UygulamaKodlar.Any(x => x.ApplicationCode == MarketPlace.Model.MarketplaceApi.LisansUrunKodEnum.N11))
+            if (SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == MarketPlace.Model.MarketplaceApi.LisansUrunKodEnum.N11))
             {
                 var pazaryeriAyarDurum = DBIslemleri.AyarDurumGetir(EntegrasyonTipi.N11);
                 if (pazaryeriAyarDurum.PlatformTipi != EntegrasyonTipi.Pazaryeri)
@@ -60,7 +60,7 @@ namespace SoldeVan.Views.Shared.UserControls
             }
             #endregion
             #region HepsiBurada
-            if (StaticVariables.Lisans.UygulamaKodlar.Any(x => x.ApplicationCode == MarketPlace.Model.MarketplaceApi.LisansUrunKodEnum.HepsiBurada))
+            if (SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == MarketPlace.Model.MarketplaceApi.LisansUrunKodEnum.HepsiBurada))
             {
                 var pazaryeriAyarDurum = DBIslemleri.AyarDurumGetir(EntegrasyonTipi.HepsiBurada);
                 if (pazaryeriAyarDurum.PlatformTipi != EntegrasyonTipi.Pazaryeri)
@@ -74,7 +74,7 @@ namespace SoldeVan.Views.Shared.UserControls
             }
             #endregion
             #region AmazonEU
-            if (StaticVariables.Lisans.UygulamaKodlar.Any(x => x.ApplicationCode == MarketPlace.Model.MarketplaceApi.LisansUrunKodEnum.AmazonEU))
+            if (SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == MarketPlace.Model.MarketplaceApi.LisansUrunKodEnum.AmazonEU))
             {
                 var pazaryeriAyarDurum = DBIslemleri.AyarDurumGetir(EntegrasyonTipi.AmazonEU);
                 if (pazaryeriAyarDurum.PlatformTipi != EntegrasyonTipi.Pazaryeri)
@@ -88,7 +88,7 @@ namespace SoldeVan.Views.Shared.UserControls
             }
             #endregion
             #region ÇiçekSepeti
-            if (StaticVariables.Lisans.UygulamaKodlar.Any(x => x.ApplicationCode == MarketPlace.Model.MarketplaceApi.LisansUrunKodEnum.ÇiçekSepeti))
+            if (SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == MarketPlace.Model.MarketplaceApi.LisansUrunKodEnum.ÇiçekSepeti))
             {
                 var pazaryeriAyarDurum = DBIslemleri.AyarDurumGetir(EntegrasyonTipi.ÇiçekSepeti);
                 if (pazaryeriAyarDurum.PlatformTipi != EntegrasyonTipi.Pazaryeri)
@@ -102,7 +102,7 @@ namespace SoldeVan.Views.Shared.UserControls
             }
             #endregion
             #region ÇiçekSepetiEU
-            if (StaticVariables.Lisans.UygulamaKodlar.Any(x => x.ApplicationCode == MarketPlace.Model.MarketplaceApi.LisansUrunKodEnum.ÇiçekSepetiEU))
+            if (SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == MarketPlace.Model.MarketplaceApi.LisansUrunKodEnum.ÇiçekSepetiEU))
             {
                 var pazaryeriAyarDurum = DBIslemleri.AyarDurumGetir(EntegrasyonTipi.ÇiçekSepetiEU);
                 if (pazaryeriAyarDurum.PlatformTipi != EntegrasyonTipi.Pazaryeri)

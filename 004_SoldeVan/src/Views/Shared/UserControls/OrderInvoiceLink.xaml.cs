@@ -32,7 +32,7 @@ namespace SoldeVan.Views.Shared.UserControls
             backgroundWorkers = BackgroundWorkers.GetInstense();
             timers = MarketplaceTimers.GetInstense();
 
-            foreach (MarketPlace.Model.MarketplaceApi.LicenceAdditionViewModel additionalApp in BL.DBIslemleri.LicenceDetails.UygulamaKodlar)
+            foreach (MarketPlace.Model.MarketplaceApi.LicenceAdditionViewModel additionalApp in SoldeVan.BL.Statik.UygulamaKodlar)
             {
                 // Maps the licence application code to the platform whose enum value equals it.
                 // Entries with an empty value are skipped.

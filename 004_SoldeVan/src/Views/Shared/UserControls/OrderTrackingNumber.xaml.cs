@@ -33,7 +33,7 @@ namespace SoldeVan.Views.Shared.UserControls
             // shown only when its settings are saved and BL.Helper.TokenPlatformCheck returns
             // false for it. If no box is shown, pageVisible stays false and the constructor stops
             // before wiring anything else.
-            foreach (var item in Statik.ApplicationLicence.UygulamaKodlar)
+            foreach (var item in SoldeVan.BL.Statik.UygulamaKodlar)
             {
                 var platform = MarketPlace.Model.EnumHelper.GetAllV2<EntegrasyonTipi>().Where(x => !string.IsNullOrEmpty(x.Value) && x.Value == item.ApplicationCode).FirstOrDefault();
                 EntegrasyonTipi enumPlatform = (EntegrasyonTipi)platform.Key;

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using MarketPlace.Model;
+using Newtonsoft.Json;
+using RestSharp;
+
+namespace SoldeVan.BL
+{
+    public partial class Trendyol : BLUrunAktarim
+    {
+        /// <summary>
+        /// Body of the price-and-inventory call that StokGuncelle builds.
+        /// </summary>
+        public class updatePriceAndInventory
+        {
+            public class Item
+            {
+                public string barcode { get; set; }
+                public long quantity { get; set; }
+                // Left at 0 when only stock is sent, and then not written.
+                [JsonProperty(DefaultValueHandling = DefaultValueHandling.Ignore)]
+                public double salePrice { get; set; }
+                [JsonProperty(DefaultValueHandling = DefaultValueHandling.Ignore)]
+                public double listPrice { get; set; }
+            }
+
+            public class Request
+            {
+                public List<Item> items { get; set; }
+            }
+        }
+
+        /// <summary>
+        /// Answers of the price-and-inventory call: the batch id, then the batch's item results.
+        /// </summary>
+        public class ResultIdItems
+        {
+            public class BatchRequestResult
+            {
+                public string batchRequestId { get; set; }
+            }
+
+            public class RequestItem
+            {
+                public string barcode { get; set; }
+            }
+
+            public class Item
+            {
+                public RequestItem requestItem { get; set; }
+                public string status { get; set; }
+                public List<FailureReason> failureReasons { get; set; }
+            }
+
+            public class SuppliersBatch
+            {
+                public int itemCount { get; set; }
+                public List<Item> items { get; set; }
+            }
+        }
+
+        /// <summary>
+        /// "items" posts the JSON to the supplier's price-and-inventory address; "batchRequestResult"
+        /// reads the batch whose id ends the first argument. Hatali is set for any status but 200.
+        /// </summary>
+        private WebResponse StokFiyatAktarma(string saticiVeyaBatch, string json, string islem)
+        {
+            WebResponse webResponse = new WebResponse();
+            RestRequest request;
+            RestClient client;
+            if (islem == "batchRequestResult")
+            {
+                string batchId = saticiVeyaBatch.Substring(saticiVeyaBatch.LastIndexOf('/') + 1);
+                client = new RestClient(RequestAdress + "/products/batch-requests/" + batchId);
+                request = new RestRequest(Method.GET);
+            }
+            else
+            {
+                client = new RestClient(RequestAdress + "/products/price-and-inventory");
+                request = new RestRequest(Method.POST);
+                request.AddParameter("application/json", json, ParameterType.RequestBody);
+            }
+            request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes($"{Username}:{Password}")));
+            request.AddHeader("User-Agent", UserAgentValue);
+
+            IRestResponse response = client.Execute(request);
+            webResponse.Status = response.StatusCode;
+            webResponse.Mesaj = response.Content;
+            webResponse.Hatali = response.StatusCode != System.Net.HttpStatusCode.OK;
+            webResponse.Model = webResponse.Hatali ? null : response.Content;
+            return webResponse;
+        }
+    }
+}
