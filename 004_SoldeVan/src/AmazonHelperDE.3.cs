@@ -364,12 +364,12 @@ public partial class AmazonHelperDE
             else if (CalderelAlanTipleri.TeknikDetay.Equals(eslestirmeler_.CalderelAlanTipi))
             {
                 UrunKartiTeknikDetay urunKartiTeknikDetay = (from m in eslestirmeAraclari.Kart.TeknikDetaylar
-                                                             where m.TeknikDetayID.Equals(eslestirmeler_.CalderelAlanId)
+                                                             where m.DegerID.Equals(eslestirmeler_.CalderelAlanId)
                                                              select m).FirstOrDefault<UrunKartiTeknikDetay>();
                 if (urunKartiTeknikDetay != null)
                 {
                     Eslestirmeler_Deger eslestirmeler_Deger = (from m in eslestirmeler_.DegerlerList
-                                                               where m.TeknikDetayDegerID.Equals(urunKartiTeknikDetay.TeknikDetayDegeriID)
+                                                               where m.TeknikDetayDegerID.Equals(urunKartiTeknikDetay.DegerID)
                                                                select m).FirstOrDefault<Eslestirmeler_Deger>();
                     if (eslestirmeler_Deger != null)
                     {
@@ -378,7 +378,7 @@ public partial class AmazonHelperDE
                     else
                     {
                         TeknikDetayDeger teknikDetayDeger = (from m in eslestirmeAraclari.CalderelTeknikDetayDeger
-                                                             where m.ID.Equals(urunKartiTeknikDetay.TeknikDetayDegeriID)
+                                                             where m.ID.Equals(urunKartiTeknikDetay.DegerID)
                                                              select m).FirstOrDefault<TeknikDetayDeger>();
                         if (teknikDetayDeger != null)
                         {

@@ -114,7 +114,7 @@ namespace SoldeVan
                 // card adds another parent.
                 if (varyasyonVar == true)
                 {
-                    var ozelMi = ticiUrun.Varyasyonlar.OrderByDescending(x => x.WebStokAdedi).FirstOrDefault();
+                    var ozelMi = ticiUrun.Varyasyonlar.OrderByDescending(x => x.StokAdedi).FirstOrDefault();
                     ticiUrun.Varyasyonlar.Add(new Varyasyon()
                     {
                         ID = 0,
@@ -127,7 +127,7 @@ namespace SoldeVan
 
                 // Ordering by web stock ascending decides which variant has say == 0, and so which
                 // one is treated as the parent when variations are not open.
-                foreach (var varyasyon in ticiUrun.Varyasyonlar.OrderBy(g=> g.WebStokAdedi).ToList())
+                foreach (var varyasyon in ticiUrun.Varyasyonlar.OrderBy(g=> g.StokAdedi).ToList())
                 {
 
                     #region Kampanya var ise kampanya ürünü ile aktarım yapılmaz.

@@ -158,6 +158,10 @@ namespace MarketPlace.Model
         public int ALCargoTeminSuresi { get; set; }
         public AliexpressTokenModel ALToken { get; set; }
         public bool ALBarkodaGoreAktar { get; set; }
+        /// <summary>The platform under which the AliExpress listings are cached.</summary>
+        public EntegrasyonTipi ALId { get; set; }
+        /// <summary>A listing with no more stock than this is not sellable.</summary>
+        public decimal KritikStok { get; set; }
         public int ALMarketPlaceAktif { get; set; }
         public int ALUrunAdiEslestir { get; set; }
         public int ALAciklamaEslestir { get; set; }

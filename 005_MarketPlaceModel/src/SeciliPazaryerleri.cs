@@ -17,5 +17,25 @@ namespace MarketPlace.Model
         public List<EntegrasyonTipi> Pazaryeri { get; set; }
         public List<int> WebSiparisDurumlari { get; set; }
         public bool SiparisListele { get; set; }
+
+        /// <summary>
+        /// The automatic job of this selection, as the auto-update screen names it in AktarimTip;
+        /// null for the other selections.
+        /// </summary>
+        public EnmEntegrasyon? Entegrasyon =>
+            AktarimTip == "orderTimerAPI" ? EnmEntegrasyon.Siparis
+            : AktarimTip == "storeProductTimerAPI" ? EnmEntegrasyon.Stok
+            : AktarimTip == "productTimerAPI" ? EnmEntegrasyon.Urun
+            : (EnmEntegrasyon?)null;
+    }
+
+    /// <summary>
+    /// The automatic jobs: order transfer, store stock transfer and product transfer.
+    /// </summary>
+    public enum EnmEntegrasyon
+    {
+        Siparis,
+        Stok,
+        Urun
     }
 }

@@ -74,8 +74,8 @@ namespace A
                                 // wins.
                                 foreach (var td in item.TeknikDetaylar)
                                 {
-                                    var to = esl.CalderelTeknikDetayOzellik.Where(k => k.ID == td.TeknikDetayOzellikID).FirstOrDefault();
-                                    var td_ = esl.CalderelTeknikDetayDeger.Where(k => k.ID == td.TeknikDetayDegerID).FirstOrDefault();
+                                    var to = esl.CalderelTeknikDetayOzellik.Where(k => k.ID == td.OzellikID).FirstOrDefault();
+                                    var td_ = esl.CalderelTeknikDetayDeger.Where(k => k.ID == td.DegerID).FirstOrDefault();
                                     if (to != null && td_ != null)
                                     {
 
@@ -175,8 +175,8 @@ namespace A
                             {
                                 foreach (var td in item.TeknikDetaylar)
                                 {
-                                    var to = esl.CalderelTeknikDetayOzellik.Where(k => k.ID == td.TeknikDetayOzellikID).FirstOrDefault();
-                                    var td_ = esl.CalderelTeknikDetayDeger.Where(k => k.ID == td.TeknikDetayDegerID).FirstOrDefault();
+                                    var to = esl.CalderelTeknikDetayOzellik.Where(k => k.ID == td.OzellikID).FirstOrDefault();
+                                    var td_ = esl.CalderelTeknikDetayDeger.Where(k => k.ID == td.DegerID).FirstOrDefault();
                                     if (to != null && td_ != null)
                                     {
                                         // The same prefix rule applies, using the technical
@@ -267,8 +267,8 @@ namespace A
                                     // so every variant gets the same value from this branch.
                                     foreach (var td in item.TeknikDetaylar)
                                     {
-                                        var to = esl.CalderelTeknikDetayOzellik.Where(k => k.ID == td.TeknikDetayOzellikID).FirstOrDefault();
-                                        var td_ = esl.CalderelTeknikDetayDeger.Where(k => k.ID == td.TeknikDetayDegerID).FirstOrDefault();
+                                        var to = esl.CalderelTeknikDetayOzellik.Where(k => k.ID == td.OzellikID).FirstOrDefault();
+                                        var td_ = esl.CalderelTeknikDetayDeger.Where(k => k.ID == td.DegerID).FirstOrDefault();
                                         if (to != null && td_ != null)
                                         {
 

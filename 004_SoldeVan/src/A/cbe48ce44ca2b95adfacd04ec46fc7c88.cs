@@ -57,7 +57,7 @@ namespace A
                     fiyat = ulkeFiyat.KomisyonHesapla(komisyonTip, komisyonDegeri);
                 }
                 ParaBirimi para = new ParaBirimi();
-                para = paraBirimleri.FirstOrDefault((ParaBirimi p) => p.ParaBirimiID == paraBirimiId);
+                para = paraBirimleri.FirstOrDefault((ParaBirimi p) => p.ID == paraBirimiId);
                 if (para.Tanim.ToUpper() != "TRY")
                 {
                     if (cbe48ce44ca2b95adfacd04ec46fc7c88.fm.cb1e0e22cdcb90e3a07ac53a54ded489e == null)

@@ -129,7 +129,7 @@ namespace SoldeVan.BL
                     {
                         // Technical-detail mapping: the card's technical detail for this option is
                         // looked up, and its value is translated through the saved value mapping.
-                        var ekozellikOzelligi = eslestirmeAraclari.Kart.TeknikDetaylar.FirstOrDefault(q => q.OzelligiID == eslestirme.SecenekID);
+                        var ekozellikOzelligi = eslestirmeAraclari.Kart.TeknikDetaylar.FirstOrDefault(q => q.OzellikID == eslestirme.SecenekID);
                         if (ekozellikOzelligi != null)
                         {
                             var tesenek = DBLocal.SelectEslestirmeDeger(eslestirme.SecenekID, eslestirme.CalderelAlanTipi, ekozellikOzelligi.DegerID, "");
@@ -179,7 +179,7 @@ namespace SoldeVan.BL
                                 // With no saved value mapping, only custom-value attributes can
                                 // use the plain detail text. Fixed attributes are left empty here,
                                 // so the closing default fallback may still fill them.
-                                var gelenTeknikDetay = eslestirmeAraclari.CalderelTeknikDetayDeger.FirstOrDefault(q => q.DegerID == ekozellikOzelligi.DegerID);
+                                var gelenTeknikDetay = eslestirmeAraclari.CalderelTeknikDetayDeger.FirstOrDefault(q => q.ID == ekozellikOzelligi.DegerID);
                                 if (gelenTeknikDetay != null)
                                 {
                                     if (eslestirme.AllowCustom)

@@ -10,6 +10,11 @@ namespace SoldeVan.BL
 {
     public partial class BLUrunAktarimAliexpress : BLUrunAktarim
     {
+        /// <summary>
+        /// The saved settings an order line reads its barcode choice from.
+        /// </summary>
+        private readonly BLAyar baslangicAyar = Statik.GetAyarlar();
+
         public static KeyValuePair<string, string> GetVaryantOzellik(EslestirmeAraclari prm, Eslestirmeler_Secenek eslestirilmisKarsilik)
         {
             // A variant counts only when both the option type and the option id match, and only

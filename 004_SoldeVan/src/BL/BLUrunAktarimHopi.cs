@@ -14,6 +14,11 @@ namespace SoldeVan.BL
     partial class BLUrunAktarimHopi : BLUrunAktarim
     {
         /// <summary>
+        /// The saved settings the Hopi transfer reads its stock-code prefix from.
+        /// </summary>
+        internal BLAyar hopiAyarlari = Statik.GetAyarlar();
+
+        /// <summary>
         /// Holds a barcode alongside a single-variant context, so a predicate over marketplace
         /// listings can see both.
         /// </summary>

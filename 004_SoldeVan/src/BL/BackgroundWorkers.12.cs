@@ -201,7 +201,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    Log.LogKaydet(new Log.ModelLogOlustur
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "bg_PlatformUrunAktar_DoWork",
                         ErrorException = ex,
@@ -235,7 +235,7 @@ namespace SoldeVan.BL
             catch (Exception ex)
             {
 
-                Log.LogKaydet(new Log.ModelLogOlustur
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "bg_PlatformCalistir_DoWork",
                     IsError = true,
@@ -263,7 +263,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Log.LogKaydet(new Log.ModelLogOlustur
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "bg_PlatformCalistir_DoWork",
                     IsError = true,
@@ -307,7 +307,7 @@ namespace SoldeVan.BL
             if (cevap.IsError)
             {
 
-                Log.LogKaydet(new Log.ModelLogOlustur
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "hepsiburada.com",
                     IsError = true,

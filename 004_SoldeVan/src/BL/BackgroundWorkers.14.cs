@@ -57,7 +57,7 @@ namespace SoldeVan.BL
                         // Only live lines that already carry marketplace data take part in the
                         // split; each group becomes one package, keyed by SiparisPaketID, so lines
                         // sharing a package id are sent together.
-                        var siparisKalemleri = calderelSiparis.Urunler.Where(p => !p.Iptal && !string.IsNullOrEmpty(p.MarketplaceParams)).GroupBy(p => p.SiparisPaketID).ToList();
+                        var siparisKalemleri = calderelSiparis.Urunler.Where(p => !p.Iptal && !string.IsNullOrEmpty(p.MarketplaceParams)).GroupBy(p => p.KargoPaketID).ToList();
                         PackageSplitRequest packageSplitRequest = new PackageSplitRequest();
                         packageSplitRequest.packageDetails = new List<PackageSplitRequest.PackageDetails>();
                         foreach (var paketler in siparisKalemleri)

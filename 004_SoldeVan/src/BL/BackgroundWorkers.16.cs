@@ -74,7 +74,7 @@ namespace SoldeVan.BL
                             // In omni-channel mode each group of products sharing a HavaleID is
                             // one package, and the link is sent once per package. Only the last
                             // package's response is kept in cevap.
-                            foreach (var group in sipEtiketi.Urunler.GroupBy(i => i.HavaleID).ToList())
+                            foreach (var group in sipEtiketi.Urunler.GroupBy(i => i.KargoPaketID).ToList())
                             {
                                 // MarketplaceParams is read from the first product of the group
                                 // only; all products in a group are taken to share the same

@@ -34,7 +34,7 @@ namespace SoldeVan.BL
             // the next run retries.
             if (response.IsError)
             {
-                Helper.fw_LogYaz.LogYaz(new LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "1000",
                     IsError = true,
@@ -156,7 +156,7 @@ namespace SoldeVan.BL
                         });
                         if (response.IsError)
                         {
-                            Helper.fw_LogYaz.LogYaz(new LogModel
+                            ErrorLogger.CreateErrorLog(new ErrorModel
                             {
                                 Code = "1000",
                                 IsError = true,
@@ -225,7 +225,7 @@ namespace SoldeVan.BL
                                             Package pct = bt.SiparisGetir(ut).FirstOrDefault();
                                             if (pct == null)
                                             {
-                                                Helper.fw_LogYaz.LogYaz(new LogModel
+                                                ErrorLogger.CreateErrorLog(new ErrorModel
                                                 {
                                                     Code = "1000",
                                                     IsError = true,
@@ -252,7 +252,7 @@ namespace SoldeVan.BL
                                                     // before the first dot. For example, "ABC.42" is
                                                     // compared as "ABC". The second attempt below
                                                     // compares the full StokKodu.
-                                                    WebSiparisUrun pp = kayit.Urunler.Where(p => p.UrunStokKodu.Split('.')[0] == claim_items.skuCode).FirstOrDefault();
+                                                    WebSiparisUrun pp = kayit.Urunler.Where(p => p.StokKodu.Split('.')[0] == claim_items.skuCode).FirstOrDefault();
                                                     if (pp == null)
                                                     {
                                                         pp = kayit.Urunler.Where(p => p.StokKodu == claim_items.skuCode).FirstOrDefault();
@@ -262,7 +262,7 @@ namespace SoldeVan.BL
                                                             // claim is held back. Nothing is written for it, so
                                                             // the claim is retried on the next run.
                                                             turnedBack = true;
-                                                            Helper.fw_LogYaz.LogYaz(new LogModel
+                                                            ErrorLogger.CreateErrorLog(new ErrorModel
                                                             {
                                                                 Code = "1000",
                                                                 IsError = true,
@@ -310,7 +310,7 @@ namespace SoldeVan.BL
                                                     WebIadeTalepUpdateResponse answer = CalderelServis.UpdateIadeTalebi(iReq);
                                                     if (answer.IsError)
                                                     {
-                                                        Helper.fw_LogYaz.LogYaz(new LogModel
+                                                        ErrorLogger.CreateErrorLog(new ErrorModel
                                                         {
                                                             Code = "1000",
                                                             IsError = true,
@@ -390,7 +390,7 @@ namespace SoldeVan.BL
 
                 // Any exception ends the run for all remaining claims. Claims already recorded
                 // stay recorded.
-                Helper.fw_LogYaz.LogYaz(new LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "1000",
                     ErrorException = ex,
@@ -515,7 +515,7 @@ namespace SoldeVan.BL
                                 }
                                 else
                                 {
-                                    Helper.fw_LogYaz.LogYaz(new LogModel
+                                    ErrorLogger.CreateErrorLog(new ErrorModel
                                     {
                                         Code = "1000",
                                         IsError = true,
@@ -529,7 +529,7 @@ namespace SoldeVan.BL
                             {
                                 if (!string.IsNullOrEmpty(webResponseHatali.Mesaj))
                                 {
-                                    Helper.fw_LogYaz.LogYaz(new LogModel
+                                    ErrorLogger.CreateErrorLog(new ErrorModel
                                     {
                                         Code = "1000",
                                         IsError = true,
@@ -552,7 +552,7 @@ namespace SoldeVan.BL
             {
                 // Any exception ends the run for all remaining requests. Requests already marked
                 // stay marked.
-                Helper.fw_LogYaz.LogYaz(new LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "1000",
                     ErrorException = ex,

@@ -1,4 +1,5 @@
 using MarketPlace.Model;
+using MarketPlace.Model.Enums;
 using MarketPlace.Model.BeymenModels;
 using MarketPlace.Calderel;
 using MarketPlace.Calderel.Custom;
@@ -39,7 +40,7 @@ namespace SoldeVan.BL
                 // invoices against.
                 if (response2.IsError)
                 {
-                    Helper.AppendToFile(new Log() { Code = Enums.LogCodes.Beymen_OdemeBilgileri, IsError = true, Message = response2.ErrorMessage });
+                    Statik.LogKaydet(new Log() { Code = Enums.LogCodes.Beymen_OdemeBilgileri, IsError = true, Message = response2.ErrorMessage });
                     return;
                 }
                 var siparisler2 = response2.MarketPlaceBilgiList;
@@ -74,7 +75,7 @@ namespace SoldeVan.BL
                                 // "orderNumber-packageNumber" equals the stored marketplace order
                                 // number, e.g. order 1234 and package 5 match "1234-5"; an order
                                 // can collect several lines from several invoices.
-                                var beymenInvoiceGetDetail = beymenInvoiceGetDetails.Where(d => d.orderNumber + "-" + d.packageNumber == siparis.MarketPlaceSiparisNo).ToList();// burada her sipariş FATURA DETAYLARINI FİLTRELEYİP BURADAN KULLANIYORUZ
+                                var beymenInvoiceGetDetail = beymenInvoiceGetDetails.Where(d => d.orderNumber + "-" + d.packageNumber == siparis.MarketplaceSiparisNo).ToList();// burada her sipariş FATURA DETAYLARINI FİLTRELEYİP BURADAN KULLANIYORUZ
                                 if (beymenInvoiceGetDetail.Count > 0)
                                 {
                                     var updateOrder = new UpdateMarketPlaceAreasRequest();
@@ -263,7 +264,7 @@ namespace SoldeVan.BL
                             // failed invoice call falls through to the log below.
                             return;
                         }
-                        Helper.AppendToFile(new Log() { Code = Enums.LogCodes.Beymen_OdemeBilgileri, IsError = true, LogDate = DateTime.Now, Message = getInvoiceResponse.Mesaj });
+                        Statik.LogKaydet(new Log() { Code = Enums.LogCodes.Beymen_OdemeBilgileri, IsError = true, LogDate = DateTime.Now, Message = getInvoiceResponse.Mesaj });
                     }
                 }
 
@@ -272,7 +273,7 @@ namespace SoldeVan.BL
             {
                 // Any exception ends the run after logging; orders already updated in this run
                 // keep their changes.
-                Helper.AppendToFile(new Log() { Code = Enums.LogCodes.Beymen_OdemeBilgileri, ErrorException = ex, IsError = true, LogDate = DateTime.Now, Message = ex.Message });
+                Statik.LogKaydet(new Log() { Code = Enums.LogCodes.Beymen_OdemeBilgileri, ErrorException = ex, IsError = true, LogDate = DateTime.Now, Message = ex.Message });
                 return;
             }
         }
@@ -377,7 +378,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Helper.AppendToFile(new Log() { Code = Enums.LogCodes.Beymen_KargoTeslimTarihi, ErrorException = ex, IsError = true, LogDate = DateTime.Now, Message = ex.Message });
+                Statik.LogKaydet(new Log() { Code = Enums.LogCodes.Beymen_KargoTeslimTarihi, ErrorException = ex, IsError = true, LogDate = DateTime.Now, Message = ex.Message });
                 return;
             }
         }

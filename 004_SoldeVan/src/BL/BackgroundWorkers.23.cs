@@ -50,7 +50,7 @@ namespace SoldeVan.BL
                         // run stops after logging.
                         if (Siparis_SelectMarketplacesiparisID.IsError)
                         {
-                            Log.Save(new Log
+                            Statik.LogKaydet(new Log
                             {
                                 Code = Boyner.SiparisListeHataKodu,
                                 IsError = true,
@@ -167,15 +167,15 @@ namespace SoldeVan.BL
                                                             // seller stock code. If that finds nothing, fall
                                                             // back to the barcode alone, for lines whose stock
                                                             // code differs between the two systems.
-                                                            var calderelUrun = calderelSiparisSelect.Urunler.Where(c => c.PazaryeriID == orderlineTalebi.productBarcode && c.SaticiStokKodu == orderlineTalebi.merchantSku).FirstOrDefault();
+                                                            var calderelUrun = calderelSiparisSelect.Urunler.Where(c => c.Barkod == orderlineTalebi.productBarcode && c.StokKodu == orderlineTalebi.merchantSku).FirstOrDefault();
 
                                                             if (calderelUrun == null)
                                                             {
-                                                                calderelUrun = calderelSiparisSelect.Urunler.Where(c => c.PazaryeriID == orderlineTalebi.productBarcode).FirstOrDefault();
+                                                                calderelUrun = calderelSiparisSelect.Urunler.Where(c => c.Barkod == orderlineTalebi.productBarcode).FirstOrDefault();
                                                                 if (calderelUrun == null)
                                                                 {
                                                                     hataliVar = true;
-                                                                    Log.Save(new Log
+                                                                    Statik.LogKaydet(new Log
                                                                     {
                                                                         Code = Boyner.IadeAktarHataKodu,
                                                                         IsError = true,
@@ -214,7 +214,7 @@ namespace SoldeVan.BL
 
                                                     if (calderelIade.IsError)
                                                     {
-                                                        Log.Save(new Log
+                                                        Statik.LogKaydet(new Log
                                                         {
                                                             Code = Boyner.IadeAktarHataKodu,
                                                             IsError = true,
@@ -281,7 +281,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Log.Save(new Log
+                Statik.LogKaydet(new Log
                 {
                     Code = Boyner.IadeSiteAktarHataKodu,
                     ErrorException = ex,
@@ -400,7 +400,7 @@ namespace SoldeVan.BL
                                         }
                                         else
                                         {
-                                            Log.Save(new Log
+                                            Statik.LogKaydet(new Log
                                             {
                                                 Code = Boyner.IadeOnayHataKodu,
                                                 IsError = true,
@@ -417,7 +417,7 @@ namespace SoldeVan.BL
                                         // untransferred.
                                         if (!string.IsNullOrEmpty(webResponse.Mesaj))
                                         {
-                                            Log.Save(new Log
+                                            Statik.LogKaydet(new Log
                                             {
                                                 Code = Boyner.IadeOnayHataKodu,
                                                 IsError = true,
@@ -436,7 +436,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Log.Save(new Log
+                Statik.LogKaydet(new Log
                 {
                     Code = Boyner.IadePazaryeriAktarHataKodu,
                     ErrorException = ex,
@@ -475,7 +475,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    Log.Save(new Log
+                    Statik.LogKaydet(new Log
                     {
                         Code = Boyner.AmazonDEAktarimKodu,
                         IsError = true,
@@ -484,7 +484,7 @@ namespace SoldeVan.BL
                         Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.AmazonDE)
                     });
                 }
-                Log.AracCalistirmaKaydet(new Log.AracCalistirmaKaydi
+                Statik.SqlKayitEkle(new IslemKaydiModel
                 {
                     Code = Boyner.AmazonDEAktarimKodu,
                     Message = "Otomatik çalışma durdu",
@@ -509,7 +509,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Log.Save(new Log
+                Statik.LogKaydet(new Log
                 {
                     Code = Boyner.AmazonDETamamlandiHataKodu,
                     IsError = true,
@@ -535,7 +535,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Log.Save(new Log
+                Statik.LogKaydet(new Log
                 {
                     Code = Boyner.PttAVMTamamlandiHataKodu,
                     IsError = true,
@@ -570,7 +570,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    Log.Save(new Log
+                    Statik.LogKaydet(new Log
                     {
                         Code = Boyner.PttAVMAktarimKodu,
                         IsError = true,
@@ -579,7 +579,7 @@ namespace SoldeVan.BL
                         Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.PttAVM)
                     });
                 }
-                Log.AracCalistirmaKaydet(new Log.AracCalistirmaKaydi
+                Statik.SqlKayitEkle(new IslemKaydiModel
                 {
                     Code = Boyner.PttAVMAktarimKodu,
                     Message = Boyner.PttAVMAktarimDurduMesaj,

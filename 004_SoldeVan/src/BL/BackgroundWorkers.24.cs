@@ -43,7 +43,7 @@ namespace SoldeVan.BL
                     IsError = true,
                     ErrorException = ex,
                     Message = "Etsy manuel ürün aktarımı tamamlanırken hata alındı",
-                    Pazaryeri = Common.Statik.GetStringValue2(EntegrasyonTipi.Etsy)
+                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Etsy)
                 });
             }
         }
@@ -76,7 +76,7 @@ namespace SoldeVan.BL
                 {
                     // A failure here is logged and the run still goes on to record its duration;
                     // responseId stays empty.
-                    responseId = Common.Statik.UrunleriAktarV2( _list, EntegrasyonTipi.Etsy);
+                    responseId = Statik.UrunleriAktarV2( _list, EntegrasyonTipi.Etsy);
                 }
                 catch (Exception ex)
                 {
@@ -86,7 +86,7 @@ namespace SoldeVan.BL
                         IsError = true,
                         ErrorException = ex,
                         Message = "Etsy manuel ürün aktarımı tamamlanırken hata alındı",
-                        Pazaryeri = Common.Statik.GetStringValue2(EntegrasyonTipi.Etsy)
+                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Etsy)
                     });
                 }
 
@@ -123,14 +123,14 @@ namespace SoldeVan.BL
             List<UrunAktarimLogModel> result = new List<UrunAktarimLogModel>();
             EslestirmeUrunFiltreModel filtre = (EslestirmeUrunFiltreModel)e.Argument;
             System.Collections.Generic.List<BLEslestirme> _list = filtre.EslesenKategori;
-            Common.Statik.SetDurumLabel("Trendyol Otomatik Ürün aktarımı hazırlanıyor...");
+            Statik.SetDurumLabel("Trendyol Otomatik Ürün aktarımı hazırlanıyor...");
             // Categories are processed one by one; a failing category is logged and skipped
             // without stopping the rest.
             for (int i = 0; i < _list.Count; i++)
             {
                 try
                 {
-                    Common.Statik.SetDurumLabel("Trendyol - " + _list[i].Tanim + " kategorisi aktarılıyor");
+                    Statik.SetDurumLabel("Trendyol - " + _list[i].Tanim + " kategorisi aktarılıyor");
                     result.AddRange(emag.UrunAktar(_list[i], filtre.UrunFiltre));
                 }
                 catch (Exception ex)
@@ -141,7 +141,7 @@ namespace SoldeVan.BL
                         ErrorException = ex,
                         IsError = true,
                         Message = ex.Message,
-                        Pazaryeri = Common.Statik.GetStringValue2(EntegrasyonTipi.Etsy)
+                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Etsy)
                     });
                 }
             }
@@ -178,7 +178,7 @@ namespace SoldeVan.BL
                     Code = "EMAG_SIPARIS_DURUMLARI_ALINMASI_ERROR",
                     IsError = true,
                     Message = emagListe.ErrorMessage,
-                    Pazaryeri = Common.Statik.GetStringValue2(EntegrasyonTipi.Etsy)
+                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Etsy)
                 });
                 return;
             }
@@ -286,7 +286,7 @@ namespace SoldeVan.BL
                     IsError = true,
                     ErrorException = ex,
                     Message = "Trendyol otomatik ip siparişi oluşturulurken hata alındı",
-                    Pazaryeri = Common.Statik.GetStringValue2(EntegrasyonTipi.Etsy)
+                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Etsy)
                 });
             }
         }
@@ -306,14 +306,14 @@ namespace SoldeVan.BL
             List<UrunAktarimLogModel> result = new List<UrunAktarimLogModel>();
             EslestirmeUrunFiltreModel filtre = (EslestirmeUrunFiltreModel)e.Argument;
             System.Collections.Generic.List<BLEslestirme> _list = filtre.EslesenKategori;
-            Common.Statik.SetDurumLabel("LC Waikiki Otomatik Ürün aktarımı hazırlanıyor...");
+            Statik.SetDurumLabel("LC Waikiki Otomatik Ürün aktarımı hazırlanıyor...");
             // Each category is transferred independently; errors are logged per category and the
             // loop continues.
             for (int i = 0; i < _list.Count; i++)
             {
                 try
                 {
-                    Common.Statik.SetDurumLabel("LC Waikiki - " + _list[i].Tanim + " kategorisi aktarılıyor");
+                    Statik.SetDurumLabel("LC Waikiki - " + _list[i].Tanim + " kategorisi aktarılıyor");
                     result.AddRange(lcWaikiki.UrunAktar(_list[i], filtre.UrunFiltre));
                 }
                 catch (Exception ex)
@@ -324,7 +324,7 @@ namespace SoldeVan.BL
                         ErrorException = ex,
                         IsError = true,
                         Message = ex.Message,
-                        Pazaryeri = Common.Statik.GetStringValue2(EntegrasyonTipi.LCWaikiki)
+                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.LCWaikiki)
                     });
                 }
             }
@@ -348,7 +348,7 @@ namespace SoldeVan.BL
                     IsError = true,
                     ErrorException = ex,
                     Message = "LCWaikiki otomatik hazırla metodu tamamlanırken hata alındı",
-                    Pazaryeri = Common.Statik.GetStringValue2(EntegrasyonTipi.LCWaikiki)
+                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.LCWaikiki)
                 });
             }
         }
@@ -369,7 +369,7 @@ namespace SoldeVan.BL
                     IsError = true,
                     ErrorException = ex,
                     Message = "LCWaikiki otomatik paketle metodu tamamlanırken hata alındı",
-                    Pazaryeri = Common.Statik.GetStringValue2(EntegrasyonTipi.LCWaikiki)
+                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.LCWaikiki)
                 });
             }
         }
@@ -395,7 +395,7 @@ namespace SoldeVan.BL
                     IsError = true,
                     ErrorException = ex,
                     Message = "LCWaikiki manuel ürün aktarımı tamamlanırken hata alındı",
-                    Pazaryeri = Common.Statik.GetStringValue2(EntegrasyonTipi.LCWaikiki)
+                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.LCWaikiki)
                 });
             }
         }
@@ -425,7 +425,7 @@ namespace SoldeVan.BL
                 {
                     // Same flow as the Etsy v2 worker: a failure is logged and the run continues
                     // to the duration log.
-                    responseId = Common.Statik.UrunleriAktarV2( _list, EntegrasyonTipi.LCWaikiki);
+                    responseId = Statik.UrunleriAktarV2( _list, EntegrasyonTipi.LCWaikiki);
                 }
                 catch (Exception ex)
                 {
@@ -435,7 +435,7 @@ namespace SoldeVan.BL
                         IsError = true,
                         ErrorException = ex,
                         Message = "LCWaikiki manuel ürün aktarımı tamamlanırken hata alındı",
-                        Pazaryeri = Common.Statik.GetStringValue2(EntegrasyonTipi.LCWaikiki)
+                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.LCWaikiki)
                     });
                 }
 
@@ -485,7 +485,7 @@ namespace SoldeVan.BL
                     Code = "LCWAIKIK_SIPARIS_DURUMLARI_ALINMASI_ERROR",
                     IsError = true,
                     Message = lcwListe.ErrorMessage,
-                    Pazaryeri = Common.Statik.GetStringValue2(EntegrasyonTipi.LCWaikiki)
+                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.LCWaikiki)
                 });
                 return;
             }

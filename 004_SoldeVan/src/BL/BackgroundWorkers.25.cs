@@ -59,7 +59,7 @@ namespace SoldeVan.BL
             // order is touched in that case.
             if (LCSiparisList == null || LCSiparisList.Count <= 0)
             {
-                AmazonHelper.WriteLogMessage(new LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "LCWIKIKI",
                     IsError = true,
@@ -114,7 +114,7 @@ namespace SoldeVan.BL
             }
             catch (Exception Ex)
             {
-                AmazonHelper.WriteLogMessage(new LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "LCWIKIKI",
                     IsError = true,
@@ -151,7 +151,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception Ex)
                 {
-                    AmazonHelper.WriteLogMessage(new LogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "Wrapper27",
                         IsError = true,
@@ -161,7 +161,7 @@ namespace SoldeVan.BL
                     });
                 }
                 // Elapsed seconds are truncated, so 12.9 s is logged as 12.
-                AmazonHelper.WriteSureLogMessage(new SureLogModel
+                Statik.SqlKayitEkle(new IslemKaydiModel
                 {
                     Code = "Wrapper27",
                     Message = "Otomatik aktarma görevi tamanlandı",
@@ -204,7 +204,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception Ex)
                 {
-                    AmazonHelper.WriteLogMessage(new LogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "SwissBase4",
                         ErrorException = Ex,
@@ -239,7 +239,7 @@ namespace SoldeVan.BL
             // An error response is logged and ends the run before any status is sent.
             if (calderelSiparisleri.IsError)
             {
-                AmazonHelper.WriteLogMessage(new LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "CHEKO3",
                     IsError = true,
@@ -372,7 +372,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception Ex)
                 {
-                    AmazonHelper.WriteLogMessage(new LogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "SwissBase5",
                         ErrorException = Ex,
@@ -405,7 +405,7 @@ namespace SoldeVan.BL
             // An error response is logged and ends the run before any status is sent.
             if (calderelSiparisleri.IsError)
             {
-                AmazonHelper.WriteLogMessage(new LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "CHEKO4",
                     IsError = true,
@@ -530,7 +530,7 @@ namespace SoldeVan.BL
             }
             catch (Exception Ex)
             {
-                AmazonHelper.WriteLogMessage(new LogModel
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "Wrapper28",
                     IsError = true,
@@ -565,7 +565,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception Ex)
                 {
-                    AmazonHelper.WriteLogMessage(new LogModel
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "Wrapper29",
                         IsError = true,
@@ -575,7 +575,7 @@ namespace SoldeVan.BL
                 }
                 // Runs even after a failed transfer, because the inner catch only logs. Seconds
                 // are truncated.
-                AmazonHelper.WriteSureLogMessage(new SureLogModel
+                Statik.SqlKayitEkle(new IslemKaydiModel
                 {
                     Code = "Wrapper29",
                     Message = "Otomatik ürün aktarımı tamamlandı",

@@ -74,12 +74,12 @@ namespace SoldeVan.BL
 									// Omni-channel sends one call per product group, using that
 									// group's package number. webResp keeps only the last call's
 									// response, so earlier failures in the loop are not recorded.
-									foreach (var product in siparis.Urunler.GroupBy(s => s.UrunSiparisID).ToList())
+									foreach (var product in siparis.Urunler.GroupBy(s => s.ID).ToList())
 									{
 										// The trailing comma makes the match end on a full ID
 										// inside the comma-separated UrunIDs list. If no package
 										// matches, paket is null.
-										var Pakets = kargoPaketler.Where(x => x.UrunIDs.Contains(product.FirstOrDefault().UrunSiparisID + ","));
+										var Pakets = kargoPaketler.Where(x => x.Urunler.Contains(product.FirstOrDefault().UrunSiparisID + ","));
 										var paket = Pakets.FirstOrDefault();
 										OmniChannelOrderProduct model = JsonConvert.DeserializeObject<OmniChannelOrderProduct>(product.FirstOrDefault().MarketplaceParams);
 										webResp = tyApi.SetKargoTakipNo(model.PackageNumber, paket.KargoTakipNumarasi);

@@ -32,7 +32,7 @@ namespace SoldeVan.BL
             }
             catch (Exception error)
             {
-                ErrorLog.HataCatch(new Errors
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "AMZN-UR-1",
                     IsError = true,
@@ -63,7 +63,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception error)
                 {
-                    ErrorLog.HataCatch(new Errors
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "AMZN-UR-1",
                         IsError = true,
@@ -74,7 +74,7 @@ namespace SoldeVan.BL
                 }
 
                 // The duration is written whether or not the transfer threw an exception.
-                ErrorLog.SureLog(new SureLogModel
+                Statik.SqlKayitEkle(new IslemKaydiModel
                 {
                     Code = "AMZN-UR-1",
                     Message = "Eşleştirme Süresi",
@@ -106,7 +106,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception error)
                 {
-                    ErrorLog.HataCatch(new Errors
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "TRDGY-MAGZ-AT-1",
                         IsError = true,
@@ -117,7 +117,7 @@ namespace SoldeVan.BL
                 }
 
                 // The duration is written whether or not the transfer threw an exception.
-                ErrorLog.SureLog(new SureLogModel
+                Statik.SqlKayitEkle(new IslemKaydiModel
                 {
                     Code = "TRDGY-MAGZ-AT-1",
                     Message = "Eşleştirme Süresi",
@@ -141,7 +141,7 @@ namespace SoldeVan.BL
             }
             catch (Exception error)
             {
-                ErrorLog.HataCatch(new Errors
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "TRDGY-MAGZ-AT-2",
                     IsError = true,
@@ -171,7 +171,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    ErrorLog.HataCatch(new Errors
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = "",
                         ErrorException = ex,
@@ -239,7 +239,7 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    ErrorLog.HataCatch(new Errors
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         IsError = true,
                         Code = "",

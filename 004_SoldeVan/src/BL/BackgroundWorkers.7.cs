@@ -69,7 +69,7 @@ namespace SoldeVan.BL
                             // PaketNumber 1, 1, 2 give two packages holding two and one lines. A
                             // line with a null EntegrasyonKodu throws, and the order is logged
                             // through the catch.
-                            var siparilenurunler = siparis.Urunler.Where(x => x.EntegrasyonKodu.Contains("TYBP")).GroupBy(x => x.PaketNumber).ToList();
+                            var siparilenurunler = siparis.Urunler.Where(x => x.EntegrasyonKodu.Contains("TYBP")).GroupBy(x => x.KargoPaketID).ToList();
                             OrderSplitRequest orderSplit = new OrderSplitRequest();
                             orderSplit.splitPackages = new List<OrderSplitRequest.SplitGroup>();
 
@@ -193,7 +193,7 @@ namespace SoldeVan.BL
 
                                                             if (response.StartsWith("Not:"))
                                                             {
-                                                                Log.Save(new Log
+                                                                Statik.LogKaydet(new Log
                                                                 {
                                                                     Code = "995",
                                                                     IsError = true,
@@ -252,7 +252,7 @@ namespace SoldeVan.BL
                                 // one PaketNumber and each has a non-zero UrunID. Any other order
                                 // reaches the 989 log below, with an empty error text if no split
                                 // was attempted.
-                                if (urunlisansli.GroupBy(x => x.PaketNumber).Count() == 1)
+                                if (urunlisansli.GroupBy(x => x.KargoPaketID).Count() == 1)
                                 {
                                     if (urunlisansli.Count(x => x.UrunID == 0) == 0)
                                     {
@@ -341,7 +341,7 @@ namespace SoldeVan.BL
                                 }
                             }
 
-                            Log.Save(new Log
+                            Statik.LogKaydet(new Log
                             {
                                 Code = "989",
                                 IsError = true,
@@ -352,7 +352,7 @@ namespace SoldeVan.BL
                         }
                         catch (Exception ex)
                         {
-                            Log.Save(new Log
+                            Statik.LogKaydet(new Log
                             {
                                 Code = "989",
                                 IsError = true,
@@ -418,7 +418,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Log.Save(new Log
+                Statik.LogKaydet(new Log
                 {
                     Code = "989",
                     IsError = true,

@@ -133,7 +133,7 @@ namespace SoldeVan.BL
                         if (package == null)
                         {
                             //Eğer Trendyol API'da claim.orderNumber ile ilgili bir sipariş listelemiyorsa işlem durdurup Loga hata fırlatıyoruz.
-                            Log.Create(new MarketPlace.Model.Log()
+                            Statik.LogKaydet(new MarketPlace.Model.Log()
                             {
                                 Code = "TY003",
                                 IsError = true,
@@ -189,7 +189,7 @@ namespace SoldeVan.BL
                                             // request is sent and nothing is recorded locally, so
                                             // the claim is retried on each run.
                                             hataOlustu = true;
-                                            Log.Create(new MarketPlace.Model.Log()
+                                            Statik.LogKaydet(new MarketPlace.Model.Log()
                                             {
                                                 Code = "TY003",
                                                 IsError = true,
@@ -227,7 +227,7 @@ namespace SoldeVan.BL
                                 // is recorded locally, so the claim is attempted again next run.
                                 if (iadeaktarResponse.IsError)
                                 {
-                                    Log.Create(new MarketPlace.Model.Log()
+                                    Statik.LogKaydet(new MarketPlace.Model.Log()
                                     {
                                         Code = "TY003",
                                         IsError = true,
@@ -276,7 +276,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Log.Create(new MarketPlace.Model.Log()
+                Statik.LogKaydet(new MarketPlace.Model.Log()
                 {
                     Code = "TY002",
                     ErrorException = ex,
@@ -392,7 +392,7 @@ namespace SoldeVan.BL
                         }
                         else
                         {
-                            Log.Create(new MarketPlace.Model.Log()
+                            Statik.LogKaydet(new MarketPlace.Model.Log()
                             {
                                 Code = "TY005",
                                 IsError = true,
@@ -407,7 +407,7 @@ namespace SoldeVan.BL
                         // A failure that has no message is not logged.
                         if (!string.IsNullOrEmpty(response.Mesaj))
                         {
-                            Log.Create(new MarketPlace.Model.Log()
+                            Statik.LogKaydet(new MarketPlace.Model.Log()
                             {
                                 Code = "TY005",
                                 IsError = true,
@@ -422,7 +422,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Log.Create(new MarketPlace.Model.Log()
+                Statik.LogKaydet(new MarketPlace.Model.Log()
                 {
                     Code = "TY005",
                     ErrorException = ex,
@@ -461,7 +461,7 @@ namespace SoldeVan.BL
                 // file.
                 if (SiparisList.IsError)
                 {
-                    Log.Create(new MarketPlace.Model.Log()
+                    Statik.LogKaydet(new MarketPlace.Model.Log()
                     {
                         Code = "TY006",
                         IsError = true,
@@ -484,7 +484,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Log.Create(new MarketPlace.Model.Log()
+                Statik.LogKaydet(new MarketPlace.Model.Log()
                 {
                     Code = "TY007",
                     ErrorException = ex,

@@ -50,7 +50,7 @@ namespace SoldeVan.BL
                 // On a service error the run stops after logging, and nothing is updated.
                 if (SiparisResponse.IsError)
                 {
-                    Helper.LogOlustur(new Helper.MarketPlaceAktarimLog
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = 2005,
                         IsError = true,
@@ -122,7 +122,7 @@ namespace SoldeVan.BL
             catch (Exception ex)
             {
                 // Any exception ends the whole run. Orders not yet handled wait for the next run.
-                Helper.LogOlustur(new Helper.MarketPlaceAktarimLog
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = 2006,
                     ErrorException = ex,
@@ -176,7 +176,7 @@ namespace SoldeVan.BL
 
                 if (SiparisResponse.IsError)
                 {
-                    Helper.LogOlustur(new Helper.MarketPlaceAktarimLog
+                    ErrorLogger.CreateErrorLog(new ErrorModel
                     {
                         Code = 2007,
                         IsError = true,
@@ -188,7 +188,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                SoldeVan.BL.Helper.LogOlustur(new Helper.MarketPlaceAktarimLog
+                SoldeVan.BL.ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = 2008,
                     IsError = true,
@@ -432,7 +432,7 @@ namespace SoldeVan.BL
                                 // request.
                                 if (responeUpdate.IsError)
                                 {
-                                    Helper.LogOlustur(new Helper.MarketPlaceAktarimLog
+                                    ErrorLogger.CreateErrorLog(new ErrorModel
                                     {
                                         Code = 9020,
                                         IsError = true,
@@ -447,7 +447,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                Helper.LogOlustur(new Helper.MarketPlaceAktarimLog
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = 9021,
                     IsError = true,

@@ -419,11 +419,11 @@ namespace SoldeVan.BL
                                 {
                                     foreach (UrunKartiTeknikDetay utd in k.TeknikDetaylar)
                                     {
-                                        TeknikDetayOzellik teknikDetay = teknikDetayOzellikleri.FirstOrDefault((TeknikDetayOzellik _td4) => _td4.TeknikDetayOzellikID == utd.TeknikDetayOzellikID);
-                                        TeknikDetayDeger teknikDetayDeger = teknikDetayDegerler.FirstOrDefault((TeknikDetayDeger _tdd3) => _tdd3.TeknikDetayDegerID == utd.TeknikDetayDegerID);
+                                        TeknikDetayOzellik teknikDetay = teknikDetayOzellikleri.FirstOrDefault((TeknikDetayOzellik _td4) => _td4.ID == utd.OzellikID);
+                                        TeknikDetayDeger teknikDetayDeger = teknikDetayDegerler.FirstOrDefault((TeknikDetayDeger _tdd3) => _tdd3.ID == utd.DegerID);
                                         if (teknikDetay != null && teknikDetayDeger != null)
                                         {
-                                            Eslestirmeler_Deger nd2 = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _dd) => _dd.CalderelID == teknikDetayDeger.TeknikDetayDegerID);
+                                            Eslestirmeler_Deger nd2 = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _dd) => _dd.CalderelID == teknikDetayDeger.ID);
                                             if (nd2 != null && !item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId == n.OmniID))
                                             {
                                                 att.attributeValueId = Convert.ToInt32(nd2.OmniID);

@@ -1,7 +1,6 @@
 using MarketPlace.Model;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
-using MarketPlaceIntegration.Language;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

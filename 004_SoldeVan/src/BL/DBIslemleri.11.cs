@@ -260,7 +260,7 @@ namespace SoldeVan.BL {
                 SqLiteConnection.Close();
                 ((IDisposable) SqLiteConnection).Dispose();
             } catch (Exception ex) {
-                FileIslemleri.MPLogTut(new MarketPlace.Model.Log() {
+                Statik.LogKaydet(new MarketPlace.Model.Log() {
                     Code = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608275),
                     IsError = true,
                     Message = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608338),
@@ -313,7 +313,7 @@ namespace SoldeVan.BL {
                 ((IDisposable) SqLiteConnection).Dispose();
                 return true;
             } catch (Exception ex) {
-                FileIslemleri.MPLogTut(new MarketPlace.Model.Log() {
+                Statik.LogKaydet(new MarketPlace.Model.Log() {
                     Code = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609255),
                     IsError = true,
                     Message = ex.Message,

@@ -311,7 +311,7 @@ WHERE ID = @ID";
                         // true and the raw product type is shown.
                         if (list != null)
                         {
-                            AmazonClasses.ProductDefinitions result3 = list.Where(p => p.Id == item.AmazonProductType).FirstOrDefault();
+                            AmazonClasses.ProductDefinitions result3 = list.Where(p => p.DefinitionName == item.AmazonProductType).FirstOrDefault();
                             item.AmazonProductTypeTR = (result3 != null ? result3.DefinitionNameTR : item.AmazonProductType);
                             item.Eslestirmevar = result3 != null ? result3.EslestirmeVar : false;
                         }

@@ -95,13 +95,13 @@ namespace SoldeVan.BL
                             // when a package matches the pairing's category, OmniKategoriID and
                             // product type, and shows a warning otherwise.
                             bool x = paketList != null && paketList.Any(x1 => x1.CalderelKategoriID == eslestirme.CalderelKategoriID 
-                                                                         && x1.PaketZaferID == eslestirme.OmniKategoriID
+                                                                         && x1.PaketZaferID == eslestirme.OmniKategori?.ToString()
                                                                          && x1.AmazonProductType == eslestirme.AmazonProductType);
                             eslestirme.EslesmeDurumuIkon = Statik.GetStringValue(x ? EslesmeDurumuIkon.TamamGreen : EslesmeDurumuIkon.Uyari);
                             eslestirme.AmazonProductTypeTR = eslestirme.AmazonProductType;
                             if (ProductDefinitionsList != null)
                             {
-                                var objSelected = ProductDefinitionsList.Where(e1 => e1.ProductType == eslestirme.AmazonProductType).FirstOrDefault();
+                                var objSelected = ProductDefinitionsList.Where(e1 => e1.DefinitionName == eslestirme.AmazonProductType).FirstOrDefault();
                                 eslestirme.AmazonProductTypeTR = objSelected != null ? objSelected.DefinitionNameTR : eslestirme.AmazonProductType;
                                 eslestirme.Eslestirmevar = objSelected != null ? objSelected.EslestirmeVar : false;
                             }

@@ -580,7 +580,7 @@ namespace SoldeVan.BL
                             // Technical details are used only when both the property and its value
                             // exist in the shop's lists. Attribute and value then match by name
                             // first, with the integration code as the fallback.
-                            var eslestirilmisWebOzellik = eslestirmeAraclari.CalderelTeknikDetayOzellik.Where(q => q.ID == tOZellik.TeknikDetayOzellikID).FirstOrDefault();
+                            var eslestirilmisWebOzellik = eslestirmeAraclari.CalderelTeknikDetayOzellik.Where(q => q.ID == tOZellik.OzellikID).FirstOrDefault();
                             var eslestirilmisWebOzellikDeger = eslestirmeAraclari.CalderelTeknikDetayDeger.Where(q => q.ID == tOZellik.Deger).FirstOrDefault();
                             if (eslestirilmisWebOzellik != null && eslestirilmisWebOzellikDeger != null)
                             {

@@ -54,6 +54,14 @@ namespace SoldeVan.BL
             return Lang(id);
         }
 
+        /// <summary>
+        /// The text of the hidden string table with this id, as 100444.Message().
+        /// </summary>
+        public static string Message(this int id)
+        {
+            return Lang(id);
+        }
+
         public static string GetDataFolderPath()
         {
             return Statik.MarketPlaceKlasorYolu;

@@ -33,7 +33,7 @@ namespace SoldeVan.BL
                     List<WebKargoPaket> paketler = CalderelServis.SelectSiparisKargoPaket(new WebSiparisKargoPaketFiltre { SiparisID = s.ID, KargoTakipNoDurum = -1, SiparisKargoPaketID = -1 });
                     // Products are grouped by SiparisPaketNo so that each package is posted once.
                     // The first product of a group stands for the whole package.
-                    foreach (var item in s.Urunler.GroupBy(x => x.SiparisPaketNo).ToList())
+                    foreach (var item in s.Urunler.GroupBy(x => x.KargoPaketID).ToList())
                     {
                         WebSiparisUrun item1 = item.FirstOrDefault();
                         // The cargo package is matched to the product by GonderiKodu. The tracking
@@ -183,7 +183,7 @@ namespace SoldeVan.BL
                 if(ayarlar.TYOmniChannel)
                 {
                     List<WebKargoPaket> paketler = CalderelServis.SelectSiparisKargoPaket(new WebSiparisKargoPaketFiltre { SiparisID = s.ID, KargoTakipNoDurum = -1, SiparisKargoPaketID = -1 });
-                    foreach (var item in s.Urunler.GroupBy(x => x.SiparisPaketNo).ToList())
+                    foreach (var item in s.Urunler.GroupBy(x => x.KargoPaketID).ToList())
                     {
                         WebSiparisUrun item1 = item.FirstOrDefault();
                         WebKargoPaket paket1 = paketler.Where(x => x.GonderiKodu == item1.GonderiKodu).FirstOrDefault();

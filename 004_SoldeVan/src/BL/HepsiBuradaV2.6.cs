@@ -12,9 +12,6 @@ using System.Net.Http;
 using System.Security.Policy;
 using System.Text;
 using static SoldeVan.BL.HepsiBuradaV2.ListingClass;
-using static SoldeVan.BL.HepsiBuradaV2.OrderRespons.Charge;
-using static SoldeVan.BL.HepsiBuradaV2.OrderRespons.DeliveryAddress;
-using static SoldeVan.BL.HepsiBuradaV2.OrderRespons.InvoiceAddress;
 using static SoldeVan.BL.HepsiBuradaV2.OrderRespons;
 using System.IO;
 

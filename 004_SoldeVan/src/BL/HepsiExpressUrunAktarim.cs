@@ -186,7 +186,7 @@ namespace SoldeVan.BL
                                 }
                                 else
                                 {
-                                    var st2_ = x.CalderelTeknikDetayDeger.Where(u => u.DegerId == td_.DegerID_).FirstOrDefault();
+                                    var st2_ = x.CalderelTeknikDetayDeger.Where(u => u.ID == td_.DegerID_).FirstOrDefault();
                                     if (st2_ != null)
                                     {
                                         es1.Sonuc = st2_.Tanim;

@@ -561,7 +561,7 @@ namespace SoldeVan.BL
                 }
                 // Logs are written once per batch, after all three calls, so a crash mid-batch
                 // writes nothing for that batch.
-                new LogIslemleri.UrunAktarimLogKayit().LogEkleTopluV2(tlogs);
+                new BLRaporlama().UrunStokFiyatAktarimLog(tlogs);
                 logs.AddRange(tlogs);
             }
             // Always reports 100 at the end, whatever the individual results were.

@@ -571,11 +571,11 @@ namespace SoldeVan.BL
 									{
 										foreach (UrunKartiTeknikDetay teknikDetay in urun.TeknikDetaylar)
 										{
-											TeknikDetayOzellik teknikOzellik = teknikOzellikleri.FirstOrDefault((TeknikDetayOzellik x) => x.ID == teknikDetay.TeknikDetayOzellikID);
-											TeknikDetayDeger teknikDeger = teknikDegerleri.FirstOrDefault((TeknikDetayDeger x) => x.ID == teknikDetay.TeknikDetayDegerID);
+											TeknikDetayOzellik teknikOzellik = teknikOzellikleri.FirstOrDefault((TeknikDetayOzellik x) => x.ID == teknikDetay.OzellikID);
+											TeknikDetayDeger teknikDeger = teknikDegerleri.FirstOrDefault((TeknikDetayDeger x) => x.ID == teknikDetay.DegerID);
 											if (teknikOzellik != null && teknikDeger != null)
 											{
-												Eslestirmeler_Deger eslestirmeler_Deger2 = opsiyon.DegerlerList.FirstOrDefault((Eslestirmeler_Deger x) => x.CalderelValue == teknikDeger.Deger);
+												Eslestirmeler_Deger eslestirmeler_Deger2 = opsiyon.DegerlerList.FirstOrDefault((Eslestirmeler_Deger x) => x.CalderelValue == teknikDeger.Tanim);
 												if (eslestirmeler_Deger2 != null)
 												{
 													if (!currentOption.attributes.Any((LcWaikiki.Attribute x) => x.attributeId == opsiyon.OmniID1))

@@ -576,8 +576,8 @@ namespace SoldeVan.BL
                                             {
                                                 foreach (var td in u.TeknikDetaylar)
                                                 {
-                                                    var teknikDetay = teknikDetayOzellik.Where(x => x.TeknikDetayOzellikID == td.TeknikDetaySetOzellik).FirstOrDefault();
-                                                    var teknikDetayDegeri = teknikDetayDeger.Where(x => x.TeknikDetayDegerID == td.TeknikDetayID).FirstOrDefault();
+                                                    var teknikDetay = teknikDetayOzellik.Where(x => x.ID == td.TeknikDetaySetOzellik).FirstOrDefault();
+                                                    var teknikDetayDegeri = teknikDetayDeger.Where(x => x.ID == td.DegerID).FirstOrDefault();
                                                     if (teknikDetay != null && teknikDetayDegeri != null)
                                                     {
                                                         var deger = secenek.DegerlerList.Where(x => x.CalderelOzellikDegerID == teknikDetayDegeri.TeknikDetayDegerID).FirstOrDefault();

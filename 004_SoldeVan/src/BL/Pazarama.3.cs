@@ -188,7 +188,7 @@ namespace SoldeVan.BL
                         }
                         else
                         {
-                            var magazaStok = magazaStokListesi?.Where(p => p.UrunStokID == urun.StokKodu)?.FirstOrDefault();
+                            var magazaStok = magazaStokListesi?.Where(p => p.StokKodu == urun.StokKodu)?.FirstOrDefault();
 
                             try
                             {

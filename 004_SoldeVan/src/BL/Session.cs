@@ -22,11 +22,12 @@ namespace SoldeVan.BL
 
         /// <summary>
         /// Sends the invoice links of the invoiced orders to their marketplaces: one run of the
-        /// invoice-link job, which does nothing unless that job is switched on in the settings.
+        /// invoice-link job, which does nothing unless that job is switched on in the settings. It
+        /// runs on the window's thread, as the job's timer does.
         /// </summary>
         public static void BasariliFaturalaSendMpStatik()
         {
-            MarketplaceTimers.GetInstense().FaturaLinkGuncelle(null, EventArgs.Empty);
+            System.Windows.Application.Current.Dispatcher.Invoke(() => MarketplaceTimers.GetInstense().FaturaLinkGuncelle(null, EventArgs.Empty));
         }
     }
 }

@@ -108,7 +108,7 @@ namespace SoldeVan.BL
 
                                 string siparisID = "";
                                 SiparisDurum UyeSiparisBilgisi = new SiparisDurum();
-                                Entegrasyon entegrasyon = new Entegrasyon();
+                                MarketPlace.Calderel.Custom.Entegrasyon entegrasyon = new MarketPlace.Calderel.Custom.Entegrasyon();
                                 // The platform code is upper-cased with a fixed culture so the key
                                 // matches regardless of the machine culture; under a Turkish
                                 // culture "i" would become a dotted capital and the code would no
@@ -497,7 +497,7 @@ namespace SoldeVan.BL
                                                             siparis.omniPlatform == EntegrasyonTipi.Birex ||
                                                             siparis.omniPlatform == EntegrasyonTipi.Teknosa)
                                                         {
-                                                            var result = UrundenVaryasyonBul(urun, _Ayar, siparis.omniPlatform);
+                                                            var result = VaryasyonSec(urun, _Ayar, siparis.omniPlatform);
                                                             if (result.Hatali || result.Model == null)
                                                             {
                                                                 // The result is recorded, but the loop goes on; the
@@ -1132,7 +1132,7 @@ namespace SoldeVan.BL
                                                                             {
                                                                                 if (!entegrasyonIlklemiYapildi)
                                                                                 {
-                                                                                    Hata.SendApiError(new Hata.CAApiResult()
+                                                                                    ErrorLogger.CreateErrorLog(new ErrorModel()
                                                                                     {
                                                                                         Code = "siparis_alanlari",
                                                                                         IsError = true,
@@ -1159,7 +1159,7 @@ namespace SoldeVan.BL
                                                                             s2++;
                                                                             try
                                                                             {
-                                                                                customServis.SaveEntegrasyonId(YetkiKodu, new Entegrasyon()
+                                                                                customServis.SaveEntegrasyonId(YetkiKodu, new MarketPlace.Calderel.Custom.Entegrasyon()
                                                                                 {
                                                                                     TabloAlan = "PlatformSiparisID",
                                                                                     AlanDeger = saveResponse.SiparisDetayi.ID.ToString(),
@@ -1192,7 +1192,7 @@ namespace SoldeVan.BL
                                                                                 s2++;
                                                                                 try
                                                                                 {
-                                                                                    customServis.SaveEntegrasyonId(YetkiKodu, new Entegrasyon()
+                                                                                    customServis.SaveEntegrasyonId(YetkiKodu, new MarketPlace.Calderel.Custom.Entegrasyon()
                                                                                     {
                                                                                         TabloAlan = "PlatformSiparisID",
                                                                                         AlanDeger = siparis.orderNumber,
@@ -1465,14 +1465,14 @@ namespace SoldeVan.BL
 
                         stopwatch.Stop();
 
-                        var aktarimBitti = new Hata.CAApiInfo()
+                        var aktarimBitti = new IslemKaydiModel()
                         {
                             Code = "Siparis_Aktarim_Bitti",
                             Message = string.Format("Siparis Aktarımı bitti. Toplam {0} sipariş var..", siparisler.Count),
                             SureSaniye = (long)stopwatch.Elapsed.TotalSeconds
                         };
 
-                        Hata.SendApiInfo(aktarimBitti);
+                        SqlKayitEkle(aktarimBitti);
 
                      
 
@@ -1483,7 +1483,7 @@ namespace SoldeVan.BL
                     }
                     catch (Exception ex)
                     {
-                        Hata.SendApiError(new Hata.CAApiResult()
+                        ErrorLogger.CreateErrorLog(new ErrorModel()
                         {
                             Code = "OnAyrSiparisAktarimServiceBirlestir",
                             Message = "Siparişi Aktarılırken bir hata meydana geldi! Calderel üzerinden kaynaklanan bir hata, acil müdahale talep edin.",

@@ -466,5 +466,21 @@ namespace SoldeVan.BL
                   .Select(item => item.ToString("x2")));
             }
         }
+
+        /// <summary>
+        /// The MD5 of the text's UTF-8 bytes as lower-case hex, "" for null or empty, like
+        /// Sha256Hash.
+        /// </summary>
+        public static string ConvertStringToMD5(string value)
+        {
+            if (string.IsNullOrEmpty(value)) return "";
+
+            using (MD5 hash = MD5.Create())
+            {
+                return string.Join("", hash
+                  .ComputeHash(Encoding.UTF8.GetBytes(value))
+                  .Select(item => item.ToString("x2")));
+            }
+        }
     }
 }

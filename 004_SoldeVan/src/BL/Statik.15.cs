@@ -349,8 +349,8 @@ namespace SoldeVan.BL
                             item.SatisFiyati = urun.SatisFiyati;
                             item.IndirimliFiyat = urun.IndirimliFiyat;
                             item.ListeFiyati = varyasyon1.ListeFiyati > 0 ? varyasyon1.ListeFiyati : urun.ListeFiyati;
-                            item.ParaBirimiKodu = parabirimi.Kodu;
-                            item.para_birimi = parabirimi.Aciklama;
+                            item.ParaBirimiKodu = parabirimi.DovizKodu;
+                            item.para_birimi = parabirimi.Tanim;
                             item.Odeme = urun.Odeme;
                         }
                         else
@@ -367,8 +367,8 @@ namespace SoldeVan.BL
                                 item.SatisFiyati = item.SatisFiyati == 0 ? urun.SatisFiyati : item.SatisFiyati;
                                 item.IndirimliFiyat = item.IndirimliFiyat == 0 ? urun.IndirimliFiyat : item.IndirimliFiyat;
                                 item.ListeFiyati = item.ListeFiyati == 0 ? urun.ListeFiyati : item.ListeFiyati;
-                                item.ParaBirimiKodu = parabirimiUcuncu.Kodu;
-                                item.para_birimi = parabirimiUcuncu.Aciklama;
+                                item.ParaBirimiKodu = parabirimiUcuncu.DovizKodu;
+                                item.para_birimi = parabirimiUcuncu.Tanim;
                                 item.Odeme = urun.Odeme;
 
                                 BLAyar ayar = new BLAyar();
@@ -404,8 +404,8 @@ namespace SoldeVan.BL
                                                     item.ListeFiyati = ucuncuFiyat.SatisFiyat;
                                                     item.SatisFiyati = ucuncuFiyat.SatisFiyat;
                                                     item.ParaBirimiID = ucuncuFiyat.ParaBirimiID;
-                                                    item.ParaBirimiKodu = parabirimiUcuncu.Kodu;
-                                                    item.para_birimi = parabirimiUcuncu.Aciklama;
+                                                    item.ParaBirimiKodu = parabirimiUcuncu.DovizKodu;
+                                                    item.para_birimi = parabirimiUcuncu.Tanim;
                                                     item.Odeme = urun.Odeme;
 
                                                     item.MarketPlaceAktif = urun.MarketPlaceAktif;
@@ -429,12 +429,12 @@ namespace SoldeVan.BL
                                             // non-zero price gets the full currency ID, code and
                                             // description.
                                             if (item.SatisFiyati == 0)
-                                                item.ParaBirimiKodu = parabirimiUcuncu.Kodu;
+                                                item.ParaBirimiKodu = parabirimiUcuncu.DovizKodu;
                                             else
                                             {
                                                 item.ParaBirimiID = parabirimiUcuncu.ID;
-                                                item.ParaBirimiKodu = parabirimiUcuncu.Kodu;
-                                                item.para_birimi = parabirimiUcuncu.Aciklama;
+                                                item.ParaBirimiKodu = parabirimiUcuncu.DovizKodu;
+                                                item.para_birimi = parabirimiUcuncu.Tanim;
                                             }
                                         }
                                         else
@@ -443,11 +443,11 @@ namespace SoldeVan.BL
                                             // For example, a ListeFiyati of 100 with a DovizSatis
                                             // of 0.2 becomes 100 - 20 = 80. A DovizSatis of 1 or
                                             // more makes the price zero or negative.
-                                            item.ListeFiyati = item.ListeFiyati - (item.ListeFiyati * Convert.ToDouble(parabirimiUcuncu.DovizSatis));
-                                            item.SatisFiyati = item.SatisFiyati - (item.SatisFiyati * Convert.ToDouble(parabirimiUcuncu.DovizSatis));
-                                            item.IndirimliFiyat = item.IndirimliFiyat - (item.IndirimliFiyat * Convert.ToDouble(parabirimiUcuncu.DovizSatis));
-                                            item.para_birimi = parabirimiUcuncu.Aciklama;
-                                            item.ParaBirimiKodu = parabirimiUcuncu.Kodu;
+                                            item.ListeFiyati = item.ListeFiyati - (item.ListeFiyati * Convert.ToDouble(parabirimiUcuncu.Kur));
+                                            item.SatisFiyati = item.SatisFiyati - (item.SatisFiyati * Convert.ToDouble(parabirimiUcuncu.Kur));
+                                            item.IndirimliFiyat = item.IndirimliFiyat - (item.IndirimliFiyat * Convert.ToDouble(parabirimiUcuncu.Kur));
+                                            item.para_birimi = parabirimiUcuncu.Tanim;
+                                            item.ParaBirimiKodu = parabirimiUcuncu.DovizKodu;
                                         }
                                     }
                                 }

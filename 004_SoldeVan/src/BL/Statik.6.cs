@@ -989,7 +989,7 @@ namespace SoldeVan.BL
                                         // Example: 5 in store with a reserve of 2 → 3. With a
                                         // reserve of 8 → 0.
                                         stok = Convert.ToInt32(magazaStokListesi
-                                             .Where(s => s.ProductId == urun.ID)
+                                             .Where(s => s.UrunID == urun.ID)
                                              .FirstOrDefault().StokAdedi - ayar.HBEksiStokAdedi);
                                         if (stok <= 0)
                                         {

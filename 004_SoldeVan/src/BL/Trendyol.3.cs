@@ -20,7 +20,7 @@ namespace SoldeVan.BL
         /// </summary>
         public bool UrunVarMi(string Barcode)
         {
-            var response = MT(Config.Settings.TrendyolURL + "sapigw/suppliers/" + Barcode);
+            var response = MT(RequestAdress + "/products?barcode=" + Barcode);
             if (!response.Hatali)
             {
                 var result = JsonConvert.DeserializeObject<SearchResult>(response.Model.ToString());
@@ -42,7 +42,7 @@ namespace SoldeVan.BL
             List<Response> responseList = new List<Response>();
 
 
-            string url = Config.Settings.TrendyolURL + "order/sellers/" + ApiKeyConfig.SellerID + "/orders?return=False";
+            string url = "https://api.trendyol.com/integration/order/sellers/" + SupplierID + "/orders?return=False";
             // A positive Saat means a relative window of the last Saat hours, counted from local
             // time. When it is set, dtBaslangicTarih and dtBitisTarih are ignored.
             if (listeRequestModel.Saat > 0)
@@ -105,12 +105,12 @@ namespace SoldeVan.BL
                         }
                         else
                         {
-                            Log.AddError(new ErrorLogModel() { IsError = true, Code = "TRENDYOL_SIPARIS_GETIR", Message = response2.Mesaj, Pazaryeri = EntegrasyonTipi.Trendyol.GetStringValue2() });
+                            ErrorLogger.CreateErrorLog(new ErrorModel() { IsError = true, Code = "TRENDYOL_SIPARIS_GETIR", Message = response2.Mesaj, Pazaryeri = EntegrasyonTipi.Trendyol.GetStringValue2() });
                         }
                     }
                 }
                 // The store settings are chosen once, before looping over any orders.
-                BLAyar magazaAyar = BLUrunAktarim.MagazaSec((EntegrasyonTipi)7, "");
+                BLMagazaEslestirme magazaAyar = BLUrunAktarim.MagazaSec((EntegrasyonTipi)7, "");
                 foreach (var siparisListe in responseList)
                 {
 
@@ -328,7 +328,7 @@ namespace SoldeVan.BL
                                 }
                                 catch (Exception ex)
                                 {
-                                    Log.AddError(new ErrorLogModel() { IsError = true, Code = "TRENDYOL_SIPARIS_GETIR", Message = ex.Message, Pazaryeri = EntegrasyonTipi.Trendyol.GetStringValue2() });
+                                    ErrorLogger.CreateErrorLog(new ErrorModel() { IsError = true, Code = "TRENDYOL_SIPARIS_GETIR", Message = ex.Message, Pazaryeri = EntegrasyonTipi.Trendyol.GetStringValue2() });
 
                                 }
 
@@ -342,12 +342,12 @@ namespace SoldeVan.BL
             }
             else
             {
-                Log.AddError(new ErrorLogModel() { IsError = true, Code = "TRENDYOL_SIPARIS_GETIR", Message = response.Mesaj, Pazaryeri = EntegrasyonTipi.Trendyol.GetStringValue2() });
+                ErrorLogger.CreateErrorLog(new ErrorModel() { IsError = true, Code = "TRENDYOL_SIPARIS_GETIR", Message = response.Mesaj, Pazaryeri = EntegrasyonTipi.Trendyol.GetStringValue2() });
             }
             sw.Stop();
             // Elapsed time is cut to whole seconds, so a run shorter than one second logs 0. The
             // count covers only the packages that were kept.
-            Add(new LogModel() { Code = "TRENDYOL_SIPARIS_GETIR_SURE", Message = $"Toplam {listPackage.Count} adet sipariş getirildi.", SureSaniye = (long)sw.Elapsed.TotalSeconds });
+            Statik.SqlKayitEkle(new IslemKaydiModel() { Code = "TRENDYOL_SIPARIS_GETIR_SURE", Message = $"Toplam {listPackage.Count} adet sipariş getirildi.", SureSaniye = (long)sw.Elapsed.TotalSeconds });
             return listPackage;
         }
 
@@ -361,7 +361,7 @@ namespace SoldeVan.BL
             List<orders.Content> contents = new List<orders.Content>();
             List<Response> responseList = new List<Response>();
 
-            string url = Config.Settings.TrendyolURL + "order/sellers/" + ApiKeyConfig.SellerID + "/orders?return=False";
+            string url = "https://api.trendyol.com/integration/order/sellers/" + SupplierID + "/orders?return=False";
             if (listeRequestModel.Saat > 0)
             {
                 long lStartTime = DateTimeToUnixDate(DateTime.Now.AddHours(-1 * listeRequestModel.Saat));
@@ -427,7 +427,7 @@ namespace SoldeVan.BL
                 }
             }
             sw.Stop();
-            Add(new LogModel() { Code = "SIPARIS_GETIR_TRENDYOL", Message = "Siparişler getirildi", SureSaniye = (long)sw.Elapsed.TotalSeconds });
+            Statik.SqlKayitEkle(new IslemKaydiModel() { Code = "SIPARIS_GETIR_TRENDYOL", Message = "Siparişler getirildi", SureSaniye = (long)sw.Elapsed.TotalSeconds });
             return contents;
         }
     }

@@ -61,12 +61,29 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
+        /// Answer of the product search by barcode.
+        /// </summary>
+        public class SearchResult
+        {
+            public int totalElements { get; set; }
+        }
+
+        /// <summary>
+        /// GET of a Trendyol address with the supplier's credentials; Model holds the body when the
+        /// status is 200, otherwise Hatali is set and Mesaj holds the body.
+        /// </summary>
+        private WebResponse MT(string url)
+        {
+            RestRequest request = new RestRequest(Method.GET);
+            return Gonder(new RestClient(url), request);
+        }
+
+        /// <summary>
         /// "items" posts the JSON to the supplier's price-and-inventory address; "batchRequestResult"
         /// reads the batch whose id ends the first argument. Hatali is set for any status but 200.
         /// </summary>
         private WebResponse StokFiyatAktarma(string saticiVeyaBatch, string json, string islem)
         {
-            WebResponse webResponse = new WebResponse();
             RestRequest request;
             RestClient client;
             if (islem == "batchRequestResult")
@@ -81,6 +98,12 @@ namespace SoldeVan.BL
                 request = new RestRequest(Method.POST);
                 request.AddParameter("application/json", json, ParameterType.RequestBody);
             }
+            return Gonder(client, request);
+        }
+
+        private WebResponse Gonder(RestClient client, RestRequest request)
+        {
+            WebResponse webResponse = new WebResponse();
             request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes($"{Username}:{Password}")));
             request.AddHeader("User-Agent", UserAgentValue);
 

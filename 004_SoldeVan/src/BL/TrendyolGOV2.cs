@@ -209,7 +209,7 @@ public partial class TrendyolGOV2 : BLUrunAktarim
                 // Finds the source product by the barcode with the prefix removed, matching the
                 // first custom field or the stock code. If neither matches, a numeric barcode is
                 // taken as the product ID.
-                var prod = urunler.FirstOrDefault(p => p.urunler.OzelAlan1 == postUrunler[indexer].barcode.Replace(SiteAyar.TYGOPrefix, "").Trim() || p.urunler.Stokkodu == postUrunler[indexer].barcode.Replace(SiteAyar.TYGOPrefix, "").Trim());
+                var prod = urunler.FirstOrDefault(p => p.urunler.OzelAlan1 == postUrunler[indexer].barcode.Replace(SiteAyar.TYGOPrefix, "").Trim() || p.urunler.StokKodu == postUrunler[indexer].barcode.Replace(SiteAyar.TYGOPrefix, "").Trim());
                 if (prod == null)
                 {
                     int number = 0;
@@ -285,7 +285,7 @@ public partial class TrendyolGOV2 : BLUrunAktarim
                                 {
                                     foreach (var item in batchResponse.items)
                                     {
-                                        var prod = urunler.FirstOrDefault(p => p.urunler.OzelAlan8 == item.requestItem.product.productBarcode || p.urunler.Stokkodu == item.requestItem.product.productBarcode || p.urunler.OzelAlan1 == item.requestItem.product.productBarcode);
+                                        var prod = urunler.FirstOrDefault(p => p.urunler.OzelAlan8 == item.requestItem.product.productBarcode || p.urunler.StokKodu == item.requestItem.product.productBarcode || p.urunler.OzelAlan1 == item.requestItem.product.productBarcode);
                                         if (prod == null)
                                         {
                                             int number = 0;

@@ -1,4 +1,5 @@
 using MarketPlace.Model;
+using MarketPlace.Model.Enums;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
 using Newtonsoft.Json;
@@ -581,7 +582,7 @@ namespace SoldeVan.BL
                             // If no store row matches the stock code, FirstOrDefault returns null
                             // and this access throws. The catch then logs the variant and skips
                             // it.
-                            stock = Convert.ToInt32(excludedItems.Where(e => e.CalderelStokId == item.StokKodu).FirstOrDefault().StokAdedi - Statik.TYEksiStokAdedi);
+                            stock = Convert.ToInt32(excludedItems.Where(e => e.StokKodu == item.StokKodu).FirstOrDefault().StokAdedi - Statik.TYEksiStokAdedi);
                             // Store stock 5 with a reserve of 7 gives -2, which is sent as 0.
                             if (stock <= 0)
                             {

@@ -175,7 +175,7 @@ namespace MarketPlace.Model.BeymenModels
     {
         public string id { get; set; }
         public string productId { get; set; }
-        public int quantity { get; set; }
+        public double quantity { get; set; }
         public float price { get; set; }
         public double vatAmount { get; set; }
         public ShipmentProduct product { get; set; }

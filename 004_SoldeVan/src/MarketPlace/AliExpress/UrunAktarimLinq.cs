@@ -588,8 +588,8 @@ namespace MarketPlace.AliExpress
                         #region Urun teknik detaylar
                         foreach (UrunKartiTeknikDetay Teknik in urun.TeknikDetaylar)
                         {
-                            TeknikDetayOzellik tdo = Arac.CalderelTeknikDetayOzellik.Where(x => x.ID == Teknik.TeknikOzellikID).FirstOrDefault();
-                            TeknikDetayDeger tdd = Arac.CalderelTeknikDetayDeger.Where(x => x.ID == Teknik.TeknikDegerID).FirstOrDefault();
+                            TeknikDetayOzellik tdo = Arac.CalderelTeknikDetayOzellik.Where(x => x.ID == Teknik.OzellikID).FirstOrDefault();
+                            TeknikDetayDeger tdd = Arac.CalderelTeknikDetayDeger.Where(x => x.ID == Teknik.DegerID).FirstOrDefault();
 
                             if (tdo != null && tdd != null)
                             {
@@ -1006,8 +1006,8 @@ namespace MarketPlace.AliExpress
                         #region Urun teknik detaylar
                         foreach (UrunKartiTeknikDetay Teknik in urun.TeknikDetaylar)
                         {
-                            TeknikDetayOzellik tdo = Arac.CalderelTeknikDetayOzellik.Where(x => x.ID == Teknik.TeknikOzellikID).FirstOrDefault();
-                            TeknikDetayDeger tdd = Arac.CalderelTeknikDetayDeger.Where(x => x.ID == Teknik.TeknikDegerID).FirstOrDefault();
+                            TeknikDetayOzellik tdo = Arac.CalderelTeknikDetayOzellik.Where(x => x.ID == Teknik.OzellikID).FirstOrDefault();
+                            TeknikDetayDeger tdd = Arac.CalderelTeknikDetayDeger.Where(x => x.ID == Teknik.DegerID).FirstOrDefault();
 
                             if (tdo != null && tdd != null)
                             {

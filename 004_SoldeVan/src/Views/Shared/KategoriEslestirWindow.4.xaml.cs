@@ -52,8 +52,8 @@ namespace SoldeVan.Views.Shared
                     {
                         auth = new N11WebKategoriServis.Authentication()
                         {
-                            appKey = Tools.DbIslemleri.N11ApiKey,
-                            appSecret = Tools.DbIslemleri.N11SecretKey
+                            appKey = ayarlar.N11ApiKey,
+                            appSecret = ayarlar.N11SecretKey
                         }
                     };
 
@@ -91,7 +91,7 @@ namespace SoldeVan.Views.Shared
                 {
                     // Arguments (true, 0, -1) ask for the top level; the sub-category branch calls
                     // the same method with the selected id in place of 0.
-                    var result = amazonIslemler.GetKategoriler(true, 0, -1);
+                    var result = amazonApi.GetKategoriler(true, 0, -1);
                     omni = result.Select(p => new MarketPlace.Model.OmniCategoryModel
                     {
                         id = p.KategoriKodu,
@@ -491,8 +491,8 @@ namespace SoldeVan.Views.Shared
                         {
                             auth = new N11WebKategoriServis.Authentication()
                             {
-                                appKey = Tools.DbIslemleri.N11ApiKey,
-                                appSecret = Tools.DbIslemleri.N11SecretKey
+                                appKey = ayarlar.N11ApiKey,
+                                appSecret = ayarlar.N11SecretKey
                             },
                             categoryId = omniCategory.id
 
@@ -529,7 +529,7 @@ namespace SoldeVan.Views.Shared
                     }
                     else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Amazon || param.Tip == MarketPlace.Model.EntegrasyonTipi.AmazonEU)
                     {
-                        var result = amazonIslemler.GetKategoriler(true, omniCategory.id, -1);
+                        var result = amazonApi.GetKategoriler(true, omniCategory.id, -1);
                         answer.Sonuc = result.Select(p => new MarketPlace.Model.OmniCategoryModel
                         {
                             id = p.KategoriKodu,

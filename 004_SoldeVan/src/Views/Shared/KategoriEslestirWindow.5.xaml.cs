@@ -112,9 +112,9 @@ namespace SoldeVan.Views.Shared
 					listBox.SelectionChanged += LbOmni_SelectionChanged;
 					stackPanel.Children.Add(listBox);
 					gridContainer.Children.Add(stackPanel);
-					// catlistname always points at the newest column, which search and selection
+					// SonKategoriListBoxAdi always points at the newest column, which search and selection
 					// code can use to find the active list.
-					catlistname = listBox.Name;
+					SonKategoriListBoxAdi = listBox.Name;
 					// Level 0 is overwritten on each reload, so a stale top list never survives a
 					// refresh. The stored copy is a JSON clone, separate from the ListBox source.
 					if (OmniCategoryList.ContainsKey(0))
@@ -214,7 +214,7 @@ namespace SoldeVan.Views.Shared
 						listBox2.SelectionChanged += LbOmni_SelectionChanged;
 						stackPanel4.Children.Add(listBox2);
 						gridContainer.Children.Add(stackPanel4);
-						catlistname = listBox2.Name;
+						SonKategoriListBoxAdi = listBox2.Name;
 						// Re-selecting a parent replaces the stored list for that level instead of
 						// throwing on a duplicate key.
 						if (OmniCategoryList.ContainsKey(num))

@@ -82,9 +82,9 @@ namespace SoldeVan.Views.Shared
                 // Index 0 is only the default for a new mapping. When seciliKategori is set, the
                 // SelectedValue below replaces it.
                 trendyolComboBox.SelectedIndex = 0;
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "Cargo");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "Cargo");
                     // If the "Cargo" key was never saved, this falls back to "10", which matches
                     // the Aras Kargo item in the list above.
                     trendyolComboBox.SelectedValue = first != null ? first.Deger : "10";
@@ -143,9 +143,9 @@ namespace SoldeVan.Views.Shared
                 trendyolFastDeliveryComboBox.Padding = new Thickness(5);
                 trendyolFastDeliveryComboBox.BorderThickness = new Thickness(1, 1, 1, 1);
                 trendyolFastDeliveryComboBox.BorderBrush = (SolidColorBrush)new BrushConverter().ConvertFrom("#AAB4BE");
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "DmFastDeliveryCargo");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "DmFastDeliveryCargo");
                     // Unlike the first combo, this one never sets SelectedIndex. Its default comes
                     // only from the value "31".
                     trendyolFastDeliveryComboBox.SelectedValue = first != null ? first.Deger : "31";
@@ -183,9 +183,9 @@ namespace SoldeVan.Views.Shared
                 trendyolBarcodeComboBox.ItemsSource = lst;
                 // Without a selected category, no SelectedIndex or SelectedValue is set, so the
                 // combo starts empty. With one, a missing key falls back to "2".
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "UrunBarcodeKullanacakMiktarda");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "UrunBarcodeKullanacakMiktarda");
                     trendyolBarcodeComboBox.SelectedValue = first != null ? first.Deger : "2";
                 }
 
@@ -211,9 +211,9 @@ namespace SoldeVan.Views.Shared
                 // use just the PreviewTextInput handler.
                 ekDegerTextBox.PreviewTextInput += Txt_PreviewTextInput;
                 ekDegerTextBox.PreviewKeyDown += Txt_PreviewKeyDown;
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "EkDeger");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "EkDeger");
                     // A missing "EkDeger" entry leaves the box empty rather than null.
                     ekDegerTextBox.Text = first != null ? first.Deger : "";
                 }
@@ -231,8 +231,8 @@ namespace SoldeVan.Views.Shared
                 // out of this method.
                 N11TeslimatServis.ShipmentServicePortClient n11 = new N11TeslimatServis.ShipmentServicePortClient();
                 N11TeslimatServis.Authentication auth = new N11TeslimatServis.Authentication();
-                auth.appKey = pazaryeriBilgi.N11ApiKey;
-                auth.appSecret = pazaryeriBilgi.N11SecretKey;
+                auth.appKey = ayarlar.N11ApiKey;
+                auth.appSecret = ayarlar.N11SecretKey;
                 N11TeslimatServis.GetShipmentTemplateListRequest request = new N11TeslimatServis.GetShipmentTemplateListRequest();
                 request.auth = auth;
                 List<N11TeslimatServis.ShipmentApiModel> shipmentTemplates = new List<N11TeslimatServis.ShipmentApiModel>();
@@ -269,9 +269,9 @@ namespace SoldeVan.Views.Shared
                     aliexpressComboBox.SelectedValuePath = "templateName";
                     aliexpressComboBox.DisplayMemberPath = "templateName";
                     aliexpressComboBox.ItemsSource = shipmentTemplates;
-                    if (seciliKategori != null)
+                    if (_eslestirme != null)
                     {
-                        var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "N11Sablon");
+                        var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "N11Sablon");
                         // "Seçiniz" does not appear among the fetched templates, so a missing
                         // saved value leaves the combo with no selection.
                         aliexpressComboBox.SelectedValue = first != null ? first.Deger : "Seçiniz";
@@ -286,9 +286,9 @@ namespace SoldeVan.Views.Shared
                     n11TextBox.BorderThickness = new Thickness(1, 1, 1, 1);
                     n11TextBox.BorderBrush = (SolidColorBrush)new BrushConverter().ConvertFrom("#AAB4BE");
                     n11TextBox.Width = 150;
-                    if (seciliKategori != null)
+                    if (_eslestirme != null)
                     {
-                        var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "Sablon");
+                        var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "Sablon");
                         n11TextBox.Text = first != null ? first.Deger : "";
                     }
                     int result22 = EntegrasyonBilgileriComboWrapPanel.Children.Add(n11TextBox);
@@ -329,9 +329,9 @@ namespace SoldeVan.Views.Shared
                 // Input is filtered by the shared Txt_PreviewTextInput handler. Text set in code
                 // below, such as a saved prefix, does not pass through that handler.
                 n11TextBoxSiparisNumarasiPrefix.PreviewTextInput += Txt_PreviewTextInput;
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "SiparisNumarasiPrefix");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "SiparisNumarasiPrefix");
                     n11TextBoxSiparisNumarasiPrefix.Text = first != null ? first.Deger : "";
                 }
 
@@ -363,9 +363,9 @@ namespace SoldeVan.Views.Shared
                 n11SecenekComboBox.BorderBrush = (SolidColorBrush)new BrushConverter().ConvertFrom("#AAB4BE");
                 n11SecenekComboBox.ItemsSource = list3;
                 n11SecenekComboBox.SelectedIndex = 0;
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "N11EkSecenek");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "N11EkSecenek");
                     n11SecenekComboBox.SelectedValue = first != null ? first.Deger : "0";
                 }
                 int n11SecenekComboResult = EntegrasyonBilgileriComboWrapPanel.Children.Add(n11SecenekComboBox);
@@ -401,9 +401,9 @@ namespace SoldeVan.Views.Shared
                 n11WatantyComboBox.DisplayMemberPath = "Ozellik";
                 n11WatantyComboBox.ItemsSource = list2;
                 n11WatantyComboBox.SelectedIndex = 0;
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "N11WarrantyPeriodType");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "N11WarrantyPeriodType");
                     n11WatantyComboBox.SelectedValue = first != null ? first.Deger : "9";
                 }
                 int result222222 = EntegrasyonBilgileriComboWrapPanel.Children.Add(n11WatantyComboBox);
@@ -436,9 +436,9 @@ namespace SoldeVan.Views.Shared
                 trendyolCombox.ItemsSource = trendyolKargolar;
                 trendyolCombox.SelectedIndex = 0;
 
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "TrendyolKargo");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "TrendyolKargo");
                     // "Seçiniz" is not one of the fetched deliveryIds. A mapping with no saved
                     // carrier therefore ends up with no selection, even though SelectedIndex was
                     // set to 0 above.
@@ -462,9 +462,9 @@ namespace SoldeVan.Views.Shared
                 prefixTextBox.Width = 200;
                 prefixTextBox.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
                 prefixTextBox.PreviewTextInput += Txt_PreviewTextInput;
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "SiparisNumarasiPrefix");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "SiparisNumarasiPrefix");
                     prefixTextBox.Text = first != null ? first.Deger : "";
                 }
 
@@ -487,11 +487,11 @@ namespace SoldeVan.Views.Shared
                 qnbTextBox.Width = 200;
                 qnbTextBox.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
                 qnbTextBox.PreviewTextInput += Txt_PreviewTextInput;
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
                     // The QNB delivery setting is free text saved under "QnbizmirSablon". It is
                     // filtered by the same input handler as the prefix boxes.
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "QnbizmirSablon");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "QnbizmirSablon");
                     qnbTextBox.Text = first != null ? first.Deger : "";
                 }
 
@@ -516,9 +516,9 @@ namespace SoldeVan.Views.Shared
                 textBoxCiceksepetiPrefix.Width = 200;
                 textBoxCiceksepetiPrefix.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
                 textBoxCiceksepetiPrefix.PreviewTextInput += Txt_PreviewTextInput;
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "SiparisNumarasiPrefix");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "SiparisNumarasiPrefix");
                     textBoxCiceksepetiPrefix.Text = first != null ? first.Deger : "";
                 }
 
@@ -554,9 +554,9 @@ namespace SoldeVan.Views.Shared
                 comboBoxCiceksepetiSablon.DisplayMemberPath = "Ozellik";
                 comboBoxCiceksepetiSablon.ItemsSource = listCiceksepetiSablon;
                 comboBoxCiceksepetiSablon.SelectedIndex = 0;
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "CsSablon");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "CsSablon");
                     comboBoxCiceksepetiSablon.SelectedValue = first != null ? first.Deger : "9";
                 }
 
@@ -594,9 +594,9 @@ namespace SoldeVan.Views.Shared
                 pttTipCombox.ItemsSource = pttTipleri;
                 pttTipCombox.SelectedValue = "2";
 
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "PttAvmTeslimatTipi");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "PttAvmTeslimatTipi");
                     pttTipCombox.SelectedValue = first != null ? first.Deger : "2";
                 }
 
@@ -641,9 +641,9 @@ namespace SoldeVan.Views.Shared
                 // the fallback when "PttAvmCargo" is missing.
                 pttCombox.SelectedValue = "30";
 
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "PttAvmCargo");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "PttAvmCargo");
                     pttCombox.SelectedValue = first != null ? first.Deger : "30";
                 }
 
@@ -677,9 +677,9 @@ namespace SoldeVan.Views.Shared
                 aliexpressComboBox.ItemsSource = aliexpressSablonlar;
                 aliexpressComboBox.SelectedIndex = 0;
 
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "AliExpressKargoSablonu");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "AliExpressKargoSablonu");
                     aliexpressComboBox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
@@ -711,9 +711,9 @@ namespace SoldeVan.Views.Shared
                 aliexpressServisComboBox.ItemsSource = aliexpressServisler;
                 aliexpressServisComboBox.SelectedIndex = 0;
 
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "AliExpressServis");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "AliExpressServis");
                     aliexpressServisComboBox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
@@ -763,9 +763,9 @@ namespace SoldeVan.Views.Shared
                 maximumCombox.ItemsSource = maximumKargolar;
                 maximumCombox.SelectedIndex = 0;
 
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "MaximumKargo");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "MaximumKargo");
                     maximumCombox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
@@ -815,9 +815,9 @@ namespace SoldeVan.Views.Shared
                 hopiCombox.ItemsSource = hopiMarkalar;
                 hopiCombox.SelectedIndex = 0;
 
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "HopiMarka");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "HopiMarka");
                     hopiCombox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
@@ -838,9 +838,9 @@ namespace SoldeVan.Views.Shared
                 prefixTextBox.Width = 200;
                 prefixTextBox.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
                 prefixTextBox.PreviewTextInput += Txt_PreviewTextInput;
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "SiparisNumarasiPrefix");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "SiparisNumarasiPrefix");
                     prefixTextBox.Text = first != null ? first.Deger : "";
                 }
 
@@ -863,9 +863,9 @@ namespace SoldeVan.Views.Shared
                 // Only the barcode prefix is filtered by the input handler. The seller code box
                 // below accepts any text.
                 barkodPrefix.PreviewTextInput += Txt_PreviewTextInput;
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "BarkodPrefix");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "BarkodPrefix");
                     barkodPrefix.Text = first != null ? first.Deger : "";
                 }
 
@@ -881,9 +881,9 @@ namespace SoldeVan.Views.Shared
 
                 TextBox saticiKodu = new TextBox();
                 saticiKodu.Width = 147;
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "SaticiKodu");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "SaticiKodu");
                     saticiKodu.Text = first != null ? first.Deger : "";
                 }
 
@@ -928,9 +928,9 @@ namespace SoldeVan.Views.Shared
                     etsyCombox.ItemsSource = etsyCarries;
                     etsyCombox.SelectedIndex = 0;
 
-                    if (seciliKategori != null)
+                    if (_eslestirme != null)
                     {
-                        var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "EtsyShipmentShippingProfileId");
+                        var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "EtsyShipmentShippingProfileId");
                         etsyCombox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                     }
                     EntegrasyonBilgileriComboWrapPanel.Children.Add(etsyCombox);
@@ -965,9 +965,9 @@ namespace SoldeVan.Views.Shared
                 combox.ItemsSource = carries;
                 combox.SelectedIndex = 0;
 
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "BillurKargo");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "BillurKargo");
                     combox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
@@ -984,11 +984,11 @@ namespace SoldeVan.Views.Shared
                 TextBox barkodPrefix = new TextBox();
                 barkodPrefix.Width = 147;
                 barkodPrefix.PreviewTextInput += Txt_PreviewTextInput;
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
                     // The Billur prefix is saved under its own key "BillurBarkodPrefix", separate
                     // from Modanisa's "BarkodPrefix".
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "BillurBarkodPrefix");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "BillurBarkodPrefix");
                     barkodPrefix.Text = first != null ? first.Deger : "";
                 }
 
@@ -1023,9 +1023,9 @@ namespace SoldeVan.Views.Shared
                 combox.ItemsSource = carries;
                 combox.SelectedIndex = 0;
 
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "BoynerKargo");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "BoynerKargo");
                     combox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
@@ -1062,9 +1062,9 @@ namespace SoldeVan.Views.Shared
                 combox.ItemsSource = deger;
                 combox.SelectedIndex = 0;
 
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "IdefixKargo");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "IdefixKargo");
                     combox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
@@ -1099,9 +1099,9 @@ namespace SoldeVan.Views.Shared
                 idefixSecenekComboBox.ItemsSource = idefixSecenekler;
                 idefixSecenekComboBox.SelectedIndex = 0;
 
-                if (seciliKategori != null)
+                if (_eslestirme != null)
                 {
-                    var first = seciliKategori.Ozellikler.FirstOrDefault(c => c.Ozellik == "IdefixEkSecenek");
+                    var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "IdefixEkSecenek");
                     idefixSecenekComboBox.SelectedValue = first != null ? first.Deger : "0";
                 }
 

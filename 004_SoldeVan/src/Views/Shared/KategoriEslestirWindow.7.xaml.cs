@@ -50,19 +50,19 @@ namespace SoldeVan.Views.Shared
             // values, and writing each value to the local StokElementleri table. Defacto is also
             // listed in the Trendyol group further down. That group is reached only when this
             // block does not return, which happens when the inner condition below is false.
-            if (Tip == EntegrasyonTipi.Hepsiburada || Tip == EntegrasyonTipi.Magaza || Tip == EntegrasyonTipi.CiceksepetiSatici || Tip == EntegrasyonTipi.N11 || Tip == EntegrasyonTipi.Defacto || Tip == EntegrasyonTipi.Idefix || Tip == EntegrasyonTipi.PttAVM || Tip == EntegrasyonTipi.GittiGidiyor || Tip == EntegrasyonTipi.HepsiExpress || Tip == EntegrasyonTipi.Mediamarkt || Tip == EntegrasyonTipi.HepsiGlobal || Tip == EntegrasyonTipi.MediamarktTR || Tip == EntegrasyonTipi.CiceksepetiLC || Tip == EntegrasyonTipi.PazaramaLC || Tip == EntegrasyonTipi.Pazarama || Tip == EntegrasyonTipi.Allesgo || Tip == EntegrasyonTipi.PepsiLC || Tip == EntegrasyonTipi.Ideasoft || Tip == EntegrasyonTipi.Zalando || Tip == EntegrasyonTipi.Etsy) 
+            if (_entegrasyonTipi == EntegrasyonTipi.Hepsiburada || _entegrasyonTipi == EntegrasyonTipi.Magaza || _entegrasyonTipi == EntegrasyonTipi.CiceksepetiSatici || _entegrasyonTipi == EntegrasyonTipi.N11 || _entegrasyonTipi == EntegrasyonTipi.Defacto || _entegrasyonTipi == EntegrasyonTipi.Idefix || _entegrasyonTipi == EntegrasyonTipi.PttAVM || _entegrasyonTipi == EntegrasyonTipi.GittiGidiyor || _entegrasyonTipi == EntegrasyonTipi.HepsiExpress || _entegrasyonTipi == EntegrasyonTipi.Mediamarkt || _entegrasyonTipi == EntegrasyonTipi.HepsiGlobal || _entegrasyonTipi == EntegrasyonTipi.MediamarktTR || _entegrasyonTipi == EntegrasyonTipi.CiceksepetiLC || _entegrasyonTipi == EntegrasyonTipi.PazaramaLC || _entegrasyonTipi == EntegrasyonTipi.Pazarama || _entegrasyonTipi == EntegrasyonTipi.Allesgo || _entegrasyonTipi == EntegrasyonTipi.PepsiLC || _entegrasyonTipi == EntegrasyonTipi.Ideasoft || _entegrasyonTipi == EntegrasyonTipi.Zalando || _entegrasyonTipi == EntegrasyonTipi.Etsy) 
             {
                 // An existing record in d can be edited without the new-window flag. A new record
                 // needs both the flag and the mapping permission.
-                if ((IsNewWindow == true && IsAuthorizeForCatMap) || d != null)
+                if ((IsNewWindow == true && IsAuthorizeForCatMap) || _eslestirme != null)
                 {
                     // When d is given, the category, type and name on that record are kept, and
                     // only its attribute list is rebuilt below.
-                    var dr = (d == null) ? new BLEslestirme() : d;
-                    if (d == null)
+                    var dr = (_eslestirme == null) ? new BLEslestirme() : _eslestirme;
+                    if (_eslestirme == null)
                     {
 
-                        dr.Tip = Tip;
+                        dr.Tip = _entegrasyonTipi;
                         dr.CalderelKategoriID = CalderelKategoriID;
                         dr.CalderelMarkaID = 0;
 
@@ -73,7 +73,7 @@ namespace SoldeVan.Views.Shared
                         // For Magaza and HepsiGlobal, the leaf carries a flag in omniOtherValue. A
                         // value that converts to false means the category cannot be mapped. A null
                         // value is accepted.
-                        if (Tip == EntegrasyonTipi.Magaza || Tip == EntegrasyonTipi.HepsiGlobal)
+                        if (_entegrasyonTipi == EntegrasyonTipi.Magaza || _entegrasyonTipi == EntegrasyonTipi.HepsiGlobal)
                         {
                             if (sonSecilenKategori.omniOtherValue != null)
                             {
@@ -103,7 +103,7 @@ namespace SoldeVan.Views.Shared
                         // path level to have been added.
                         dr.Tanim += " --> " + OmniKategoriAdi.Remove(OmniKategoriAdi.Length - 1);
 
-                        if (Tip == EntegrasyonTipi.HepsiGlobal)
+                        if (_entegrasyonTipi == EntegrasyonTipi.HepsiGlobal)
                         {
                             // HepsiGlobal also needs the remote category code stored separately,
                             // in addition to OmniKategori.
@@ -115,7 +115,7 @@ namespace SoldeVan.Views.Shared
 
                         // HepsiExpress needs a product type chosen together with the category. The
                         // save stops here until one is picked.
-                        if (Tip == EntegrasyonTipi.HepsiExpress)
+                        if (_entegrasyonTipi == EntegrasyonTipi.HepsiExpress)
                         {
                             if(cbKategoriProductTypes.SelectedItem == null)
                             {
@@ -150,7 +150,7 @@ namespace SoldeVan.Views.Shared
                         {
                             // For Ciceksepeti, the combo items are expected to be TYAttribute.
                             // When the cast fails, the raw SelectedValue is used instead.
-                            if (Tip == EntegrasyonTipi.CiceksepetiSatici)
+                            if (_entegrasyonTipi == EntegrasyonTipi.CiceksepetiSatici)
                             {
                                 var selectedItem = ((System.Windows.Controls.ComboBox)grd.Children[1]).SelectedItem;
                                 try
@@ -182,7 +182,7 @@ namespace SoldeVan.Views.Shared
                             }
                             // Idefix items are cast to FLAttribute, and their id is used even when
                             // it is 0.
-                            if (Tip == EntegrasyonTipi.Idefix)
+                            if (_entegrasyonTipi == EntegrasyonTipi.Idefix)
                             {
                                 var selectedItem = ((System.Windows.Controls.ComboBox)grd.Children[1]).SelectedItem;
                                 try
@@ -202,7 +202,7 @@ namespace SoldeVan.Views.Shared
                                 }
                             }
                             // N11 items are CSAttributeValue. Only positive ids count as a value.
-                            if (Tip == EntegrasyonTipi.N11)
+                            if (_entegrasyonTipi == EntegrasyonTipi.N11)
                             {
                                 var selectedItem = ((System.Windows.Controls.ComboBox)grd.Children[1]).SelectedItem;
                                 try
@@ -275,7 +275,7 @@ namespace SoldeVan.Views.Shared
 
                         // These N11 fields are required. The break stops reading the remaining
                         // panels, and isErr prevents the save below.
-                        if (Tip == EntegrasyonTipi.N11)
+                        if (_entegrasyonTipi == EntegrasyonTipi.N11)
                         {
                             if (grd.Name == "grd_n11_stockItems_sellerStockCode_44307")
                             {
@@ -298,7 +298,7 @@ namespace SoldeVan.Views.Shared
                             }
                         }
                        
-                        if (Tip == EntegrasyonTipi.CiceksepetiSatici)
+                        if (_entegrasyonTipi == EntegrasyonTipi.CiceksepetiSatici)
                         {
                             // An empty Ciceksepeti sub-category text field defaults to "Diğer".
                             // The default is also written back to the text box so the screen
@@ -326,7 +326,7 @@ namespace SoldeVan.Views.Shared
                         {
                             // The enum value of Tip is the category type key in the local table.
                             // Only positive values are written.
-                            int enkno = (int)Tip;
+                            int enkno = (int)_entegrasyonTipi;
 
                             if (enkno > 0)
                             {
@@ -353,7 +353,7 @@ namespace SoldeVan.Views.Shared
                                 Code = "KategoriEslestir",
                                 Message = "LocalDBSaveOzelliklerFrom kısmındaki hatadır",
                                 ErrorException = ex,
-                                Pazaryeri = Statik.GetStringValue2(Tip)
+                                Pazaryeri = Statik.GetStringValue2(_entegrasyonTipi)
                             });
                         }                                  
 
@@ -387,12 +387,12 @@ namespace SoldeVan.Views.Shared
 
             // For Amazon, a new record is allowed only with both the new-window flag and the
             // mapping permission. Editing through d alone is not allowed here.
-            if (Tip == EntegrasyonTipi.Amazon || Tip == EntegrasyonTipi.AmazonTR)
+            if (_entegrasyonTipi == EntegrasyonTipi.Amazon || _entegrasyonTipi == EntegrasyonTipi.AmazonTR)
             {
                 if (IsNewWindow == true && IsAuthorizeForCatMap)
                 {
-                    var dr = (d == null) ? new BLEslestirme() : d;
-                    if (d == null)
+                    var dr = (_eslestirme == null) ? new BLEslestirme() : _eslestirme;
+                    if (_eslestirme == null)
                     {
                         var lbList = Statik.FindChildByList<ListBox>(grdOmniKategoriTree, "");
                         int i = 0;
@@ -408,7 +408,7 @@ namespace SoldeVan.Views.Shared
                             }
                             i++;
                         }
-                        dr.Tip = Tip;
+                        dr.Tip = _entegrasyonTipi;
                         dr.CalderelKategoriID = CalderelKategoriID;
                         dr.CalderelMarkaID = 0;
                         var sonSecilenKategori = (OmniCategoryModel)Statik.FindChild<ListBox>(grdOmniKategoriTree, SonKategoriListBoxAdi).SelectedItem;
@@ -438,7 +438,7 @@ namespace SoldeVan.Views.Shared
 
                     // AnaKategori takes the root id captured above only for a new main category.
                     // Otherwise it keeps the value on d, so d must be set in that case.
-                    dr.AnaKategori = IsNewAnaKategori ? nSonSeciliKategori.ToString() : d.AnaKategori;
+                    dr.AnaKategori = IsNewAnaKategori ? nSonSeciliKategori.ToString() : _eslestirme.AnaKategori;
 
                     dr.Ozellikler = new List<OzellikDeger>();
                     foreach (WrapPanel grd in grdOzellikler.Children)
@@ -484,7 +484,7 @@ namespace SoldeVan.Views.Shared
 
             // For this group, the marketplace category is not chosen from a tree. A new GUID
             // stands in as a unique OmniKategori key.
-            if (Tip == EntegrasyonTipi.Trendyol || Tip == EntegrasyonTipi.Defacto || Tip == EntegrasyonTipi.Kidsplaza || Tip == EntegrasyonTipi.Babymall)
+            if (_entegrasyonTipi == EntegrasyonTipi.Trendyol || _entegrasyonTipi == EntegrasyonTipi.Defacto || _entegrasyonTipi == EntegrasyonTipi.Kidsplaza || _entegrasyonTipi == EntegrasyonTipi.Babymall)
             {
                 if (!IsNewWindow)
                 {
@@ -492,10 +492,10 @@ namespace SoldeVan.Views.Shared
                 }
                 else
                 {
-                    var dr = (d == null) ? new BLEslestirme() : d;
-                    if (d == null)
+                    var dr = (_eslestirme == null) ? new BLEslestirme() : _eslestirme;
+                    if (_eslestirme == null)
                     {
-                        dr.Tip = Tip;
+                        dr.Tip = _entegrasyonTipi;
                         dr.CalderelMarkaID = 0;
                         dr.CalderelKategoriID = CalderelKategoriID;
                         // The GUID keeps every new record's category key distinct.
@@ -552,12 +552,12 @@ namespace SoldeVan.Views.Shared
             }
 
             // Bols reads values only from combo boxes. Text fields are ignored.
-            if (Tip == EntegrasyonTipi.Bols)
+            if (_entegrasyonTipi == EntegrasyonTipi.Bols)
             {
                 if (IsNewWindow == true && IsAuthorizeForCatMap)
                 {
-                    var dr = (d == null) ? new BLEslestirme() : d;
-                    if (d == null)
+                    var dr = (_eslestirme == null) ? new BLEslestirme() : _eslestirme;
+                    if (_eslestirme == null)
                     {
                         var lbList = Statik.FindChildByList<ListBox>(grdOmniKategoriTree, "");
 
@@ -572,7 +572,7 @@ namespace SoldeVan.Views.Shared
                             }
                             i++;
                         }
-                        dr.Tip = Tip;
+                        dr.Tip = _entegrasyonTipi;
                         dr.CalderelKategoriID = CalderelKategoriID;
                         dr.CalderelMarkaID = 0;
                         var sonSecilenKategori = (OmniCategoryModel)Statik.FindChild<ListBox>(grdOmniKategoriTree, SonKategoriListBoxAdi).SelectedItem;
@@ -631,12 +631,12 @@ namespace SoldeVan.Views.Shared
                     var ask = MessageBox.Show("Bu ayarı yetkiniz bulunmamaktadır");
                 }
             }
-            if (Tip == EntegrasyonTipi.Vatan)
+            if (_entegrasyonTipi == EntegrasyonTipi.Vatan)
             {
                 if (IsNewWindow == true && IsAuthorizeForCatMap)
                 {
-                    var dr = (d == null) ? new BLEslestirme() : d;
-                    if (d == null)
+                    var dr = (_eslestirme == null) ? new BLEslestirme() : _eslestirme;
+                    if (_eslestirme == null)
                     {
                         var lbList = Statik.FindChildByList<ListBox>(grdOmniKategoriTree, "");
                         int i = 0;
@@ -650,7 +650,7 @@ namespace SoldeVan.Views.Shared
                             }
                             i++;
                         }
-                        dr.Tip = Tip;
+                        dr.Tip = _entegrasyonTipi;
                         dr.CalderelKategoriID = CalderelKategoriID;
                         dr.CalderelMarkaID = 0;
                         var sonSecilenKategori = (OmniCategoryModel)Statik.FindChild<ListBox>(grdOmniKategoriTree, SonKategoriListBoxAdi).SelectedItem;
@@ -680,12 +680,12 @@ namespace SoldeVan.Views.Shared
                 }
             }
 
-            if (Tip == EntegrasyonTipi.Nadirkitap)
+            if (_entegrasyonTipi == EntegrasyonTipi.Nadirkitap)
             {
                 if (IsNewWindow == true && IsAuthorizeForCatMap)
                 {
-                    var dr = (d == null) ? new BLEslestirme() : d;
-                    if (d == null)
+                    var dr = (_eslestirme == null) ? new BLEslestirme() : _eslestirme;
+                    if (_eslestirme == null)
                     {
                         var lbList = Statik.FindChildByList<ListBox>(grdOmniKategoriTree, "");
                         int i = 0;
@@ -699,7 +699,7 @@ namespace SoldeVan.Views.Shared
                             }
                             i++;
                         }
-                        dr.Tip = Tip;
+                        dr.Tip = _entegrasyonTipi;
                         dr.CalderelKategoriID = CalderelKategoriID;
                         dr.CalderelMarkaID = 0;
                         var sonSecilenKategori = (OmniCategoryModel)Statik.FindChild<ListBox>(grdOmniKategoriTree, SonKategoriListBoxAdi).SelectedItem;
@@ -796,10 +796,10 @@ namespace SoldeVan.Views.Shared
             // HizliPazar runs without the new-window or permission checks that the other
             // marketplaces use. It stores the leaf code and takes combo values only, skipping
             // "0|0".
-            if (Tip == EntegrasyonTipi.HizliPazar)
+            if (_entegrasyonTipi == EntegrasyonTipi.HizliPazar)
             {
-                var dr = (d == null) ? new BLEslestirme() : d;
-                if (d == null)
+                var dr = (_eslestirme == null) ? new BLEslestirme() : _eslestirme;
+                if (_eslestirme == null)
                 {
                     var lbList = Statik.FindChildByList<ListBox>(grdOmniKategoriTree, "");
                     int i = 0;
@@ -813,7 +813,7 @@ namespace SoldeVan.Views.Shared
                         }
                         i++;
                     }
-                    dr.Tip = Tip;
+                    dr.Tip = _entegrasyonTipi;
                     dr.CalderelKategoriID = CalderelKategoriID;
                     dr.CalderelMarkaID = 0;
                     var sonSecilenKategori = (OmniCategoryModel)Statik.FindChild<ListBox>(grdOmniKategoriTree, SonKategoriListBoxAdi).SelectedItem;

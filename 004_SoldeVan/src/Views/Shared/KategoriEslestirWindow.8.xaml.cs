@@ -93,7 +93,7 @@ namespace SoldeVan.Views.Shared
                         // Filtering runs on a clone of the cached full list, so the cache is never
                         // narrowed by a search. Matching is a case-insensitive substring test, and
                         // the results are re-sorted by name.
-                        var data = JsonConvertClone(_dictMarketplaceCategoryList[i]).Where(x => x.name.ToLower().Contains(tb.Text.ToLower())).OrderBy(x => x.name);
+                        var data = Extends.JsonConvertClone(_dictMarketplaceCategoryList[i]).Where(x => x.name.ToLower().Contains(tb.Text.ToLower())).OrderBy(x => x.name);
                         childBoxesDown[i].ItemsSource = data;
                     }
                 }
@@ -243,11 +243,11 @@ namespace SoldeVan.Views.Shared
                         {
                             // A clone is stored so that later filtering cannot change the list
                             // bound to the ListBox.
-                            _dictMarketplaceCategoryList[0] = JsonConvertClone(liste);
+                            _dictMarketplaceCategoryList[0] = Extends.JsonConvertClone(liste);
                         }
                         else
                         {
-                            _dictMarketplaceCategoryList.Add(0, JsonConvertClone(liste));
+                            _dictMarketplaceCategoryList.Add(0, Extends.JsonConvertClone(liste));
                         }
 
                         // The panel is enabled only after a list has actually been built.

@@ -46,10 +46,24 @@ namespace SoldeVan.Views.Shared
         OmniCategoryModel CategoryIdCheck;
         bool isOpenDropDown;
         bool _Sonkategoriwrklst;
-        string catlistname;
         string _cbListboxName;
         bool _isInited;
         bool calderelIsBusy;
+
+        /// <summary>
+        /// Name of the deepest category list box, the one whose selection is the leaf category.
+        /// </summary>
+        string SonKategoriListBoxAdi;
+        /// <summary>
+        /// Root category id taken from the first list box when a mapping is saved.
+        /// </summary>
+        long nSonSeciliKategori;
+        /// <summary>
+        /// Category lists by column index, kept as copies so that filtering a column never changes
+        /// the list bound to it.
+        /// </summary>
+        Dictionary<int, List<OmniCategoryModel>> OmniCategoryList = new Dictionary<int, List<OmniCategoryModel>>();
+        Dictionary<int, List<OmniCategoryModel>> _dictMarketplaceCategoryList = new Dictionary<int, List<OmniCategoryModel>>();
         #endregion
 
         #region Nesneler
@@ -260,6 +274,7 @@ namespace SoldeVan.Views.Shared
         OnixKategoriFonksiyonlari fukat = new OnixKategoriFonksiyonlari();
 
         Modanisa modanisa = new Modanisa();
+        BL.Trendyol trendyol = new BL.Trendyol();
         Pazarama pazaramaBL = new Pazarama();
         Flo floBL = new Flo();
         HepsiBuradaV2 hepsiBL = new HepsiBuradaV2();
@@ -284,7 +299,7 @@ namespace SoldeVan.Views.Shared
                     LbTip = KategoriWorkerIslemTipi.TipListeleme,
                     CmbOluk = cbOmniKategoriOluikUst,
                     CmbTip = cbOmniKategoriTipUst,
-                    UstKategori = cbOmniKategoriUst.SelectedIndex == -1 ? cbOmniKategoriUst.Text.Trim() : omniListesi[cbOmniKategoriUst.SelectedIndex].Categoryid,
+                    UstKategori = cbOmniKategoriUst.SelectedIndex == -1 ? cbOmniKategoriUst.Text.Trim() : omni[cbOmniKategoriUst.SelectedIndex].Categoryid,
                     OmniKategori = cbOmniKategoriUst.SelectedItem as OmniCategoryModel,
                     DuzenlemeModu = _eslestirme != null
                 };
@@ -296,7 +311,7 @@ namespace SoldeVan.Views.Shared
 
             });
         }
-        List<OmniCategoryModel> omniListesi = new List<OmniCategoryModel>();
+        List<OmniCategoryModel> omni = new List<OmniCategoryModel>();
         string ePTTAVMCategoryID = "";
 
         /// <summary>
@@ -326,20 +341,20 @@ namespace SoldeVan.Views.Shared
                     IsFirstDropdown = false,
                     CmbOluk = cbOmniKategoriOluikUst,
                     CmbTip = cbOmniKategoriTipUst,
-                    UstKategori = omniListesi.Where(k => k.Categoryname.Replace("&#39;", "'") == cbOmniKategoriUst.Text).FirstOrDefault().Categoryid,
+                    UstKategori = omni.Where(k => k.Categoryname.Replace("&#39;", "'") == cbOmniKategoriUst.Text).FirstOrDefault().Categoryid,
                     OmniKategori = cbOmniKategoriOluikUst.SelectedItem as OmniCategoryModel,
                     DuzenlemeModu = _eslestirme != null,
-                    OmniSecilenKategori = omniListesi.Where(k => k.Categoryname.Replace("&#39;", "'") == cbOmniKategoriUst.Text).FirstOrDefault()
+                    OmniSecilenKategori = omni.Where(k => k.Categoryname.Replace("&#39;", "'") == cbOmniKategoriUst.Text).FirstOrDefault()
                 };
                 try
                 {
-                    // An empty parent id falls back to the first entry of omniListesi for both the
+                    // An empty parent id falls back to the first entry of omni for both the
                     // id and the selected model. Any exception in the fallback is swallowed, and
                     // the worker still starts.
                     if (paramTip.UstKategori == "" && paramTip.UstKategori != null)
                     {
-                        paramTip.UstKategori = omniListesi.FirstOrDefault().Categoryid;
-                        paramTip.OmniKategori = omniListesi.FirstOrDefault();
+                        paramTip.UstKategori = omni.FirstOrDefault().Categoryid;
+                        paramTip.OmniKategori = omni.FirstOrDefault();
                     }
                 }
                 catch

@@ -281,8 +281,8 @@ namespace SoldeVan.Views.Shared
             }
             if (!string.IsNullOrEmpty(DegerString))
             {
-                // Any value other than the exact text "True" stores false.
-                Ayarlar.N11StokKodunaGoreAktar = DegerString == "True" ? true : false;
+                // Any value other than the exact text "True" stores 0 (off).
+                Ayarlar.N11StokKodunaGoreAktar = DegerString == "True" ? 1 : 0;
             }
             if (!Statik.EntegrasyonParameters.Any(d => d.EntegrasyonKodu == "BYMN-1" && d.TabloAlan == "BeymenAyar.BeymenStokKodAktarimTuru" && d.AlanDeger == "" && d.Tanim == ""))
             {
@@ -484,7 +484,7 @@ namespace SoldeVan.Views.Shared
             }
             if (!string.IsNullOrEmpty(DegerString))
             {
-                Ayarlar.RAStokKodunaGoreAktar = DegerString == "True" ? true : false;
+                Ayarlar.RAStokKodunaGoreAktar = DegerString == "True" ? 1 : 0;
             }
             if (!Statik.EntegrasyonParameters.Any(d => d.EntegrasyonKodu == "C-HER-3" && d.TabloAlan == "StokKodunaGoreAktar" && d.AlanDeger == "HEPSIBURADA" && d.Tanim == "HEPSIBURADA"))
             {
@@ -506,7 +506,7 @@ namespace SoldeVan.Views.Shared
             }
             if (!string.IsNullOrEmpty(DegerString))
             {
-                Ayarlar.HBStokKodunaGoreAktar = DegerString == "True" ? true : false;
+                Ayarlar.HBStokKodunaGoreAktar = DegerString == "True" ? 1 : 0;
             }
 
             if (!Statik.EntegrasyonParameters.Any(d => d.EntegrasyonKodu == "PT-TC-1" && d.TabloAlan == "PTAyar.UrunKoduBuradanAktar" && d.AlanDeger == "" && d.Tanim == ""))

@@ -17,7 +17,7 @@ namespace MarketPlace.Model.TrendyolGOModels.Request
     public class SlotNotificationRequest
     {
         [JsonProperty("sellerId")]
-        public string SellerId { get; set; }
+        public int SellerId { get; set; }
         [JsonProperty("slots")]
         public List<Slot> Slots { get; set; }
     }

@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Globalization;
+using MarketPlace.Model;
+
+namespace SoldeVan.BL
+{
+    public static partial class Statik
+    {
+        /// <summary>
+        /// The marketplace names (Package.omniMame) that the order transfer compares a package to.
+        /// </summary>
+        public static class EntegrasyonKodlari
+        {
+            public static readonly string Amazon = GetStringValue2(EntegrasyonTipi.Amazon);
+            public static readonly string Bol = GetStringValue2(EntegrasyonTipi.Bol);
+            public static readonly string Hepsiburada = GetStringValue2(EntegrasyonTipi.Hepsiburada);
+            public static readonly string N11 = GetStringValue2(EntegrasyonTipi.N11);
+            public static readonly string PTTAVM = GetStringValue2(EntegrasyonTipi.PTTAVM);
+        }
+
+        /// <summary>
+        /// Adds the entry to the list, creating the list when it is null.
+        /// </summary>
+        private static void Ekle<T>(ref List<T> liste, T kayit)
+        {
+            if (liste == null)
+                liste = new List<T>();
+            liste.Add(kayit);
+        }
+
+        /// <summary>
+        /// A marketplace's city name as the store's addresses hold it: trimmed, with a capital
+        /// first letter and the rest in lower case by Turkish rules ("İSTANBUL" gives "İstanbul").
+        /// </summary>
+        public static string StrIlDuzelt(string il)
+        {
+            if (string.IsNullOrWhiteSpace(il))
+                return "";
+            CultureInfo tr = new CultureInfo("tr-TR");
+            il = il.Trim();
+            return il.Substring(0, 1).ToUpper(tr) + il.Substring(1).ToLower(tr);
+        }
+
+        /// <summary>
+        /// A district name written as StrIlDuzelt writes the city; an order without a district
+        /// gets the city's centre ("Merkez").
+        /// </summary>
+        public static string StrIlceDuzelt(string ilce, string il)
+        {
+            return string.IsNullOrWhiteSpace(ilce) ? "Merkez" : StrIlDuzelt(ilce);
+        }
+
+        /// <summary>
+        /// Backs the VAT out of a VAT-inclusive price, as Extends.KDVHesapla, for a rate of any
+        /// numeric type: at 18 percent, 118 gives a net of 100 and VAT of 18.
+        /// </summary>
+        public static void KDVHesapla(double kdvOrani, double kdvliFiyat, ref double kdvsizTutar, ref double kdvTutari)
+        {
+            kdvsizTutar = kdvliFiyat / (kdvOrani / 100.0 + 1.0);
+            kdvTutari = kdvliFiyat - kdvsizTutar;
+        }
+    }
+}

@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using MarketPlace.Calderel.Urun;
+using MarketPlace.Model;
+using Newtonsoft.Json.Linq;
+using SoldeVan.BL;
+using Xunit;
+
+namespace SoldeVan.Tests
+{
+    /// <summary>
+    /// The stock/price requests that the marketplace classes build from store products and the
+    /// marketplace products kept in the local database (created by the program's own schema in a
+    /// temporary data folder). Each marketplace answers from a listener of the test's own on
+    /// 127.0.0.1.
+    /// </summary>
+    public class MarketplaceRequestTests
+    {
+        static MarketplaceRequestTests()
+        {
+            // Before DBIslemleri is first used, so its database is created in this folder.
+            Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanMarketplaceTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        }
+
+        /// <summary>
+        /// Answers each request with the body that answer(method, path) gives, and keeps every
+        /// request's method, path and body.
+        /// </summary>
+        sealed class Dinleyici : IDisposable
+        {
+            readonly HttpListener listener = new HttpListener();
+            public readonly List<(string Method, string Path, string Body)> Istekler = new List<(string, string, string)>();
+            public string Adres { get; }
+
+            public Dinleyici(Func<string, string, string> answer)
+            {
+                var tcp = new TcpListener(IPAddress.Loopback, 0);
+                tcp.Start();
+                int port = ((IPEndPoint)tcp.LocalEndpoint).Port;
+                tcp.Stop();
+                Adres = $"http://127.0.0.1:{port}/";
+                listener.Prefixes.Add(Adres);
+                listener.Start();
+                Task.Run(async () =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext ctx;
+                        try { ctx = await listener.GetContextAsync(); } catch { return; }
+                        string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                        lock (Istekler) Istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, body));
+                        byte[] cevap = Encoding.UTF8.GetBytes(answer(ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath));
+                        ctx.Response.ContentType = "application/json";
+                        ctx.Response.OutputStream.Write(cevap, 0, cevap.Length);
+                        ctx.Response.Close();
+                    }
+                });
+            }
+
+            public void Dispose() => listener.Close();
+        }
+
+        [Fact]
+        public async Task TrendyolStockUpdateSendsBarcodeStockAndCommissionedPrices()
+        {
+            Statik.Ayarlar = new BLAyar
+            {
+                TYSupplierID = 42,
+                TYUsername = "u",
+                TYPassword = "p",
+                TyBarkodaGoreAktar = true,
+                TYBarkodTuru = 0,
+                TYPrefix = "",
+                TYFiyatGuncelle = 1,
+                TYFiyatTuru = "Fiyat1",
+                TYIndirimliFiyat = "IndirimliFiyat",
+                TYKomisyonTipi = (int)KomisyonTip.Yuzde,
+                TYKomisyonDegeri = "10",
+                TYEksiStokAdedi = 2
+            };
+            string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel>
+            {
+                new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Trendyol, PlatformUrunID = barkod, PlatformBarkod = barkod, PlatformStokAdet = 1, PlatformSatisFiyat = 1, PlatformListeFiyat = 1 }
+            });
+            var filtre = new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Trendyol };
+            List<PlatformUrunModel> kayitli = DBIslemleri.PlatformUrun.Sec(filtre);
+
+            var urun = new Varyasyon
+            {
+                ID = 7,
+                UrunKartiID = 3,
+                StokKodu = "SK-7",
+                Barkod = barkod,
+                StokAdedi = 7,
+                SatisFiyati = 100,
+                IndirimliFiyati = 80,
+                KdvDahil = true,
+                Aktif = true,
+                UrunKartiAktif = true,
+                ParaBirimi = "TRY",
+                UrunBarkodlar = new List<UrunBarkod>()
+            };
+            var doviz = new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", Kur = 1 } };
+
+            using (var dinleyici = new Dinleyici((method, path) => method == "POST"
+                ? "{\"batchRequestId\":\"b-1\"}"
+                : "{\"itemCount\":1,\"items\":[{\"requestItem\":{\"barcode\":\"" + barkod + "\"},\"status\":\"SUCCESS\"}]}"))
+            {
+                var trendyol = new Trendyol();
+                trendyol.RequestAdress = dinleyici.Adres + "sapigw/suppliers/42";
+
+                List<UrunAktarimLogModel> log = await Task.Run(() => trendyol.StokGuncelle(new List<Varyasyon> { urun }, kayitli, doviz));
+
+                var gonderilen = dinleyici.Istekler.Single(i => i.Method == "POST");
+                Assert.Equal("/sapigw/suppliers/42/products/price-and-inventory", gonderilen.Path);
+                var item = (JObject)JObject.Parse(gonderilen.Body)["items"].Single();
+                Assert.Equal(barkod, (string)item["barcode"]);
+                // Stock 7 less the reserve of 2; prices with the 10 percent commission: the
+                // discounted 80 becomes the sale price 88, the price 100 the list price 110.
+                Assert.Equal(5, (long)item["quantity"]);
+                Assert.Equal(88d, (double)item["salePrice"]);
+                Assert.Equal(110d, (double)item["listPrice"]);
+                Assert.Contains(dinleyici.Istekler, i => i.Method == "GET" && i.Path == "/sapigw/suppliers/42/products/batch-requests/b-1");
+                Assert.True(log.Single().Basarili);
+            }
+
+            // The values sent are kept on the stored marketplace product once the batch succeeded.
+            var sonra = DBIslemleri.PlatformUrun.Sec(filtre).Single(p => p.PlatformUrunID == barkod);
+            Assert.Equal(5, sonra.PlatformStokAdet);
+            Assert.Equal(88d, sonra.PlatformSatisFiyat);
+        }
+    }
+}
