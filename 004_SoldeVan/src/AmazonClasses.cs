@@ -10,6 +10,15 @@ using System.Collections.Generic;
 using SoldeVan.BL;
 
 namespace SoldeVan {
+    /// <summary>
+    /// Amazon's colour families (color_map) that a product colour is mapped to.
+    /// </summary>
+    public enum ColorMap
+    {
+        BLACK, BLUE, BROWN, GOLD, GREEN, GREY, KHAKI, LEOPARD, LIGHT_BLUE, MAROON, MULTICOLOR, NAVY, OFF_WHITE, ORANGE,
+        OTHER, PINK, PURPLE, RED, SILVER, TAN, TURKUOISE, WHITE, YELLOW, Multi, Unknown
+    }
+
     public class AmazonClasses {
         
         public class Node

@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Data.SQLite;
 using SoldeVan.BL;
-using static SoldeVan.Views.EslestirmeBirlestirWindow;
 
 namespace SoldeVan
 {

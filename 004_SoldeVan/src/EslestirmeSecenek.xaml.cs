@@ -1,6 +1,4 @@
 using MarketPlace.Model.MarketplaceApi;
-using MarketPlace.Calderel.EntegrasyonEnum.Siparis;
-using MarketPlace.Calderel.Calderel;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,8 +9,6 @@ using System.Net.Http.Headers;
 using System.Windows;
 using System.Windows.Controls;
 using SoldeVan.BL;
-using SoldeVan.Shared;
-using SoldeVan.Traywin;
 using SoldeVan.Views.Shared;
 
 namespace SoldeVan

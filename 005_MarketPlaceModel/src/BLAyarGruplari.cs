@@ -4,6 +4,20 @@ using System.Collections.Generic;
 namespace MarketPlace.Model
 {
     /// <summary>
+    /// The settings every marketplace group has: licence, active group, stock and commission.
+    /// </summary>
+    public class PazaryeriAyar
+    {
+        public string LisansKodu { get; set; }
+        public int MarketPlaceAktif { get; set; }
+        public int EksiStokAdedi { get; set; }
+        public bool EksiStokAdediMarketPlaceGrupdanAktar { get; set; }
+        public int KomisyonTipi { get; set; }
+        public string KomisyonDegeri { get; set; }
+        public bool KomisyonMarketPlaceGrupdanAktar { get; set; }
+    }
+
+    /// <summary>
     /// The RabbitMQ connection of the order queue (RabbitAyar column, JSON).
     /// </summary>
     public class BLRabbitAyar
@@ -217,19 +231,12 @@ namespace MarketPlace.Model
     /// <summary>
     /// Settings of one marketplace (LcwAyar column of the settings table, JSON).
     /// </summary>
-    public class LcwAyar
+    public class LcwAyar : PazaryeriAyar
     {
         public int BarkodTuru { get; set; }
-        public int EksiStokAdedi { get; set; }
-        public bool EksiStokAdediMarketPlaceGrupdanAktar { get; set; }
         public int FiyatGuncelle { get; set; }
         public string IndirimliFiyatTur { get; set; }
         public bool KampanyaKoduGuncelle { get; set; }
-        public string KomisyonDegeri { get; set; }
-        public bool KomisyonMarketPlaceGrupdanAktar { get; set; }
-        public int KomisyonTipi { get; set; }
-        public string LisansKodu { get; set; }
-        public int MarketPlaceAktif { get; set; }
         public string OrderStatus { get; set; }
         public bool OrderStatusUpdate { get; set; }
         public int ProductMainIdBuradaAktar { get; set; }
@@ -243,18 +250,11 @@ namespace MarketPlace.Model
     /// <summary>
     /// Settings of one marketplace (IdefixAyar column of the settings table, JSON).
     /// </summary>
-    public class IdefixAyar
+    public class IdefixAyar : PazaryeriAyar
     {
         public string ApiKey { get; set; }
         public int BarkodTuru { get; set; }
-        public int EksiStokAdedi { get; set; }
-        public bool EksiStokAdediMarketPlaceGrupdanAktar { get; set; }
         public string IndirimliFiyatTur { get; set; }
-        public string KomisyonDegeri { get; set; }
-        public bool KomisyonMarketPlaceGrupdanAktar { get; set; }
-        public int KomisyonTipi { get; set; }
-        public string LisansKodu { get; set; }
-        public int MarketPlaceAktif { get; set; }
         public string OrderState { get; set; }
         public bool OrderStatusUpdate { get; set; }
         public int ProductMainIdBuradaAktar { get; set; }
@@ -269,20 +269,13 @@ namespace MarketPlace.Model
     /// <summary>
     /// Settings of one marketplace (AmazonDEAyar column of the settings table, JSON).
     /// </summary>
-    public class AmazonDEAyar
+    public class AmazonDEAyar : PazaryeriAyar
     {
         public int BarkodaGoreAktar { get; set; }
         public string Dil { get; set; }
-        public int EksiStokAdedi { get; set; }
-        public bool EksiStokAdediMarketPlaceGrupdanAktar { get; set; }
         public bool FiyatGuncelle { get; set; }
         public string IndirimliFiyatTur { get; set; }
-        public string KomisyonDegeri { get; set; }
-        public bool KomisyonMarketPlaceGrupdanAktar { get; set; }
-        public int KomisyonTipi { get; set; }
-        public string LisansKodu { get; set; }
         public int MarkaAlani { get; set; }
-        public int MarketPlaceAktif { get; set; }
         public int Mensei { get; set; }
         public string MerchantID { get; set; }
         public string Muafiyet { get; set; }
@@ -314,19 +307,12 @@ namespace MarketPlace.Model
     /// <summary>
     /// Settings of one marketplace (EmagAyar column of the settings table, JSON).
     /// </summary>
-    public class EmagAyar
+    public class EmagAyar : PazaryeriAyar
     {
         public bool AutoPackage { get; set; }
         public string Dil { get; set; }
         public int Ean { get; set; }
-        public int EksiStokAdedi { get; set; }
-        public bool EksiStokAdediMarketPlaceGrupdanAktar { get; set; }
         public string IndirimliFiyatTur { get; set; }
-        public string KomisyonDegeri { get; set; }
-        public bool KomisyonMarketPlaceGrupdanAktar { get; set; }
-        public int KomisyonTipi { get; set; }
-        public string LisansKodu { get; set; }
-        public int MarketPlaceAktif { get; set; }
         public bool OrderStatusUpdate { get; set; }
         public int PartNumber { get; set; }
         public int PartNumberKey { get; set; }

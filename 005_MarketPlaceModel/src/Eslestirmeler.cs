@@ -81,4 +81,35 @@ namespace MarketPlace.Model
         public int TeknikDetayDegerID { get; set; }
         public List<int> ids { get; set; }
     }
+
+    /// <summary>
+    /// One row of the value matching table (Eslestirmeler_Deger) as DBLocal.SelectEslestirmeDegerList
+    /// reads it: a marketplace value and the store value it is matched to.
+    /// </summary>
+    public class Eslestirmeler_Deger_List
+    {
+        public int DegerID { get; set; }
+        public int CalderelID { get; set; }
+        public int SecenekID { get; set; }
+        public string OmniID { get; set; }
+        public string OmniTanim { get; set; }
+    }
+
+    /// <summary>
+    /// A store product sent under a category matching (Eslestirmeler_Urunler table).
+    /// </summary>
+    public class Eslestirmeler_Urunler
+    {
+        public int EslestirmeID { get; set; }
+        public int UrunKartID { get; set; }
+        public int UrunID { get; set; }
+        public string UrunAdi { get; set; }
+        public string Marka { get; set; }
+        public int Stok { get; set; }
+        public double Fiyat { get; set; }
+        public double FiyatIndirimli { get; set; }
+        public int OmniUrunID { get; set; }
+        public DateTime TarihEklenme { get; set; }
+        public DateTime TarihSonGuncelleme { get; set; }
+    }
 }

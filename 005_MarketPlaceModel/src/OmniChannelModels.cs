@@ -22,4 +22,15 @@ namespace MarketPlace.Model
         public string PackageNumber { get; set; }
         public bool isMarketplacePackaged { get; set; }
     }
+
+    /// <summary>
+    /// Marketplace parameters kept as JSON with an order's shipping package (MarketplaceParams).
+    /// </summary>
+    public class OmniChannelOrderCalderelCargo
+    {
+        public string PackageNumber { get; set; }
+        public DateTime CreatePackageDate { get; set; }
+        public string MarketplaceCampainCode { get; set; }
+        public bool isMarketplacePackaged { get; set; }
+    }
 }

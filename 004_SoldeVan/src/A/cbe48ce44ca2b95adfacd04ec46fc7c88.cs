@@ -22,7 +22,7 @@ namespace A
             // This is a placeholder until KomisyonTipDegerBul sets the type and value from the
             // variant and the settings.
             KomisyonTip komisyonTip = (KomisyonTip)(-1);
-            Helper.KomisyonTipDegerBul(varyasyon, this.c9211a8169c612dfa0b0219ebb51a5bb5.ALKomisyonMarketPlaceGrupdanAktar, this.c9211a8169c612dfa0b0219ebb51a5bb5.ALMarketPlaceAktif, this.c9211a8169c612dfa0b0219ebb51a5bb5.ALKomisyonTipi, this.c9211a8169c612dfa0b0219ebb51a5bb5.ALKomisyonDegeri.ToDouble(), ref komisyonTip, ref komisyonDegeri);
+            Helper.KomisyonTipDegerBul(varyasyon, this.ayarlar.ALKomisyonMarketPlaceGrupdanAktar, this.ayarlar.ALMarketPlaceAktif, this.ayarlar.ALKomisyonTipi, this.ayarlar.ALKomisyonDegeri.ToDouble(), ref komisyonTip, ref komisyonDegeri);
             ParaBirimi paraBirimi = null;
             if (!string.IsNullOrEmpty(varyasyon.ParaBirimi))
             {
@@ -46,7 +46,7 @@ namespace A
                 // The country price lookup may replace paraBirimiId, so the currency used below
                 // comes from the country price, not from the variant.
                 BLUrunAktarim.UlkeFiyatBulHelper(varyasyon, marketPlace, ref ulkeFiyat, ref ulkeIndirimliFiyat, ref paraBirimiId);
-                if (this.c9211a8169c612dfa0b0219ebb51a5bb5.KomisyonHesaplaTLSonrasi)
+                if (this.ayarlar.KomisyonHesaplaTLSonrasi)
                 {
                     indirimliFiyat = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(ulkeIndirimliFiyat, komisyonTip, komisyonDegeri);
                     fiyat = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(ulkeFiyat, komisyonTip, komisyonDegeri);
@@ -90,23 +90,23 @@ namespace A
             {
                 // When the configured discounted price field is "0", fiyat and indirimliFiyat keep
                 // the values the caller passed in by ref.
-                if (this.c9211a8169c612dfa0b0219ebb51a5bb5.ALIndirimliFiyat != "0")
+                if (this.ayarlar.ALIndirimliFiyat != "0")
                 {
-                    if (this.c9211a8169c612dfa0b0219ebb51a5bb5.KomisyonHesaplaTLSonrasi)
+                    if (this.ayarlar.KomisyonHesaplaTLSonrasi)
                     {
-                        indirimliFiyat = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(BLUrunAktarim.FiyatTuruHesapla(varyasyon, this.c9211a8169c612dfa0b0219ebb51a5bb5.ALIndirimliFiyat), komisyonTip, komisyonDegeri);
-                        fiyat = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(BLUrunAktarim.FiyatTuruHesapla(varyasyon, this.c9211a8169c612dfa0b0219ebb51a5bb5.ALFiyatTuru), komisyonTip, komisyonDegeri);
+                        indirimliFiyat = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(BLUrunAktarim.FiyatTuruHesapla(varyasyon, this.ayarlar.ALIndirimliFiyat), komisyonTip, komisyonDegeri);
+                        fiyat = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(BLUrunAktarim.FiyatTuruHesapla(varyasyon, this.ayarlar.ALFiyatTuru), komisyonTip, komisyonDegeri);
                     }
                     else
                     {
-                        indirimliFiyat = BLUrunAktarim.FiyatTuruHesapla(varyasyon, this.c9211a8169c612dfa0b0219ebb51a5bb5.ALIndirimliFiyat).KomisyonHesapla(komisyonTip, komisyonDegeri);
-                        fiyat = BLUrunAktarim.FiyatTuruHesapla(varyasyon, this.c9211a8169c612dfa0b0219ebb51a5bb5.ALFiyatTuru).KomisyonHesapla(komisyonTip, komisyonDegeri);
+                        indirimliFiyat = BLUrunAktarim.FiyatTuruHesapla(varyasyon, this.ayarlar.ALIndirimliFiyat).KomisyonHesapla(komisyonTip, komisyonDegeri);
+                        fiyat = BLUrunAktarim.FiyatTuruHesapla(varyasyon, this.ayarlar.ALFiyatTuru).KomisyonHesapla(komisyonTip, komisyonDegeri);
                     }
                 }
                 // Only the plain commission path multiplies by the variant's rate here. The
                 // after-conversion path already received paraBirimi.Kur inside
                 // KomisyonHesaplaTLSonrasi. For example, 10 at Kur 30 becomes 300.00.
-                if (!this.c9211a8169c612dfa0b0219ebb51a5bb5.KomisyonHesaplaTLSonrasi)
+                if (!this.ayarlar.KomisyonHesaplaTLSonrasi)
                 {
                     indirimliFiyat = Math.Round(indirimliFiyat * paraBirimi.Kur, 2);
                     fiyat = Math.Round(fiyat * paraBirimi.Kur, 2);

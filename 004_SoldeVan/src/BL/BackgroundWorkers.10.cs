@@ -332,7 +332,7 @@ namespace SoldeVan.BL
         private void wrk_SendTopProdutsReportMail_DoWork(object sender, DoWorkEventArgs e)
         {
             // Users whose name ends in "Test" never send this report.
-            if (Values.UserName.EndsWith("Test") == true)
+            if (Statik.UserName.EndsWith("Test") == true)
             {
                 return;
             }

@@ -32,7 +32,7 @@ namespace SoldeVan.BL
                 {
                     // A failure in the send is logged, and the finish log below is still written
                     // with its duration.
-                    Models.Statik.UrunleriAktarV2(lstAktarilacaklar, EntegrasyonTipi.LCWaikiki);
+                    Statik.UrunleriAktarV2(lstAktarilacaklar, EntegrasyonTipi.LCWaikiki);
 
                 }
                 catch (Exception ex)
@@ -66,7 +66,7 @@ namespace SoldeVan.BL
         /// </summary>
         private void lcWaikiki_RaporOlustur(object sender, DoWorkEventArgs e)
         {
-            LCWaikiki lcWaikiki = new LCWaikiki();
+            LcWaikiki lcWaikiki = new LcWaikiki();
             List<UrunAktarimLogModel> lstRaporlar = new List<UrunAktarimLogModel>();
             // The argument must be an EslestirmeUrunFiltreModel. The same product filter is
             // applied to every category.

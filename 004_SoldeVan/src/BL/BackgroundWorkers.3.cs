@@ -24,7 +24,7 @@ namespace SoldeVan.BL
 			Trendyol tyApi = new Trendyol();
 			HepsiBuradaV2 hbApi = new HepsiBuradaV2();
 			N11 n11Api = new N11();
-			Pttavm pttApi = new Pttavm();
+			PttAVM pttApi = new PttAVM();
 			AmazonApi.AmazonApi azApi = new AmazonApi.AmazonApi(EntegrasyonTipi.Amazon);
 			Pazarama p = new Pazarama();
 			Dordador o = new Dordador();

@@ -107,7 +107,7 @@ namespace SoldeVan.BL
             {
                 // DateTime.Now is local time. Any comparison against this stored value has to use
                 // local time too.
-                MarketPlace.Tools.DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.N11);
+                DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.N11);
                 MainWindow.main.IslemSonuUIGuncelle(EntegrasyonTipi.N11, "N11 Oto Ürün aktarımı tamamlandı.");
             }
             catch (Exception ex)
@@ -223,7 +223,7 @@ namespace SoldeVan.BL
         {
             try
             {
-                MarketPlace.Tools.DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.Getir);
+                DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.Getir);
                 MainWindow.main.IslemSonuUIGuncelle(EntegrasyonTipi.Getir, "Getir Oto Ürün aktarımı tamamlandı.");
             }
             catch (Exception ex)
@@ -292,7 +292,7 @@ namespace SoldeVan.BL
         {
             try
             {
-                MarketPlace.Tools.DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.HepsiBurada);
+                DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.HepsiBurada);
                 MainWindow.main.IslemSonuUIGuncelle(EntegrasyonTipi.HepsiBurada, "Oto Ürün aktarımı tamamlandı.");
             }
             catch (Exception ex)
@@ -360,7 +360,7 @@ namespace SoldeVan.BL
         {
             try
             {
-                MarketPlace.Tools.DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.HepsiBuradaXpress);
+                DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.HepsiBuradaXpress);
                 MainWindow.main.IslemSonuUIGuncelle(EntegrasyonTipi.HepsiBuradaXpress, "Oto Ürün aktarımı tamamlandı.");
             }
             catch (Exception ex)
@@ -425,7 +425,7 @@ namespace SoldeVan.BL
         {
             try
             {
-                MarketPlace.Tools.DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.Trendyol);
+                DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.Trendyol);
                 MainWindow.main.IslemSonuUIGuncelle(EntegrasyonTipi.Trendyol, "Oto Ürün aktarımı tamamlandı.");
             }
             catch (Exception ex)
@@ -489,7 +489,7 @@ namespace SoldeVan.BL
         {
             try
             {
-                MarketPlace.Tools.DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.CicekSepeti);
+                DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.CicekSepeti);
                 MainWindow.main.IslemSonuUIGuncelle(EntegrasyonTipi.CicekSepeti, "Oto Ürün aktarımı tamamlandı.");
             }
             catch (Exception ex)
@@ -555,7 +555,7 @@ namespace SoldeVan.BL
         {
             try
             {
-                MarketPlace.Tools.DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.OrderFlow);
+                DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.OrderFlow);
                 MainWindow.main.IslemSonuUIGuncelle(EntegrasyonTipi.OrderFlow, "Oto Ürün aktarımı tamamlandı.");
             }
             catch (Exception ex)

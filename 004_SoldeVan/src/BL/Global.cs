@@ -138,10 +138,7 @@ namespace SoldeVan.BL
 		public List<HepsiGlobalProductVariantTranslations> translations { get; set; }
 		public List<HepsiGlobalProductVariantsAttributes> attributes { get; set; }
 	}
-	/// <summary>
-	/// Has no properties, so a serialized attribute entry carries no fields.
-	/// </summary>
-	public class HepsiGlobalProductVariantsAttributes
+	public partial class HepsiGlobalProductVariantsAttributes
 	{
 	}
 	public class HepsiGlobalProductVariantSupplier

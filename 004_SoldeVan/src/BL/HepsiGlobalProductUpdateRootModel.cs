@@ -6,7 +6,7 @@ namespace SoldeVan.BL
     /// Property names are lower snake case so Newtonsoft.Json binds them to the service's JSON keys
     /// without attributes; renaming one breaks the mapping.
     /// </summary>
-    public class HepsiGlobalProductVariantsAttributes
+    public partial class HepsiGlobalProductVariantsAttributes
     {
         public string name { get; set; }
         public string value { get; set; }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using MarketPlace.Model;
 using RestSharp;
 using Newtonsoft.Json;
-using static SoldeVan.BL.Modanisa.ModanisaUrunModel;
 
 namespace SoldeVan.BL
 {

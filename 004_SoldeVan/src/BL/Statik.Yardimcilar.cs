@@ -19,6 +19,29 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
+        /// Writes the entry to the program's log, as LogKaydet.
+        /// </summary>
+        public static void SaveLog(Log log)
+        {
+            LogKaydet(log);
+        }
+
+        /// <summary>
+        /// Writes a caught exception's entry to the program's log.
+        /// </summary>
+        public static void TryCatchMakeLog(TryCatchResultModel model)
+        {
+            ErrorLogger.CreateErrorLog(new ErrorModel
+            {
+                Code = model.Code,
+                Message = model.Message,
+                IsError = model.IsError,
+                Pazaryeri = model.Pazaryeri,
+                ErrorException = model.ErrorException
+            });
+        }
+
+        /// <summary>
         /// Adds the entry to the list, creating the list when it is null.
         /// </summary>
         private static void Ekle<T>(ref List<T> liste, T kayit)

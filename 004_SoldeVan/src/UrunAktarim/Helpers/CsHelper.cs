@@ -23,7 +23,7 @@ namespace SoldeVan.UrunAktarim.Helpers
 
             // The address comes from a lookup call with a fixed key rather than from the settings,
             // unlike the supplier number and key.
-            RequestAdress = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(355677);
+            RequestAdress = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(355677);
 
         }
         public static string RequestAdress

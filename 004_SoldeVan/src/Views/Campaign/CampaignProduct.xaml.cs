@@ -398,7 +398,7 @@ namespace SoldeVan.Views.Campaign
                         bool cevap = gg.ProductCampaignUpdate(varyasyonlar1);
                         break;
                     case EntegrasyonTipi.Trendyol:
-                        Trendyol trendyol = new Trendyol();
+                        BL.Trendyol trendyol = new BL.Trendyol();
                         log.AddRange(trendyol.StokGuncelle(varyasyonlar1, platformProduct, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.N11:
@@ -410,7 +410,7 @@ namespace SoldeVan.Views.Campaign
                         log.AddRange(cicek.FiyatStokGuncelleOtomatikAktarim(varyasyonlar1, platformProduct, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.Flo:
-                        Flo flo = new Flo();
+                        BL.Flo flo = new BL.Flo();
                         log.AddRange(flo.StokGuncelle(varyasyonlar1, platformProduct, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.Amazon:
@@ -426,7 +426,7 @@ namespace SoldeVan.Views.Campaign
                         log.AddRange(n11TorsaroArgeHelper.UpdateProductStockWithSellerCode(varyasyonlar1, platformProduct, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.Pazarama:
-                        Pazarama pazarama = new Pazarama();
+                        BL.Pazarama pazarama = new BL.Pazarama();
                         log.AddRange(pazarama.StokGuncelle(varyasyonlar1, platformProduct, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.Akakce:
@@ -438,7 +438,7 @@ namespace SoldeVan.Views.Campaign
                         log.AddRange(zalandoHelper.StokFiyatGuncelle(varyasyonlar1, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.Modanisa:
-                        Modanisa modanisa = new Modanisa();
+                        BL.Modanisa modanisa = new BL.Modanisa();
                         log.AddRange(modanisa.StokFiyatGuncelle(varyasyonlar1, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.Tsoft:
@@ -446,27 +446,27 @@ namespace SoldeVan.Views.Campaign
                         log.AddRange(tSoftHelper.StokFiyatGuncelle(varyasyonlar1, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.Vodafone:
-                        Vodafone vodafone = new Vodafone();
+                        BL.Vodafone vodafone = new BL.Vodafone();
                         log.AddRange(vodafone.StokGuncelle(varyasyonlar1, mParaBirimleri,true));
                         break;
                     case EntegrasyonTipi.Beymen:
-                        Beymen beymen = new Beymen();
+                        BL.Beymen beymen = new BL.Beymen();
                         log.AddRange(beymen.StokFiyatGuncelle(varyasyonlar1, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.Fruugo:
-                        Fruugo fruugo = new Fruugo();
+                        BL.Fruugo fruugo = new BL.Fruugo();
                         log.AddRange(fruugo.StokFiyatGuncelle(varyasyonlar1, platformProduct, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.Etsy:
-                        Etsy etsy = new Etsy();
+                        BL.Etsy etsy = new BL.Etsy();
                         log.AddRange(etsy.StokFiyatGuncelle(varyasyonlar1, platformProduct, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.Boyner:
-                        Boyner boyner = new Boyner();
+                        BL.Boyner boyner = new BL.Boyner();
                         log.AddRange(boyner.StokFiyatGuncelle(varyasyonlar1, platformProduct, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.LcWaikiki:
-                        LcWaikiki lcWaikiki = new LcWaikiki();
+                        BL.LcWaikiki lcWaikiki = new BL.LcWaikiki();
                         log.AddRange(lcWaikiki.StokFiyatGuncelle(varyasyonlar1, platformProduct, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.AmazonDE:
@@ -474,11 +474,11 @@ namespace SoldeVan.Views.Campaign
                         log.AddRange(amazonHelperDE.FiyatStokGuncelleOtomatikAktarim(varyasyonlar1, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.PttAVM:
-                        PttAVM pttAVM = new PttAVM();
+                        BL.PttAVM pttAVM = new BL.PttAVM();
                         log.AddRange(pttAVM.StokFiyatGuncelle(varyasyonlar1, platformProduct, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.Emag:
-                        Emag emag = new Emag();
+                        BL.Emag emag = new BL.Emag();
                         log.AddRange(emag.StokFiyatGuncelle(varyasyonlar1, platformProduct, mParaBirimleri,true));
                         break;
                 }

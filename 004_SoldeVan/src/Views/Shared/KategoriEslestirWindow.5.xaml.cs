@@ -9,7 +9,6 @@ using System.Windows.Media;
 using MaterialDesignThemes.Wpf;
 using System.ComponentModel;
 using static SoldeVan.AmazonClasses;
-using SoldeVan.Views.Main;
 using MarketPlace.Tools;
 using SoldeVan.BL.AmazonApi;
 using SoldeVan.BL;

@@ -10,17 +10,11 @@ using System.Windows;
 using System.Windows.Controls;
 using SoldeVan.BL;
 using SoldeVan.BL.AmazonApi;
-using SoldeVan.BL.Entegrasyon;
 using SoldeVan.Models;
 using SoldeVan.Properties;
-using MarketPlace.Tools.Excel;
-using SoldeVan.BL.Servis;
-using SoldeVan.Enum;
-using SoldeVan.BL.Bol;
 using System.Windows.Input.StylusPlugIns;
 using MarketPlace.Model.Model.Amazon;
 using static MarketPlace.Model.Model.Withmagic.ProductResponse;
-using SoldeVan.BL.Decathlon;
 using MarketPlace.Model.Model.Pttavm;
 
 namespace SoldeVan.Views.Shared
@@ -273,15 +267,15 @@ namespace SoldeVan.Views.Shared
 
         OnixKategoriFonksiyonlari fukat = new OnixKategoriFonksiyonlari();
 
-        Modanisa modanisa = new Modanisa();
+        BL.Modanisa modanisa = new BL.Modanisa();
         BL.Trendyol trendyol = new BL.Trendyol();
-        Pazarama pazaramaBL = new Pazarama();
-        Flo floBL = new Flo();
+        BL.Pazarama pazaramaBL = new BL.Pazarama();
+        BL.Flo floBL = new BL.Flo();
         HepsiBuradaV2 hepsiBL = new HepsiBuradaV2();
         PttAvmBl pttAVMBL = new PttAvmBl();
-        Idefix idefixApi = new Idefix();
-        Etsy etsyBL = new Etsy();
-        Boyner boynerBL = new Boyner();
+        BL.Idefix idefixApi = new BL.Idefix();
+        BL.Etsy etsyBL = new BL.Etsy();
+        BL.Boyner boynerBL = new BL.Boyner();
         AmazonApi amazonApi = new AmazonApi(EntegrasyonTipi.Amazon);
         SoldeVan.BL.Emag emagkat = new SoldeVan.BL.Emag();
         SoldeVan.BL.Dalrolor dalrolor = new SoldeVan.BL.Dalrolor();

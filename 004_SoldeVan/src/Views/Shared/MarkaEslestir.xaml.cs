@@ -88,7 +88,7 @@ namespace SoldeVan.Views.Shared
             }
             else if (EntegrasyonTipi == EntegrasyonTipi.FLIO)
             {
-                Flo markaEslestir = new Flo();
+                BL.Flo markaEslestir = new BL.Flo();
                 EntegrasyonDegerler = markaEslestir.GetBrands(false).brands.Select(x => new Eslestirmeler_Deger { OmniID = x.id.ToString(), OmniTanim = x.name }).ToList();
             }
             else if (EntegrasyonTipi == EntegrasyonTipi.ShopfyMarketPlace)
@@ -108,13 +108,13 @@ namespace SoldeVan.Views.Shared
             }
             else if (EntegrasyonTipi == EntegrasyonTipi.Pazarama)
             {
-                Pazarama pazarama = new Pazarama();
+                BL.Pazarama pazarama = new BL.Pazarama();
 
                 EntegrasyonDegerler = pazarama.GetBrands(false).Select(x => new Eslestirmeler_Deger { OmniID = x.id.ToString(), OmniTanim = x.name }).ToList();
             }
             else if (EntegrasyonTipi == EntegrasyonTipi.Modanisa)
             {
-                Modanisa modanisa = new Modanisa();
+                BL.Modanisa modanisa = new BL.Modanisa();
                 EntegrasyonDegerler = modanisa.GetModanisaMarkalar(false).Select(x => new Eslestirmeler_Deger { OmniID = x.id.ToString(), OmniTanim = x.name }).ToList();
             }
             else if (EntegrasyonTipi == EntegrasyonTipi.TrendyolGo)
@@ -130,35 +130,35 @@ namespace SoldeVan.Views.Shared
             }
             else if (EntegrasyonTipi == EntegrasyonTipi.Vodafone)
             {
-                Vodafone vodafone = new Vodafone();
+                BL.Vodafone vodafone = new BL.Vodafone();
                 EntegrasyonDegerler = vodafone.GetVodafoneMarka().brands.Select(x => new Eslestirmeler_Deger { OmniID = x.id.ToString(), OmniTanim = x.name }).ToList();
             }
             else if (EntegrasyonTipi == EntegrasyonTipi.Beymen)
             {
-                Beymen beymen = new Beymen();
+                BL.Beymen beymen = new BL.Beymen();
 
                 EntegrasyonDegerler = beymen.GetBrands().Select(x => new Eslestirmeler_Deger { OmniID = x.id.ToString(), OmniTanim = x.value }).ToList();
             }
             else if (EntegrasyonTipi == EntegrasyonTipi.Dordador)
             {
-                Dordador dordador = new Dordador();
+                BL.Dordador dordador = new BL.Dordador();
                 // FirstOrDefault returns null if the attribute has no value lists, and
                 // dereferencing it then throws inside the worker.
                 EntegrasyonDegerler = dordador.GetDordadorAttributValues("marka kodunuz").values_lists.FirstOrDefault().values.Select(x => new Eslestirmeler_Deger { OmniID = x.code, OmniTanim = x.label }).ToList();
             }
             else if (EntegrasyonTipi == EntegrasyonTipi.Boyner)
             {
-                Boyner boyner = new Boyner();
+                BL.Boyner boyner = new BL.Boyner();
                 EntegrasyonDegerler = boyner.GetBrands().Select(x => new Eslestirmeler_Deger { OmniID = x.id.ToString(), OmniTanim = x.name }).ToList();
             }
             else if (EntegrasyonTipi == EntegrasyonTipi.LcWaikiki)
             {
-                LcWaikiki lcw = new LcWaikiki();
+                BL.LcWaikiki lcw = new BL.LcWaikiki();
                 EntegrasyonDegerler = lcw.GetBrandBySupplierId().Select(x => new Eslestirmeler_Deger { OmniID = x.brandId.ToString(), OmniTanim = x.name }).ToList();
             }
             else if (EntegrasyonTipi == EntegrasyonTipi.Idefix)
             {
-                Idefix idefix = new Idefix();
+                BL.Idefix idefix = new BL.Idefix();
                 EntegrasyonDegerler = idefix.GetBrands().Select(x => new Eslestirmeler_Deger { OmniID = x.id.ToString(), OmniTanim = x.title }).ToList();
             }
         }

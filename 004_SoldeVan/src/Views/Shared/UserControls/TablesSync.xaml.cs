@@ -88,7 +88,7 @@ namespace SoldeVan.Views.Shared.UserControls
 
                 else if (TumArguman.Kod == "TrendyolBs")
                 {
-                    Trendyol TrendyolDB = new Trendyol();
+                    BL.Trendyol TrendyolDB = new BL.Trendyol();
                     TrendyolDB.LocalDbUrunGuncelle();
                 }
                 else if (TumArguman.Kod == "AmazonBrand")
@@ -109,13 +109,13 @@ namespace SoldeVan.Views.Shared.UserControls
 
                 else if (TumArguman.Kod == "FloBs")
                 {
-                    Flo TrendyolDB = new Flo();
+                    BL.Flo TrendyolDB = new BL.Flo();
                     TrendyolDB.LocalDbUrunGuncelle();
                 }
 
                 else if (TumArguman.Kod == "FloBrand")
                 {
-                    Flo cla = new Flo();
+                    BL.Flo cla = new BL.Flo();
                     FLBrandModel varGitkod = cla.GetBrands(true);
 
 
@@ -146,19 +146,19 @@ namespace SoldeVan.Views.Shared.UserControls
                 }
                 else if (TumArguman.Kod == "PazaramaBrand")
                 {
-                    Pazarama Pazaramacla = new Pazarama();
+                    BL.Pazarama Pazaramacla = new BL.Pazarama();
                     List<MaximumBrandModel> ModelBrand = Pazaramacla.GetBrands(true);
 
 
                 }
                 else if (TumArguman.Kod == "ModanisaMarka")
                 {
-                    Modanisa modanisacla = new Modanisa();
+                    BL.Modanisa modanisacla = new BL.Modanisa();
                     modanisacla.GetModanisaMarkalar(true);
                 }
                 else if (TumArguman.Kod == "ModanisaBs")
                 {
-                    Modanisa ModanisaDB = new Modanisa();
+                    BL.Modanisa ModanisaDB = new BL.Modanisa();
                     ModanisaDB.LocalDbUrunGuncelle();
                 }
                 else if (TumArguman.Kod == "BoyneriBs")
@@ -173,12 +173,12 @@ namespace SoldeVan.Views.Shared.UserControls
                 }
                 else if (TumArguman.Kod == "BeymenBs")
                 {
-                Beymen beymenDB = new Beymen();
+                BL.Beymen beymenDB = new BL.Beymen();
                 beymenDB.LocalDbUrunGuncelle();
                 }
                 else if (TumArguman.Kod == "fruugoBs")
                 {
-                    Fruugo fruugoDB = new Fruugo();
+                    BL.Fruugo fruugoDB = new BL.Fruugo();
                     fruugoDB.LocalDbUrunGuncelle();
                 }
 
@@ -189,47 +189,47 @@ namespace SoldeVan.Views.Shared.UserControls
                 }
                 else if (TumArguman.Kod == "EtsyBs")
                 {
-                    Etsy EtsyDB = new Etsy();
+                    BL.Etsy EtsyDB = new BL.Etsy();
                     EtsyDB.LocalDbUrunGuncelle();
                 }
                 else if (TumArguman.Kod == "BoyneriBs")
                 {
-                    Boyner BoyneriDB = new Boyner();
+                    BL.Boyner BoyneriDB = new BL.Boyner();
                     BoyneriDB.LocalDbUrunGuncelle();
                 }
                 else if (TumArguman.Kod == "Ptt")
                 {
-                    PttAVM PttDB = new PttAVM();
+                    BL.PttAVM PttDB = new BL.PttAVM();
                     PttDB.LocalDbUrunGuncelle();
                 }
                 else if (TumArguman.Kod == "Emag")
                 {
-                    Emag EmagDB = new Emag();
+                    BL.Emag EmagDB = new BL.Emag();
                     EmagDB.LocalDbUrunGuncelle();
                 }
                 else if (TumArguman.Kod == "Lcwaikiki")
                 {
-                    LcWaikiki LcWaikikiDB = new LcWaikiki();
+                    BL.LcWaikiki LcWaikikiDB = new BL.LcWaikiki();
                     LcWaikikiDB.LocalDbUrunGuncelle();
                 }
                 else if (TumArguman.Kod == "DalroLor")
                 {
-                    Dalrolor dalroloriDB = new Dalrolor();
+                    BL.Dalrolor dalroloriDB = new BL.Dalrolor();
                     dalroloriDB.LocalDbUrunGuncelle();
                 }
                 else if (TumArguman.Kod == "dordadorTS")
                 {
-                    Dordador DordadorDB = new Dordador();
+                    BL.Dordador DordadorDB = new BL.Dordador();
                     DordadorDB.LocalDbUrunGuncelle();
                 }
                 else if (TumArguman.Kod == "ihracatTrendyol")
                 {
-                    TrendyolIhracatMerkezi TrendyolIhracatDB = new TrendyolIhracatMerkezi();
+                    BL.TrendyolIhracatMerkezi TrendyolIhracatDB = new BL.TrendyolIhracatMerkezi();
                     TrendyolIhracatDB.LocalDbUrunGuncelle();
                 }
                 else if (TumArguman.Kod == "idefix")
                 {
-                    Idefix IdefixDB = new Idefix();
+                    BL.Idefix IdefixDB = new BL.Idefix();
                     IdefixDB.LocalDbUrunGuncelle();
 
 

@@ -1,0 +1,32 @@
+namespace SoldeVan.BL
+{
+    public partial class Modanisa
+    {
+        /// <summary>
+        /// The companyInfo block of the Modanisa order list (OrderData.companyInfo); the order
+        /// transfer fills each package's billing fields from it.
+        /// </summary>
+        public class Companyinfo
+        {
+            public string name { get; set; }
+            public string email { get; set; }
+            public string address { get; set; }
+            public string city { get; set; }
+            public string district { get; set; }
+            public string phoneNumber { get; set; }
+            public Invoiceinfo invoiceInfo { get; set; }
+        }
+
+        public class Invoiceinfo
+        {
+            public string name { get; set; }
+            public string address { get; set; }
+            public string city { get; set; }
+            public string district { get; set; }
+            public string zip { get; set; }
+            public string phoneNumber { get; set; }
+            public string taxNumber { get; set; }
+            public string taxAdministration { get; set; }
+        }
+    }
+}
