@@ -22,5 +22,16 @@ namespace SoldeVan.Tests
             Assert.Equal(start.AddHours(-1), slot.CutOffDateTime);
             Assert.Equal("12-05_03_2024", slot.TimeSlotId);
         }
+
+        // The auto-update screen saves its three job selections under the AktarimTip names of the
+        // timers and restores them by job; a stock selection must not come back as the product one.
+        [Fact]
+        public void SeciliPazaryerleri_TellsTheJobFromTheTimerName()
+        {
+            Assert.Equal(MarketPlace.Model.EnmEntegrasyon.Siparis, new MarketPlace.Model.SeciliPazaryerleri { AktarimTip = "orderTimerAPI" }.Entegrasyon);
+            Assert.Equal(MarketPlace.Model.EnmEntegrasyon.Stok, new MarketPlace.Model.SeciliPazaryerleri { AktarimTip = "storeProductTimerAPI" }.Entegrasyon);
+            Assert.Equal(MarketPlace.Model.EnmEntegrasyon.Urun, new MarketPlace.Model.SeciliPazaryerleri { AktarimTip = "productTimerAPI" }.Entegrasyon);
+            Assert.Null(new MarketPlace.Model.SeciliPazaryerleri { AktarimTip = "OTOMATIK" }.Entegrasyon);
+        }
     }
 }

@@ -203,7 +203,7 @@ namespace A
                         {
                             orderId = p.ProductId.ToString(),
                             productName = p.ProductName.Trim(),
-                            quantity = p.ProductCount.ToDouble(),
+                            quantity = (double)p.ProductCount,
                             sellerCode = p.SkuCode,
                             price = new SSPrice()
                             {
@@ -243,7 +243,7 @@ namespace A
 
             sw.Stop();
             // Logs the run time in whole seconds, with fractions cut off.
-            EventLoger.SaveEvent(new EventLoger.OpEvent
+            Statik.SqlKayitEkle(new IslemKaydiModel
             {
                 Code = "OKAliSipGetir",
                 Message = "Aliexpress Siparişler Getirme Fonksiyonu Tamamlandı",

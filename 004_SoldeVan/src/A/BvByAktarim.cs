@@ -676,7 +676,7 @@ namespace A
                 new Eslestirmeler_Secenek
                 {
                     OmniTanim=SoldeVan.BL.Helper.Lang(75086),
-                    PlatformTipi=(byte)PlatformTipi.Kelepir,
+                    PlatformTipi=(byte)EntegrasyonTipi.Kelepir,
                     CalderelAlanTipi=default(CalderelAlanTipleri),
                     CalderelID=0,
                     CalderelKategoriID=0,

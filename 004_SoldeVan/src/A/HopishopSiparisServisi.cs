@@ -9,7 +9,7 @@ using SoldeVan.BL;
 
 namespace A
 {
-    internal partial class HopishopSiparisServisi : BLUrunAktarim
+    internal partial class HopishopSiparisServisi : HopiHelpers
     {
         /// <summary>
         /// Returns the first request's response with every later page's results appended to its

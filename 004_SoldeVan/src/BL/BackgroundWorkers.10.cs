@@ -1,5 +1,4 @@
 using MarketPlace.Amazon;
-using MarketPlace.DataContext;
 using MarketPlace.Model;
 using MarketPlace.Calderel.Custom;
 using MarketPlace.Calderel.CalderelSiparisServis;

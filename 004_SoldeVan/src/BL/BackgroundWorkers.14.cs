@@ -48,7 +48,7 @@ namespace SoldeVan.BL
                 // whatever their packaging status.
                 var odemeBekliyor = siparisler.Where(p => p.OdemeDurumu == "Odeme Bekliyor").ToList();
                 // Only orders with packaging status 2 go through the split.
-                siparisler = siparisler.Where(p => p.PaketlemeDurumu == 2).ToList();
+                siparisler = siparisler.Where(p => p.PaketlemeDurumuID == 2).ToList();
                 if (siparisler.Count > 0)
                 {
                     foreach (var calderelSiparis in siparisler)

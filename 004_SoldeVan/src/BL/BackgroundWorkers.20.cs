@@ -332,7 +332,7 @@ namespace SoldeVan.BL
                                         // the update is sent with SiparisId 0.
                                         if (item.CalderelSiparisId == 0)
                                         {
-                                            var selectOrderIdRequest = new Entegrasyon();
+                                            var selectOrderIdRequest = new MarketPlace.Calderel.Custom.Entegrasyon();
                                             selectOrderIdRequest.EntegrasyonKodu = "Beymen";
                                             selectOrderIdRequest.TabloAlan = "PAKETNO";
                                             selectOrderIdRequest.AlanDeger = item.PackageNumber;

@@ -21,7 +21,7 @@ namespace SoldeVan.BL
             List<MarketPlace.Model.CampaignModels.CampaignProductRequestModel> _rpCampaignProducts = Helper.GetCampaignProducts();
             string setId = Extends.GetNewGuid();
             List<UrunAktarimLogModel> list = new List<UrunAktarimLogModel>();
-            DBIslemleri.UrunAktarimLog self = new DBIslemleri.UrunAktarimLog();
+            BLRaporlama self = new BLRaporlama();
             List<TeknikDetayOzellik> teknikDetayOzellikleri = new List<TeknikDetayOzellik>();
             List<TeknikDetayDeger> teknikDetayDegerler = new List<TeknikDetayDeger>();
             // From site version 8.11.359, technical details are read per category from the
@@ -167,7 +167,7 @@ namespace SoldeVan.BL
                             EslestirmeID = p.ID,
                             SetID = setId
                         };
-                        self.Ekle(ual);
+                        self.UrunStokFiyatAktarimLog(ual);
                         list.Add(ual);
                     }
                     else if (k.Varyasyonlar.Any((Varyasyon _v) => _v.Barkod == ""))
@@ -188,7 +188,7 @@ namespace SoldeVan.BL
                             EslestirmeID = p.ID,
                             SetID = setId
                         };
-                        self.Ekle(ual2);
+                        self.UrunStokFiyatAktarimLog(ual2);
                         list.Add(ual2);
                     }
                     else
@@ -199,7 +199,7 @@ namespace SoldeVan.BL
                         // only, not added to the returned list, and is never sent.
                         if (_rpCampaignProducts.Count() > 0 && _rpCampaignProducts.Where((MarketPlace.Model.CampaignModels.CampaignProductRequestModel _p2) => _p2.productCode == s2.StokKodu && _p2.barcode == s2.Barkod).Count() > 0)
                         {
-                            self.Ekle(new UrunAktarimLogModel
+                            self.UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                             {
                                 UrunID = s2.ID,
                                 UrunKartiID = s2.UrunKartiID,
@@ -237,7 +237,7 @@ namespace SoldeVan.BL
                                 SetID = setId,
                                 EksiStokAdet = (double)Ayar.BoynerAyar.EksiStokAdedi
                             };
-                            self.Ekle(ual3);
+                            self.UrunStokFiyatAktarimLog(ual3);
                             list.Add(ual3);
                             fix = true;
                             // Ends the whole card once one variation hits a shared barcode;
@@ -308,7 +308,7 @@ namespace SoldeVan.BL
                                 SetID = setId,
                                 EksiStokAdet = (double)Ayar.BoynerAyar.EksiStokAdedi
                             };
-                            self.Ekle(ual4);
+                            self.UrunStokFiyatAktarimLog(ual4);
                             list.Add(ual4);
                             continue;
                         }
@@ -537,7 +537,7 @@ namespace SoldeVan.BL
                                 IndirimliFiyat = indirimliKomisyonsuzFiyat,
                                 StokAdet = stokAdet
                             };
-                            self.Ekle(ual5);
+                            self.UrunStokFiyatAktarimLog(ual5);
                             list.Add(ual5);
                             continue;
                         }
@@ -584,7 +584,7 @@ namespace SoldeVan.BL
                                 IndirimliFiyat = indirimliKomisyonsuzFiyat,
                                 StokAdet = stokAdet
                             };
-                            self.Ekle(ual6);
+                            self.UrunStokFiyatAktarimLog(ual6);
                             list.Add(ual6);
                             continue;
                         }
@@ -727,7 +727,7 @@ namespace SoldeVan.BL
                                                         // success.
                                                         ual.Basarili = ((gpbr.data.status == "APPROVED") ? true : false);
                                                     });
-                                                    self.TopluEkle(urunAktarimLogs);
+                                                    self.UrunStokFiyatAktarimLog(urunAktarimLogs);
                                                     list.AddRange(urunAktarimLogs);
                                                 }
                                                 if (gpbr.data.status == "REJECTED")
@@ -737,7 +737,7 @@ namespace SoldeVan.BL
                                                         ual.Mesaj = "";
                                                         ual.HataMesaj = "Ürün gönderim sonucu: " + gpbr.data.status;
                                                     });
-                                                    self.TopluEkle(urunAktarimLogs);
+                                                    self.UrunStokFiyatAktarimLog(urunAktarimLogs);
                                                     list.AddRange(urunAktarimLogs);
                                                 }
                                             }
@@ -747,7 +747,7 @@ namespace SoldeVan.BL
                                                 {
                                                     ual.Mesaj = "Ürün gönderimi alınamadı. API İstek referansı: " + batchRequestId;
                                                 });
-                                                self.TopluEkle(urunAktarimLogs);
+                                                self.UrunStokFiyatAktarimLog(urunAktarimLogs);
                                                 list.AddRange(urunAktarimLogs);
                                             }
                                         }
@@ -790,7 +790,7 @@ namespace SoldeVan.BL
                                 ual.HataMesaj = "Ürün gönderilemedi. API HttpStatusCode: " + response.StatusCode;
                             });
                         }
-                        self.TopluEkle(urunAktarimLogs);
+                        self.UrunStokFiyatAktarimLog(urunAktarimLogs);
                         list.AddRange(urunAktarimLogs);
                     }
                 }
@@ -865,7 +865,7 @@ namespace SoldeVan.BL
                                         {
                                             ual.Mesaj = "Ürün gönderildi. API İstek referansı: " + batchRequestId2;
                                         });
-                                        self.TopluEkle(urunAktarimLogs2);
+                                        self.UrunStokFiyatAktarimLog(urunAktarimLogs2);
                                         list.AddRange(urunAktarimLogs2);
                                         continue;
                                     }
@@ -887,7 +887,7 @@ namespace SoldeVan.BL
                                 ual.HataMesaj = "Ürün gönderilemedi. API HttpStatusCode: " + response2.StatusCode;
                             });
                         }
-                        self.TopluEkle(urunAktarimLogs2);
+                        self.UrunStokFiyatAktarimLog(urunAktarimLogs2);
                         list.AddRange(urunAktarimLogs2);
                     }
                 }

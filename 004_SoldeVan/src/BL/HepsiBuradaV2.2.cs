@@ -29,7 +29,7 @@ namespace SoldeVan.BL
             // together.
             var SetID = Extends.GetNewGuid();
             List<UrunAktarimLogModel> logModels = new List<UrunAktarimLogModel>();
-            UrunAktarimLogsDAL uaLog = new UrunAktarimLogsDAL();
+            BLRaporlama uaLog = new BLRaporlama();
             List<Eslestirmeler_Secenek> eslestirmeler = DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.HepsiBuradaApi, "", p.CalderelKategoriID);
             List<TeknikDetayOzellik> teknikDetayOzellik = new List<TeknikDetayOzellik>();
             List<TeknikDetayDeger> teknikDetayDeger = new List<TeknikDetayDeger>();
@@ -278,7 +278,7 @@ namespace SoldeVan.BL
                             EslestirmeAdi = p.Tanim,
                             EslestirmeID = p.ID,
                         };
-                        uaLog.Add(uaLogErr);
+                        uaLog.UrunStokFiyatAktarimLog(uaLogErr);
                         logModels.Add(uaLogErr);
                         continue;
                     }
@@ -304,7 +304,7 @@ namespace SoldeVan.BL
                             EslestirmeAdi = p.Tanim,
                             EslestirmeID = p.ID,
                         };
-                        uaLog.Add(uaLogErr);
+                        uaLog.UrunStokFiyatAktarimLog(uaLogErr);
                         logModels.Add(uaLogErr);
                         continue;
                     }
@@ -332,7 +332,7 @@ namespace SoldeVan.BL
                                 EslestirmeAdi = p.Tanim,
                                 EslestirmeID = p.ID,
                             };
-                            uaLog.Add(uaLogErr);
+                            uaLog.UrunStokFiyatAktarimLog(uaLogErr);
                             logModels.Add(uaLogErr);
                             continue;
                         }
@@ -359,7 +359,7 @@ namespace SoldeVan.BL
                                 EslestirmeAdi = p.Tanim,
                                 EslestirmeID = p.ID,
                             };
-                            uaLog.Add(uaLogErr);
+                            uaLog.UrunStokFiyatAktarimLog(uaLogErr);
                             logModels.Add(uaLogErr);
                             continue;
                         }
@@ -537,7 +537,7 @@ namespace SoldeVan.BL
                             EslestirmeAdi = p.Tanim,
                             EslestirmeID = p.ID,
                         };
-                        uaLog.Add(uaLogErr);
+                        uaLog.UrunStokFiyatAktarimLog(uaLogErr);
                         logModels.Add(uaLogErr);
                         continue;
                     }
@@ -791,7 +791,7 @@ namespace SoldeVan.BL
                                     k.Basarili = true;
                                     k.HataMesaj = "Bu ürün aktarıma gönderilmiştir!";
                                 });
-                                uaLog.AddMany(uaLog456);
+                                uaLog.UrunStokFiyatAktarimLog(uaLog456);
                                 logModels.AddRange(uaLog456);
                             }
                             else
@@ -803,7 +803,7 @@ namespace SoldeVan.BL
                                     k.HataMesaj = "Bu ürün aktarıma gönderilememiştir!";
                                 });
 
-                                uaLog.AddMany(uaLog456);
+                                uaLog.UrunStokFiyatAktarimLog(uaLog456);
                                 logModels.AddRange(uaLog456);
                             }
                         }
@@ -812,7 +812,7 @@ namespace SoldeVan.BL
                             // An exception leaves one summary row with ids -1. It is saved through
                             // uaLog but not added to the returned list, so it does not affect the
                             // status below.
-                            uaLog.Add(new UrunAktarimLogModel()
+                            uaLog.UrunStokFiyatAktarimLog(new UrunAktarimLogModel()
                             {
                                 UrunKartiID = -1,
                                 UrunID = -1,
@@ -903,7 +903,7 @@ namespace SoldeVan.BL
                                     k.Basarili = true;
                                     k.HataMesaj = "Bu ürün güncelleme aktarıma gönderilmiştir!";
                                 });
-                                uaLog.AddMany(uaLog456);
+                                uaLog.UrunStokFiyatAktarimLog(uaLog456);
                                 logModels.AddRange(uaLog456);
                             }
                             else
@@ -915,14 +915,14 @@ namespace SoldeVan.BL
                                     k.HataMesaj = "Bu ürün güncelleme aktarıma gönderilememiştir!";
                                 });
 
-                                uaLog.AddMany(uaLog456);
+                                uaLog.UrunStokFiyatAktarimLog(uaLog456);
                                 logModels.AddRange(uaLog456);
                             }
 
                         }
                         catch (Exception ex)
                         {
-                            uaLog.Add(new UrunAktarimLogModel()
+                            uaLog.UrunStokFiyatAktarimLog(new UrunAktarimLogModel()
                             {
                                 UrunKartiID = -1,
                                 UrunID = -1,

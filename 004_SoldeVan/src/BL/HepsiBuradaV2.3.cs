@@ -24,18 +24,16 @@ namespace SoldeVan.BL
                 // UploadFile sends from a path on disk, so the JSON is saved first under a name
                 // built from the first 10 characters of Guid plus the current time. The file stays
                 // on disk after the upload.
-                string savePath = Statik.KlasorYolu + ApplicationInfo.HepsiBuradaPazaryeriKlasorAdi + Guid.Substring(0, 10) + DateTime.Now.ToString(ApplicationInfo.GelenSiparisDosyaFormati) + ApplicationInfo.GelenSiparisDosyaUzantisi;
+                string savePath = Statik.KlasorYolu + @"Temp\" + Guid.Substring(0, 10) + DateTime.Now.ToString("_dd-MM-yyyy_HH-mm-ss_FFF") + ".json";
                 File.WriteAllText(savePath, Json);
 
 
                 var url = UpdateProductLink;
-                ExtendedWebClient client = new ExtendedWebClient();
+                WebClient client = new WebClient();
                 // Basic authentication: the base64 of "UserName:Password" in UTF-8.
                 client.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + ":" + Password)));
                 client.Headers["User-Agent"] = "C# App";
-                client.Headers[HttpRequestHeader.ContentType] = HttpContentTypeHeader.ApplicationJson;
-                client.Headers[Constants.ASC] = ApplicationInfo.HepsiBuradaPazaryeriAdi;
-                client.SetParameter("parameterName", "parameterValue");
+                client.Headers[HttpRequestHeader.ContentType] = "application/json";
                 client.Encoding = Encoding.UTF8;
 
                 var result = client.UploadFile(url, savePath);
@@ -60,7 +58,7 @@ namespace SoldeVan.BL
                         responseFromServer = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
                     }
                 }
-                WebServisProxy.SetError(new WebServisProxy.MessageInfo { Code = "400026", Message = "Siparisler Getirilirken Sorun Oluştu - Sorun:" + responseFromServer + "-" + webEx.Message, IsError = true, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HepsiBurada) });
+                Statik.LogKaydet(new MarketPlace.Model.Log { Code = "400026", Message = "Siparisler Getirilirken Sorun Oluştu - Sorun:" + responseFromServer + "-" + webEx.Message, IsError = true, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HepsiBurada) });
 
                 // Errors other than WebException are not caught here and pass up to the caller.
                 return null;
@@ -272,7 +270,7 @@ namespace SoldeVan.BL
             {
                 // The error is recorded under the HepsiBurada marketplace. A null message is
                 // replaced with an empty string.
-                WebServisProxy.SetError(new WebServisProxy.MessageInfo()
+                Statik.LogKaydet(new MarketPlace.Model.Log()
                 {
                     IsError = true,
                     Code = "400026",

@@ -55,13 +55,13 @@ namespace SoldeVan.BL
                     using (Stream responseStream = ex.Response.GetResponseStream())
                         str = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
 
-                Helper.ErrorAddDB(
-                       new MarketPlace.Model.ExceptionModel
+                Statik.LogKaydet(
+                       new MarketPlace.Model.Log
                        {
                            Code = "Traceıd_1",
                            Message = "Kontrol Traceıd => " + traceId + " Hata Mesajı:" + str + " Hata Mesajı:" + ex.Message,
                            IsError = true,
-                           Pazaryeri = MarketPlace.Model.EntegrasyonTipi.Hepsiburada.GetStringValue2()
+                           Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.Hepsiburada)
                        });
 
                 // Null rather than an empty string, so callers can tell a failed call from an
@@ -172,13 +172,13 @@ namespace SoldeVan.BL
                     using (Stream responseStream = wex.Response.GetResponseStream())
                         str = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
 
-                Helper.ErrorAddDB(
-                       new MarketPlace.Model.ExceptionModel
+                Statik.LogKaydet(
+                       new MarketPlace.Model.Log
                        {
                            Code = "0",
                            Message = "Sipariş İade çekme islemi başarısızdır. Hepsiburada Servis : " + str + " Hata Mesajı:" + wex.Message,
                            IsError = true,
-                           Pazaryeri = MarketPlace.Model.EntegrasyonTipi.Hepsiburada.GetStringValue2()
+                           Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.Hepsiburada)
                        });
 
             }
@@ -227,13 +227,13 @@ namespace SoldeVan.BL
                     using (Stream responseStream = ex.Response.GetResponseStream())
                         str = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
 
-                Helper.ErrorAddDB(
-                       new MarketPlace.Model.ExceptionModel
+                Statik.LogKaydet(
+                       new MarketPlace.Model.Log
                        {
                            Code = "Order Return Accept",
                            Message = "Sipariş İade Accept Number:" + Number + ". Hepsiburada Servis : " + str + " Hata Mesajı:" + ex.Message,
                            IsError = true,
-                           Pazaryeri = MarketPlace.Model.EntegrasyonTipi.Hepsiburada.GetStringValue2()
+                           Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.Hepsiburada)
                        });
             }
         }
@@ -354,8 +354,8 @@ namespace SoldeVan.BL
         /// </summary>
         public List<MarketPlace.Model.UrunAktarimLogModel> HbListingOpenClose(List<ListingClass.Listing> product, string Type)
         {
-            CalderelManagement _tm =
-                 new CalderelManagement();
+            BLRaporlama _tm =
+                 new BLRaporlama();
             List<MarketPlace.Model.UrunAktarimLogModel> data =
                       new List<MarketPlace.Model.UrunAktarimLogModel>();
 
@@ -420,7 +420,7 @@ namespace SoldeVan.BL
 
             // Runs once after the loop, so an exception partway through means no rows are logged
             // for that call.
-            _tm.UrunAktarimLogEkles(data);
+            _tm.UrunStokFiyatAktarimLog(data);
 
 
             return data;

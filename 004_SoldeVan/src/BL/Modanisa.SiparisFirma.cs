@@ -17,6 +17,18 @@ namespace SoldeVan.BL
             public Invoiceinfo invoiceInfo { get; set; }
         }
 
+        /// <summary>
+        /// One product line of a Modanisa order (Detail.products).
+        /// </summary>
+        public class Product
+        {
+            public string barcode { get; set; }
+            public string variantId { get; set; }
+            public int quantity { get; set; }
+            public string price { get; set; }
+            public string status { get; set; }
+        }
+
         public class Invoiceinfo
         {
             public string name { get; set; }

@@ -29,6 +29,12 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
+        /// The prefix SiparisleriAktar puts before a Trendyol package number in the store's order
+        /// number ("TY_" + package); the Trendyol status updates strip it to get the package back.
+        /// </summary>
+        public const string MarketPlaceSiparisPrefix = "TY_";
+
+        /// <summary>
         /// The source and text of a Result that VaryasyonSec and VaryasyonGuncelle start from.
         /// </summary>
         private static class OzelOlaylar

@@ -167,7 +167,7 @@ namespace SoldeVan.BL
                         SetID = setid,
                         EksiStokAdet = Statik.TYEksiStokAdedi
                     };
-                    DBIslemleri.UrunAktarimLog.Ekle(log);
+                    new BLRaporlama().UrunStokFiyatAktarimLog(log);
                     sonuc.Add(log);
                     continue;
                 }
@@ -307,7 +307,7 @@ namespace SoldeVan.BL
                             SetID = setid,
                             EksiStokAdet = Statik.TYEksiStokAdedi
                         };
-                        DBIslemleri.UrunAktarimLog.Ekle(log);
+                        new BLRaporlama().UrunStokFiyatAktarimLog(log);
                         sonuc.Add(log);
                     }
                 }
@@ -332,7 +332,7 @@ namespace SoldeVan.BL
                         SetID = setid,
                         EksiStokAdet = Statik.TYEksiStokAdedi
                     };
-                    DBIslemleri.UrunAktarimLog.Ekle(log);
+                    new BLRaporlama().UrunStokFiyatAktarimLog(log);
                     sonuc.Add(log);
                     continue;
                 }
@@ -355,7 +355,7 @@ namespace SoldeVan.BL
                         SetID = setid,
                         EksiStokAdet = Statik.TYEksiStokAdedi
                     };
-                    DBIslemleri.UrunAktarimLog.Ekle(log);
+                    new BLRaporlama().UrunStokFiyatAktarimLog(log);
                     sonuc.Add(log);
                     continue;
 
@@ -379,7 +379,7 @@ namespace SoldeVan.BL
                         SetID = setid,
                         EksiStokAdet = Statik.TYEksiStokAdedi
                     };
-                    DBIslemleri.UrunAktarimLog.Ekle(log);
+                    new BLRaporlama().UrunStokFiyatAktarimLog(log);
                     sonuc.Add(log);
                     continue;
                 }
@@ -402,7 +402,7 @@ namespace SoldeVan.BL
                         SetID = setid,
                         EksiStokAdet = Statik.TYEksiStokAdedi
                     };
-                    DBIslemleri.UrunAktarimLog.Ekle(log);
+                    new BLRaporlama().UrunStokFiyatAktarimLog(log);
                     sonuc.Add(log);
                     continue;
                 }
@@ -425,7 +425,7 @@ namespace SoldeVan.BL
                         SetID = setid,
                         EksiStokAdet = Statik.TYEksiStokAdedi
                     };
-                    DBIslemleri.UrunAktarimLog.Ekle(log);
+                    new BLRaporlama().UrunStokFiyatAktarimLog(log);
                     sonuc.Add(log);
                     continue;
                 }
@@ -606,7 +606,7 @@ namespace SoldeVan.BL
                                 SetID = setid,
                                 EksiStokAdet = Statik.TYEksiStokAdedi
                             };
-                            DBIslemleri.UrunAktarimLog.Ekle(log);
+                            new BLRaporlama().UrunStokFiyatAktarimLog(log);
                             sonuc.Add(log);
                             continue;
                         }
@@ -870,7 +870,7 @@ namespace SoldeVan.BL
                             SetID = setid,
                             EksiStokAdet = Statik.TYEksiStokAdedi
                         };
-                        DBIslemleri.UrunAktarimLog.Ekle(log);
+                        new BLRaporlama().UrunStokFiyatAktarimLog(log);
                         sonuc.Add(log);
                     }
                     else
@@ -901,7 +901,7 @@ namespace SoldeVan.BL
                                     SetID = setid,
                                     EksiStokAdet = Statik.TYEksiStokAdedi
                                 };
-                                DBIslemleri.UrunAktarimLog.Ekle(log);
+                                new BLRaporlama().UrunStokFiyatAktarimLog(log);
                                 sonuc.Add(log);
                                 continue;
                             }
@@ -1048,7 +1048,7 @@ namespace SoldeVan.BL
                                     EksiStokAdet = Statik.TYEksiStokAdedi
                                 };
                             }
-                            DBIslemleri.UrunAktarimLog.Ekle(log);
+                            new BLRaporlama().UrunStokFiyatAktarimLog(log);
                             sonuc.Add(log);
                         }
                         else if ((ozellikHatali2 && durum4) && (!durum2))
@@ -1096,7 +1096,7 @@ namespace SoldeVan.BL
                                     EksiStokAdet = Statik.TYEksiStokAdedi
                                 };
                             }
-                            DBIslemleri.UrunAktarimLog.Ekle(log);
+                            new BLRaporlama().UrunStokFiyatAktarimLog(log);
                             sonuc.Add(log);
                         }
                         else if (ozellikHatali1 && !durum3)
@@ -1119,7 +1119,7 @@ namespace SoldeVan.BL
                                 SetID = setid,
                                 EksiStokAdet = Statik.TYEksiStokAdedi
                             };
-                            DBIslemleri.UrunAktarimLog.Ekle(log);
+                            new BLRaporlama().UrunStokFiyatAktarimLog(log);
                             sonuc.Add(log);
                         }
                         else if (ozellikHatali2 && !durum4)
@@ -1142,7 +1142,7 @@ namespace SoldeVan.BL
                                 SetID = setid,
                                 EksiStokAdet = Statik.TYEksiStokAdedi
                             };
-                            DBIslemleri.UrunAktarimLog.Ekle(log);
+                            new BLRaporlama().UrunStokFiyatAktarimLog(log);
                             sonuc.Add(log);
                         }
                         else
@@ -1292,7 +1292,7 @@ namespace SoldeVan.BL
                                         // with -1 ids.
                                         if (cevapgenel2.items == null || cevapgenel2.items.Count == 0)
                                         {
-                                            DBIslemleri.UrunAktarimLog.Ekle(new UrunAktarimLogModel
+                                            new BLRaporlama().UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                                             {
                                                 UrunKartiID = -1,
                                                 UrunID = -1,
@@ -1429,7 +1429,7 @@ namespace SoldeVan.BL
                                                 x.EslestirmeAdi = _eslestirme.Tanim;
                                                 x.EslestirmeID = _eslestirme.ID;
                                             });
-                                            DBIslemleri.UrunAktarimLog.Ekle(loglar);
+                                            new BLRaporlama().UrunStokFiyatAktarimLog(loglar);
                                             sonuc.AddRange(loglar);
                                             break;
                                         }
@@ -1447,7 +1447,7 @@ namespace SoldeVan.BL
                     {
                         // A failed submission writes one failure row for the whole batch, named by
                         // its first item.
-                        DBIslemleri.UrunAktarimLog.Ekle(new UrunAktarimLogModel
+                        new BLRaporlama().UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                         {
                             UrunKartiID = -1,
                             UrunID = -1,
@@ -1547,7 +1547,7 @@ namespace SoldeVan.BL
                                         hatalisayac = 0;
                                         if (cevapgenel2.items == null || cevapgenel2.items.Count == 0)
                                         {
-                                            DBIslemleri.UrunAktarimLog.Ekle(new UrunAktarimLogModel
+                                            new BLRaporlama().UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                                             {
                                                 UrunKartiID = -1,
                                                 UrunID = -1,
@@ -1670,7 +1670,7 @@ namespace SoldeVan.BL
                                                 x.EslestirmeAdi = _eslestirme.Tanim;
                                                 x.EslestirmeID = _eslestirme.ID;
                                             });
-                                            DBIslemleri.UrunAktarimLog.Ekle(loglar);
+                                            new BLRaporlama().UrunStokFiyatAktarimLog(loglar);
                                             sonuc.AddRange(loglar);
                                             break;
                                         }
@@ -1686,7 +1686,7 @@ namespace SoldeVan.BL
                     }
                     else
                     {
-                        DBIslemleri.UrunAktarimLog.Ekle(new UrunAktarimLogModel
+                        new BLRaporlama().UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                         {
                             UrunKartiID = -1,
                             UrunID = -1,

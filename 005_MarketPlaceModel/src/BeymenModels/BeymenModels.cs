@@ -240,6 +240,9 @@ namespace MarketPlace.Model.BeymenModels
         public string orderNumber { get; set; }
         public string packageNumber { get; set; }
         public string invoiceNumber { get; set; }
+        public string commissionInvoiceNumber { get; set; }
+        public string returnCommissionInvoiceNumber { get; set; }
+        public string otherInvoiceNumber { get; set; }
         public string itemType { get; set; }
         public DateTime? paymentDate { get; set; }
         public double amount { get; set; }
