@@ -106,7 +106,7 @@ namespace A {
                         {
                             foreach (int kategoriId in kategoriler)
                             {
-                                eslestirme = eslestirmeListesi.FirstOrDefault(es => es.KategoriID == kategoriId);
+                                eslestirme = eslestirmeListesi.FirstOrDefault(es => es.CalderelKategoriID == kategoriId);
                                 if (eslestirme != null) break;
                             }
                         }

@@ -62,7 +62,7 @@ namespace A
                 appSecret = ayarlar.N11SecretKey
             };
             olr.pagingData = new SoldeVan.N11SiparisServis.RequestPagingData();
-            OrderListResponse r1 = cf983c86bf90cba5ce9f9f5b59e1c4e93(olr);
+            OrderListResponse r1 = c41e5ddf85c32aafdec981a6272ab2932.OrderList(olr);
 
             if (r1 != null)
             {
@@ -223,7 +223,7 @@ namespace A
         {
             List<OmniAttributeModel> lstOmniKategoriOzellik = new List<OmniAttributeModel>();
 
-            GetCategoryAttributesIdResponse r = c6fdda55eba218d7716cbaf24b31e6c44.GetCategoryAttributesId(new GetCategoryAttributesIdRequest()
+            GetCategoryAttributesIdResponse r = kategoriServis.GetCategoryAttributesId(new GetCategoryAttributesIdRequest()
             {
                 auth = new SoldeVan.N11WebKategoriServis.Authentication()
                 {
@@ -421,7 +421,7 @@ namespace A
                     appSecret = ayarlar.N11SecretKey //n11 Api Secret Key
                 };
 
-                SaveLinkSellerInvoiceResponse r1 = c07c4a2c0b5820fbc0924db442046c564.SaveLinkSellerInvoice(r);
+                SaveLinkSellerInvoiceResponse r1 = faturaServis.SaveLinkSellerInvoice(r);
 
                 // Only an explicit failure status counts as an error; a null response, a null
                 // result or any other status is treated as success.

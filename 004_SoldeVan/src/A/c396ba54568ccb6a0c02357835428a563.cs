@@ -1465,7 +1465,7 @@ namespace A
                                                 if (varyasyonEntegrasyonlari.FirstOrDefault(a =>
                                                         a.AlanDeger == pu.UrunID.ToString()) == null)
                                                 {
-                                                    var ent = new Entegrasyon()
+                                                    var ent = new MarketPlace.Calderel.Custom.Entegrasyon()
                                                     {
                                                         EntegrasyonKodu = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(77626),
                                                         TabloAlan = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(719778)
@@ -1730,7 +1730,7 @@ namespace A
                                             if (varyasyonEntegrasyonlari.FirstOrDefault(a =>
                                                     a.AlanDeger == pu.UrunID.ToString()) == null)
                                             {
-                                                var ent = new Entegrasyon()
+                                                var ent = new MarketPlace.Calderel.Custom.Entegrasyon()
                                                 {
                                                     EntegrasyonKodu = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(77626),
                                                     TabloAlan = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(719778)
@@ -1998,7 +1998,7 @@ namespace A
                                 // saved only once.
                                 if (urunEntegrasyonlari.FirstOrDefault(a => a.AlanDeger == urunSaticiKodu) == null)
                                 {
-                                    var ent = new Entegrasyon()
+                                    var ent = new MarketPlace.Calderel.Custom.Entegrasyon()
                                     {
                                         EntegrasyonKodu = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(77626),
                                         TabloAlan = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(719757),

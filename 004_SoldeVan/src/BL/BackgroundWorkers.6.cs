@@ -10,7 +10,6 @@ using System.Linq;
 using System.Windows;
 using SoldeVan.Views.Shared;
 using SoldeVan.Views.Shared.UserControls;
-using static SoldeVan.BL.TrendyolModel;
 
 namespace SoldeVan.BL
 {

@@ -215,7 +215,7 @@ namespace SoldeVan.BL
             if (modelList.Count > 0)
             {
                 // Each marketplace cargo company is mapped one-to-one to an OmniKargoFirmaModel.
-                list.AddRange(modelList.Select(x => (new OmniKargoFirmaModel(x) { })));
+                list.AddRange(modelList.Select(x => new OmniKargoFirmaModel { KargoFirmaID = x.id.ToString(), KargoFirmaAdi = x.name, KargoFirmaKodu = x.code }));
             }
 
             return list;
@@ -304,25 +304,25 @@ namespace SoldeVan.BL
                     {
                         // A successful status with an empty body is logged as an error and ends
                         // paging. Orders already collected are still returned.
-                        var hatabilgisi = new StatikDataLogTable.Hata();
+                        var hatabilgisi = new MarketPlace.Model.Log();
                         hatabilgisi.Code = "GetOrderListByCreatedDateService";
                         hatabilgisi.IsError = true;
                         hatabilgisi.LogDate = DateTime.Now;
                         hatabilgisi.Message = response.StatusCode + " Hata Kodlu IsSuccessful " + response.ErrorMessage;
                         hatabilgisi.Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Trendyol);
-                        StatikDataLogTable.AddData(hatabilgisi);
+                        Statik.LogKaydet(hatabilgisi);
                         break;
                     }
                 }
                 else
                 {
-                    var hatabilgisi = new StatikDataLogTable.Hata();
+                    var hatabilgisi = new MarketPlace.Model.Log();
                     hatabilgisi.Code = "GetOrderListByCreatedDateService";
                     hatabilgisi.IsError = true;
                     hatabilgisi.LogDate = DateTime.Now;
                     hatabilgisi.Message = response.StatusCode + " Hata Kodlu IsSuccessful " + response.ErrorMessage;
                     hatabilgisi.Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Trendyol);
-                    StatikDataLogTable.AddData(hatabilgisi);
+                    Statik.LogKaydet(hatabilgisi);
                     break;
                 }
                 sayfa++;
@@ -350,12 +350,12 @@ namespace SoldeVan.BL
             }
             else
             {
-                var hatabilgisi = new StatikDataLogTable.Hata();
+                var hatabilgisi = new MarketPlace.Model.Log();
                 hatabilgisi.Code = "OrderClaimResponse";
                 hatabilgisi.IsError = true;
                 hatabilgisi.Message = "Request Url : " + url + " Content :" + response.Content;
                 hatabilgisi.Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Trendyol);
-                StatikDataLogTable.AddData(hatabilgisi);
+                Statik.LogKaydet(hatabilgisi);
             }
             return null;
         }

@@ -59,7 +59,7 @@ namespace MarketPlace.AliExpress
             Dictionary<string, List<UrunKarti>> UrunKartlariCoklu = new Dictionary<string, List<UrunKarti>>();
             #region ürünleri listeye yukle
 
-            List<Entegrasyon> CalderelEntegrasyonList = CalderelServis.SelectEntegrasyon(Statik.MessageBox.SelectMessage(121385), "", Statik.MessageBox.SelectMessage(253436));
+            List<MarketPlace.Calderel.Custom.Entegrasyon> CalderelEntegrasyonList = CalderelServis.SelectEntegrasyon(Statik.MessageBox.SelectMessage(121385), "", Statik.MessageBox.SelectMessage(253436));
 
             foreach (string Dil in diller)
             {
@@ -736,7 +736,7 @@ namespace MarketPlace.AliExpress
                                 IzlemeID = "",
                                 EksiStokAdet = AppSettings.ALEksiStokAdedi,
                             });
-                            Entegrasyon NesnelogEntegrasyon = new Entegrasyon()
+                            MarketPlace.Calderel.Custom.Entegrasyon NesnelogEntegrasyon = new MarketPlace.Calderel.Custom.Entegrasyon()
                             {
                                 EntegrasyonKodu = Statik.MessageBox.SelectMessage(121385),
                                 AlanDeger = urun.ID.ToString(),

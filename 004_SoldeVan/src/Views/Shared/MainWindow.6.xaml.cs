@@ -19,8 +19,6 @@ using MarketPlace.Model.WmsModel;
 using MarketPlace.Tools;
 using ProductTransfer;
 using SoldeVan.Views.Shared.UserControls;
-using OrderQuery = ProductTransfer.ErrorLog.OrderQuery;
-using OrderRecord = ProductTransfer.ErrorLog.OrderRecord;
 
 namespace SoldeVan.Views.Shared
 {
@@ -225,12 +223,12 @@ namespace SoldeVan.Views.Shared
                 Result rslt = bl.IadeTalepOnayla(model);
                 // There is at most one "IADE" record per order number and integration type. A
                 // repeated message updates that record instead of inserting a new one.
-                var hdlrData = OrderRecord.SiparisIslemleriGetir(new OrderQuery() { EntegrasyonTipi = EntegrasyonTipi.TrendyolGO, SiparisNo = model.OrderNo, IslemTipi = "IADE" }).FirstOrDefault();
+                var hdlrData = DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler() { PlatformTipi = EntegrasyonTipi.TrendyolGO, SiparisNo = model.OrderNo, IslemTipi = "IADE" }).FirstOrDefault();
                 if (hdlrData == null)
                 {
                     // AktarimDurum is 0 when the platform call reported an error and 1 otherwise.
                     // The raw message is kept for replay.
-                    OrderRecord.SiparisIslemEkle(new OrderRecord() { IslemTipi = "IADE", SiparisNo = model.OrderNo, CalderelSiparisID = 0, PaketNo = "", PlatformRequest = "", PlatformResponse = "", PlatformTipi = EntegrasyonTipi.TrendyolGO, RabbitData = message, Aciklama = rslt.Mesaj, AktarimDurum = rslt.Hatali ? 0 : 1, IslemTarih = DateTime.Now, PlatformTanim = Statik.GetStringValue2(EntegrasyonTipi.TrendyolGO) });
+                    DBIslemleri.AktarilanSiparisler.Ekle(new DLAktarilanSiparisler() { IslemTipi = "IADE", SiparisNo = model.OrderNo, CalderelSiparisID = 0, PaketNo = "", PlatformRequest = "", PlatformResponse = "", PlatformTipi = EntegrasyonTipi.TrendyolGO, RabbitData = message, Aciklama = rslt.Mesaj, AktarimDurum = rslt.Hatali ? 0 : 1, IslemTarih = DateTime.Now, PlatformTanim = Statik.GetStringValue2(EntegrasyonTipi.TrendyolGO) });
                 }
                 else
                 {
@@ -238,7 +236,7 @@ namespace SoldeVan.Views.Shared
                     hdlrData.Aciklama = rslt.Mesaj;
                     hdlrData.AktarimDurum = rslt.Hatali ? 0 : 1;
                     hdlrData.IslemTarih = DateTime.Now;
-                    OrderRecord.SiparisIslemGuncelle(hdlrData);
+                    DBIslemleri.AktarilanSiparisler.Guncelle(hdlrData);
                 }
             }
         }
@@ -249,7 +247,7 @@ namespace SoldeVan.Views.Shared
         /// </summary>
         private void HepsiExpressSiparisTest()
         {
-            var data = OrderRecord.SiparisIslemleriGetir(new OrderQuery() { SiparisNo = "12345", IslemTipi = "Siparis", EntegrasyonTipi = EntegrasyonTipi.HepsiExpress });
+            var data = DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler() { SiparisNo = "12345", IslemTipi = "Siparis", PlatformTipi = EntegrasyonTipi.HepsiExpress });
             var resp = HepsiExpressOrderCreate(data.FirstOrDefault().RabbitData);
         }
 

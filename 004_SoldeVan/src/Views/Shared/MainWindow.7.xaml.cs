@@ -159,11 +159,11 @@ namespace SoldeVan.Views.Shared
 					WebResponse printResponse = hepsiburadaApiTool.PrintPackageForPartialDelivery(SpecialAreaPackageNumber, SpecialAreaLogisticsProvider); //kontrol için siparisi yazdýrýyoruz, gerekli kodlarý api logundan kontrol ediyoruz
 					// The log entry is keyed by integration type, order number and this operation
 					// text, so a repeat run updates the same row instead of adding another.
-					List<BLPlatformLogResult> _PlatformLogResults = BLPlatformLogResult.PlatformLogResultSec(new BLPlatformLogResultFiltre { EntegrasyonTipi = entegrasyonTipi, SiparisNo = OrderNo, IslemTipi = $"sipariþ no kontrol - sipariþ durum StatusCode:{OrderStatus}" });
-					BLPlatformLogResult _PlatformLogResult = _PlatformLogResults.FirstOrDefault();
+					List<DLAktarilanSiparisler> _PlatformLogResults = DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler { PlatformTipi = entegrasyonTipi.Value, SiparisNo = OrderNo, IslemTipi = $"sipariþ no kontrol - sipariþ durum StatusCode:{OrderStatus}" });
+					DLAktarilanSiparisler _PlatformLogResult = _PlatformLogResults.FirstOrDefault();
 					if (_PlatformLogResult == null)
 					{
-						BLPlatformLogResult.PlatformLogResultEkle(new BLPlatformLogResult
+						DBIslemleri.AktarilanSiparisler.Ekle(new DLAktarilanSiparisler
 						{
 							IslemTipi = $"sipariþ no kontrol - sipariþ durum StatusCode:{OrderStatus}",
 							SiparisNo = OrderNo,
@@ -186,20 +186,20 @@ namespace SoldeVan.Views.Shared
 						// other 2xx codes, is stored as 0.
 						_PlatformLogResult.AktarimDurum = (printResponse.Status == HttpStatusCode.OK) ? 1 : 0;
 						_PlatformLogResult.IslemTarih = DateTime.Now;
-						BLPlatformLogResult.PlatformLogResultGuncelle(_PlatformLogResult);
+						DBIslemleri.AktarilanSiparisler.Guncelle(_PlatformLogResult);
 					}
 				}
 			}
 			// Only branches that set an integration type reach this log step.
 			if (entegrasyonTipi != null && response != null)
 			{
-				List<BLPlatformLogResult> _PlatformLogResults = BLPlatformLogResult.PlatformLogResultSec(new BLPlatformLogResultFiltre { EntegrasyonTipi = entegrasyonTipi, SiparisNo = OrderNo, IslemTipi = $"sipariþ durum StatusCode:{OrderStatus}" });
-				BLPlatformLogResult _PlatformLogResult = _PlatformLogResults.FirstOrDefault();
+				List<DLAktarilanSiparisler> _PlatformLogResults = DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler { PlatformTipi = entegrasyonTipi.Value, SiparisNo = OrderNo, IslemTipi = $"sipariþ durum StatusCode:{OrderStatus}" });
+				DLAktarilanSiparisler _PlatformLogResult = _PlatformLogResults.FirstOrDefault();
 				// A row is added only when none matches; if one already exists, nothing is written
 				// here.
 				if (_PlatformLogResult == null)
 				{
-					BLPlatformLogResult.PlatformLogResultEkle(new BLPlatformLogResult
+					DBIslemleri.AktarilanSiparisler.Ekle(new DLAktarilanSiparisler
 					{
 						IslemTipi = $"sipariþ durum StatusCode:{OrderStatus}",
 						SiparisNo = OrderNo,

@@ -219,16 +219,16 @@ namespace SoldeVan.Views.Shared
                             // Bilgileri Pttten Geldi" operation type. It is inserted or updated
                             // like the main entry, and its result comes from pttLabel, not from
                             // the sent-status response.
-                            var apiIstekLoglari = ApiIstekLogBL.ApiIstekLog.ApiIstekLogSec(new ApiIstekLogBL.ApiIstekLogFiltre
+                            var apiIstekLoglari = DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler
                             {
-                                EntegrasyonTipi = platformTipi,
+                                PlatformTipi = platformTipi.Value,
                                 SiparisNo = siparisNo,
                                 IslemTipi = string.Format("{0} - Bandrol Bilgileri Pttten Geldi", durum)
                             });
                             var apiIstekLogu = apiIstekLoglari.FirstOrDefault();
                             if (apiIstekLogu == null)
                             {
-                                ApiIstekLogBL.ApiIstekLog.ApiIstekLogEkle(new ApiIstekLogBL.ApiIstekLog
+                                DBIslemleri.AktarilanSiparisler.Ekle(new DLAktarilanSiparisler
                                 {
                                     IslemTipi = string.Format("{0} - Bandrol Bilgileri Pttten Geldi", durum),
                                     SiparisNo = siparisNo,
@@ -249,7 +249,7 @@ namespace SoldeVan.Views.Shared
                                 apiIstekLogu.Aciklama = pttLabel.Mesaj;
                                 apiIstekLogu.AktarimDurum = pttLabel.Status == HttpStatusCode.OK ? 1 : 0;
                                 apiIstekLogu.IslemTarih = DateTime.Now;
-                                ApiIstekLogBL.ApiIstekLog.ApiIstekLogUpdate(apiIstekLogu);
+                                DBIslemleri.AktarilanSiparisler.Guncelle(apiIstekLogu);
                             }
                         }
                     }
@@ -263,15 +263,15 @@ namespace SoldeVan.Views.Shared
                 // The log entry is keyed by integration type, order number and "<status> -
                 // Aktarildi", so one entry exists per order and status. A repeated message updates
                 // that entry's description, result and time instead of adding a new one.
-                var apiLogs = ApiIstekLogBL.ApiIstekLog.ApiIstekLogSec(new ApiIstekLogBL.ApiIstekLogFiltre
+                var apiLogs = DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler
                 {
-                    EntegrasyonTipi = platformTipi,
+                    PlatformTipi = platformTipi.Value,
                     SiparisNo = siparisNo,
                     IslemTipi = string.Format("{0} - Aktarildi", durum)
                 }).FirstOrDefault();
                 if (apiLogs == null)
                 {
-                    ApiIstekLogBL.ApiIstekLog.ApiIstekLogEkle(new ApiIstekLogBL.ApiIstekLog
+                    DBIslemleri.AktarilanSiparisler.Ekle(new DLAktarilanSiparisler
                     {
                         IslemTipi = string.Format("{0} - Aktarildi", durum),
                         SiparisNo = siparisNo,
@@ -294,7 +294,7 @@ namespace SoldeVan.Views.Shared
                     apiLogs.Aciklama = response.Mesaj;
                     apiLogs.AktarimDurum = response.Status == HttpStatusCode.OK ? 1 : 0;
                     apiLogs.IslemTarih = DateTime.Now;
-                    ApiIstekLogBL.ApiIstekLog.ApiIstekLogUpdate(apiLogs);
+                    DBIslemleri.AktarilanSiparisler.Guncelle(apiLogs);
                 }
             }
         }

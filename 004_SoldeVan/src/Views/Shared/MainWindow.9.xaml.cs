@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RabbitMQ.Client;
 using SoldeVan.BL;
-using SoldeVan.modal;
 
 namespace SoldeVan.Views.Shared
 {
@@ -21,7 +20,7 @@ namespace SoldeVan.Views.Shared
     {
         /// <summary>
         /// Imports one quick-delivery order from a queue message into the store and records the
-        /// outcome in RabbitLog.
+        /// outcome in the order operation log (AktarilanSiparisler).
         /// </summary>
         public void TrendyolGoSiparisSiteyeAktar(string message)
         {
@@ -43,13 +42,13 @@ namespace SoldeVan.Views.Shared
                     // sonuc comes from FirstOrDefault and is dereferenced here before the null
                     // check on the next lines, so an empty import result throws and the catch
                     // below swallows it.
-                    List<RabbitLog> rbtLog = RabbitLog.Select(new RabbitLogSearch() { SiparisNo = sonuc.OrderNumber, IslemTipi = "Siparis Oku", EntegrasyonTipi = EntegrasyonTipi.TrendyolGoV2 });
-                    RabbitLog log = rbtLog.FirstOrDefault();
+                    List<DLAktarilanSiparisler> rbtLog = DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler() { SiparisNo = sonuc.OrderNumber, IslemTipi = "Siparis Oku", PlatformTipi = EntegrasyonTipi.TrendyolGoV2 });
+                    DLAktarilanSiparisler log = rbtLog.FirstOrDefault();
                     // At most one "Siparis Oku" log exists per order number and integration type:
                     // the first delivery inserts it, and redeliveries update its result and time.
                     if (log == null && sonuc != null)
                     {
-                        RabbitLog.Save(new RabbitLog()
+                        DBIslemleri.AktarilanSiparisler.Ekle(new DLAktarilanSiparisler()
                         {
                             IslemTipi = "Siparis Oku",
                             SiparisNo = sonuc.OrderNumber,
@@ -70,7 +69,7 @@ namespace SoldeVan.Views.Shared
                         log.Aciklama = sonuc.ErrorMessage;
                         log.AktarimDurum = sonuc.IsError == false ? 1 : 0;
                         log.IslemTarih = DateTime.Now;
-                        RabbitLog.Update(log);
+                        DBIslemleri.AktarilanSiparisler.Guncelle(log);
                     }
                 }
             }

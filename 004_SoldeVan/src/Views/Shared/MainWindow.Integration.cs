@@ -30,8 +30,8 @@ namespace SoldeVan.Views.Shared
             // Events carry either orderNumber or orderId; orderNumber is preferred, and a message
             // with neither throws here.
             string orderNumber = detail["orderNumber"] != null ? detail["orderNumber"].ToString() : detail["orderId"].ToString();
-            List<BLSiparisDurumIslem> bLSiparisDurum = BLSiparisDurumIslem.GetSiparisDurumEntegrasyonIslemleri(new BLSiparisDurumIslemFiltre { EntegrasyonTipi = EntegrasyonTipi.Hepsiexpress, SiparisNo = orderNumber });
-            BLSiparisDurumIslem bLSiparisDurumIslem = bLSiparisDurum.FirstOrDefault();
+            List<DLAktarilanSiparisler> bLSiparisDurum = DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler { PlatformTipi = EntegrasyonTipi.Hepsiexpress, SiparisNo = orderNumber });
+            DLAktarilanSiparisler bLSiparisDurumIslem = bLSiparisDurum.FirstOrDefault();
 
             // Orders are stored in the shop with a "HEX_" prefix on the platform order number, so
             // the lookup adds it. The -1 filters match any status, payment state and transfer
@@ -155,12 +155,12 @@ namespace SoldeVan.Views.Shared
             {
                 // Only the first record per order number and event type is kept; a repeated event
                 // of the same type still calls the order service above but adds no new record.
-                var erList = BLSiparisDurumIslem.GetSiparisDurumEntegrasyonIslemleri(new BLSiparisDurumIslemFiltre { EntegrasyonTipi = EntegrasyonTipi.Hepsiexpress, SiparisNo = orderNumber, IslemTipi = "DurumAktar-" + type });
+                var erList = DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler { PlatformTipi = EntegrasyonTipi.Hepsiexpress, SiparisNo = orderNumber, IslemTipi = "DurumAktar-" + type });
                 var existingRecord = erList.FirstOrDefault();
                 if (existingRecord == null)
                 {
 
-                    BLSiparisDurumIslem.AddSiparisDurumEntegrasyonIslemleri(new BLSiparisDurumIslem
+                    DBIslemleri.AktarilanSiparisler.Ekle(new DLAktarilanSiparisler
                     {
                         IslemTipi = "DurumAktar-" + type,
                         SiparisNo = orderNumber,
@@ -310,14 +310,14 @@ namespace SoldeVan.Views.Shared
             {
                 // The record is only added if none exists for this order, so a redelivered
                 // creation message does not add a second "SiparisAktar" entry.
-                List<BLSiparisDurumIslem> erList = BLSiparisDurumIslem.GetSiparisDurumEntegrasyonIslemleri(new BLSiparisDurumIslemFiltre { SiparisNo = item.orderNumber, IslemTipi = "SiparisAktar", EntegrasyonTipi = EntegrasyonTipi.Hepsiexpress });
+                List<DLAktarilanSiparisler> erList = DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler { SiparisNo = item.orderNumber, IslemTipi = "SiparisAktar", PlatformTipi = EntegrasyonTipi.Hepsiexpress });
 
 
                 var existingRecord = erList.FirstOrDefault();
-                var ts = response.FirstOrDefault(x => x.SiparisNo == item.orderNumber);
+                var ts = response.FirstOrDefault(x => x.OrderNumber == item.orderNumber);
                 if (existingRecord == null)
                 {
-                    BLSiparisDurumIslem.AddSiparisDurumEntegrasyonIslemleri(new BLSiparisDurumIslem
+                    DBIslemleri.AktarilanSiparisler.Ekle(new DLAktarilanSiparisler
                     {
                         IslemTipi = "SiparisAktar",
                         SiparisNo = item.orderNumber,

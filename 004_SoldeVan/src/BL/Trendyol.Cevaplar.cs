@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using MarketPlace.Model;
+
+namespace SoldeVan.BL
+{
+    public partial class Trendyol : BLUrunAktarim
+    {
+        // Answer pages as Trendyol.5.cs reads them: the list under content and the paging totals.
+        public class OrderListResponse
+        {
+            public class OrderResponse
+            {
+            }
+
+            public List<OrderResponse> content { get; set; }
+            public int totalPages { get; set; }
+            public int totalElements { get; set; }
+        }
+
+        public class OrderClaimResponse
+        {
+        }
+
+        public class OrderClaimPostBackResponse
+        {
+            public class ClaimResponse
+            {
+            }
+
+            public List<ClaimResponse> content { get; set; }
+            public int totalPages { get; set; }
+            public int totalElements { get; set; }
+        }
+
+        public class StoreAddressListResponse
+        {
+        }
+
+        public class DefaultInvoiceAddressResponse
+        {
+        }
+
+        public class DefaultReturningAddressResponse
+        {
+        }
+
+        public class DefaultShipmentAddressResponse
+        {
+        }
+
+        public class StoreAddressListPageResponse
+        {
+            public List<StoreAddressListResponse> supplierAddresses { get; set; }
+            public DefaultInvoiceAddressResponse defaultInvoiceAddress { get; set; }
+            public DefaultReturningAddressResponse defaultReturningAddress { get; set; }
+            public DefaultShipmentAddressResponse defaultShipmentAddress { get; set; }
+        }
+
+        // No file of the project shows the address or answer of these two Trendyol calls.
+        private string getCompanyListData() => throw DesteklenmeyenPazaryeri.Hata("Trendyol shipment provider list");
+
+        private WebResponse GetStoreAddressListsData(string adres, string json, string method, int size) => throw DesteklenmeyenPazaryeri.Hata("Trendyol supplier address list");
+    }
+}
