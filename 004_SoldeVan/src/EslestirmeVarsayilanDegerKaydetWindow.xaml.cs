@@ -41,7 +41,7 @@ namespace SoldeVan
             // The form stays hidden and the status text stays visible until the worker finishes
             // and the value controls are built.
             LoadingPanel.Visibility = System.Windows.Visibility.Collapsed;
-            StatusLabel.Content = new BL_Dil().GetDil(38827);
+            StatusLabel.Content = SoldeVan.BL.Helper.Lang(38827);
             OmniWorker.RunWorkerAsync();
         }
 
@@ -118,7 +118,7 @@ namespace SoldeVan
                         // An empty selection, or the literal text "null", counts as no selection.
                         if (selectedItem == null || string.IsNullOrEmpty(selectedItem.Value) || selectedItem.Value == "null")
                         {
-                            new PopupWindow(new BL_Dil().GetDil(38453), new BL_Dil().GetDil(38492), InfoStatus.Error).ShowDialog();
+                            new PopupWindow(SoldeVan.BL.Helper.Lang(38453), SoldeVan.BL.Helper.Lang(38492), InfoStatus.Error).ShowDialog();
                             return;
                         }
                         string value = selectedItem.DegerID;
@@ -166,7 +166,7 @@ namespace SoldeVan
                         var txtData = (item as TextBox).Text.Trim();
                         if (string.IsNullOrEmpty(txtData))
                         {
-                            new PopupWindow(new BL_Dil().GetDil(38453), new BL_Dil().GetDil(38492), InfoStatus.Error).ShowDialog();
+                            new PopupWindow(SoldeVan.BL.Helper.Lang(38453), SoldeVan.BL.Helper.Lang(38492), InfoStatus.Error).ShowDialog();
                             return;
                         }
                         DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle(txtData, CalderelKategori_.CalderelKategoriID, secilenSecenek_.OmniTanim, Tip, secilenSecenek_.OmniID);
@@ -202,7 +202,7 @@ namespace SoldeVan
                 {
                     elements = EDegerList.Where(x => TurkishCharacterFixer(x.OmniTanim).ToLower().Contains(field) || x.DegerID.ToString() == field || x.OmniID.ToString() == field).Take(250).ToList();
                 }
-                SearchButton.Content = String.Format(new BL_Dil().GetDil(38602), elements.Count);
+                SearchButton.Content = String.Format(SoldeVan.BL.Helper.Lang(38602), elements.Count);
                 foreach (var item in ValuesPanel.Children)
                 {
                     if (item is ComboBox)

@@ -54,8 +54,8 @@ namespace SoldeVan.BL
                 var orders = CalderelServis.SelectSiparis(siparisFiltre);
                 // Status codes 4, 5 and 7 are left out of both passes. The split pass and the
                 // final flagging pass work from the same filtered set.
-                var siparisler = orders.Where(x => x.SiparisDurumu != 4 && x.SiparisDurumu != 5 && x.SiparisDurumu != 7).ToList();
-                orders = orders.Where(x => x.SiparisDurumu != 4 && x.SiparisDurumu != 5 && x.SiparisDurumu != 7).ToList();
+                var siparisler = orders.Where(x => x.Durum != 4 && x.Durum != 5 && x.Durum != 7).ToList();
+                orders = orders.Where(x => x.Durum != 4 && x.Durum != 5 && x.Durum != 7).ToList();
 
                 if (orders.Count > 0)
                 {

@@ -42,7 +42,7 @@ namespace SoldeVan.BL
                     SiparisTarihiBas = DateTime.Now.AddDays(-45),
                     SiparisTarihiSon = DateTime.Now,
                     IsMarketplace = true,
-                    SiparisKaynagi = (int)EntegrasyonTipi.TrendyolTest
+                    SiparisKaynagi = ((int)EntegrasyonTipi.TrendyolTest).ToString()
                 });
 
                 var SiparisResponse = SiparisResult;
@@ -52,7 +52,7 @@ namespace SoldeVan.BL
                 {
                     ErrorLogger.CreateErrorLog(new ErrorModel
                     {
-                        Code = 2005,
+                        Code = "2005",
                         IsError = true,
                         Message = SiparisResponse.ErrorMessage,
                         Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.TrendyolTest)
@@ -124,7 +124,7 @@ namespace SoldeVan.BL
                 // Any exception ends the whole run. Orders not yet handled wait for the next run.
                 ErrorLogger.CreateErrorLog(new ErrorModel
                 {
-                    Code = 2006,
+                    Code = "2006",
                     ErrorException = ex,
                     IsError = true,
                     LogDate = DateTime.Now,
@@ -169,7 +169,7 @@ namespace SoldeVan.BL
                     SiparisTarihiBas = DateTime.Now.AddDays(-45),
                     SiparisTarihiSon = DateTime.Now,
                     IsMarketplace = true,
-                    SiparisKaynagi = (int)EntegrasyonTipi.TrendyolTest
+                    SiparisKaynagi = ((int)EntegrasyonTipi.TrendyolTest).ToString()
                 });
 
                 SiparisResponse = SiparisResult;
@@ -178,7 +178,7 @@ namespace SoldeVan.BL
                 {
                     ErrorLogger.CreateErrorLog(new ErrorModel
                     {
-                        Code = 2007,
+                        Code = "2007",
                         IsError = true,
                         Message = SiparisResponse.ErrorMessage,
                         Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.TrendyolTest)
@@ -190,7 +190,7 @@ namespace SoldeVan.BL
             {
                 SoldeVan.BL.ErrorLogger.CreateErrorLog(new ErrorModel
                 {
-                    Code = 2008,
+                    Code = "2008",
                     IsError = true,
                     Message = ex.Message,
                     Pazaryeri = EntegrasyonTipi.TrendyolTest.GetStringValue2()
@@ -434,7 +434,7 @@ namespace SoldeVan.BL
                                 {
                                     ErrorLogger.CreateErrorLog(new ErrorModel
                                     {
-                                        Code = 9020,
+                                        Code = "9020",
                                         IsError = true,
                                         Message = responeUpdate.ErrorMessage,
                                         Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.TrendyolTest)
@@ -449,7 +449,7 @@ namespace SoldeVan.BL
             {
                 ErrorLogger.CreateErrorLog(new ErrorModel
                 {
-                    Code = 9021,
+                    Code = "9021",
                     IsError = true,
                     Message = ex.Message,
                     Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.TrendyolTest)

@@ -133,7 +133,7 @@ namespace SoldeVan.BL
                         // and is never sent.
                         if (campaigns.Where(x => x.PlatformID == flUrun.PlatformID).Count() > 0 && !isCampaign)
                         {
-                            new new BLRaporlama().UrunStokFiyatAktarimLog(new UrunAktarimLogModel
+                            new BLRaporlama().UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                             {
                                 UrunID = urun.ID,
                                 UrunKartiID = urun.UrunKartiID,
@@ -329,7 +329,7 @@ namespace SoldeVan.BL
                             x.ErrorMessage = "Fiyat güncellenirken hatayla karşılaşıldı";
                         });
                     }
-                    new new BLRaporlama().UrunStokFiyatAktarimLog(logVal);
+                    new BLRaporlama().UrunStokFiyatAktarimLog(logVal);
                     sonuclar.AddRange(logVal);
                     // Stored platform prices are updated only when the POST itself succeeded,
                     // whatever the per-item outcome was.
@@ -344,7 +344,7 @@ namespace SoldeVan.BL
                         x.ErrorMessage = webRes.ErrorDesc;
                         x.Basarili = !webRes.Hatali;
                     });
-                    new new BLRaporlama().UrunStokFiyatAktarimLog(logVal);
+                    new BLRaporlama().UrunStokFiyatAktarimLog(logVal);
                     sonuclar.AddRange(logVal);
 
                 }

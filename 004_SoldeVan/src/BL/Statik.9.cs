@@ -135,7 +135,7 @@ namespace SoldeVan.BL
         /// </summary>
         private static void UpsertSiparisLogList(ref List<OrderResultModel> log, OrderResultModel model)
         {
-            OrderResultModel logModel = log.Where(x => x.ordernumber == model.ordernumber).FirstOrDefault();
+            OrderResultModel logModel = log.Where(x => x.OrderNumber == model.OrderNumber).FirstOrDefault();
 
             if (logModel == null)
                 log.Add(model);

@@ -69,6 +69,34 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
+        /// A page of the supplier's product list.
+        /// </summary>
+        public class UrunSayfasi
+        {
+            public int totalPages { get; set; }
+            public List<Content> content { get; set; }
+        }
+
+        /// <summary>
+        /// Every product listed on Trendyol, read page by page (pages from 0) until the reported
+        /// page count; a failed page ends the reading with what was read so far.
+        /// </summary>
+        public List<Content> VarolanUrunBarkodlari()
+        {
+            List<Content> urunler = new List<Content>();
+            for (int sayfa = 0, sayfaSayisi = 1; sayfa < sayfaSayisi; sayfa++)
+            {
+                WebResponse cevap = MT(RequestAdress + "/products?size=200&page=" + sayfa);
+                if (cevap.Hatali)
+                    break;
+                UrunSayfasi urunSayfasi = JsonConvert.DeserializeObject<UrunSayfasi>(cevap.Model.ToString());
+                sayfaSayisi = urunSayfasi.totalPages;
+                urunler.AddRange(urunSayfasi.content ?? new List<Content>());
+            }
+            return urunler;
+        }
+
+        /// <summary>
         /// GET of a Trendyol address with the supplier's credentials; Model holds the body when the
         /// status is 200, otherwise Hatali is set and Mesaj holds the body.
         /// </summary>

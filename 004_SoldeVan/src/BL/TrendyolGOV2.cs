@@ -17,7 +17,7 @@ namespace SoldeVan.BL;
 
 public partial class TrendyolGOV2 : BLUrunAktarim
 {
-    private readonly string apikey = DK_Statik.SD(367612);
+    private readonly string apikey = Helper.Lang(367612);
     private readonly BLAyar SiteAyar = Statik.GetAyarlar();
 
     public TrendyolGOV2()
@@ -32,7 +32,7 @@ public partial class TrendyolGOV2 : BLUrunAktarim
     public void StokGuncelle(List<MagazaProductModel> urunler, List<PlatformUrunModel> tyUrunler, List<ParaBirimi>? doviz = null)
     {
         string SetID = Extends.GetNewGuid();
-        Statik.SetDurumOtoUrunDurum(EntegrasyonTipi.TrendyolGOAPI, DK_Statik.SD(363529));
+        Statik.SetDurumOtoUrunDurum(EntegrasyonTipi.TrendyolGOAPI, Helper.Lang(363529));
         List<UpdateStockAndPriceItem> postUrunler = new();
         var eslestirmeler = DBIslemleri.MagazaEslestirmeSec(new BLMagazaEslestirmeFiltre { EntegrasyonTipi = EntegrasyonTipi.TrendyolGOAPI });
 
@@ -202,8 +202,8 @@ public partial class TrendyolGOV2 : BLUrunAktarim
                 Statik.SetProductTransferStatus(new ProductStatusReport
                 {
                     Platform = EntegrasyonTipi.TrendyolGOAPI,
-                    DoProccess = DK_Statik.SD(31962) + postUrunler.Count + DK_Statik.SD(31896) + processedCount,
-                    DoTotalCount = postUrunler.Count + DK_Statik.SD(31896) + processedCount,
+                    DoProccess = Helper.Lang(31962) + postUrunler.Count + Helper.Lang(31896) + processedCount,
+                    DoTotalCount = postUrunler.Count + Helper.Lang(31896) + processedCount,
                     DoPercent = Convert.ToInt32(((100 * (indexer + 1)) / postUrunler.Count)),
                 });
                 // Finds the source product by the barcode with the prefix removed, matching the
@@ -250,20 +250,20 @@ public partial class TrendyolGOV2 : BLUrunAktarim
             }
             upStockItem.items = pieceOfItems;
             string jsonData = JsonConvert.SerializeObject(upStockItem);
-            RestClient client = new RestClient(string.Format(DK_Statik.SD(363608), this.apikey, SiteAyar.TYGOSupplierID));
+            RestClient client = new RestClient(string.Format(Helper.Lang(363608), this.apikey, SiteAyar.TYGOSupplierID));
             client.Timeout = -1;
             RestRequest request = new RestRequest(Method.POST);
             SetHeaders(ref request);
-            request.AddParameter(DK_Statik.SD(80770), jsonData, ParameterType.RequestBody);
+            request.AddParameter(Helper.Lang(80770), jsonData, ParameterType.RequestBody);
             IRestResponse response = client.Execute(request);
             if (response.StatusCode == HttpStatusCode.OK)
             {
                 JObject? job = JObject.Parse(response.Content);
                 if (job != null)
                 {
-                    if (job[DK_Statik.SD(81406)] != null)
+                    if (job[Helper.Lang(81406)] != null)
                     {
-                        string batchID = job[DK_Statik.SD(81406)].ToString();
+                        string batchID = job[Helper.Lang(81406)].ToString();
                         processLogs.ForEach(p => p.APIReturn = batchID);
                         int TryCount = 0;
                         // Waits 4 seconds before every check, and the count test sits after the
@@ -281,7 +281,7 @@ public partial class TrendyolGOV2 : BLUrunAktarim
                                 // Stops polling once the status matches either expected value or
                                 // any item result has come back; otherwise the next attempt is
                                 // made.
-                                if (batchResponse.status.ToLower() == DK_Statik.SD(82077) || batchResponse.status.ToLower() == DK_Statik.SD(78070) || (batchResponse.items != null && batchResponse.items.Count > 0))
+                                if (batchResponse.status.ToLower() == Helper.Lang(82077) || batchResponse.status.ToLower() == Helper.Lang(78070) || (batchResponse.items != null && batchResponse.items.Count > 0))
                                 {
                                     foreach (var item in batchResponse.items)
                                     {
@@ -303,14 +303,14 @@ public partial class TrendyolGOV2 : BLUrunAktarim
                                             failMessage = JsonConvert.SerializeObject(item.failureReasons);
                                             // When the failure text contains this marker, the
                                             // platform product record for this barcode is deleted.
-                                            if (failMessage.Contains(DK_Statik.SD(358701)))
+                                            if (failMessage.Contains(Helper.Lang(358701)))
                                             {
                                                 DBIslemleri.PlatformUrun.DeletByPlatformUrunID(item.requestItem.product.productBarcode);
                                             }
                                         }
                                         // The item counts as succeeded only when its upper-cased
                                         // status contains the expected marker text.
-                                        bool sucess = item.status.ToUpper().Contains(DK_Statik.SD(288178));
+                                        bool sucess = item.status.ToUpper().Contains(Helper.Lang(288178));
 
                                         // One barcode can have several logs, one per store, and
                                         // they all get the same result.
@@ -351,7 +351,7 @@ public partial class TrendyolGOV2 : BLUrunAktarim
         Statik.SetProductTransferStatus(new ProductStatusReport
         {
             Platform = EntegrasyonTipi.TrendyolGOAPI,
-            DoProccess = DK_Statik.SD(32044) + DateTime.Now.ToString(DK_Statik.SD(32095)),
+            DoProccess = Helper.Lang(32044) + DateTime.Now.ToString(Helper.Lang(32095)),
             DoPercent = 100
         });
     }

@@ -137,18 +137,18 @@ namespace Entegrasyon.Trendyol
 						{
 							// A failure while building one line is logged and skipped, so the
 							// remaining lines are still processed.
-							Log.LogEkle(new Log.LogData { Code = "4954", IsError = true, ErrorException = ex, Message = "LogTrendyolSioaris" + Newtonsoft.Json.JsonConvert.SerializeObject(requestModel), Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Calderel) });
+							Statik.LogKaydet(new Log { Code = "4954", IsError = true, ErrorException = ex, Message = "LogTrendyolSioaris" + Newtonsoft.Json.JsonConvert.SerializeObject(requestModel), Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Calderel) });
 						}
 					}
                 }
 				s1.Stop();
-				Log.IslemLogEkle(new Log.IslemLogData { Code = "10002", Message = $"Calderel Entegratör üzerinden {packages.Count} adet sipariş alındı.", SureSaniye = (long)s1.Elapsed.TotalSeconds });
+				Statik.SqlKayitEkle(new IslemKaydiModel { Code = "10002", Message = $"Calderel Entegratör üzerinden {packages.Count} adet sipariş alındı.", SureSaniye = (long)s1.Elapsed.TotalSeconds });
 			}
 			catch (Exception ex)
             {
                 // Any failure outside the per-line handler is logged, and the packages built so
                 // far are still returned.
-                Log.LogEkle(new Log.LogData { Code = "4954", IsError = true, ErrorException = ex, Message = "CalderelEntegratorSiparisHata" + Newtonsoft.Json.JsonConvert.SerializeObject(requestModel), Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Calderel) });
+                Statik.LogKaydet(new Log { Code = "4954", IsError = true, ErrorException = ex, Message = "CalderelEntegratorSiparisHata" + Newtonsoft.Json.JsonConvert.SerializeObject(requestModel), Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Calderel) });
 
             }
             return packages;

@@ -34,11 +34,11 @@ namespace SoldeVan.Views.Aliexpress
             if (backgroundWorkers.alWorker.IsBusy)
             {
                 btnOmniUrunAktar.IsEnabled = false;
-                MainWindow.main.LoadingText(Dil.Cevir(165078));
+                MainWindow.main.LoadingText(SoldeVan.BL.Helper.Lang(165078));
             }
             if (backgroundWorkers.OmniProductStockPriceWorker.IsBusy)
             {
-                btnOmniStokFiyatAktar.Content = Dil.Cevir(91407);
+                btnOmniStokFiyatAktar.Content = SoldeVan.BL.Helper.Lang(91407);
                 btnOmniStokFiyatAktar.IsEnabled = false;
             }
         }
@@ -57,7 +57,7 @@ namespace SoldeVan.Views.Aliexpress
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
 
-            MainWindow.main.LoadingText(Dil.Cevir(159998));
+            MainWindow.main.LoadingText(SoldeVan.BL.Helper.Lang(159998));
             EntegrasyonTipi tip = EntegrasyonTipi.Aliexpress;
             int ID = 0;
             // e.Argument carries the search text from TanimAra_KeyUp. It is null for a plain
@@ -74,11 +74,11 @@ namespace SoldeVan.Views.Aliexpress
 
             if (selected.Count == 0)
             {
-                var dialog = new PopupWindow(Dil.Cevir(38095), Dil.Cevir(90489), InfoStatus.Warning).ShowDialog();
+                var dialog = new PopupWindow(SoldeVan.BL.Helper.Lang(38095), SoldeVan.BL.Helper.Lang(90489), InfoStatus.Warning).ShowDialog();
                 return;
             }
 
-            MessageBoxResult messageBoxResult = MessageBox.Show(string.Format(Dil.Cevir(90572), selected.Count), Dil.Cevir(90683), MessageBoxButton.YesNo, MessageBoxImage.Question);
+            MessageBoxResult messageBoxResult = MessageBox.Show(string.Format(SoldeVan.BL.Helper.Lang(90572), selected.Count), SoldeVan.BL.Helper.Lang(90683), MessageBoxButton.YesNo, MessageBoxImage.Question);
             if (messageBoxResult == MessageBoxResult.No)
             {
                 return;
@@ -208,7 +208,7 @@ namespace SoldeVan.Views.Aliexpress
             }
             else
             {
-                var dialog = new PopupWindow(Dil.Cevir(164830), Dil.Cevir(90768), InfoStatus.Warning).ShowDialog();
+                var dialog = new PopupWindow(SoldeVan.BL.Helper.Lang(164830), SoldeVan.BL.Helper.Lang(90768), InfoStatus.Warning).ShowDialog();
             }
         }
 
@@ -240,16 +240,16 @@ namespace SoldeVan.Views.Aliexpress
             // stock code.
             if (string.IsNullOrEmpty(txtStokKodu.Text))
             {
-                if (StaticData.SelectedAccount.UserName.EndsWith("_fcv3"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("_fcv3"))
                 {
-                    var dialog2 = new PopupWindow(Dil.Cevir(38095), Dil.Cevir(90873), InfoStatus.Warning).ShowDialog();
+                    var dialog2 = new PopupWindow(SoldeVan.BL.Helper.Lang(38095), SoldeVan.BL.Helper.Lang(90873), InfoStatus.Warning).ShowDialog();
                     return;
                 }
             }
             List<BLEslestirme> selected = GetDataGridCheckBoxItems(dgrEslestirme);
             if (selected.Count == 0)
             {
-                var dialog2 = new PopupWindow(Dil.Cevir(38095), Dil.Cevir(91303), InfoStatus.Warning).ShowDialog();
+                var dialog2 = new PopupWindow(SoldeVan.BL.Helper.Lang(38095), SoldeVan.BL.Helper.Lang(91303), InfoStatus.Warning).ShowDialog();
                 return;
             }
             AktarimGetirVeTasi(selected);
@@ -312,7 +312,7 @@ namespace SoldeVan.Views.Aliexpress
                 // be put back once the worker ends. This screen does not restore it.
                 workerOmniProductStockPriceModel.IsButton = btnOmniStokFiyatAktar;
                 workerOmniProductStockPriceModel.IsButtonBeforeText = btnOmniStokFiyatAktar.Content.ToString();
-                btnOmniStokFiyatAktar.Content = Dil.Cevir(91407);
+                btnOmniStokFiyatAktar.Content = SoldeVan.BL.Helper.Lang(91407);
 
                 int? toplamStokAdediBaslangic = null;
                 int? toplamStokAdediBitis = null;
@@ -392,7 +392,7 @@ namespace SoldeVan.Views.Aliexpress
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            var dialog3 = new PopupWindow(Dil.Cevir(164867), Dil.Cevir(91515), InfoStatus.Warning).ShowDialog();
+            var dialog3 = new PopupWindow(SoldeVan.BL.Helper.Lang(164867), SoldeVan.BL.Helper.Lang(91515), InfoStatus.Warning).ShowDialog();
         }
 
         List<CalderelMarka> markalar = new List<CalderelMarka>();

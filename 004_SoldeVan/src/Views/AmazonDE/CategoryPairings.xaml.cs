@@ -49,7 +49,7 @@ namespace SoldeVan.Views.AmazonDE
         List<CalderelMarka> markalar = new List<CalderelMarka>();
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
-            MainWindow.main.SetTaskProses(HelperUI.GetDil(48044));
+            MainWindow.main.SetTaskProses(SoldeVan.BL.Helper.Lang(48044));
             // The first load and the refresh button pass no argument, so the search text goes in
             // as "".
             var res = DBIslemleri.EslestirmeSec(EntegrasyonTipi.AmazonDE, 0, e.Argument != null ? e.Argument.ToString() : "", 0, "", 0);
@@ -65,14 +65,14 @@ namespace SoldeVan.Views.AmazonDE
             var selected = GetSelectedRows(PairingsGrid);
             if (selected.Count == 0)
             {
-                PopupWindow message = new PopupWindow(HelperUI.GetDil(6139), HelperUI.GetDil(48340), InfoStatus.Info);
+                PopupWindow message = new PopupWindow(SoldeVan.BL.Helper.Lang(6139), SoldeVan.BL.Helper.Lang(48340), InfoStatus.Info);
 
                 message.ShowDialog();
                 return;
 
             }
 
-            if (MessageBox.Show(string.Format(HelperUI.GetDil(49171), selected.Count), HelperUI.GetDil(49282), MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
+            if (MessageBox.Show(string.Format(SoldeVan.BL.Helper.Lang(49171), selected.Count), SoldeVan.BL.Helper.Lang(49282), MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
             {
                 return;
             }
@@ -190,7 +190,7 @@ namespace SoldeVan.Views.AmazonDE
                 workerOmniProductStockPriceModel model = new workerOmniProductStockPriceModel();
                 model.IsButton = StockPriceTransferButton;
                 model.IsButtonBeforeText = StockPriceTransferButton.Content.ToString();
-                StockPriceTransferButton.Content = HelperUI.GetDil(49179);
+                StockPriceTransferButton.Content = SoldeVan.BL.Helper.Lang(49179);
                 int? stokAdetBaslangic = null, stokAdetBitis = null;
                 if (!string.IsNullOrEmpty(StockMinTextBox.Text))
                 {
@@ -252,7 +252,7 @@ namespace SoldeVan.Views.AmazonDE
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
 
-            PopupWindow message = new PopupWindow(HelperUI.GetDil(48328), HelperUI.GetDil(49247), InfoStatus.Info);
+            PopupWindow message = new PopupWindow(SoldeVan.BL.Helper.Lang(48328), SoldeVan.BL.Helper.Lang(49247), InfoStatus.Info);
 
             message.ShowDialog();
             return;

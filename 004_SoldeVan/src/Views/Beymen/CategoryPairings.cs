@@ -258,7 +258,7 @@ namespace SoldeVan.Views.Beymen
             {
                 // For these accounts a transfer without a stock code filter is refused; for all
                 // others an empty filter is allowed.
-                if (Statik.CalderelLogin.UserName.EndsWith("ornekmagaza.example"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("ornekmagaza.example"))
                 {
                     PopupWindow win = new PopupWindow("Kontrol", "Stok Kodu Filtresini Boş Bırakamazsınız.", InfoStatus.Alert);
                     win.ShowDialog();

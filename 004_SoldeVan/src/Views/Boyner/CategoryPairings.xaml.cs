@@ -213,7 +213,7 @@ namespace SoldeVan.Views.Boyner
             {
                 // Only for user names ending in this suffix, a transfer with no stock codes
                 // entered is refused.
-                if (StaticVariables.UserName.EndsWith("#special7"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("#special7"))
                 {
                     var popup = new PopupWindow("Uyarı", "İşlem yapılacak kritere ait filtre bulunamadı...", MarketPlace.Model.InfoStatus.Warning);
                     popup.ShowDialog();

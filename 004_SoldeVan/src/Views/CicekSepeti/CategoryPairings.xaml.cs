@@ -234,7 +234,7 @@ namespace SoldeVan.Views.CicekSepeti
             // may transfer every product in the checked categories.
             if (string.IsNullOrEmpty(txtStokKodu.Text))
             {
-                if (Settings1.Default.UserName.EndsWith("tortedex"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("tortedex"))
                 {
                     var popUyarı = new PopupWindow("Uyarı", Helper.C218Mesaj[53], InfoStatus.Info);
                     popUyarı.ShowDialog();

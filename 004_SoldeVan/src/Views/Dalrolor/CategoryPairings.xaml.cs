@@ -148,7 +148,7 @@ namespace SoldeVan.Views.Dalrolor
             // warning. Other accounts continue with the whole selection.
             if (string.IsNullOrEmpty(txtStokKodu.Text))
             {
-                if (Values.CurrentSite.UserName.EndsWith("dalrolorun"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("dalrolorun"))
                 {
                     var popup = new PopupWindow("Bilgi", "Hiçbir filtre girilmediğinden ötürü ürünler bastan çekilecektir. Yoğunluktan ötürü lütfen site aktarımı dışındaki programlara dikkat ediniz.", InfoStatus.Warning).ShowDialog();
                     return;
@@ -212,7 +212,7 @@ namespace SoldeVan.Views.Dalrolor
             // stopped here.
             if (string.IsNullOrEmpty(txtStokKodu.Text))
             {
-                if (Values.CurrentSite.UserName.EndsWith("dalrolorun"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("dalrolorun"))
                 {
                     var popup = new PopupWindow("Bilgi", "Hiçbir filtre girilmediğinden ötürü ürünler bastan çekilecektir. Yoğunluktan ötürü lütfen site aktarımı dışındaki programlara dikkat ediniz.", InfoStatus.Warning).ShowDialog();
                     return;

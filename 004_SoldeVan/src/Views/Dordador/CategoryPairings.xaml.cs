@@ -233,7 +233,7 @@ namespace SoldeVan.Views.Dordador
         {
               // Users whose name ends with this suffix must enter stock codes before a product
               // transfer.
-              if(string.IsNullOrEmpty(txtStokKodu.Text) && Bilgiler.UserName.EndsWith("@ornekmagaza"))
+              if(string.IsNullOrEmpty(txtStokKodu.Text) && SoldeVan.BL.CurrentSession.UserName.EndsWith("@ornekmagaza"))
                 {
                     PopupWindow messagePopup = new PopupWindow("bilgi", "lisans_hatasi", InfoStatus.Warning);
                     messagePopup.ShowDialog();

@@ -220,7 +220,7 @@ namespace SoldeVan.Views.Etsy
             {
                 // Demo accounts must enter stock codes, which prevents a bulk transfer of every
                 // product.
-                if (Oturum.UserName.EndsWith("_demo"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("_demo"))
                 {
                     new PopupWindow("Uyari", "Stok kodu girmeden toplu aktarım yapılamaz.", InfoStatus.Alert).ShowDialog();
                     return;

@@ -273,7 +273,7 @@ namespace SoldeVan.Views.Flo
             {
                 // Accounts whose user name ends in ".dmo" cannot transfer whole categories. They
                 // can go on only when stock codes are entered.
-                if (Statik._LoginResult.UserName.EndsWith(".dmo"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith(".dmo"))
                 {
                     var popup = new PopupWindow(Locale.Bilgi, Locale.KategoriEslestirmeHatasiBulunmuyor, InfoStatus.Warning);
                     popup.ShowDialog();

@@ -270,7 +270,7 @@ namespace SoldeVan.Views.Fruugo
             // transfer before any rows are read.
             if (string.IsNullOrEmpty(txtStokKodu.Text))
             {
-                if (UserControlMPHelpers.UserName.EndsWith("."))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("."))
                 {
                     new PopupWindow(Language.GetWords(38095), Language.GetWords(90873), InfoStatus.Danger).ShowDialog();
                     return;

@@ -324,7 +324,7 @@ namespace SoldeVan.Views.Getir
             // before a bulk stock and price transfer.
             if (string.IsNullOrEmpty(txtStokKodu.Text))
             {
-                if (loginInfo.UserName.EndsWith("@opencart"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("@opencart"))
                 {
                     PopupWindow popupWindow55 = new PopupWindow("Mesaj", "En az Stok Kodunu filtreleyiniz.", InfoStatus.Busy);
                     popupWindow55.ShowDialog();
@@ -412,7 +412,7 @@ namespace SoldeVan.Views.Getir
         {
             if (string.IsNullOrEmpty(txtStokKodu.Text))
             {
-                if (loginInfo.UserName.EndsWith("@opencart"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("@opencart"))
                 {
                     new PopupWindow("Mesaj", "En az Stok Kodunu filtreleyiniz.", InfoStatus.Busy).ShowDialog();
                     return;

@@ -220,7 +220,7 @@ namespace SoldeVan.Views.HepsiBurada
         {
             // Accounts whose user name ends with this suffix must name stock codes before
             // uploading.
-            if (string.IsNullOrEmpty(cUKStokKodu.Text) && Session.CurrentSession.UserName.EndsWith("@testfirma.example"))
+            if (string.IsNullOrEmpty(cUKStokKodu.Text) && SoldeVan.BL.CurrentSession.UserName.EndsWith("@testfirma.example"))
             {
                 new PopupWindow("Hata", "Test Modu. 10 Üründen Fazla Gönderemezsiniz.", InfoStatus.Warning).ShowDialog();
                 return;

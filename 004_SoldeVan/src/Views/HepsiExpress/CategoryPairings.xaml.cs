@@ -243,7 +243,7 @@ namespace SoldeVan.Views.HepsiExpress
             {
                 // Accounts under this domain may transfer products only when stock codes are
                 // entered. Other users may leave the box empty.
-                if (GlobalConfiguration.UserName.EndsWith("@musteri.example"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("@musteri.example"))
                 {
                     new PopupWindow("UYARI", "HepsiExpress'e yalnızca stok kodu bazlı ürün aktarabilirsiniz.", InfoStatus.Notice).ShowDialog();
                     return;

@@ -34,7 +34,7 @@ namespace SoldeVan.Views.HepsiExpress {
             // Each branch compares the clicked entry's x:Name with a resource string, so these
             // strings must match the XAML names. An entry that matches none still gets highlighted
             // but opens nothing.
-            if (item.Name == ProductTransfer.ResourceStrings.GetString(91860)) {
+            if (item.Name == SoldeVan.BL.Helper.Lang(91860)) {
                 // Settings is never blocked by the merchant check, so the merchant ID can always
                 // be entered here.
                 Settings settingsPage = new Settings();
@@ -42,7 +42,7 @@ namespace SoldeVan.Views.HepsiExpress {
                 return;
             }
 
-            if (item.Name == ProductTransfer.ResourceStrings.GetString(92517)) {
+            if (item.Name == SoldeVan.BL.Helper.Lang(92517)) {
                 if (string.IsNullOrEmpty(settings.HepsiExpressMerchantID)) {
                     this.ShowMissingMerchantWarning();
                     return;
@@ -51,11 +51,11 @@ namespace SoldeVan.Views.HepsiExpress {
                 // pairings page directly, skipping this count check.
                 if (DBIslemleri.EslestirmeSay(MarketPlace.Model.EntegrasyonTipi.HepsiExpress) == 0) {
                     Info info = new Info(new InfoWindowViewModel() {
-                        Title = ProductTransfer.ResourceStrings.GetString(74348),
-                        SubTitle = ProductTransfer.ResourceStrings.GetString(92538),
+                        Title = SoldeVan.BL.Helper.Lang(74348),
+                        SubTitle = SoldeVan.BL.Helper.Lang(92538),
                         ClickButton = new RoutedEventHandler(this.btnCategoryOpen_Click),
-                        ClickButtonContent = ProductTransfer.ResourceStrings.GetString(92621),
-                        Content = ProductTransfer.ResourceStrings.GetString(92648),
+                        ClickButtonContent = SoldeVan.BL.Helper.Lang(92621),
+                        Content = SoldeVan.BL.Helper.Lang(92648),
                         ClickHelpButton = new RoutedEventHandler(this.btnCategoryOpen_Click)
                     });
                     MainWindow.main.LoadContent(info);
@@ -66,7 +66,7 @@ namespace SoldeVan.Views.HepsiExpress {
                 return;
             }
 
-            if (item.Name == ProductTransfer.ResourceStrings.GetString(182408)) {
+            if (item.Name == SoldeVan.BL.Helper.Lang(182408)) {
                 if (string.IsNullOrEmpty(settings.HepsiExpressMerchantID)) {
                     this.ShowMissingMerchantWarning();
                     return;
@@ -78,7 +78,7 @@ namespace SoldeVan.Views.HepsiExpress {
                 return;
             }
 
-            if (item.Name == ProductTransfer.ResourceStrings.GetString(182437)) {
+            if (item.Name == SoldeVan.BL.Helper.Lang(182437)) {
                 if (string.IsNullOrEmpty(settings.HepsiExpressMerchantID)) {
                     this.ShowMissingMerchantWarning();
                     return;
@@ -88,7 +88,7 @@ namespace SoldeVan.Views.HepsiExpress {
                 return;
             }
 
-            if (item.Name == ProductTransfer.ResourceStrings.GetString(160539)) {
+            if (item.Name == SoldeVan.BL.Helper.Lang(160539)) {
                 if (string.IsNullOrEmpty(settings.HepsiExpressMerchantID)) {
                     this.ShowMissingMerchantWarning();
                     return;
@@ -99,7 +99,7 @@ namespace SoldeVan.Views.HepsiExpress {
         }
 
         private void ShowMissingMerchantWarning() {
-            new PopupWindow(ProductTransfer.ResourceStrings.GetString(38095), ProductTransfer.ResourceStrings.GetString(182266), MarketPlace.Model.InfoStatus.Warning).ShowDialog();
+            new PopupWindow(SoldeVan.BL.Helper.Lang(38095), SoldeVan.BL.Helper.Lang(182266), MarketPlace.Model.InfoStatus.Warning).ShowDialog();
         }
 
         private void ResetMenuStyles() {

@@ -238,7 +238,7 @@ namespace SoldeVan.Views.HepsiGlobal
         {
             // Users whose name ends with this suffix must enter at least one stock code before
             // sending products.
-            if (string.IsNullOrEmpty(txtStokKodu.Text) && StatikConnectionAction1.UserName.EndsWith("quatarex"))
+            if (string.IsNullOrEmpty(txtStokKodu.Text) && SoldeVan.BL.CurrentSession.UserName.EndsWith("quatarex"))
             {
                 var popup = new PopupWindow(InfoMessageHandler.CategoryPairingsWarn3, "", InfoStatus.warning);
                 popup.ShowDialog();

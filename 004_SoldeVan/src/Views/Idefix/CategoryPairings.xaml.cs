@@ -181,7 +181,7 @@ namespace SoldeVan.Views.Idefix
         {
             if (string.IsNullOrEmpty(tbStokKodfiltre.Text))
             {
-                if (FirmaBilgi.UserName.EndsWith("IDFX"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("IDFX"))
                 {
                     new PopupWindow("Hata", "Idefix'e entegrasyon için en az bir miktar kategori eşleştirmesi gerekmektedir.", InfoStatus.Lose).ShowDialog();
                     return;

@@ -204,7 +204,7 @@ namespace SoldeVan.Views.LcWaikiki
             {
                 // Usernames ending in this fixed suffix may not run a bulk transfer; they can
                 // proceed only when a stock code filter narrows the set.
-                if (Config.UserName.EndsWith(@"!8Ar@S@tinAl#"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith(@"!8Ar@S@tinAl#"))
                 {
                     // bu kullanıcılara toplu aktarmaya izin verilmiyor.
                     var dialog1 = new PopupWindow("Uyarı", "Bu işleme izniniz bulunmamaktadır. Stok kodu aramayı kullanarak işlem yapabilirsiniz.", InfoStatus.Warning).ShowDialog();

@@ -250,7 +250,7 @@ namespace SoldeVan.Views.Maximum
             // stock codes skips it.
             if (string.IsNullOrEmpty(txtStokKodu.Text))
             {
-                if (Authentication.UserName.EndsWith("ornekmagaza.example"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("ornekmagaza.example"))
                 {
                     var a = new PopupWindow("Bilgi", "Örnekmağaza tarafından bu işleme izin verilmemektedir.");
                     a.ShowDialog();

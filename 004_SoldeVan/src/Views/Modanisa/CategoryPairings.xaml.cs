@@ -224,7 +224,7 @@ namespace SoldeVan.Views.Modanisa
             // transferring.
             if (string.IsNullOrEmpty(txt_StokKodu.Text))
             {
-                if (RuntimeGlobals.UserName.EndsWith("ornekmagaza"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("ornekmagaza"))
                 {
                     PopupWindow warn = new PopupWindow("Uyarı", "Lütfen aktarım işlemini toplu yapabilmek amacıyla Stok Kodu Girişi yapınız", InfoStatus.Wrong);
                     warn.ShowDialog();

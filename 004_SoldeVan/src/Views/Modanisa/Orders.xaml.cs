@@ -54,7 +54,7 @@ namespace SoldeVan.Views.Modanisa
             btnListele.IsEnabled = true;
             List<ModanisaSiparisModel> modelList = (List<ModanisaSiparisModel>)e.Result;
             this.dataGrid.ItemsSource = modelList;
-            this.lblStatus.Content = string.Format(A.cM(76203), modelList.Count);
+            this.lblStatus.Content = string.Format(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(76203), modelList.Count);
             if (modelList.Count > 0)
                 this.btnSecilenleriAktar.Visibility = Visibility.Visible;
             else
@@ -84,7 +84,7 @@ namespace SoldeVan.Views.Modanisa
 					if (siparisler.data.orders.details != null) {
 						// Only details whose paymentStatus matches the given value are mapped; all
 						// others never reach the grid.
-						foreach (BL.Modanisa.Detail detailModanisa in siparisler.data.orders.details.Where<BL.Modanisa.Detail>(q => q.paymentStatus == A.cM(166388)).ToList<BL.Modanisa.Detail>()) {
+						foreach (BL.Modanisa.Detail detailModanisa in siparisler.data.orders.details.Where<BL.Modanisa.Detail>(q => q.paymentStatus == A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166388)).ToList<BL.Modanisa.Detail>()) {
 							// Billing, contact and shipping fields all come from the
 							// response-level companyInfo, so every order in one response carries
 							// the same address and email data.
@@ -100,7 +100,7 @@ namespace SoldeVan.Views.Modanisa
 							// With MailGonderilsin off, the stored email is rewritten so that the
 							// real address is not used as-is.
 							if (!this.ayarlar.MailGonderilsin) {
-								string str = companyinfo.email.Replace(A.cM(133638), A.cM(2176)) + A.cM(166324);
+								string str = companyinfo.email.Replace(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133638), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2176)) + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166324);
 								modanisaSiparisModel1.email = str;
 							}
 							// An order counts as corporate only when the tax number has exactly 10
@@ -111,7 +111,7 @@ namespace SoldeVan.Views.Modanisa
 							modanisaSiparisModel1.recipientName = modanisaSiparisModel1.billingCompanyName;
 							modanisaSiparisModel1.billingPostalCode = companyinfo.invoiceInfo.zip;
 							modanisaSiparisModel1.phoneNumber = companyinfo.invoiceInfo.phoneNumber;
-							modanisaSiparisModel1.omniMame = A.cM(166371);
+							modanisaSiparisModel1.omniMame = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166371);
 							modanisaSiparisModel1.omniPlatform = EntegrasyonTipi.Modanisa;
 							modanisaSiparisModel1.status = "";
 							modanisaSiparisModel1.companyName = string.IsNullOrEmpty(companyinfo.invoiceInfo.name) ? companyinfo.name : companyinfo.invoiceInfo.name;
@@ -138,7 +138,7 @@ namespace SoldeVan.Views.Modanisa
 								// Because of operator precedence this reads as "quantity > 0 OR
 								// (status equals both compared values)"; any line with a positive
 								// quantity is kept whatever its status.
-								if (item.quantity > 0 || !(item.status.ToLower() != A.cM(166388)) && !(item.status.ToLower() != A.cM(82077))) {
+								if (item.quantity > 0 || !(item.status.ToLower() != A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166388)) && !(item.status.ToLower() != A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(82077))) {
 									ModanisaSSItem modanisaSsItem = new ModanisaSSItem();
 									modanisaSsItem.lineItemId = item.barcode;
 									modanisaSsItem.omnLineId = detailModanisa.orderId;
@@ -176,14 +176,14 @@ namespace SoldeVan.Views.Modanisa
             // The start date is required; the end date is optional and stays null when not picked.
             if (!this.dtpBaslangic.SelectedDate.HasValue)
             {
-                MessageBox.Show(A.cM(76254));
+                MessageBox.Show(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(76254));
             }
             else
             {
                 // The button stays disabled until the worker completes, which stops a second
                 // RunWorkerAsync while the worker is busy, since that would throw.
                 this.btnListele.IsEnabled = false;
-                this.lblStatus.Content = A.cM(77417);
+                this.lblStatus.Content = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(77417);
                 SiparisListeRequestModel parameter = new SiparisListeRequestModel();
                 parameter.dtBaslangicTarih = new DateTime?(this.dtpBaslangic.SelectedDate.Value);
                 if (this.dtpBitis.SelectedDate.HasValue)
@@ -198,22 +198,22 @@ namespace SoldeVan.Views.Modanisa
 
 		private void btnSecilenleriAktar_Click(object sender, RoutedEventArgs e) {
 			DataTable dataTable = new DataTable();
-			dataTable.Columns.Add(A.cM(166405));
-			dataTable.Columns.Add(A.cM(166426));
-			dataTable.Columns.Add(A.cM(166455));
-			dataTable.Columns.Add(A.cM(166472));
-			dataTable.Columns.Add(A.cM(166501));
-			dataTable.Columns.Add(A.cM(166534));
-			dataTable.Columns.Add(A.cM(166573));
-			dataTable.Columns.Add(A.cM(3078));
-			dataTable.Columns.Add(A.cM(111575));
+			dataTable.Columns.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166405));
+			dataTable.Columns.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166426));
+			dataTable.Columns.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166455));
+			dataTable.Columns.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166472));
+			dataTable.Columns.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166501));
+			dataTable.Columns.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166534));
+			dataTable.Columns.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166573));
+			dataTable.Columns.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(3078));
+			dataTable.Columns.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(111575));
 			// Every row bound to the grid is exported, not only the selected ones; each order item
 			// becomes its own row.
 			foreach (ModanisaSiparisModel modanisaSiparisModel in this.dataGrid.Items.SourceCollection.Cast<ModanisaSiparisModel>().ToList<ModanisaSiparisModel>()) {
 				foreach (ModanisaSSItem modanisaSsItem in modanisaSiparisModel.items) {
 					DataRow row = dataTable.NewRow();
 					row[0] = modanisaSiparisModel.orderNumber;
-					row[1] = modanisaSiparisModel.orderDate.ToString(A.cM(49907));
+					row[1] = modanisaSiparisModel.orderDate.ToString(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(49907));
 					row[2] = modanisaSsItem.productName;
 					row[3] = modanisaSsItem.productId;
 					row[4] = modanisaSsItem.modanisaProductId;
@@ -229,7 +229,7 @@ namespace SoldeVan.Views.Modanisa
 
 		private void ExcelKaydet(DataTable dt) {
             SaveFileDialog saveFileDialog = new SaveFileDialog();
-            saveFileDialog.Filter = A.cM(166610);
+            saveFileDialog.Filter = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166610);
             // The dialog is shown before the try block, so if the user cancels nothing is created
             // and no Excel instance starts.
             bool? nullable = saveFileDialog.ShowDialog();
@@ -244,12 +244,12 @@ namespace SoldeVan.Views.Modanisa
                     // An Excel window whose title contains the chosen file's name (text before the
                     // first dot) counts as the file being open; saving over it is aborted with a
                     // message. For "orders.2024.xlsx" the compared text is "orders".
-                    Process[] processesByName = Process.GetProcessesByName(A.cM(166742));
+                    Process[] processesByName = Process.GetProcessesByName(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166742));
                     string str = saveFileDialog.SafeFileName.Split('.')[0];
                     foreach (Process process in processesByName)
                     {
                         if (process.MainWindowTitle.Contains(str))
-                            throw new Exception(A.cM(120588) + fileName + A.cM(166753));
+                            throw new Exception(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(120588) + fileName + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166753));
                     }
                     // Excel cells are 1-based: row 1 holds the headers and data row n goes to
                     // sheet row n + 1.
@@ -275,14 +275,14 @@ namespace SoldeVan.Views.Modanisa
                     // The file is always saved as .xlsx (Open XML), whatever extension the chosen
                     // filter shows.
                     workbook.SaveAs(fileName, XlFileFormat.xlOpenXMLWorkbook, Type.Missing, Type.Missing, Type.Missing, Type.Missing, XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                    MessageBox.Show(A.cM(166854));
+                    MessageBox.Show(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166854));
                     workbook.Close();
                     application.Quit();
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show(A.cM(166887) + ex.Message);
+                MessageBox.Show(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166887) + ex.Message);
             }
         }
 
@@ -294,7 +294,7 @@ namespace SoldeVan.Views.Modanisa
             if (list.Count == 1)
                 Clipboard.SetText(list[0].orderNumber.ToString());
             else
-                MessageBox.Show(A.cM(76602));
+                MessageBox.Show(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(76602));
         }
     }
 }

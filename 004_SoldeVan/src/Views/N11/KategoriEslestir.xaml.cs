@@ -248,7 +248,7 @@ namespace SoldeVan.Views.N11
             // For user names with this suffix a stock code must be given before a full product
             // transfer.
             if (String.IsNullOrEmpty(txtStokId.Text))
-                if (FirmaBilgisi.UserName.EndsWith("@jalvilia"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("@jalvilia"))
                 {
                     new PopupWindow("Uyarı", "Lütfen stok kodu alanını doldurunuz..!", InfoStatus.Warning).ShowDialog();
                     return;

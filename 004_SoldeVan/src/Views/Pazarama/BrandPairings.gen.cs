@@ -131,7 +131,7 @@ namespace SoldeVan.Views.Pazarama {
             // A user whose name ends with the restricted suffix must enter at least one stock code
             // before a transfer.
             if (string.IsNullOrEmpty(txtStokKodu.Text)) {
-                if (Oturum.UserName.EndsWith("@restricted.example")) {
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("@restricted.example")) {
                     new PopupWindow("Uyarı", "Stok kodu girmeden ürün aktarımı yapamazsınız.", InfoStatus.Info).ShowDialog();
                     return;
                 }

@@ -43,14 +43,14 @@ namespace SoldeVan.Views.Pazarama
             };
             urunAraWorker.DoWork += UrunAra_DoWork;
             urunAraWorker.RunWorkerCompleted += UrunAraWorker_RunWorkerCompleted;
-            cbNumberOfRecords.Items.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(44062));
-            cbNumberOfRecords.Items.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(52607));
-            cbNumberOfRecords.Items.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138329));
-            cbNumberOfRecords.Items.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138334));
-            cbNumberOfRecords.Items.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138339));
+            cbNumberOfRecords.Items.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(44062));
+            cbNumberOfRecords.Items.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(52607));
+            cbNumberOfRecords.Items.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138329));
+            cbNumberOfRecords.Items.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138334));
+            cbNumberOfRecords.Items.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138339));
             // Selecting an entry raises SelectionChanged, which runs the PageSize path and sets
             // numberOfRecPerPage from the combo box before any search runs.
-            cbNumberOfRecords.SelectedValue = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138339);
+            cbNumberOfRecords.SelectedValue = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138339);
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace SoldeVan.Views.Pazarama
             }
             else
             {
-                MessageBoxResult messageBoxResult = MessageBox.Show(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(163054), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(32608));
+                MessageBoxResult messageBoxResult = MessageBox.Show(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(163054), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(32608));
                 SetSearchEnabled(enabled: true);
             }
         }
@@ -103,12 +103,12 @@ namespace SoldeVan.Views.Pazarama
                 urunListesi = pazarama.PazaramaEslesenUrunlerList(barkod, urunAdi);
                 if (!urunListesi.Any())
                 {
-                    MessageBoxResult messageBoxResult = MessageBox.Show(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(163173), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(32608));
+                    MessageBoxResult messageBoxResult = MessageBox.Show(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(163173), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(32608));
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095));
+                MessageBox.Show(ex.Message, A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095));
             }
         }
 
@@ -121,7 +121,7 @@ namespace SoldeVan.Views.Pazarama
             // locally, then the window closes.
             secilenUrun.PlatformProductId = pazaramaCatalogProduct.productId;
             DBLocal.CalderelPazaramaUrunleriEslesmeyeEkle(secilenUrun);
-            MessageBoxResult messageBoxResult = MessageBox.Show(secilenUrun.UrunAdi + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138428) + pazaramaCatalogProduct.productId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138455));
+            MessageBoxResult messageBoxResult = MessageBox.Show(secilenUrun.UrunAdi + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138428) + pazaramaCatalogProduct.productId + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138455));
             Close();
         }
 
@@ -134,11 +134,11 @@ namespace SoldeVan.Views.Pazarama
             btnPazaramaUrunAra.IsEnabled = enabled;
             if (!enabled)
             {
-                btnPazaramaUrunAra.Content = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(163204);
+                btnPazaramaUrunAra.Content = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(163204);
             }
             else
             {
-                btnPazaramaUrunAra.Content = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(163225);
+                btnPazaramaUrunAra.Content = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(163225);
             }
         }
 
@@ -203,7 +203,7 @@ namespace SoldeVan.Views.Pazarama
                             pageIndex += 1;
                         }
 
-                        lblPageInfo.Content = shownCount + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(137731) + urunListesi.Count;
+                        lblPageInfo.Content = shownCount + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(137731) + urunListesi.Count;
                         break;
                     }
 
@@ -221,7 +221,7 @@ namespace SoldeVan.Views.Pazarama
                         {
                             dgPazaramaUrunler.ItemsSource = urunListesi.Take(numberOfRecPerPage);
                             shownCount = urunListesi.Take(numberOfRecPerPage).Count();
-                            lblPageInfo.Content = shownCount + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(137731) + urunListesi.Count;
+                            lblPageInfo.Content = shownCount + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(137731) + urunListesi.Count;
                             break;
                         }
 
@@ -232,7 +232,7 @@ namespace SoldeVan.Views.Pazarama
                         // The upper bound of the shown range is capped by the list size, so a
                         // short final list never reports more items than exist.
                         shownCount = Math.Min(pageIndex * numberOfRecPerPage, urunListesi.Count);
-                        lblPageInfo.Content = shownCount + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(137731) + urunListesi.Count;
+                        lblPageInfo.Content = shownCount + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(137731) + urunListesi.Count;
                         break;
                     }
 
@@ -263,7 +263,7 @@ namespace SoldeVan.Views.Pazarama
                     dgPazaramaUrunler.ItemsSource = null;
                     dgPazaramaUrunler.ItemsSource = urunListesi.Take(numberOfRecPerPage);
                     shownCount = urunListesi.Take(numberOfRecPerPage).Count();
-                    lblPageInfo.Content = shownCount + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(137731) + urunListesi.Count;
+                    lblPageInfo.Content = shownCount + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(137731) + urunListesi.Count;
                     btnNext.IsEnabled = true;
                     btnLast.IsEnabled = true;
                     btnPrev.IsEnabled = true;

@@ -240,7 +240,7 @@ namespace SoldeVan.Views.Radium
         {
             // For users whose name ends with this domain, a transfer without any stock code filter
             // is refused.
-            if (string.IsNullOrEmpty(txtStokKodu.Text) && Oturum.UserName.EndsWith("@example.com"))
+            if (string.IsNullOrEmpty(txtStokKodu.Text) && SoldeVan.BL.CurrentSession.UserName.EndsWith("@example.com"))
             {
                 new PopupWindow("Hata", "Stok kodu girilmeden toplu aktarım yapılamaz!", MarketPlace.Model.InfoStatus.Uyari).ShowDialog();
                 return;

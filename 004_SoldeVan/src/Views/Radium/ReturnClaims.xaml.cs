@@ -33,14 +33,14 @@ namespace SoldeVan.Views.Radium
         public void BindSiparisKaynagi()
         {
             List<string> source = new List<string>();
-            source.Add(Value.Getirl(39936));
-            source.Add(Value.Getirl(49721));
-            source.Add(Value.Getirl(46148));
-            source.Add(Value.Getirl(49744));
+            source.Add(SoldeVan.BL.Helper.Lang(39936));
+            source.Add(SoldeVan.BL.Helper.Lang(49721));
+            source.Add(SoldeVan.BL.Helper.Lang(46148));
+            source.Add(SoldeVan.BL.Helper.Lang(49744));
             this.cmbsiparisis.ItemsSource = (IEnumerable)source;
             // Preselects the first entry; the list handler has no branch for it, so listing
             // without changing the source shows the message instead of data.
-            this.cmbsiparisis.SelectedItem = (object)Value.Getirl(39936);
+            this.cmbsiparisis.SelectedItem = (object)SoldeVan.BL.Helper.Lang(39936);
         }
 
         /// <summary>
@@ -57,19 +57,19 @@ namespace SoldeVan.Views.Radium
                 string endDate;
                 // SelectedItem is dereferenced without a null check, so a cleared combo throws and
                 // lands in the catch.
-                if (this.cmbsiparisis.SelectedItem.ToString() == Value.Getirl(49721))
+                if (this.cmbsiparisis.SelectedItem.ToString() == SoldeVan.BL.Helper.Lang(49721))
                 {
                     // Dates are parsed from the picker text and reformatted to one shared format
                     // string; an empty picker gives a window of fifteen days on either side of
                     // now.
-                    beginDate = !string.IsNullOrEmpty(this.datepostalatarih.Text) ? Convert.ToDateTime(this.datepostalatarih.Text).ToString(Value.Getirl(49759)) : DateTime.Now.AddDays(-15.0).ToString(Value.Getirl(49759));
-                    endDate = !string.IsNullOrEmpty(this.datepostalabittarih.Text) ? Convert.ToDateTime(this.datepostalabittarih.Text).ToString(Value.Getirl(49759)) : DateTime.Now.AddDays(15.0).ToString(Value.Getirl(49759));
+                    beginDate = !string.IsNullOrEmpty(this.datepostalatarih.Text) ? Convert.ToDateTime(this.datepostalatarih.Text).ToString(SoldeVan.BL.Helper.Lang(49759)) : DateTime.Now.AddDays(-15.0).ToString(SoldeVan.BL.Helper.Lang(49759));
+                    endDate = !string.IsNullOrEmpty(this.datepostalabittarih.Text) ? Convert.ToDateTime(this.datepostalabittarih.Text).ToString(SoldeVan.BL.Helper.Lang(49759)) : DateTime.Now.AddDays(15.0).ToString(SoldeVan.BL.Helper.Lang(49759));
                     HepsiBuradaV2 hepsiBuradaV2iade = new HepsiBuradaV2();
                     List<HepsiBuradaV2.HBIadeOrder> hbIadeOrderList = new List<HepsiBuradaV2.HBIadeOrder>();
                     List<HepsiBuradaV2.HBIadeOrder> hbIadeOrderList1 = hepsiBuradaV2iade.HBOrderReturnList(beginDate, endDate, "");
                     if (hbIadeOrderList1.Count == 0)
                     {
-                        int num = (int)MessageBox.Show(Value.Getirl(49792), Value.Getirl(38095));
+                        int num = (int)MessageBox.Show(SoldeVan.BL.Helper.Lang(49792), SoldeVan.BL.Helper.Lang(38095));
                     }
                     else
                     {
@@ -80,7 +80,7 @@ namespace SoldeVan.Views.Radium
                             // Claims are grouped by prefixed claim number, so several returned
                             // items with the same number become one model with several lines
                             // instead of several rows.
-                            IadeSiparisModel iadeSiparisModel1 = iadeSiparisModelList.Where<IadeSiparisModel>((Func<IadeSiparisModel, bool>)(x => x.claimNumber == Value.Getirl(49512) + newIade.number)).FirstOrDefault<IadeSiparisModel>();
+                            IadeSiparisModel iadeSiparisModel1 = iadeSiparisModelList.Where<IadeSiparisModel>((Func<IadeSiparisModel, bool>)(x => x.claimNumber == SoldeVan.BL.Helper.Lang(49512) + newIade.number)).FirstOrDefault<IadeSiparisModel>();
                             if (iadeSiparisModel1 != null)
                             {
                                 List<IadeSiparisLineModel> lines = iadeSiparisModel1.lines;
@@ -100,9 +100,9 @@ namespace SoldeVan.Views.Radium
                             else
                             {
                                 IadeSiparisModel iadeSiparisModel2 = new IadeSiparisModel();
-                                iadeSiparisModel2.claimNumber = Value.Getirl(49512) + newIade.number;
-                                iadeSiparisModel2.type = Value.Getirl(49875);
-                                iadeSiparisModel2.typeDescription = Value.Getirl(49888);
+                                iadeSiparisModel2.claimNumber = SoldeVan.BL.Helper.Lang(49512) + newIade.number;
+                                iadeSiparisModel2.type = SoldeVan.BL.Helper.Lang(49875);
+                                iadeSiparisModel2.typeDescription = SoldeVan.BL.Helper.Lang(49888);
                                 iadeSiparisModel2.customerName = newIade.customerName;
                                 iadeSiparisModel2.orderNumber = newIade.orderNumber;
                                 iadeSiparisModel2.explanation = newIade.explanation;
@@ -124,13 +124,13 @@ namespace SoldeVan.Views.Radium
                         }
                     }
                 }
-                else if (this.cmbsiparisis.SelectedItem.ToString() == Value.Getirl(46148))
+                else if (this.cmbsiparisis.SelectedItem.ToString() == SoldeVan.BL.Helper.Lang(46148))
                 {
                     // The date is formatted to a string here and parsed back below to build
                     // timestamps, so the shared format string must round-trip through
                     // Convert.ToDateTime.
-                    string sDate = !string.IsNullOrEmpty(this.datepostalatarih.Text) ? Convert.ToDateTime(this.datepostalatarih.Text).ToString(Value.Getirl(49759)) : DateTime.Now.AddDays(-15.0).ToString(Value.Getirl(49759));
-                    endDate = !string.IsNullOrEmpty(this.datepostalabittarih.Text) ? Convert.ToDateTime(this.datepostalabittarih.Text).ToString(Value.Getirl(49759)) : DateTime.Now.AddDays(15.0).ToString(Value.Getirl(49759));
+                    string sDate = !string.IsNullOrEmpty(this.datepostalatarih.Text) ? Convert.ToDateTime(this.datepostalatarih.Text).ToString(SoldeVan.BL.Helper.Lang(49759)) : DateTime.Now.AddDays(-15.0).ToString(SoldeVan.BL.Helper.Lang(49759));
+                    endDate = !string.IsNullOrEmpty(this.datepostalabittarih.Text) ? Convert.ToDateTime(this.datepostalabittarih.Text).ToString(SoldeVan.BL.Helper.Lang(49759)) : DateTime.Now.AddDays(15.0).ToString(SoldeVan.BL.Helper.Lang(49759));
                     TrendyolIadeServisi trendyolIadeServisi = new TrendyolIadeServisi();
                     TrendyolIadeServisi.IadeTalepCevap cevap = new TrendyolIadeServisi.IadeTalepCevap();
                     cevap = trendyolIadeServisi.IadeTalepleriGetir(TrendyolIadeServisi.TarihToTimestamp(Convert.ToDateTime(sDate)), TrendyolIadeServisi.TarihToTimestamp(Convert.ToDateTime(endDate)), "", "");
@@ -138,7 +138,7 @@ namespace SoldeVan.Views.Radium
                     // gives an empty grid with no message.
                     if (cevap.content == null)
                     {
-                        int num = (int)MessageBox.Show(Value.Getirl(49792), Value.Getirl(38095));
+                        int num = (int)MessageBox.Show(SoldeVan.BL.Helper.Lang(49792), SoldeVan.BL.Helper.Lang(38095));
                     }
                     else
                     {
@@ -148,19 +148,19 @@ namespace SoldeVan.Views.Radium
                             IadeSiparisModel iadeSiparisModel = new IadeSiparisModel();
                             // The claim number takes a different prefix per source, which keeps
                             // numbers from the three sources apart in the exported data.
-                            iadeSiparisModel.claimNumber = Value.Getirl(49524) + item.id;
-                            iadeSiparisModel.type = Value.Getirl(49875);
-                            iadeSiparisModel.typeDescription = Value.Getirl(49888);
-                            iadeSiparisModel.customerName = item.customerFirstName + Value.Getirl(2125) + item.customerLastName;
+                            iadeSiparisModel.claimNumber = SoldeVan.BL.Helper.Lang(49524) + item.id;
+                            iadeSiparisModel.type = SoldeVan.BL.Helper.Lang(49875);
+                            iadeSiparisModel.typeDescription = SoldeVan.BL.Helper.Lang(49888);
+                            iadeSiparisModel.customerName = item.customerFirstName + SoldeVan.BL.Helper.Lang(2125) + item.customerLastName;
                             iadeSiparisModel.orderNumber = item.orderNumber;
                             iadeSiparisModel.explanation = "";
                             IadeSiparisModel iadeSiparisModel2 = iadeSiparisModel;
                             // endDate is reused here as a scratch variable for the formatted claim
                             // date, after the request has already used it as the range end.
-                            endDate = TrendyolIadeServisi.TimestampToTarih(item.claimDate).ToString(Value.Getirl(49907)) + Value.Getirl(49928) + TrendyolIadeServisi.TimestampToTarih(item.claimDate).ToString(Value.Getirl(49931)) + Value.Getirl(49948);
+                            endDate = TrendyolIadeServisi.TimestampToTarih(item.claimDate).ToString(SoldeVan.BL.Helper.Lang(49907)) + SoldeVan.BL.Helper.Lang(49928) + TrendyolIadeServisi.TimestampToTarih(item.claimDate).ToString(SoldeVan.BL.Helper.Lang(49931)) + SoldeVan.BL.Helper.Lang(49948);
                             iadeSiparisModel2.claimDate = endDate;
                             IadeSiparisModel iadeSiparisModel3 = iadeSiparisModel;
-                            endDate = TrendyolIadeServisi.TimestampToTarih(item.orderDate).ToString(Value.Getirl(49907)) + Value.Getirl(49928) + TrendyolIadeServisi.TimestampToTarih(item.orderDate).ToString(Value.Getirl(49931)) + Value.Getirl(49948);
+                            endDate = TrendyolIadeServisi.TimestampToTarih(item.orderDate).ToString(SoldeVan.BL.Helper.Lang(49907)) + SoldeVan.BL.Helper.Lang(49928) + TrendyolIadeServisi.TimestampToTarih(item.orderDate).ToString(SoldeVan.BL.Helper.Lang(49931)) + SoldeVan.BL.Helper.Lang(49948);
                             iadeSiparisModel3.orderDate = endDate;
                             // lines is a new empty list, so the loop below never runs and every
                             // claim from this source is listed with no lines.
@@ -186,10 +186,10 @@ namespace SoldeVan.Views.Radium
                         }
                     }
                 }
-                else if (this.cmbsiparisis.SelectedItem.ToString() == Value.Getirl(49744))
+                else if (this.cmbsiparisis.SelectedItem.ToString() == SoldeVan.BL.Helper.Lang(49744))
                 {
-                    string begintarih = !string.IsNullOrEmpty(this.datepostalatarih.Text) ? Convert.ToDateTime(this.datepostalatarih.Text).ToString(Value.Getirl(49759)) : DateTime.Now.AddDays(-15.0).ToString(Value.Getirl(49759));
-                    endDate = !string.IsNullOrEmpty(this.datepostalabittarih.Text) ? Convert.ToDateTime(this.datepostalabittarih.Text).ToString(Value.Getirl(49759)) : DateTime.Now.AddDays(15.0).ToString(Value.Getirl(49759));
+                    string begintarih = !string.IsNullOrEmpty(this.datepostalatarih.Text) ? Convert.ToDateTime(this.datepostalatarih.Text).ToString(SoldeVan.BL.Helper.Lang(49759)) : DateTime.Now.AddDays(-15.0).ToString(SoldeVan.BL.Helper.Lang(49759));
+                    endDate = !string.IsNullOrEmpty(this.datepostalabittarih.Text) ? Convert.ToDateTime(this.datepostalabittarih.Text).ToString(SoldeVan.BL.Helper.Lang(49759)) : DateTime.Now.AddDays(15.0).ToString(SoldeVan.BL.Helper.Lang(49759));
                     // Both bounds are parsed back from the formatted strings, so the time of day
                     // they carry depends on the shared format.
                     List<IadeTalep> iadeTalepList = Statik.CalderelIadeTalepleri(Convert.ToDateTime(begintarih), Convert.ToDateTime(endDate));
@@ -205,20 +205,20 @@ namespace SoldeVan.Views.Radium
                                 IadeSiparisModel iadeSiparisModel1 = new IadeSiparisModel();
                                 IadeSiparisModel iadeSiparisModel2 = iadeSiparisModel1;
                                 int num = iadeTalep.ID;
-                                string str1 = Value.Getirl(49531) + num.ToString();
+                                string str1 = SoldeVan.BL.Helper.Lang(49531) + num.ToString();
                                 iadeSiparisModel2.claimNumber = str1;
                                 IadeSiparisModel iadeSiparisModel3 = iadeSiparisModel1;
                                 num = iadeTalepUrun.SiparisID;
                                 string str2 = num.ToString();
                                 iadeSiparisModel3.orderNumber = str2;
-                                iadeSiparisModel1.type = Value.Getirl(49875);
-                                iadeSiparisModel1.typeDescription = Value.Getirl(49888);
+                                iadeSiparisModel1.type = SoldeVan.BL.Helper.Lang(49875);
+                                iadeSiparisModel1.typeDescription = SoldeVan.BL.Helper.Lang(49888);
                                 iadeSiparisModel1.customerName = iadeTalep.IbanIsimSoyisim;
                                 IadeSiparisModel iadeSiparisModel4 = iadeSiparisModel1;
                                 DateTime dateTime = iadeTalep.EklemeTarihi;
-                                string str3 = dateTime.ToString(Value.Getirl(49907)) + Value.Getirl(49928);
+                                string str3 = dateTime.ToString(SoldeVan.BL.Helper.Lang(49907)) + SoldeVan.BL.Helper.Lang(49928);
                                 dateTime = iadeTalep.EklemeTarihi;
-                                string str4 = dateTime.ToString(Value.Getirl(49931)) + Value.Getirl(49948);
+                                string str4 = dateTime.ToString(SoldeVan.BL.Helper.Lang(49931)) + SoldeVan.BL.Helper.Lang(49948);
                                 iadeSiparisModel4.claimDate = str3 + str4;
                                 // The date is split into two format strings joined by a separator
                                 // and a suffix, the same layout used for the claim date in the
@@ -241,12 +241,12 @@ namespace SoldeVan.Views.Radium
                     }
                     else
                     {
-                        int num = (int)MessageBox.Show(Value.Getirl(49792), Value.Getirl(38095));
+                        int num = (int)MessageBox.Show(SoldeVan.BL.Helper.Lang(49792), SoldeVan.BL.Helper.Lang(38095));
                     }
                 }
                 else
                 {
-                    int num = (int)MessageBox.Show(Value.Getirl(49951), Value.Getirl(38095));
+                    int num = (int)MessageBox.Show(SoldeVan.BL.Helper.Lang(49951), SoldeVan.BL.Helper.Lang(38095));
                 }
                 // The grid is rebound on every path that reaches here, so an empty result or an
                 // unhandled source clears the earlier listing.
@@ -254,7 +254,7 @@ namespace SoldeVan.Views.Radium
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message, Value.Getirl(38095));
+                int num = (int)MessageBox.Show(ex.Message, SoldeVan.BL.Helper.Lang(38095));
             }
         }
 
@@ -283,12 +283,12 @@ namespace SoldeVan.Views.Radium
                 }
                 else
                 {
-                    int num = (int)MessageBox.Show(Value.Getirl(50012), Value.Getirl(38095));
+                    int num = (int)MessageBox.Show(SoldeVan.BL.Helper.Lang(50012), SoldeVan.BL.Helper.Lang(38095));
                 }
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message, Value.Getirl(38095));
+                int num = (int)MessageBox.Show(ex.Message, SoldeVan.BL.Helper.Lang(38095));
             }
         }
 
@@ -301,7 +301,7 @@ namespace SoldeVan.Views.Radium
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message, Value.Getirl(38095));
+                int num = (int)MessageBox.Show(ex.Message, SoldeVan.BL.Helper.Lang(38095));
             }
         }
     }

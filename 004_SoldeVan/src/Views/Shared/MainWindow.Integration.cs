@@ -85,7 +85,7 @@ namespace SoldeVan.Views.Shared
                         {
                             // The item must match the event's SKU and also appear in at least one
                             // claim for that SKU that is not cancelled.
-                            var item = order.Urunler.FirstOrDefault(x => x.SKU == detail["merchantSku"].ToString() && claim.data.claims.Any(q => q.isCancelled == false && q.merchantSku == x.SKU));
+                            var item = order.Urunler.FirstOrDefault(x => x.StokKodu == detail["merchantSku"].ToString() && claim.data.claims.Any(q => q.isCancelled == false && q.merchantSku == x.StokKodu));
                             if (item != null)
                             {
                                 var iadeResult = CalderelServis.SetSiparisUrunDurum(new SetSiparisUrunDurumRequest
@@ -273,7 +273,7 @@ namespace SoldeVan.Views.Shared
                     storeId = selectedMarketHesap?.CalderelMagazaID ?? 0,
                     lineItemId = item.id,
                     quantity = item.quantity,
-                    merchantSku = item.merchantSku
+                    merchantSku = item.merchantSKU
                     .Replace("Ä°", "I")
                     .Replace("\u0130", "I")
                     .Replace("İ", "I")

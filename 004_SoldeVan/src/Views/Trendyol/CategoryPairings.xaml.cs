@@ -230,7 +230,7 @@ namespace SoldeVan.Views.Trendyol
             // to given codes is allowed for those users.
             if (string.IsNullOrEmpty(tb_stockCodeList.Text))
             {
-                if (SettingsManager.UserName.EndsWith("-Select"))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith("-Select"))
                 {
                     var popupInfo = new PopupWindow(Properties.Resources.Uyari, "Select sürümü ile sınırsız aktarım yapabilirsiniz!", InfoStatus.Info).ShowDialog();
                     return;

@@ -33,7 +33,7 @@ namespace SoldeVan.Views.TrendyolGO
             if (backgroundworkers.TYGOWorker.IsBusy)
             {
               btnUrunGonder.IsEnabled = false;
-                MainWindow.main.TopMesaj(A.Emo(109567));
+                MainWindow.main.TopMesaj(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(109567));
             }
 
 
@@ -43,7 +43,7 @@ namespace SoldeVan.Views.TrendyolGO
             if (backgroundworkers.MagazaOmniProductStockPriceWorker.IsBusy)
             {
                 btnStokFiyatAktar.IsEnabled = false;
-                MainWindow.main.TopMesaj(A.Emo(109567));
+                MainWindow.main.TopMesaj(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(109567));
             }
         }
 
@@ -69,9 +69,9 @@ namespace SoldeVan.Views.TrendyolGO
         /// </summary>
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
-            MainWindow.main.TopMesaj(A.Emo(109107));
+            MainWindow.main.TopMesaj(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(109107));
 
-            var spres = DBLocal.SqlExec(A.Emo(90157));
+            var spres = DBLocal.SqlExec(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90157));
             var eslestirilen = EntegrasyonTipi.TrendyolGo;
             int marka = 0;
             var sonaramm =  e.Argument == null ? "" : e.Argument.ToString();
@@ -89,13 +89,13 @@ namespace SoldeVan.Views.TrendyolGO
 
             if (SeciliKategoriler.Count == 0)
             {
-                new PopupWindow(A.Emo(38095), A.Emo(90489)).ShowDialog();
+                new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90489)).ShowDialog();
 
                 return;
             }
 
             // Returns on No. Any other result continues to the deletion.
-            if (MessageBox.Show(string.Format(A.Emo(90572),SeciliKategoriler.Count), A.Emo(90683), MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
+            if (MessageBox.Show(string.Format(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90572),SeciliKategoriler.Count), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90683), MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
             {
                 return;
             }
@@ -162,7 +162,7 @@ namespace SoldeVan.Views.TrendyolGO
         {
 
             (sender as Button).IsEnabled = false;
-            (sender as Button).Content = A.Emo(90708);
+            (sender as Button).Content = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90708);
 
 
             var context = ((FrameworkElement)sender).DataContext as BLEslestirme;
@@ -240,7 +240,7 @@ namespace SoldeVan.Views.TrendyolGO
             else
             {
                 //zaten bir işlem halinde.
-                new PopupWindow(A.Emo(109230), A.Emo(90768)).ShowDialog();
+                new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(109230), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90768)).ShowDialog();
             }
 
         }
@@ -279,9 +279,9 @@ namespace SoldeVan.Views.TrendyolGO
             // Other users can send whole categories.
             if (string.IsNullOrEmpty(txtUrunStokKodlari.Text))
             {
-                if (AppCloudUser.Me.UserName.EndsWith(A.Emo(46706)))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(46706)))
                 {
-                    new PopupWindow(A.Emo(38095), A.Emo(90873)).ShowDialog();
+                    new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90873)).ShowDialog();
                     return;
                 }
             }
@@ -289,7 +289,7 @@ namespace SoldeVan.Views.TrendyolGO
 
             if (SeciliKategoriler.Count == 0)
             {
-                new PopupWindow(A.Emo(38095), A.Emo(91303)).ShowDialog();
+                new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(91303)).ShowDialog();
 
                 return;
             }
@@ -315,7 +315,7 @@ namespace SoldeVan.Views.TrendyolGO
             // checkbox. In that case the row's IsChecked model flag decides instead.
             for (int i = 0; i < grid.Items.Count; i++)
             {
-                CheckBox checkbox = Statik.FindChild<CheckBox>(grid.ItemContainerGenerator.ContainerFromIndex(i) as DataGridRow, A.Emo(91400));
+                CheckBox checkbox = Statik.FindChild<CheckBox>(grid.ItemContainerGenerator.ContainerFromIndex(i) as DataGridRow, A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(91400));
                 if (checkbox != null && checkbox.IsChecked.Value)
                 {
                     var row = grid.Items[i] as BLEslestirme;
@@ -387,7 +387,7 @@ namespace SoldeVan.Views.TrendyolGO
                 parameters.IsButton = btnStokFiyatAktar;
                 parameters.IsButtonBeforeText = btnStokFiyatAktar.Content.ToString();
 
-                btnStokFiyatAktar.Content = A.Emo(91407);
+                btnStokFiyatAktar.Content = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(91407);
 
                 #region baslangic ve biti tarih ayarlamaları
                 int? xToplamStokAdediBaslangic = null;
@@ -453,7 +453,7 @@ namespace SoldeVan.Views.TrendyolGO
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            new PopupWindow(A.Emo(109267), A.Emo(109316)).ShowDialog();
+            new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(109267), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(109316)).ShowDialog();
         }
 
         private void btnMagazaEslestir_Click(object sender, RoutedEventArgs e)
@@ -486,7 +486,7 @@ namespace SoldeVan.Views.TrendyolGO
         {
             // This clears the hidden ID box, so that filter code sees the brand as empty and sends
             // -1.
-            txtMarkaID.Text = A.Emo(30643);
+            txtMarkaID.Text = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(30643);
             lblMarkaAdi.Visibility = Visibility.Collapsed;
             btnMarkaSil.Visibility = Visibility.Collapsed;
         }

@@ -232,7 +232,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             // that code are blocked from doing this.
             if (string.IsNullOrEmpty(txtStokKodu.Text))
             {
-                if (SessionManager.UserName.EndsWith(ResourceKeys.paxAuthorizeCode))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith(ResourceKeys.paxAuthorizeCode))
                 {
                     new PopupWindow(stringTable.uyari, stringTable.tumUrunleriGondermeUyarisi, InfoStatus.Error).ShowDialog();
                     return;
