@@ -397,8 +397,7 @@ namespace SoldeVan
             }
             catch (Exception ex)
             {
-                ErrorCatch.ErrorReq(new ErrorCatch.ErrorModel
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
                     IsError = true,
                     Code = "0X23AF0LI2",
                     Message = "",
@@ -493,7 +492,7 @@ namespace SoldeVan
         {
             // The help key is the marketplace name followed by "_Ozellikler". If there is no
             // document for it, the fallback message is shown.
-            var help = Help.GetHelpDocumentModel(BL.Statik.GetStringValue2(currentTip) + "_Ozellikler");
+            var help = SoldeVan.BL.Statik.GetHelpDocument(BL.Statik.GetStringValue2(currentTip) + "_Ozellikler");
             if (help != null)
             {
                 MainWindow.main.PopupShow(help.HelpTitle, help.HelpDescription, MarketPlace.Model.InfoStatus.Info);

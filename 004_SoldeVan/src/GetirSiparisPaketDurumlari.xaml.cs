@@ -76,7 +76,7 @@ namespace SoldeVan
         {
             // The help tag is the clicked button's Name, so renaming a "?" button in XAML changes
             // which help document is found.
-            HelpDocumentModel document = MainHelp.GetHelpDocumentModelByTag((sender as Button).Name);
+            HelpDocumentModel document = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (document != null)
                 SoldeVan.Views.Shared.MainWindow.main
                     .PopupShow(document.HelpTitle, document.HelpDescription, MarketPlace.Model.InfoStatus.INFO);

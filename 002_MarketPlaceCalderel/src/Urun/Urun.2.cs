@@ -156,4 +156,15 @@ namespace MarketPlace.Calderel.Urun {
         ResmiOlan = 1,
         ResmiOlanlar = 1,
     }
+    
+    /// <summary>
+    /// Kind of a variation option; SECENEK_DEGERI marks an option whose SecenekDeger holds a value.
+    /// </summary>
+    [System.Runtime.Serialization.DataContractAttribute(Name="URUN_OZELLIK_SECENEK_TIPI", Namespace="http://schemas.datacontract.org/2004/07/")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    public enum URUN_OZELLIK_SECENEK_TIPI : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SECENEK_DEGERI = 1,
+    }
 }

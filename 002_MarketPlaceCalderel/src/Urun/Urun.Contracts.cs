@@ -659,5 +659,9 @@ namespace MarketPlace.Calderel.Urun {
         [DataMember] public int Deger1ID { get { return this.Deger1IDField; } set { if (!object.Equals(this.Deger1IDField, value)) { this.Deger1IDField = value; this.RaisePropertyChanged("Deger1ID"); } } }
         [OptionalField] private int VaryasyonOzellikTipIDField;
         [DataMember] public int VaryasyonOzellikTipID { get { return this.VaryasyonOzellikTipIDField; } set { if (!object.Equals(this.VaryasyonOzellikTipIDField, value)) { this.VaryasyonOzellikTipIDField = value; this.RaisePropertyChanged("VaryasyonOzellikTipID"); } } }
+        [OptionalField] private URUN_OZELLIK_SECENEK_TIPI SecenekTipiField;
+        [DataMember] public URUN_OZELLIK_SECENEK_TIPI SecenekTipi { get { return this.SecenekTipiField; } set { if (!object.Equals(this.SecenekTipiField, value)) { this.SecenekTipiField = value; this.RaisePropertyChanged("SecenekTipi"); } } }
+        [OptionalField] private string SecenekDegerField;
+        [DataMember] public string SecenekDeger { get { return this.SecenekDegerField; } set { if (!object.Equals(this.SecenekDegerField, value)) { this.SecenekDegerField = value; this.RaisePropertyChanged("SecenekDeger"); } } }
     }
 }

@@ -2867,6 +2867,12 @@ namespace MarketPlace.Calderel.Urun
             }
         }
         
+        /// <summary>
+        /// The product card this variation was listed under; set on the client after listing, not
+        /// part of the contract.
+        /// </summary>
+        public UrunKarti UrunKarti { get; set; }
+        
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {

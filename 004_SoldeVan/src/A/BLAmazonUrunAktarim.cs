@@ -12,12 +12,13 @@ namespace A
 
     internal partial class BLAmazonUrunAktarim : BLUrunAktarim
     {
+        private MarketPlace.Model.BLAyar Input = SoldeVan.BL.Statik.GetAyarlar();
         public List<MarketPlace.Model.UrunAktarimLogModel> ProductUpdate(List<Varyasyon> SFUrunler, List<MarketPlace.Model.PlatformUrunModel> platformUrunler, List<ParaBirimi> paraBirimleri = null, bool onlyProductData = false)
         {
             ProductUpdateScope e = new ProductUpdateScope();
             List<MarketPlace.Model.CampaignModels.CampaignProductRequestModel> campaignProducts = Helper.GetCampaignProducts();
             string setid = MarketPlace.Tools.Extends.GetNewGuid();
-            Statik.SetDurumOtoUrunDurum(MarketPlace.Model.EntegrasyonTipi.AmazonEU, Language.Strings(361987));
+            Statik.SetDurumOtoUrunDurum(MarketPlace.Model.EntegrasyonTipi.AmazonEU, SoldeVan.BL.Helper.Lang(361987));
             e.priceUpdateModels = new List<PriceModels.Item>();
             e.stockUpdateModels = new List<StockModels.Item>();
             List<MarketPlace.Model.UrunAktarimLogModel> rLogs = new List<MarketPlace.Model.UrunAktarimLogModel>();
@@ -39,7 +40,7 @@ namespace A
                 // default entry with Kur 1, so prices pass through unconverted.
                 paraBirimi = paraBirimi ?? new ParaBirimi()
                 {
-                    Tanim = Language.Strings(31795),
+                    Tanim = SoldeVan.BL.Helper.Lang(31795),
                     Kur = 1
                 };
                 double KomisyonTutar = 0;
@@ -50,7 +51,7 @@ namespace A
                 double KomIndirimliFiyati = 0;
                 if (Input.KomisyonHesaplaTLSonrasi)
                 {
-                    KomSatisFiyati = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(FiyatTuruHesapla(e1.SFUrun, Language.Strings(2179)), KomisyonTip, KomisyonTutar);
+                    KomSatisFiyati = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(FiyatTuruHesapla(e1.SFUrun, SoldeVan.BL.Helper.Lang(2179)), KomisyonTip, KomisyonTutar);
                     KomListeFiyati = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(FiyatTuruHesapla(e1.SFUrun, Input.SFFiyatTuru), KomisyonTip, KomisyonTutar);
                     if (e1.SFUrun.IndirimliFiyati > 0)
                     {
@@ -61,7 +62,7 @@ namespace A
                 }
                 else
                 {
-                    KomSatisFiyati = FiyatTuruHesapla(e1.SFUrun, Language.Strings(2179)).KomisyonHesapla(KomisyonTip, KomisyonTutar);
+                    KomSatisFiyati = FiyatTuruHesapla(e1.SFUrun, SoldeVan.BL.Helper.Lang(2179)).KomisyonHesapla(KomisyonTip, KomisyonTutar);
                     KomListeFiyati = FiyatTuruHesapla(e1.SFUrun, Input.SFFiyatTuru).KomisyonHesapla(KomisyonTip, KomisyonTutar);
                     if (e1.SFUrun.IndirimliFiyati > 0)
                     {
@@ -73,7 +74,7 @@ namespace A
                 // For price types other than these two, the configured price becomes the sale
                 // price. The list price is the higher of the configured and sale-type prices, so
                 // the list never shows below the sale.
-                if (Input.SFFiyatTuru != Language.Strings(2179) && Input.SFFiyatTuru != Language.Strings(30643))
+                if (Input.SFFiyatTuru != SoldeVan.BL.Helper.Lang(2179) && Input.SFFiyatTuru != SoldeVan.BL.Helper.Lang(30643))
                 {
                     PlatformSatisFiyat = KomListeFiyati;
                     PlatformListeFiyati = KomSatisFiyati > KomListeFiyati ? KomSatisFiyati : KomListeFiyati;
@@ -87,7 +88,7 @@ namespace A
                 }
                 // When a discounted price type is configured, it replaces both prices chosen
                 // above, recomputed with the same commission path.
-                if (Input.SFIndirimliFiyat != Language.Strings(30643))
+                if (Input.SFIndirimliFiyat != SoldeVan.BL.Helper.Lang(30643))
                 {
                     if (Input.KomisyonHesaplaTLSonrasi)
                     {
@@ -147,10 +148,10 @@ namespace A
                                     IndirimliFiyat = 0,
                                     StokAdet = 0,
                                     AktarimTip = MarketPlace.Model.AktarimTip.StokFiyat,
-                                    Platform = Language.Strings(77676),
+                                    Platform = SoldeVan.BL.Helper.Lang(77676),
                                     PlatformTip = MarketPlace.Model.EntegrasyonTipi.AmazonEU,
                                     IslemTarih = DateTime.Now,
-                                    HataMesaj = Language.Strings(254634),
+                                    HataMesaj = SoldeVan.BL.Helper.Lang(254634),
                                     Basarili = false
                                 });
                                 continue;
@@ -254,20 +255,20 @@ namespace A
                     e.currentCount = j * part2 + i;
                     procentResult2++;
                     int c1 = e.stockUpdateModels.Count;
-                    string p1s = c1 + Language.Strings(31896) + procentResult2;
-                    Statik.SetDurumOtoUrunDurum(MarketPlace.Model.EntegrasyonTipi.AmazonEU, Language.Strings(362062) + p1s);
+                    string p1s = c1 + SoldeVan.BL.Helper.Lang(31896) + procentResult2;
+                    Statik.SetDurumOtoUrunDurum(MarketPlace.Model.EntegrasyonTipi.AmazonEU, SoldeVan.BL.Helper.Lang(362062) + p1s);
                     Varyasyon SFUrun = new Varyasyon();
-                    if (e.stockUpdateModels[e.currentCount].stockCode.Contains(Language.Strings(362127)))
+                    if (e.stockUpdateModels[e.currentCount].stockCode.Contains(SoldeVan.BL.Helper.Lang(362127)))
                         SFUrun = SFUrunler.Where(e.IsStockVariationById).FirstOrDefault();
-                    else if (e.stockUpdateModels[e.currentCount].stockCode.Contains(Language.Strings(362134)))
+                    else if (e.stockUpdateModels[e.currentCount].stockCode.Contains(SoldeVan.BL.Helper.Lang(362134)))
                         SFUrun = SFUrunler.Where(e.IsStockVariationByCardId).FirstOrDefault();
                     if (SFUrun == null)
                     {
                         SFUrun = new Varyasyon();
                         // When no variation matches, the ID is parsed from the text after the
                         // first '-' in the stock code. This assumes that segment is an integer.
-                        SFUrun.UrunKartiID = e.stockUpdateModels[e.currentCount].stockCode.Contains(Language.Strings(362134)) ? Convert.ToInt32(e.stockUpdateModels[e.currentCount].stockCode.Split('-')[1].ToString()) : 0;
-                        SFUrun.ID = e.stockUpdateModels[e.currentCount].stockCode.Contains(Language.Strings(362127)) ? Convert.ToInt32(e.stockUpdateModels[e.currentCount].stockCode.Split('-')[1].ToString()) : 0;
+                        SFUrun.UrunKartiID = e.stockUpdateModels[e.currentCount].stockCode.Contains(SoldeVan.BL.Helper.Lang(362134)) ? Convert.ToInt32(e.stockUpdateModels[e.currentCount].stockCode.Split('-')[1].ToString()) : 0;
+                        SFUrun.ID = e.stockUpdateModels[e.currentCount].stockCode.Contains(SoldeVan.BL.Helper.Lang(362127)) ? Convert.ToInt32(e.stockUpdateModels[e.currentCount].stockCode.Split('-')[1].ToString()) : 0;
                     }
                     ipUpdateListModel.Add(e.stockUpdateModels[e.currentCount]);
                     // The price item for this stock code supplies the logged prices. A stock item
@@ -283,7 +284,7 @@ namespace A
                         IndirimliFiyat = cProd.salePrice,
                         StokAdet = e.stockUpdateModels[e.currentCount].quantity,
                         AktarimTip = MarketPlace.Model.AktarimTip.Fiyat,
-                        Platform = Language.Strings(77676),
+                        Platform = SoldeVan.BL.Helper.Lang(77676),
                         PlatformTip = MarketPlace.Model.EntegrasyonTipi.AmazonEU,
                         SetID = setid,
                         EksiStokAdet = Input.SFEksiStokAdedi,
@@ -302,7 +303,7 @@ namespace A
                 string inventory = JsonConvert.SerializeObject(e3);
                 // The request is sent with a 100000 timeout argument. Logs are written only when
                 // the response carries a model.
-                e2.Result = SendRequest(Language.Strings(362145), inventory, Language.Strings(294334), 100000);
+                e2.Result = SendRequest(SoldeVan.BL.Helper.Lang(362145), inventory, SoldeVan.BL.Helper.Lang(294334), 100000);
                 if (e2.Result.Model != null)
                 {
                     try
@@ -323,7 +324,7 @@ namespace A
                                 {
                                     StockMessageScope e7 = new StockMessageScope();
                                     e7.Message = e6.ResponseScope.Response[e6.StockCode].ToString();
-                                    if (e7.Message.Contains(Language.Strings(78070)))
+                                    if (e7.Message.Contains(SoldeVan.BL.Helper.Lang(78070)))
                                         logs.Where(e6.IsLogOfStockCode).ToList().ForEach(e7.MarkLogFailed);
                                     else
                                         logs.Where(e6.IsSuccessLogOfStockCode).ToList().ForEach(e6.MarkLogSucceeded);
@@ -375,21 +376,21 @@ namespace A
                     MarketPlace.Model.ProductStatusReport stResult = new MarketPlace.Model.ProductStatusReport
                     {
                         Platform = MarketPlace.Model.EntegrasyonTipi.AmazonEU,
-                        DoProccess = Language.Strings(31962) + SFUrunler.Count + Language.Strings(31896) + procentResult_1,
-                        DoTotalCount = SFUrunler.Count + Language.Strings(31896) + procentResult_1,
+                        DoProccess = SoldeVan.BL.Helper.Lang(31962) + SFUrunler.Count + SoldeVan.BL.Helper.Lang(31896) + procentResult_1,
+                        DoTotalCount = SFUrunler.Count + SoldeVan.BL.Helper.Lang(31896) + procentResult_1,
                         DoPercent = Convert.ToInt32(100 * (e.currentCount + 1) / SFUrunler.Count)
                     };
                     Statik.SetProductTransferStatus(stResult);
                     Varyasyon sfUrun = new Varyasyon();
-                    if (e.priceUpdateModels[e.currentCount].stockCode.Contains(Language.Strings(362127)))
+                    if (e.priceUpdateModels[e.currentCount].stockCode.Contains(SoldeVan.BL.Helper.Lang(362127)))
                         sfUrun = SFUrunler.Where(e.IsPriceVariationById).FirstOrDefault();
-                    else if (e.priceUpdateModels[e.currentCount].stockCode.Contains(Language.Strings(362134)))
+                    else if (e.priceUpdateModels[e.currentCount].stockCode.Contains(SoldeVan.BL.Helper.Lang(362134)))
                         sfUrun = SFUrunler.Where(e.IsPriceVariationByCardId).FirstOrDefault();
                     if (sfUrun == null)
                     {
                         sfUrun = new Varyasyon();
-                        sfUrun.UrunKartiID = e.priceUpdateModels[e.currentCount].stockCode.Contains(Language.Strings(362134)) ? Convert.ToInt32(e.priceUpdateModels[e.currentCount].stockCode.Split('-')[1].ToString()) : 0;
-                        sfUrun.ID = e.priceUpdateModels[e.currentCount].stockCode.Contains(Language.Strings(362127)) ? Convert.ToInt32(e.priceUpdateModels[e.currentCount].stockCode.Split('-')[1].ToString()) : 0;
+                        sfUrun.UrunKartiID = e.priceUpdateModels[e.currentCount].stockCode.Contains(SoldeVan.BL.Helper.Lang(362134)) ? Convert.ToInt32(e.priceUpdateModels[e.currentCount].stockCode.Split('-')[1].ToString()) : 0;
+                        sfUrun.ID = e.priceUpdateModels[e.currentCount].stockCode.Contains(SoldeVan.BL.Helper.Lang(362127)) ? Convert.ToInt32(e.priceUpdateModels[e.currentCount].stockCode.Split('-')[1].ToString()) : 0;
                     }
                     orderRequestList.Add(e.priceUpdateModels[e.currentCount]);
                     platformLogModelList.Add(new MarketPlace.Model.UrunAktarimLogModel()
@@ -402,7 +403,7 @@ namespace A
                         IndirimliFiyat = e.priceUpdateModels[e.currentCount].salePrice,
                         StokAdet = 0,
                         AktarimTip = MarketPlace.Model.AktarimTip.Urun,
-                        Platform = Language.Strings(77676),
+                        Platform = SoldeVan.BL.Helper.Lang(77676),
                         PlatformTip = MarketPlace.Model.EntegrasyonTipi.AmazonEU,
                         SetID = setid,
                         EksiStokAdet = Input.SFEksiStokAdedi,
@@ -417,7 +418,7 @@ namespace A
                 }
                 platformRequestModelList.items = orderRequestList;
                 string product = JsonConvert.SerializeObject(platformRequestModelList);
-                e12.Result = SendRequest(Language.Strings(362208), product, Language.Strings(294334), 100000);
+                e12.Result = SendRequest(SoldeVan.BL.Helper.Lang(362208), product, SoldeVan.BL.Helper.Lang(294334), 100000);
                 if (e12.Result.Model != null)
                 {
                     try
@@ -433,11 +434,11 @@ namespace A
                                 {
                                     // A per-code result is applied only when an error or success
                                     // key is present. A missing message becomes an empty string.
-                                    if (jResult[e13.StockCode][Language.Strings(78070)] != null || jResult[e13.StockCode][Language.Strings(246582)] != null)
+                                    if (jResult[e13.StockCode][SoldeVan.BL.Helper.Lang(78070)] != null || jResult[e13.StockCode][SoldeVan.BL.Helper.Lang(246582)] != null)
                                     {
                                         PriceMessageScope e14 = new PriceMessageScope();
-                                        e14.HasError = jResult[e13.StockCode][Language.Strings(78070)] != null ? Convert.ToBoolean(jResult[e13.StockCode][Language.Strings(78070)]) : false;
-                                        e14.Message = jResult[e13.StockCode][Language.Strings(81487)] != null ? jResult[e13.StockCode][Language.Strings(81487)].ToString() : string.Empty;
+                                        e14.HasError = jResult[e13.StockCode][SoldeVan.BL.Helper.Lang(78070)] != null ? Convert.ToBoolean(jResult[e13.StockCode][SoldeVan.BL.Helper.Lang(78070)]) : false;
+                                        e14.Message = jResult[e13.StockCode][SoldeVan.BL.Helper.Lang(81487)] != null ? jResult[e13.StockCode][SoldeVan.BL.Helper.Lang(81487)].ToString() : string.Empty;
                                         platformLogModelList.Where(e13.IsLogOfStockCode).ToList().ForEach(e14.ApplyResult);
                                     }
                                 }
@@ -457,7 +458,7 @@ namespace A
                 }
                 // A completion status at 100 percent is reported after every price batch, not only
                 // the last.
-                MarketPlace.Model.ProductStatusReport adet = new MarketPlace.Model.ProductStatusReport { Platform = MarketPlace.Model.EntegrasyonTipi.AmazonEU, DoProccess = Language.Strings(32044) + DateTime.Now.ToString(Language.Strings(32095)) };
+                MarketPlace.Model.ProductStatusReport adet = new MarketPlace.Model.ProductStatusReport { Platform = MarketPlace.Model.EntegrasyonTipi.AmazonEU, DoProccess = SoldeVan.BL.Helper.Lang(32044) + DateTime.Now.ToString(SoldeVan.BL.Helper.Lang(32095)) };
                 adet.DoPercent = 100;
                 Statik.SetProductTransferStatus(adet);
             }

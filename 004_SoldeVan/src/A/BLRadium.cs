@@ -1204,7 +1204,7 @@ namespace A
                                 if (parabirimi == null)
                                     parabirimi = new MarketPlace.Calderel.Urun.ParaBirimi
                                     {
-                                        Tanim = Sabitler.TL,
+                                        Tanim = "TRY",
                                         Kur = 1
                                     };
                                 double komisyonlugundukodf = 0;
@@ -1212,7 +1212,7 @@ namespace A
                                 double komisyonlugundufyatodf1 = 0;
                                 if (ayarlar.KomisyonHesaplaTLSonrasi)
                                 {
-                                    komisyonlugundukodf = KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(view, Sabitler.ALFiyatTuru), ayarlar.RadiumKomisyonTipi.ToString(), ayarlar.RadiumKomisyonDegeri);
+                                    komisyonlugundukodf = KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(view, "Alış Fiyatı KDV Dahil"), ayarlar.RadiumKomisyonTipi.ToString(), ayarlar.RadiumKomisyonDegeri);
                                     komisyonlugundukodf1 = KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(view, ayarlar.ALFiyatTuru), ayarlar.RadiumKomisyonTipi.ToString(), ayarlar.RadiumKomisyonDegeri);
                                     // The discounted price gets VAT added when the variant stores
                                     // prices without VAT. This matches the other prices, which go
@@ -1222,14 +1222,14 @@ namespace A
                                 }
                                 else
                                 {
-                                    komisyonlugundukodf = KomisyonHesapla(FiyatTuruHesapla(view, Sabitler.ALFiyatTuru), ayarlar.RadiumKomisyonTipi.ToString(), ayarlar.RadiumKomisyonDegeri);
+                                    komisyonlugundukodf = KomisyonHesapla(FiyatTuruHesapla(view, "Alış Fiyatı KDV Dahil"), ayarlar.RadiumKomisyonTipi.ToString(), ayarlar.RadiumKomisyonDegeri);
                                     komisyonlugundukodf1 = KomisyonHesapla(FiyatTuruHesapla(view, ayarlar.RadiumSatisFiyatiTuru), ayarlar.RadiumKomisyonTipi.ToString(), ayarlar.RadiumKomisyonDegeri);
                                     if (view.IndirimliFiyati > 0)
                                         komisyonlugundufyatodf1 = KomisyonHesapla(view.KdvDahil ? view.IndirimliFiyati : view.IndirimliFiyati + Statik.KDVHesapla(view.KdvOrani, view.IndirimliFiyati), ayarlar.RadiumKomisyonTipi.ToString(), ayarlar.RadiumKomisyonDegeri);
                                 }
                                 double indirimlikodf = 0;
                                 double indirimsizkodf = 0;
-                                if (ayarlar.RadiumSatisFiyatiTuru != Sabitler.ALFiyatTuru && ayarlar.RadiumSatisFiyatiTuru != Sabitler.ListeFiyat)
+                                if (ayarlar.RadiumSatisFiyatiTuru != "Alış Fiyatı KDV Dahil" && ayarlar.RadiumSatisFiyatiTuru != "ListeFiyati")
                                 {
                                     indirimlikodf = komisyonlugundukodf1;
                                     // For other sale price types, the list price is the higher of
@@ -1252,7 +1252,7 @@ namespace A
                                 // When a discounted price type other than list price is
                                 // configured, both prices are recomputed from the configured
                                 // types. This replaces whatever the two branches above chose.
-                                if (ayarlar.RadiumIndirimliFiyatTuru != Sabitler.ListeFiyat)
+                                if (ayarlar.RadiumIndirimliFiyatTuru != "ListeFiyati")
                                 {
                                     if (ayarlar.KomisyonHesaplaTLSonrasi)
                                     {
@@ -1376,7 +1376,7 @@ namespace A
                             if (parabirimi == null)
                                 parabirimi = new MarketPlace.Calderel.Urun.ParaBirimi
                                 {
-                                    Tanim = Sabitler.TL,
+                                    Tanim = "TRY",
                                     Kur = 1
                                 };
                             double komisyonlugundukodf = 0;
@@ -1390,21 +1390,21 @@ namespace A
                             Helper.KomisyonTipDegerBul(view, ayarlar.RAKomisyonMarketPlaceGrupdanAktar, ayarlar.RadiumMarketplaceAktif, ayarlar.RadiumKomisyonTipi, ayarlar.RadiumKomisyonDegeri.ToDouble(), ref komisyonTip, ref radiumKomisyonDegeri);
                             if (ayarlar.KomisyonHesaplaTLSonrasi)
                             {
-                                komisyonlugundukodf = Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(view, Sabitler.ALFiyatTuru), komisyonTip, radiumKomisyonDegeri);
+                                komisyonlugundukodf = Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(view, "Alış Fiyatı KDV Dahil"), komisyonTip, radiumKomisyonDegeri);
                                 komisyonlugundukodf1 = Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(view, ayarlar.ALFiyatTuru), komisyonTip, radiumKomisyonDegeri);
                                 if (view.IndirimliFiyati > 0)
                                     komisyonlugundufyatodf1 = Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, view.KdvDahil ? view.IndirimliFiyati : view.IndirimliFiyati + Statik.KDVHesapla(view.KdvOrani, view.IndirimliFiyati), komisyonTip, radiumKomisyonDegeri);
                             }
                             else
                             {
-                                komisyonlugundukodf = Extends.KomisyonHesapla(FiyatTuruHesapla(view, Sabitler.ALFiyatTuru), komisyonTip, radiumKomisyonDegeri);
+                                komisyonlugundukodf = Extends.KomisyonHesapla(FiyatTuruHesapla(view, "Alış Fiyatı KDV Dahil"), komisyonTip, radiumKomisyonDegeri);
                                 komisyonlugundukodf1 = Extends.KomisyonHesapla(FiyatTuruHesapla(view, ayarlar.RadiumSatisFiyatiTuru), komisyonTip, radiumKomisyonDegeri);
                                 if (view.IndirimliFiyati > 0)
                                     komisyonlugundufyatodf1 = Extends.KomisyonHesapla(view.KdvDahil ? view.IndirimliFiyati : view.IndirimliFiyati + Statik.KDVHesapla(view.KdvOrani, view.IndirimliFiyati), komisyonTip, radiumKomisyonDegeri);
                             }
                             double indirimlikodf = 0;
                             double indirimsizkodf = 0;
-                            if (ayarlar.RadiumSatisFiyatiTuru != Sabitler.ALFiyatTuru && ayarlar.RadiumSatisFiyatiTuru != Sabitler.ListeFiyat)
+                            if (ayarlar.RadiumSatisFiyatiTuru != "Alış Fiyatı KDV Dahil" && ayarlar.RadiumSatisFiyatiTuru != "ListeFiyati")
                             {
                                 indirimlikodf = komisyonlugundukodf1;
                                 indirimsizkodf = komisyonlugundukodf > komisyonlugundukodf1 ? komisyonlugundukodf : komisyonlugundukodf1;
@@ -1414,7 +1414,7 @@ namespace A
                                 indirimlikodf = komisyonlugundufyatodf1 > 0 && komisyonlugundufyatodf1 < komisyonlugundukodf1 ? komisyonlugundufyatodf1 : komisyonlugundukodf1;
                                 indirimsizkodf = komisyonlugundukodf1;
                             }
-                            if (ayarlar.RadiumIndirimliFiyatTuru != Sabitler.ListeFiyat)
+                            if (ayarlar.RadiumIndirimliFiyatTuru != "ListeFiyati")
                             {
                                 if (ayarlar.KomisyonHesaplaTLSonrasi)
                                 {

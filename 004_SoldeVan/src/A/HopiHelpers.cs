@@ -81,9 +81,8 @@ namespace A
                 {
                     sonuc = new StreamReader(resStream, System.Text.Encoding.UTF8).ReadToEnd();
                 }
-                Logger.Logla(new Logger.HataMesaj()
-                {
-                    Code = nameof(ErrorCode.S1157),
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                    Code = "S1157",
                     Message = "Hata Kategoriler ApiToken: " + sonuc + " Ek mesaj: " + webex.Message,
                     IsError = true,
                     Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
@@ -117,9 +116,8 @@ namespace A
                 {
                     sonuc = new StreamReader(resStream, System.Text.Encoding.UTF8).ReadToEnd();
                 }
-                Logger.Logla(new Logger.HataMesaj()
-                {
-                    Code = nameof(ErrorCode.S2157),
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                    Code = "S2157",
                     Message = "Hata özellikler ApiToken: " + sonuc + " Ek mesaj: " + webex.Message,
                     IsError = true,
                     Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
@@ -156,9 +154,8 @@ namespace A
                 {
                     sonuc = new StreamReader(resStream, System.Text.Encoding.UTF8).ReadToEnd();
                 }
-                Logger.Logla(new Logger.HataMesaj()
-                {
-                    Code = nameof(ErrorCode.S3157),
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                    Code = "S3157",
                     Message = "Hata özellikler ApiToken: " + sonuc + " Ek mesaj: " + webex.Message,
                     IsError = true,
                     Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
@@ -201,9 +198,8 @@ namespace A
                 {
                     sonuc = new StreamReader(resStream, System.Text.Encoding.UTF8).ReadToEnd();
                 }
-                Logger.Logla(new Logger.HataMesaj()
-                {
-                    Code = nameof(ErrorCode.S4157),
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                    Code = "S4157",
                     Message = "Hata ürün güncellenmede ApiToken: " + sonuc + " Ek mesaj: " + webex.Message,
                     IsError = true,
                     Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
@@ -243,9 +239,8 @@ namespace A
                 {
                     sonuc = new StreamReader(resStream, System.Text.Encoding.UTF8).ReadToEnd();
                 }
-                Logger.Logla(new Logger.HataMesaj()
-                {
-                    Code = nameof(ErrorCode.S4157),
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                    Code = "S4157",
                     Message = "Hata ürün güncellenmede ApiToken: " + sonuc + " Ek mesaj: " + webex.Message,
                     IsError = true,
                     Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
@@ -282,9 +277,8 @@ namespace A
                 {
                     sonuc = new StreamReader(resStream, System.Text.Encoding.UTF8).ReadToEnd();
                 }
-                Logger.Logla(new Logger.HataMesaj()
-                {
-                    Code = nameof(ErrorCode.S6157),
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                    Code = "S6157",
                     Message = "Hata ürün listelemede ApiToken: " + sonuc + " Ek mesaj: " + webex.Message,
                     IsError = true,
                     Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
@@ -346,9 +340,8 @@ namespace A
                 {
                     sonuc = new StreamReader(resStream, System.Text.Encoding.UTF8).ReadToEnd();
                 }
-                Logger.Logla(new Logger.HataMesaj()
-                {
-                    Code = nameof(ErrorCode.S7157),
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                    Code = "S7157",
                     Message = "Hata markalar ApiToken: " + sonuc + " Ek mesaj: " + webex.Message,
                     IsError = true,
                     Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
@@ -381,9 +374,8 @@ namespace A
                 {
                     sonuc = new StreamReader(resStream, System.Text.Encoding.UTF8).ReadToEnd();
                 }
-                Logger.Logla(new Logger.HataMesaj()
-                {
-                    Code = nameof(ErrorCode.S8157),
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                    Code = "S8157",
                     Message = "Hata markalar ApiToken: " + sonuc + " Ek mesaj: " + webex.Message,
                     IsError = true,
                     Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
@@ -417,9 +409,8 @@ namespace A
                 {
                     sonuc = new StreamReader(resStream, System.Text.Encoding.UTF8).ReadToEnd();
                 }
-                Logger.Logla(new Logger.HataMesaj()
-                {
-                    Code = nameof(ErrorCode.S4157),
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                    Code = "S4157",
                     Message = "Hata özellikler ApiToken: " + sonuc + " Ek mesaj: " + webex.Message,
                     IsError = true,
                     Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)

@@ -1117,8 +1117,7 @@ namespace A
                     using (Stream stream = ex.Response.GetResponseStream())
                         hata = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
                 }
-                LoggerService.Log(new LoggerService.LogItem()
-                    {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = "============bil===============",
                         Message = $"Siparişler listelenirken hata oluştu: {hata} \n {ex.Message}",
                         IsError = true,
@@ -1181,8 +1180,7 @@ namespace A
                     using (Stream stream = ex.Response.GetResponseStream())
                         hata = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
                 }
-                LoggerService.Log(new LoggerService.LogItem()
-                    {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = "============bil===============",
                         Message = $"İade bilgileri gönderilirken hata oluştu: {hata} \n {ex.Message}",
                         IsError = true,
@@ -1223,8 +1221,7 @@ namespace A
                     using (Stream stream = ex.Response.GetResponseStream())
                         hata = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
                 }
-                LoggerService.Log(new LoggerService.LogItem()
-                    {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = "============bil===============",
                         Message = $"İade kontol edilirken hata oluştu: {hata} \n {ex.Message}",
                         IsError = true,
@@ -1345,8 +1342,7 @@ namespace A
                             }
                         }
 
-                        LoggerService.Log(new LoggerService.LogItem()
-                            {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                                 Code = "============bil==============",
                                 Message = $"İade kontol edilirken hata oluştu: {hata}",
                                 IsError = true,
@@ -1362,8 +1358,7 @@ namespace A
             catch (Exception ex)
             {
                 // Any exception ends paging. The list collected so far is still returned.
-                LoggerService.Log(new LoggerService.LogItem()
-                    {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = "============bil==============",
                         Message = $"İade kontol edilirken hata oluştu: {ex.Message} \n {ex.InnerException?.ToString()}",
                         IsError = true,

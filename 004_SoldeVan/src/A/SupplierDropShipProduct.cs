@@ -55,8 +55,7 @@ namespace A
                         str = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
                 // The literal "\\n" writes a backslash and the letter n, not a line break, so the
                 // code and the message stay on one log line.
-                Logger.AddLog(new Logger.LogItem()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = "DROPSHIP-HATA",
                     Message = "Code: " + str + "\\nMessage: " + e.Message,
                     IsError = true,
@@ -107,8 +106,7 @@ namespace A
                         str = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
                 // Uses a separate log code from the lookup so that cancel failures can be told
                 // apart from lookup failures.
-                Logger.AddLog(new Logger.LogItem()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = "DROPSHIP-HATA-250325",
                     Message = "Code: " + str + "\\nMessage: " + e.Message,
                     IsError = true,

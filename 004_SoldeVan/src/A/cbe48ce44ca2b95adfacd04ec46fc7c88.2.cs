@@ -188,9 +188,9 @@ namespace A
                                     sellerCode = productmodel.SkuId,
                                     productId = productmodel.SkuId,
                                     merchantSku = productmodel.SkuId,
-                                    price = Convert.ToDouble(productmodel.ProductUnitPrice.Amount)
+                                    price = new SSPrice { amount = Convert.ToDouble(productmodel.ProductUnitPrice.Amount) }
                                 };
-                            }).Where(tt=>tt.price > 0).ToList();
+                            }).Where(tt=>tt.price.amount > 0).ToList();
                             // A package is added only when at least one item survives both
                             // filters. An order whose lines were all filtered out yields nothing.
                             if (package.items.Count > 0)

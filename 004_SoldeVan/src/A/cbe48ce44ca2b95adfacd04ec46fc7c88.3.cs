@@ -146,7 +146,7 @@ namespace A
                         // still returns r without saving anything.
                         ayarlar.ALToken = r;
                         ayarlar.ALCode = kod;
-                        DBIslemleri.AyarKaydet(ayarlar);
+                        DBIslemleri.AyarKaydet(ayarlar, true);
 
                     }
                 }

@@ -81,7 +81,7 @@ namespace SoldeVan.BL
                             // lists a value with the same name, ignoring case. In that case the
                             // listed name is sent for custom-value attributes and the listed id
                             // otherwise.
-                            var attributeCategory = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.FirstOrDefault(q => q.attribute.id == eslestirme.OmniID);
+                            var attributeCategory = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.FirstOrDefault(q => q.attribute.id.ToString() == eslestirme.OmniID);
 
                             if (attributeCategory != null)
                             {
@@ -110,7 +110,7 @@ namespace SoldeVan.BL
                                     // attributes keep the default text as written.
                                     if (!eslestirme.AllowCustom)
                                     {
-                                        var attributeCategory = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.FirstOrDefault(q => q.attribute.id == eslestirme.OmniID);
+                                        var attributeCategory = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.FirstOrDefault(q => q.attribute.id.ToString() == eslestirme.OmniID);
 
                                         if (attributeCategory != null)
                                         {
@@ -140,7 +140,7 @@ namespace SoldeVan.BL
                                 // send the mapped label.
                                 donecek.Sonuc = tesenek.OmniID;
 
-                                var attributeCategory = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.FirstOrDefault(q => q.attribute.id == eslestirme.OmniID);
+                                var attributeCategory = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.FirstOrDefault(q => q.attribute.id.ToString() == eslestirme.OmniID);
                                 if (attributeCategory != null)
                                 {
                                     var attributeVal = attributeCategory.attributeValues.FirstOrDefault(q => q.id == tesenek.OmniID.ToLong());
@@ -206,7 +206,7 @@ namespace SoldeVan.BL
                         var varyasyonDegeri = eslestirmeAraclari.Varyant.Ozellikler.FirstOrDefault(q => q.OzellikID == eslestirme.SecenekID);
                         if (varyasyonDegeri != null)
                         {
-                            var trek = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.FirstOrDefault(q => q.attribute.id == eslestirme.OmniID);
+                            var trek = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.FirstOrDefault(q => q.attribute.id.ToString() == eslestirme.OmniID);
                             if (trek != null)
                             {
                                 //daha önceden bu özellik aktarıldıysa, aynı degerler esleştirildiyse, bugün nekadar ürün aktarılırsa aktarılsın, bunlar direkt efektif edilecek
@@ -252,7 +252,7 @@ namespace SoldeVan.BL
                             {
                                 donecek.Sonuc = eslestirme.DefaultDeger;
                                 donecek.IsDefaultValue = true;
-                                var attributeCategory = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.FirstOrDefault(q => q.attribute.id == eslestirme.OmniID);
+                                var attributeCategory = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.FirstOrDefault(q => q.attribute.id.ToString() == eslestirme.OmniID);
                                 if (attributeCategory != null)
                                 {
                                     var attributeValue = attributeCategory.attributeValues.FirstOrDefault(q => q.name.ToLower() == eslestirme.DefaultDeger.ToLower());
@@ -296,7 +296,7 @@ namespace SoldeVan.BL
                                     donecek.Sonuc = eslestirme.DefaultDeger;
                                     donecek.IsDefaultValue = true;
 
-                                    var attributeCategory = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.FirstOrDefault(q => q.attribute.id == eslestirme.OmniID);
+                                    var attributeCategory = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.FirstOrDefault(q => q.attribute.id.ToString() == eslestirme.OmniID);
 
                                     if (attributeCategory != null)
                                     {

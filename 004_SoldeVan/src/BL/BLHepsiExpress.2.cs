@@ -38,8 +38,7 @@ namespace SoldeVan.BL
                 {
                     responseText = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
                 }
-                LogIslemleri.LogKaydet(new LogIslemleri.LogModel
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = "HepsiExpressListingUpdate",
                     Message = "HepsiExpress listeleme güncelleme hatası: " + responseText + " - " + ex.Message,
                     IsError = true,

@@ -73,7 +73,7 @@ namespace SoldeVan.BL
                 Firsat = -1,
                 Indirimli = -1,
                 Vitrin = -1,
-                KategoriID = p.CalderelKategoriID.ToInt(),
+                KategoriID = p.CalderelKategoriID,
                 MarkaID = Convert.ToInt32(filtreModel.MarkaID),
             };
             // Each date or stock bound narrows the product query only when the caller supplied it.
@@ -1246,7 +1246,7 @@ namespace SoldeVan.BL
                         sonuc.Add(new UrunAktarimLogModel()
                         {
                             Basarili = true,
-                            StokAdet = p.stock.count.ToInt(),
+                            StokAdet = p.stock.count,
                             IndirimliFiyat = p.salesPrice.value,
                             StokKod = p.stockCode,
                             IslemTarih = DateTime.Now,
@@ -1260,7 +1260,7 @@ namespace SoldeVan.BL
                         sonuc.Add(new UrunAktarimLogModel()
                         {
                             Basarili = true,
-                            StokAdet = p.stock.count.ToInt(),
+                            StokAdet = p.stock.count,
                             IndirimliFiyat = p.salesPrice.value,
                             UrunID = sonucInt,
                             IslemTarih = DateTime.Now,
@@ -1279,7 +1279,7 @@ namespace SoldeVan.BL
                         {
                             Basarili = false,
                             HataMesaj = response.Content,
-                            StokAdet = p.stock.count.ToInt(),
+                            StokAdet = p.stock.count,
                             IndirimliFiyat = p.salesPrice.value,
                             StokKod = p.stockCode,
                             IslemTarih = DateTime.Now,
@@ -1295,7 +1295,7 @@ namespace SoldeVan.BL
                         {
                             Basarili = false,
                             HataMesaj = response.Content,
-                            StokAdet = p.stock.count.ToInt(),
+                            StokAdet = p.stock.count,
                             IndirimliFiyat = p.salesPrice.value,
                             UrunID = sonucInt,
                             IslemTarih = DateTime.Now,
@@ -1531,8 +1531,7 @@ namespace SoldeVan.BL
             }
             else
             {
-                new DBLocalProcess().HataLogKaydet(new HataLoglari()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(286393),
                     IsError = true,
                     Message = response.Content,
@@ -1565,8 +1564,7 @@ namespace SoldeVan.BL
             }
             else
             {
-                new DBLocalProcess().HataLogKaydet(new HataLoglari()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(286467),
                     IsError = true,
                     Message = response.Content,
@@ -1596,8 +1594,7 @@ namespace SoldeVan.BL
             }
             else
             {
-                new DBLocalProcess().HataLogKaydet(new HataLoglari()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(286549),
                     IsError = true,
                     Message = response.Content,
@@ -1627,8 +1624,7 @@ namespace SoldeVan.BL
             }
             else
             {
-                new DBLocalProcess().HataLogKaydet(new HataLoglari()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(286631),
                     IsError = true,
                     Message = response.Content,
@@ -1678,8 +1674,7 @@ namespace SoldeVan.BL
                 }
                 else
                 {
-                    new DBLocalProcess().HataLogKaydet(new HataLoglari()
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(286734),
                         IsError = true,
                         Message = response.Content,
@@ -1776,8 +1771,7 @@ namespace SoldeVan.BL
                 }
                 else
                 {
-                    new DBLocalProcess().HataLogKaydet(new HataLoglari()
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(286977),
                         IsError = true,
                         Message = response.Content,
@@ -1853,8 +1847,7 @@ namespace SoldeVan.BL
                     }
                     else
                     {
-                        new DBLocalProcess().HataLogKaydet(new HataLoglari()
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                             Code = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(287153),
                             IsError = true,
                             Message = response.Content,
@@ -1906,8 +1899,7 @@ namespace SoldeVan.BL
                 }
                 else
                 {
-                    new DBLocalProcess().HataLogKaydet(new HataLoglari()
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(287259),
                         IsError = true,
                         Message = response.Content,
@@ -1959,8 +1951,7 @@ namespace SoldeVan.BL
             }
             else
             {
-                new DBLocalProcess().HataLogKaydet(new HataLoglari()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(286549),
                     IsError = true,
                     Message = response.Content,

@@ -478,7 +478,7 @@ namespace SoldeVan.BL
                                 }
                                 if (!string.IsNullOrEmpty(omniID))
                                 {
-                                    Eslestirmeler_Deger nd3 = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _dd) => _dd.CalderelID == omniID);
+                                    Eslestirmeler_Deger nd3 = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _dd) => _dd.CalderelID.ToString() == omniID);
                                     
                                     if (nd3 != null)
                                     {

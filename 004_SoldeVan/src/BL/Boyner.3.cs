@@ -20,7 +20,7 @@ namespace SoldeVan.BL
             // isCampaign is false, campaign items get no stock or price update.
             var campaignPro = Helper.GetCampaignProducts();
             List<UrunAktarimLogModel> loglar = new List<UrunAktarimLogModel>();
-            Statik.SetDurumOtoUrunDurum(entegrasyonTipi, "Boyner Ürünleri Gönderilmeye Hazırlanıyor...");
+            Statik.SetDurumOtoUrunDurum(EntegrasyonTipi, "Boyner Ürünleri Gönderilmeye Hazırlanıyor...");
             if (doviz == null)
             {
                 doviz = Statik.GetParaBirimleri(false);
@@ -37,7 +37,7 @@ namespace SoldeVan.BL
                 sayici++;
                 Statik.SetProductTransferStatus(new ProductStatusReport
                 {
-                    Platform = entegrasyonTipi,
+                    Platform = EntegrasyonTipi,
                     DoProccess = $"İşlem Sayısı : {urunler.Count} / {sayici}",
                     DoTotalCount = $"{urunler.Count} / {sayici}",
                     DoPercent = Convert.ToInt32((100 * (sayici + 1)) / urunler.Count)
@@ -89,7 +89,7 @@ namespace SoldeVan.BL
                                 StokAdet = 0,
                                 AktarimTip = AktarimTip.Stok,
                                 Platform = "Muhasebe",
-                                PlatformTip = entegrasyonTipi,
+                                PlatformTip = EntegrasyonTipi,
                                 IslemTarih = DateTime.Now,
                                 HataMesaj = "Kampanyalı Ürüne Stok gönderilmeyeceği için işlem yapılmadı",
                                 Basarili = false
@@ -159,7 +159,7 @@ namespace SoldeVan.BL
                         StokAdet = stokAdet,
                         AktarimTip = AktarimTip.Stok,
                         Platform = "Muhasebe",
-                        PlatformTip = entegrasyonTipi,
+                        PlatformTip = EntegrasyonTipi,
                         IslemTarih = DateTime.Now
                     };
 

@@ -159,7 +159,11 @@ namespace SoldeVan.BL
                                 IslemTarih = Convert.ToDateTime(dr["IslemTarih"]),
                                 AktarimDurum = Convert.ToInt32(dr["AktarimDurum"]),
                                 Aciklama = dr["Aciklama"].ToString(),
-                                RabbitData = dr["RabbitData"].ToString()
+                                RabbitData = dr["RabbitData"].ToString(),
+                                CalderelSiparisID = Convert.ToInt32(dr["CalderelSiparisID"]),
+                                PaketNo = dr["PaketNo"].ToString(),
+                                PlatformRequest = dr["PlatformRequest"].ToString(),
+                                PlatformResponse = dr["PlatformResponse"].ToString()
                             });
                         }
                     }
@@ -169,12 +173,12 @@ namespace SoldeVan.BL
 
             public static void Ekle(DLAktarilanSiparisler kayit)
             {
-                Yaz("INSERT INTO AktarilanSiparisler (SiparisNo, IslemTipi, PlatformTipi, PlatformTanim, IslemTarih, AktarimDurum, Aciklama, RabbitData) VALUES (@SiparisNo, @IslemTipi, @PlatformTipi, @PlatformTanim, @IslemTarih, @AktarimDurum, @Aciklama, @RabbitData)", kayit);
+                Yaz("INSERT INTO AktarilanSiparisler (SiparisNo, IslemTipi, PlatformTipi, PlatformTanim, IslemTarih, AktarimDurum, Aciklama, RabbitData, CalderelSiparisID, PaketNo, PlatformRequest, PlatformResponse) VALUES (@SiparisNo, @IslemTipi, @PlatformTipi, @PlatformTanim, @IslemTarih, @AktarimDurum, @Aciklama, @RabbitData, @CalderelSiparisID, @PaketNo, @PlatformRequest, @PlatformResponse)", kayit);
             }
 
             public static void Guncelle(DLAktarilanSiparisler kayit)
             {
-                Yaz("UPDATE AktarilanSiparisler SET SiparisNo = @SiparisNo, IslemTipi = @IslemTipi, PlatformTipi = @PlatformTipi, PlatformTanim = @PlatformTanim, IslemTarih = @IslemTarih, AktarimDurum = @AktarimDurum, Aciklama = @Aciklama, RabbitData = @RabbitData WHERE ID = @ID", kayit);
+                Yaz("UPDATE AktarilanSiparisler SET SiparisNo = @SiparisNo, IslemTipi = @IslemTipi, PlatformTipi = @PlatformTipi, PlatformTanim = @PlatformTanim, IslemTarih = @IslemTarih, AktarimDurum = @AktarimDurum, Aciklama = @Aciklama, RabbitData = @RabbitData, CalderelSiparisID = @CalderelSiparisID, PaketNo = @PaketNo, PlatformRequest = @PlatformRequest, PlatformResponse = @PlatformResponse WHERE ID = @ID", kayit);
             }
 
             private static void Yaz(string sql, DLAktarilanSiparisler kayit)
@@ -191,6 +195,10 @@ namespace SoldeVan.BL
                     cmd.Parameters.Add("@AktarimDurum", DbType.Int32).Value = kayit.AktarimDurum;
                     cmd.Parameters.Add("@Aciklama", DbType.String).Value = (object)kayit.Aciklama ?? DBNull.Value;
                     cmd.Parameters.Add("@RabbitData", DbType.String).Value = (object)kayit.RabbitData ?? DBNull.Value;
+                    cmd.Parameters.Add("@CalderelSiparisID", DbType.Int32).Value = kayit.CalderelSiparisID;
+                    cmd.Parameters.Add("@PaketNo", DbType.String).Value = (object)kayit.PaketNo ?? DBNull.Value;
+                    cmd.Parameters.Add("@PlatformRequest", DbType.String).Value = (object)kayit.PlatformRequest ?? DBNull.Value;
+                    cmd.Parameters.Add("@PlatformResponse", DbType.String).Value = (object)kayit.PlatformResponse ?? DBNull.Value;
                     con.Open();
                     cmd.ExecuteNonQuery();
                 }
@@ -270,5 +278,9 @@ namespace SoldeVan.BL
         public int AktarimDurum { get; set; }
         public string Aciklama { get; set; }
         public string RabbitData { get; set; }
+        public int CalderelSiparisID { get; set; }
+        public string PaketNo { get; set; }
+        public string PlatformRequest { get; set; }
+        public string PlatformResponse { get; set; }
     }
 }

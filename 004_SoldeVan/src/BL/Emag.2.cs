@@ -104,13 +104,13 @@ namespace SoldeVan.BL
                         }
                         catch (Exception hata)
                         {
-                            MesajServisi.MesajYolla(new MesajServisi.MesajModel() { IsError = true, Code = "998", Message = hata.Message, Pazaryeri = Statik.GetStringValue2(platform) });
+                            SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { IsError = true, Code = "998", Message = hata.Message, Pazaryeri = Statik.GetStringValue2(platform) });
                         }
                         // An error reply stops the remaining statuses for this page. The check
                         // after the status loop then ends paging as well.
                         if (croot.isError)
                         {
-                            MesajServisi.MesajYolla(new MesajServisi.MesajModel() { IsError = true, Code = "998", Message = response.Content, Pazaryeri = Statik.GetStringValue2(platform) });
+                            SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { IsError = true, Code = "998", Message = response.Content, Pazaryeri = Statik.GetStringValue2(platform) });
                             break;
                         }
 
@@ -206,7 +206,7 @@ namespace SoldeVan.BL
                     {
                         // A non-OK HTTP status reports the response body and abandons the
                         // remaining statuses for this page.
-                        MesajServisi.MesajYolla(new MesajServisi.MesajModel() { IsError = true, Code = "998", Message = response.Content, Pazaryeri = Statik.GetStringValue2(platform) });
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { IsError = true, Code = "998", Message = response.Content, Pazaryeri = Statik.GetStringValue2(platform) });
                         break;
                     }
                 }
@@ -221,7 +221,7 @@ namespace SoldeVan.BL
 
             stopwatch.Stop();
             // The elapsed time is truncated to whole seconds. A run of 2.9 s is reported as 2.
-            MesajServisi.SureMesajYolla(new MesajServisi.SureMesajModel { Code = "11", Message = packages.Count + " kayıt getirildi.", SureSaniye = (long)stopwatch.Elapsed.TotalSeconds });
+            SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "11", Message = packages.Count + " kayıt getirildi.", SureSaniye = (long)stopwatch.Elapsed.TotalSeconds });
             return packages;
         }
         #endregion
@@ -290,7 +290,7 @@ namespace SoldeVan.BL
                         catch (Exception hata)
                         {
                             // Unlike in SiparisGetir, this message carries no marketplace name.
-                            MesajServisi.MesajYolla(new MesajServisi.MesajModel() { IsError = true, Code = "998", Message = hata.Message });
+                            SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { IsError = true, Code = "998", Message = hata.Message });
                         }
 
 
@@ -317,7 +317,7 @@ namespace SoldeVan.BL
                     }
                     else
                     {
-                        MesajServisi.MesajYolla(new MesajServisi.MesajModel() { IsError = true, Code = "-9998", Message = response.Content });
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { IsError = true, Code = "-9998", Message = response.Content });
                         // Stops the remaining statuses for this page. Paging then continues or
                         // ends according to croot as it stands.
                         break;
@@ -413,8 +413,7 @@ namespace SoldeVan.BL
                 }
                 else if (croot.isError)
                 {
-                    MesajServisi.MesajYolla(new MesajServisi.MesajModel()
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         IsError = true,
                         Code = "-991",
                         Message = croot.messages.FirstOrDefault() != null ? croot.messages.FirstOrDefault().ToString() : "",

@@ -469,7 +469,7 @@ namespace SoldeVan.BL
 
                                                     if (teknikOzellik != null && teknikDeger != null)
                                                     {
-                                                        var deger = secenek.DegerlerList.Where(p => p.CalderelID == teknikDeger.ID.ToString()).FirstOrDefault();
+                                                        var deger = secenek.DegerlerList.Where(p => p.CalderelID.ToString() == teknikDeger.ID.ToString()).FirstOrDefault();
 
                                                         if (deger != null)
                                                         {

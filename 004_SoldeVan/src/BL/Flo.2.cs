@@ -581,7 +581,7 @@ namespace SoldeVan.BL
                             // exist in the shop's lists. Attribute and value then match by name
                             // first, with the integration code as the fallback.
                             var eslestirilmisWebOzellik = eslestirmeAraclari.CalderelTeknikDetayOzellik.Where(q => q.ID == tOZellik.OzellikID).FirstOrDefault();
-                            var eslestirilmisWebOzellikDeger = eslestirmeAraclari.CalderelTeknikDetayDeger.Where(q => q.ID == tOZellik.Deger).FirstOrDefault();
+                            var eslestirilmisWebOzellikDeger = eslestirmeAraclari.CalderelTeknikDetayDeger.Where(q => q.ID.ToString() == tOZellik.Tanim).FirstOrDefault();
                             if (eslestirilmisWebOzellik != null && eslestirilmisWebOzellikDeger != null)
                             {
                                 var categoryAttribute = eslestirmeAraclari.FloKategoriOzellikler.categoryAttributes.Where(q => q.attribute.name == eslestirilmisWebOzellik.Tanim).FirstOrDefault();

@@ -531,12 +531,12 @@ namespace SoldeVan.BL
                     {
                         // A page that cannot be parsed, or a non-OK response, is logged with code
                         // UC3 and skipped, and the loop continues with the previous page count.
-                        AddLog(new LogModel() { Code = "UC3", IsError = true, ErrorException = ex, Message = response.Content, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.flo) });
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "UC3", IsError = true, ErrorException = ex, Message = response.Content, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.flo) });
                     }
                 }
                 else
                 {
-                    AddLog(new LogModel() { Code = "UC3", IsError = true, ErrorException = null, Message = response.Content, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.flo) });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "UC3", IsError = true, ErrorException = null, Message = response.Content, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.flo) });
                 }
 
             }

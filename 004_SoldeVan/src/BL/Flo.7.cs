@@ -96,14 +96,14 @@ namespace SoldeVan.BL
                                 // A technical detail's value is translated through the mapping's
                                 // value list. Failing that, it is looked up among the known
                                 // technical detail values by name.
-                                var enumTranslationDeger = eslestirme.DegerlerList.Where(a => a.FirmaDeger == productTechnicalAttribute.Deger).FirstOrDefault();
+                                var enumTranslationDeger = eslestirme.DegerlerList.Where(a => a.FirmaDeger == productTechnicalAttribute.Tanim).FirstOrDefault();
                                 if (enumTranslationDeger != null)
                                 {
                                     result.Sonuc = enumTranslationDeger.OmniID;
                                 }
                                 else
                                 {
-                                    var multiSelectTextValueSelectOption = eslestirmeAraclari.CalderelTeknikDetayDeger.Where(a => a.Tanim == productTechnicalAttribute.Deger).FirstOrDefault();
+                                    var multiSelectTextValueSelectOption = eslestirmeAraclari.CalderelTeknikDetayDeger.Where(a => a.Tanim == productTechnicalAttribute.Tanim).FirstOrDefault();
                                     if (multiSelectTextValueSelectOption != null)
                                     {
                                         result.Sonuc = multiSelectTextValueSelectOption.Tanim;

@@ -63,7 +63,7 @@ namespace SoldeVan.BL
 
             // Each value from 1 to 5 switches on a different marketplace flag. Any other value
             // sets none of them, so the selection is not narrowed by marketplace.
-            switch (FR.FRMarketPlaceAktif)
+            switch (AyarlarTablosuCEK.FRMarketPlaceAktif)
             {
                 case 1:
                     urunFiltre.MarketPlaceAktif = true;
@@ -180,7 +180,7 @@ namespace SoldeVan.BL
                         var skuId = "";
                         // Mode 6 uses the trimmed stock code as the sku ID. Every other mode uses
                         // the variant ID.
-                        switch (FR.FRUrunKodunuBuradanAktar)
+                        switch (AyarlarTablosuCEK.FRUrunKodunuBuradanAktar)
                         {
                             case 0:
                                 skuId = varyasyon.ID.ToString();
@@ -242,7 +242,7 @@ namespace SoldeVan.BL
 
                         // Stock is converted to an int, which rounds to the nearest value. Zero
                         // stock sends OUT_OF_STOCK with a lead time of 0.
-                        int stockQuantity = Convert.ToInt32(Helper.StokAdediBul(varyasyon, FR.FREksiStokAdediMarketPlaceGrupdanAktar, FR.FRMarketPlaceAktif, FR.FREksiStokAdedi));
+                        int stockQuantity = Convert.ToInt32(Helper.StokAdediBul(varyasyon, AyarlarTablosuCEK.FREksiStokAdediMarketPlaceGrupdanAktar, AyarlarTablosuCEK.FRMarketPlaceAktif, AyarlarTablosuCEK.FREksiStokAdedi));
                         sku.supplyInfo = new FruugoProducts.SupplyInfo()
                         {
                             stockStatus = stockQuantity == 0 ? "OUT_OF_STOCK" : "IN_STOCK",
@@ -271,7 +271,7 @@ namespace SoldeVan.BL
                         // yet. KomisyonTipDegerBul fills in both the type and the VAT through the
                         // ref parameters.
                         KomisyonTip tipi = (KomisyonTip)(-1);
-                        Helper.KomisyonTipDegerBul(varyasyon, FR.FRKomisyonMarketPlaceGrupdanAktar, FR.FRMarketPlaceAktif, FR.FRKomisyonTipi, FR.FRKomisyonDegeri.ToDouble(),
+                        Helper.KomisyonTipDegerBul(varyasyon, AyarlarTablosuCEK.FRKomisyonMarketPlaceGrupdanAktar, AyarlarTablosuCEK.FRMarketPlaceAktif, AyarlarTablosuCEK.FRKomisyonTipi, AyarlarTablosuCEK.FRKomisyonDegeri.ToDouble(),
                              ref tipi,
                              ref kdv);
 
@@ -279,13 +279,13 @@ namespace SoldeVan.BL
                         // the currency rate or to the raw price.
                         if (FR.KomisyonHesaplaTLSonrasi)
                         {
-                            geciciIndirimli = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(varyasyon, FR.FRIndirimliFiyat), tipi, kdv);
-                            geciciFiyat = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(varyasyon, FR.FRFiyatTuru), tipi, kdv);
+                            geciciIndirimli = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(varyasyon, AyarlarTablosuCEK.FRIndirimliFiyat), tipi, kdv);
+                            geciciFiyat = Extends.KomisyonHesaplaTLSonrasi(pb.Kur, FiyatTuruHesapla(varyasyon, AyarlarTablosuCEK.FRFiyatTuru), tipi, kdv);
                         }
                         else
                         {
-                            geciciIndirimli = Extends.KomisyonHesapla(FiyatTuruHesapla(varyasyon, FR.FRIndirimliFiyat), tipi, kdv);
-                            geciciFiyat = Extends.KomisyonHesapla(FiyatTuruHesapla(varyasyon, FR.FRFiyatTuru), tipi, kdv);
+                            geciciIndirimli = Extends.KomisyonHesapla(FiyatTuruHesapla(varyasyon, AyarlarTablosuCEK.FRIndirimliFiyat), tipi, kdv);
+                            geciciFiyat = Extends.KomisyonHesapla(FiyatTuruHesapla(varyasyon, AyarlarTablosuCEK.FRFiyatTuru), tipi, kdv);
                         }
 
                         // Prices are rounded to 2 decimals before the zero check. A discounted

@@ -97,11 +97,11 @@ namespace SoldeVan.BL
             List<UrunKarti> CalderelUrunList = CalderelServis.SelectUrun(filter);
             // The local copy of marketplace products is filled from the marketplace once if it is
             // empty, then read again.
-            LocalDbUrunler = PlatformUrun.Sec(new PlatformUrunFiltreModel { PlatformTipi = PlatformTipi });
+            LocalDbUrunler = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = PlatformTipi });
             if (LocalDbUrunler.Count == 0)
             {
                 LocalDbUrunGuncelle();
-                LocalDbUrunler = PlatformUrun.Sec(new PlatformUrunFiltreModel { PlatformTipi = PlatformTipi });
+                LocalDbUrunler = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = PlatformTipi });
             }
             BarkodDuplicateProductDictionary = new Dictionary<string, int>();
             // Counts how many variants across all fetched product cards share each barcode. Only
@@ -813,7 +813,7 @@ namespace SoldeVan.BL
                                 platformUrun.PlatformStokAdet = StokAdet;
                                 platformUrun.PlatformListeFiyat = ListeFiyat;
                                 platformUrun.PlatformSatisFiyat = SatisFiyati;
-                                PlatformUrun.Update(platformUrun);
+                                DBIslemleri.PlatformUrun.Update(platformUrun);
                             }
 
                             // Entries start as successful. They keep that state unless a batch
@@ -851,7 +851,7 @@ namespace SoldeVan.BL
                 UpdateInventoryProductRequest olusturulacakProduct00 = new UpdateInventoryProductRequest();
                 olusturulacakProduct00.items = new List<UpdateInventoryProductModel>();
 
-                var LocalDbUrunlerNew = PlatformUrun.Sec(new PlatformUrunFiltreModel { PlatformTipi = PlatformTipi });
+                var LocalDbUrunlerNew = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = PlatformTipi });
 
                 for (int i2 = 0; i2 < cdosyaIslem; i2++)
                 {
@@ -1092,14 +1092,14 @@ namespace SoldeVan.BL
         /// </summary>
         public void LocalDbUrunGuncelle()
         {
-            PlatformUrun.DeletByPlatformID(EntegrasyonTipi.idefix, false);
+            DBIslemleri.PlatformUrun.DeletByPlatformID(EntegrasyonTipi.idefix, false);
             try
             {
                 var idefixProducts = GetProducts();
 
                 foreach (var product in idefixProducts.products)
                 {
-                    PlatformUrun.Ekle(new PlatformUrunModel
+                    DBIslemleri.PlatformUrun.Ekle(new PlatformUrunModel
                     {
                         PlatformTipi = EntegrasyonTipi.idefix,
                         PlatformListeFiyat = product.comparePrice,

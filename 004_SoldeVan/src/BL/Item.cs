@@ -1,3 +1,5 @@
+using System;
+
 namespace SoldeVan.BL
 {
     /// <summary>
@@ -19,6 +21,12 @@ namespace SoldeVan.BL
         public string merchantSKU { get; set; }
         public string packageNumber { get; set; }
         public string barcode { get; set; }
+        public string merchantId { get; set; }
+        public string sku { get; set; }
+        public DateTime orderDate { get; set; }
+        public MarketPlace.Model.SSPrice unitPrice { get; set; }
+        public Invoice invoice { get; set; }
+        public Address shippingAddress { get; set; }
     }
 
     public class MerchantDiscount

@@ -103,7 +103,7 @@ namespace SoldeVan.BL
 			List<UrunKarti> urunler = CalderelServis.SelectUrun(urunFiltre);
 			List<PlatformUrunModel> platformUrunList = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel
 			{
-				PlatformTipi = PlatformTipi
+				PlatformTipi = entegrasyonTipi
 			});
 			// An empty local platform table is refreshed once and read again.
 			if (platformUrunList.Count == 0)
@@ -111,7 +111,7 @@ namespace SoldeVan.BL
 				LocalDbUrunGuncelle();
 				platformUrunList = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel
 				{
-					PlatformTipi = PlatformTipi
+					PlatformTipi = entegrasyonTipi
 				});
 			}
 			Dictionary<string, int> tekrarlananSkular = new Dictionary<string, int>();
@@ -133,7 +133,7 @@ namespace SoldeVan.BL
 			List<UrunAktarimLogModel> adetFazlaSkuLogList = new List<UrunAktarimLogModel>();
 			if (urunler.Count > 0)
 			{
-				List<Eslestirmeler_Secenek> secenekler = DBLocal.SelectEslestirmeSecenek(PlatformTipi, "", eslestirme.CalderelKategoriID, true, 0, "", 0, true, null);
+				List<Eslestirmeler_Secenek> secenekler = DBLocal.SelectEslestirmeSecenek(entegrasyonTipi, "", eslestirme.CalderelKategoriID, true, 0, "", 0, true, null);
 				CreateProductRequest createProductRequest = new CreateProductRequest();
 				createProductRequest.supplierid = Convert.ToInt32(ayar.LcwAyar.SupplierId);
 				Category category = new Category();
@@ -180,7 +180,7 @@ namespace SoldeVan.BL
 							HataMesaj = "Marka eşleştirilmediği için ürün aktarımı yapılamadı.",
 							AktarimTip = AktarimTip.Fiyat,
 							Platform = "LC Waikiki",
-							PlatformTip = PlatformTipi,
+							PlatformTip = entegrasyonTipi,
 							IslemTarih = DateTime.Now,
 							EslestirmeAdi = eslestirme.Tanim,
 							EslestirmeID = eslestirme.ID,
@@ -203,7 +203,7 @@ namespace SoldeVan.BL
 							HataMesaj = "Stok kodu boş olan ürünler aktarılamaz.",
 							AktarimTip = AktarimTip.Fiyat,
 							Platform = "LC Waikiki",
-							PlatformTip = PlatformTipi,
+							PlatformTip = entegrasyonTipi,
 							IslemTarih = DateTime.Now,
 							EslestirmeAdi = eslestirme.Tanim,
 							EslestirmeID = eslestirme.ID,
@@ -255,7 +255,7 @@ namespace SoldeVan.BL
 							HataMesaj = "Ürün eşleştirme alanı boş. Lütfen ürünürü kontrol edin.",
 							AktarimTip = AktarimTip.Fiyat,
 							Platform = "LC Waikiki",
-							PlatformTip = PlatformTipi,
+							PlatformTip = entegrasyonTipi,
 							IslemTarih = DateTime.Now,
 							EslestirmeAdi = eslestirme.Tanim,
 							EslestirmeID = eslestirme.ID,
@@ -363,7 +363,7 @@ namespace SoldeVan.BL
 								HataMesaj = "LC Waikiki SKU:" + barkod + " kodu birden fazla defa kullanıldığı için aktarım yapılamadı. SKU kopya adeti:" + keyValuePair.Value.ToString() + " Lütfen ürünleri kontrol edin.",
 								AktarimTip = AktarimTip.Fiyat,
 								Platform = "LC Waikiki",
-								PlatformTip = PlatformTipi,
+								PlatformTip = entegrasyonTipi,
 								IslemTarih = DateTime.Now,
 								EslestirmeAdi = eslestirme.Tanim,
 								EslestirmeID = eslestirme.ID,
@@ -454,7 +454,7 @@ namespace SoldeVan.BL
 										HataMesaj = "Stok güncellendi. Başarılı olarak set edildi.",
 										AktarimTip = AktarimTip.Fiyat,
 										Platform = "LC Waikiki",
-										PlatformTip = PlatformTipi,
+										PlatformTip = entegrasyonTipi,
 										IslemTarih = DateTime.Now,
 										EslestirmeAdi = eslestirme.Tanim,
 										EslestirmeID = eslestirme.ID,
@@ -669,7 +669,7 @@ namespace SoldeVan.BL
 									HataMesaj = string.Join(", ", eksikOzellikler.Distinct()) + " özellik(leri) eleştirme işlemi yapılmadığından dolayı, ürün gönderilemedi.",
 									AktarimTip = AktarimTip.HataliUrun,
 									Platform = "LC Waikiki",
-									PlatformTip = PlatformTipi,
+									PlatformTip = entegrasyonTipi,
 									IslemTarih = DateTime.Now,
 									EslestirmeAdi = eslestirme.Tanim,
 									EslestirmeID = eslestirme.ID,
@@ -754,7 +754,7 @@ namespace SoldeVan.BL
 										HataMesaj = "Ürüne ait resim bilgisi olmadığı için aktarım yapılamadı.",
 										AktarimTip = ((lcWaikikiProduct == null) ? AktarimTip.Fiyat : AktarimTip.HataliUrun),
 										Platform = "LC Waikiki",
-										PlatformTip = PlatformTipi,
+										PlatformTip = entegrasyonTipi,
 										IslemTarih = DateTime.Now,
 										EslestirmeAdi = eslestirme.Tanim,
 										EslestirmeID = eslestirme.ID,
@@ -802,7 +802,7 @@ namespace SoldeVan.BL
 							HataMesaj = "Barkod tam sayı olmalı.",
 							AktarimTip = AktarimTip.Fiyat,
 							Platform = "LC Waikiki",
-							PlatformTip = PlatformTipi,
+							PlatformTip = entegrasyonTipi,
 							IslemTarih = DateTime.Now,
 							EslestirmeAdi = eslestirme.Tanim,
 							EslestirmeID = eslestirme.ID,

@@ -116,8 +116,7 @@ namespace SoldeVan.BL
                     }
                     catch (Exception ex)
                     {
-                        Statik.cHataKaydet(new BLHataKaydet()
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                             Code = "Hata3",
                             IsError = true,
                             ErrorException = ex,
@@ -233,8 +232,7 @@ namespace SoldeVan.BL
             // setting a token. Callers carry on to their requests afterwards.
             if (this.token == null || this.token.access_token == null)
             {
-                Statik.cHataKaydet(new BLHataKaydet()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = "Hata999",
                     IsError = true,
                     Message = "Token bulunamadı ! Kullanıcı Adı, Şifre ve Api Key bilgilerini kontrol ediniz.",
@@ -297,8 +295,7 @@ namespace SoldeVan.BL
                             continue;
                         }
                     default:
-                        Statik.cHataKaydet(new BLHataKaydet()
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                             Code = "Bilgi Marka Alım",
                             IsError = true,
                             Message = p.Content,
@@ -339,8 +336,7 @@ namespace SoldeVan.BL
                         page++;
                         continue;
                     default:
-                        Statik.cHataKaydet(new BLHataKaydet()
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                             Code = "Bilgi Marka Alım",
                             IsError = true,
                             Message = p.Content,
@@ -381,8 +377,7 @@ namespace SoldeVan.BL
                         page++;
                         continue;
                     default:
-                        Statik.cHataKaydet(new BLHataKaydet()
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                             Code = "Kategori Detay Alım",
                             IsError = true,
                             Message = p.Content,
@@ -420,7 +415,7 @@ namespace SoldeVan.BL
                         if (attr.data == null || attr.data?.Count == 0) break;
                         // categoryId is compared as a string, so it must match the server value
                         // exactly, with no trimming or case folding.
-                        List<GetCategoryAttribute> t = attr.data.Where(x => x.categoryId == categoryId).ToList();
+                        List<GetCategoryAttribute> t = attr.data.Where(x => x.categoryId.ToString() == categoryId).ToList();
                         if (t != null && t.Count > 0)
                         {
                             attrList.AddRange(t[0].categoryAttributes);
@@ -428,8 +423,7 @@ namespace SoldeVan.BL
                         dPage++;
                         continue;
                     default:
-                        Statik.cHataKaydet(new BLHataKaydet()
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                             Code = "Özellik Detay Alım",
                             IsError = true,
                             Message = p.Content,
@@ -461,8 +455,7 @@ namespace SoldeVan.BL
                     if (attr.data.Count > 0) attrValuesList.AddRange(attr.data);
                     break;
                 default:
-                    Statik.cHataKaydet(new BLHataKaydet()
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = "Özellik Detay Alım",
                         IsError = true,
                         Message = p.Content,
@@ -500,8 +493,7 @@ namespace SoldeVan.BL
                         page++;
                         continue;
                     default:
-                        Statik.cHataKaydet(new BLHataKaydet()
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                             Code = "Hata4",
                             IsError = true,
                             Message = p.Content,

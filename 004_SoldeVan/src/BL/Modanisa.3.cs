@@ -24,7 +24,7 @@ namespace SoldeVan.BL
             List<CampaignModels.CampaignProductRequestModel> productCampaigns = Helper.GetCampaignProducts();
             List<UrunAktarimLogModel> urunAktarimLogs = new List<UrunAktarimLogModel>();
             var setID = Extends.GetNewGuid();
-            Statik.SetDurumOtoUrunDurum(EntegrasyonTipi.Modanisa, MLanguage.Get(338387));
+            Statik.SetDurumOtoUrunDurum(EntegrasyonTipi.Modanisa, Helper.Lang(338387));
             var StokFiyatGuncelleRequestDatas = new List<StokFiyatGuncelleRequestData>();
             #region Ürün İlişkilendirme
             try
@@ -47,10 +47,10 @@ namespace SoldeVan.BL
                                 IndirimliFiyat = 0,
                                 StokAdet = 0,
                                 AktarimTip = AktarimTip.StokFiyat,
-                                Platform = MLanguage.Get(77756),
+                                Platform = Helper.Lang(77756),
                                 PlatformTip = EntegrasyonTipi.Modanisa,
                                 IslemTarih = DateTime.Now,
-                                HataMesaj = MLanguage.Get(254634),
+                                HataMesaj = Helper.Lang(254634),
                                 Basarili = false
                             });
                             continue;
@@ -76,7 +76,7 @@ namespace SoldeVan.BL
                     {
                         pb = new ParaBirimi()
                         {
-                            Tanim = MLanguage.Get(31795),//TL
+                            Tanim = Helper.Lang(31795),//TL
                             Kur = 1
                         };
                     }
@@ -153,15 +153,15 @@ namespace SoldeVan.BL
                         doCount++;
                         percent += percentStep;
                         productRequestLimit.Add(StokFiyatGuncelleRequestDatas[orderNo]);
-                        var durum = StokFiyatGuncelleRequestDatas.Count.ToString() + MLanguage.Get(31896) + doCount.ToString();
-                        Statik.SetDurumOtoUrunDurum(EntegrasyonTipi.Modanisa, MLanguage.Get(338460) + durum);
+                        var durum = StokFiyatGuncelleRequestDatas.Count.ToString() + Helper.Lang(31896) + doCount.ToString();
+                        Statik.SetDurumOtoUrunDurum(EntegrasyonTipi.Modanisa, Helper.Lang(338460) + durum);
                         // DoPercent uses integer arithmetic, e.g. orderNo 49 of 250 gives
                         // 100*50/250 = 20.
                         Statik.SetProductTransferStatus(new ProductStatusReport()
                         {
                             Platform = EntegrasyonTipi.Modanisa,
-                            DoProccess = MLanguage.Get(31962) + StokFiyatGuncelleRequestDatas.Count.ToString() + MLanguage.Get(31896) + doCount.ToString(),
-                            DoTotalCount = StokFiyatGuncelleRequestDatas.Count.ToString() + MLanguage.Get(31896) + doCount.ToString(),
+                            DoProccess = Helper.Lang(31962) + StokFiyatGuncelleRequestDatas.Count.ToString() + Helper.Lang(31896) + doCount.ToString(),
+                            DoTotalCount = StokFiyatGuncelleRequestDatas.Count.ToString() + Helper.Lang(31896) + doCount.ToString(),
                             DoPercent = Convert.ToInt32(100 * (orderNo + 1) / StokFiyatGuncelleRequestDatas.Count)
                         });
                         // The variant is matched back by comparing its ID as a string with
@@ -183,7 +183,7 @@ namespace SoldeVan.BL
                                 IndirimliFiyat = requestData.price.Value,
                                 StokAdet = (int)requestData.quantity.Value,
                                 AktarimTip = AktarimTip.TedarikciFiyat,
-                                Platform = MLanguage.Get(77756),
+                                Platform = Helper.Lang(77756),
                                 PlatformTip = EntegrasyonTipi.Modanisa,
                                 EksiStokAdet = Convert.ToDouble(_ayarlar.ModanisaEksiStokAdedi),
                                 IslemTarih = DateTime.Now,
@@ -200,7 +200,7 @@ namespace SoldeVan.BL
                             IndirimliFiyat = requestData.price.Value,
                             StokAdet = (int)requestData.quantity.Value,
                             AktarimTip = AktarimTip.FiyatStok,
-                            Platform = MLanguage.Get(77756),
+                            Platform = Helper.Lang(77756),
                             PlatformTip = EntegrasyonTipi.Modanisa,
                             EksiStokAdet = Convert.ToDouble(_ayarlar.ModanisaEksiStokAdedi),
                             IslemTarih = DateTime.Now,
@@ -350,7 +350,7 @@ namespace SoldeVan.BL
                 Statik.SetProductTransferStatus(new ProductStatusReport()
                 {
                     Platform = EntegrasyonTipi.Modanisa,
-                    DoProccess = MLanguage.Get(32044) + DateTime.Now.ToString(MLanguage.Get(32095)),
+                    DoProccess = Helper.Lang(32044) + DateTime.Now.ToString(Helper.Lang(32095)),
                     DoPercent = 100
                 });
             }
@@ -360,7 +360,7 @@ namespace SoldeVan.BL
                 Logger.WriteLog(new Logger.LogException
                 {
                     IsError = true,
-                    Code = MLanguage.Get(338541),
+                    Code = Helper.Lang(338541),
                     Message = "",
                     ErrorException = ex,
                     Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Modanisa)

@@ -68,8 +68,7 @@ namespace SoldeVan.BL
                     using (StreamReader sr = new StreamReader(stream, Encoding.UTF8))
                         donenVeri = sr.ReadToEnd();
 
-                Statik.Log_Kaydet(new Log_Kaydet_Model()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = "ExceptionValue",
                     Message = "Hatalı Request - Hata Mesajı : " + donenVeri + "\r\n" + ex.Message,
                     IsError = true,
@@ -109,8 +108,7 @@ namespace SoldeVan.BL
                 }
                 else
                 {
-                    Statik.Log_Kaydet(new Log_Kaydet_Model()
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = "ExceptionValue",
                         Message = "Hatalı Request - Hata Mesajı : " + responseMODANISA.Content,
                         IsError = true,
@@ -126,8 +124,7 @@ namespace SoldeVan.BL
                     using (StreamReader sr = new StreamReader(stream, Encoding.UTF8))
                         donenVeri = sr.ReadToEnd();
 
-                Statik.Log_Kaydet(new Log_Kaydet_Model()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = "ExceptionValue",
                     Message = "Hatalı Request - Hata Mesajı : " + donenVeri + "\r\n" + ex.Message,
                     IsError = true,
@@ -173,8 +170,7 @@ namespace SoldeVan.BL
                 }
                 else
                 {
-                    Statik.Log_Kaydet(new Log_Kaydet_Model()
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = "ExceptionValue",
                         Message = "Hatalı Request - Hata Mesajı : " + responseMODANISA.Content,
                         IsError = true,
@@ -190,8 +186,7 @@ namespace SoldeVan.BL
                     using (StreamReader sr = new StreamReader(stream, Encoding.UTF8))
                         donenVeri = sr.ReadToEnd();
 
-                Statik.Log_Kaydet(new Log_Kaydet_Model()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = "ExceptionValue",
                     Message = "Hatalı Request - Hata Mesajı : " + donenVeri + "\r\n" + ex.Message,
                     IsError = true,

@@ -468,7 +468,7 @@ namespace SoldeVan.BL
                                 // against the same value. Either can be null, and every later
                                 // branch checks for that.
                                 var varModanisaSiparis = DBIslemleri.ModanisaSiparisSec(siparisUrunuGrid.SiparisId, 0, "").FirstOrDefault(s => s.ModanisaProductId == siparisUrunuGrid.CalderelVaryantId);
-                                var ticUrun = siparis.Urunler.FirstOrDefault(s => s.UrunID == siparisUrunuGrid.CalderelVaryantId);
+                                var ticUrun = siparis.Urunler.FirstOrDefault(s => s.UrunID.ToString() == siparisUrunuGrid.CalderelVaryantId);
                                 // A shipped row whose local record was already marked as sent back
                                 // only has that local record deleted. The store order is left
                                 // unchanged and nothing is written to the report for it.

@@ -136,8 +136,7 @@ namespace SoldeVan.BL
                     }
                     else
                     {
-                        IslemKaydi.HataEkle(new IslemKaydi.HataMesaji()
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                             Code = "n11_siparisleri_al",
                             IsError = true,
                             ErrorException = null,
@@ -236,8 +235,7 @@ namespace SoldeVan.BL
 
                 watch.Stop();
 
-                IslemKaydi.SureGonder(new IslemKaydi.SureMesaji()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = "n11_siparisleri_al",
                     Message = string.Format("{0}adet sipariş alındı", IlkAlinanlar.Count),
                     SureSaniye = (long)watch.Elapsed.TotalSeconds
@@ -353,8 +351,7 @@ namespace SoldeVan.BL
                     }
                     else
                     {
-                        IslemKaydi.HataEkle(new IslemKaydi.HataMesaji()
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                             Code = "n11_siparisleri_al",
                             IsError = true,
                             ErrorException = null,
@@ -569,8 +566,7 @@ namespace SoldeVan.BL
 
                 watch.Stop();
 
-                IslemKaydi.SureGonder(new IslemKaydi.SureMesaji()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = "n11_siparisleri_al",
                     Message = string.Format("{0}adet sipariş alındı", siparisler.Count),
                     SureSaniye = (long)watch.Elapsed.TotalSeconds
@@ -703,8 +699,7 @@ namespace SoldeVan.BL
                             continue;
                         }
                         // A non-success result is logged, and the loop ends for this pair.
-                        IslemKaydi.HataEkle(new IslemKaydi.HataMesaji()
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                             Code = "n11_iade_talepleri",
                             IsError = true,
                             ErrorException = null,

@@ -167,8 +167,7 @@ namespace SoldeVan.BL
                     }
                     else
                     {
-                        IslemKaydi.HataEkle(new IslemKaydi.HataMesaji()
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                             Code = "n11_siparisleri_al",
                             IsError = true,
                             ErrorException = null,
@@ -267,8 +266,7 @@ namespace SoldeVan.BL
 
                 watch.Stop();
 
-                IslemKaydi.SureGonder(new IslemKaydi.SureMesaji()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = "n11_siparisleri_al",
                     Message = string.Format("{0}adet sipariş alındı", IlkAlinanlar.Count),
                     SureSaniye = (long)watch.Elapsed.TotalSeconds
@@ -385,8 +383,7 @@ namespace SoldeVan.BL
                     }
                     else
                     {
-                        IslemKaydi.HataEkle(new IslemKaydi.HataMesaji()
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                             Code = "n11_siparisleri_al",
                             IsError = true,
                             ErrorException = null,
@@ -604,8 +601,7 @@ namespace SoldeVan.BL
 
                 watch.Stop();
 
-                IslemKaydi.SureGonder(new IslemKaydi.SureMesaji()
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = "n11_siparisleri_al",
                     Message = string.Format("{0}adet sipariş alındı", siparisler.Count),
                     SureSaniye = (long)watch.Elapsed.TotalSeconds
@@ -740,8 +736,7 @@ namespace SoldeVan.BL
                         }
                         // A non-success result is logged, and the loop ends for this executer and
                         // status pair.
-                        IslemKaydi.HataEkle(new IslemKaydi.HataMesaji()
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                             Code = "n11_iade_talepleri",
                             IsError = true,
                             ErrorException = null,

@@ -580,7 +580,7 @@ namespace SoldeVan.BL
                                                     var teknikDetayDegeri = teknikDetayDeger.Where(x => x.ID == td.DegerID).FirstOrDefault();
                                                     if (teknikDetay != null && teknikDetayDegeri != null)
                                                     {
-                                                        var deger = secenek.DegerlerList.Where(x => x.CalderelOzellikDegerID == teknikDetayDegeri.TeknikDetayDegerID).FirstOrDefault();
+                                                        var deger = secenek.DegerlerList.Where(x => x.CalderelOzellikDegerID == teknikDetayDegeri.ID).FirstOrDefault();
                                                         if (deger != null)
                                                         {
                                                             if (!model_product.attributes.Any(x => x.attributeId == item.id))

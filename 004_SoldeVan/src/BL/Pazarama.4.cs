@@ -181,11 +181,11 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                SistemLog.LogYaz(new SistemLog.SistemLogData() { IsError = true, Code = "PZR180", Message = "", ErrorException = ex, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Pazarama) });
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { IsError = true, Code = "PZR180", Message = "", ErrorException = ex, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Pazarama) });
             }
             stopwatch.Stop();
             if (!getAllOrders)
-                SistemLog.PazarSiparisLogEkle(new SistemLog.PazarSiparisLogData() { Code = "PZR181", Message = "Siparisler Cekiliyor Getiren Siparis Sonucu: " + packages.Count.ToString(), SureSaniye = (long)stopwatch.Elapsed.TotalSeconds });
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "PZR181", Message = "Siparisler Cekiliyor Getiren Siparis Sonucu: " + packages.Count.ToString(), SureSaniye = (long)stopwatch.Elapsed.TotalSeconds });
             return packages;
         }
         List<Package> _SiparisGetir(SiparisListeRequestModel requestParam)
@@ -206,7 +206,7 @@ namespace SoldeVan.BL
             // requestParam is the caller's object and was mutated in the loop. Clearing Status
             // restores it to the empty value that routed the call here.
             requestParam.Status = "";
-            SistemLog.PazarSiparisLogEkle(new SistemLog.PazarSiparisLogData() { Code = "PZR181", Message = "Siparisler Cekiliyor Getiren Siparis Sonucu: " + packages.Count.ToString(), SureSaniye = (long)stopwatch.Elapsed.TotalSeconds });
+            SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "PZR181", Message = "Siparisler Cekiliyor Getiren Siparis Sonucu: " + packages.Count.ToString(), SureSaniye = (long)stopwatch.Elapsed.TotalSeconds });
             stopwatch.Stop();
             return packages;
         }
@@ -319,15 +319,15 @@ namespace SoldeVan.BL
                 }
                 catch (Exception ex)
                 {
-                    SistemLog.LogYaz(new SistemLog.SistemLogData() { Code = "PZR211", Message = "Siparis Durumu Guncellenirken Hata Oluştu: " + ex.Message, LogDate = DateTime.Now, IsError = true, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Pazarama) });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "PZR211", Message = "Siparis Durumu Guncellenirken Hata Oluştu: " + ex.Message, LogDate = DateTime.Now, IsError = true, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Pazarama) });
                 }
                 // This is logged even when some status updates failed. The count is of packages
                 // fetched, not of updates accepted.
-                SistemLog.PazarSiparisLogEkle(new SistemLog.PazarSiparisLogData() { Code = "PZR211", Message = "Siparisler Hazırlanıyor: " + (packages.Any() ? $"Hazırlanan siparis { packages.Count() } adet" : string.Empty), LogDate = DateTime.Now });
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "PZR211", Message = "Siparisler Hazırlanıyor: " + (packages.Any() ? $"Hazırlanan siparis { packages.Count() } adet" : string.Empty), LogDate = DateTime.Now });
             }
             catch (Exception ex)
             {
-                SistemLog.LogYaz(new SistemLog.SistemLogData() { Code = "PZR211", Message = "Siparisler Hazırlanırken Hata Oluştu: " + ex.Message, LogDate = DateTime.Now, IsError = true, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Pazarama) });
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "PZR211", Message = "Siparisler Hazırlanırken Hata Oluştu: " + ex.Message, LogDate = DateTime.Now, IsError = true, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Pazarama) });
             }
         }
     }

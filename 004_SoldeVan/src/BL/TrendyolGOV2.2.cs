@@ -37,7 +37,7 @@ namespace SoldeVan.BL
             // answers blocks this thread.
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
-            GetAuthorization(ref request);
+            CreateHeader(ref request);
             IRestResponse response = client.Execute(request);
             // On a non-OK first response nothing is added and that response is returned as it is.
             // The caller has to check StatusCode itself.
@@ -55,7 +55,7 @@ namespace SoldeVan.BL
                         var _c = new RestClient(url + $"&page={nextpage}");
                         _c.Timeout = -1;
                         request = new RestRequest(Method.GET);
-                        GetAuthorization(ref request);
+                        CreateHeader(ref request);
                         response = _c.Execute(request);
                         // A page that fails is skipped without notice and the loop moves to the
                         // next page. The returned response is the one for the last page requested,
@@ -169,7 +169,7 @@ namespace SoldeVan.BL
             var client = new RestClient($"{c68dcb864b79f9682d0520ee5bcd8783d}{SiteAyar.TYGOSupplierID}/shipment-packages/{packageId}/picked");
             client.Timeout = -1;
             var request = new RestRequest(Method.PUT);
-            GetAuthorization(ref request);
+            CreateHeader(ref request);
             IRestResponse response = client.Execute(request);
             trendyolresult.Status = response.StatusCode;
             trendyolresult.Mesaj = response.Content;
@@ -191,7 +191,7 @@ namespace SoldeVan.BL
             var client = new RestClient($"{c68dcb864b79f9682d0520ee5bcd8783d}{SiteAyar.TYGOSupplierID}/shipment-packages/{packageId}/invoice-link");
             client.Timeout = -1;
             var request = new RestRequest(Method.PUT);
-            GetAuthorization(ref request);
+            CreateHeader(ref request);
             // The body is serialized JObject text sent as application/json. RestSharp does not
             // serialize it again.
             request.AddParameter("application/json", param.ToString(), ParameterType.RequestBody);
@@ -322,7 +322,7 @@ namespace SoldeVan.BL
             var client = new RestClient($"{c68dcb864b79f9682d0520ee5bcd8783d}{SiteAyar.TYGOSupplierID}/branch/{branchId}/delivery-area-notification");
             client.Timeout = -1;
             var restRequest = new RestRequest(Method.PUT);
-            GetAuthorization(ref restRequest);
+            CreateHeader(ref restRequest);
             string param = JsonConvert.SerializeObject(request);
             var r = restRequest.AddParameter("application/json", param, ParameterType.RequestBody);
             IRestResponse response = client.Execute(restRequest);
@@ -349,7 +349,7 @@ namespace SoldeVan.BL
             var client = new RestClient($"{c68dcb864b79f9682d0520ee5bcd8783d}{SiteAyar.TYGOSupplierID}/branch/{branchId}/delivery-area-notification");
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
-            GetAuthorization(ref request);
+            CreateHeader(ref request);
             IRestResponse response = client.Execute(request);
             if (response.IsSuccessful)
             {
@@ -369,7 +369,7 @@ namespace SoldeVan.BL
             var client = new RestClient($"{c68dcb864b79f9682d0520ee5bcd8783d}{SiteAyar.TYGOSupplierID}/branch/{branchId}/time-slots-notification");
             client.Timeout = -1;
             var restRequest = new RestRequest(Method.PUT);
-            GetAuthorization(ref restRequest);
+            CreateHeader(ref restRequest);
             string param = JsonConvert.SerializeObject(request);
             var r = restRequest.AddParameter("application/json", param, ParameterType.RequestBody);
             IRestResponse response = client.Execute(restRequest);
@@ -396,7 +396,7 @@ namespace SoldeVan.BL
             var client = new RestClient($"{c68dcb864b79f9682d0520ee5bcd8783d}{SiteAyar.TYGOSupplierID}/branch/{branchId}/time-slots-notification");
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
-            GetAuthorization(ref request);
+            CreateHeader(ref request);
             IRestResponse response = client.Execute(request);
             if (response.IsSuccessful)
             {
@@ -420,7 +420,7 @@ namespace SoldeVan.BL
             var client = new RestClient($"{c68dcb864b79f9682d0520ee5bcd8783d}{SiteAyar.TYGOSupplierID}/sellers/{SiteAyar.TYGOSupplierID}/working-status");
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
-            GetAuthorization(ref request);
+            CreateHeader(ref request);
             IRestResponse response = client.Execute(request);
             if (response.IsSuccessful)
             {
@@ -440,7 +440,7 @@ namespace SoldeVan.BL
             var client = new RestClient($"{c68dcb864b79f9682d0520ee5bcd8783d}{SiteAyar.TYGOSupplierID}/sellers/{SiteAyar.TYGOSupplierID}/working-status");
             client.Timeout = -1;
             var restRequest = new RestRequest(Method.PUT);
-            GetAuthorization(ref restRequest);
+            CreateHeader(ref restRequest);
             string param = JsonConvert.SerializeObject(request);
             var r = restRequest.AddParameter("application/json", param, ParameterType.RequestBody);
             IRestResponse response = client.Execute(restRequest);

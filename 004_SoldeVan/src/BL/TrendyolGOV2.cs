@@ -19,6 +19,8 @@ public partial class TrendyolGOV2 : BLUrunAktarim
 {
     private readonly string apikey = Helper.Lang(367612);
     private readonly BLAyar SiteAyar = Statik.GetAyarlar();
+    // The supplier API address, as the batch check screen (BatchKontrol) calls it for Trendyol Go.
+    private readonly string _endPoint = "https://api.trendyol.com/sapigw/";
 
     public TrendyolGOV2()
     {
@@ -253,7 +255,7 @@ public partial class TrendyolGOV2 : BLUrunAktarim
             RestClient client = new RestClient(string.Format(Helper.Lang(363608), this.apikey, SiteAyar.TYGOSupplierID));
             client.Timeout = -1;
             RestRequest request = new RestRequest(Method.POST);
-            SetHeaders(ref request);
+            CreateHeader(ref request);
             request.AddParameter(Helper.Lang(80770), jsonData, ParameterType.RequestBody);
             IRestResponse response = client.Execute(request);
             if (response.StatusCode == HttpStatusCode.OK)

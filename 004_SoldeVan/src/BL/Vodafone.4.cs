@@ -50,7 +50,7 @@ namespace SoldeVan.BL
                 {
                     html = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
                 }
-                LogHelper.EntegrasyonLogTut(new LogHelper.EntegrasyonLogs() { Code = "800", Message = "Ürün Aktarımında Hata Oluştu (" + html + ") Platform Cevap : "  + ex.Message, IsError = true, Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.Vodafone) });
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "800", Message = "Ürün Aktarımında Hata Oluştu (" + html + ") Platform Cevap : "  + ex.Message, IsError = true, Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.Vodafone) });
             }
             return vodafoneProductResponse;
         }
@@ -82,7 +82,7 @@ namespace SoldeVan.BL
                 {
                     html = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
                 }
-                LogHelper.EntegrasyonLogTut(new LogHelper.EntegrasyonLogs() { Code = "800", Message = "Ürün Gettirmede Hata Oluştu (" + html + ") Platform Cevap : " + ex.Message, IsError = true, Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.Vodafone) });
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "800", Message = "Ürün Gettirmede Hata Oluştu (" + html + ") Platform Cevap : " + ex.Message, IsError = true, Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.Vodafone) });
             }
             return vodafoneProductResponse;
         }
@@ -124,7 +124,7 @@ namespace SoldeVan.BL
                 {
                     html = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
                 }
-                LogHelper.EntegrasyonLogTut(new LogHelper.EntegrasyonLogs() { Code = "800", Message = "Ürün Güncellemede Hata Oluştu (" + html + ") Platform Cevap : " + ex.Message, IsError = true, Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.Vodafone) });
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "800", Message = "Ürün Güncellemede Hata Oluştu (" + html + ") Platform Cevap : " + ex.Message, IsError = true, Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.Vodafone) });
                 vodafoneProductResponse.result.result = "";
                 vodafoneProductResponse.result.resultDesc = html;
             }
@@ -338,7 +338,7 @@ namespace SoldeVan.BL
             }
             catch (Exception avm)
             {
-                LogHelper.EntegrasyonLogTut(new LogHelper.EntegrasyonLogs() { Code = "800", Message = "Ürün Aktarımı İşlemi Sırasında Hata Oluştu: (" + avm.Message + ")", IsError = true, Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.Vodafone) });
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "800", Message = "Ürün Aktarımı İşlemi Sırasında Hata Oluştu: (" + avm.Message + ")", IsError = true, Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.Vodafone) });
             }
             return guncellemeLog;
         }
@@ -372,7 +372,7 @@ namespace SoldeVan.BL
                 {
                     html = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
                 }
-                LogHelper.EntegrasyonLogTut(new LogHelper.EntegrasyonLogs() { Code = "800", Message = "Ürün Fiyat Stok Gunellemede Hata Oluştu (" + html + ") Platform Cevap : " + ex.Message, IsError = true, Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.Vodafone) });
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "800", Message = "Ürün Fiyat Stok Gunellemede Hata Oluştu (" + html + ") Platform Cevap : " + ex.Message, IsError = true, Pazaryeri = Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.Vodafone) });
             }
             return vodafoneProductResponse;
         }

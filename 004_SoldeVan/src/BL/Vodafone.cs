@@ -91,8 +91,7 @@ namespace SoldeVan.BL
                     }
                     // The error message joins the server's response body and the exception text,
                     // with an HTML line break between them.
-                    Error.ErrorMessage(new tblError
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = "V-GetVodafoneToken",
                         Message = "Sunucu bilgisi alınamadı! " + pageContent + "<br/>Hata detayı : "+ wex.Message,
                         IsError = true,
@@ -163,8 +162,7 @@ namespace SoldeVan.BL
                     {
                         pageContent = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
                     }
-                    Error.ErrorMessage(new tblError
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = "V-GetVodafoneKategoriler",
                         Message = "Kategoriler alınamadı! " + pageContent + "<br/>Hata detayı : " + wex.Message,
                         IsError = true,
@@ -215,8 +213,7 @@ namespace SoldeVan.BL
                     {
                         pageContent = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
                     }
-                    Error.ErrorMessage(new tblError
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = "V-GetVodafoneOzellikler",
                         Message = "Özellikler alınamadı! " + pageContent + "<br/>Hata detayı : " + wex.Message,
                         IsError = true,
@@ -259,8 +256,7 @@ namespace SoldeVan.BL
                     {
                         pageContent = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
                     }
-                    Error.ErrorMessage(new tblError
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = "V-GetVodafoneMarka",
                         Message = "Markalar alınamadı! " + pageContent + "<br/>Hata detayı : " + wex.Message,
                         IsError = true,
@@ -305,8 +301,7 @@ namespace SoldeVan.BL
                     {
                         pageContent = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
                     }
-                    Error.ErrorMessage(new tblError
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                         Code = "V-GetVodafoneMarka",
                         Message = "Kargolar alınamadı! " + pageContent + "<br/>Hata detayı : " + wex.Message,
                         IsError = true,

@@ -11,7 +11,11 @@ CREATE TABLE IF NOT EXISTS AktarilanSiparisler (
     IslemTarih DATETIME DEFAULT CURRENT_TIMESTAMP,
     AktarimDurum INT DEFAULT 0,
     Aciklama TEXT DEFAULT '',
-    RabbitData TEXT DEFAULT ''
+    RabbitData TEXT DEFAULT '',
+    CalderelSiparisID INT DEFAULT 0,
+    PaketNo TEXT DEFAULT '',
+    PlatformRequest TEXT DEFAULT '',
+    PlatformResponse TEXT DEFAULT ''
 );
 CREATE TABLE IF NOT EXISTS AmazonMuafiyetler (
     MuafiyetAyari TEXT DEFAULT ''

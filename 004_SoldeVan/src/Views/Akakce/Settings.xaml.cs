@@ -162,7 +162,7 @@ namespace SoldeVan.Views.Akakce
 		private void HelpClick(object sender, RoutedEventArgs e)
 		{
 			var button = sender as Button;
-			var helpBLL = WebServiceLicence.GetHelpDocumentByCode(button.Name);
+			var helpBLL = SoldeVan.BL.Statik.GetHelpDocument(button.Name);
 			if (helpBLL != null)
 			{
 				MainWindow.main.PopupShow(helpBLL.HelpTitle, helpBLL.HelpDescription, InfoStatus.Help);
@@ -171,7 +171,7 @@ namespace SoldeVan.Views.Akakce
 
 		private void LoadHelpButtons()
 		{
-			var helpDocuments = WebServiceLicence.GetHelpDocuments("MP_AKAKCE");
+			var helpDocuments = SoldeVan.BL.Statik.GetHelpDocumentList("MP_AKAKCE");
 			if (helpDocuments != null)
 			{
 				foreach (var helpDocument in helpDocuments)

@@ -398,7 +398,7 @@ namespace SoldeVan.Views.Aliexpress
         {
             // The help entry is looked up by the clicked button's Name, so button names must match
             // the help codes.
-            var help = AppHelper.GetHelpDocuments((sender as Button).Name);
+            var help = SoldeVan.BL.Statik.GetHelpDocumentList((sender as Button).Name);
             if (help != null)
             {
                 MainWindow.main.PopupShow(help.HelpTitle, help.HelpDescription, InfoStatus.PartialSuccess);
@@ -407,7 +407,7 @@ namespace SoldeVan.Views.Aliexpress
 
         private void HelpDocumentsCheck()
         {
-            var helps = AppHelper.HelpDocuments("AL");
+            var helps = SoldeVan.BL.Statik.GetHelpDocumentList("AL");
 
             if (helps != null)
             {

@@ -148,7 +148,7 @@ namespace SoldeVan.Views.Amazon
         {
             // The help entry is looked up by the button's Name, so renaming the button in XAML
             // breaks the lookup.
-            HelpDocumentModel doc = Statik.GetHelpDocument((sender as Button).Name);
+            HelpDocumentModel doc = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (doc == null) return;
             MainWindow.main.PopupShow(doc.HelpTitle, doc.HelpDescription, MarketPlace.Model.InfoStatus.Info);
         }

@@ -256,7 +256,7 @@ public partial class BarcodeExemption : UserControl
 
         // The clicked button's Name is the help code used for lookup, so renaming a help button in
         // XAML breaks its help text.
-        var help = helperAmazon.GetHelpDocumentDescription((sender as Button).Name);
+        var help = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
         if (help != null)
         {
             MainWindow.main.PopupShow(help.HelpTitle, help.HelpDescription, InfoStatus.Attention);
@@ -265,7 +265,7 @@ public partial class BarcodeExemption : UserControl
 
     private void fill_HelpVisible()
     {
-        var helps=helperAmazon.GetHelpDocuments("Amazon/BarcodeExemption");
+        var helps=SoldeVan.BL.Statik.GetHelpDocumentList("Amazon/BarcodeExemption");
         if (helps != null)
         {
             foreach (var item in helps)

@@ -162,7 +162,7 @@ namespace SoldeVan.Views.Amazon
         private void HelpClick(object sender, RoutedEventArgs e)
         {
             var button = sender as Button;
-            var helpText = BL.BuyboxHelpHelper.GetHelpDocument(button.Name);
+            var helpText = SoldeVan.BL.Statik.GetHelpDocument(button.Name);
             if (helpText != null)
             {
                 Shared.MainWindow.main.PopupShow(helpText.HelpTitle, helpText.HelpDescription, InfoStatus.Info);
@@ -208,7 +208,7 @@ namespace SoldeVan.Views.Amazon
                 // The help text for txtTriggerDate is used as a format string with the minimum of
                 // 10 filled in; this must match the threshold above and the default set in
                 // BindCommandSettings.
-                new Shared.PopupWindow(MarketPlace.Model.Language.lang_warning, string.Format(BL.BuyboxHelpHelper.GetHelpDocument("txtTriggerDate").HelpDescription, 10), InfoStatus.Warning).ShowDialog();
+                new Shared.PopupWindow(MarketPlace.Model.Language.lang_warning, string.Format(SoldeVan.BL.Statik.GetHelpDocument("txtTriggerDate").HelpDescription, 10), InfoStatus.Warning).ShowDialog();
                 return;
 
             }

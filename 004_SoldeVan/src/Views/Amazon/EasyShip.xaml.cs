@@ -258,7 +258,7 @@ namespace SoldeVan.Views.Amazon
                 {
                     // Any failure while fetching or writing the barcode is logged rather than
                     // shown to the user.
-                    ErrorHandlingService.AddXML(new ErrorHandlingService.ErrorHandlingModel()
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                     {
                         Code = "Barkod Hatası",
                         IsError = true,

@@ -93,7 +93,7 @@ namespace SoldeVan.Views.Amazon
 		{
 			// The help document is looked up by the clicked button's x:Name, so renaming a help
 			// button changes which document it shows.
-			HelpDocumentModel documentByCode = new HelpService().GetDocumentByCode((sender as Button).Name);
+			HelpDocumentModel documentByCode = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
 			if (documentByCode != null)
 			{
 				MainWindow.main.PopupShow(documentByCode.HelpTitle, documentByCode.HelpDescription, InfoStatus.Deactive);

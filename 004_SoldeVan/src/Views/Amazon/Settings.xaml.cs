@@ -12,7 +12,6 @@ using SoldeVan.Views.Shared;
 using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
 using MarketPlace.Calderel;
-using MarketPlace.Calderel.Custom;
 using MarketPlace.Tools;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Chrome;
@@ -23,6 +22,7 @@ using RestSharp;
 
 namespace SoldeVan.Views.Amazon
 {
+    using MarketPlace.Calderel.Custom;
     /// <summary>
     /// Interaction logic for Settings.xaml
     /// </summary>
@@ -328,7 +328,7 @@ namespace SoldeVan.Views.Amazon
                 {
                     urunListelemeList.Add(EntegrasyonTipi.Amazon);
                 }
-                else { Logger.Info(new Logger.InfoLog { Code = "UPDATE_PROCESS", Message = "KULLANICI PLATFORM ÜZERİNDEKİ ÜRÜNLERİ GÜNCELLEME İŞLEMİNİ REDDETTİ" }); }
+                else { SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "UPDATE_PROCESS", Message = "KULLANICI PLATFORM ÜZERİNDEKİ ÜRÜNLERİ GÜNCELLEME İŞLEMİNİ REDDETTİ" }); }
             }
             if (urunListelemeList.Count > 0)
             {
@@ -414,7 +414,7 @@ namespace SoldeVan.Views.Amazon
         private void HelpClick(object sender, RoutedEventArgs e)
         {
             // The help entry is looked up by the clicked button's name.
-            HelpDocumentModel document = Configuration.GetHelpDocument((sender as Button).Name);
+            HelpDocumentModel document = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (document != null)
             {
                 MainWindow.main.PopupShow(document.HelpTitle, document.HelpDescription, InfoStatus.Document);
@@ -424,7 +424,7 @@ namespace SoldeVan.Views.Amazon
         private void EkleHelpButtons()
         {
 
-            var list = Configuration.GetHelpDocuments("Amazon");
+            var list = SoldeVan.BL.Statik.GetHelpDocumentList("Amazon");
             if (list != null)
             {
                 foreach (HelpDocumentModel item in list)
@@ -483,8 +483,7 @@ namespace SoldeVan.Views.Amazon
             catch (Exception ex)
             {
                 // A failure to start the browser is only logged, and the user sees no message.
-                Logger.Error(new Logger.ErrorLog
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
                     Code = "AUTH_URL_ACCESSED",
                     IsError = true,
                     Message = ex.Message,
@@ -517,8 +516,7 @@ namespace SoldeVan.Views.Amazon
                 timer.Stop();
                 driver.Quit();
                 System.Windows.MessageBox.Show("Hata oluştu, lütfen tekrar deneyiniz!");
-                Logger.Error(new Logger.ErrorLog
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
                     Code = "TIMER_PENDING",
                     IsError = true,
                     Message = ex.Message,
@@ -566,8 +564,7 @@ namespace SoldeVan.Views.Amazon
                 {
                     System.Windows.MessageBox.Show("Hata oluştu, lütfen tekrar deneyiniz!");
 
-                    Logger.Error(new Logger.ErrorLog
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
                         Code = "TOKEN-THROW",
                         IsError = true,
                         Message = "GELEN URL Eksik :" + Url,
@@ -584,8 +581,7 @@ namespace SoldeVan.Views.Amazon
                         System.Windows.MessageBox.Show("Hata oluştu, lütfen tekrar deneyiniz!");
 
 
-                        Logger.Error(new Logger.ErrorLog
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
                             Code = "TOKEN-THROW",
                             IsError = true,
                             Message = "Driver Üzerinden Generate Edilen State=" + this.state + " gelen state=" + state_result,
@@ -629,8 +625,7 @@ namespace SoldeVan.Views.Amazon
                             else
                             {
                                 System.Windows.MessageBoxResult mes = System.Windows.MessageBox.Show("Hata oluştu, lütfen tekrar deneyiniz!");
-                                Logger.Error(new Logger.ErrorLog
-                                {
+                                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
                                     Code = "TOKEN-THROW",
                                     IsError = true,
                                     Message = response.Content,
@@ -643,8 +638,7 @@ namespace SoldeVan.Views.Amazon
                         else
                         {
                             System.Windows.MessageBox.Show("Hata oluştu, lütfen tekrar deneyiniz!");
-                            Logger.Error(new Logger.ErrorLog
-                            {
+                            SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
                                 Code = "TOKEN-THROW",
                                 IsError = true,
                                 Message = response.Content,
@@ -660,8 +654,7 @@ namespace SoldeVan.Views.Amazon
             {
                 // Any exception during parsing or the token call is logged with the URL, and no
                 // message is shown.
-                Logger.Error(new Logger.ErrorLog
-                {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
                     Code = "TOKEN-THROW",
                     IsError = true,
                     Message = "TOKEN ALINMASI DARALTIILAN URL=" + Url + " Gecelen hata :" + ex.Message,

@@ -139,7 +139,7 @@ namespace SoldeVan.Views.AmazonDE
 
 		private void HelpClick(object sender, RoutedEventArgs e)
 		{
-			HelpDocumentModel documentByCode = new HelpService().GetDocumentByCode((sender as System.Windows.Controls.Button).Name);
+			HelpDocumentModel documentByCode = SoldeVan.BL.Statik.GetHelpDocument((sender as System.Windows.Controls.Button).Name);
 			if (documentByCode != null)
 			{
 				MainWindow.main.PopupShow(documentByCode.HelpTitle, documentByCode.HelpDescription, InfoStatus.Deactive);

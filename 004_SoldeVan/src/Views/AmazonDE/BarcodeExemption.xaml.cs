@@ -50,7 +50,7 @@ namespace SoldeVan.Views.AmazonDE
                 {
                     // Tur 0 marks a brand row and Tur 1 a product type row; btnSecimiSil_Click
                     // relies on these values to pick the list to remove from.
-                    Muafiyet.AddRange(Muafiyetler.Markalar.Select(c => new SoldeVan.Views.AmazonDE.BarcodeExemption.MevcutBarkodMuafiyetler { _Key = c._Key, _Value = c._Value, Tur = 0, TurTanim = c._Key + DIL.TBL00237446 }).ToList());
+                    Muafiyet.AddRange(Muafiyetler.Markalar.Select(c => new SoldeVan.Views.AmazonDE.BarcodeExemption.MevcutBarkodMuafiyetler { _Key = c._Key, _Value = c._Value, Tur = 0, TurTanim = c._Key + SoldeVan.BL.Helper.Lang(237446) }).ToList());
                 }
             }
 
@@ -58,7 +58,7 @@ namespace SoldeVan.Views.AmazonDE
             {
                 if (Muafiyetler.Turler != null)
                 {
-                    Muafiyet.AddRange(Muafiyetler.Turler.Select(c => new SoldeVan.Views.AmazonDE.BarcodeExemption.MevcutBarkodMuafiyetler { _Key = c._Key, _Value = c._Value, Tur = 1, TurTanim = c._Key + DIL.TBL00780193 }).ToList());
+                    Muafiyet.AddRange(Muafiyetler.Turler.Select(c => new SoldeVan.Views.AmazonDE.BarcodeExemption.MevcutBarkodMuafiyetler { _Key = c._Key, _Value = c._Value, Tur = 1, TurTanim = c._Key + SoldeVan.BL.Helper.Lang(780193) }).ToList());
                 }
             }
             dgMuafiyetler.ItemsSource = Muafiyet;
@@ -66,7 +66,7 @@ namespace SoldeVan.Views.AmazonDE
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            new SoldeVan.Views.Shared.PopupWindow(DIL.TBL00237376, DIL.TBL00237407, MarketPlace.Model.InfoStatus.Error).ShowDialog();
+            new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(237376), SoldeVan.BL.Helper.Lang(237407), MarketPlace.Model.InfoStatus.Error).ShowDialog();
         }
 
         private void btnSil_Click(object sender, RoutedEventArgs e)
@@ -77,12 +77,12 @@ namespace SoldeVan.Views.AmazonDE
             // Anything not ending in the brand suffix is treated as a product type; a brand key
             // that happens to end in the type suffix would still be matched here by its own suffix
             // first.
-            if (_Senkron.EndsWith(DIL.TBL00237446))
+            if (_Senkron.EndsWith(SoldeVan.BL.Helper.Lang(237446)))
             {
                 // Replace removes every occurrence of the suffix, not just the trailing one, so a
                 // key containing the suffix text elsewhere will not be found and nothing is
                 // removed.
-                var Kategori = Muafiyetler.Markalar.FindIndex(c => c._Key == _Senkron.Replace(DIL.TBL00237446, ""));
+                var Kategori = Muafiyetler.Markalar.FindIndex(c => c._Key == _Senkron.Replace(SoldeVan.BL.Helper.Lang(237446), ""));
                 if (Kategori > -1)
                 {
                     Muafiyetler.Markalar.RemoveAt(Kategori);
@@ -90,7 +90,7 @@ namespace SoldeVan.Views.AmazonDE
             }
             else
             {
-                var Tur = Muafiyetler.Turler.FindIndex(c => c._Key == _Senkron.Replace(DIL.TBL00780193, ""));
+                var Tur = Muafiyetler.Turler.FindIndex(c => c._Key == _Senkron.Replace(SoldeVan.BL.Helper.Lang(780193), ""));
                 if (Tur > -1)
                 {
                     Muafiyetler.Turler.RemoveAt(Tur);
@@ -103,7 +103,7 @@ namespace SoldeVan.Views.AmazonDE
             Ayarlar.AmazonDEAyar.Muafiyet = MuafiyetText;
 
             SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar);
-            new SoldeVan.Views.Shared.PopupWindow(DIL.TBL00032608, DIL.TBL00038172, MarketPlace.Model.InfoStatus.Success).ShowDialog();
+            new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(32608), SoldeVan.BL.Helper.Lang(38172), MarketPlace.Model.InfoStatus.Success).ShowDialog();
             MuafiyetListele();
         }
 
@@ -140,18 +140,18 @@ namespace SoldeVan.Views.AmazonDE
                 Ayarlar.AmazonDEAyar.Muafiyet = MuafiyetText;
 
                 SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar);
-                new SoldeVan.Views.Shared.PopupWindow(DIL.TBL00032608, DIL.TBL00038172, MarketPlace.Model.InfoStatus.Success).ShowDialog();
+                new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(32608), SoldeVan.BL.Helper.Lang(38172), MarketPlace.Model.InfoStatus.Success).ShowDialog();
                 MuafiyetListele();
             }
             else
             {
-                new SoldeVan.Views.Shared.PopupWindow(DIL.TBL00038095, DIL.TBL00147756, MarketPlace.Model.InfoStatus.Success).ShowDialog();
+                new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(38095), SoldeVan.BL.Helper.Lang(147756), MarketPlace.Model.InfoStatus.Success).ShowDialog();
             }
         }
 
         private void btnTumuSil_Click(object sender, RoutedEventArgs e)
         {
-            if (MessageBox.Show(DIL.TBL00237461, DIL.TBL00038095, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
+            if (MessageBox.Show(SoldeVan.BL.Helper.Lang(237461), SoldeVan.BL.Helper.Lang(38095), MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
                 // A fresh object replaces the in-memory state, so the saved JSON holds whatever
                 // defaults its constructor gives.
@@ -161,7 +161,7 @@ namespace SoldeVan.Views.AmazonDE
                 Ayarlar.AmazonDEAyar.Muafiyet = MuafiyetText;
 
                 SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar);
-                new SoldeVan.Views.Shared.PopupWindow(DIL.TBL00032608, DIL.TBL00038172, MarketPlace.Model.InfoStatus.Success).ShowDialog();
+                new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(32608), SoldeVan.BL.Helper.Lang(38172), MarketPlace.Model.InfoStatus.Success).ShowDialog();
                 MuafiyetListele();
             }
         }
@@ -185,17 +185,17 @@ namespace SoldeVan.Views.AmazonDE
                         Ayarlar.AmazonDEAyar.Muafiyet = MuafiyetText;
 
                         SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar);
-                        new SoldeVan.Views.Shared.PopupWindow(DIL.TBL00032608, DIL.TBL00038172, MarketPlace.Model.InfoStatus.Success).ShowDialog();
+                        new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(32608), SoldeVan.BL.Helper.Lang(38172), MarketPlace.Model.InfoStatus.Success).ShowDialog();
                         MuafiyetListele();
                     }
                     else
                     {
-                        new SoldeVan.Views.Shared.PopupWindow(DIL.TBL00038095, DIL.TBL00038106, MarketPlace.Model.InfoStatus.Error).ShowDialog();
+                        new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(38095), SoldeVan.BL.Helper.Lang(38106), MarketPlace.Model.InfoStatus.Error).ShowDialog();
                     }
                 }
                 else
                 {
-                    new SoldeVan.Views.Shared.PopupWindow(DIL.TBL00038095, DIL.TBL00237556, MarketPlace.Model.InfoStatus.Error).ShowDialog();
+                    new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(38095), SoldeVan.BL.Helper.Lang(237556), MarketPlace.Model.InfoStatus.Error).ShowDialog();
                 }
             }
             else
@@ -219,17 +219,17 @@ namespace SoldeVan.Views.AmazonDE
                             Ayarlar.AmazonDEAyar.Muafiyet = MuafiyetText;
 
                             SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar);
-                            new SoldeVan.Views.Shared.PopupWindow(DIL.TBL00032608, DIL.TBL00038172, MarketPlace.Model.InfoStatus.Success).ShowDialog();
+                            new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(32608), SoldeVan.BL.Helper.Lang(38172), MarketPlace.Model.InfoStatus.Success).ShowDialog();
                             MuafiyetListele();
                         }
                         else
                         {
-                            new SoldeVan.Views.Shared.PopupWindow(DIL.TBL00038095, DIL.TBL00038106, MarketPlace.Model.InfoStatus.Error).ShowDialog();
+                            new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(38095), SoldeVan.BL.Helper.Lang(38106), MarketPlace.Model.InfoStatus.Error).ShowDialog();
                         }
                     }
                     else
                     {
-                        new SoldeVan.Views.Shared.PopupWindow(DIL.TBL00038095, DIL.TBL00237556, MarketPlace.Model.InfoStatus.Error).ShowDialog();
+                        new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(38095), SoldeVan.BL.Helper.Lang(237556), MarketPlace.Model.InfoStatus.Error).ShowDialog();
                     }
                 }
             }
@@ -242,7 +242,7 @@ namespace SoldeVan.Views.AmazonDE
             // ignores the unchecking event and acts only for the button that became checked.
             if (radio.IsChecked.Value)
             {
-                if (radio.Name.StartsWith(DIL.TBL00237589))
+                if (radio.Name.StartsWith(SoldeVan.BL.Helper.Lang(237589)))
                 {
                     // Checked fires during InitializeComponent for the initially checked button,
                     // before the later panels exist, hence the null checks.
@@ -272,7 +272,7 @@ namespace SoldeVan.Views.AmazonDE
             var Button = sender as Button;
             // The help code is the button's own x:Name, so renaming a help button breaks its
             // lookup.
-            var help = SoldeVan.BL.HelpDocument.GetByCode(Button.Name);
+            var help = SoldeVan.BL.Statik.GetHelpDocument(Button.Name);
             if (help != null)
             {
                 main.PopupShow(help.HelpTitle, help.HelpDescription);
@@ -282,7 +282,7 @@ namespace SoldeVan.Views.AmazonDE
         private void HelpDocumentDataBind()
         {
 
-            var helpList = SoldeVan.BL.HelpDocument.GetByMarketplace(DIL.TBL00240792);
+            var helpList = SoldeVan.BL.Statik.GetHelpDocumentList(SoldeVan.BL.Helper.Lang(240792));
             if (helpList != null)
             {
                 foreach (var item in helpList)

@@ -273,7 +273,7 @@ namespace SoldeVan.Views.AmazonDE
                 catch (Exception ex)
                 {
                     // Errors are only logged; the user sees no message in this path.
-                    ExtQueManager.HataEkle(new LogHata { Code = "EasyShipTrackingIdHATA", IsError = true, Message = ex.Message, LogDate = DateTime.Now, Pazaryeri = (MarketPlace.Model.EntegrasyonTipi.AmazonDE).GetStringValue2() });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "EasyShipTrackingIdHATA", IsError = true, Message = ex.Message, LogDate = DateTime.Now, Pazaryeri = (MarketPlace.Model.EntegrasyonTipi.AmazonDE).GetStringValue2() });
                     return;
                 }
             }

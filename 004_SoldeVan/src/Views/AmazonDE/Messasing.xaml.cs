@@ -128,7 +128,7 @@ Aradığınız kayıtların size gelmemesinin muhtemel sebepleri:
         private void HelpClick(object sender, RoutedEventArgs e)
         {
 
-            var val = Helps.GetHelpDocumentDescription((sender as Button).Name);
+            var val = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
 
             if (val != null)
             {

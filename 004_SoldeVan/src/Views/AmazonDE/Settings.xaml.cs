@@ -1,6 +1,5 @@
 using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
-using MarketPlace.Calderel.Custom;
 using MarketPlace.Tools;
 using Newtonsoft.Json;
 using OpenQA.Selenium;
@@ -21,6 +20,7 @@ using Key = System.Windows.Input.Key;
 
 namespace SoldeVan.Views.AmazonDE
 {
+    using MarketPlace.Calderel.Custom;
     /// <summary>
     /// Interaction logic for Settings.xaml
     /// </summary>
@@ -332,8 +332,7 @@ namespace SoldeVan.Views.AmazonDE
                 }
                 else
                 {
-                    LogKayit.Yaz(new Log
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
                         Code = LogKodlari.Genel.GetStringValue(),
                         Message = Translate.Instance.IslemIptalMesaj
                     });
@@ -427,7 +426,7 @@ namespace SoldeVan.Views.AmazonDE
 
             // The button name is used as the help code, so renaming a button in the XAML breaks
             // its help lookup.
-            var currentHelpDocument = Statik.HelpModel.GetByCode((sender as Button).Name);
+            var currentHelpDocument = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (currentHelpDocument != null)
             {
                 MainWindow.main.PopupShow(currentHelpDocument.HelpTitle, currentHelpDocument.HelpDescription,
@@ -440,7 +439,7 @@ namespace SoldeVan.Views.AmazonDE
         /// </summary>
         private void GetHelpDocument()
         {
-            var documents = Statik.HelpModel.GetAllByPage("AmazonDESettings");
+            var documents = SoldeVan.BL.Statik.GetHelpDocumentList("AmazonDESettings");
             if (documents != null)
             {
                 foreach (var document in documents)
@@ -497,7 +496,7 @@ namespace SoldeVan.Views.AmazonDE
             }
             catch (Exception ex)
             {
-                LogKayit.Yaz(new WebServisLog()
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                 {
                     Code = LogKodlari.MarketplaceAmazonSaticiEntegrasyonu.GetStringValue(),
                     IsError = true,
@@ -532,7 +531,7 @@ namespace SoldeVan.Views.AmazonDE
                 driver.Quit();
                 MessageBoxResult result = MessageBox.Show(Translate.Instance.IslemTamamlanamadi);
 
-                LogKayit.Yaz(new WebServisLog()
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                 {
                     Code = LogKodlari.MarketplaceAmazonSaticiEntegrasyonu.GetStringValue(),
                     IsError = true,
@@ -578,7 +577,7 @@ namespace SoldeVan.Views.AmazonDE
                     string.IsNullOrEmpty(selling_partner_id))
                 {
                     MessageBoxResult result1 = MessageBox.Show(Translate.Instance.IslemTamamlanamadi);
-                    LogKayit.Yaz(new WebServisLog()
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                     {
                         Code = LogKodlari.MarketplaceAmazonSaticiEntegrasyonu.GetStringValue(),
                         IsError = true,
@@ -637,7 +636,7 @@ namespace SoldeVan.Views.AmazonDE
                         else
                         {
                             MessageBoxResult result1 = MessageBox.Show(Translate.Instance.IslemTamamlanamadi);
-                            LogKayit.Yaz(new WebServisLog()
+                            SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                             {
                                 Code = LogKodlari.MarketplaceAmazonSaticiEntegrasyonu.GetStringValue(),
                                 IsError = true,
@@ -650,7 +649,7 @@ namespace SoldeVan.Views.AmazonDE
                     else
                     {
                         MessageBoxResult result1 = MessageBox.Show(Translate.Instance.IslemTamamlanamadi);
-                        LogKayit.Yaz(new WebServisLog()
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                         {
                             Code = LogKodlari.MarketplaceAmazonSaticiEntegrasyonu.GetStringValue(),
                             IsError = true,
@@ -663,7 +662,7 @@ namespace SoldeVan.Views.AmazonDE
                 else
                 {
                     MessageBoxResult result1 = MessageBox.Show(Translate.Instance.IslemTamamlanamadi);
-                    LogKayit.Yaz(new WebServisLog()
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                     {
                         Code = LogKodlari.MarketplaceAmazonSaticiEntegrasyonu.GetStringValue(),
                         IsError = true,
@@ -676,7 +675,7 @@ namespace SoldeVan.Views.AmazonDE
             }
             catch (Exception ex)
             {
-                LogKayit.Yaz(new WebServisLog()
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                 {
                     Code = LogKodlari.MarketplaceAmazonSaticiEntegrasyonu.GetStringValue(),
                     IsError = true,

@@ -1,6 +1,5 @@
 using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
-using MarketPlace.Calderel.Custom;
 using MarketPlace.Tools;
 using RestSharp;
 using System;
@@ -17,6 +16,7 @@ using SoldeVan.Views.Shared;
 
 namespace SoldeVan.Views.Beymen
 {
+    using MarketPlace.Calderel.Custom;
     /// <summary>
     /// Interaction logic for Settings.xaml
     /// </summary>
@@ -222,7 +222,7 @@ namespace SoldeVan.Views.Beymen
         }
         private void FillHelpButtons()
         {
-            var buttonList = AnaSayfa.GetAllHelpButtons("MARKETPLACEBEYMEN");
+            var buttonList = SoldeVan.BL.Statik.GetHelpDocumentList("MARKETPLACEBEYMEN");
             if (buttonList != null)
             {
                 foreach (var button in buttonList)
@@ -466,7 +466,7 @@ namespace SoldeVan.Views.Beymen
                 }
                 else
                 {
-                    Notifier.Show(new Notifier.NotifyMessage { Code = "Uyarı!", Message = "Önemli! Calderel Admin üzerinden batch çalıştırarak aktarımı tetiklemeyi unutmayın" });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "Uyarı!", Message = "Önemli! Calderel Admin üzerinden batch çalıştırarak aktarımı tetiklemeyi unutmayın" });
                 }
             }
 
@@ -551,7 +551,7 @@ namespace SoldeVan.Views.Beymen
 
         private void HelpClick(object sender, RoutedEventArgs e)
         {
-            var helpContent = AnaSayfa.GetHelpButton((sender as Button).Name);
+            var helpContent = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (helpContent != null)
                 MainWindow.main.PopupShow(helpContent.HelpTitle, helpContent.HelpDescription, InfoStatus.Warning);
         }

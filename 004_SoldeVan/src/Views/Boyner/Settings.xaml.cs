@@ -378,8 +378,7 @@ namespace SoldeVan.Views.Boyner
                 }
                 else
                 {
-                    Notification.Show(new Notification.NotificationMessage
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
                         Code = "Bilgi",
                         Message = "Sadece Ayarlardaki Değişiklikleri Kaydetmek İçin [Ayarları Kaydet]"
                     });

@@ -1,6 +1,5 @@
 using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
-using MarketPlace.Calderel.Custom;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
 using Ozellik = MarketPlace.Calderel.Urun.Ozellik;
@@ -19,6 +18,7 @@ using ComboBox = System.Windows.Controls.ComboBox;
 
 namespace SoldeVan.Views.BradeNex
 {
+    using MarketPlace.Calderel.Custom;
     /// <summary>
     /// Interaction logic for Settings.xaml
     /// </summary>
@@ -373,8 +373,7 @@ namespace SoldeVan.Views.BradeNex
                 }
                 else
                 {
-                    Loglayici.LogKaydet(new Loglayici.LogKaydetRequestModel
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
                         Code = "Web Servis - Örtüşen BradeNex Ayarları",
                         Message = "BradeNex - ekstra eşlenen ürünler erişilmedi."
                     });
@@ -465,7 +464,7 @@ namespace SoldeVan.Views.BradeNex
         {
             // The help entry is looked up by the button's own name. That is why the XAML help
             // buttons carry those names.
-            HelpDocumentModel item = ApiHelper.GetHelpDocument((sender as Button).Name);
+            HelpDocumentModel item = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
 
             if (item != null)
             {
@@ -475,7 +474,7 @@ namespace SoldeVan.Views.BradeNex
 
         private void SetHelpButtonVisibility()
         {
-            List<HelpDocumentModel> values = ApiHelper.GetHelpDocuments(MarketPlaceTanimlayicilar.BradeNexYardimKodu);
+            List<HelpDocumentModel> values = SoldeVan.BL.Statik.GetHelpDocumentList(MarketPlaceTanimlayicilar.BradeNexYardimKodu);
                         
             if (values != null)
             {

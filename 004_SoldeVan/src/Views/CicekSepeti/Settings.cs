@@ -1,6 +1,5 @@
 using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
-using MarketPlace.Calderel.Custom;
 using MarketPlace.Tools;
 using System;
 using System.Collections.Generic;
@@ -15,6 +14,7 @@ using SoldeVan.Views.Shared;
 
 namespace SoldeVan.Views.CicekSepeti
 {
+    using MarketPlace.Calderel.Custom;
     /// <summary>
     /// Settings.xaml etkileşim mantığı
     /// </summary>
@@ -436,7 +436,7 @@ namespace SoldeVan.Views.CicekSepeti
                     }
                     else
                     {
-                        Logger.LogInformation(new Logger.AppLoggerModel()
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                         {
                             Code = "410201",
                             Message = "Ürünler Yüklenmedi"

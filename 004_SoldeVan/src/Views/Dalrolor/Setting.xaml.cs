@@ -298,7 +298,7 @@ namespace SoldeVan.Views.Dalrolor
             {
                 if (MessageBox.Show("Fiyatlarınızın günceli aktarılsın mı?", "Bilgi", MessageBoxButton.YesNo, MessageBoxImage.Question) != MessageBoxResult.Yes)
                 {
-                    LogManager.Log(new LogManager.LogItem { Code = "LOG_CODE", Message = "LOG_MESSAGE" });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "LOG_CODE", Message = "LOG_MESSAGE" });
                 }
             }
 
@@ -351,7 +351,7 @@ namespace SoldeVan.Views.Dalrolor
         {
             var ButtonClick = sender as Button;
 
-            var helpContent = Statik.KullaniciBilgisi.GetHelpDocument(ButtonClick.Name);
+            var helpContent = SoldeVan.BL.Statik.GetHelpDocument(ButtonClick.Name);
             if (helpContent != null)
             {
                 Views.Shared.MainWindow.main.PopupShow(helpContent.HelpTitle, helpContent.HelpDescription, InfoStatus.Bilgi);
@@ -367,7 +367,7 @@ namespace SoldeVan.Views.Dalrolor
         void HelpManager()
         {
 
-            var helplist = Statik.KullaniciBilgisi.GetHelpList("ayarlarekranı");
+            var helplist = SoldeVan.BL.Statik.GetHelpDocumentList("ayarlarekranı");
             if (helplist != null)
             {
                 foreach (var item in helplist)

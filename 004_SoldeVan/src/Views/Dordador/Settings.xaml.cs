@@ -9,7 +9,6 @@ using System.Windows.Media;
 using MarketPlace.Model;
 using MarketPlace.Tools;
 using SoldeVan.BL;
-using SoldeVan.Tools;
 using SoldeVan.Views.Shared;
 
 namespace SoldeVan.Views.Dordador
@@ -377,7 +376,7 @@ namespace SoldeVan.Views.Dordador
     private void HelpClick(object sender, RoutedEventArgs e)
     {
       // Help text is looked up by the button's x:Name, so renaming a button breaks its help entry.
-      var modelView = AppHelper.GetApplicationPopupHelpListText((sender as Button).Name);
+      var modelView = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
       if (modelView != null)
       {
         MainWindow.main.PopupShow(modelView.HelpTitle, modelView.HelpDescription, InfoStatus.Info);
@@ -385,7 +384,7 @@ namespace SoldeVan.Views.Dordador
     }
     private void FillHelpButtons()
     {
-      var popupHelpText = AppHelper.GetApplicationPopupHelpListGroup("dordador_popup");
+      var popupHelpText = SoldeVan.BL.Statik.GetHelpDocumentList("dordador_popup");
       if (popupHelpText != null)
       {
         foreach (var item in popupHelpText)

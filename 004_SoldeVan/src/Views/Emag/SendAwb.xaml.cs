@@ -1,7 +1,6 @@
 using MarketPlace.Model;
 using MarketPlace.Model.EmagModels;
 using MarketPlace.Model.MarketplaceApi;
-using MarketPlace.Calderel.Custom;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using Microsoft.Win32;
 using System;
@@ -20,6 +19,7 @@ using SoldeVan.Views.Shared;
 
 namespace SoldeVan.Views.Emag
 {
+    using MarketPlace.Calderel.Custom;
     /// <summary>
     /// Interaction logic for SendAwb.xaml
     /// </summary>
@@ -162,7 +162,7 @@ namespace SoldeVan.Views.Emag
                     }
                     catch (Exception ex)
                     {
-                        Logger.LogKaydet(new LogModel()
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                         {
                             Code = "Awb Oluşturma ",
                             IsError = true,
@@ -412,7 +412,7 @@ namespace SoldeVan.Views.Emag
             }
             catch (Exception ex)
             {
-                Logger.LogKaydet(new LogModel()
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                 {
                     Code = "Dosya İndirilemedi!",
                     IsError = true,

@@ -1,7 +1,6 @@
 using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
 using MarketPlace.Calderel;
-using MarketPlace.Calderel.Custom;
 using MarketPlace.Tools;
 using Newtonsoft.Json.Linq;
 using System;
@@ -18,6 +17,7 @@ using AppResources = MarketPlace.Calderel.Properties.Resources;
 
 namespace SoldeVan.Views.Emag
 {
+	using MarketPlace.Calderel.Custom;
 	public partial class Settings : UserControl, System.Windows.Markup.IComponentConnector
 	{
 		private SoldeVan.BL.MarketplaceTimers _Timers;
@@ -475,8 +475,7 @@ namespace SoldeVan.Views.Emag
 				}
 				else
 				{
-					ApiResultNotifications.NotificationMessage(new ApiResultNotifications.Notification
-					{
+					SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
 						Code = "95311",
 						Message = AppResources.IlerideBuEkraninAcilmasiUrunListeIslemiGerektirecektir
 					});
@@ -560,7 +559,7 @@ namespace SoldeVan.Views.Emag
 		}
 		private void HelpClick(object sender, RoutedEventArgs e)
 		{
-			HelpDocumentModel response = MarketPlaceApi.GetHelpFromButton((sender as Button).Name);
+			HelpDocumentModel response = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
 
 			if (response != null)
 			{
@@ -569,7 +568,7 @@ namespace SoldeVan.Views.Emag
 		}
 		private void ApiGetHelp()
 		{
-			List<HelpDocumentModel> responses = MarketPlaceApi.GetHelpFromParameter(MarketplaceType.Emag.ToString());
+			List<HelpDocumentModel> responses = SoldeVan.BL.Statik.GetHelpDocumentList(MarketplaceType.Emag.ToString());
 
 			if (responses != null)
 			{

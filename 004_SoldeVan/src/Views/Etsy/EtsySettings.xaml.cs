@@ -245,7 +245,7 @@ namespace SoldeVan.Views.Etsy
                 }
                 else
                 {
-                    ProccessLog.saveProccessLog(new ProccessLog() { Code = "AyarKaydet", Message = SoldeVan.Properties.Resources.EventAutoWarningMessage });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "AyarKaydet", Message = SoldeVan.Properties.Resources.EventAutoWarningMessage });
                 }
             }
 
@@ -321,7 +321,7 @@ namespace SoldeVan.Views.Etsy
         {
             // The button's name is used as the help key, so renaming a help button disconnects it
             // from its document.
-            var document = AppLicense.GetHelpDocument((sender as Button).Name);
+            var document = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (document != null)
             {
                 MainWindow.main.PopupShow(document.HelpTitle, document.HelpDescription, InfoStatus.Bilgi);
@@ -329,7 +329,7 @@ namespace SoldeVan.Views.Etsy
         }
         void FillHelpDocument()
         {
-            List<HelpDocumentModel> documents = AppLicense.GetHelpDocuments("ETSY");
+            List<HelpDocumentModel> documents = SoldeVan.BL.Statik.GetHelpDocumentList("ETSY");
             if (documents != null)
             {
                 foreach (var document in documents)
@@ -398,7 +398,7 @@ namespace SoldeVan.Views.Etsy
             }
             catch (Exception ex)
             {
-                ProccessLog.saveProccessLog(new ProccessLog() { Code = "btnEtsyAuth_Click", IsError = true, Message = ex.Message, LogDate = DateTime.Now });
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "btnEtsyAuth_Click", IsError = true, Message = ex.Message, LogDate = DateTime.Now });
             }
         }
 
@@ -427,7 +427,7 @@ namespace SoldeVan.Views.Etsy
                 _timer.Stop();
                 _driver.Quit();
                 var result = MessageBox.Show(SoldeVan.Properties.Resources.EtsyAuthErrorMessage);
-                ProccessLog.saveProccessLog(new ProccessLog() { Code = "Timer_Tick", IsError = true, Message = ex.Message, LogDate = DateTime.Now });
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "Timer_Tick", IsError = true, Message = ex.Message, LogDate = DateTime.Now });
             }
         }
 
@@ -458,7 +458,7 @@ namespace SoldeVan.Views.Etsy
                 if (string.IsNullOrEmpty(state) || string.IsNullOrEmpty(authorizationCode))
                 {
                     MessageBox.Show(SoldeVan.Properties.Resources.EtsyAuthErrorMessage);
-                    ProccessLog.saveProccessLog(new ProccessLog() { Code = "GetToken", IsError = true, Message = $"{SoldeVan.Properties.Resources.EtsyAuthErrorMessage}\nUrl: {Url}", LogDate = DateTime.Now });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "GetToken", IsError = true, Message = $"{SoldeVan.Properties.Resources.EtsyAuthErrorMessage}\nUrl: {Url}", LogDate = DateTime.Now });
                     return;
 
                 }
@@ -468,7 +468,7 @@ namespace SoldeVan.Views.Etsy
                 if (_code != state)
                 {
                     MessageBox.Show(SoldeVan.Properties.Resources.EtsyAuthErrorMessage);
-                    ProccessLog.saveProccessLog(new ProccessLog() { Code = "GetToken", IsError = true, Message = $"{SoldeVan.Properties.Resources.EtsyAuthErrorMessage}\nconfigCode: {_code} authorizationCode: {state}", LogDate = DateTime.Now });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "GetToken", IsError = true, Message = $"{SoldeVan.Properties.Resources.EtsyAuthErrorMessage}\nconfigCode: {_code} authorizationCode: {state}", LogDate = DateTime.Now });
                     return;
                 }
 
@@ -511,13 +511,13 @@ namespace SoldeVan.Views.Etsy
                     else
                     {
                         MessageBoxResult dialogResult = MessageBox.Show(SoldeVan.Properties.Resources.EtsyAuthErrorMessage);
-                        ProccessLog.saveProccessLog(new ProccessLog() { Code = "GetToken", IsError = true, Message = response.Content, LogDate = DateTime.Now });
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "GetToken", IsError = true, Message = response.Content, LogDate = DateTime.Now });
                     }
                 }
                 else
                 {
                     MessageBoxResult dialogResult = MessageBox.Show(SoldeVan.Properties.Resources.EtsyAuthErrorMessage);
-                    ProccessLog.saveProccessLog(new ProccessLog() { Code = "GetToken", IsError = true, Message = response.Content, LogDate = DateTime.Now });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "GetToken", IsError = true, Message = response.Content, LogDate = DateTime.Now });
                 }
 
 
@@ -525,7 +525,7 @@ namespace SoldeVan.Views.Etsy
             }
             catch (Exception ex)
             {
-                ProccessLog.saveProccessLog(new ProccessLog() { Code = "GetToken", IsError = true, Message = $"{SoldeVan.Properties.Resources.EtsyAuthErrorMessage}\n Url: {Url}\n" + ex.Message, LogDate = DateTime.Now });
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "GetToken", IsError = true, Message = $"{SoldeVan.Properties.Resources.EtsyAuthErrorMessage}\n Url: {Url}\n" + ex.Message, LogDate = DateTime.Now });
             }
         }
         #endregion

@@ -40,14 +40,14 @@ namespace SoldeVan.Views.Fruugo
             if (background.FruugoWorker.IsBusy)
             {
                 btnOmniUrunAktar.IsEnabled = false;
-                MainWindow.main.WriteToStatus(Language.GetWords(224318));
+                MainWindow.main.WriteToStatus(SoldeVan.BL.Helper.Lang(224318));
             }
 
             if (background.OmniProductStockPriceWorker.IsBusy)
             {
                 // This is the same text the stock/price click sets, so a run that is still going
                 // looks the same here.
-                btnOmniStokFiyatAktar.Content = Language.GetWords(91407);
+                btnOmniStokFiyatAktar.Content = SoldeVan.BL.Helper.Lang(91407);
                 btnOmniStokFiyatAktar.IsEnabled = false;
             }
 
@@ -73,7 +73,7 @@ namespace SoldeVan.Views.Fruugo
         /// </summary>
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
-            MainWindow.main.WriteToStatus(Language.GetWords(223979));
+            MainWindow.main.WriteToStatus(SoldeVan.BL.Helper.Lang(223979));
 
             string tanim = "";
             if (e.Argument != null)
@@ -95,10 +95,10 @@ namespace SoldeVan.Views.Fruugo
 
             if (eslestirmelerForUpdate.Count == 0)
             {
-                new PopupWindow(Language.GetWords(38095), Language.GetWords(90489), InfoStatus.Danger).ShowDialog();
+                new PopupWindow(SoldeVan.BL.Helper.Lang(38095), SoldeVan.BL.Helper.Lang(90489), InfoStatus.Danger).ShowDialog();
                 return;
             }
-            var result = MessageBox.Show(string.Format(Language.GetWords(90572), eslestirmelerForUpdate.Count), Language.GetWords(90683), MessageBoxButton.YesNo, MessageBoxImage.Question);
+            var result = MessageBox.Show(string.Format(SoldeVan.BL.Helper.Lang(90572), eslestirmelerForUpdate.Count), SoldeVan.BL.Helper.Lang(90683), MessageBoxButton.YesNo, MessageBoxImage.Question);
             if (result == MessageBoxResult.No) { return; }
 
             btnSecilenleriSil.IsEnabled = false;
@@ -166,7 +166,7 @@ namespace SoldeVan.Views.Fruugo
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
             (sender as Button).IsEnabled = false;
-            (sender as Button).Content = Language.GetWords(90708);
+            (sender as Button).Content = SoldeVan.BL.Helper.Lang(90708);
 
             var dataContext = ((FrameworkElement)sender).DataContext as BLEslestirme;
 
@@ -246,7 +246,7 @@ namespace SoldeVan.Views.Fruugo
                 background.FruugoWorker.RunWorkerAsync(EslestirmeModel);
             }
             else
-                new PopupWindow(Language.GetWords(224094), Language.GetWords(90768), InfoStatus.Danger).ShowDialog();
+                new PopupWindow(SoldeVan.BL.Helper.Lang(224094), SoldeVan.BL.Helper.Lang(90768), InfoStatus.Danger).ShowDialog();
         }
         /// <summary>
         /// Ürün ekleme background'unun tamamlandığını belirten event
@@ -272,7 +272,7 @@ namespace SoldeVan.Views.Fruugo
             {
                 if (SoldeVan.BL.CurrentSession.UserName.EndsWith("."))
                 {
-                    new PopupWindow(Language.GetWords(38095), Language.GetWords(90873), InfoStatus.Danger).ShowDialog();
+                    new PopupWindow(SoldeVan.BL.Helper.Lang(38095), SoldeVan.BL.Helper.Lang(90873), InfoStatus.Danger).ShowDialog();
                     return;
                 }
             }
@@ -281,7 +281,7 @@ namespace SoldeVan.Views.Fruugo
 
             if (eslestirmelerForUpdate.Count == 0)
             {
-                new PopupWindow(Language.GetWords(38095), Language.GetWords(91303), InfoStatus.Danger).ShowDialog();
+                new PopupWindow(SoldeVan.BL.Helper.Lang(38095), SoldeVan.BL.Helper.Lang(91303), InfoStatus.Danger).ShowDialog();
                 return;
             }
 
@@ -352,7 +352,7 @@ namespace SoldeVan.Views.Fruugo
                 // run. Here the text is replaced and the button is disabled.
                 workerModel.IsButton = btnOmniStokFiyatAktar;
                 workerModel.IsButtonBeforeText = btnOmniStokFiyatAktar.Content.ToString();
-                btnOmniStokFiyatAktar.Content = Language.GetWords(91407);
+                btnOmniStokFiyatAktar.Content = SoldeVan.BL.Helper.Lang(91407);
 
                 int? stokAdetiBaslangic = null;
                 int? stokAdetiBitis = null;
@@ -436,7 +436,7 @@ namespace SoldeVan.Views.Fruugo
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            new PopupWindow(Language.GetWords(224123), Language.GetWords(91515), InfoStatus.Danger).ShowDialog();
+            new PopupWindow(SoldeVan.BL.Helper.Lang(224123), SoldeVan.BL.Helper.Lang(91515), InfoStatus.Danger).ShowDialog();
         }
 
 

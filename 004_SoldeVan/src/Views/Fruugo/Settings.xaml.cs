@@ -316,7 +316,7 @@ namespace SoldeVan.Views.Fruugo
                     urunListelemeTipi.Add(EntegrasyonTipi.FromFruugo);
                 else
                 {
-                    DialogMessageBox.PrintMessage(new DialogMessageBox.DialogMessageBoxPrintModel() { Code = "aktarimYap", Message = (string)FindResource("aktarimYapN") });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "aktarimYap", Message = (string)FindResource("aktarimYapN") });
                 }
             }
 
@@ -398,7 +398,7 @@ namespace SoldeVan.Views.Fruugo
         {
             // Help is looked up by the sender's x:Name, so each help button's name must equal its
             // help code.
-            var helpData = CompanyInformation.GetHelpDetail((sender as Button).Name);
+            var helpData = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (helpData != null)
             {
                 MainWindow.main.PopupShow(helpData.HelpTitle, helpData.HelpDescription);
@@ -407,7 +407,7 @@ namespace SoldeVan.Views.Fruugo
 
         private void HelpYukle()
         {
-            List<MarketPlace.Model.MarketplaceApi.HelpDocumentModel> allHelpData = CompanyInformation.GetHelpDocument("Fruugo");
+            List<MarketPlace.Model.MarketplaceApi.HelpDocumentModel> allHelpData = SoldeVan.BL.Statik.GetHelpDocumentList("Fruugo");
 
             if (allHelpData != null)
             {

@@ -433,7 +433,7 @@ namespace SoldeVan.Views.Getir
         {
             // The help lookup key is the button's x:Name, so renaming a help button breaks its
             // help text.
-            var helpDocumentsModel = SoldeVan.BL.Statik.GetHelpDocumentBy((sender as Button).Name);
+            var helpDocumentsModel = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (helpDocumentsModel != null)
             {
                 Shared.MainWindow.main.PopupShow(helpDocumentsModel.HelpTitle, helpDocumentsModel.HelpDescription, InfoStatus.Info);
@@ -442,7 +442,7 @@ namespace SoldeVan.Views.Getir
 
         private void HelpComponentView()
         {
-            List<HelpDocumentModel> helpDocumentsModel = SoldeVan.BL.Statik.GetHelpDocumentsBy("GETIR_SETTINGS");
+            List<HelpDocumentModel> helpDocumentsModel = SoldeVan.BL.Statik.GetHelpDocumentList("GETIR_SETTINGS");
 
             if (helpDocumentsModel != null)
             {

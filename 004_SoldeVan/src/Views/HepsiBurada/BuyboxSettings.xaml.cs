@@ -142,7 +142,7 @@ namespace SoldeVan.Views.HepsiBurada
         private void HelpClick(object sender, RoutedEventArgs e)
         {
 
-            var model = MarketplaceService.GetDocument((sender as Button).Name);
+            var model = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (model != null)
                 MainWindow.main.PopupShow(model.HelpTitle, model.HelpDescription, InfoStatus.Info);
         }

@@ -244,7 +244,7 @@ namespace SoldeVan.Views.HepsiBurada
             // The help entry is looked up by the button's Name, so renaming a help button in XAML
             // changes which document it shows.
             var tag = (sender as Button).Name;
-            var help = GlobalCache.GetHelpDocument(tag);
+            var help = SoldeVan.BL.Statik.GetHelpDocument(tag);
             if (help != null)
             {
                 MainWindow.main.PopupShow(help.HelpTitle, help.HelpDescription, InfoStatus.Suggestion);

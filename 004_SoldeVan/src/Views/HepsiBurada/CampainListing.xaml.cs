@@ -123,7 +123,7 @@ namespace SoldeVan.Views.HepsiBurada
 
         private void HelpClick(object sender, RoutedEventArgs e)
         {
-            HelpDocumentModel helpDocumentModel = HelpHelperUpdated.GetByHelpName((sender as System.Windows.Controls.Button).Name);
+            HelpDocumentModel helpDocumentModel = SoldeVan.BL.Statik.GetHelpDocument((sender as System.Windows.Controls.Button).Name);
             if (helpDocumentModel != null)
             {
                 MainWindow.main.PopupShow(helpDocumentModel.HelpTitle, helpDocumentModel.HelpDescription, MarketPlace.Model.InfoStatus.Information);

@@ -123,7 +123,7 @@ namespace SoldeVan.Views.HepsiBurada
         private void HelpClick(object sender, RoutedEventArgs e)
         {
             var bt = (sender as Button);
-            var tu = BL.Helps.GetHelpItems(bt.Name);
+            var tu = SoldeVan.BL.Statik.GetHelpDocument(bt.Name);
             if (tu != null)
             {
                 MainWindow.main.PopupShow(tu.HelpTitle, tu.HelpDescription, MarketPlace.Model.InfoStatus.Error);

@@ -481,8 +481,7 @@ namespace SoldeVan.Views.HepsiBurada
                 }
                 else
                 {
-                    LogKaydet.SetLog(new LogKaydet.LogModel
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
                         Code = Helper.GetMessage(95311),
                         Message = Helper.GetMessage(218363)
                     });

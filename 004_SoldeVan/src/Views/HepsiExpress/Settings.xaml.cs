@@ -12,11 +12,11 @@ using MarketPlace.Tools;
 using System.Text.RegularExpressions;
 using SoldeVan.BL;
 using SoldeVan.Views.Shared;
-using MarketPlace.Calderel.Custom;
 using MarketPlace.Model.MarketplaceApi;
 
 namespace SoldeVan.Views.HepsiExpress
 {
+    using MarketPlace.Calderel.Custom;
     /// <summary>
     /// Interaction logic for Settings.xaml
     /// </summary>
@@ -311,7 +311,7 @@ namespace SoldeVan.Views.HepsiExpress
         /// </summary>
         private void HelpClick(object sender, RoutedEventArgs e)
         {
-            var model = MarketplaceApi.GetHelpDocument((sender as Button).Name);
+            var model = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (model != null)
             {
                 MainWindow.main.PopupShow(model.HelpTitle, model.HelpDescription, InfoStatus.Help);
@@ -324,7 +324,7 @@ namespace SoldeVan.Views.HepsiExpress
         /// </summary>
         private void SetHelpButtons()
         {
-            var models = MarketplaceApi.GetHelpDocumentList(Base64Decode("SGVwc2lFeHByZXNzIE1hZ2F6YSBBbGFuIER5a21hcw=="));
+            var models = SoldeVan.BL.Statik.GetHelpDocumentList(Base64Decode("SGVwc2lFeHByZXNzIE1hZ2F6YSBBbGFuIER5a21hcw=="));
             if (models != null)
             {
                 foreach (var model in models)

@@ -255,7 +255,7 @@ namespace SoldeVan.Views.HepsiGlobal
                 {
                     // Declining the re-fetch only sends the notice. The new settings are still
                     // saved by the branch below.
-                    MarketPlaceController.PazaryeriAparatAyarDuzenle(new MarketPlaceController.PazaryeriAparatAyarDuzenleRequestModel { Code = "IsActive", Message = "Ayarlarınız başarıyla güncellenmiştir. Bu çalışan bir taskınız bulunmuyor. Otomatik olarak çekili olan ürünlerin Hepsi Global tarafına gönderim amatıyla otomatiğe alınması birazdan yapılacaktır. " });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "IsActive", Message = "Ayarlarınız başarıyla güncellenmiştir. Bu çalışan bir taskınız bulunmuyor. Otomatik olarak çekili olan ürünlerin Hepsi Global tarafına gönderim amatıyla otomatiğe alınması birazdan yapılacaktır. " });
                 }
             }
             if (tasnefEdilecekPlatformlar.Count > 0)
@@ -352,7 +352,7 @@ namespace SoldeVan.Views.HepsiGlobal
         {
             // The help entry is looked up by the clicked button's Name, so the x:Name values in
             // XAML must match the help codes.
-            HelpDocumentModel helpDocumentModel = CalderelAyarlar.GetirHelpDocumentModel((sender as Button).Name);
+            HelpDocumentModel helpDocumentModel = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (helpDocumentModel != null)
             {
                 MainWindow.main.PopupShow(helpDocumentModel.HelpTitle, helpDocumentModel.HelpDescription, InfoStatus.YardimDokumani);
@@ -364,7 +364,7 @@ namespace SoldeVan.Views.HepsiGlobal
         /// </summary>
         private void LinkleriGetir()
         {
-            List<HelpDocumentModel> helpDocumentModel = CalderelAyarlar.GetirHelpDocumentModelleri("HepsiGlobal");
+            List<HelpDocumentModel> helpDocumentModel = SoldeVan.BL.Statik.GetHelpDocumentList("HepsiGlobal");
 
             if (helpDocumentModel != null)
             {

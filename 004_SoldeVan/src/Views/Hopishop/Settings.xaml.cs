@@ -1,4 +1,3 @@
-using MarketPlace.Calderel.Custom;
 using MarketPlace.Model;
 using MarketPlace.Tools;
 using RestSharp;
@@ -22,6 +21,7 @@ using System.Net.Http;
 
 namespace SoldeVan.Views.Hopishop
 {
+    using MarketPlace.Calderel.Custom;
     /// <summary>
     /// Settings.xaml etkileşim mantığı
     /// </summary>
@@ -302,7 +302,7 @@ namespace SoldeVan.Views.Hopishop
         {
             // The help document is looked up by the button's control name, so renaming a help
             // button in the markup breaks its help link.
-            var helpDocumentModel = MarketPlaceApi.GetHelpDocument((sender as Button).Name);
+            var helpDocumentModel = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (helpDocumentModel != null)
                 MainWindow.main.PopupShow(helpDocumentModel.HelpTitle, helpDocumentModel.HelpDescription, InfoStatus.Help);
         }
@@ -310,7 +310,7 @@ namespace SoldeVan.Views.Hopishop
         {
             // Each returned help code is matched to a control name; codes with no matching button
             // are ignored, and inactive ones hide their button.
-            var helpDocuments = MarketPlaceApi.GetHelpDocumentList("HBURADA");
+            var helpDocuments = SoldeVan.BL.Statik.GetHelpDocumentList("HBURADA");
             if (helpDocuments != null)
             {
                 foreach (var helpDocument in helpDocuments)

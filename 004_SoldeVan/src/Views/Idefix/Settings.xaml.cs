@@ -1,4 +1,3 @@
-using MarketPlace.Calderel.Custom;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,6 +15,7 @@ using MarketPlace.Tools;
 
 namespace SoldeVan.Views.Idefix
 {
+    using MarketPlace.Calderel.Custom;
     /// <summary>
     /// Settings.xaml etkileşim mantığı
     /// </summary>
@@ -386,7 +386,7 @@ namespace SoldeVan.Views.Idefix
                     }
                     else
                     {
-                        Logger.LogFileCreate(new Logger.LogObject()
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                         {
                             Code = "settings_ıdefıx_ftp_sonuc",
                             Message = $"idefix Ürünleri gönderim listesine eklenmedi."
@@ -509,7 +509,7 @@ namespace SoldeVan.Views.Idefix
         private void HelpClick(object sender, RoutedEventArgs e)
         {
             var button = sender as Button;
-            var helpItem = ApiBilgileri.GetHelpByName(button.Name);
+            var helpItem = SoldeVan.BL.Statik.GetHelpDocument(button.Name);
             if (helpItem is not null)
             {
                 MainWindow.main.PopupShow(helpItem.HelpTitle, helpItem.HelpDescription, InfoStatus.Yardım);
@@ -522,7 +522,7 @@ namespace SoldeVan.Views.Idefix
         /// </summary>
         private void InitPopups()
         {
-            var toShowHelps = ApiBilgileri.GetHelpByGroupName("Idefix");
+            var toShowHelps = SoldeVan.BL.Statik.GetHelpDocumentList("Idefix");
 
             if (toShowHelps != null && toShowHelps.Count > 0)
                 foreach (var item in toShowHelps)

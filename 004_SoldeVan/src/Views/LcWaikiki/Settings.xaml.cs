@@ -324,7 +324,7 @@ namespace SoldeVan.Views.LcWaikiki
                 }
                 else
                 {
-                    AppLogger.Log(new AppLogger.LogItem { Code = "LcwAyar", Message = "Tüm Ürünler Aktarıma Gönderilmedi!" });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "LcwAyar", Message = "Tüm Ürünler Aktarıma Gönderilmedi!" });
                 }
             }
             // The list holds at most LcWaikiki, and only when the user confirmed the resync.
@@ -449,7 +449,7 @@ namespace SoldeVan.Views.LcWaikiki
         /// </summary>
         private void HelpClick(object sender, RoutedEventArgs e)
         {
-            var help = DataService.GetHelp(((Button)sender).Name);
+            var help = SoldeVan.BL.Statik.GetHelpDocument(((Button)sender).Name);
             if (help != null)
             {
                 MainWindow.main.PopupShow(help.HelpTitle, help.HelpDescription, InfoStatus.Help);
@@ -462,7 +462,7 @@ namespace SoldeVan.Views.LcWaikiki
         /// </summary>
         void Help()
         {
-            var helpButtons = DataService.HelpDocumentGor("BLAyarlarLcwAyariGor");
+            var helpButtons = SoldeVan.BL.Statik.GetHelpDocumentList("BLAyarlarLcwAyariGor");
             if (helpButtons != null)
             {
                 foreach (var helpBtn in helpButtons)

@@ -71,7 +71,7 @@ namespace SoldeVan.Views.Maximum
             var eslesenKategoriler = GetChechedItems(dgEslestirme);
             if (eslesenKategoriler.Count == 0)
             {
-                new PopupWindow("Bilgi", "Lütfen En az Bir Eşleştirme Seçin").ShowDialog();
+                new PopupWindow("Bilgi", "Lütfen En az Bir Eşleştirme Seçin", InfoStatus.Info).ShowDialog();
                 return;
             }
 
@@ -184,7 +184,7 @@ namespace SoldeVan.Views.Maximum
             }
             else
             {
-                var b = new PopupWindow("Bilgi", "Pazaryerine Ürün Post Etme işlemi zaten devam ediyor. \nÖnce mevcut olanın tamamlanmasını lütfen bekleyin.").ShowDialog();
+                var b = new PopupWindow("Bilgi", "Pazaryerine Ürün Post Etme işlemi zaten devam ediyor. \nÖnce mevcut olanın tamamlanmasını lütfen bekleyin.", InfoStatus.Info).ShowDialog();
             }
         }
 
@@ -230,7 +230,7 @@ namespace SoldeVan.Views.Maximum
                 }
                 catch (Exception ex)
                 {
-                    ExceptionHandler.handle(new ExceptionalModel { IsError = true, Code = "PazarYeridenAktarilanUrunlerWin", Message = "", ErrorException = ex, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Calderel) });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ IsError = true, Code = "PazarYeridenAktarilanUrunlerWin", Message = "", ErrorException = ex, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Calderel) });
                 }
             }
         }
@@ -252,7 +252,7 @@ namespace SoldeVan.Views.Maximum
             {
                 if (SoldeVan.BL.CurrentSession.UserName.EndsWith("ornekmagaza.example"))
                 {
-                    var a = new PopupWindow("Bilgi", "Örnekmağaza tarafından bu işleme izin verilmemektedir.");
+                    var a = new PopupWindow("Bilgi", "Örnekmağaza tarafından bu işleme izin verilmemektedir.", InfoStatus.Info);
                     a.ShowDialog();
                     return;
                 }
@@ -261,7 +261,7 @@ namespace SoldeVan.Views.Maximum
             var eslesenKategoriler = GetChechedItems(dgEslestirme);
             if (eslesenKategoriler.Count == 0)
             {
-                var a = new PopupWindow("Bilgi", "Hiç bir eşleştirme ayarı seçilmemiş.");
+                var a = new PopupWindow("Bilgi", "Hiç bir eşleştirme ayarı seçilmemiş.", InfoStatus.Info);
                 a.ShowDialog();
                 return;
             }
@@ -394,7 +394,7 @@ namespace SoldeVan.Views.Maximum
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            PopupWindow popupWindow = new PopupWindow("Bilgi", "İşaretli eşleştirmeyi Pazaryeri Ürün listesi sayfasında hangi filtreler ile göstermek istiyorsanız, filtreleri doldurarak, arama ara butonuna basarak siz filtreleri doldurmanıza gerek kalmadan direkt ürünlerinizi çekmiş oluyorsunuz.");
+            PopupWindow popupWindow = new PopupWindow("Bilgi", "İşaretli eşleştirmeyi Pazaryeri Ürün listesi sayfasında hangi filtreler ile göstermek istiyorsanız, filtreleri doldurarak, arama ara butonuna basarak siz filtreleri doldurmanıza gerek kalmadan direkt ürünlerinizi çekmiş oluyorsunuz.", InfoStatus.Info);
             popupWindow.ShowDialog();
         }
     }

@@ -74,7 +74,7 @@ namespace SoldeVan.Views.Modanisa
                 if (String.IsNullOrEmpty(ayar.ModanisaUserName) || String.IsNullOrEmpty(ayar.ModanisaPassword))
                 {
                     var _popup = new Shared.PopupWindow(
-                        caption: "Uyarı",
+                        title: "Uyarı",
                         content: "Modanisa kullanıcı adı / API anahtarı boş olamaz.",
                         iStatus: MarketPlace.Model.InfoStatus.Warning);
                     _popup.ShowDialog();
@@ -111,7 +111,7 @@ namespace SoldeVan.Views.Modanisa
                 if (String.IsNullOrEmpty(ayar.ModanisaUserName) || String.IsNullOrEmpty(ayar.ModanisaPassword))
                 {
                     var _popup = new Shared.PopupWindow(
-                        caption: "Uyarı",
+                        title: "Uyarı",
                         content: "Modanisa kullanıcı adı / API anahtarı boş olamaz.",
                         iStatus: MarketPlace.Model.InfoStatus.Warning);
                     _popup.ShowDialog();

@@ -257,8 +257,7 @@ namespace SoldeVan.Views.Modanisa
                     }
                     else
                     {
-                        Notifications.NotificationHelper.ShowNotification(new Notifications.NotificationHelper.NotificationModel
-                        {
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
                             Code = "StokSenkroNotify",
                             Message = "Modanisa Ayarlarınız kaydedildi!"
                         });
@@ -363,7 +362,7 @@ namespace SoldeVan.Views.Modanisa
         {
             // The button's x:Name is the key used to look up its help text. Renaming a button in
             // the XAML therefore breaks its help entry.
-            var helpText = ExtendsVariableMarketplaceApi.HelpDocs((sender as Button).Name);
+            var helpText = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
 
             if (helpText != null)
                 MainWindow.main.PopupShow(helpText.HelpTitle, helpText.HelpDescription, InfoStatus.Info);
@@ -371,7 +370,7 @@ namespace SoldeVan.Views.Modanisa
 
         void YardimButonlariniAl()
         {
-            var helpdata = ExtendsVariableMarketplaceApi.GetHelpDocuments("Modanisa");
+            var helpdata = SoldeVan.BL.Statik.GetHelpDocumentList("Modanisa");
             if (helpdata != null)
             {
                 foreach (var helpitem in helpdata)

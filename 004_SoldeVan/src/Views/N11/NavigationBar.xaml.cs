@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using SoldeVan.Views.Shared;
+using MarketPlace.Model;
 using SoldeVan.BL; 
 
 namespace SoldeVan.Views.N11

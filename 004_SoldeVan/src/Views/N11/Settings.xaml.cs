@@ -1,6 +1,7 @@
 using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
 using MarketPlace.Tools;
+using SoldeVan.BL;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -469,7 +470,7 @@ namespace SoldeVan.Views.N11
             Button btn = (Button)sender;
             var button = btn.Name;
 
-            HelpDocumentModel content = Statik.GetHelpDocument(button);
+            HelpDocumentModel content = SoldeVan.BL.Statik.GetHelpDocument(button);
 
             if (content != null)
             {
@@ -483,7 +484,7 @@ namespace SoldeVan.Views.N11
         /// </summary>
         private void SetHelpButtonVisibility()
         {
-            List<HelpDocumentModel> contents = Statik.GetHelpDocumentList("N11");
+            List<HelpDocumentModel> contents = SoldeVan.BL.Statik.GetHelpDocumentList("N11");
 
             if (contents != null)
             {

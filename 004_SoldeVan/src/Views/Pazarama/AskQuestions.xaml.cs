@@ -81,7 +81,7 @@ namespace SoldeVan.Views.Pazarama
 		private void HelpClick(object sender, System.Windows.RoutedEventArgs e)
 		{
 			string senderName = (sender as System.Windows.Controls.Button).Name;
-			var helpDocumentModel = Helpers.Marketplace.GetHelpWindowData(senderName);
+			var helpDocumentModel = SoldeVan.BL.Statik.GetHelpDocument(senderName);
 			if (helpDocumentModel is not null)
 			{
 				Shared.MainWindow.main.PopupShow(helpDocumentModel.HelpTitle, helpDocumentModel.HelpDescription, MarketPlace.Model.InfoStatus.Warning);

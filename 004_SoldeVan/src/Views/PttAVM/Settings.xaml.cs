@@ -327,7 +327,7 @@ namespace SoldeVan.Views.PttAVM
                 }
                 else
                 {
-                    Log.Write(new Log.LogItem { Code = "Stop", Message = "Pttavm Ayarlar Hakkında - PTTAVM Ayarlarına Göre Calderel Sistemi Stok ve Fiyat Kontrolleri Yapmak istemiyor." });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "Stop", Message = "Pttavm Ayarlar Hakkında - PTTAVM Ayarlarına Göre Calderel Sistemi Stok ve Fiyat Kontrolleri Yapmak istemiyor." });
                 }
             }
 
@@ -413,14 +413,14 @@ namespace SoldeVan.Views.PttAVM
         {
             // Help is looked up by the clicked button's x:Name, so the button names must match the
             // help codes.
-            var help = SelfInformationForCustomer.GetHelpFromPlatform((sender as Button).Name);
+            var help = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (help != null)
                 MainWindow.main.PopupShow(help.HelpTitle, help.HelpDescription, InfoStatus.ic_help);
         }
 
         private void YardimButonlariniAyarla()
         {
-            var helps = SelfInformationForCustomer.GetPlatformHelpFromApi(EntegrasyonTipi.PTTAVM.ToString());
+            var helps = SoldeVan.BL.Statik.GetHelpDocumentList(EntegrasyonTipi.PTTAVM.ToString());
             if (helps != null)
             {
                 foreach (HelpDocumentModel item in helps)

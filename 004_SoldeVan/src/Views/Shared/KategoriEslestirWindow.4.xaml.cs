@@ -80,11 +80,11 @@ namespace SoldeVan.Views.Shared
                 }
                 else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.HepsiBurada)
                 {
-                    var categories = hepsiBurada.GetAllCategories();
+                    var categories = hepsiBL.GetAllCategory().Data;
                     omni = categories.Select(p => new MarketPlace.Model.OmniCategoryModel
                     {
-                        id = p.id,
-                        name = p.name
+                        id = p.categoryId,
+                        name = p.categoryName
                     }).ToList();
                 }
                 else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Amazon || param.Tip == MarketPlace.Model.EntegrasyonTipi.AmazonEU)
@@ -94,8 +94,8 @@ namespace SoldeVan.Views.Shared
                     var result = amazonApi.GetKategoriler(true, 0, -1);
                     omni = result.Select(p => new MarketPlace.Model.OmniCategoryModel
                     {
-                        id = p.KategoriKodu,
-                        name = p.KategoriAdi
+                        id = p.BrowseNodeId,
+                        name = p.BrowsePathByName
                     }).ToList();
                 }
                 else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Trendyol)
@@ -112,7 +112,7 @@ namespace SoldeVan.Views.Shared
                 }
                 else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Ciceksepeti)
                 {
-                    var result = ciceksepeti.GetCategories();
+                    var result = ciceksepeti.cb4935c2c7b280625a21f0a202e13e4a0();
                     omni = result.categories;
                 }
                 else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.IsBank)
@@ -147,7 +147,7 @@ namespace SoldeVan.Views.Shared
                 else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.AliExpress)
                 {
                     // Parent id 0 requests AliExpress root categories.
-                    var result = aliExpress.GetCategories(0);
+                    var result = aliExpress.KategoriListele(0);
                     foreach (var itm in result)
                     {
 
@@ -198,7 +198,7 @@ namespace SoldeVan.Views.Shared
                         cate.subCategories = new List<MarketPlace.Model.OmniCategoryModel>();
                         // The tree is copied recursively now so the sub-category branch can return
                         // subCategories without another request.
-                        GetCategoryChilds(ref cate, item.sub_categories);
+                        ModanisaSubCategoryInsert(ref cate, item.sub_categories);
                         omni.Add(cate);
                     }
                 }
@@ -228,7 +228,7 @@ namespace SoldeVan.Views.Shared
                                 k.id = item.id;
                                 k.name = item.name;
                                 k.subCategories = new List<MarketPlace.Model.OmniCategoryModel>();
-                                GetCategoryChilds(ref k, item.children);
+                                HopiShopSubCategoryInsert(ref k, item.children);
                                 omni.Add(k);
                             }
                         }
@@ -288,7 +288,7 @@ namespace SoldeVan.Views.Shared
                             kategori.code = item.Id;
                             kategori.name = item.Name;
                             kategori.subCategories = new List<MarketPlace.Model.OmniCategoryModel>();
-                            GetCategoryChilds(ref kategori, item.Children);
+                            FruugoSubCategoryInsert(ref kategori, item.Children);
                             omni.Add(kategori);
                         }
                     }
@@ -318,7 +318,7 @@ namespace SoldeVan.Views.Shared
                                 k.id = item.id;
                                 k.name = item.name;
                                 k.subCategories = new List<MarketPlace.Model.OmniCategoryModel>();
-                                GetCategoryChilds(ref k, item.children);
+                                EtsySubCategoryInsert(ref k, item.children);
                                 omni.Add(k);
                             }
                         }
@@ -340,7 +340,7 @@ namespace SoldeVan.Views.Shared
                                 k.name = item.name;
                                 k.parentId = item.parentId;
                                 k.subCategories = new List<MarketPlace.Model.OmniCategoryModel>();
-                                GetCategoryChilds(ref k, item.subCategories);
+                                BoynerSubCategoryInsert(ref k, item.subCategories);
                                 omni.Add(k);
                             }
                         }
@@ -390,7 +390,7 @@ namespace SoldeVan.Views.Shared
                                 kategori.code = item.id;
                                 kategori.name = item.name;
                                 kategori.subCategories = new List<MarketPlace.Model.OmniCategoryModel>();
-                                GetCategoryChilds(ref kategori, item.children);
+                                AddSubCategory3PTT(ref kategori, item.children);
                                 omni.Add(kategori);
                             }
                         }
@@ -462,7 +462,7 @@ namespace SoldeVan.Views.Shared
                                 kategori.parentId = item.parentId == 0 ? 0 : item.parentId;
                                 kategori.parentCode = kategori.parentId.ToString();
                                 kategori.subCategories = new List<MarketPlace.Model.OmniCategoryModel>();
-                                GetCategoryChilds(ref kategori, item.subs);
+                                AddSubCategory3HB(ref kategori, item.subs);
                                 omni.Add(kategori);
                             }
                         }
@@ -532,8 +532,8 @@ namespace SoldeVan.Views.Shared
                         var result = amazonApi.GetKategoriler(true, omniCategory.id, -1);
                         answer.Sonuc = result.Select(p => new MarketPlace.Model.OmniCategoryModel
                         {
-                            id = p.KategoriKodu,
-                            name = p.KategoriAdi
+                            id = p.BrowseNodeId,
+                            name = p.BrowsePathByName
                         }).ToList();
                     }
                     else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Trendyol || param.Tip == MarketPlace.Model.EntegrasyonTipi.Bimeksen
@@ -561,7 +561,7 @@ namespace SoldeVan.Views.Shared
                     }
                     else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.AliExpress)
                     {
-                        var result = aliExpress.GetCategories(omniCategory.id);
+                        var result = aliExpress.KategoriListele(omniCategory.id);
                         var liste = new List<MarketPlace.Model.OmniCategoryModel>();
                         if (result != null)
                         {

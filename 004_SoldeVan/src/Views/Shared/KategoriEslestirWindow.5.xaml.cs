@@ -230,7 +230,7 @@ namespace SoldeVan.Views.Shared
 						// An empty or null child list marks the end of the tree. This flag tells
 						// later steps that the current selection is a leaf.
 						_Sonkategoriwrklst = true;
-						OmniKategoriItemGoster(omniKategoriWorkerResult.Tip, omniKategoriWorkerResult.OmniKategoriItem);
+						OzellikleriDegistir(omniKategoriWorkerResult.Tip, omniKategoriWorkerResult.OmniKategoriItem);
 						if (omniKategoriWorkerResult.Tip == EntegrasyonTipi.Amazon || omniKategoriWorkerResult.Tip == EntegrasyonTipi.AmazonV2)
 						{
 							if (omniKategoriWorkerResult.OmniKategori != null)
@@ -248,7 +248,7 @@ namespace SoldeVan.Views.Shared
 								}
 								List<ComboboxPairs> standardProductIDTypes = amazonApi.GetStandardProductIDTypes();
 								amazonProperties.Visibility = Visibility.Visible;
-								cbxProductDefination.SelectedValuePath = "ProductTypeDefinationId";
+								cbxProductDefination.SelectedValuePath = "DefinitionName";
 								cbxProductDefination.DisplayMemberPath = "DisplayName";
 								cbxProductDefination.ItemsSource = list3;
 								cbxStandardProductType.SelectedValuePath = "_Key";
@@ -261,9 +261,9 @@ namespace SoldeVan.Views.Shared
 								{
 									if (_apiKategori != null)
 									{
-										if (list3.Any((ProductDefinitions a) => a.ProductTypeDefinationId == _apiKategori.KeyValue2))
+										if (list3.Any((ProductDefinitions a) => a.DefinitionName == _apiKategori.KeyValue2))
 										{
-											cbxProductDefination.SelectedItem = list3.Where((ProductDefinitions a) => a.ProductTypeDefinationId == _apiKategori.KeyValue2).FirstOrDefault();
+											cbxProductDefination.SelectedItem = list3.Where((ProductDefinitions a) => a.DefinitionName == _apiKategori.KeyValue2).FirstOrDefault();
 										}
 									}
 									else
@@ -337,7 +337,7 @@ namespace SoldeVan.Views.Shared
 		private Dictionary<long, string> AliKategoriListesi()
 		{
 			Dictionary<long, string> dictionary = new Dictionary<long, string>();
-			List<Top.Api.Response.AliexpressProductProductgroupsGetResponse.AeopAeProductTreeGroupDomain> list = aliExpressApi.GetProductGroups();
+			List<Top.Api.Response.AliexpressProductProductgroupsGetResponse.AeopAeProductTreeGroupDomain> list = aliExpress.GetUrunGruplari();
 			if (list == null || list.Count == 0)
 			{
 				return dictionary;

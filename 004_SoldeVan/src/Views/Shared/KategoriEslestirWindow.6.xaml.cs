@@ -422,7 +422,7 @@ namespace SoldeVan.Views.Shared
                 List<BL.OzellikDeger> trendyolKargolar = new List<BL.OzellikDeger>();
                 // A live call to Trendyol runs while the screen is built. The carrier name is
                 // shown, and its deliveryId is what gets saved under "TrendyolKargo".
-                trendyolKargolar = trendyolApi.GetKargoFirmalari().Select(c => new BL.OzellikDeger() { Ozellik = c.name, Deger = c.deliveryId }).ToList();
+                trendyolKargolar = trendyol.GetKargoFirmalari().Select(c => new BL.OzellikDeger() { Ozellik = c.name, Deger = c.deliveryId }).ToList();
 
                 ComboBox trendyolCombox = new ComboBox();
                 trendyolCombox.Width = 200;
@@ -663,7 +663,7 @@ namespace SoldeVan.Views.Shared
                 List<BL.OzellikDeger> aliexpressSablonlar = new List<BL.OzellikDeger>();
                 // This is a live AliExpress call. TemplateId is converted to a string, so the
                 // saved "AliExpressKargoSablonu" value is compared as text.
-                aliexpressSablonlar = aliExpressApi.GetFreightTemplates().Select(c => new BL.OzellikDeger() { Ozellik = c.TemplateName, Deger = c.TemplateId.ToString() }).ToList();
+                aliexpressSablonlar = aliExpress.ShippingList().Select(c => new BL.OzellikDeger() { Ozellik = c.TemplateName, Deger = c.TemplateId.ToString() }).ToList();
 
                 ComboBox aliexpressComboBox = new ComboBox();
                 aliexpressComboBox.Width = 200;
@@ -901,7 +901,7 @@ namespace SoldeVan.Views.Shared
                 int result = EntegrasyonBilgileriComboWrapPanel.Children.Add(etsyLabel);
 
                 List<BL.OzellikDeger> etsyCarries = new List<BL.OzellikDeger>();
-                BL.EtsyShipmentsRespons r = etsyApi.GetShipments();
+                BL.EtsyShipmentsRespons r = etsyBL.GetShipments();
                 // When Etsy returns no shipping profiles, a message is shown and the method
                 // returns without adding the panel. The operator has to create a profile on Etsy
                 // before mapping.

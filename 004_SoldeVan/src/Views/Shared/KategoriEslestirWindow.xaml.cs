@@ -265,14 +265,14 @@ namespace SoldeVan.Views.Shared
         }
 
 
-        OnixKategoriFonksiyonlari fukat = new OnixKategoriFonksiyonlari();
-
         BL.Modanisa modanisa = new BL.Modanisa();
         BL.Trendyol trendyol = new BL.Trendyol();
         BL.Pazarama pazaramaBL = new BL.Pazarama();
         BL.Flo floBL = new BL.Flo();
         HepsiBuradaV2 hepsiBL = new HepsiBuradaV2();
-        PttAvmBl pttAVMBL = new PttAvmBl();
+        BL.PttAVM pttAVMBL = new BL.PttAVM();
+        BL.Aliexpress aliExpress = new BL.Aliexpress();
+        BL.Ciceksepeti ciceksepeti = new BL.Ciceksepeti();
         BL.Idefix idefixApi = new BL.Idefix();
         BL.Etsy etsyBL = new BL.Etsy();
         BL.Boyner boynerBL = new BL.Boyner();

@@ -234,7 +234,7 @@ namespace SoldeVan.Views.Skroutz
 
             // Help texts are looked up by the clicked button's x:Name. Renaming a help button in
             // XAML therefore changes which help entry it opens.
-            var doc = AyarlarWizard.GetHelpDocument(item.Name);
+            var doc = SoldeVan.BL.Statik.GetHelpDocument(item.Name);
 
             if (doc != null)
             {
@@ -249,7 +249,7 @@ namespace SoldeVan.Views.Skroutz
         /// </summary>
         private void helpDoc()
         {
-            List<HelpDocumentModel> liHelpDocument = AyarlarWizard.GetDokumentationHelp(EntegrasyonTipi.skroutz.ToString());
+            List<HelpDocumentModel> liHelpDocument = SoldeVan.BL.Statik.GetHelpDocumentList(EntegrasyonTipi.skroutz.ToString());
 
             if (liHelpDocument != null)
             {

@@ -1,7 +1,6 @@
 using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
 using MarketPlace.Calderel;
-using MarketPlace.Calderel.Custom;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using MarketPlace.Tools;
 using Newtonsoft.Json;
@@ -17,6 +16,7 @@ using SoldeVan.Views.Shared;
 
 namespace SoldeVan.Views.Trendyol
 {
+    using MarketPlace.Calderel.Custom;
     /// <summary>
     /// Settings.xaml etkileşim mantığı
     /// </summary>
@@ -458,7 +458,7 @@ namespace SoldeVan.Views.Trendyol
                 {
                     // A connection exception is only logged, and the save carries on with the
                     // local settings.
-                    ErrorLogger.LogToFile(new ErrorLogger.ErrorModel { Code = "ConnectingDBError", Message = "Calderela Bağlanılırken hata oluştu : " + ex.Message });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "ConnectingDBError", Message = "Calderela Bağlanılırken hata oluştu : " + ex.Message });
                 }
             }
 
@@ -615,8 +615,7 @@ namespace SoldeVan.Views.Trendyol
                 }
                 else
                 {
-                    ErrorLogger.LogToFile(new ErrorLogger.ErrorModel
-                    {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
                         Code = "user0069",
                         Message = "Kullanıcı seçim yapmak istemediğinden ilgili uyarı boş geçildi."
                     });
@@ -674,7 +673,7 @@ namespace SoldeVan.Views.Trendyol
 
         private void btnTrendyolHelp_Click(object sender, RoutedEventArgs e)
         {
-            PopupWindow popupWindow = new PopupWindow("Güncelleme Detayı", "Trendyol Algılanmadıysa;\n1. güncellemelerde desi, adet, fiyat, indirimli fiyat, başlık güncellenir.\n2. güncellemelerde ürün görseli güncellenir.\r\n<ÖNEMLİ>\r\nÜrünleri ASPAGET'ten gönderdiğiniz için\r\nTRENDYOL WEBSITESINE SEO FIELD'İ EKLENMELİDİR<Ö>", InfoStatus.Information).ShowDialog();
+            var popupWindow = new PopupWindow("Güncelleme Detayı", "Trendyol Algılanmadıysa;\n1. güncellemelerde desi, adet, fiyat, indirimli fiyat, başlık güncellenir.\n2. güncellemelerde ürün görseli güncellenir.\r\n<ÖNEMLİ>\r\nÜrünleri ASPAGET'ten gönderdiğiniz için\r\nTRENDYOL WEBSITESINE SEO FIELD'İ EKLENMELİDİR<Ö>", InfoStatus.Information).ShowDialog();
         }
 
         private void btnTrendYolBarkodsuzlariTemizle_Click(object sender, RoutedEventArgs e)
@@ -687,7 +686,7 @@ namespace SoldeVan.Views.Trendyol
 
         private void btnCalderellHelp_Click(object sender, RoutedEventArgs e)
         {
-            PopupWindow popupWindow = new PopupWindow("Calderel Ürün Kartı Güncelleme Detayı", "Güncellemelerde Ürün Kartı bilgileri aşağıda seçilecek kombobox'a göre güncellenir.\nÖrneğin GTIN numarasını pazaryerine gönderiliyorsa barkod güncellemesi sonrasında GtipNo güncelleme hatası alınır.\r\nBunun önüne geçmek için GtipNo tablo kolonunu ürün kartında hangi alan ile eşleştirmek istiyorsanız o alanı seçerseniz güncellemelerde ürün kartındaki ürün kodu değişmez.", InfoStatus.Information).ShowDialog();
+            var popupWindow = new PopupWindow("Calderel Ürün Kartı Güncelleme Detayı", "Güncellemelerde Ürün Kartı bilgileri aşağıda seçilecek kombobox'a göre güncellenir.\nÖrneğin GTIN numarasını pazaryerine gönderiliyorsa barkod güncellemesi sonrasında GtipNo güncelleme hatası alınır.\r\nBunun önüne geçmek için GtipNo tablo kolonunu ürün kartında hangi alan ile eşleştirmek istiyorsanız o alanı seçerseniz güncellemelerde ürün kartındaki ürün kodu değişmez.", InfoStatus.Information).ShowDialog();
         }
 
         void Txt_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
@@ -741,7 +740,7 @@ namespace SoldeVan.Views.Trendyol
         private void HelpClick(object sender, RoutedEventArgs e)
         {
             // Each help button's control name is its help code, used to look up the help text.
-            var help = ConnectionInfo.GetHelpDocument((sender as Button).Name);
+            var help = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (help != null)
             {
                 MainWindow.main.PopupShow(help.HelpTitle, help.HelpDescription, InfoStatus.Information);
@@ -750,7 +749,7 @@ namespace SoldeVan.Views.Trendyol
 
         private void SetHelpDocuments()
         {
-            List<HelpDocumentModel> helps = ConnectionInfo.GetHelpDocuments("8625b7b7f0ca71b92ad94fe7a00a493f");
+            List<HelpDocumentModel> helps = SoldeVan.BL.Statik.GetHelpDocumentList("8625b7b7f0ca71b92ad94fe7a00a493f");
 
             if (helps != null)
             {

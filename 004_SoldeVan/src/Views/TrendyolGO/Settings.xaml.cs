@@ -13,10 +13,10 @@ using System.Text.RegularExpressions;
 using Microsoft.Win32;
 using MarketPlace.Model.MarketplaceApi;
 using System.Net;
-using MarketPlace.Calderel.Custom;
 
 namespace SoldeVan.Views.TrendyolGO
 {
+	using MarketPlace.Calderel.Custom;
 	/// <summary>
 	/// Interaction logic for Settings.xaml
 	/// </summary>
@@ -452,8 +452,7 @@ namespace SoldeVan.Views.TrendyolGO
 				}
 				else
 				{
-					LogHelper.Write(new LogHelper.LogEntry
-					{
+					SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
 						Code = "TYGO",
 						Message = "Fiyat ve stok güncellemesi kullanıcı tarafından onaylanmadı."
 					});
@@ -524,7 +523,7 @@ namespace SoldeVan.Views.TrendyolGO
 		private void HelpClick(object sender, RoutedEventArgs e)
 		{
 			// The button's name is the help code, for example "Help13_5".
-			HelpDocumentModel help = Extends.GetHelpDataCode((sender as Button).Name);
+			HelpDocumentModel help = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
 			if (help != null)
 			{
 				MainWindow.main.PopupShow(help.HelpTitle, help.HelpDescription, InfoStatus.Help);
@@ -537,7 +536,7 @@ namespace SoldeVan.Views.TrendyolGO
 			// Only help entries with the "13_" prefix belong to this page. FindName ties each
 			// entry to the button with the same name, and buttons with no entry stay collapsed as
 			// set by their style.
-			var helps = Extends.GetHelpData("13_");
+			var helps = SoldeVan.BL.Statik.GetHelpDocumentList("13_");
 
 			if (helps != null)
 			{

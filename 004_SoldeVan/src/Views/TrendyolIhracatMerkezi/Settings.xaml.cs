@@ -310,7 +310,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             var btn = sender as Button;
             // The button's x:Name is the key for looking up its help document, so renaming a help
             // button in XAML breaks its help text.
-            var attribute = LicenseCustomization.GetHelpDocumentByJsonName(btn.Name);
+            var attribute = SoldeVan.BL.Statik.GetHelpDocument(btn.Name);
 
             if (attribute != null)
             {
@@ -320,7 +320,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
 
         private void SetUserControlHelp()
         {
-            var helpData = LicenseCustomization.GetHelpDocumentByApplication("TrendyolIhracatMerkezi");
+            var helpData = SoldeVan.BL.Statik.GetHelpDocumentList("TrendyolIhracatMerkezi");
             if (helpData != null)
             {
                 foreach (var item in helpData)

@@ -1,6 +1,5 @@
 using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
-using MarketPlace.Calderel.Custom;
 using MarketPlace.Tools;
 using System;
 using System.Collections.Generic;
@@ -15,6 +14,7 @@ using SoldeVan.Views.Shared;
 
 namespace SoldeVan.Views.Vodafone
 {
+    using MarketPlace.Calderel.Custom;
     /// <summary>
     /// Settings.xaml etkileşim mantığı
     /// </summary>
@@ -309,7 +309,7 @@ namespace SoldeVan.Views.Vodafone
                 if (MessageBox.Show("Vodafone firma bazlı fiyat veya stok ayarlarınız güncellenmiştir. Eşleştirme ekranındaki Vodafone firma ayar bilgilerinin de güncellenmesini ister misiniz?", "HATA", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                     entegrasyonTipiList.Add(EntegrasyonTipi.Vodafone);
                 else
-                    Logger.WriteSystemLog(new Logger.LogModel { Code = "System", Message = "Kullanıcı Vodafone firma bazlı ayarları eşleştirme ekanına atmamayı tercih etti." });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "System", Message = "Kullanıcı Vodafone firma bazlı ayarları eşleştirme ekanına atmamayı tercih etti." });
             }
 
             if (entegrasyonTipiList.Count > 0)
@@ -413,7 +413,7 @@ namespace SoldeVan.Views.Vodafone
         {
             // The button's x:Name is the help document key. Renaming a button in XAML breaks its
             // help lookup.
-            var helpModel = ApiService.GetSettingsHelpDocumentModel((sender as Button).Name);
+            var helpModel = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
 
             if (helpModel != null)
                 MainWindow.main.PopupShow(helpModel.HelpTitle, helpModel.HelpDescription, InfoStatus.Warning);
@@ -421,7 +421,7 @@ namespace SoldeVan.Views.Vodafone
 
         private void SetHelpButtonStatus()
         {
-            var helpDocumentModels = ApiService.GetSettingsHelpDocumentModels(ConfigurationObjects.MARKETPLACE_VODAFONE_KODU);
+            var helpDocumentModels = SoldeVan.BL.Statik.GetHelpDocumentList(ConfigurationObjects.MARKETPLACE_VODAFONE_KODU);
 
             if (helpDocumentModels != null)
             {
