@@ -19,6 +19,14 @@ namespace SoldeVan {
         OTHER, PINK, PURPLE, RED, SILVER, TAN, TURKUOISE, WHITE, YELLOW, Multi, Unknown
     }
 
+    /// <summary>
+    /// Amazon's size systems (size_map) that a product size is sent under.
+    /// </summary>
+    public enum SizeMapType
+    {
+        OneSize, INT
+    }
+
     public class AmazonClasses {
         
         public class Node

@@ -286,7 +286,7 @@ public partial class AmazonHelperDE
         return search;
     }
 
-    private string GetEslestirmeDegeri(EslestirmeAraclari eslestirmeAraclari, string eslestirmeDegeri, CalderelAlanTipleri calderelTipi = CalderelAlanTipleri.Manuel, VaryantGruplari varyantGrubu = VaryantGruplari.Bos)
+    internal string GetEslestirmeDegeri(EslestirmeAraclari eslestirmeAraclari, string eslestirmeDegeri, CalderelAlanTipleri calderelTipi = CalderelAlanTipleri.Manuel, VaryantGruplari varyantGrubu = VaryantGruplari.Bos)
     {
         string str = "";
         // Trying the exact mapping key first, then the key with its digits removed, lets numbered

@@ -578,7 +578,7 @@ namespace SoldeVan
                 #region PttAvm
                 if (SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.PttAvm) == entegrasyonTipi)
                 {
-                    PttAvm pttAvm = new PttAvm();
+                    BL.PttAVM pttAvm = new BL.PttAVM();
                     // PttAvm, Modanisa, Temu and Beymen accept several ids separated by commas.
                     // Each id is queried separately, and all their rows go into one list. For
                     // example, "a,b" makes two calls.

@@ -132,7 +132,7 @@ namespace SoldeVan
                         // Owner is expected to be an EslestirmeSecenekWindow. Its mapping list is
                         // rebound so the new default appears there.
                         DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle(value, CalderelKategori_.CalderelKategoriID, secilenSecenek_.OmniTanim, Tip, secilenSecenek_.OmniID);
-                        ((Owner as EslestirmeSecenekWindow).BindEslestirmeListesi(Tip, CalderelKategori_));
+                        (Owner as EslestirmeSecenekWindow).BindEslestirmeListesi(Tip, CalderelKategori_);
                         this.Owner.Focus();
                         this.Close();
                         CalderelKategori_ = null;
@@ -148,7 +148,7 @@ namespace SoldeVan
                         // The value is stored as "True" or "False", which is exactly the text the
                         // search step compares against when the form loads.
                         DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle((item as CheckBox).IsChecked.Value ? "True" : "False", CalderelKategori_.CalderelKategoriID, secilenSecenek_.OmniTanim, Tip, secilenSecenek_.OmniID);
-                        ((Owner as EslestirmeSecenekWindow).BindEslestirmeListesi(Tip, CalderelKategori_));
+                        (Owner as EslestirmeSecenekWindow).BindEslestirmeListesi(Tip, CalderelKategori_);
                         this.Owner.Focus();
                         this.Close();
                         CalderelKategori_ = null;
@@ -170,7 +170,7 @@ namespace SoldeVan
                             return;
                         }
                         DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle(txtData, CalderelKategori_.CalderelKategoriID, secilenSecenek_.OmniTanim, Tip, secilenSecenek_.OmniID);
-                        ((Owner as EslestirmeSecenekWindow).BindEslestirmeListesi(Tip, CalderelKategori_));
+                        (Owner as EslestirmeSecenekWindow).BindEslestirmeListesi(Tip, CalderelKategori_);
                         this.Owner.Focus();
                         this.Close();
                         CalderelKategori_ = null;

@@ -144,7 +144,7 @@ namespace SoldeVan
                         PazaryeriKargoFirmaListesi.AddRange(kargolist);
                         break;
                     case EntegrasyonTipi.N11:
-                        N11KargoFirma omn11 = new N11KargoFirma();
+                        BL.N11 omn11 = new BL.N11();
                         List<BLKargoEslestirme> kargolistN11 = omn11.GetN11KargoFirma().Select(x => new BLKargoEslestirme()
                         {
                             Platform = EntegrasyonTipi.N11,
@@ -168,8 +168,8 @@ namespace SoldeVan
                         PazaryeriKargoFirmaListesi.AddRange(kargolistGittigidiyor);
                         break;
                     case EntegrasyonTipi.Trendyol:
-                        TrendyolKargoFirma omnTrendyol = new TrendyolKargoFirma();
-                        List<BLKargoEslestirme> kargolistTrendyol = omnTrendyol.GetKargoFirma().Select(x => new BLKargoEslestirme()
+                        BL.Trendyol omnTrendyol = new BL.Trendyol();
+                        List<BLKargoEslestirme> kargolistTrendyol = omnTrendyol.GetOmniKargoFirmaList().Select(x => new BLKargoEslestirme()
                         {
                             Platform = EntegrasyonTipi.Trendyol,
                             OmniKargoFrimaTanim = x.KargoFirmaAdi,

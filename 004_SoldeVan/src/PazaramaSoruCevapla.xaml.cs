@@ -84,7 +84,7 @@ namespace SoldeVan
 
         private void btnAnswer_Click(object sender, RoutedEventArgs e)
         {
-            var _pwnot = new PopupWindowYesNo("Müşteriye Soru Cevaplanacak. Onaylıyor musunuz?");
+            var _pwnot = new Controls.PopupWindowYesNo("Müşteriye Soru Cevaplanacak. Onaylıyor musunuz?");
             _pwnot.ShowDialog();
 
             // The confirmation comes before the empty-text check, so the user confirms first and

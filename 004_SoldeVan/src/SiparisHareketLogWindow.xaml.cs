@@ -70,14 +70,14 @@ namespace SoldeVan
                     else if (log.PlatformTipi == MarketPlace.Model.EntegrasyonTipi.HepsiExpress)
                         Views.Shared.MainWindow.main.HepsiExpressOrderCreate(log.RabbitData);
                 }
-                else if (log.IslemTipi.StartsWith(MarketPlace.Model.IslemTipi.PANEL_SIPARIS_ISLEM_YAPILDI))
+                else if (log.IslemTipi == MarketPlace.Model.IslemTipi.PANEL_SIPARIS_ISLEM_YAPILDI)
                 {
                     if (string.IsNullOrEmpty(log.RabbitData)) continue;
 
                     if (log.PlatformTipi == MarketPlace.Model.EntegrasyonTipi.HepsiExpress)
                         Views.Shared.MainWindow.main.HepsiexpressCalderelPanelSiparisDurumGuncelle(log.RabbitData);
                 }
-                else if (log.IslemTipi.StartsWith(MarketPlace.Model.IslemTipi.SIPARIS_SITEDE_UPDATE_EDILDI)) //siparis site panelde göndermeden sonra update edildi
+                else if (log.IslemTipi == MarketPlace.Model.IslemTipi.SIPARIS_SITEDE_UPDATE_EDILDI) //siparis site panelde göndermeden sonra update edildi
                 {
                     if (string.IsNullOrEmpty(log.RabbitData)) continue;
 

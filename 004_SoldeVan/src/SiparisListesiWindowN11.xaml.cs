@@ -23,7 +23,7 @@ namespace SoldeVan
         {
             try
             {
-                MarketPlace.N11.API n11Api = new MarketPlace.N11.API();
+                BL.N11 n11Api = new BL.N11();
 
                 MarketPlace.Tools.Result SiparisListesiResult = n11Api.GetSiparisListesiFromN11();
                 // When the result is marked as failed or has no model, the grid keeps its previous
@@ -100,7 +100,7 @@ namespace SoldeVan
 
                     request.orderItemList = OrderItemDataRequests;
 
-                    MarketPlace.N11.API n11Api = new MarketPlace.N11.API();
+                    BL.N11 n11Api = new BL.N11();
 
                     OrderItemAcceptResponse p = n11Api.ItemAcceptFromN11(request);
 

@@ -91,7 +91,7 @@ namespace SoldeVan
             }
             else if (syncTable.Kod == "PFK")
             {
-                BL.Pttavm pttavm = new BL.Pttavm();
+                BL.PttAVM pttavm = new BL.PttAVM();
                 pttavm.LocalDbUrunGuncelle();
             }
             else if (syncTable.Kod == "FLK")

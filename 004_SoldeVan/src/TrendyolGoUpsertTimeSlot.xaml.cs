@@ -122,13 +122,13 @@ namespace SoldeVan
                 {
                     new Slot
                     {
-                        TotalCapacity = txtTotalCapacity.Text.ToInt(),
-                        AvailableCapacity = txtAvailableCapacity.Text.ToInt(),
+                        TotalCapacity = BL.Helper.ToInt(txtTotalCapacity.Text),
+                        AvailableCapacity = BL.Helper.ToInt(txtAvailableCapacity.Text),
                         TimeSlotId = txtId.Text,
                         SellerZoneId = txtZoneId.Text,
-                        CutOffDate = cutOffDate.ToTimeMilliseconds(),
-                        SlotStartDate = startDate.ToTimeMilliseconds(),
-                        SlotEndDate = endDate.ToTimeMilliseconds(),
+                        CutOffDate = BL.Helper.ToTimeMilliseconds(cutOffDate),
+                        SlotStartDate = BL.Helper.ToTimeMilliseconds(startDate),
+                        SlotEndDate = BL.Helper.ToTimeMilliseconds(endDate),
                     }
                 }
             };

@@ -31,6 +31,17 @@ namespace MarketPlace.Model
     }
 
     /// <summary>
+    /// Status texts of the order timer and of the automatic product transfer.
+    /// </summary>
+    public static class MessageResources
+    {
+        public static string TimerDevredisi => "Otomatik sipariş aktarımı devre dışı.";
+        public static string ProgramAcikSayisindakiSiparisakti => "Program açılışında son {0} saatin siparişleri aktarılıyor. Sürüm: ";
+        public static string AutoUpdatePercent => "% tamamlandı.";
+        public static string AktarilacakUrunSayisi => "Aktarılacak ürün sayısı: ";
+    }
+
+    /// <summary>
     /// Texts of the buy box settings screen.
     /// </summary>
     public static class Language

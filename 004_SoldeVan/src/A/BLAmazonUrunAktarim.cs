@@ -22,7 +22,7 @@ namespace A
             e.priceUpdateModels = new List<PriceModels.Item>();
             e.stockUpdateModels = new List<StockModels.Item>();
             List<MarketPlace.Model.UrunAktarimLogModel> rLogs = new List<MarketPlace.Model.UrunAktarimLogModel>();
-            DBLog.UrunAktarimLog urunAktarimLog = new DBLog.UrunAktarimLog();
+            BLRaporlama urunAktarimLog = new BLRaporlama();
             foreach (Varyasyon SFUrun in SFUrunler)
             {
                 VariationScope e1 = new VariationScope();
@@ -138,7 +138,7 @@ namespace A
                         if (campaignProducts.Where(e1.IsCampaignProduct).Count() > 0)
                             if (!onlyProductData)
                             {
-                                urunAktarimLog.Add(new MarketPlace.Model.UrunAktarimLogModel()
+                                urunAktarimLog.UrunStokFiyatAktarimLog(new MarketPlace.Model.UrunAktarimLogModel()
                                 {
                                     UrunID = e1.SFUrun.ID,
                                     UrunKartiID = e1.SFUrun.UrunKartiID,
@@ -343,8 +343,8 @@ namespace A
                             DBIslemleri.PlatformUrun.Update(platformUrunlerListem);
                         }
                     }
-                    DBLog.UrunAktarimLog bL = new DBLog.UrunAktarimLog();
-                    bL.AddRange(logs);
+                    BLRaporlama bL = new BLRaporlama();
+                    bL.UrunStokFiyatAktarimLog(logs);
                 }
             }
 
@@ -453,8 +453,8 @@ namespace A
                             DBIslemleri.PlatformUrun.Update(platformUrunlerListem);
                         }
                     }
-                    DBLog.UrunAktarimLog bL = new DBLog.UrunAktarimLog();
-                    bL.AddRange(platformLogModelList);
+                    BLRaporlama bL = new BLRaporlama();
+                    bL.UrunStokFiyatAktarimLog(platformLogModelList);
                 }
                 // A completion status at 100 percent is reported after every price batch, not only
                 // the last.

@@ -22,6 +22,14 @@ namespace SoldeVan.BL
     {
         
         public object UstKategori { set; get; }
+        /// <summary>
+        /// The dropdowns of the step being loaded and the category chosen before it; the screen
+        /// records them with the request.
+        /// </summary>
+        public System.Windows.Controls.ComboBox CmbOluk { set; get; }
+        public System.Windows.Controls.ComboBox CmbTip { set; get; }
+        public bool IsFirstDropdown { set; get; }
+        public OmniCategoryModel OmniSecilenKategori { set; get; }
     }
     /// <summary>
     /// Worker output; Sonuc and OzellikSonuc are untyped and must be cast by the reader.

@@ -278,7 +278,7 @@ namespace SoldeVan.BL
                 {
                     ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
-                        Code = LogKodlari.ModelCevirmeHatasi,
+                        Code = LogKodlari.ModelCevirmeHatasi.GetStringValue(),
                         IsError = true,
                         ErrorException = exception,
                         Message = Resources.Messages.ProductLogTrendyolCompleted,
@@ -288,7 +288,7 @@ namespace SoldeVan.BL
 
                 Statik.SqlKayitEkle(new IslemKaydiModel()
                 {
-                    Code = LogKodlari.ModelCevirmeHatasi,
+                    Code = LogKodlari.ModelCevirmeHatasi.GetStringValue(),
                     Message = Resources.Messages.ProductLogTrendyolCompleted2,
                     SureSaniye = (int)stopWatch.Elapsed.TotalSeconds
                 });
@@ -327,7 +327,7 @@ namespace SoldeVan.BL
             {
                 ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
-                    Code = LogKodlari.CalderelServiceConnectionError,
+                    Code = LogKodlari.CalderelServiceConnectionError.GetStringValue(),
                     IsError = true,
                     Message = calderelResult.ErrorMessage,
                     Pazaryeri = EntegrasyonTipi.Trendyol.GetStringValue2()
@@ -480,7 +480,7 @@ namespace SoldeVan.BL
             {
                 ErrorLogger.CreateErrorLog(new ErrorModel() 
                 { 
-                    Code = LogKodlari.Genel,
+                    Code = LogKodlari.Genel.GetStringValue(),
                     IsError = true,
                     ErrorException = ex,
                     Message = Resources.Messages.PazaramaSipDurumGuncellemeTamam,

@@ -33,7 +33,7 @@ namespace SoldeVan.BL
             });
             // Only store orders whose payment is complete and which are still being prepared get a
             // tracking code; others are dropped before matching.
-            siparisler = siparisler.Where(x => x.Durum == WebSiparisDurumlari.HazirlaniyorOdemeTamam).ToList();
+            siparisler = siparisler.Where(x => x.Durum == (int)WebSiparisDurumlari.HazirlaniyorOdemeTamam).ToList();
 
             SiparisListeRequestModel siparisListeRequestModel = new SiparisListeRequestModel
             {

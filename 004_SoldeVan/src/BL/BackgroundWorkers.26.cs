@@ -145,7 +145,7 @@ namespace SoldeVan.BL
                 // All changes go out in one batched call, and only when there is at least one.
                 if (siparisDurumList.Count > 0)
                 {
-                    var resP = MarketPlace.Calderel.Stok.CalderelServis.SetSiparisDurumListe(siparisDurumList);
+                    var resP = CalderelServis.SetSiparisDurumListe(siparisDurumList);
                 }
             }
         }

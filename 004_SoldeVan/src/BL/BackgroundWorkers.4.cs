@@ -311,7 +311,7 @@ namespace SoldeVan.BL
             {
                 // Exceptions while writing progress are ignored so that a UI failure cannot affect
                 // the worker.
-                WriteConsole(e.ProgressPercentage.ToString() + MessageResources.AutoUpdatePercent);
+                MainWindow.main.WriteConsole(e.ProgressPercentage.ToString() + MessageResources.AutoUpdatePercent);
             }
             catch { }
         }
@@ -360,7 +360,7 @@ namespace SoldeVan.BL
             {
                 UrunListelemeWorkerResult workerResult = (UrunListelemeWorkerResult)e.Result;
                 List<Varyasyon> urunler = workerResult.Urunler;
-                WriteConsole(MessageResources.AktarilacakUrunSayisi + (urunler != null ? urunler.Count : 0).ToString());
+                MainWindow.main.WriteConsole(MessageResources.AktarilacakUrunSayisi + (urunler != null ? urunler.Count : 0).ToString());
 
 
                 if (urunler != null)
@@ -376,7 +376,7 @@ namespace SoldeVan.BL
                             AutoUpdate.autoUpdate.autoProductStartDate.Text = DBLocal.GetEntegrasyonTarihi(workerResult.Platformlar, false).Value.ToString("dd.MM.yyyy");
                         }
 
-                        WriteConsole(string.Join(", ", workerResult.Platformlar.Select(x => x.ToString())) + " platform/lar için ürün aktarımı başlıyor. " + DateTime.Now.ToString("HH:mm:ss.fff"));
+                        MainWindow.main.WriteConsole(string.Join(", ", workerResult.Platformlar.Select(x => x.ToString())) + " platform/lar için ürün aktarımı başlıyor. " + DateTime.Now.ToString("HH:mm:ss.fff"));
 
                         // Each selected platform starts its own worker on the same product list. A
                         // worker that is still busy throws InvalidOperationException from

@@ -25,7 +25,7 @@ namespace SoldeVan.BL
         {
             // When the logged-in user name ends with this fixed suffix, listing is skipped and
             // e.Result stays null. The completion handler then receives no result object.
-            if (StaticConfig.CurrentLoginUser.UserName.EndsWith("b1006ef6774c51ff918dd72ed6ba7b85"))
+            if (SessionInfo.UserName.EndsWith("b1006ef6774c51ff918dd72ed6ba7b85"))
                 return;
             var getirRobotAyar = (WorkerUrunListelemeRequestModel)e.Argument;
             var result = new UrunListelemeWorkerResult();

@@ -34,7 +34,7 @@ namespace SoldeVan.BL
                 }
                 // Local package records from the last 45 days. They are matched to shop orders by
                 // SiparisNotu, and they mark which deliveries were already copied.
-                List<SiparisDurum> statuses = DBIslemleri.PlatformSiparisVade((int)EntegrasyonTipi.TrendyolTest, DateTime.Now.AddDays(-45));
+                List<SiparisDurum> statuses = DBIslemleri.PlatformSiparisVade(EntegrasyonTipi.TrendyolTest.GetStringValue(), DateTime.Now.AddDays(-45));
                 // This reads the shop's marketplace orders over the same 45-day span as the local
                 // records, so both lists cover the same orders.
                 var SiparisResult = CalderelServis.SelectSiparisMarketplaceBilgi(new MarketPlace.Calderel.Custom.SelectMarketPlaceBilgiRequest

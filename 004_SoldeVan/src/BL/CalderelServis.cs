@@ -24,6 +24,21 @@ namespace SoldeVan.BL
     public static class CalderelServis
     {
         /// <summary>
+        /// Category kinds of the store's product category service; Normal is the plain category
+        /// list kept in the local database.
+        /// </summary>
+        public enum UrunKategoriServisKategoriTipi
+        {
+            Normal = 0,
+        }
+
+        /// <summary>
+        /// The prefix that Hepsiburada orders carry in the store's order number ("HB_" + package
+        /// number, as the order transfer writes them).
+        /// </summary>
+        public static string GetHBPrefix => "HB_";
+
+        /// <summary>
         /// Reads every product page by page, 5000 per page, and returns only products that have at
         /// least one variant. Each variant gets a copy of its parent's marketplace flags,
         /// categories and group settings. On an unhandled error it shows a popup and returns

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MarketPlace.Model;
+using SoldeVan.Controls;
 using MarketPlace.Tools;
 using Newtonsoft.Json;
 using System.Data.SQLite;

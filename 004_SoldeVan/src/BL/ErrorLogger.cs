@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MarketPlace.Model;
 using ProductTransfer;
 
 namespace SoldeVan.BL
@@ -27,6 +31,39 @@ namespace SoldeVan.BL
             if (!string.IsNullOrEmpty(model.IsErrorStr))
                 model.Message += " " + model.IsErrorStr;
             ErrorLog.LogDB(model);
+        }
+    }
+
+    /// <summary>
+    /// The program's log (ErrorLog table) under the name the order timer uses: OSLog and
+    /// OSProcessLog entries are written as ErrorLogger writes its entries.
+    /// </summary>
+    public static class OSOrderRepository
+    {
+        public class OSLog : ErrorLog.ErrorLogEntry
+        {
+        }
+
+        public class OSProcessLog : ErrorLog.ErrorLogEntry
+        {
+        }
+
+        /// <summary>
+        /// The entries that DBIslemleri.SelectErrorLogs selects, newest first.
+        /// </summary>
+        public static List<ErrorLog.ErrorLogEntry> GetLogs(DateTime? baslangic, DateTime? bitis, string code, FiltreTipi? filtreTipi, bool? isError)
+        {
+            return DBIslemleri.SelectErrorLogs(baslangic, bitis, code, filtreTipi, isError).OrderByDescending(x => x.LogDate).ToList();
+        }
+
+        public static void Log(OSLog log)
+        {
+            ErrorLog.Log(log);
+        }
+
+        public static void LogSave(OSProcessLog log)
+        {
+            ErrorLog.LogDB(log);
         }
     }
 }

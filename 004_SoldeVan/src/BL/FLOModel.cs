@@ -970,6 +970,11 @@ namespace SoldeVan.BL
         /// </summary>
         public class Item
         {
+            /// <summary>
+            /// The item's failure and warning texts, filled from failureReasons when the result is read.
+            /// </summary>
+            public string hatalar { get; set; }
+            public string uyarilar { get; set; }
             private Flo.RequestItem _requestItem;
             private string _status;
             private object _failureReasons;
@@ -1298,5 +1303,21 @@ namespace SoldeVan.BL
             }
         }
         #endregion
+    }
+}
+
+namespace SoldeVan.BL
+{
+    /// <summary>
+    /// A product that Flo created from a sent variant, as the product-send result lists them.
+    /// </summary>
+    public class FLUrunler
+    {
+        public string flId { get; set; }
+        public int varyasyonId { get; set; }
+        public string barcode { get; set; }
+        public string model { get; set; }
+        public DateTime createDate { get; set; }
+        public DateTime lastUpdateDate { get; set; }
     }
 }

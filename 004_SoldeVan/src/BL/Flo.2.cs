@@ -28,7 +28,7 @@ namespace SoldeVan.BL
             List<CampaignProductRequestModel> campaignProducts = Helper.GetCampaignProducts();
             string aktarimID = Extends.GetNewGuid();
             List<UrunAktarimLogModel> result = new List<UrunAktarimLogModel>();
-            DBLog DbLog = new DBLog();
+            BLRaporlama DbLog = new BLRaporlama();
             List<Eslestirmeler_Secenek> slist = DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.Flo, "", p.CalderelKategoriID);
             List<MarketPlace.Calderel.Urun.TeknikDetayOzellik> CalderelTeknikDetayOzellik = new List<MarketPlace.Calderel.Urun.TeknikDetayOzellik>();
             List<MarketPlace.Calderel.Urun.TeknikDetayDeger> CalderelTeknikDetayDeger = new List<MarketPlace.Calderel.Urun.TeknikDetayDeger>();
@@ -147,7 +147,7 @@ namespace SoldeVan.BL
                 // Kampanyadaki ürünleri alma
                 if (campaignProducts.Count() > 0 && campaignProducts.Where(q => q.Barcode == var.Barkod).Count() > 0)
                 {
-                    DbLog.UrunAktarimLogEkle(new UrunAktarimLogModel
+                    DbLog.UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                     {
                         UrunID = var.ID,
                         UrunKartiID = var.UrunKartiID,
@@ -214,7 +214,7 @@ namespace SoldeVan.BL
                             SetID = aktarimID
 
                         };
-                        DbLog.UrunAktarimLogEkle(item);
+                        DbLog.UrunStokFiyatAktarimLog(item);
                         result.Add(item);
                         continue;
                     }
@@ -241,7 +241,7 @@ namespace SoldeVan.BL
                         EslestirmeID = p.ID,
                         SetID = aktarimID
                     };
-                    DbLog.UrunAktarimLogEkle(item);
+                    DbLog.UrunStokFiyatAktarimLog(item);
                     result.Add(item);
                 }
                 else if (string.IsNullOrEmpty(productMainID))
@@ -262,7 +262,7 @@ namespace SoldeVan.BL
                         EslestirmeID = p.ID,
                         SetID = aktarimID
                     };
-                    DbLog.UrunAktarimLogEkle(item);
+                    DbLog.UrunStokFiyatAktarimLog(item);
                     result.Add(item);
                 }
                 else if (string.IsNullOrEmpty(barcode))
@@ -283,7 +283,7 @@ namespace SoldeVan.BL
                         EslestirmeID = p.ID,
                         SetID = aktarimID
                     };
-                    DbLog.UrunAktarimLogEkle(item);
+                    DbLog.UrunStokFiyatAktarimLog(item);
                     result.Add(item);
                 }
                 else
@@ -536,7 +536,7 @@ namespace SoldeVan.BL
                             SetID = aktarimID,
                             EksiStokAdet = Settings.Default.FLEksiStokAdedi
                         };
-                        DbLog.UrunAktarimLogEkle(item);
+                        DbLog.UrunStokFiyatAktarimLog(item);
                         result.Add(item);
                     }
                     else
@@ -764,7 +764,7 @@ namespace SoldeVan.BL
                             salePrice = q.salePrice
                         }).Where(q => q.barcode != null).ToList()
                     });
-                    response = MyHttpRequest("items/inventory-upload", json, "POST", 100000);
+                    response = WebServiceResponseData("items/inventory-upload", json, "POST", 100000);
                     if (!response.Hatali)
                     {
                         try
@@ -777,7 +777,7 @@ namespace SoldeVan.BL
                                 // counter check comes before the response is read, so a batch is
                                 // given up after the seventh unusable poll, about 21 seconds in.
                                 Thread.Sleep(3000);
-                                webResponse2 = MyHttpRequest("items/inventory-upload/result?batchRequestId=" + FLResponse.batchRequestId,
+                                webResponse2 = WebServiceResponseData("items/inventory-upload/result?batchRequestId=" + FLResponse.batchRequestId,
                                     json, "GET", 100000);
                                 if (updateErrorCount > 5)
                                 {
@@ -786,7 +786,7 @@ namespace SoldeVan.BL
                                         kvp.Basarili = false;
                                         kvp.HataMesaj = "Ürün bulunamadı. Batch ID: " + FLResponse.batchRequestId;
                                     }));
-                                    DbLog.UrunAktarimLogEkleCoklu(logListesi);
+                                    DbLog.UrunStokFiyatAktarimLog(logListesi);
                                     result.AddRange(logListesi);
                                     break;
                                 }
@@ -874,7 +874,7 @@ namespace SoldeVan.BL
                                                 kvp.HataMesaj = webItem.hatalar;
                                                 kvp.AltHataMesaj = webItem.uyarilar;
                                             }));
-                                            DbLog.UrunAktarimLogEkleCoklu(logItems);
+                                            DbLog.UrunStokFiyatAktarimLog(logItems);
                                             result.AddRange(logItems);
                                         }
                                         break;
@@ -888,7 +888,7 @@ namespace SoldeVan.BL
                                     {
                                         kvp.HataMesaj = "Geçersiz API erişim izni";
                                     }));
-                                    DbLog.UrunAktarimLogEkleCoklu(logListesi);
+                                    DbLog.UrunStokFiyatAktarimLog(logListesi);
                                     result.AddRange(logListesi);
                                     break;
                                 }
@@ -906,7 +906,7 @@ namespace SoldeVan.BL
                         // the first item's main product code, instead of one row per variant. This
                         // row is not added to result.
                         updateErrorCount = 0;
-                        DbLog.UrunAktarimLogEkle(new UrunAktarimLogModel
+                        DbLog.UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                         {
                             UrunKartiID = -1,
                             UrunID = -1,
@@ -988,7 +988,7 @@ namespace SoldeVan.BL
                         FLProductModel = new FLProductModel();
                         FLProductModel.items = postProducts;
                         string json = JsonConvert.SerializeObject(FLProductModel);
-                        response = MyHttpRequest("items/inventory-upload", json, "POST", 100000);
+                        response = WebServiceResponseData("items/inventory-upload", json, "POST", 100000);
                         if (!response.Hatali)
                         {
                             FLMultyProductResponse FLResponse = JsonConvert.DeserializeObject<FLMultyProductResponse>(response.Model.ToString());
@@ -1001,7 +1001,7 @@ namespace SoldeVan.BL
                                     // body. Here any item status other than NONE is accepted at
                                     // once, without waiting for failed polls first.
                                     Thread.Sleep(4000);
-                                    webResponse2 = MyHttpRequest("items/inventory-upload/result?batchRequestId=" + FLResponse.batchRequestId,
+                                    webResponse2 = WebServiceResponseData("items/inventory-upload/result?batchRequestId=" + FLResponse.batchRequestId,
                                     "", "GET", 100000);
                                     if (updateErrorCount > 5)
                                     {
@@ -1009,7 +1009,7 @@ namespace SoldeVan.BL
                                         {
                                             kvp.HataMesaj = "Ürün bulunmuyor. Batch ID: " + FLResponse.batchRequestId;
                                         }));
-                                        DbLog.UrunAktarimLogEkleCoklu(logListesi);
+                                        DbLog.UrunStokFiyatAktarimLog(logListesi);
                                         result.AddRange(logListesi);
                                         break;
                                     }
@@ -1105,7 +1105,7 @@ namespace SoldeVan.BL
                                                 kvp.HataMesaj = webItem.hatalar;
                                                 kvp.AltHataMesaj = webItem.uyarilar;
                                             }));
-                                            DbLog.UrunAktarimLogEkleCoklu(logItems);
+                                            DbLog.UrunStokFiyatAktarimLog(logItems);
                                             result.AddRange(logItems);
                                         }
                                         break;
@@ -1116,7 +1116,7 @@ namespace SoldeVan.BL
                                         {
                                             kvp.HataMesaj = "Geçersiz API erişim izni";
                                         }));
-                                        DbLog.UrunAktarimLogEkleCoklu(logListesi);
+                                        DbLog.UrunStokFiyatAktarimLog(logListesi);
                                         result.AddRange(logListesi);
                                         break;
                                     }
@@ -1131,13 +1131,13 @@ namespace SoldeVan.BL
                                     kvp.Basarili = false;
                                     kvp.HataMesaj = "Ürün bulunamadı. Batch ID: " + FLResponse.batchRequestId + " Hata detayı: " + ex.Message;
                                 }));
-                                DbLog.UrunAktarimLogEkleCoklu(logListesi);
+                                DbLog.UrunStokFiyatAktarimLog(logListesi);
                                 result.AddRange(logListesi);
                             }
                         }
                         else
                         {
-                            DbLog.UrunAktarimLogEkle(new UrunAktarimLogModel
+                            DbLog.UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                             {
                                 UrunKartiID = -1,
                                 UrunID = -1,

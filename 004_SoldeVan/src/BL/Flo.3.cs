@@ -246,7 +246,7 @@ namespace SoldeVan.BL
                 var str = JsonConvert.SerializeObject(updatePrices);
                 // The POST only queues the batch. Per-item results come later through
                 // batchRequestId.
-                WebResult webRes = SendRequest("/inventory/api/updatesPriceAndInventory", str, "POST", 100000);
+                WebResponse webRes = WebServiceResponseData("/inventory/api/updatesPriceAndInventory", str, "POST", 100000);
                 if (!webRes.Hatali)
                 {
                     var myRes = Newtonsoft.Json.Linq.JObject.Parse(webRes.Model.ToString());
@@ -258,7 +258,7 @@ namespace SoldeVan.BL
                         // of waiting), before giving up.
                         while (true)
                         {
-                            var batchRes = JsonConvert.DeserializeObject<FLMultyProductResponse>(SendRequest("/inventory/api/updatesPriceAndInventory?batchRequestId=" + myRes["batchRequestId"].ToString(), "", "GET", 100000).Model.ToString());
+                            var batchRes = JsonConvert.DeserializeObject<FLMultyProductResponse>(WebServiceResponseData("/inventory/api/updatesPriceAndInventory?batchRequestId=" + myRes["batchRequestId"].ToString(), "", "GET", 100000).Model.ToString());
 
                             // A non-zero itemCount is also treated as finished, even while the
                             // status is still pending.
@@ -341,7 +341,7 @@ namespace SoldeVan.BL
                     // platform records are left unchanged.
                     logVal.ForEach(x =>
                     {
-                        x.ErrorMessage = webRes.ErrorDesc;
+                        x.ErrorMessage = webRes.Mesaj;
                         x.Basarili = !webRes.Hatali;
                     });
                     new BLRaporlama().UrunStokFiyatAktarimLog(logVal);

@@ -71,7 +71,7 @@ namespace SoldeVan.BL
                 URL += "&orderByField=PackageLastModifiedDate&orderByDirection=DESC";
 
 
-                var Wresponse = HttpPostGetJson(URL, "", "GET", 100000);
+                var Wresponse = WebServiceResponseData(URL, "", "GET", 100000);
                 if (!Wresponse.Hatali)
                 {
                     global::SoldeVan.BL.Flo.orders.Response falahResponse1 = Newtonsoft.Json.JsonConvert.DeserializeObject<global::SoldeVan.BL.Flo.orders.Response>(Wresponse.Model.ToString());
@@ -92,7 +92,7 @@ namespace SoldeVan.BL
                             // missing from the result. The Replace looks for an OrderDate sort
                             // clause, but the URL carries PackageLastModifiedDate, so the sort
                             // parameters stay on every page.
-                            var respp = HttpPostGetJson(URL.Replace("&orderByField=OrderDate&orderByDirection=DESC", "") + "&page=" + i.ToString(), "", "GET", 100000);
+                            var respp = WebServiceResponseData(URL.Replace("&orderByField=OrderDate&orderByDirection=DESC", "") + "&page=" + i.ToString(), "", "GET", 100000);
                             if (!respp.Hatali)
                             {
                                 var _Ress2 = respp.Model;
@@ -271,7 +271,7 @@ namespace SoldeVan.BL
 
             }
             stw.Stop();
-            AktarimLog.AktarimEkle(new AktarimLog.AktarimModel() { Code = "Flo-Siparis", Message = string.Format("Siparişler getirildi toplam {0} adet sipariş", packages.Count), SureSaniye = (long)stw.Elapsed.TotalSeconds });
+            SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "Flo-Siparis", Message = string.Format("Siparişler getirildi toplam {0} adet sipariş", packages.Count), SureSaniye = (long)stw.Elapsed.TotalSeconds });
 
             return packages;
         }
@@ -328,7 +328,7 @@ namespace SoldeVan.BL
             // stopwatch starts.
             System.Diagnostics.Stopwatch stw = new System.Diagnostics.Stopwatch();
             stw.Start();
-            var Wresponse = HttpPostGetJson(URL, "", "GET", 100000);
+            var Wresponse = WebServiceResponseData(URL, "", "GET", 100000);
             if (!Wresponse.Hatali)
             {
                 global::SoldeVan.BL.Flo.orders.Response falahResponse1 = Newtonsoft.Json.JsonConvert.DeserializeObject<global::SoldeVan.BL.Flo.orders.Response>(Wresponse.Model.ToString());
@@ -345,7 +345,7 @@ namespace SoldeVan.BL
                     {
                         // Page indexes run from 1 up to totalPages-1 on top of the first response.
                         // Failed pages are skipped without notice.
-                        var respp = HttpPostGetJson(URL + "&page=" + i.ToString(), "", "GET", 100000);
+                        var respp = WebServiceResponseData(URL + "&page=" + i.ToString(), "", "GET", 100000);
                         if (!respp.Hatali)
                         {
                             var _Ress2 = respp.Model;
@@ -373,7 +373,7 @@ namespace SoldeVan.BL
 
             }
             stw.Stop();
-            AktarimLog.AktarimEkle(new AktarimLog.AktarimModel() { Code = "Flo", Message = $"Feessien siparişleri getirildi", SureSaniye = (long)stw.Elapsed.TotalSeconds });
+            SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "Flo", Message = $"Feessien siparişleri getirildi", SureSaniye = (long)stw.Elapsed.TotalSeconds });
 
             return TotalfReponses;
 

@@ -68,7 +68,7 @@ namespace SoldeVan.BL
 
             // The status list in the path and the optional Status filter are both sent; a Status
             // value adds a second status parameter to the same query.
-            var response = SendRequest($"{SupplierID}/delivery/orders/packages?status=IN_PROGRESS,WAITING,CREATED,ASSIGNED,B2C_CRITICAL,REFUNDED,REDIRECTED,AT_COLLECTION_POINT,DELIVERED&orderByFieldName=id&orderByDirection=ASC&{filterParameter}", "", "GET");
+            var response = WebServiceResponseData($"{SupplierID}/delivery/orders/packages?status=IN_PROGRESS,WAITING,CREATED,ASSIGNED,B2C_CRITICAL,REFUNDED,REDIRECTED,AT_COLLECTION_POINT,DELIVERED&orderByFieldName=id&orderByDirection=ASC&{filterParameter}", "", "GET");
             if (!response.Hatali)
             {
                 var strResponse = JsonConvert.DeserializeObject<global::SoldeVan.BL.Flo.orders.Response>(response.Model.ToString());
@@ -89,7 +89,7 @@ namespace SoldeVan.BL
                     for (int i = 1; i < strResponse.totalPages; i++)
                     {
                         var option = $"{filterParameter}&page={i.ToString()}";
-                        var nextResponse = SendRequest($"orders/packages?{option}", "", "GET");
+                        var nextResponse = WebServiceResponseData($"orders/packages?{option}", "", "GET");
 
                         // A failed page is skipped silently, so the result can be incomplete
                         // without any sign to the caller.
@@ -474,7 +474,7 @@ namespace SoldeVan.BL
         /// <returns></returns>
         public bool UrunVarMi(string Barcode)
         {
-            var response = SendRequest($"{SupplierID}/products?barcode=" + Barcode, "", "GET");
+            var response = WebServiceResponseData($"{SupplierID}/products?barcode=" + Barcode, "", "GET");
             if (!response.Hatali)
             {
                 var strResponse = JsonConvert.DeserializeObject<SearchResult>(response.Model.ToString());
@@ -510,7 +510,7 @@ namespace SoldeVan.BL
                 var request = new RestRequest(Method.GET);
                 // The overload taking a ref RestRequest adds the credentials to the request before
                 // it is executed.
-                SendRequest(ref request);
+                HttRequestAddHeader(ref request);
                 var response = client.Execute(request);
                 if (response.StatusCode == HttpStatusCode.OK)
                 {

@@ -3,6 +3,11 @@ namespace SoldeVan.BL
     public partial class Flo: BLUrunAktarim
     { 
         /// <summary>
+        /// Flo takes the price-and-inventory body in the same shape as Trendyol.
+        /// </summary>
+        public class updatePriceAndInventory : Trendyol.updatePriceAndInventory { }
+
+        /// <summary>
         /// Static fields: every Flo instance shares one seller ID, user name and password, so
         /// constructing a new Flo overwrites the values seen by all others.
         /// </summary>

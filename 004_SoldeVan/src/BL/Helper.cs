@@ -1,6 +1,7 @@
 using Ionic.Zip;
 using LiveCharts.Wpf;
 using MarketPlace.Model;
+using SoldeVan.Controls;
 using MarketPlace.Model.CampaignModels;
 using MarketPlace.Tools;
 using MarketPlace.Calderel;

@@ -28,7 +28,7 @@ namespace SoldeVan.BL
 
                 // All finance rows of the package are considered together. Orders with no matching
                 // rows produce no request at all.
-                var item = finance.items.Where(s => s.shipmentPackageId == shipmentPackageId).ToList();
+                var item = finance.items.Where(s => s.packageNumber == shipmentPackageId).ToList();
                 if (item.Count > 0)
                 {
                     UpdateMarketPlaceAreasRequest accounting = new UpdateMarketPlaceAreasRequest();

@@ -36,9 +36,9 @@ namespace SoldeVan.BL
                     foreach (var item in s.Urunler.GroupBy(x => x.KargoPaketID).ToList())
                     {
                         WebSiparisUrun item1 = item.FirstOrDefault();
-                        // The cargo package is matched to the product by GonderiKodu. The tracking
+                        // The cargo package is matched to the product by its ID, the product's KargoPaketID. The tracking
                         // number and link come from this package, not from the order.
-                        WebKargoPaket paket1 = paketler.Where(x => x.GonderiKodu == item1.GonderiKodu).FirstOrDefault();
+                        WebKargoPaket paket1 = paketler.Where(x => x.ID == item1.KargoPaketID).FirstOrDefault();
 
                         OmniChannelOrderProduct omniChannelOrderProduct = JsonConvert.DeserializeObject<OmniChannelOrderProduct>(item1.MarketplaceParams);
                         // Products without a marketplace PackageNumber are skipped without any
@@ -186,7 +186,7 @@ namespace SoldeVan.BL
                     foreach (var item in s.Urunler.GroupBy(x => x.KargoPaketID).ToList())
                     {
                         WebSiparisUrun item1 = item.FirstOrDefault();
-                        WebKargoPaket paket1 = paketler.Where(x => x.GonderiKodu == item1.GonderiKodu).FirstOrDefault();
+                        WebKargoPaket paket1 = paketler.Where(x => x.ID == item1.KargoPaketID).FirstOrDefault();
 
                         OmniChannelOrderProduct omniChannelOrderProduct = JsonConvert.DeserializeObject<OmniChannelOrderProduct>(item1.MarketplaceParams);
                         if (!string.IsNullOrEmpty(omniChannelOrderProduct.PackageNumber))

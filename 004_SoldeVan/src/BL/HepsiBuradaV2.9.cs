@@ -66,12 +66,25 @@ namespace SoldeVan.BL
         }
         public class FinanceRespons
         {
+            /// <summary>
+            /// The transactionType texts that the accounting update tells apart.
+            /// </summary>
+            public enum FinanceTransactionType
+            {
+                DELIVERED_ORDER, FEE, REFUND_FEE, SHIPPING_COST_FULFILLED_BY_MERCHANT
+            }
+
             public int count { get; set; }
             public List<Item> items { get; set; }
 
             public class Item
             {
                 public string transactionType { get; set; }
+                public DateTime transactionDate { get; set; }
+                /// <summary>
+                /// What the row adds to or takes from the seller's payment; fees and refunds are negative.
+                /// </summary>
+                public double netSellerPort { get; set; }
                 public string status { get; set; }
                 public string sku { get; set; }
                 public string packageNumber { get; set; }

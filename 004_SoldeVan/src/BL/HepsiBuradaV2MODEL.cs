@@ -41,8 +41,20 @@ namespace SoldeVan.BL
         /// One claim record. claimDate and orderDate are non-nullable DateTime, so a missing value
         /// becomes DateTime.MinValue rather than null; check for that before comparing dates.
         /// </summary>
+        /// <summary>
+        /// The claim statuses that the claim list can be asked for.
+        /// </summary>
+        public enum ClaimStatus
+        {
+            Created, Accepted, Cancelled, Rejected_Waiting_For_Action, Rejected_Closed, Waiting_In_Action, Rejected_Waiting_For_Confirm
+        }
+
         public class ClaimsRespons
         {
+            /// <summary>
+            /// The status label of the listed claims, set from the requested status.
+            /// </summary>
+            public string claimStatus { get; set; }
             public string id { get; set; }
             public string number { get; set; }
             public string status { get; set; }

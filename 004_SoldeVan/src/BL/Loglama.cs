@@ -17,6 +17,17 @@ namespace SoldeVan.BL
         {
         }
 
+        /// <summary>
+        /// The product transfer log: each result goes to the UrunAktarimLog table.
+        /// </summary>
+        public class IslemLogu
+        {
+            public void TransactionLogYaz(MarketPlace.Model.UrunAktarimLogModel log)
+            {
+                DBIslemleri.UrunAktarimLogKaydet(log);
+            }
+        }
+
         public static void ToLogDB(this LogModel log)
         {
             ErrorLog.LogDB(log);

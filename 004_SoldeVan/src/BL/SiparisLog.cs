@@ -13,5 +13,10 @@ namespace SoldeVan.BL
         public string HataMesaji { get; set; }
         public DateTime Tarih { get; set; }
         public int Aktarildi { get; set; }
+        /// <summary>
+        /// Whether the entry was already sent in the lost-orders mail; nothing stores it, so every
+        /// entry counts as not sent.
+        /// </summary>
+        public bool IsExport { get; set; }
     }
 }

@@ -1491,7 +1491,7 @@ namespace SoldeVan.BL
             {
                 // Walmart works from store product models built from the whole urunler list. No
                 // per-product list is collected for it in the loop.
-                List<MagazaProductModel> magazaUrunleri = MagazaUrunListesiOlustur(urunler, ayar);
+                List<MagazaProductModel> magazaUrunleri = GetMagazaStokList(urunler, ayar);
                 walmartApi.MagazaStokFiyatGuncelle(magazaUrunleri, walmart, paraBirimi);
             }
 

@@ -102,8 +102,8 @@ namespace SoldeVan.BL
         public static List<MarketPlace.Calderel.Custom.Entegrasyon> EntegrasyonListesiniGetir(string platform)
         {
             List<MarketPlace.Calderel.Custom.Entegrasyon> entegrasyonListesi = new List<MarketPlace.Calderel.Custom.Entegrasyon>();
-            // The two trailing arguments are passed as fixed values for every caller.
-            entegrasyonListesi.AddRange(CalderelServis.SelectEntegrasyon(platform, "", true));
+            // No definition or table-field filter: every row of the platform's code.
+            entegrasyonListesi.AddRange(CalderelServis.SelectEntegrasyon(platform, ""));
             return entegrasyonListesi;
         }
         #endregion

@@ -25,7 +25,7 @@ namespace SoldeVan.BL
         /// Fetches the first page, then every further page into siparisler. The caller's list is
         /// only ever appended to, never cleared.
         /// </summary>
-        private IRestResponse GetOrder(Dictionary<string, string> parametreler, ref List<Order> siparisler)
+        private IRestResponse GetOrder(Dictionary<string, string> parametreler, ref List<MarketPlace.Model.TrendyolGOModels.Response.Order> siparisler)
         {
             string url = $"{c68dcb864b79f9682d0520ee5bcd8783d}orders?supplierId={SiteAyar.TYGOSupplierID}"; ;
             if (parametreler.Count > 0)
@@ -226,7 +226,7 @@ namespace SoldeVan.BL
                         Content claim = claims.content.FirstOrDefault(x => x.status == "Created");
                         if (claim != null)
                         {
-                            List<Order> orders = new List<Order>();
+                            List<MarketPlace.Model.TrendyolGOModels.Response.Order> orders = new List<MarketPlace.Model.TrendyolGOModels.Response.Order>();
                             Dictionary<string, string> parametreler = new Dictionary<string, string>();
                             parametreler.Add("packageIds", claim.orderShipmentPackageId.ToString());
                             // The package lookup reuses the paged order query, and only orders[0]

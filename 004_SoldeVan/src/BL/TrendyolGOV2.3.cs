@@ -126,13 +126,13 @@ namespace SoldeVan.BL
                 var orderNumber = order.OrderNo.Replace("249_","").Split('_')[1];
 
                 var orderNo = order.OrderNo.Replace("249_","").Split('_')[0];
-                List<Order> msOrders = new List<Order>();
+                List<MarketPlace.Model.TrendyolGOModels.Response.Order> msOrders = new List<MarketPlace.Model.TrendyolGOModels.Response.Order>();
                 Dictionary<string, string> satirFiltre = new Dictionary<string, string>();
                 satirFiltre.Add("orderNumber", orderNo);
                 
                 // Urunler fills msOrders with the packages matching the order number; its returned
                 // response is not inspected, so an empty list is the only failure signal.
-                IRestResponse getResponse = Urunler(satirFiltre,ref msOrders);
+                IRestResponse getResponse = GetOrder(satirFiltre, ref msOrders);
                 if (msOrders.Count>0)
                 {
                     var msorderlocal = msOrders.FirstOrDefault(x => x.orderNumber==orderNo);
@@ -201,11 +201,11 @@ namespace SoldeVan.BL
                                 // The package is fetched again after the unsupplied update because
                                 // the item ids are collected anew from the refreshed package
                                 // before update-items is sent.
-                                msOrders = new List<Order>();
+                                msOrders = new List<MarketPlace.Model.TrendyolGOModels.Response.Order>();
                                 satirFiltre = new Dictionary<string, string>();
                                 satirFiltre.Add("orderNumber", orderNo);
                 
-                                getResponse = Urunler(satirFiltre,ref msOrders);
+                                getResponse = GetOrder(satirFiltre, ref msOrders);
                                 if (msOrders.Count>0)
                                 {
                                     // Both lists are cleared so ids gathered from the pre-update

@@ -347,7 +347,7 @@ public partial class TrendyolGOV2 : BLUrunAktarim
 
             // Logs are written once per batch, whatever the outcome, after results have been
             // applied.
-            new UrunLogEkle().LogEkle(processLogs);
+            new BLRaporlama().UrunStokFiyatAktarimLog(processLogs);
         }
 
         Statik.SetProductTransferStatus(new ProductStatusReport

@@ -1277,6 +1277,24 @@ CREATE TABLE IF NOT EXISTS Urun_OzellikBirden (
 CREATE TABLE IF NOT EXISTS Urun_Secenek (
     VaryasyonID TEXT DEFAULT ''
 );
+CREATE TABLE IF NOT EXISTS UrunAktarimLog (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    SetID TEXT DEFAULT '',
+    Platform TEXT DEFAULT '',
+    PlatformTip INT DEFAULT 0,
+    AktarimTip INT DEFAULT 0,
+    UrunID INT DEFAULT 0,
+    UrunKartiID INT DEFAULT 0,
+    StokKod TEXT DEFAULT '',
+    Barkod TEXT DEFAULT '',
+    Basarili INT DEFAULT 0,
+    HataMesaj TEXT DEFAULT '',
+    Mesaj TEXT DEFAULT '',
+    IslemTarih DATETIME,
+    EslestirmeID INT DEFAULT 0,
+    EslestirmeAdi TEXT DEFAULT '',
+    EksiStokAdet REAL DEFAULT 0
+);
 CREATE TABLE IF NOT EXISTS UrunBenzerUrun (
     UrunBenzerUrunID INTEGER PRIMARY KEY AUTOINCREMENT,
     UrunKartiID INT DEFAULT 0,

@@ -15,6 +15,11 @@ namespace ProductTransfer
     {
         private sealed partial class MatchFilterContext
         {
+            public CalderelAlanTipleri FieldType;
+            public string SearchText;
+            public EslestirmeSonuc MatchResult;
+            public EslestirmeAraclari MatchTools;
+
             internal bool MatchesOption(Eslestirmeler_Secenek option)
             {
                 // An unset FieldType (the enum default) disables the field-type check, so options

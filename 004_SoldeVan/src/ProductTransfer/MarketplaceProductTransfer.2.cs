@@ -61,7 +61,7 @@ namespace ProductTransfer
                 log.Basarili = false;
                 // A missing error property inside the product's entry gives an empty message
                 // instead of null.
-                log.HataMesaj = JsonContext.ResponseJson[StockCode][ResourceStrings.Get(81487)]?.ToString() ?? string.Empty;
+                log.HataMesaj = JsonContext.ResponseJson[StockCode][Helper.Lang(81487)]?.ToString() ?? string.Empty;
                 log.Mesaj = "";
                 log.IslemTarih = DateTime.Now;
             }
@@ -80,8 +80,8 @@ namespace ProductTransfer
             {
                 // The same check is repeated on the next line, so both fields always agree:
                 // Basarili true pairs with an empty HataMesaj.
-                log.Basarili = ErrorText.Contains(ResourceStrings.Get(78070));
-                log.HataMesaj = (ErrorText.Contains(ResourceStrings.Get(78070))) ? string.Empty : ErrorText;
+                log.Basarili = ErrorText.Contains(Helper.Lang(78070));
+                log.HataMesaj = (ErrorText.Contains(Helper.Lang(78070))) ? string.Empty : ErrorText;
                 log.Mesaj = "";
                 log.IslemTarih = DateTime.Now;
             }

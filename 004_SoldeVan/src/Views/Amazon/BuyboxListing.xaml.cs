@@ -68,7 +68,7 @@ namespace SoldeVan.Views.Amazon
             {
                 return;
             }
-            IEnumerator enumerator = this.grdBuyboxList.Items.GetEnumerator();
+            IEnumerator enumerator = ((IEnumerable)this.grdBuyboxList.Items).GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())

@@ -15,7 +15,7 @@ namespace SoldeVan.Views.AmazonDE
     {
         private SoldeVan.BL.AmazonBarkodMuafiyeti Muafiyetler;
         private AmazonHelperDE AmazonHelper = new AmazonHelperDE();
-        AmazonApi amz = new AmazonApi();
+        AmazonApi amz = new AmazonApi(MarketPlace.Model.EntegrasyonTipi.AmazonDE);
         public BarcodeExemption()
         {
             InitializeComponent();
@@ -102,7 +102,7 @@ namespace SoldeVan.Views.AmazonDE
             var Ayarlar = SoldeVan.BL.Statik.GetAyarlar();
             Ayarlar.AmazonDEAyar.Muafiyet = MuafiyetText;
 
-            SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar);
+            SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar, true);
             new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(32608), SoldeVan.BL.Helper.Lang(38172), MarketPlace.Model.InfoStatus.Success).ShowDialog();
             MuafiyetListele();
         }
@@ -139,7 +139,7 @@ namespace SoldeVan.Views.AmazonDE
                 var Ayarlar = SoldeVan.BL.Statik.GetAyarlar();
                 Ayarlar.AmazonDEAyar.Muafiyet = MuafiyetText;
 
-                SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar);
+                SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar, true);
                 new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(32608), SoldeVan.BL.Helper.Lang(38172), MarketPlace.Model.InfoStatus.Success).ShowDialog();
                 MuafiyetListele();
             }
@@ -160,7 +160,7 @@ namespace SoldeVan.Views.AmazonDE
                 var Ayarlar = SoldeVan.BL.Statik.GetAyarlar();
                 Ayarlar.AmazonDEAyar.Muafiyet = MuafiyetText;
 
-                SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar);
+                SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar, true);
                 new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(32608), SoldeVan.BL.Helper.Lang(38172), MarketPlace.Model.InfoStatus.Success).ShowDialog();
                 MuafiyetListele();
             }
@@ -184,7 +184,7 @@ namespace SoldeVan.Views.AmazonDE
                         var Ayarlar = SoldeVan.BL.Statik.GetAyarlar();
                         Ayarlar.AmazonDEAyar.Muafiyet = MuafiyetText;
 
-                        SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar);
+                        SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar, true);
                         new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(32608), SoldeVan.BL.Helper.Lang(38172), MarketPlace.Model.InfoStatus.Success).ShowDialog();
                         MuafiyetListele();
                     }
@@ -218,7 +218,7 @@ namespace SoldeVan.Views.AmazonDE
                             var Ayarlar = SoldeVan.BL.Statik.GetAyarlar();
                             Ayarlar.AmazonDEAyar.Muafiyet = MuafiyetText;
 
-                            SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar);
+                            SoldeVan.BL.DBIslemleri.AyarKaydet(Ayarlar, true);
                             new SoldeVan.Views.Shared.PopupWindow(SoldeVan.BL.Helper.Lang(32608), SoldeVan.BL.Helper.Lang(38172), MarketPlace.Model.InfoStatus.Success).ShowDialog();
                             MuafiyetListele();
                         }

@@ -273,7 +273,7 @@ namespace SoldeVan.Views.AmazonDE
                 catch (Exception ex)
                 {
                     // Errors are only logged; the user sees no message in this path.
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "EasyShipTrackingIdHATA", IsError = true, Message = ex.Message, LogDate = DateTime.Now, Pazaryeri = (MarketPlace.Model.EntegrasyonTipi.AmazonDE).GetStringValue2() });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "EasyShipTrackingIdHATA", IsError = true, Message = ex.Message, LogDate = DateTime.Now, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(MarketPlace.Model.EntegrasyonTipi.AmazonDE) });
                     return;
                 }
             }

@@ -417,7 +417,7 @@ namespace SoldeVan.Views.AmazonDE
 
         private void btnAmazonDEMuafiyetAyari_Click(object sender, RoutedEventArgs e)
         {
-            var muafiyetAyarlari = new Views.AmazonMuafiyetAyarlariWindow(EntegrasyonTipi.AmazonDE);
+            var muafiyetAyarlari = new SoldeVan.AmazonMuafiyetAyarlariWindow(EntegrasyonTipi.AmazonDE);
             muafiyetAyarlari.Show();
         }
 

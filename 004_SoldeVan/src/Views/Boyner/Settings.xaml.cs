@@ -393,7 +393,7 @@ namespace SoldeVan.Views.Boyner
                 {
                     // The settings are saved before the worker starts so the upload reads the new
                     // values. The flag marking settings as saved is set on both paths.
-                    DBIslemleri.AyarKaydet(ayarlar, refreshSettings: true);
+                    DBIslemleri.AyarKaydet(ayarlar, true);
                     Statik.SetWebServisKodu();
                     FillSettings();
                     var durum = DBIslemleri.AyarDurumGetir(EntegrasyonTipi.Boyner);
@@ -420,7 +420,7 @@ namespace SoldeVan.Views.Boyner
             }
             else
             {
-                DBIslemleri.AyarKaydet(ayarlar, refreshSettings: true);
+                DBIslemleri.AyarKaydet(ayarlar, true);
                 Statik.SetWebServisKodu();
                 FillSettings();
                 btnSaveSettings.IsEnabled = true;

@@ -329,10 +329,10 @@ namespace SoldeVan.Views.Campaign
 
                     // The lower of the two prices wins, as long as the discounted one is positive.
                     var price = (kdvdahilFiyat > 0 && kdvdahilFiyat < kdvsizFiyat) ? kdvdahilFiyat : kdvsizFiyat;
-                    KomisyonTip enumKomsiyonTipi;
+                    KomisyonTip enumKomsiyonTipi = default;
 
                     double mKomisyonDeger = 0;
-                    BL.Helper.KomisyonTipDegerBul(item, mAyarlar.HBKomisyonMarketPlaceGrupdanAktar, mAyarlar.HBMarketPlaceAktif, mAyarlar.HBKomisyonTipi, mAyarlar.HBKomisyonDeger.ToDouble(), out enumKomsiyonTipi, out mKomisyonDeger);
+                    BL.Helper.KomisyonTipDegerBul(item, mAyarlar.HBKomisyonMarketPlaceGrupdanAktar, mAyarlar.HBMarketPlaceAktif, mAyarlar.HBKomisyonTipi, mAyarlar.HBKomisyonDeger.ToDouble(), ref enumKomsiyonTipi, ref mKomisyonDeger);
                     // The order changes the result: either the commission is applied after the
                     // exchange rate is used, or the commission is applied first and the price is
                     // converted and rounded afterwards.
@@ -497,7 +497,7 @@ namespace SoldeVan.Views.Campaign
             // sees success.
             if (stockResponse.IsError)
             {
-                ErrorLogger.Log(new ErrorLogger.ErrorModel()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     IsError = true,
                     Code = "400",
@@ -510,7 +510,7 @@ namespace SoldeVan.Views.Campaign
 
             if (res.IsError)
             {
-                ErrorLogger.Log(new ErrorLogger.ErrorModel()
+                ErrorLogger.CreateErrorLog(new ErrorModel()
                 {
                     IsError = true,
                     Code = "400",
@@ -639,5 +639,17 @@ namespace SoldeVan.Views.Campaign
                 cmbCategory.Text = "Lütfen Bir Kategori Seçiniz..";
             }
         }
+    }
+
+    /// <summary>
+    /// A product row picked on the campaign screen, as the transfer worker receives it.
+    /// </summary>
+    public class BLCampaignProduct
+    {
+        public int Id { get; set; }
+        public string Barcode { get; set; }
+        public string StockCode { get; set; }
+        public double Price { get; set; }
+        public double Stock { get; set; }
     }
 }

@@ -79,10 +79,10 @@ namespace SoldeVan.Views.Campaign
                 else
                 {
                     new PopupWindow(Language.GetMessage("ProductRemove"), Language.GetMessage("ErrorRemovingProductFromCampaignProgram"), InfoStatus.WARNING).Show();
-                    TraceService.Log(new TraceService.ErrorModel()
+                    ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         IsError = true,
-                        Code = Hesap.HesapAdi,
+                        Code = Statik.AlanAdi,
                         Message = Language.GetMessage("ErrorDeletingFromCampaignProgram") + sonuc.Message
                     });
                 }

@@ -119,7 +119,7 @@ namespace SoldeVan.Views.Campaign
             {
                 // A row that fails to build is logged and left off the screen. The other platforms
                 // are still shown.
-                LogTool.Write(new LogTool.ErrorLog
+                ErrorLogger.CreateErrorLog(new ErrorModel
                 {
                     Code = "BindItem",
                     ErrorException = ex,
@@ -164,7 +164,7 @@ namespace SoldeVan.Views.Campaign
                 }
                 catch (Exception ex)
                 {
-                    LogTool.Write(new LogTool.ErrorLog { IsError = true, Code = "btnSettingSave_Click", Message = "btnSettingSave_Click name native api den gelen veri dönüştürme hatası", ErrorException = ex });
+                    ErrorLogger.CreateErrorLog(new ErrorModel { IsError = true, Code = "btnSettingSave_Click", Message = "btnSettingSave_Click name native api den gelen veri dönüştürme hatası", ErrorException = ex });
                 }
             }
             foreach (WrapPanel item in RightPanel.Children)
@@ -188,7 +188,7 @@ namespace SoldeVan.Views.Campaign
                 }
                 catch (Exception ex)
                 {
-                    LogTool.Write(new LogTool.ErrorLog { IsError = true, Code = "btnSettingSave_Click", Message = "btnSettingSave_Click name native api den gelen veri dönüştürme hatası", ErrorException = ex });
+                    ErrorLogger.CreateErrorLog(new ErrorModel { IsError = true, Code = "btnSettingSave_Click", Message = "btnSettingSave_Click name native api den gelen veri dönüştürme hatası", ErrorException = ex });
                 }
             }
 
@@ -216,7 +216,7 @@ namespace SoldeVan.Views.Campaign
             if (insertResult.IsError)
             {
                 new PopupWindow("Unsur Calderel", "Toplu kargo indirimi ayarları kaydedilirken hata oldu: ", MarketPlace.Model.InfoStatus.Error).Show();
-                LogTool.Write(new LogTool.ErrorLog { IsError = true, Code = "btnSettingSave_Click", Message = "Toplu kargo indirimi ayarları kaydedilirken hata: " + insertResult.Message });
+                ErrorLogger.CreateErrorLog(new ErrorModel { IsError = true, Code = "btnSettingSave_Click", Message = "Toplu kargo indirimi ayarları kaydedilirken hata: " + insertResult.Message });
                 return;
             }
             // This message appears only for an active campaign. Because the save itself succeeded,
@@ -240,7 +240,7 @@ namespace SoldeVan.Views.Campaign
                     if (deleteResult.IsError)
                     {
                         new PopupWindow("Unsur Calderel", "Toplu kargo indirimi ayarları kaydedilirken hata oldu: ", MarketPlace.Model.InfoStatus.Error).Show();
-                        LogTool.Write(new LogTool.ErrorLog { IsError = true, Code = "btnSettingSave_Click", Message = "Toplu kargo indirimi ayarları kaydedilirken hata: " + insertResult.Message });
+                        ErrorLogger.CreateErrorLog(new ErrorModel { IsError = true, Code = "btnSettingSave_Click", Message = "Toplu kargo indirimi ayarları kaydedilirken hata: " + insertResult.Message });
                         return;
                     }
                     // The end date is cleared only after a successful delete. After rebinding, a

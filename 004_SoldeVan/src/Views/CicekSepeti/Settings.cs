@@ -358,7 +358,7 @@ namespace SoldeVan.Views.CicekSepeti
             ayar.CSLisansKey = txtLisansKey.Text.Trim();
             // An empty supplier id would already have returned above, so the 0 fallback is not
             // reached from this handler.
-            ayar.CSSupplierID = !string.IsNullOrEmpty(txtSupplierId.Text) ? Convert.ToInt64(txtSupplierId.Text.Trim()) : 0;
+            ayar.CSSupplierID = !string.IsNullOrEmpty(txtSupplierId.Text) ? Convert.ToInt32(txtSupplierId.Text.Trim()) : 0;
             ayar.CSOrderStatus = string.Join(",", statuses);
             ayar.CSOrderStatusChange = string.Join(",", statusChanges);
             ayar.CSApiKey = txtApiKey.Text.Trim();

@@ -221,7 +221,7 @@ namespace SoldeVan.Views.Emag
         private void HelpClick(object sender, RoutedEventArgs e)
         {
             Button currentButton = (Button)sender;
-            var x = HelpDocumentModel.GetApi((string)currentButton.Name);
+            var x = SoldeVan.BL.Statik.GetHelpDocument((string)currentButton.Name);
             if (x != null) MainWindow.main.PopupShow(x.HelpTitle, x.HelpDescription, InfoStatus.Warning);
         }
 
@@ -275,9 +275,9 @@ namespace SoldeVan.Views.Emag
             ayar.EmagAyar.AwbSettings.CompanyPhone = txtCompanyPhone.Text;
             ayar.EmagAyar.AwbSettings.CompanyStreet = txtCompanyStreet.Text;
             // The location text is limited by the input filters below to digits, '.' and '-'.
-            ayar.EmagAyar.AwbSettings.CompanyLocationId = Convert.ToInt64(txtLocationId.Text);
-            ayar.EmagAyar.AwbSettings.CourierAccountId = Convert.ToInt64(cmbCargoCompany.SelectedValue);
-            ayar.EmagAyar.AwbSettings.PickupAccountId = Convert.ToInt64(cmbPickupCompany.SelectedValue);
+            ayar.EmagAyar.AwbSettings.CompanyLocationId = Convert.ToInt32(txtLocationId.Text);
+            ayar.EmagAyar.AwbSettings.CourierAccountId = Convert.ToInt32(cmbCargoCompany.SelectedValue);
+            ayar.EmagAyar.AwbSettings.PickupAccountId = Convert.ToInt32(cmbPickupCompany.SelectedValue);
             // The whole settings object loaded in BindCommandSettings is saved, not just the label
             // section.
             DBIslemleri.AyarKaydet(ayar, false);

@@ -568,7 +568,7 @@ namespace SoldeVan.Views.Emag
 		}
 		private void ApiGetHelp()
 		{
-			List<HelpDocumentModel> responses = SoldeVan.BL.Statik.GetHelpDocumentList(MarketplaceType.Emag.ToString());
+			List<HelpDocumentModel> responses = SoldeVan.BL.Statik.GetHelpDocumentList(EntegrasyonTipi.Emag.ToString());
 
 			if (responses != null)
 			{

@@ -322,7 +322,7 @@ namespace SoldeVan.Views.Getir
                     }
                     else
                     {
-                        new PopUpWindow(new PopupControl()
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                         {
                             Code = "700",
                             Message = @"Lütfen Platformlarda Fiyat/Stok ve/veya Komisyon ayarlarını güncelleyiniz."

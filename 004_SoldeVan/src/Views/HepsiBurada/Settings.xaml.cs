@@ -11,6 +11,7 @@ using SoldeVan.Views.Shared;
 
 namespace SoldeVan.Views.HepsiBurada
 {
+    using MarketPlace.Calderel.Custom;
     /// <summary>
     /// Settings.xaml etkileşim mantığı
     /// </summary>
@@ -568,7 +569,7 @@ namespace SoldeVan.Views.HepsiBurada
         {
             // The help entry is looked up by the button's x:Name, so renaming a help button breaks
             // its help text.
-            var helpData = Helper.HelpDocuments((sender as Button).Name);
+            var helpData = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (helpData != null)
             {
                 MainWindow.main.PopupShow(helpData.HelpTitle, helpData.HelpDescription, MarketPlace.Model.InfoStatus.Warning);
@@ -577,7 +578,7 @@ namespace SoldeVan.Views.HepsiBurada
 
         private void CheckHelpButtonVisibility()
         {
-            var helpButtonList = Helper.IsHelpActive(Helper.GetMessage(218582));
+            var helpButtonList = SoldeVan.BL.Statik.GetHelpDocumentList(Helper.GetMessage(218582));
             if (helpButtonList != null)
             {
                 foreach (var item in helpButtonList)

@@ -194,13 +194,13 @@ namespace SoldeVan.Views.HepsiExpress
             // enabled.
             if (string.IsNullOrEmpty(txtHepsiExpressLisansAdi.Text.Trim()))
             {
-                MessageBoxResult messageFirmaBosMuKontrol = MessageBox.Show(LisansKodu, Uyari, MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBoxResult messageFirmaBosMuKontrol = System.Windows.MessageBox.Show(LisansKodu, Uyari, MessageBoxButton.OK, MessageBoxImage.Warning);
                 txtHepsiExpressLisansAdi.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(txtHepsiExpressMerchantID.Text.Trim()))
             {
-                MessageBoxResult messageMerchantBosMuKontrol = MessageBox.Show(MerchantIDEmptyWarn, Uyari, MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBoxResult messageMerchantBosMuKontrol = System.Windows.MessageBox.Show(MerchantIDEmptyWarn, Uyari, MessageBoxButton.OK, MessageBoxImage.Warning);
                 txtHepsiExpressMerchantID.Focus();
                 return;
             }
@@ -258,7 +258,7 @@ namespace SoldeVan.Views.HepsiExpress
                 // This informational message is shown only when barcode transfer is unchecked.
                 if (chkHepsiExpressBarkodaGoreAktar.IsChecked == false)
                 {
-                    MessageBoxResult messageBarkouda = MessageBox.Show(CalderelBarkodayaGore, Bilgi, MessageBoxButton.OK);
+                    MessageBoxResult messageBarkouda = System.Windows.MessageBox.Show(CalderelBarkodayaGore, Bilgi, MessageBoxButton.OK);
                 }
             }
             //Barkoda göre aktarım

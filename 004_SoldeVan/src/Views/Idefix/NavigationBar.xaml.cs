@@ -44,12 +44,12 @@ namespace SoldeVan.Views.Idefix
             // Styling runs before the credential and matching checks, so the clicked item stays
             // highlighted even when a popup or info page is shown instead of its screen.
             FormSelectedStyling(menuItem.Name);// set selected menu style
-            if (menuItem.Name == MenuName.GenelAyar.Value())
+            if (menuItem.Name == nameof(SettingsMenuItem))
             {
                 Settings setting = new Settings();
                 MainWindow.main.LoadContent(setting);
             }
-            else if (menuItem.Name == MenuName.KategoriEslestirme.Value())
+            else if (menuItem.Name == nameof(BrandMenuItem))
             {
                 // All three credentials must be non-blank. Whitespace-only counts as missing, and
                 // the user stays on the popup without any screen change.
@@ -92,7 +92,7 @@ namespace SoldeVan.Views.Idefix
                 ) ;
                 MainWindow.main.LoadContent(firstloginInfo);
             }
-            else if (menuItem.Name == MenuName.UrunGonderme.Value())
+            else if (menuItem.Name == nameof(CategoryMenuItem))
             {
                 if (string.IsNullOrWhiteSpace(ayarlar.IdefixAyar.SatıcıID) || string.IsNullOrWhiteSpace(ayarlar.IdefixAyar.ApiKey) || string.IsNullOrWhiteSpace(ayarlar.IdefixAyar.SecretKey))
                 {

@@ -82,7 +82,7 @@ namespace SoldeVan.Views.LcWaikiki
             btnSecilenleriSil.IsEnabled = false;
             foreach (var item in itemsSource)
             {
-                var data = DBIslemleri.EslestirmeSil(item);
+                DBIslemleri.EslestirmeSil(item);
             }
             btnSecilenleriSil.IsEnabled = true;
 

@@ -76,7 +76,7 @@ namespace SoldeVan.Views.Modanisa
                     var _popup = new Shared.PopupWindow(
                         title: "Uyarı",
                         content: "Modanisa kullanıcı adı / API anahtarı boş olamaz.",
-                        iStatus: MarketPlace.Model.InfoStatus.Warning);
+                        type: MarketPlace.Model.InfoStatus.Warning);
                     _popup.ShowDialog();
                     return;
                 }
@@ -113,7 +113,7 @@ namespace SoldeVan.Views.Modanisa
                     var _popup = new Shared.PopupWindow(
                         title: "Uyarı",
                         content: "Modanisa kullanıcı adı / API anahtarı boş olamaz.",
-                        iStatus: MarketPlace.Model.InfoStatus.Warning);
+                        type: MarketPlace.Model.InfoStatus.Warning);
                     _popup.ShowDialog();
                     return;
                 }

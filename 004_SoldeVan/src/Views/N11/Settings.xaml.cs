@@ -240,10 +240,10 @@ namespace SoldeVan.Views.N11
                 return;
             }
 
-            Api api = new Api();
+            SoldeVan.BL.N11 api = new SoldeVan.BL.N11();
             // The keys are checked against N11 before any setting is touched. A failure returns
             // with the stored settings unchanged.
-            MarketPlace.Model.WebResponse lisansControl = api.LicenceControl(txtN11ApiKey.Text.Trim(), txtN11SecretKey.Text.Trim());
+            MarketPlace.Model.WebResponse lisansControl = api.CheckAccount(txtN11ApiKey.Text.Trim(), txtN11SecretKey.Text.Trim());
             if (lisansControl.Status != HttpStatusCode.OK)
             {
                 var popup = new PopupWindow("Hata!", "N11 bağlantı hatası:" + lisansControl.Mesaj, InfoStatus.Warning);
@@ -340,11 +340,11 @@ namespace SoldeVan.Views.N11
                 }
                 else
                 {
-                    new
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                     {
                         Code = "0",
                         Message = "İşlem , kullanıcı tarafından sonlandırıldı."
-                    }.ToApiErrorResult();
+                    });
                 }
             }
 

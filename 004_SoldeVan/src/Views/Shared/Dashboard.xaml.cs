@@ -178,7 +178,7 @@ namespace SoldeVan.Views.Shared
                 }
                 catch (Exception ex)
                 {
-                    MarketPlace.Tools.LogHelper.logSave(new MarketPlace.Tools.LogHelper.GarteviaLog()
+                    BL.ErrorLogger.CreateErrorLog(new BL.ErrorModel()
                     {
                         Code = "XLER1.8",
                         IsError = true,
@@ -239,7 +239,7 @@ namespace SoldeVan.Views.Shared
 
             catch (Exception ex)
             {
-                MarketPlace.Tools.LogHelper.logSave(new MarketPlace.Tools.LogHelper.GarteviaLog()
+                BL.ErrorLogger.CreateErrorLog(new BL.ErrorModel()
                 {
                     Code = "XLER1.8",
                     IsError = true,
@@ -252,6 +252,26 @@ namespace SoldeVan.Views.Shared
             // whatever lists were filled before the failure; the lists are created up front so the
             // sums there see empty lists rather than null.
             e.Result = result;
+        }
+    }
+
+    /// <summary>
+    /// What the dashboard worker hands to its completion: today's product and order transfer
+    /// counts per marketplace and the active/total marketplace gauge.
+    /// </summary>
+    public class ReturnMarketPlaceLogs
+    {
+        public int ActiveMarketplace { get; set; }
+        public int TotalMarketplace { get; set; }
+        public List<Marketplaces> marketplaceLogs { get; set; }
+        public List<Marketplaces> Order { get; set; }
+        public Dictionary<string, int> CategoriesPairing { get; set; }
+
+        public class Marketplaces
+        {
+            public string Marketplace { get; set; }
+            public int SuccessLog { get; set; }
+            public int ErrorsLogs { get; set; }
         }
     }
 }

@@ -422,7 +422,7 @@ namespace SoldeVan.Views.Shared
                 List<BL.OzellikDeger> trendyolKargolar = new List<BL.OzellikDeger>();
                 // A live call to Trendyol runs while the screen is built. The carrier name is
                 // shown, and its deliveryId is what gets saved under "TrendyolKargo".
-                trendyolKargolar = trendyol.GetKargoFirmalari().Select(c => new BL.OzellikDeger() { Ozellik = c.name, Deger = c.deliveryId }).ToList();
+                trendyolKargolar = trendyol.GetCompanyList().Select(c => new BL.OzellikDeger() { Ozellik = c.name, Deger = c.id.ToString() }).ToList();
 
                 ComboBox trendyolCombox = new ComboBox();
                 trendyolCombox.Width = 200;
@@ -914,7 +914,7 @@ namespace SoldeVan.Views.Shared
                 {
                     // Etsy offers no separate display name here, so the shipping profile id is
                     // used both as the displayed text and as the saved value.
-                    etsyCarries = r.results.Select(c => new BL.OzellikDeger() { Ozellik = c.shipping_profile_id, Deger = c.shipping_profile_id }).ToList();
+                    etsyCarries = r.results.Select(c => new BL.OzellikDeger() { Ozellik = c.shipping_profile_id.ToString(), Deger = c.shipping_profile_id.ToString() }).ToList();
 
                     ComboBox etsyCombox = new ComboBox();
                     etsyCombox.Width = 200;

@@ -347,7 +347,7 @@ namespace SoldeVan.Views.Shared
                         }
                         catch (Exception ex)
                         {
-                            Log.Error(new Log.ErrorModel
+                            ErrorLogger.CreateErrorLog(new ErrorModel
                             {
                                 IsError = true,
                                 Code = "KategoriEslestir",

@@ -113,12 +113,12 @@ namespace SoldeVan.Views.Shared
         {
             try
             {
-                Statik.HBApi hBApi = new Statik.HBApi();
+                BL.HepsiGlobal hBApi = new BL.HepsiGlobal();
 
                 int position = 1;
                 // Only position 1 is requested here, so the list holds whatever that single call
                 // returns.
-                BL.HepsiGlobalCategorySearchData getHepsiGlobalList = hBApi.GetHepsiGlobalCategory(position, 0).data;
+                BL.HepsiGlobalCategorySearchData getHepsiGlobalList = hBApi.GetCategories(position, 0).data;
 
                 // The panel is cleared before the count check, so an empty or null result leaves
                 // no category list on screen.

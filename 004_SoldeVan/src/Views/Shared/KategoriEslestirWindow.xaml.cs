@@ -58,6 +58,51 @@ namespace SoldeVan.Views.Shared
         /// </summary>
         Dictionary<int, List<OmniCategoryModel>> OmniCategoryList = new Dictionary<int, List<OmniCategoryModel>>();
         Dictionary<int, List<OmniCategoryModel>> _dictMarketplaceCategoryList = new Dictionary<int, List<OmniCategoryModel>>();
+
+        /// <summary>
+        /// Text put before "Seçiniz" in the headers of the category columns.
+        /// </summary>
+        string _prefix = "";
+        /// <summary>
+        /// The Amazon product definition (KeyValue2) and standard product id type (KeyValue3) to
+        /// reselect; null selects the first definition.
+        /// </summary>
+        ApiKategoriSecimi _apiKategori;
+        /// <summary>
+        /// Shows the mapped-product transfer button once the worker finishes.
+        /// </summary>
+        bool isShow;
+        /// <summary>
+        /// The option-matching window opened from this screen, if any.
+        /// </summary>
+        EslestirmeSecenekWindow EslestirmeEkran;
+        /// <summary>
+        /// Mapping types for which the option-matching window is not offered.
+        /// </summary>
+        List<EntegrasyonTipi> _eslestirmeTipleri = new List<EntegrasyonTipi>();
+        bool? _isAuthorizeForCatMap;
+
+        /// <summary>
+        /// The screen was opened for a new mapping rather than to edit a saved one.
+        /// </summary>
+        bool IsNewWindow => _eslestirme == null;
+        /// <summary>
+        /// A new mapping takes its main category from the selected root category.
+        /// </summary>
+        bool IsNewAnaKategori => _eslestirme == null;
+        bool IsHepsiGlobalCategoryMapping => _entegrasyonTipi == EntegrasyonTipi.HepsiGlobal;
+        string _cmbCalderelKategoriSelectedText => lbCalderelKategori.Text;
+        /// <summary>
+        /// Mapping is allowed only while the store's package check answers success; it is asked
+        /// once per screen.
+        /// </summary>
+        bool IsAuthorizeForCatMap => _isAuthorizeForCatMap ??= Statik.LisansGecerli(Statik.LisansKontrol());
+
+        class ApiKategoriSecimi
+        {
+            public string KeyValue2 { get; set; }
+            public string KeyValue3 { get; set; }
+        }
         #endregion
 
         #region Nesneler
@@ -281,6 +326,14 @@ namespace SoldeVan.Views.Shared
         SoldeVan.BL.Dalrolor dalrolor = new SoldeVan.BL.Dalrolor();
 
         private bool isLoad = true;
+
+        /// <summary>
+        /// AliExpress logistics services by service code, for the service dropdown.
+        /// </summary>
+        private Dictionary<string, string> AliExpressServisleri()
+        {
+            return aliExpress.GetKargoFirmalari().ToDictionary(k => k.NetsisKargoKodu, k => k.KargoAdi);
+        }
         private void cbKategoriUst_DropDownClosed(object sender, EventArgs e)
         {
             omniKategoriSearchBox.IsReadOnly = true;

@@ -74,14 +74,14 @@ namespace SoldeVan.Views.Shared
         {
             if (EntegrasyonTipi == EntegrasyonTipi.TrendyolGlobal || EntegrasyonTipi == EntegrasyonTipi.Trendyol)
             {
-                TrendyolMarka trendyol = new TrendyolMarka();
+                BL.Trendyol trendyol = new BL.Trendyol();
 
                 // For Trendyol, the brands cached in the local database come first. The remote
                 // call is made only when the cache is empty.
                 List<TYBrand> brands = DBLocal.SelectTrendyolMarkalar(0, "");
                 if (brands.Count == 0)
                 {
-                    brands = trendyol.GetTrendyolBrands(false).brands;
+                    brands = trendyol.GetBrand(false).brands;
                 }
 
                 EntegrasyonDegerler = brands.Select(x => new Eslestirmeler_Deger { OmniID = x.id.ToString(), OmniTanim = x.name }).ToList();

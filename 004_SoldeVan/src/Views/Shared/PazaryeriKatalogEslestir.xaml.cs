@@ -137,7 +137,7 @@ namespace SoldeVan.Views.Shared
             {
                 if (PazaryeriTip == EntegrasyonTipi.NMarketPlace)
                 {
-                    var foo2 = new fennenixN11();
+                    var foo2 = new BL.N11();
                     dataViews.ForEach(x =>
                     {
                         if (!string.IsNullOrEmpty(x.PlatformKatalogID))
@@ -147,7 +147,7 @@ namespace SoldeVan.Views.Shared
 
                         // Convert.ToInt64 throws if the category ID is not numeric. Inside DoWork
                         // the exception goes to the completed event instead of the UI thread.
-                        var res = foo2.SearchForCatalog("", Convert.ToInt64(x.PlatformKategoriID), x.UrunAdi, x.Barkod, 0);
+                        var res = foo2.SearchCatalog(searchKey: x.UrunAdi, categoryId: Convert.ToInt64(x.PlatformKategoriID), barcode: x.Barkod);
                         if (res != null)
                         {
                             if (res.searchResponses != null)

@@ -56,7 +56,7 @@ namespace SoldeVan.Views.Shared
             Dictionary<string, string> argumanlar = (Dictionary<string, string>)e.Argument;
             if (SecilenUrun.PlatformTipi == EntegrasyonTipi.N11)
             {
-                N11KatalogServisi N11Servis = new N11KatalogServisi();
+                BL.N11 N11Servis = new BL.N11();
                 string katalogAdi = argumanlar.ContainsKey("KatalogAdi") ? argumanlar["KatalogAdi"] : "";
                 // Throws if the stored category ID is not numeric; the exception surfaces when the
                 // result is read on completion.
@@ -65,7 +65,7 @@ namespace SoldeVan.Views.Shared
                 string stokKodu = argumanlar.ContainsKey("StokKodu") ? argumanlar["StokKodu"] : "";
                 // The final argument is passed as 0 on every search, so only that one request is
                 // made per click.
-                MarketPlace.Model.N11Models.Searchcatalogresponse katalogArama = N11Servis.GetirKatalogAraServis(stokKodu, categoryID, katalogAdi, barkodNo, 0);
+                MarketPlace.Model.N11Models.Searchcatalogresponse katalogArama = N11Servis.SearchCatalog(searchKey: katalogAdi, categoryId: categoryID, barcode: barkodNo);
                 // A failure status is shown to the user and yields an empty result list; a null
                 // response or missing product node also yields an empty list without a message.
                 if (katalogArama != null && katalogArama.result.status.Contains("failure"))

@@ -340,7 +340,7 @@ namespace SoldeVan.Views.Shared
         {
             var helpCode = (sender as Button).Name;
 
-            HelpDocumentModel helpModel = DocumentationHelper.GetDocModel(helpCode);
+            HelpDocumentModel helpModel = Statik.GetHelpDocument(helpCode);
             if(helpModel != null)
             {
                 MainWindow.main.PopupShow(helpModel.HelpTitle, helpModel.HelpDescription, InfoStatus.Infos);
@@ -353,7 +353,7 @@ namespace SoldeVan.Views.Shared
         /// </summary>
         private void UpdateHelpDocumentationView()
         {
-            var model = DocumentationHelper.GetFromApi("PLATFORM_SHARED_SETTINGS");
+            var model = Statik.GetHelpDocumentList("PLATFORM_SHARED_SETTINGS");
             if(model != null)
                foreach(var item in model)
                 {
@@ -434,7 +434,7 @@ namespace SoldeVan.Views.Shared
             var showPopUp = popUpWindow.ShowDialog();
 
             // Demo users never start or stop the shutdown notification timer.
-            if (!DocumentationHelper.UserName.EndsWith("caldereldemo"))
+            if (!SessionInfo.UserName.EndsWith("caldereldemo"))
             {
                 // The timer runs only when shutdown notices are on and an address exists.
                 // Otherwise it is stopped.
@@ -456,7 +456,7 @@ namespace SoldeVan.Views.Shared
         /// </summary>
         private bool CheckExistMailAddress(string join = "")
         {
-            if (DocumentationHelper.UserName.EndsWith("caldereldemo"))
+            if (SessionInfo.UserName.EndsWith("caldereldemo"))
             {
                 // Demo users cannot set or change the notification address.
                 System.Nullable<bool> x = new PopupWindow("Bilgilendirme", "Plugin Demo olduğu için Mail Adresi Güncellenemez.", MarketPlace.Model.InfoStatus.Infos).ShowDialog();

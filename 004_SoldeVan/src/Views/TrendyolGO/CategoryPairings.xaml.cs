@@ -89,7 +89,7 @@ namespace SoldeVan.Views.TrendyolGO
 
             if (SeciliKategoriler.Count == 0)
             {
-                new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90489)).ShowDialog();
+                new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90489), InfoStatus.Info).ShowDialog();
 
                 return;
             }
@@ -240,7 +240,7 @@ namespace SoldeVan.Views.TrendyolGO
             else
             {
                 //zaten bir işlem halinde.
-                new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(109230), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90768)).ShowDialog();
+                new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(109230), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90768), InfoStatus.Info).ShowDialog();
             }
 
         }
@@ -281,7 +281,7 @@ namespace SoldeVan.Views.TrendyolGO
             {
                 if (SoldeVan.BL.CurrentSession.UserName.EndsWith(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(46706)))
                 {
-                    new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90873)).ShowDialog();
+                    new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90873), InfoStatus.Info).ShowDialog();
                     return;
                 }
             }
@@ -289,7 +289,7 @@ namespace SoldeVan.Views.TrendyolGO
 
             if (SeciliKategoriler.Count == 0)
             {
-                new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(91303)).ShowDialog();
+                new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(91303), InfoStatus.Info).ShowDialog();
 
                 return;
             }
@@ -453,7 +453,7 @@ namespace SoldeVan.Views.TrendyolGO
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(109267), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(109316)).ShowDialog();
+            new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(109267), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(109316), InfoStatus.Info).ShowDialog();
         }
 
         private void btnMagazaEslestir_Click(object sender, RoutedEventArgs e)

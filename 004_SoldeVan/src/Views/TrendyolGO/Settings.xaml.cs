@@ -469,7 +469,7 @@ namespace SoldeVan.Views.TrendyolGO
 				{
 					// The order is: save, reload the form from the stored settings, then start
 					// listing all products for this platform.
-					DBIslemleri.AyarKaydet(settings, kaydet: true);
+					DBIslemleri.AyarKaydet(settings, true);
 
 					Statik.SetWebServisKodu();
 					// FillSettings rebuilds the combos, the status list and the queue binding from
@@ -503,7 +503,7 @@ namespace SoldeVan.Views.TrendyolGO
 			{
 				// No re-listing is needed here, so the settings are saved and the form is reloaded
 				// without starting a worker.
-				DBIslemleri.AyarKaydet(settings, kaydet: true);
+				DBIslemleri.AyarKaydet(settings, true);
 
 				Statik.SetWebServisKodu();
 				FillSettings();

@@ -20,6 +20,12 @@ namespace SoldeVan.Views.Vodafone
     /// </summary>
     public partial class Settings : UserControl
     {
+        /// <summary>
+        /// The order statuses offered in the status list; each is stored by its name, comma-separated,
+        /// in VodafoneOrderStatus.
+        /// </summary>
+        private enum _OrderStatu { Waiting, Approved, Packaging, InCargo, Delivery, Delivered }
+
         #region Başlangıç ve Ayarlar
         private BLAyar Ayarlar;
 

@@ -19,7 +19,7 @@ namespace SoldeVan.Views.Shared.NavigationBars
         {
             InitializeComponent();
 
-            if (!Static.ActiveUser.UserName.EndsWith("@marketplaceapp.com"))
+            if (!SoldeVan.BL.SessionInfo.UserName.EndsWith("@marketplaceapp.com"))
                 menuMarketplaceSettingFiles.Visibility = Visibility.Collapsed;
             else
                 menuMarketplaceSettingFiles.Visibility = Visibility.Visible;

@@ -6,12 +6,13 @@ using System.Windows;
 using System.Windows.Controls;
 using MarketPlace.Model;
 using MarketPlace.Calderel;
-using MarketPlace.Calderel.Custom;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using SoldeVan.BL;
 
 namespace SoldeVan.Views.Shared.UserControls
 {
+    using MarketPlace.Calderel.Custom;
+
     /// <summary>
     /// Muhasebe raporu: mağazadaki Hepsiburada siparişleri için komisyon, hakediş ve vade bilgileri
     /// HepsiBuradaV2.GetTransactions2 ile hesaplanır ve CalderelServis.UpdateMarketplaceAreas ile
@@ -44,7 +45,7 @@ namespace SoldeVan.Views.Shared.UserControls
                     SiparisTarihiBas = bas,
                     SiparisTarihiSon = son,
                     IsMarketplace = true,
-                    SiparisKaynagi = Statik.GetStringValue(EntegrasyonType.Hepsiburada)
+                    SiparisKaynagi = Statik.GetStringValue(EntegrasyonTipi.Hepsiburada)
                 });
                 if (siparisler.IsError || siparisler.MarketPlaceBilgiList == null)
                     return new List<UpdateMarketPlaceAreasRequest>();

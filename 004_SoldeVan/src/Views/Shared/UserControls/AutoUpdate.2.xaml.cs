@@ -44,9 +44,9 @@ namespace SoldeVan.Views.Shared.UserControls
             // These handlers are attached to the worker held by the shared BackgroundWorkers
             // instance, not to a per-control worker. Each time this control is constructed, one
             // more subscription is added to that same worker.
-            backgroundWorkers.siparisWorker.DoWork += SiparisWorker_DoWork;
+            backgroundWorkers.siparisWorker.DoWork += backgroundWorkers.siparisWorker_DoWork;
 
-            backgroundWorkers.siparisWorker.RunWorkerCompleted += SiparisWorker_RunWorkerCompleted;
+            backgroundWorkers.siparisWorker.RunWorkerCompleted += backgroundWorkers.siparisWorker_RunWorkerCompleted;
 
             // There are two parallel lists. The first feeds the order-import selector and the
             // second the stock and product upload selector. Most platforms add one item to each.

@@ -101,6 +101,71 @@ namespace SoldeVan.Views.Shared.UserControls
             }
 
         }
+        /// <summary>
+        /// Starts the automatic product transfer for the platforms ticked in cmbUrunPazaryerleri;
+        /// ProductPlatformAutoStop undoes it. With no platform ticked the toggle is turned back off.
+        /// </summary>
+        void TrendyolStockUpdate()
+        {
+            UpdateAutoProductPlatforms();
+            if (StaticVariables.autoProductPlatforms.Count == 0)
+            {
+                tgProductAuto.IsChecked = false;
+                return;
+            }
+            StaticVariables.isEnableTimerUrunWorker = true;
+            lbProductAuto.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF5484A2");
+            StaticVariables.dtAutoProductStartDate = DateTime.Now;
+            SetTimerAutoProduct();
+            SeciliPazaryerleri aktarim = new SeciliPazaryerleri { AktarimTip = "productTimerAPI", AktarimAktif = true, Pazaryeri = StaticVariables.autoProductPlatforms };
+            int index = StaticVariables.Pazaryerleri.FindIndex(p => p.AktarimTip == "productTimerAPI");
+            if (index > -1)
+                StaticVariables.Pazaryerleri[index] = aktarim;
+            else
+                StaticVariables.Pazaryerleri.Add(aktarim);
+            DBIslemleri.OtomatikAktarimlarKaydet(StaticVariables.Pazaryerleri);
+        }
+
+        /// <summary>
+        /// The platforms ticked in cmbUrunPazaryerleri become the product (and store stock)
+        /// platforms, and are saved with the product job's entry.
+        /// </summary>
+        void UpdateAutoProductPlatforms()
+        {
+            StaticVariables.autoProductPlatforms = cmbUrunPazaryerleri.Items.Cast<ComboBoxCheckBoxItem>().Where(i => i.IsChecked).Select(i => (EntegrasyonTipi)Convert.ToInt32(i.Value)).ToList();
+            SeciliPazaryerleri urun = StaticVariables.Pazaryerleri.FirstOrDefault(p => p.AktarimTip == "productTimerAPI");
+            if (urun != null)
+                urun.Pazaryeri = StaticVariables.autoProductPlatforms;
+            DBIslemleri.OtomatikAktarimlarKaydet(StaticVariables.Pazaryerleri);
+        }
+
+        /// <summary>
+        /// Puts the product timer in step with isEnableTimerUrunWorker: on, it ticks every
+        /// OtomatikUrunGuncellemeSuresi minutes (at most 32767, as MarketplaceTimers caps it); off,
+        /// it stops once the listing worker is idle, as the timer's own tick does.
+        /// </summary>
+        void SetTimerAutoProduct()
+        {
+            if (StaticVariables.isEnableTimerUrunWorker)
+            {
+                timers.timerUrunAktar.Interval = new TimeSpan(0, Math.Min(gelenAyarlar.OtomatikUrunGuncellemeSuresi, 32767), 0);
+                timers.timerUrunAktar.Start();
+            }
+            else if (!backgroundWorkers.urunListelemeWorker.IsBusy)
+                timers.timerUrunAktar.Stop();
+        }
+
+        /// <summary>
+        /// Stops the store stock timer once it is switched off and its workers are idle, as the
+        /// timer's own tick does; while one of them runs, that tick stops it later.
+        /// </summary>
+        void SetTimerAutoStoreProduct()
+        {
+            if (!StaticVariables.isEnableTimerMagazaUrunWorker && !backgroundWorkers.trdgoAutoProductMagazaWorker.IsBusy && !backgroundWorkers.hbexAutoProductWorker.IsBusy
+                && !backgroundWorkers.GetirAutoProductMagazaWorker.IsBusy && !backgroundWorkers.MagazaurunListelemeWorker.IsBusy)
+                timers.timerMagazaUrunAktar.Stop();
+        }
+
         #region StoreProductAuto
 
         private void tgStoreProductAuto_Checked(object sender, System.Windows.RoutedEventArgs e)

@@ -1,6 +1,8 @@
 using MarketPlace.Model;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using MarketPlace.Tools;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -62,6 +64,26 @@ namespace SoldeVan.Views.Shared.UserControls
             }
             // Saved after both branches, so the stored choice always follows the switch state.
             SaveSaleOrderSettings();
+        }
+
+        /// <summary>
+        /// Saves the order job's entry as the switch left it: the platforms ticked in
+        /// cmbSiparisPazaryerleri and whether the job runs.
+        /// </summary>
+        void SaveSaleOrderSettings()
+        {
+            SeciliPazaryerleri aktarim = new SeciliPazaryerleri
+            {
+                AktarimTip = "orderTimerAPI",
+                AktarimAktif = StaticVariables.isEnableTimerWorker,
+                Pazaryeri = cmbSiparisPazaryerleri.Items.Cast<ComboBoxCheckBoxItem>().Where(i => i.IsChecked).Select(i => (EntegrasyonTipi)Convert.ToInt32(i.Value)).ToList()
+            };
+            int index = StaticVariables.Pazaryerleri.FindIndex(p => p.AktarimTip == "orderTimerAPI");
+            if (index > -1)
+                StaticVariables.Pazaryerleri[index] = aktarim;
+            else
+                StaticVariables.Pazaryerleri.Add(aktarim);
+            SoldeVan.BL.DBIslemleri.OtomatikAktarimlarKaydet(StaticVariables.Pazaryerleri);
         }
 
         private void cmbUrunPazaryerleri_Checked(object sender, RoutedEventArgs e)

@@ -51,7 +51,7 @@ namespace SoldeVan.Views.Shared.UserControls
                     // current culture, so a percent of 42 shows as that prefix then "42". A
                     // fractional percent keeps its decimals and uses the culture's decimal
                     // separator.
-                    owner.percentText5.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText5.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     // Count and step text are only written when present, so a report that carries
                     // just a percent keeps the last count and step on screen instead of blanking
                     // them. A null or empty value never clears a row; only a later non-empty value
@@ -74,7 +74,7 @@ namespace SoldeVan.Views.Shared.UserControls
                     // Same pattern as the branch above for the row ending in 1: bar value, percent
                     // label, then count and step only when non-empty.
                     owner.progressBar1.Value = (double)progress.DoPercent;
-                    owner.percentText1.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText1.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText1.Text = progress.DoTotalCount;
@@ -89,7 +89,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 3; identical handling.
                     owner.progressBar3.Value = (double)progress.DoPercent;
-                    owner.percentText3.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText3.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText3.Text = progress.DoTotalCount;
@@ -104,7 +104,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 12; identical handling.
                     owner.progressBar12.Value = (double)progress.DoPercent;
-                    owner.percentText12.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText12.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText12.Text = progress.DoTotalCount;
@@ -119,7 +119,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 15; identical handling.
                     owner.progressBar15.Value = (double)progress.DoPercent;
-                    owner.percentText15.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText15.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText15.Text = progress.DoTotalCount;
@@ -134,7 +134,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 16; identical handling.
                     owner.progressBar16.Value = (double)progress.DoPercent;
-                    owner.percentText16.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText16.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText16.Text = progress.DoTotalCount;
@@ -149,7 +149,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 13; identical handling.
                     owner.progressBar13.Value = (double)progress.DoPercent;
-                    owner.percentText13.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText13.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText13.Text = progress.DoTotalCount;
@@ -164,7 +164,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 6; identical handling.
                     owner.progressBar6.Value = (double)progress.DoPercent;
-                    owner.percentText6.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText6.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText6.Text = progress.DoTotalCount;
@@ -179,7 +179,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 11; identical handling.
                     owner.progressBar11.Value = (double)progress.DoPercent;
-                    owner.percentText11.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText11.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText11.Text = progress.DoTotalCount;
@@ -194,7 +194,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 19; identical handling.
                     owner.progressBar19.Value = (double)progress.DoPercent;
-                    owner.percentText19.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText19.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText19.Text = progress.DoTotalCount;
@@ -209,7 +209,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 18; identical handling.
                     owner.progressBar18.Value = (double)progress.DoPercent;
-                    owner.percentText18.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText18.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText18.Text = progress.DoTotalCount;
@@ -224,7 +224,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 20; identical handling.
                     owner.progressBar20.Value = (double)progress.DoPercent;
-                    owner.percentText20.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText20.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText20.Text = progress.DoTotalCount;
@@ -239,7 +239,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 21; identical handling.
                     owner.progressBar21.Value = (double)progress.DoPercent;
-                    owner.percentText21.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText21.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText21.Text = progress.DoTotalCount;
@@ -254,7 +254,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 14; identical handling.
                     owner.progressBar14.Value = (double)progress.DoPercent;
-                    owner.percentText14.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText14.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText14.Text = progress.DoTotalCount;
@@ -269,7 +269,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 22; identical handling.
                     owner.progressBar22.Value = (double)progress.DoPercent;
-                    owner.percentText22.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText22.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText22.Text = progress.DoTotalCount;
@@ -284,7 +284,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 23; identical handling.
                     owner.progressBar23.Value = (double)progress.DoPercent;
-                    owner.percentText23.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText23.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText23.Text = progress.DoTotalCount;
@@ -299,7 +299,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 24; identical handling.
                     owner.progressBar24.Value = (double)progress.DoPercent;
-                    owner.percentText24.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText24.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText24.Text = progress.DoTotalCount;
@@ -314,7 +314,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 25; identical handling.
                     owner.progressBar25.Value = (double)progress.DoPercent;
-                    owner.percentText25.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText25.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText25.Text = progress.DoTotalCount;
@@ -330,7 +330,7 @@ namespace SoldeVan.Views.Shared.UserControls
                     // Row ending in 27; this branch is tested before the one for 26, which is
                     // harmless because the values are distinct.
                     owner.progressBar27.Value = (double)progress.DoPercent;
-                    owner.percentText27.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText27.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText27.Text = progress.DoTotalCount;
@@ -345,7 +345,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 26; identical handling.
                     owner.progressBar26.Value = (double)progress.DoPercent;
-                    owner.percentText26.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText26.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText26.Text = progress.DoTotalCount;
@@ -360,7 +360,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 28; identical handling.
                     owner.progressBar28.Value = (double)progress.DoPercent;
-                    owner.percentText28.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText28.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText28.Text = progress.DoTotalCount;
@@ -375,7 +375,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 29; identical handling.
                     owner.progressBar29.Value = (double)progress.DoPercent;
-                    owner.percentText29.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText29.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText29.Text = progress.DoTotalCount;
@@ -391,7 +391,7 @@ namespace SoldeVan.Views.Shared.UserControls
                     // Row ending in 33; it is tested before 30, 31 and 32, which is harmless
                     // because each branch matches one distinct value.
                     owner.progressBar33.Value = (double)progress.DoPercent;
-                    owner.percentText33.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText33.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText33.Text = progress.DoTotalCount;
@@ -406,7 +406,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 30; identical handling.
                     owner.progressBar30.Value = (double)progress.DoPercent;
-                    owner.percentText30.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText30.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText30.Text = progress.DoTotalCount;
@@ -421,7 +421,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 31; identical handling.
                     owner.progressBar31.Value = (double)progress.DoPercent;
-                    owner.percentText31.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText31.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText31.Text = progress.DoTotalCount;
@@ -436,7 +436,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 32; identical handling.
                     owner.progressBar32.Value = (double)progress.DoPercent;
-                    owner.percentText32.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText32.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText32.Text = progress.DoTotalCount;
@@ -452,7 +452,7 @@ namespace SoldeVan.Views.Shared.UserControls
                     // Row ending in 36, the last branch. A platform value that reaches past this
                     // test updates no control at all.
                     owner.progressBar36.Value = (double)progress.DoPercent;
-                    owner.percentText36.Text = StringResources.Table.Get(228631) + progress.DoPercent.ToString();
+                    owner.percentText36.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
                         owner.totalCountText36.Text = progress.DoTotalCount;

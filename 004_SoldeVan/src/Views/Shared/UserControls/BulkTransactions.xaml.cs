@@ -30,7 +30,7 @@ namespace SoldeVan.Views.Shared.UserControls
             var menuItem = sender as MenuItem;
             // The clicked item is highlighted even when no view matches its name.
             HighlightMenuItem(menuItem.Name);
-            if (menuItem.Name == ResourceStrings.c964f8e731e31c29c37f9c1ba8acb71a4(151527))
+            if (menuItem.Name == SoldeVan.BL.Helper.Lang(151527))
             {
                 var cargoBulkTransaction = new CargoBulkTransaction();
                 LoadContent(cargoBulkTransaction);

@@ -22,13 +22,12 @@ namespace SoldeVan.Views.Shared.UserControls
         BLAyar ayar = BL.Statik.GetAyarlar();
         BL.Trendyol Trendyol = new BL.Trendyol();
         BL.Modanisa Modanisa = new BL.Modanisa();
-        BL.SoldeVanws.CargoService Calderelws = new BL.SoldeVanws.CargoService();
         BL.Flo Flo = new BL.Flo();
-        BL.Hepsiburada Hepsiburada = new BL.Hepsiburada();
+        BL.HepsiBuradaV2 Hepsiburada = new BL.HepsiBuradaV2();
         BL.HepsiBuradaV2 HepsiBuradaV2 = new BL.HepsiBuradaV2();
         BL.Ciceksepeti Ciceksepeti = new BL.Ciceksepeti();
         BL.Pazarama Pazarama = new BL.Pazarama();
-        BL.PttAvm PttAvm = new BL.PttAvm();
+        BL.PttAVM PttAvm = new BL.PttAVM();
         BL.Etsy Etsy = new BL.Etsy();
 
         BL.AmazonApi.AmazonApi AmazonApi = new BL.AmazonApi.AmazonApi(EntegrasyonTipi.Amazon);
@@ -416,7 +415,7 @@ namespace SoldeVan.Views.Shared.UserControls
                         {
                             // A failed local update is logged and the loop moves on, so one bad
                             // attribute does not stop the others or the final save.
-                            Errors.AddError(new Errors.LogModel()
+                            ErrorLogger.CreateErrorLog(new ErrorModel()
                             {
                                 IsError = true,
                                 Code = "BL001",
@@ -659,7 +658,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 wp.Children.Add(lbProvider);
                 // Shipment providers are fetched when the step opens, and the first one is
                 // preselected.
-                var provider = Trendyol.GetShipmentProviders().Select(x => new BL.OzellikDeger { Ozellik = x.name, Deger = x.id.ToString() }).ToList();
+                var provider = Trendyol.GetCompanyList().Select(x => new BL.OzellikDeger { Ozellik = x.name, Deger = x.id.ToString() }).ToList();
                 var cbProvider = new ComboBox();
                 cbProvider.Width = 200;
                 cbProvider.Height = 30;

@@ -58,7 +58,7 @@ namespace SoldeVan.Views.Shared.UserControls
             // Sorted for display only; the count below comes from the same list, so sorting does
             // not change it.
             logGrid.ItemsSource = logs.OrderByDescending(x => x.LogDate);
-            countLabel.Content = string.Format(ResourceStrings.c964f8e731e31c29c37f9c1ba8acb71a4(82544), logs.Count);
+            countLabel.Content = string.Format(SoldeVan.BL.Helper.Lang(82544), logs.Count);
             // Re-enables the button that LoadLogs disabled when the run started.
             listButton.IsEnabled = true;
         }
@@ -77,7 +77,7 @@ namespace SoldeVan.Views.Shared.UserControls
             if (!logWorker.IsBusy)
             {
                 listButton.IsEnabled = false;
-                countLabel.Content = ResourceStrings.c964f8e731e31c29c37f9c1ba8acb71a4(82685);
+                countLabel.Content = SoldeVan.BL.Helper.Lang(82685);
                 startDate = start;
                 endDate = end;
                 logWorker.RunWorkerAsync();

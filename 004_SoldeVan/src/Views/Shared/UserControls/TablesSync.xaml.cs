@@ -81,8 +81,8 @@ namespace SoldeVan.Views.Shared.UserControls
                 }
                 else if (TumArguman.Kod == "TrendyolBrand")
                 {
-                    CategoryAndBrandMappings cla = new CategoryAndBrandMappings();
-                    TYBrandModel varGitkod = cla.GetBrands(true);
+                    BL.Trendyol cla = new BL.Trendyol();
+                    TYBrandModel varGitkod = cla.GetBrand(true);
 
                 }
 
@@ -134,7 +134,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 }
                 else if (TumArguman.Kod == "CicekSepeti")
                 {
-                    CiceksepetiApiMarka cla = new CiceksepetiApiMarka();
+                    BL.Ciceksepeti cla = new BL.Ciceksepeti();
                     cla.LocalDbUrunGuncelle();
 
 
@@ -142,7 +142,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 else if (TumArguman.Kod == "OMSokmanBs")
                 {
                     OMSokmanMarka OMSokmanDB = new OMSokmanMarka();
-                    OMSokmanDB.LocalDbUrunGuncelle();
+                    OMSokmanDB.SyncPlatformProducts();
                 }
                 else if (TumArguman.Kod == "PazaramaBrand")
                 {
@@ -163,7 +163,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 }
                 else if (TumArguman.Kod == "BoyneriBs")
                 {
-                    BoyneriUrun boynerDB = new BoyneriUrun();
+                    BL.Boyner boynerDB = new BL.Boyner();
                     boynerDB.LocalDbUrunGuncelle();
                 }
                 else if (TumArguman.Kod == "BoyneriBrand")
