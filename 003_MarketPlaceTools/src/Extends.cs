@@ -18,7 +18,7 @@ namespace MarketPlace.Tools
     /// Static extension and helper methods. The two static properties are shared across the whole
     /// process.
     /// </summary>
-    public static class Extends
+    public static partial class Extends
     {
         /// <summary>
         /// Process-wide static state shared by every caller. It stays null until it is set.

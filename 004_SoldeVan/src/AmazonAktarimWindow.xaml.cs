@@ -303,7 +303,7 @@ namespace SoldeVan
 
                 }
 
-                var feedtype = AmazonApi.GetFeedTypeWithName(paket.PaketTuru);
+                var feedtype = AmazonMetot.GetFeedTypeWithName(paket.PaketTuru);
                 // The general warning is skipped when the product package has already failed and
                 // for price feeds. Every other send asks for confirmation again.
                 bool hatalurunlervar = DBLocal.SelectAmazonPaketler(paket.EslestirmeID).Any(x => x.PaketTuru == "Urun" && x.PaketDurumu == "Başarısız");
@@ -456,7 +456,7 @@ namespace SoldeVan
                 // The path is chosen by indexing GetFeedPath's result with the LogTuru value, so
                 // Gonderilen (0) picks the first entry and Alinan (1) the second. Changing the
                 // enum numbers changes which file is copied.
-                var Path = MarketPlace.Amazon.AmazonMetot.GetFeedPath(AmazonApi.GetFeedTypeWithName(Paket.PaketTuru), Eslestirme.ID)[(int)LogTuru];
+                var Path = MarketPlace.Amazon.AmazonMetot.GetFeedPath(AmazonMetot.GetFeedTypeWithName(Paket.PaketTuru), Eslestirme.ID)[(int)LogTuru];
                 if (File.Exists(Path))
                 {
                     File.Copy(Path, importDialog.FileName, true);

@@ -397,7 +397,7 @@ namespace SoldeVan
             }
             catch (Exception ex)
             {
-                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now,
                     IsError = true,
                     Code = "0X23AF0LI2",
                     Message = "",

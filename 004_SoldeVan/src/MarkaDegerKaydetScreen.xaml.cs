@@ -193,7 +193,7 @@ namespace SoldeVan
                     // remote brand list is fetched with the search word, and each brand is added
                     // to tumEslestirmeler unless its id is already there, so repeated searches
                     // never duplicate an OmniID.
-                    foreach (SoldeVan.BL.TYBrand tYBrand in new Program().GetBrandList(false, arananKelime).brands)
+                    foreach (SoldeVan.BL.TYBrand tYBrand in new SoldeVan.BL.Trendyol().GetBrand(false, arananKelime).brands)
                     {
                         string id = tYBrand.id.ToString();
                         // Ids are compared as strings, so this matches only when the stored OmniID

@@ -81,8 +81,8 @@ namespace SoldeVan
             }
             else if (syncTable.Kod == "TBM")
             {
-                Calderel calderel = new Calderel();
-                TYBrandModel GetTrendyolBrands = calderel.GetBrands(true, "");
+                BL.Trendyol calderel = new BL.Trendyol();
+                TYBrandModel GetTrendyolBrands = calderel.GetBrand(true, "");
             }
             else if (syncTable.Kod == "TYK")
             {

@@ -14,6 +14,10 @@ using MarketPlace.Tools;
 
 namespace SoldeVan.BL
 {
+    // The store's integration row; the alias keeps the global namespace Entegrasyon (the
+    // Trendyol integrator) from hiding the type.
+    using Entegrasyon = MarketPlace.Calderel.Custom.Entegrasyon;
+
     /// <summary>
     /// Static wrapper around the store's product, order and custom WCF services. Every call passes
     /// Statik.YetkiKodu and retries when the exception message contains

@@ -24,6 +24,13 @@ namespace SoldeVan.BL
     {
     }
 
+    /// <summary>
+    /// A failed store (Calderel) service call, as CalderelServis reports it to the user.
+    /// </summary>
+    public class CalderelPopUpMessage : ErrorModel
+    {
+    }
+
     public static class ErrorLogger
     {
         public static void CreateErrorLog(ErrorModel model)

@@ -50,6 +50,15 @@ namespace SoldeVan.BL
             return MarketPlace.Tools.CommonHelper.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(id);
         }
 
+        /// <summary>
+        /// A failed store service call: logged, and its message shown on the status line.
+        /// </summary>
+        public static void ShowCalderelError(CalderelPopUpMessage message)
+        {
+            ErrorLogger.CreateErrorLog(message);
+            Statik.SetDurumLabel(message.Message);
+        }
+
         public static string GetMessage(int id)
         {
             return Lang(id);

@@ -82,5 +82,15 @@ namespace SoldeVan.BL
             kdvsizTutar = kdvliFiyat / (kdvOrani / 100.0 + 1.0);
             kdvTutari = kdvliFiyat - kdvsizTutar;
         }
+
+        /// <summary>
+        /// The products of the store's campaign programme on the given day. The store's campaign
+        /// service has no client in this build, so the call fails plainly (as the unsupported
+        /// marketplaces do) instead of answering with an invented list.
+        /// </summary>
+        public static List<MarketPlace.Model.CampaignModels.CampaignProductRequestModel> GetUrunKampanya(System.DateTime tarih)
+        {
+            throw new System.NotSupportedException("Calderel campaign service client is not part of this build.");
+        }
     }
 }

@@ -328,7 +328,7 @@ namespace SoldeVan.Views.Amazon
                 {
                     urunListelemeList.Add(EntegrasyonTipi.Amazon);
                 }
-                else { SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "UPDATE_PROCESS", Message = "KULLANICI PLATFORM ÜZERİNDEKİ ÜRÜNLERİ GÜNCELLEME İŞLEMİNİ REDDETTİ" }); }
+                else { SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now, Code = "UPDATE_PROCESS", Message = "KULLANICI PLATFORM ÜZERİNDEKİ ÜRÜNLERİ GÜNCELLEME İŞLEMİNİ REDDETTİ" }); }
             }
             if (urunListelemeList.Count > 0)
             {

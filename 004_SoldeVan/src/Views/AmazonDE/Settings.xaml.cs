@@ -332,7 +332,7 @@ namespace SoldeVan.Views.AmazonDE
                 }
                 else
                 {
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now,
                         Code = LogKodlari.Genel.GetStringValue(),
                         Message = Translate.Instance.IslemIptalMesaj
                     });

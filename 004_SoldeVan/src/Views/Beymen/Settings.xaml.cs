@@ -466,7 +466,7 @@ namespace SoldeVan.Views.Beymen
                 }
                 else
                 {
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "Uyarı!", Message = "Önemli! Calderel Admin üzerinden batch çalıştırarak aktarımı tetiklemeyi unutmayın" });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now, Code = "Uyarı!", Message = "Önemli! Calderel Admin üzerinden batch çalıştırarak aktarımı tetiklemeyi unutmayın" });
                 }
             }
 

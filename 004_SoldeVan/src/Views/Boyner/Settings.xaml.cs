@@ -378,7 +378,7 @@ namespace SoldeVan.Views.Boyner
                 }
                 else
                 {
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now,
                         Code = "Bilgi",
                         Message = "Sadece Ayarlardaki Değişiklikleri Kaydetmek İçin [Ayarları Kaydet]"
                     });

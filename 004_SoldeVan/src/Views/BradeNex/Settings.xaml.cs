@@ -373,7 +373,7 @@ namespace SoldeVan.Views.BradeNex
                 }
                 else
                 {
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now,
                         Code = "Web Servis - Örtüşen BradeNex Ayarları",
                         Message = "BradeNex - ekstra eşlenen ürünler erişilmedi."
                     });

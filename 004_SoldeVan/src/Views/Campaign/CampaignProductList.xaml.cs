@@ -49,7 +49,7 @@ namespace SoldeVan.Views.Campaign
         {
             // This status update runs on the worker thread, so Info must be callable from a non-UI
             // thread.
-            MainWindow.main.Info(Language.GetMessage("ProductsAreBeingSimulated"));
+            MainWindow.main.Info(Statik.Dil[tlKey.ProductsAreBeingSimulated]);
             // The product list is fetched off the UI thread and handed back through e.Result to be
             // bound on completion.
             e.Result = MarketPlace.Calderel.CampaingService.GetProducts(DateTime.Now);
@@ -69,21 +69,21 @@ namespace SoldeVan.Views.Campaign
         private void btnCampainProductDelete_Click(object sender, RoutedEventArgs e)
         {
 
-            if (MessageBox.Show(Language.GetMessage("RemoveFromProgramText"), Language.GetMessage("Delete"), MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
+            if (MessageBox.Show(Statik.Dil[tlKey.RemoveFromProgramText], Statik.Dil[tlKey.Delete], MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
             {
                 // The row's DataContext is the bound product; if it is not a
                 // CampaignProductRequestModel, the null result throws here.
                 var sonuc = MarketPlace.Calderel.CampaingService.DeleteProduct((((FrameworkElement)sender).DataContext as CampaignProductRequestModel).CampaingProductId);
                 if (!sonuc.IsError)
-                    new PopupWindow(Language.GetMessage("ProductRemove"), Language.GetMessage("ProductRemovedFromTheCampaignProgram"), InfoStatus.INFORMATION).Show();
+                    new PopupWindow(Statik.Dil[tlKey.ProductRemove], Statik.Dil[tlKey.ProductRemovedFromTheCampaignProgram], InfoStatus.INFORMATION).Show();
                 else
                 {
-                    new PopupWindow(Language.GetMessage("ProductRemove"), Language.GetMessage("ErrorRemovingProductFromCampaignProgram"), InfoStatus.WARNING).Show();
+                    new PopupWindow(Statik.Dil[tlKey.ProductRemove], Statik.Dil[tlKey.ErrorRemovingProductFromCampaignProgram], InfoStatus.WARNING).Show();
                     ErrorLogger.CreateErrorLog(new ErrorModel()
                     {
                         IsError = true,
                         Code = Statik.AlanAdi,
-                        Message = Language.GetMessage("ErrorDeletingFromCampaignProgram") + sonuc.Message
+                        Message = Statik.Dil[tlKey.ErrorDeletingFromCampaignProgram] + sonuc.Message
                     });
                 }
                 // The grid reloads after both success and failure so it reflects the service's

@@ -437,7 +437,7 @@ namespace SoldeVan.Views.CicekSepeti
                     else
                     {
                         SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
-                        {
+                        { LogDate = System.DateTime.Now,
                             Code = "410201",
                             Message = "Ürünler Yüklenmedi"
                         });

@@ -298,7 +298,7 @@ namespace SoldeVan.Views.Dalrolor
             {
                 if (MessageBox.Show("Fiyatlarınızın günceli aktarılsın mı?", "Bilgi", MessageBoxButton.YesNo, MessageBoxImage.Question) != MessageBoxResult.Yes)
                 {
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "LOG_CODE", Message = "LOG_MESSAGE" });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now, Code = "LOG_CODE", Message = "LOG_MESSAGE" });
                 }
             }
 

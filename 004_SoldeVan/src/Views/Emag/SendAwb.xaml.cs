@@ -163,7 +163,7 @@ namespace SoldeVan.Views.Emag
                     catch (Exception ex)
                     {
                         SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
-                        {
+                        { LogDate = System.DateTime.Now,
                             Code = "Awb Oluşturma ",
                             IsError = true,
                             Message = "Awb Hatası : " + ex.Message,
@@ -413,7 +413,7 @@ namespace SoldeVan.Views.Emag
             catch (Exception ex)
             {
                 SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
-                {
+                { LogDate = System.DateTime.Now,
                     Code = "Dosya İndirilemedi!",
                     IsError = true,
                     Message = "Dosya Oluşturma Hatası : " + ex.Message,

@@ -475,7 +475,7 @@ namespace SoldeVan.Views.Emag
 				}
 				else
 				{
-					SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
+					SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now,
 						Code = "95311",
 						Message = AppResources.IlerideBuEkraninAcilmasiUrunListeIslemiGerektirecektir
 					});

@@ -67,15 +67,15 @@ namespace SoldeVan.Views.Etsy
                 }
             }
 
-            cmbSatisFiyatTuru.SelectedValuePath = Bilgilendirme.Ozellik;
-            cmbSatisFiyatTuru.DisplayMemberPath = Bilgilendirme.Deger;
+            cmbSatisFiyatTuru.SelectedValuePath = MarketPlace.Model.Resources.Deger;
+            cmbSatisFiyatTuru.DisplayMemberPath = MarketPlace.Model.Resources.Ozellik;
             cmbSatisFiyatTuru.ItemsSource = SatisfiyatTur;
 
             List<OzellikDeger> EtsyCheckBoxList = new List<OzellikDeger>();
             EtsyCheckBoxList.Add(new OzellikDeger { Ozellik = SoldeVan.Properties.Resources.cmb_default, Deger = SoldeVan.Properties.Resources.cmb_default_value });
             EtsyCheckBoxList.AddRange(Statik.kullanilabilirDiller.Select(c => new OzellikDeger { Ozellik = c, Deger = c }).ToList());
-            cmb_ListingDil.SelectedValuePath = Bilgilendirme.Ozellik;
-            cmb_ListingDil.DisplayMemberPath = Bilgilendirme.Deger;
+            cmb_ListingDil.SelectedValuePath = MarketPlace.Model.Resources.Deger;
+            cmb_ListingDil.DisplayMemberPath = MarketPlace.Model.Resources.Ozellik;
             cmb_ListingDil.ItemsSource = EtsyCheckBoxList;
             cmb_ListingDil.SelectedValue = SoldeVan.Properties.Resources.cmb_default_value;
 
@@ -245,7 +245,7 @@ namespace SoldeVan.Views.Etsy
                 }
                 else
                 {
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "AyarKaydet", Message = SoldeVan.Properties.Resources.EventAutoWarningMessage });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { LogDate = System.DateTime.Now, Code = "AyarKaydet", Message = SoldeVan.Properties.Resources.EventAutoWarningMessage });
                 }
             }
 

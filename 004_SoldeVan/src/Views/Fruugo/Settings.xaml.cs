@@ -316,7 +316,7 @@ namespace SoldeVan.Views.Fruugo
                     urunListelemeTipi.Add(EntegrasyonTipi.FromFruugo);
                 else
                 {
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "aktarimYap", Message = (string)FindResource("aktarimYapN") });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { LogDate = System.DateTime.Now, Code = "aktarimYap", Message = (string)FindResource("aktarimYapN") });
                 }
             }
 

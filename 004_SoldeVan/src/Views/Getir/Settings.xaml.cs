@@ -323,7 +323,7 @@ namespace SoldeVan.Views.Getir
                     else
                     {
                         SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
-                        {
+                        { LogDate = System.DateTime.Now,
                             Code = "700",
                             Message = @"Lütfen Platformlarda Fiyat/Stok ve/veya Komisyon ayarlarını güncelleyiniz."
                         });

@@ -237,7 +237,7 @@ namespace SoldeVan.Views.HepsiBurada
                     //Stok Magaza
                     if (cmbStokMagaza.ItemsSource == null)
                     {
-                        var result = Ozel.SelectMagaza(Statik.AlanAdi, Statik.YetkiKodu, Helper.GetVersion());
+                        var result = MarketPlace.Calderel.Ozel.SelectMagaza(Statik.AlanAdi, Statik.YetkiKodu, Helper.GetVersion());
 
                         if (result != null)
                         {
@@ -482,7 +482,7 @@ namespace SoldeVan.Views.HepsiBurada
                 }
                 else
                 {
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now,
                         Code = Helper.GetMessage(95311),
                         Message = Helper.GetMessage(218363)
                     });
@@ -618,7 +618,7 @@ namespace SoldeVan.Views.HepsiBurada
             //Stok Magaza
             if (cmbStokMagaza.ItemsSource == null)
             {
-                var result = Ozel.SelectMagaza(Statik.AlanAdi, Statik.YetkiKodu, Helper.GetVersion());
+                var result = MarketPlace.Calderel.Ozel.SelectMagaza(Statik.AlanAdi, Statik.YetkiKodu, Helper.GetVersion());
 
                 if (result != null)
                 {

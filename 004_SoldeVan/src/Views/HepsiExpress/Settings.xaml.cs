@@ -60,13 +60,13 @@ namespace SoldeVan.Views.HepsiExpress
                     dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonMagazaSatisFiyatDVZ + i, Deger = i.ToString() });
                 }
             }
-            cmbHepsiExpressSatisFiyatiTuru.SelectedValuePath = KucukDeger;
-            cmbHepsiExpressSatisFiyatiTuru.DisplayMemberPath = BuyukDeger;
+            cmbHepsiExpressSatisFiyatiTuru.SelectedValuePath = MarketPlace.Model.Resources.Deger;
+            cmbHepsiExpressSatisFiyatiTuru.DisplayMemberPath = MarketPlace.Model.Resources.Ozellik;
             // Both combo boxes share this same list instance, so sale and discounted prices offer
             // the same set of choices.
             cmbHepsiExpressSatisFiyatiTuru.ItemsSource = dataSourceText1;
-            cmbHepsiExpressIndirimliFiyatTuru.SelectedValuePath = KucukDeger;
-            cmbHepsiExpressIndirimliFiyatTuru.DisplayMemberPath = BuyukDeger;
+            cmbHepsiExpressIndirimliFiyatTuru.SelectedValuePath = MarketPlace.Model.Resources.Deger;
+            cmbHepsiExpressIndirimliFiyatTuru.DisplayMemberPath = MarketPlace.Model.Resources.Ozellik;
             cmbHepsiExpressIndirimliFiyatTuru.ItemsSource = dataSourceText1;
             // The marketplace-group checkboxes are shown only from this web site version on. On
             // older versions they stay hidden, but their values are still saved.

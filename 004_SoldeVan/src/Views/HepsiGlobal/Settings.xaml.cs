@@ -255,7 +255,7 @@ namespace SoldeVan.Views.HepsiGlobal
                 {
                     // Declining the re-fetch only sends the notice. The new settings are still
                     // saved by the branch below.
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "IsActive", Message = "Ayarlarınız başarıyla güncellenmiştir. Bu çalışan bir taskınız bulunmuyor. Otomatik olarak çekili olan ürünlerin Hepsi Global tarafına gönderim amatıyla otomatiğe alınması birazdan yapılacaktır. " });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now, Code = "IsActive", Message = "Ayarlarınız başarıyla güncellenmiştir. Bu çalışan bir taskınız bulunmuyor. Otomatik olarak çekili olan ürünlerin Hepsi Global tarafına gönderim amatıyla otomatiğe alınması birazdan yapılacaktır. " });
                 }
             }
             if (tasnefEdilecekPlatformlar.Count > 0)

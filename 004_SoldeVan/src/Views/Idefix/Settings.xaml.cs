@@ -387,7 +387,7 @@ namespace SoldeVan.Views.Idefix
                     else
                     {
                         SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
-                        {
+                        { LogDate = System.DateTime.Now,
                             Code = "settings_ıdefıx_ftp_sonuc",
                             Message = $"idefix Ürünleri gönderim listesine eklenmedi."
                         });

@@ -324,7 +324,7 @@ namespace SoldeVan.Views.LcWaikiki
                 }
                 else
                 {
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "LcwAyar", Message = "Tüm Ürünler Aktarıma Gönderilmedi!" });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now, Code = "LcwAyar", Message = "Tüm Ürünler Aktarıma Gönderilmedi!" });
                 }
             }
             // The list holds at most LcWaikiki, and only when the user confirmed the resync.

@@ -230,7 +230,7 @@ namespace SoldeVan.Views.Maximum
                 }
                 catch (Exception ex)
                 {
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ IsError = true, Code = "PazarYeridenAktarilanUrunlerWin", Message = "", ErrorException = ex, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Calderel) });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now, IsError = true, Code = "PazarYeridenAktarilanUrunlerWin", Message = "", ErrorException = ex, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Calderel) });
                 }
             }
         }

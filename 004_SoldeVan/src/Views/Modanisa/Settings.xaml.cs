@@ -257,7 +257,7 @@ namespace SoldeVan.Views.Modanisa
                     }
                     else
                     {
-                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
+                        SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now,
                             Code = "StokSenkroNotify",
                             Message = "Modanisa Ayarlarınız kaydedildi!"
                         });

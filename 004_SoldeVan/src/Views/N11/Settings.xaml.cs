@@ -341,7 +341,7 @@ namespace SoldeVan.Views.N11
                 else
                 {
                     SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
-                    {
+                    { LogDate = System.DateTime.Now,
                         Code = "0",
                         Message = "İşlem , kullanıcı tarafından sonlandırıldı."
                     });

@@ -320,7 +320,7 @@ namespace SoldeVan.Views.Pazarama
                 }
                 catch (Exception ex)
                 {
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ IsError = true, Code = "PazUrnEslstr-1970", Message = "", ErrorException = ex });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now, IsError = true, Code = "PazUrnEslstr-1970", Message = "", ErrorException = ex });
                 }
             }
             this.txblockProgress.Text = "";

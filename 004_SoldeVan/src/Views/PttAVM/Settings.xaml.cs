@@ -327,7 +327,7 @@ namespace SoldeVan.Views.PttAVM
                 }
                 else
                 {
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "Stop", Message = "Pttavm Ayarlar Hakkında - PTTAVM Ayarlarına Göre Calderel Sistemi Stok ve Fiyat Kontrolleri Yapmak istemiyor." });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now, Code = "Stop", Message = "Pttavm Ayarlar Hakkında - PTTAVM Ayarlarına Göre Calderel Sistemi Stok ve Fiyat Kontrolleri Yapmak istemiyor." });
                 }
             }
 

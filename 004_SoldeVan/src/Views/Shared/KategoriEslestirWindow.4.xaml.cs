@@ -245,9 +245,9 @@ namespace SoldeVan.Views.Shared
                         {
                             omni = catresult.data.Select(p => new MarketPlace.Model.OmniCategoryModel
                             {
-                                id = p.id,
+                                id = p.categoryId,
                                 name = p.name,
-                                parentId = p.parent_id
+                                parentId = p.parentCategoryId
                             }).ToList();
                         }
                 }
@@ -258,8 +258,8 @@ namespace SoldeVan.Views.Shared
                     var result = client.GetVodafoneKategoriler();
                     omni = result.getCategories.categories.Select(p => new MarketPlace.Model.OmniCategoryModel
                     {
-                        id = p.category_id,
-                        name = p.category_name,
+                        id = Convert.ToInt64(p.id),
+                        name = p.name,
                     }).ToList();
                 }
                 else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Beymen)
@@ -299,8 +299,8 @@ namespace SoldeVan.Views.Shared
                     var result = dordador.GetCategories();
                     omni = result.hierarchies.Select(p => new MarketPlace.Model.OmniCategoryModel
                     {
-                        name = p.displayName,
-                        id = Convert.ToInt64(p.externalCode)
+                        name = p.label,
+                        id = Convert.ToInt64(p.code)
                     }).ToList();
                     answer.Sonuc = omni;
                 }

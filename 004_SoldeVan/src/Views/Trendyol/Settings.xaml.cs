@@ -458,7 +458,7 @@ namespace SoldeVan.Views.Trendyol
                 {
                     // A connection exception is only logged, and the save carries on with the
                     // local settings.
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "ConnectingDBError", Message = "Calderela Bağlanılırken hata oluştu : " + ex.Message });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now, Code = "ConnectingDBError", Message = "Calderela Bağlanılırken hata oluştu : " + ex.Message });
                 }
             }
 
@@ -615,7 +615,7 @@ namespace SoldeVan.Views.Trendyol
                 }
                 else
                 {
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now,
                         Code = "user0069",
                         Message = "Kullanıcı seçim yapmak istemediğinden ilgili uyarı boş geçildi."
                     });

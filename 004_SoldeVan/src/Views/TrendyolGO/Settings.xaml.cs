@@ -452,7 +452,7 @@ namespace SoldeVan.Views.TrendyolGO
 				}
 				else
 				{
-					SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{
+					SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now,
 						Code = "TYGO",
 						Message = "Fiyat ve stok güncellemesi kullanıcı tarafından onaylanmadı."
 					});

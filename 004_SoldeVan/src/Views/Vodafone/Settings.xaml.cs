@@ -315,7 +315,7 @@ namespace SoldeVan.Views.Vodafone
                 if (MessageBox.Show("Vodafone firma bazlı fiyat veya stok ayarlarınız güncellenmiştir. Eşleştirme ekranındaki Vodafone firma ayar bilgilerinin de güncellenmesini ister misiniz?", "HATA", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                     entegrasyonTipiList.Add(EntegrasyonTipi.Vodafone);
                 else
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ Code = "System", Message = "Kullanıcı Vodafone firma bazlı ayarları eşleştirme ekanına atmamayı tercih etti." });
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now, Code = "System", Message = "Kullanıcı Vodafone firma bazlı ayarları eşleştirme ekanına atmamayı tercih etti." });
             }
 
             if (entegrasyonTipiList.Count > 0)

@@ -67,7 +67,7 @@ namespace SoldeVan.Views.Shared.UserControls
         {
             // Runs on the worker thread, so it reads the fields set before the run started and
             // must not touch controls.
-            List<ErrorLog.ErrorLogEntry> logs = ErrorLog.c345e2f1e821eff56e8b66e6e9a04499c(startDate, endDate, code, filterType, isError);
+            List<ErrorLog.ErrorLogEntry> logs = SoldeVan.BL.DBIslemleri.SelectErrorLogs(startDate, endDate, code, filterType, isError);
             e.Result = logs;
         }
 
