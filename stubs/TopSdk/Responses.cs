@@ -83,6 +83,8 @@ namespace Top.Api.Response
 
         public class AeopfreighttemplatedtolistDomain
         {
+            public string TemplateName { get; set; }
+            public long TemplateId { get; set; }
         }
     }
 
@@ -362,6 +364,8 @@ namespace Top.Api.Response
 
         public class CategoryInfoDomain
         {
+            public long ChildrenCategoryId { get; set; }
+            public string MultiLanguageNames { get; set; }
         }
     }
 }

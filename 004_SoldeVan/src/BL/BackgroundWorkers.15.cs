@@ -14,7 +14,7 @@ namespace SoldeVan.BL
     public partial class BackgroundWorkers
     {
         #region Sipariş Aktarımı
-        private void siparisWorker_DoWork(object sender, DoWorkEventArgs e)
+        internal void siparisWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -53,7 +53,7 @@ namespace SoldeVan.BL
                 new Views.Shared.PopupWindow("Siparişleri kaydet DoWork", ex.Message, InfoStatus.Error).ShowDialog();
             }
         }
-        private void siparisWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        internal void siparisWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
 
         }

@@ -119,6 +119,7 @@ namespace SoldeVan.BL
         public List<Package> SiparisGetir(SiparisListeRequestModel model) => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));
         public EtsyShippingCarrierRespons GetCargoCompany() => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));
         public EtsyCategoryRespons GetCategories() => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));
+        public EtsyShipmentsRespons GetShipments() => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));
         public EtsyCategoryAttributesRespons GetCategoryAttributes(string kategoriID, string ozellikID) => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));
         public void LocalDbUrunGuncelle() => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));
         public List<UrunAktarimLogModel> StokFiyatGuncelle(List<Varyasyon> urunler, List<PlatformUrunModel> platformUrunler, List<ParaBirimi> doviz = null, bool isCampaign = false) => throw DesteklenmeyenPazaryeri.Hata(nameof(Etsy));

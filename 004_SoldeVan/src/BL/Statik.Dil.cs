@@ -5,7 +5,7 @@ namespace SoldeVan.BL
     /// </summary>
     public enum tlKey
     {
-        CSAL_TestMode, ESL570_SECME_HATASI, N11_B2BFaturaAdi, N11_PackageType, ciceksepetistring, csalmod, csalq,
+        CSAL_TestMode, ottSet28_VarsayılanKargoID, ESL570_SECME_HATASI, N11_B2BFaturaAdi, N11_PackageType, ciceksepetistring, csalmod, csalq,
         dsnbirlesik047_Table, gloBAS056_HATASI_BASLIK, gloBAS067_HATASI_MESAJ, gloESL369_503_MESAJ,
         gloESL536_KAYIT_BASARILI, glo_VbCargoBulkTransaction034_return, glo_VbCargoBulkTransaction037_finalinvoice,
         glo_VbCargoBulkTransaction041_select, iituciEntegrayon, ot_siparislistesorgulakargofirma, ottDEG01_304_BASLIK,
