@@ -1,4 +1,5 @@
 using MarketPlace.Calderel;
+using Urun = MarketPlace.Calderel.Urun;
 using Newtonsoft.Json.Linq;
 
 

@@ -6,6 +6,7 @@ using System.Linq;
 using MarketPlace.Amazon;
 using MarketPlace.Model;
 using MarketPlace.Calderel;
+using Urun = MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
 using SoldeVan.BL;
 

@@ -47,9 +47,9 @@ namespace SoldeVan
 
         private List<IssuesDatum> SoruListesiniGetir() 
         {
-            ApiClient hasMet = new ApiClient();
+            HepsiBuradaV2 hasMet = new HepsiBuradaV2();
             List<IssuesDatum> issue = new List<IssuesDatum>();
-            WebResponse web = hasMet.GetSaticiyaSor();
+            WebResponse web = hasMet.GetIssues();
 
             // On failure the message is shown and an empty list is returned, so the grid clears
             // and the count reads zero.

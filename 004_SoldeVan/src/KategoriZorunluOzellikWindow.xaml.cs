@@ -45,7 +45,7 @@ namespace SoldeVan
         bool OzellikGrid;
         private BackgroundWorker omniKategoriWorker = new BackgroundWorker();
         BLAyar ayar = BL.Statik.GetAyarlar();
-        TYManager TYM = new TYManager();
+        BL.Trendyol TYM = new BL.Trendyol();
         List<OmniCategoryModel> TrendyolKategoriList = new List<OmniCategoryModel>();
         string CatFilter = "";
         Dictionary<int, List<OmniCategoryModel>> dCategoryCache = new Dictionary<int, List<OmniCategoryModel>>();
@@ -113,7 +113,7 @@ namespace SoldeVan
                 {
                     // This list is loaded only for TRENDYOL. For any other type the root list
                     // stays empty, so the first column comes up with no items.
-                    TYCategoryModel categoryList = TYM.GetTrendyolKategoriListCaches();
+                    TYCategoryModel categoryList = TYM.GetCategories();
                     TrendyolKategoriList = categoryList.categories;
                 }
                 // Root categories are the ones with parentId 0, an empty parentCode, or parentCode
@@ -363,7 +363,7 @@ namespace SoldeVan
                     // Only attributes marked required are listed, projected to their name alone
                     // for the grid. The id goes through Convert.ToInt32, so a non-numeric id lands
                     // in the catch below.
-                    var ozellikList = TYM.GetTrendyolAttribute(Convert.ToInt32(SelectedKatItem.id), false)
+                    var ozellikList = TYM.GetCategoryAttribute(Convert.ToInt32(SelectedKatItem.id), false)
                             .categoryAttributes.Where(x => x.required == true)
                             .Select(x => new
                             {

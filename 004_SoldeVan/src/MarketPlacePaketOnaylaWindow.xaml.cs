@@ -109,7 +109,7 @@ namespace SoldeVan
                                             // The warning is modal and appears over the settings
                                             // page already loaded, so the user lands where the
                                             // password is entered.
-                                            new SpecialPopupWindow("Uyarı", InfoStatus.Warning, "Lütfen Hepsiburada entegrasyon şifrenizi giriniz.").ShowDialog();
+                                            new Views.Shared.PopupWindow("Uyarı", "Lütfen Hepsiburada entegrasyon şifrenizi giriniz.", InfoStatus.Warning).ShowDialog();
                                         }
                                         else
                                         {
@@ -136,7 +136,7 @@ namespace SoldeVan
                                             new MainWindow().Show();
                                             this.Close();
                                             MainWindow.main.LoadContent(pazaryeriform);
-                                            new SpecialPopupWindow("Uyarı", InfoStatus.Warning, "Lütfen Hepsiburada entegrasyon şifrenizi giriniz.").ShowDialog();
+                                            new Views.Shared.PopupWindow("Uyarı", "Lütfen Hepsiburada entegrasyon şifrenizi giriniz.", InfoStatus.Warning).ShowDialog();
                                         }
                                         else
                                         {
@@ -187,7 +187,7 @@ namespace SoldeVan
                     new MainWindow().Show();
                     this.Close();
                     MainWindow.main.LoadContent(pazaryeriform);
-                    new SpecialPopupWindow("Uyarı", InfoStatus.Warning, "Lütfen Hepsiburada entegrasyon şifrenizi giriniz.").ShowDialog();
+                    new Views.Shared.PopupWindow("Uyarı", "Lütfen Hepsiburada entegrasyon şifrenizi giriniz.", InfoStatus.Warning).ShowDialog();
                 }
                 else
                 {

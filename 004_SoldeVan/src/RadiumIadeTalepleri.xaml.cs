@@ -55,7 +55,7 @@ namespace SoldeVan
                     HbResult = hepsiBuradaV2.HBOrderReturnList(baslangic, bitis, "");
                     if (HbResult.Count == 0)
                     {
-                        System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(Statik.EXCEPTION_KAYITYOK, "Kontrol");
+                        System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(Statik.Dil[tlKey.EXCEPTION_KAYITYOK], "Kontrol");
                     }
                     else
                     {
@@ -115,7 +115,7 @@ namespace SoldeVan
                     // and leaves an empty grid.
                     if (hBIadeTalebi.content == null)
                     {
-                        System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(Statik.EXCEPTION_KAYITYOK, "Kontrol");
+                        System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(Statik.Dil[tlKey.EXCEPTION_KAYITYOK], "Kontrol");
                     }
                     else
                     {
@@ -177,7 +177,7 @@ namespace SoldeVan
                     }
                     else
                     {
-                        System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(Statik.EXCEPTION_KAYITYOK, "Kontrol");
+                        System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(Statik.Dil[tlKey.EXCEPTION_KAYITYOK], "Kontrol");
                     }
                 }
                 else

@@ -20,12 +20,12 @@ namespace SoldeVan
         {
             try
             {
-                Apis.Radium.Task.StockInfo stocks = new Apis.Radium.Task().GetWebStock();
+                A.BLRadium.ProductPageResponse stocks = new A.BLRadium().GetProducts();
                 List<MarketPlace.Model.RadiumStokListesi> lstkslmdr = new List<MarketPlace.Model.RadiumStokListesi>();
 
                 if (stocks.content.Count > 0)
                 {
-                    foreach (Apis.Radium.Task.Content urun in stocks.content)
+                    foreach (A.BLRadium.ProductPageItem urun in stocks.content)
                     {
                         // Only items with at least one stock entry of status "0" are listed. Other
                         // items are skipped.
@@ -37,7 +37,7 @@ namespace SoldeVan
 
                             // If several entries have status "0", only the first one's quantity is
                             // used.
-                            Apis.Radium.Task.StockDetail mzlr = urun.stockInfo.Where(p => p.status == "0").FirstOrDefault();
+                            A.BLRadium.StockInfo mzlr = urun.stockInfo.Where(p => p.status == "0").FirstOrDefault();
                             stok.StokAdedi = Convert.ToDouble(mzlr.qty);
 
                             lstkslmdr.Add(stok);

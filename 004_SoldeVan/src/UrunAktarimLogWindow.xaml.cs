@@ -35,7 +35,7 @@ namespace SoldeVan
             // By default the window covers the last ten minutes up to one day ahead.
             dpBaslangic.SelectedDate = DateTime.Now.AddMinutes(-10);
             dpBitis.SelectedDate = DateTime.Now.AddDays(1);
-            lblStatus.Content = en_US.CBA9947DBB49458C8A88F34B81CC1E54;
+            lblStatus.Content = Statik.Dil[tlKey.g_CBA9947DBB49458C8A88F34B81CC1E54];
             // The first query runs at construction with the optional EslestirmeIDs restriction.
             // Later queries from the list button call Listele without it, so that restriction is
             // dropped.
@@ -53,9 +53,9 @@ namespace SoldeVan
         {
             try
             {
-                string p_1 = en_US.ResourceManager.GetString("2D800341C33F49A9A8ADDB3479992C6E");
+                string p_1 = Statik.Dil[tlKey.g_2D800341C33F49A9A8ADDB3479992C6E];
 
-                if (File.Exists(SoldeVan.BL.Statik.MarketPlaceKlasorYolu + en_US.ResourceManager.GetString("2D800341C33F49A9A8ADDB3479992C6E")))
+                if (File.Exists(SoldeVan.BL.Statik.MarketPlaceKlasorYolu + Statik.Dil[tlKey.g_2D800341C33F49A9A8ADDB3479992C6E]))
                 {
 
                     if (File.Exists(SoldeVan.BL.Statik.MarketPlaceKlasorYolu + p_1))
@@ -68,19 +68,19 @@ namespace SoldeVan
                             // fail because the file is in use.
                             GC.Collect();
                             GC.WaitForPendingFinalizers();
-                            string p_2 = DateTime.Now.ToString(en_US.ResourceManager.GetString("9C091E32844A4FEA8E23F97F152C01B1"));
-                            string p_3 = en_US.ResourceManager.GetString("C26E082E1868494C9710D6A56ABE13F0") + p_2 + en_US.ResourceManager.GetString("B51CD86B57A049A5AF30202F77C5C186") + p_1;
+                            string p_2 = DateTime.Now.ToString(Statik.Dil[tlKey.g_9C091E32844A4FEA8E23F97F152C01B1]);
+                            string p_3 = Statik.Dil[tlKey.g_C26E082E1868494C9710D6A56ABE13F0] + p_2 + Statik.Dil[tlKey.g_B51CD86B57A049A5AF30202F77C5C186] + p_1;
 
                             // The current file is renamed to a name built from the timestamp and
                             // its own name. The external process started below then receives both
                             // the old path and this renamed copy in its arguments.
                             File.Move(SoldeVan.BL.Statik.MarketPlaceKlasorYolu + p_1, SoldeVan.BL.Statik.MarketPlaceKlasorYolu + p_3);
 
-                            string p_4 = en_US.ResourceManager.GetString("F37F15185EA948C59219C293CF424D11") + SoldeVan.BL.Statik.MarketPlaceKlasorYolu + p_1 +
-                                   en_US.ResourceManager.GetString("1B9D548E0D28434EB8A0A5C55BED73DA") + p_3 + en_US.ResourceManager.GetString("2D570927008C42CBBA4E9DA81C542320") + p_1;
+                            string p_4 = Statik.Dil[tlKey.g_F37F15185EA948C59219C293CF424D11] + SoldeVan.BL.Statik.MarketPlaceKlasorYolu + p_1 +
+                                   Statik.Dil[tlKey.g_1B9D548E0D28434EB8A0A5C55BED73DA] + p_3 + Statik.Dil[tlKey.g_2D570927008C42CBBA4E9DA81C542320] + p_1;
                             ProcessStartInfo p = new ProcessStartInfo();
                             p.WorkingDirectory = SoldeVan.BL.Statik.MarketPlaceKlasorYolu;
-                            p.FileName = en_US.ResourceManager.GetString("9F3CCEB03E8642C09B3DE015E3DE6360");
+                            p.FileName = Statik.Dil[tlKey.g_9F3CCEB03E8642C09B3DE015E3DE6360];
                             p.Arguments = p_4;
 
                             Process process = Process.Start(p);
@@ -121,16 +121,16 @@ namespace SoldeVan
         private void PlatformTipiComboDoldur()
         {
             List<OzellikDeger> liste = new List<OzellikDeger>();
-            liste.Add(new OzellikDeger { Ozellik = "", Deger = en_US.ResourceManager.GetString("08B6B1A85F54416792B75E1A97AE1150") });
+            liste.Add(new OzellikDeger { Ozellik = "", Deger = Statik.Dil[tlKey.g_08B6B1A85F54416792B75E1A97AE1150] });
             liste.Add(new OzellikDeger { Ozellik = "", Deger = "" });
-            liste.Add(new OzellikDeger { Ozellik = "", Deger = en_US.ResourceManager.GetString("17BBEB86353E4758A17734E8C1E1B552") });
+            liste.Add(new OzellikDeger { Ozellik = "", Deger = Statik.Dil[tlKey.g_17BBEB86353E4758A17734E8C1E1B552] });
             cmbBasarili.SelectedValuePath = "Deger";
             cmbBasarili.DisplayMemberPath = "Ozellik";
             cmbBasarili.ItemsSource = liste;
 
             liste = new List<OzellikDeger>();
-            liste.Add(new OzellikDeger { Ozellik = "", Deger = en_US.ResourceManager.GetString("08B6B1A85F54416792B75E1A97AE1150") });
-            liste.Add(new OzellikDeger { Ozellik = "", Deger = en_US.ResourceManager.GetString("17BBEB86353E4758A17734E8C1E1B552") });
+            liste.Add(new OzellikDeger { Ozellik = "", Deger = Statik.Dil[tlKey.g_08B6B1A85F54416792B75E1A97AE1150] });
+            liste.Add(new OzellikDeger { Ozellik = "", Deger = Statik.Dil[tlKey.g_17BBEB86353E4758A17734E8C1E1B552] });
             liste.Add(new OzellikDeger { Ozellik = "", Deger = "" });
             liste.Add(new OzellikDeger { Ozellik = "", Deger = "" });
             liste.Add(new OzellikDeger { Ozellik = "", Deger = "" });
@@ -173,12 +173,12 @@ namespace SoldeVan
             // The first entry's value means "no filter", so Basarili stays unset. Any other
             // selection becomes true only when it matches the other listed value, and false
             // otherwise.
-            if (cmbBasarili.SelectedValue.ToString() != en_US.ResourceManager.GetString("08B6B1A85F54416792B75E1A97AE1150"))
+            if (cmbBasarili.SelectedValue.ToString() != Statik.Dil[tlKey.g_08B6B1A85F54416792B75E1A97AE1150])
             {
-                model_filtre.Basarili = cmbBasarili.SelectedValue.ToString() == en_US.ResourceManager.GetString("17BBEB86353E4758A17734E8C1E1B552");
+                model_filtre.Basarili = cmbBasarili.SelectedValue.ToString() == Statik.Dil[tlKey.g_17BBEB86353E4758A17734E8C1E1B552];
             }
 
-            if (cmbEntegrasyonTipi.SelectedValue.ToString() != en_US.ResourceManager.GetString("08B6B1A85F54416792B75E1A97AE1150"))
+            if (cmbEntegrasyonTipi.SelectedValue.ToString() != Statik.Dil[tlKey.g_08B6B1A85F54416792B75E1A97AE1150])
             {
                 // Any value other than the "no filter" entry must parse as an integer to cast to
                 // EntegrasyonTipi. A non-numeric value makes Convert.ToInt32 throw.
@@ -216,11 +216,11 @@ namespace SoldeVan
                 List<MarketPlace.Model.UrunAktarimLogModel> list = (List<MarketPlace.Model.UrunAktarimLogModel>)e.Result;
 
                 dgdUAlog.ItemsSource = list;
-                lblStatus.Content = string.Format(en_US.A5FBDFC5E9384AECBD4555FD6E9B253C, list.Count);
+                lblStatus.Content = string.Format(Statik.Dil[tlKey.g_A5FBDFC5E9384AECBD4555FD6E9B253C], list.Count);
             }
             catch (Exception ex)
             {
-                lblStatus.Content = en_US.D32FEE4B5DCD4D2196C3A2F8174B0398 + ex.Message;
+                lblStatus.Content = Statik.Dil[tlKey.g_D32FEE4B5DCD4D2196C3A2F8174B0398] + ex.Message;
             }
 
             // The report grid is reloaded after every log query, whether the query succeeded or
@@ -246,7 +246,7 @@ namespace SoldeVan
             if (!worker.IsBusy)
             {
                 model_filtre = new MarketPlace.Model.UrunAktarimLogFiltreModel();
-                lblStatus.Content = en_US.CBA9947DBB49458C8A88F34B81CC1E54;
+                lblStatus.Content = Statik.Dil[tlKey.g_CBA9947DBB49458C8A88F34B81CC1E54];
                 Listele();
 
                 worker.RunWorkerAsync();
@@ -270,7 +270,7 @@ namespace SoldeVan
             if (!workerSistemLog.IsBusy)
             {
                 btnSistemLogListele.IsEnabled = false;
-                lblSistemLogStatus.Content = en_US.F449581A31A1466DA4C6FC6334AC0F8D;
+                lblSistemLogStatus.Content = Statik.Dil[tlKey.g_F449581A31A1466DA4C6FC6334AC0F8D];
                 // Dates are copied into fields on the UI thread because DoWork runs on a
                 // background thread and must not touch the pickers.
                 if (dpSistemLogBaslangic.SelectedDate.HasValue) { SistemLogBasDate = dpSistemLogBaslangic.SelectedDate.Value; } else { SistemLogBasDate = null; }
@@ -286,7 +286,7 @@ namespace SoldeVan
             // Rows are shown newest first. The count comes from the unsorted list, and sorting
             // leaves it unchanged.
             dgdSistemLog.ItemsSource = list.OrderByDescending(x => x.LogDate);
-            lblSistemLogStatus.Content = string.Format(en_US.A5FBDFC5E9384AECBD4555FD6E9B253C, list.Count);
+            lblSistemLogStatus.Content = string.Format(Statik.Dil[tlKey.g_A5FBDFC5E9384AECBD4555FD6E9B253C], list.Count);
 
             btnSistemLogListele.IsEnabled = true;
         }
@@ -303,7 +303,7 @@ namespace SoldeVan
         private async void btnExcel_Click(object sender, RoutedEventArgs e)
         {
             this.btnExcel.IsEnabled = false;
-            this.lblStatus.Content = en_US.d15a4fbae4bf4d259beed79e917ae733;
+            this.lblStatus.Content = Statik.Dil[tlKey.g_d15a4fbae4bf4d259beed79e917ae733];
 
 
             // The selection is copied on the UI thread before the task starts, because
@@ -327,7 +327,7 @@ namespace SoldeVan
                                         UrunKartiID = o.UrunKartiID,
                                         UrunID = o.UrunID,
                                         Platform = o.Platform,
-                                        Tarih = o.IslemTarih.ToString(en_US.ResourceManager.GetString("545D846865B140548129BF27C324EB45")),
+                                        Tarih = o.IslemTarih.ToString(Statik.Dil[tlKey.g_545D846865B140548129BF27C324EB45]),
                                         Basarili = o.Basarili,
                                         EslestirmeAdi = o.EslestirmeAdi,
                                         EslestirmeID = o.EslestirmeID,
@@ -336,27 +336,27 @@ namespace SoldeVan
                                         AktarimTip = Statik.GetStringValue2(o.AktarimTip),
                                     }).ToList();
 
-                        string p_1 = en_US.fe5593a763e84e42998870f8f2fc7b97;
+                        string p_1 = Statik.Dil[tlKey.g_fe5593a763e84e42998870f8f2fc7b97];
                         // The suggested file name is a prefix plus the current time, so repeated
                         // exports get different names.
-                        string dosyaAdi = p_1 + DateTime.Now.ToString(en_US.ResourceManager.GetString("86CA7F171B6C4CA49958F816D786426D"));
+                        string dosyaAdi = p_1 + DateTime.Now.ToString(Statik.Dil[tlKey.g_86CA7F171B6C4CA49958F816D786426D]);
 
                         SaveFileDialog saveFileDialog = new SaveFileDialog();
-                        saveFileDialog.Filter = en_US.ResourceManager.GetString("45448025D4634C0D9A5579E78A247C77");
+                        saveFileDialog.Filter = Statik.Dil[tlKey.g_45448025D4634C0D9A5579E78A247C77];
                         if (saveFileDialog.ShowDialog() == true)
                         {
-                            BLExcelExport.DonwloadExcel(Statik.ConvertToDataTable(list), en_US.fd6cc17051b04c6cb50882631b94fc33, saveFileDialog.FileName);
-                            MessageBox.Show(en_US.d8e32df388d64aa1b48ac8967a829dd2, en_US.ResourceManager.GetString("7F6F607358354171AA8A6852C7DFF39B"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                            BLExcelExport.DonwloadExcel(Statik.ConvertToDataTable(list), Statik.Dil[tlKey.g_fd6cc17051b04c6cb50882631b94fc33], saveFileDialog.FileName);
+                            MessageBox.Show(Statik.Dil[tlKey.g_d8e32df388d64aa1b48ac8967a829dd2], Statik.Dil[tlKey.g_7F6F607358354171AA8A6852C7DFF39B], MessageBoxButton.OK, MessageBoxImage.Asterisk);
                         }
                     }
                     else
                     {
-                        MessageBoxResult dialogResult = MessageBox.Show(en_US.ResourceManager.GetString("7DD33212B52240EA95FEC992D1962CBD"), en_US.ResourceManager.GetString("7F6F607358354171AA8A6852C7DFF39B"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                        MessageBoxResult dialogResult = MessageBox.Show(Statik.Dil[tlKey.g_7DD33212B52240EA95FEC992D1962CBD], Statik.Dil[tlKey.g_7F6F607358354171AA8A6852C7DFF39B], MessageBoxButton.OK, MessageBoxImage.Asterisk);
                     }
                 }
                 catch (Exception ex)
                 {
-                    MessageBoxResult dialogResult = MessageBox.Show(en_US.ResourceManager.GetString("5B154DA3C10340A2A15F5116C7068006") + ex.Message);
+                    MessageBoxResult dialogResult = MessageBox.Show(Statik.Dil[tlKey.g_5B154DA3C10340A2A15F5116C7068006] + ex.Message);
                 }
             });
 
@@ -375,7 +375,7 @@ namespace SoldeVan
             if (!worker.IsBusy)
             {
                 model_filtre = new MarketPlace.Model.UrunAktarimLogFiltreModel();
-                lblStatus.Content = en_US.CBA9947DBB49458C8A88F34B81CC1E54;
+                lblStatus.Content = Statik.Dil[tlKey.g_CBA9947DBB49458C8A88F34B81CC1E54];
                 Listele(null, row.SetID);
 
                 worker.RunWorkerAsync();

@@ -136,5 +136,65 @@ namespace SoldeVan.Tests
             Assert.Equal(5, sonra.PlatformStokAdet);
             Assert.Equal(88d, sonra.PlatformSatisFiyat);
         }
+
+        [Fact]
+        public async Task FruugoStockPriceUpdateSendsSkuStockAndCommissionedPrices()
+        {
+            Statik.Ayarlar = new BLAyar
+            {
+                FRUsername = "u",
+                FRPassword = "p",
+                FRUrunKodunuBuradanAktar = 6,
+                FRFiyatTuru = "Fiyat1",
+                FRIndirimliFiyat = "IndirimliFiyat",
+                FRKomisyonTipi = (int)KomisyonTip.Yuzde,
+                FRKomisyonDegeri = "10",
+                FREksiStokAdedi = 2
+            };
+            string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var urun = new Varyasyon
+            {
+                ID = 7,
+                UrunKartiID = 3,
+                StokKodu = "SK-7",
+                Barkod = barkod,
+                StokAdedi = 7,
+                SatisFiyati = 100,
+                IndirimliFiyati = 80,
+                KdvOrani = 20,
+                KdvDahil = true,
+                Aktif = true,
+                UrunKartiAktif = true,
+                ParaBirimi = "TRY",
+                UrunBarkodlar = new List<UrunBarkod>()
+            };
+            var kayitli = new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Fruugo, StokKodu = "SK-7", Barkod = barkod } };
+            var doviz = new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", DovizKodu = "TRY", Kur = 1 } };
+
+            using (var dinleyici = new Dinleyici((method, path) => ""))
+            {
+                var fruugo = new Fruugo();
+                fruugo.ProductRequestAdress = dinleyici.Adres;
+
+                List<UrunAktarimLogModel> log = await Task.Run(() => fruugo.StokFiyatGuncelle(new List<Varyasyon> { urun }, kayitli, doviz));
+
+                var gonderilen = dinleyici.Istekler.Single(i => i.Method == "POST");
+                Assert.Equal("/content", gonderilen.Path);
+                var product = (JObject)JObject.Parse(gonderilen.Body)["products"].Single();
+                Assert.Equal("3", (string)product["product"]["productId"]);
+                var sku = (JObject)product["skus"].Single();
+                // The settings take the sku id from the stock code.
+                Assert.Equal("SK-7", (string)sku["skuId"]);
+                // Stock 7 less the reserve of 2.
+                Assert.Equal(5, (int)sku["supplyInfo"]["stockQuantity"]);
+                Assert.Equal("IN_STOCK", (string)sku["supplyInfo"]["stockStatus"]);
+                // With the 10 percent commission the price 100 becomes 110 and the discounted 80 becomes 88.
+                var fiyat = (JObject)sku["pricingInfo"].Single();
+                Assert.Equal(110d, (double)fiyat["normalPrice"]["price"]);
+                Assert.Equal(88d, (double)fiyat["discountPrice"]["price"]);
+                // Only "no content" or "accepted" count as taken; a plain 200 leaves the entry failed.
+                Assert.False(log.Single().Basarili);
+            }
+        }
     }
 }

@@ -148,6 +148,9 @@ namespace MarketPlace.Calderel.Urun
                 } while ((object)f != (object)m);
             }
         }
+        [System.Runtime.Serialization.OptionalFieldAttribute()] private string ParaBirimiKoduField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string ParaBirimiKodu { get { return this.ParaBirimiKoduField; } set { if (!object.Equals(this.ParaBirimiKoduField, value)) { this.ParaBirimiKoduField = value; this.RaisePropertyChanged("ParaBirimiKodu"); } } }
+        
         
         protected void RaisePropertyChanged(string propertyName) {
             System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChangedField;

@@ -112,6 +112,9 @@ namespace MarketPlace.Calderel.Urun
                 while ((object.ReferenceEquals(f, m) != true));
             }
         }
+        [System.Runtime.Serialization.OptionalFieldAttribute()] private string OzelEntegrasyonKoduField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string OzelEntegrasyonKodu { get { return this.OzelEntegrasyonKoduField; } set { if (!object.Equals(this.OzelEntegrasyonKoduField, value)) { this.OzelEntegrasyonKoduField = value; this.RaisePropertyChanged("OzelEntegrasyonKodu"); } } }
+        
         
         protected void RaisePropertyChanged(string propertyName) {
             System.ComponentModel.PropertyChangedEventHandler f = this.propertyChangedField;

@@ -496,6 +496,15 @@ namespace MarketPlace.Calderel.Urun
                 while ((current != previous));
             }
         }
+        [System.Runtime.Serialization.OptionalFieldAttribute()] private int IDField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public int ID { get { return this.IDField; } set { if (!object.Equals(this.IDField, value)) { this.IDField = value; this.RaisePropertyChanged("ID"); } } }
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()] private string IliskiliOzellikField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string IliskiliOzellik { get { return this.IliskiliOzellikField; } set { if (!object.Equals(this.IliskiliOzellikField, value)) { this.IliskiliOzellikField = value; this.RaisePropertyChanged("IliskiliOzellik"); } } }
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()] private int TeknikDetaySetOzellikField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public int TeknikDetaySetOzellik { get { return this.TeknikDetaySetOzellikField; } set { if (!object.Equals(this.TeknikDetaySetOzellikField, value)) { this.TeknikDetaySetOzellikField = value; this.RaisePropertyChanged("TeknikDetaySetOzellik"); } } }
+        
         
         protected void RaisePropertyChanged(string propertyName) {
             System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChangedHandler;

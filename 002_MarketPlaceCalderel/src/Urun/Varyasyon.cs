@@ -2872,6 +2872,16 @@ namespace MarketPlace.Calderel.Urun
         /// part of the contract.
         /// </summary>
         public UrunKarti UrunKarti { get; set; }
+        [System.Runtime.Serialization.OptionalFieldAttribute()] private string OzelAlan1Field;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string OzelAlan1 { get { return this.OzelAlan1Field; } set { if (!object.Equals(this.OzelAlan1Field, value)) { this.OzelAlan1Field = value; this.RaisePropertyChanged("OzelAlan1"); } } }
+        [System.Runtime.Serialization.OptionalFieldAttribute()] private string OzelAlan8Field;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string OzelAlan8 { get { return this.OzelAlan8Field; } set { if (!object.Equals(this.OzelAlan8Field, value)) { this.OzelAlan8Field = value; this.RaisePropertyChanged("OzelAlan8"); } } }
+        [System.Runtime.Serialization.OptionalFieldAttribute()] private double KDVOraniField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public double KDVOrani { get { return this.KDVOraniField; } set { if (!object.Equals(this.KDVOraniField, value)) { this.KDVOraniField = value; this.RaisePropertyChanged("KDVOrani"); } } }
+        [System.Runtime.Serialization.OptionalFieldAttribute()] private int UyeIdField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public int UyeId { get { return this.UyeIdField; } set { if (!object.Equals(this.UyeIdField, value)) { this.UyeIdField = value; this.RaisePropertyChanged("UyeId"); } } }
+        [System.Runtime.Serialization.OptionalFieldAttribute()] private double AdetField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public double Adet { get { return this.AdetField; } set { if (!object.Equals(this.AdetField, value)) { this.AdetField = value; this.RaisePropertyChanged("Adet"); } } }
         
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         

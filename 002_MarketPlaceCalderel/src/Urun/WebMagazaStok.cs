@@ -305,6 +305,9 @@ namespace MarketPlace.Calderel.Urun
                 while ((object)propertyChanged != (object)propertyChanged2);
             }
         }
+        [System.Runtime.Serialization.OptionalFieldAttribute()] private int IDField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public int ID { get { return this.IDField; } set { if (!object.Equals(this.IDField, value)) { this.IDField = value; this.RaisePropertyChanged("ID"); } } }
+        
         
         protected void RaisePropertyChanged(string propertyName) {
             System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChangedField;

@@ -17,6 +17,14 @@ using static SoldeVan.BL.DBIslemleri;
 using System.IO;
 using System.Threading;
 using WebResponse = MarketPlace.Model.WebResponse;
+using cea69ea28fac606560693d2feed01be89 = SoldeVan.BL.BLCiceksepetiAktarim.ProductListResult;
+using ce7b94691b967f9d3529b6d23fc5f5cd0 = SoldeVan.BL.BLCiceksepetiAktarim.Urunler;
+using ClientIntegrationData = A.c622909bbf62b19b6f37cfc23f4cb14a6.OrderItemsGroupModel;
+using orderItemDic = A.c622909bbf62b19b6f37cfc23f4cb14a6.cca69676b12bc3101ef650b2aa7f6d176;
+using iwStatusUpdateResponse = A.c622909bbf62b19b6f37cfc23f4cb14a6.StatusUpdateResponse;
+using ClientIntegrationDataForSupplier = A.c622909bbf62b19b6f37cfc23f4cb14a6.OrderItemStatusRequest;
+using orderItemStatusIds = A.c622909bbf62b19b6f37cfc23f4cb14a6.OrderItemStatus;
+using iwStatusUpdateResponse2 = SoldeVan.BL.BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult;
 
 namespace A
 {

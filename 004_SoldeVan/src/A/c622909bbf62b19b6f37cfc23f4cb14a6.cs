@@ -11,6 +11,8 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using SoldeVan.BL;
+using WebResponse = System.Net.WebResponse;
+using c167551939aeebca5cf2b1d5f4bbc01fc = SoldeVan.BL.BLCiceksepetiAktarim.GuncellemeSonucu;
 
 namespace A
 {

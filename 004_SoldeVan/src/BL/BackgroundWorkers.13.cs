@@ -40,7 +40,7 @@ namespace SoldeVan.BL
                     {
                         if (lstItems.Count > 0)
                         {
-                            string Platform = EntegrasyonType.Hepsiburada.ToString();
+                            string Platform = EntegrasyonTipi.Hepsiburada.ToString();
                             var dbIadeTalep = DBIslemleri.PlatformIadeDurum(Platform, DateTime.Now.AddDays(-30));
 
                             foreach (var itemIade in lstItems)
@@ -349,7 +349,7 @@ namespace SoldeVan.BL
                                 IadeDurum ıadeDurum = new IadeDurum();
                                 ıadeDurum.IadeId = iadeTalep.PazaryeriIadeId;
                                 ıadeDurum.CevaplanmaTarih = DateTime.Now;
-                                ıadeDurum.Platform = EntegrasyonType.Hepsiburada.ToString();
+                                ıadeDurum.Platform = EntegrasyonTipi.Hepsiburada.ToString();
 
 
                                 // The local status row is keyed by the marketplace claim number
@@ -420,7 +420,7 @@ namespace SoldeVan.BL
                         SiparisTarihiBas = DateTime.Now.AddDays(-60),
                         SiparisTarihiSon = DateTime.Now,
                         IsMarketplace = true,
-                        SiparisKaynagi = Statik.GetStringValue(EntegrasyonType.Hepsiburada)
+                        SiparisKaynagi = Statik.GetStringValue(EntegrasyonTipi.Hepsiburada)
                     });
 
                 // On a failed order query the run ends without calling the marketplace.
@@ -521,14 +521,14 @@ namespace SoldeVan.BL
                     // Only local rows already shipped, awaiting delivery action or delivered are
                     // candidates for the delivery date.
                     List<SiparisDurum> dbSiparis = DBIslemleri
-                        .PlatformSiparisVade(Statik.GetStringValue(EntegrasyonType.Hepsiburada), DateTime.Now.AddDays(-45)).Where(s => (s.Durum == SiparisDurumlari.Gonderildi || s.Durum == SiparisDurumlari.Teslim_AKSIYON_BEKLENIYOR || s.Durum == SiparisDurumlari.Teslim)).ToList();
+                        .PlatformSiparisVade(Statik.GetStringValue(EntegrasyonTipi.Hepsiburada), DateTime.Now.AddDays(-45)).Where(s => (s.Durum == SiparisDurumlari.Gonderildi || s.Durum == SiparisDurumlari.Teslim_AKSIYON_BEKLENIYOR || s.Durum == SiparisDurumlari.Teslim)).ToList();
 
                     var resutl = CalderelServis.SelectSiparisMarketplaceBilgi(new SelectMarketPlaceBilgiRequest
                     {
                         SiparisTarihiBas = DateTime.Now.AddDays(-45),
                         SiparisTarihiSon = DateTime.Now,
                         IsMarketplace = true,
-                        SiparisKaynagi = Statik.GetStringValue(EntegrasyonType.Hepsiburada)
+                        SiparisKaynagi = Statik.GetStringValue(EntegrasyonTipi.Hepsiburada)
                     });
 
                     // On a failed order query the run ends before any update is made.

@@ -2,6 +2,7 @@ using LiveCharts;
 using LiveCharts.Wpf;
 using MarketPlace.Model;
 using MarketPlace.Model.SkroutzModels;
+using SkroutzModels = MarketPlace.Model.SkroutzModels;
 using MarketPlace.Calderel.Custom;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using MarketPlace.Calderel.Urun;
@@ -241,7 +242,7 @@ namespace SoldeVan.BL
             var uruler = new List<UrunAktarimLogModel>();
             EslestirmeUrunFiltreModel model = (EslestirmeUrunFiltreModel)e.Argument;
             var aktarim = model.EslesenKategori;
-            Statik.SetDurumLabel(LangProvider.Back71);
+            Statik.SetDurumLabel(Statik.Dil[tlKey.Back71]);
             // Each matched category is transferred on its own; a failing category is logged and
             // the loop moves on to the next one.
             for (int i = 0; i < aktarim.Count; i++)
@@ -249,7 +250,7 @@ namespace SoldeVan.BL
                 #region Kategori Ürün Getir ve Aktar
                 try
                 {
-                    Statik.SetDurumLabel("Etsy: " + aktarim[i].Tanim + LangProvider.HesapSebeKat);
+                    Statik.SetDurumLabel("Etsy: " + aktarim[i].Tanim + Statik.Dil[tlKey.HesapSebeKat]);
                     uruler.AddRange(etsy.UrunAktar(aktarim[i], model.UrunFiltre));
                 }
                 catch (Exception ex)
@@ -278,7 +279,7 @@ namespace SoldeVan.BL
                 // The last-update date is stamped even when some categories failed during the
                 // transfer.
                 DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.Etsy);
-                SoldeVan.Views.Shared.MainWindow.main.SonUrunListe(EntegrasyonTipi.Etsy, LangProvider.Back72);
+                SoldeVan.Views.Shared.MainWindow.main.SonUrunListe(EntegrasyonTipi.Etsy, Statik.Dil[tlKey.Back72]);
             }
             catch (Exception cx)
             {
@@ -301,13 +302,13 @@ namespace SoldeVan.BL
             var uruler = new List<UrunAktarimLogModel>();
             EslestirmeUrunFiltreModel model = (EslestirmeUrunFiltreModel)e.Argument;
             var aktarim = model.EslesenKategori;
-            Statik.SetDurumLabel(LangProvider.Back74);
+            Statik.SetDurumLabel(Statik.Dil[tlKey.Back74]);
             for (int i = 0; i < aktarim.Count; i++)
             {
                 #region Kategori Ürün Getir ve Aktar
                 try
                 {
-                    Statik.SetDurumLabel("Boyner: " + aktarim[i].Tanim + LangProvider.HesapSebeKat);
+                    Statik.SetDurumLabel("Boyner: " + aktarim[i].Tanim + Statik.Dil[tlKey.HesapSebeKat]);
                     // Same per-category flow as the Etsy transfer: a failure is logged and the
                     // remaining categories still run.
                     uruler.AddRange(boyner.UrunAktar(aktarim[i], model.UrunFiltre));
@@ -335,7 +336,7 @@ namespace SoldeVan.BL
             try
             {
                 DBIslemleri.SonGuncellemeTarihiDuzenle(DateTime.Now, EntegrasyonTipi.Boyner);
-                SoldeVan.Views.Shared.MainWindow.main.SonUrunListe(EntegrasyonTipi.Boyner, LangProvider.Back72);
+                SoldeVan.Views.Shared.MainWindow.main.SonUrunListe(EntegrasyonTipi.Boyner, Statik.Dil[tlKey.Back72]);
             }
             catch (Exception cx)
             {

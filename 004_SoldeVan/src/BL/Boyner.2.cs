@@ -11,6 +11,7 @@ using System.Xml.Schema;
 using System.Windows;
 using MarketPlace.Tools;
 using MarketPlace.Calderel;
+using HttpResponse = RestSharp.IRestResponse;
 
 namespace SoldeVan.BL
 {
@@ -381,12 +382,12 @@ namespace SoldeVan.BL
                                     foreach (VaryasyonOzellik vo in s2.Ozellikler)
                                     {
                                         Eslestirmeler_Deger nd = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _dd) => _dd.CalderelID == vo.Deger1ID);
-                                        if (nd != null && !item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId == n.OmniID))
+                                        if (nd != null && !item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId.ToString() == n.OmniID))
                                         {
                                             att.attributeValueId = Convert.ToInt32(nd.OmniID);
                                             att.customAttributeValue = nd.OmniTanim;
                                         }
-                                        else if (!string.IsNullOrEmpty(n.DefaultDeger) && !item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId == n.OmniID))
+                                        else if (!string.IsNullOrEmpty(n.DefaultDeger) && !item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId.ToString() == n.OmniID))
                                         {
                                             if (n.AllowCustom)
                                             {
@@ -396,11 +397,11 @@ namespace SoldeVan.BL
                                                 continue;
                                             }
                                             att.attributeValueId = Convert.ToInt32(n.DefaultDeger);
-                                            att.customAttributeValue = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _d2) => _d2.OmniID == att.attributeValueId)?.OmniTanim;
+                                            att.customAttributeValue = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _d2) => _d2.OmniID == att.attributeValueId.ToString())?.OmniTanim;
                                         }
                                     }
                                 }
-                                else if (!string.IsNullOrEmpty(n.DefaultDeger) && !item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId == n.OmniID))
+                                else if (!string.IsNullOrEmpty(n.DefaultDeger) && !item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId.ToString() == n.OmniID))
                                 {
                                     if (n.AllowCustom)
                                     {
@@ -409,7 +410,7 @@ namespace SoldeVan.BL
                                     else
                                     {
                                         att.attributeValueId = Convert.ToInt32(n.DefaultDeger);
-                                        att.customAttributeValue = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _d2) => _d2.OmniID == att.attributeValueId)?.OmniTanim;
+                                        att.customAttributeValue = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _d2) => _d2.OmniID == att.attributeValueId.ToString())?.OmniTanim;
                                     }
                                 }
                             }
@@ -424,12 +425,12 @@ namespace SoldeVan.BL
                                         if (teknikDetay != null && teknikDetayDeger != null)
                                         {
                                             Eslestirmeler_Deger nd2 = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _dd) => _dd.CalderelID == teknikDetayDeger.ID);
-                                            if (nd2 != null && !item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId == n.OmniID))
+                                            if (nd2 != null && !item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId.ToString() == n.OmniID))
                                             {
                                                 att.attributeValueId = Convert.ToInt32(nd2.OmniID);
                                                 att.customAttributeValue = nd2.OmniTanim;
                                             }
-                                            else if (!string.IsNullOrEmpty(n.DefaultDeger) && !item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId == n.OmniID))
+                                            else if (!string.IsNullOrEmpty(n.DefaultDeger) && !item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId.ToString() == n.OmniID))
                                             {
                                                 if (n.AllowCustom)
                                                 {
@@ -437,12 +438,12 @@ namespace SoldeVan.BL
                                                     continue;
                                                 }
                                                 att.attributeValueId = Convert.ToInt32(n.DefaultDeger);
-                                                att.customAttributeValue = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _d2) => _d2.OmniID == att.attributeValueId)?.OmniTanim;
+                                                att.customAttributeValue = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _d2) => _d2.OmniID == att.attributeValueId.ToString())?.OmniTanim;
                                             }
                                         }
                                     }
                                 }
-                                else if (!string.IsNullOrEmpty(n.DefaultDeger) && !item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId == n.OmniID))
+                                else if (!string.IsNullOrEmpty(n.DefaultDeger) && !item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId.ToString() == n.OmniID))
                                 {
                                     if (n.AllowCustom)
                                     {
@@ -451,7 +452,7 @@ namespace SoldeVan.BL
                                     else
                                     {
                                         att.attributeValueId = Convert.ToInt32(n.DefaultDeger);
-                                        att.customAttributeValue = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _d2) => _d2.OmniID == att.attributeValueId)?.OmniTanim;
+                                        att.customAttributeValue = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _d2) => _d2.OmniID == att.attributeValueId.ToString())?.OmniTanim;
                                     }
                                 }
                             }
@@ -482,7 +483,7 @@ namespace SoldeVan.BL
                                     
                                     if (nd3 != null)
                                     {
-                                        if (!item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId == n.OmniID))
+                                        if (!item.attributes.Any((CreateProductRequest.Attribute _att) => _att.attributeId.ToString() == n.OmniID))
                                         {
                                             att.attributeValueId = Convert.ToInt32(nd3.OmniID);
                                             att.customAttributeValue = nd3.OmniTanim;
@@ -499,7 +500,7 @@ namespace SoldeVan.BL
                                 else
                                 {
                                     att.attributeValueId = Convert.ToInt32(n.DefaultDeger);
-                                    att.customAttributeValue = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _d2) => _d2.OmniID == att.attributeValueId)?.OmniTanim;
+                                    att.customAttributeValue = n.DegerlerList.FirstOrDefault((Eslestirmeler_Deger _d2) => _d2.OmniID == att.attributeValueId.ToString())?.OmniTanim;
                                 }
                             }
                             else if (n.Zorunlu)

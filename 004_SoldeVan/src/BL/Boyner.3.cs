@@ -28,7 +28,7 @@ namespace SoldeVan.BL
             // One GUID per run. It is set as SetID only on the "not found on platform" logs
             // written inside the loop.
             string aktarimID = Extends.GetNewGuid();
-            var openConnection = new DBLocal.OpenConnectionLocalDB();
+            var openConnection = new BLRaporlama();
             int sayici = 0;
             UpdatePriceAndInventory.Request items = new UpdatePriceAndInventory.Request();
             items.items = new List<UpdatePriceAndInventory.Item>();
@@ -66,7 +66,7 @@ namespace SoldeVan.BL
 
                     // This log is written straight away, one row per call. It is not added to
                     // loglar, so the caller's return value never holds not-found products.
-                    openConnection.UrunAktarimLog(log);
+                    openConnection.UrunStokFiyatAktarimLog(log);
 
                 }
                 else
@@ -109,7 +109,7 @@ namespace SoldeVan.BL
                     }
                     double komOran = 0;
                     KomisyonTip komTip = KomisyonTip.Oran;
-                    Helper.KomisyonTipDegerBul(Urun, Ayar.BoynerAyar.KomisyonMarketPlaceGrupdanAktar, Ayar.BoynerAyar.MarketPlaceAktif, Ayar.BoynerAyar.KomisyonTipi, Ayar.BoynerAyar.KomisyonDegeri.ToDouble(), out komTip, out komOran);
+                    Helper.KomisyonTipDegerBul(Urun, Ayar.BoynerAyar.KomisyonMarketPlaceGrupdanAktar, Ayar.BoynerAyar.MarketPlaceAktif, Ayar.BoynerAyar.KomisyonTipi, Ayar.BoynerAyar.KomisyonDegeri.ToDouble(), ref komTip, ref komOran);
                     double urunFiyat = 0, urunIndirimliFiyat = 0;
                     // KomisyonHesaplaTLSonrasi takes the rate as an extra input. Prices are still
                     // multiplied by Kur again just below in both branches.
@@ -246,7 +246,7 @@ namespace SoldeVan.BL
                     // A non-OK response fails the whole batch. Every log gets the raw response
                     // body as its error message.
                     loglar.ForEach(x => { x.Basarili = false; });
-                    loglar.ForEach(async x =>
+                    loglar.ForEach(x =>
                     {
                         x.HataMesaj = resp.Content;
                         var pUrn = LocalDbUrunler.FirstOrDefault(xs => xs.PlatformVaryasyonID == x.UrunID);
@@ -259,7 +259,7 @@ namespace SoldeVan.BL
                             pUrn.PlatformDurum = string.IsNullOrEmpty(x.HataMesaj) ? true : false;
                             DBIslemleri.PlatformUrun.Update(pUrn);
                         }
-                        await Statik.Marketplace.AddProductLog(x);
+                        openConnection.UrunStokFiyatAktarimLog(x);
                     });
                 }
 
@@ -268,7 +268,7 @@ namespace SoldeVan.BL
             {
                 // Logs are stored in one call, covering both successful entries and skipped
                 // campaign entries.
-                openConnection.UrunAktarimLog(loglar);
+                openConnection.UrunStokFiyatAktarimLog(loglar);
 
 
             }
@@ -430,7 +430,7 @@ namespace SoldeVan.BL
                 }
             }
             sw.Stop();
-            Statik.SetDurumLabel2(new Label { Code = "*", Message = "Boyner Siparişleri Getirilmesi Tamamlandı. Sayı : " + siparisler.Count, SureSaniye = (long)sw.Elapsed.TotalSeconds });
+            Statik.SqlKayitEkle(new IslemKaydiModel { Code = "*", Message = "Boyner Siparişleri Getirilmesi Tamamlandı. Sayı : " + siparisler.Count, SureSaniye = (long)sw.Elapsed.TotalSeconds });
             return siparisler;
         }
 

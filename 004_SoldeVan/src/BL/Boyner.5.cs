@@ -125,7 +125,7 @@ namespace SoldeVan.BL
                                     // A failed request is logged and stops paging for this status
                                     // only. Pages already read are kept, and the remaining
                                     // statuses are still queried.
-                                    Log.Logla(new Log.SetLoger
+                                    Statik.LogKaydet(new Log
                                     {
                                         Code = "GetOrders",
                                         IsError = true,

@@ -57,6 +57,7 @@ namespace SoldeVan.BL
             public string batchRequestType { get; set; }
             public string sourceType { get; set; }
             public List<ItemBatch> items { get; set; }
+            public List<ItemFailure> itemFailureList { get; set; }
         }
         public class ItemBatch
         {

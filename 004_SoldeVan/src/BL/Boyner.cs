@@ -30,6 +30,15 @@ namespace SoldeVan.BL
             ApiUrl = SupplierId + "";
         }
 
+        // The addresses, supplier id, user agent and auth header under the names the calls use.
+        string BaseURL => ApiAdresi;
+        string BaseUrl => ApiAdresi;
+        string SellerId => SupplierId;
+        string MerchantId => SupplierId;
+        string UserAgent => SupplierId + "_gardrop";
+        string platformVersion => UserAgent;
+        void HttpHeaderAdd(ref RestRequest request) => AddAuthorizeHeader(ref request);
+
 
 
 

@@ -44,6 +44,37 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
+        /// Writes one product transfer result (UrunAktarimLog table): what was sent where, whether
+        /// it went through, and the marketplace's message.
+        /// </summary>
+        public static void UrunAktarimLogKaydet(UrunAktarimLogModel log)
+        {
+            using (SQLiteConnection cnn = new SQLiteConnection(ConnectionString))
+            {
+                cnn.Open();
+                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO UrunAktarimLog (SetID, Platform, PlatformTip, AktarimTip, UrunID, UrunKartiID, StokKod, Barkod, Basarili, HataMesaj, Mesaj, IslemTarih, EslestirmeID, EslestirmeAdi, EksiStokAdet) VALUES (@SetID, @Platform, @PlatformTip, @AktarimTip, @UrunID, @UrunKartiID, @StokKod, @Barkod, @Basarili, @HataMesaj, @Mesaj, @IslemTarih, @EslestirmeID, @EslestirmeAdi, @EksiStokAdet)", cnn))
+                {
+                    cmd.Parameters.Add("@SetID", DbType.String).Value = (object)log.SetID ?? DBNull.Value;
+                    cmd.Parameters.Add("@Platform", DbType.String).Value = (object)log.Platform ?? DBNull.Value;
+                    cmd.Parameters.Add("@PlatformTip", DbType.Int32).Value = (int)log.PlatformTip;
+                    cmd.Parameters.Add("@AktarimTip", DbType.Int32).Value = (int)log.AktarimTip;
+                    cmd.Parameters.Add("@UrunID", DbType.Int32).Value = log.UrunID;
+                    cmd.Parameters.Add("@UrunKartiID", DbType.Int32).Value = log.UrunKartiID;
+                    cmd.Parameters.Add("@StokKod", DbType.String).Value = (object)log.StokKod ?? DBNull.Value;
+                    cmd.Parameters.Add("@Barkod", DbType.String).Value = (object)log.Barkod ?? DBNull.Value;
+                    cmd.Parameters.Add("@Basarili", DbType.Int32).Value = log.Basarili ? 1 : 0;
+                    cmd.Parameters.Add("@HataMesaj", DbType.String).Value = (object)log.HataMesaj ?? DBNull.Value;
+                    cmd.Parameters.Add("@Mesaj", DbType.String).Value = (object)log.Mesaj ?? DBNull.Value;
+                    cmd.Parameters.Add("@IslemTarih", DbType.DateTime).Value = log.IslemTarih;
+                    cmd.Parameters.Add("@EslestirmeID", DbType.Int32).Value = log.EslestirmeID;
+                    cmd.Parameters.Add("@EslestirmeAdi", DbType.String).Value = (object)log.EslestirmeAdi ?? DBNull.Value;
+                    cmd.Parameters.Add("@EksiStokAdet", DbType.Double).Value = log.EksiStokAdet;
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>
         /// Reads the log written by ErrorLog.LogDB. With FiltreTipi.Date only entries from
         /// baslangic to bitis are read; an empty code and a null isError filter nothing.
         /// </summary>

@@ -19,7 +19,7 @@ using WebResponse = MarketPlace.Model.WebResponse;
 
 namespace SoldeVan.BL
 {
-    public class Dordador : BLUrunAktarim
+    public partial class Dordador : BLUrunAktarim
     {
         readonly BLAyar apiAyarlar = Statik.GetAyarlar();
 

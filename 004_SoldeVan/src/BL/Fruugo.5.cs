@@ -401,7 +401,7 @@ namespace SoldeVan.BL
                     }
                     catch (Exception ex)
                     {
-                        LogsManagement.AddNewZenmetiaLog(new LogsManagement.LogModel
+                        Statik.LogKaydet(new MarketPlace.Model.Log
                         {
                             IsError = true,
                             Code = "SiparisGetir",

@@ -102,8 +102,17 @@ namespace SoldeVan.BL
                 public string customerCurrency { get; set; }
 
             }
+            /// <summary>Item counts of an order line; 0 approved means the line still waits for confirmation.</summary>
+            public class ItemQuantities
+            {
+                public int approvedQuantity { get; set; }
+            }
+
             public partial class OrderLine
             {
+                public string orderLineId { get; set; }
+                public string orderLineStatus { get; set; }
+                public ItemQuantities itemQuantities { get; set; }
                 public string productId { get; set; }
                 public string skuId { get; set; }
                 public string skuName { get; set; }

@@ -105,6 +105,8 @@ namespace SoldeVan.BL
 
             public class ItemStatus
             {
+                public string orderLineId { get; set; }
+                public string processResult { get; set; }
                 public string productId { get; set; }
                 public string skuId { get; set; }
                 public int quantity { get; set; }

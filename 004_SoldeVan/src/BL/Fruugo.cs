@@ -32,6 +32,24 @@ namespace SoldeVan.BL
         public string Password { get; set; }
         public string MpApiLink { get; set; }
 
+        // The integration type and settings under the names the calls use.
+        MarketPlace.Model.EntegrasyonTipi c382b5b19fa5136c811c2046d79d1ce22 => EntegrasyonTipi;
+        MarketPlace.Model.EntegrasyonTipi _platformTip => EntegrasyonTipi;
+        MarketPlace.Model.BLAyar FR => AyarlarTablosuCEK;
+
+        /// <summary>Transfer logs of a run under the two names the transfers call, handed on to the program's log.</summary>
+        class UrunLogServis : BLRaporlama
+        {
+            public void SendUrunLoguAdd(MarketPlace.Model.UrunAktarimLogModel log) => UrunStokFiyatAktarimLog(log);
+            public void SendUrunLoguList(System.Collections.Generic.List<MarketPlace.Model.UrunAktarimLogModel> logs) => UrunStokFiyatAktarimLog(logs);
+        }
+
+        class BLUrunler : BLRaporlama
+        {
+            public void LogKaydet(MarketPlace.Model.UrunAktarimLogModel log) => UrunStokFiyatAktarimLog(log);
+            public void LogKaydet(System.Collections.Generic.List<MarketPlace.Model.UrunAktarimLogModel> logs) => UrunStokFiyatAktarimLog(logs);
+        }
+
         #region FRUUGO CREATE-UPDATE
 
 

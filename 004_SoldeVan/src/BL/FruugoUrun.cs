@@ -91,19 +91,27 @@ public partial class Fruugo : BLUrunAktarim
         public class CreatedSku
         {
             public string merchantSkuId { get; set; }
+            // The sku id the transfer logs are matched by is the merchant's own sku id.
+            [Newtonsoft.Json.JsonIgnore] public string skuId => merchantSkuId;
             public string merchantSkuQualityStatus { get; set; }
             /// <summary>
-            /// Typed as object because the error shape is not fixed here, so callers must inspect
-            /// each entry themselves.
+            /// The reasons a sku was not accepted, each with its code and message.
             /// </summary>
-            public List<object> validationErrors { get; set; }
+            public List<ValidationError> validationErrors { get; set; }
+        }
+
+        public class ValidationError
+        {
+            public string errorCode { get; set; }
+            public string message { get; set; }
         }
 
         public class UpdatedSku
         {
             public string merchantSkuId { get; set; }
+            [Newtonsoft.Json.JsonIgnore] public string skuId => merchantSkuId;
             public string merchantSkuQualityStatus { get; set; }
-            public List<object> validationErrors { get; set; }
+            public List<ValidationError> validationErrors { get; set; }
         }
 
         public class Payload
@@ -172,6 +180,7 @@ public partial class Fruugo : BLUrunAktarim
         {
             public string shipmentId { get; set; }
             public string shippingDate { get; set; }
+            [Newtonsoft.Json.JsonIgnore] public string shipmentDate => shippingDate;
             public List<ShipmentLine> shipmentLines { get; set; }
         }
 

@@ -39,7 +39,7 @@ namespace SoldeVan.BL
 				teknikOzellikleri = Statik.GetTeknikDetayOzellik();
 				teknikDegerleri = Statik.GetTeknikDetayDeger();
 			}
-			List<ParaBirimi> paraBirimleri = Statik.GetParaBirimleri(anaPathUygulananKur: false);
+			List<ParaBirimi> paraBirimleri = Statik.GetParaBirimleri(false);
 			UrunFiltre urunFiltre = new UrunFiltre();
 			urunFiltre.Aktif = 1;
 			urunFiltre.Firsat = -1;

@@ -84,14 +84,14 @@ namespace SoldeVan.BL
             List<CampaignProductRequestModel> CampaignProductItems = Helper.GetCampaignProducts();
 
 
-            Statik.SetDurumOtoUrunDurum(_EntegrasyonTipi, "LcWaikiki Ürün Aktarılıyor.");
+            Statik.SetDurumOtoUrunDurum(entegrasyonTipi, "LcWaikiki Ürün Aktarılıyor.");
 
             if (doviz == null)
             {
                 doviz = Statik.GetParaBirimleri(false);
             }
 
-            UrunAktarimLogDB LogDB = new UrunAktarimLogDB();
+            BLRaporlama LogDB = new BLRaporlama();
             var sonucListesi = new List<UrunAktarimLogModel>();
             int gonderilen = 0;
 
@@ -130,7 +130,7 @@ namespace SoldeVan.BL
                         SetID = AktarimSetId,
                         EksiStokAdet = ayar.LcwAyar.EksiStokAdedi
                     };
-                    LogDB.UrunAktarimLogEkle(aktarimLog);
+                    LogDB.UrunStokFiyatAktarimLog(aktarimLog);
                     continue;
                 }
 
@@ -156,7 +156,7 @@ namespace SoldeVan.BL
                         SetID = AktarimSetId,
                         EksiStokAdet = ayar.LcwAyar.EksiStokAdedi
                     };
-                    LogDB.UrunAktarimLogEkle(aktarimLog);
+                    LogDB.UrunStokFiyatAktarimLog(aktarimLog);
                     continue;
                 }
 
@@ -167,7 +167,7 @@ namespace SoldeVan.BL
                     if (CampaignProductItems.Where(x => x.StockCode == Urun.StokKodu).Count() > 0 && !isCampaign)
                     {
                         //Campaign Jobs trafından da update geldiği için bu kod yazdık
-                        LogDB.UrunAktarimLogEkle(new UrunAktarimLogModel()
+                        LogDB.UrunStokFiyatAktarimLog(new UrunAktarimLogModel()
                         {
                             UrunID = Urun.ID,
                             UrunKartiID = Urun.UrunKartiID,
@@ -351,7 +351,7 @@ namespace SoldeVan.BL
 
                 List<PlatformUrunModel> pUrunler = PlatformUrun.Sec(new PlatformUrunFiltreModel()
                 {
-                    PlatformTipi = _EntegrasyonTipi
+                    PlatformTipi = entegrasyonTipi
                 });
 
 
@@ -381,7 +381,7 @@ namespace SoldeVan.BL
 
                     // The stock request always goes out for the group. The price request further
                     // down also depends on FiyatGuncelle.
-                    RestResponse response = UpdateStockProducts(items);
+                    IRestResponse response = UpdateStockProducts(items);
 
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
@@ -430,7 +430,7 @@ namespace SoldeVan.BL
                     if (ayar.LcwAyar.FiyatGuncelle == 1)
                     {
 
-                        RestResponse priceResponse = UpdatePriceProducts(pItems);
+                        IRestResponse priceResponse = UpdatePriceProducts(pItems);
                         if (priceResponse.StatusCode == HttpStatusCode.OK)
                         {
                             JObject jobAnswer = JObject.Parse(priceResponse.Content);
@@ -473,7 +473,7 @@ namespace SoldeVan.BL
                 if (sonucListesi.Count > 0)
                 {
                     // The whole collected list is written after every group.
-                    LogDB.UrunAktarimLogEkle(sonucListesi);
+                    LogDB.UrunStokFiyatAktarimLog(sonucListesi);
 
                 }
             }
@@ -505,7 +505,7 @@ namespace SoldeVan.BL
                     var sPlatformUrunList = item.products.Select(x => new PlatformUrunModel()
                     {
                         id = 0,
-                        PlatformID = Statik.Ayar.LcwAyar.SupplierId,
+                        PlatformID = entegrasyonTipi,
                         PlatformTipi = EntegrasyonTipi.LcWaikiki,
                         PlatformUrunID = x.productContentIdentifier.supplierCode.ToString(),
                         PlatformStokKodu = x.barcode,

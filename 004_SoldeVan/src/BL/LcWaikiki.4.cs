@@ -129,7 +129,7 @@ namespace SoldeVan.BL
             // The duration is logged in whole seconds because the cast truncates, so 2.9 seconds
             // is stored as 2.
             stopWatch.Stop();
-            Statik.cLogKaydet(new BLLogKaydet()
+            Statik.SqlKayitEkle(new IslemKaydiModel()
             {
                 Code = "2",
                 Message = "Sipariş senkronizasyonu tamamlandı. Aktarılan Sipariş sayısı : "

@@ -44,7 +44,7 @@ namespace SoldeVan.BL
                 }
                 else
                 {
-                    Global.AddLog(new Global.Log()
+                    Statik.LogKaydet(new Log()
                     {
                         Code = "31",
                         IsError = true,
@@ -92,7 +92,7 @@ namespace SoldeVan.BL
                 }
                 else
                 {
-                    Global.AddLog(new Global.Log()
+                    Statik.LogKaydet(new Log()
                     {
                         Code = "32",
                         IsError = true,
@@ -139,7 +139,7 @@ namespace SoldeVan.BL
                 }
                 else
                 {
-                    Global.AddLog(new Global.Log()
+                    Statik.LogKaydet(new Log()
                     {
                         Code = "31",
                         IsError = true,
@@ -280,7 +280,7 @@ namespace SoldeVan.BL
                         }
                         else
                         {
-                            Global.AddLog(new Global.Log()
+                            Statik.LogKaydet(new Log()
                             {
                                 Code = "33",
                                 IsError = true,
@@ -326,7 +326,7 @@ namespace SoldeVan.BL
             }
             else
             {
-                Global.AddLog(new Global.Log()
+                Statik.LogKaydet(new Log()
                 {
                     Code = "34",
                     IsError = true,
@@ -499,7 +499,7 @@ namespace SoldeVan.BL
             }
             else
             {
-                Global.AddLog(new Global.Log()
+                Statik.LogKaydet(new Log()
                 {
                     Code = "34",
                     IsError = true,

@@ -27,13 +27,13 @@ namespace SoldeVan.BL
                 inProgressOptions { get; set; }
         }
 
-        public class InProgressOption
+        public partial class InProgressOption
         {
             public string barcode { get; set; }
             public string message { get; set; }
         }
 
-        public class SuccessfulProduct
+        public partial class SuccessfulProduct
         {
             public string barcode { get; set; }
             public string stockCode { get; set; }
@@ -62,7 +62,7 @@ namespace SoldeVan.BL
             public List<ErrorItem> ErrorItems { get; set; }
         }
 
-        public class FailedProduct
+        public partial class FailedProduct
         {
             public string barcode { get; set; }
             public int productId { get; set; }
@@ -155,7 +155,7 @@ namespace SoldeVan.BL
             public List<GetBrand> data { get; set; }
         }
 
-        public class GetCategory
+        public partial class GetCategory
         {
             public int categoryId { get; set; }
             /// <summary>

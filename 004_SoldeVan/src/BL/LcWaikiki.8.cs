@@ -155,7 +155,7 @@ namespace SoldeVan.BL
             public string value { get; set; }
         }
 
-        public class Product
+        public partial class Product
         {
             public int? productId { get; set; }
             public string stockCode { get; set; }

@@ -88,6 +88,8 @@ namespace SoldeVan.BL
 			public string UrunDurum { get; set; }
 			public string OdemeDurum { get; set; }
 			public string SiparisTipi { get; set; }
+			public bool SiteSiparisleriGetir { get; set; }
+			public bool SiteIptalEdilsinMi { get; set; }
 		}
 
 		public class ModanisaCreateProductColor

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using CampaignModels = MarketPlace.Model.CampaignModels;
 
 namespace SoldeVan.BL
 {

@@ -61,6 +61,7 @@ namespace SoldeVan.BL
             /// The product's image URL address is used only for checking whether this product's image is updated.
             /// </summary>
             public string url { get; set; }
+            public string image_id { get; set; }
         }
         /// <summary>
         /// One entry per SKU; siblings that differ only in color or size share variant_id but each
@@ -114,19 +115,10 @@ namespace SoldeVan.BL
             public string barcode { get; set; }
         }
         /// <summary>
-        /// Same shape as ModanisaCreateProductAttributes; the two types are not interchangeable, so
-        /// a list of one cannot be assigned to a property typed as the other.
+        /// A product-level attribute; it is also added to each variant's attributes.
         /// </summary>
-        public class ModanisaCreateProductAttributeList
+        public class ModanisaCreateProductAttributeList : ModanisaCreateProductAttributes
         {
-            /// <summary>
-            /// 1-Price, 2-Old Price, 3- Color, 4-Product Catalog Status, 5-Active ,6- Size ,7- Specific Size,8-Delivery Time
-            /// </summary>
-            public int attribute_id { get; set; }
-            /// <summary>
-            /// color code,size code,etc. Please refer to product attributes attached to this document.
-            /// </summary>
-            public int attribute_value_id { get; set; }
         }
         public class ProductCreateReponse
         {
@@ -211,6 +203,7 @@ namespace SoldeVan.BL
         public class Detail
         {
             public string orderId { get; set; }
+            public string status { get; set; }
             public string paymentStatus { get; set; }
             public string date { get; set; }
             public bool isMarketplaceOrder { get; set; }

@@ -155,7 +155,7 @@ namespace SoldeVan.BL
                     // Campaign entries are matched on the product card ID.
                     if (products.Where(q => q.Id == ticiUrun.ID).Count() > 0)
                     {
-                        Statik.AktarimLogSave(new UrunAktarimLogModel
+                        new BLRaporlama().UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                         {
                             UrunID = anaUrun.ID,
                             UrunKartiID = ticiUrun.ID,
@@ -183,7 +183,7 @@ namespace SoldeVan.BL
             }
             // Logs are written in one batch after the loop. A crash mid-loop therefore writes none
             // of them, apart from campaign skips, which are saved one by one.
-            Statik.AktarimlariTopluDBYeYaz(uals);
+            new BLRaporlama().UrunStokFiyatAktarimLog(uals);
 
             aktarimLogModelGenel.AddRange(uals);
 
@@ -325,7 +325,7 @@ namespace SoldeVan.BL
                             }
                             double komisyon = 0;
                             KomisyonTip komisyonTip = KomisyonTip.Varsayilan;
-                            Helper.KomisyonTipDegerBul(ticiVaryasyon, ayar.PttAVMAyar.KomisyonMarketPlaceGrupdanAktar, ayar.PttAVMAyar.MarketPlaceAktif, ayar.PttAVMAyar.KomisyonTipi, ayar.PttAVMAyar.KomisyonDegeri.ToDouble(), out komisyonTip, out komisyon);
+                            Helper.KomisyonTipDegerBul(ticiVaryasyon, ayar.PttAVMAyar.KomisyonMarketPlaceGrupdanAktar, ayar.PttAVMAyar.MarketPlaceAktif, ayar.PttAVMAyar.KomisyonTipi, ayar.PttAVMAyar.KomisyonDegeri.ToDouble(), ref komisyonTip, ref komisyon);
 
                             double geciciUrunFiyat = 0;
                             // The order of commission and conversion follows the setting. In the
@@ -489,7 +489,7 @@ namespace SoldeVan.BL
             {
                 // Card mode: the card is sent once. Its main variation supplies price, stock, VAT,
                 // desi and codes.
-                AnaUrun anaUrun = AnaUrunGetir(ticiUrun, ayar.PttAVMAyar.SatisFiyatTuru);
+                var anaUrun = AnaUrunGetir(ticiUrun, ayar.PttAVMAyar.SatisFiyatTuru);
                 bool aktarimDurdur = false;
                 // Default code is the card ID, with no "mh-" prefix.
                 string stokKodu = anaUrun.UrunKartiID.ToString();
@@ -588,7 +588,7 @@ namespace SoldeVan.BL
                     }
                     double komisyon = 0;
                     KomisyonTip komisyonTip = KomisyonTip.Varsayilan;
-                    Helper.KomisyonTipDegerBul(anaUrun, ayar.PttAVMAyar.KomisyonMarketPlaceGrupdanAktar, ayar.PttAVMAyar.MarketPlaceAktif, ayar.PttAVMAyar.KomisyonTipi, ayar.PttAVMAyar.KomisyonDegeri.ToDouble(), out komisyonTip, out komisyon);
+                    Helper.KomisyonTipDegerBul(anaUrun, ayar.PttAVMAyar.KomisyonMarketPlaceGrupdanAktar, ayar.PttAVMAyar.MarketPlaceAktif, ayar.PttAVMAyar.KomisyonTipi, ayar.PttAVMAyar.KomisyonDegeri.ToDouble(), ref komisyonTip, ref komisyon);
 
                     double geciciUrunFiyat = 0;
                     if (ayar.KomisyonHesaplaTLSonrasi)
@@ -815,7 +815,7 @@ namespace SoldeVan.BL
                     // First() cannot fail: each card ID was taken from this list.
                     if (products.Where(q => q.Id == v.First().UrunKartiID).Count() > 0 && !isCampaign)
                     {
-                        Statik.AktarimLogSave(new UrunAktarimLogModel
+                        new BLRaporlama().UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                         {
                             UrunID = v.First().ID,
                             UrunKartiID = v.First().UrunKartiID,
@@ -864,7 +864,7 @@ namespace SoldeVan.BL
             }
 
             // All logs are written once at the end; campaign skips were saved one by one above.
-            Statik.AktarimlariTopluDBYeYaz(aktarimLogModelGenel);
+            new BLRaporlama().UrunStokFiyatAktarimLog(aktarimLogModelGenel);
             Statik.SetProductTransferStatus(new ProductStatusReport()
             {
                 Platform = EntegrasyonTipi.PttAVM,
@@ -966,11 +966,11 @@ namespace SoldeVan.BL
             {
                 // A service failure is logged. The packages gathered so far are returned, which
                 // may be an empty list.
-                Statik.SendLog(new MarketPlaceError() { IsError = true, Code = "500", Message = exc.Message, Pazaryeri = Statik.GetStringValue2(this.platformTipi) });
+                Statik.LogKaydet(new Log() { IsError = true, Code = "500", Message = exc.Message, Pazaryeri = Statik.GetStringValue2(this.platformTipi) });
             }
             w.Stop();
             // Always logs the order count and the elapsed seconds, including after a failure.
-            Statik.SendLog(new MarketPlaceMessage() { Code = "599", Message = Packages.Count + " adet sipariş bulundu.", SureSaniye = (long)w.Elapsed.TotalSeconds });
+            Statik.SqlKayitEkle(new IslemKaydiModel() { Code = "599", Message = Packages.Count + " adet sipariş bulundu.", SureSaniye = (long)w.Elapsed.TotalSeconds });
             return Packages;
         }
 
@@ -1021,7 +1021,7 @@ namespace SoldeVan.BL
             catch (Exception e)
             {
                 bLPttAVMUrunlers = null;
-                Statik.SendLog(new MarketPlaceError() { IsError = true, Code = "600", Message = e.Message, Pazaryeri = Statik.GetStringValue2(this.platformTipi) });
+                Statik.LogKaydet(new Log() { IsError = true, Code = "600", Message = e.Message, Pazaryeri = Statik.GetStringValue2(this.platformTipi) });
             }
 
             return bLPttAVMUrunlers;
@@ -1072,7 +1072,7 @@ namespace SoldeVan.BL
 
                 }
             }
-            DBLocal.SyncTable_SetUpdateDate("Marketplace_PttAVM", "LocalDb_GuncellemeTarihi", false, TelemetriGuncelleIslemi.UrunIndir);
+            DBLocal.SyncTable_SetUpdateDate("Marketplace_PttAVM", "LocalDb_GuncellemeTarihi", false, 1);
         }
 
         /// <summary>

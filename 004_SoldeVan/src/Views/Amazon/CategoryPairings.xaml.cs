@@ -45,7 +45,7 @@ namespace SoldeVan.Views.Amazon
         }
         private void WorkerBindEslestirme_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            SoldeVan.Views.Shared.MainWindow.main.Loading("applicationsCount"._t());
+            SoldeVan.Views.Shared.MainWindow.main.Loading(Statik.Dil[tlKey.applicationsCount]);
             EntegrasyonTipi p = EntegrasyonTipi.Omni;
             int s = 0;
             // A null argument (first load, refresh, delete) becomes an empty search string, so
@@ -60,9 +60,9 @@ namespace SoldeVan.Views.Amazon
             List<BLEslestirme> listesecilenler = GetSelectedRows(dgrEslestirmeler);
             if (listesecilenler.Count == 0)
             {
-                bool? result = new PopupWindow("warning", "selectProduct"._t(), InfoStatus.Warning).ShowDialog();
+                bool? result = new PopupWindow("warning", Statik.Dil[tlKey.selectProduct], InfoStatus.Warning).ShowDialog();
             }
-            else if (MessageBox.Show(string.Format("deleteProduct"._t(), (int)listesecilenler.Count), "deleteProducts"._t(), MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
+            else if (MessageBox.Show(string.Format(Statik.Dil[tlKey.deleteProduct], (int)listesecilenler.Count), Statik.Dil[tlKey.deleteProducts], MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
             {
                 return;
             }
@@ -179,7 +179,7 @@ namespace SoldeVan.Views.Amazon
                 // The original caption is stored with the button so the worker can restore it
                 // later.
                 product.IsButtonBeforeText = btnOmniStokFiyatAktar.Content.ToString();
-                btnOmniStokFiyatAktar.Content = "UpdatePrducts"._t();
+                btnOmniStokFiyatAktar.Content = Statik.Dil[tlKey.UpdatePrducts];
                 int? toplaStokAdediGreaterThanEqual = null;
                 int? toplaStokAdediLessThanEqual = null;
                 // When a stock box has text, it must be an integer. Otherwise Convert.ToInt32
@@ -245,7 +245,7 @@ namespace SoldeVan.Views.Amazon
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            _ = new PopupWindow("tip", "categoryPairingHelpInfo"._t(), InfoStatus.Warning).ShowDialog();
+            _ = new PopupWindow("tip", Statik.Dil[tlKey.categoryPairingHelpInfo], InfoStatus.Warning).ShowDialog();
         }
         #endregion
 

@@ -54,23 +54,23 @@ namespace SoldeVan.Views.AmazonDE
             List<OzellikDeger> barkodaGoreComboSource = new List<OzellikDeger>();
 
             barkodaGoreComboSource = new List<OzellikDeger>();
-            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Translate.Instance.Seciniziniz, Deger = "-1" });
-            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Translate.Instance.GetByWord("Barkod"), Deger = "0" });
-            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Translate.Instance.GetByWord("StokKodu"), Deger = "1" });
-            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Translate.Instance.GetByWord("SetProductOzelKod1"), Deger = "2" });
-            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Translate.Instance.GetByWord("SetProductOzelKod2"), Deger = "3" });
-            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Translate.Instance.GetByWord("SetProductOzelKod3"), Deger = "4" });
-            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Translate.Instance.GetByWord("GoogleAdwordsDegeri"), Deger = "5" });
-            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Translate.Instance.GetByWord("ÜrünKodu"), Deger = "12" });
+            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.Seciniziniz], Deger = "-1" });
+            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.Barkod], Deger = "0" });
+            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.StokKodu], Deger = "1" });
+            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.SetProductOzelKod1], Deger = "2" });
+            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.SetProductOzelKod2], Deger = "3" });
+            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.SetProductOzelKod3], Deger = "4" });
+            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.GoogleAdwordsDegeri], Deger = "5" });
+            barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.ÜrünKodu], Deger = "12" });
 
             // The extra code entries ("14" and 7 to 20) only exist for site versions from
             // 8.10.5.42. A saved value from this range shows no selection on older sites.
             if (Extends.WebSiteVersiyon >= new Version(8, 10, 5, 42))
             {
-                barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Translate.Instance.GetByWord("UreticiKodu"), Deger = "14" });
+                barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.UreticiKodu], Deger = "14" });
                 for (int i = 7; i < 21; i++)
                 {
-                    barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Translate.Instance.GetByWord("StokKoduDeger") + i, Deger = i.ToString() });
+                    barkodaGoreComboSource.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.StokKoduDeger] + i, Deger = i.ToString() });
                 }
             }
 
@@ -87,10 +87,10 @@ namespace SoldeVan.Views.AmazonDE
             var barkodaGoreComboSource1 = new List<OzellikDeger>();
 
             barkodaGoreComboSource1 = new List<OzellikDeger>();
-            barkodaGoreComboSource1.Add(new OzellikDeger { Ozellik = Translate.Instance.Seciniziniz, Deger = "-1" });
-            barkodaGoreComboSource1.Add(new OzellikDeger { Ozellik = Translate.Instance.GetByWord("StokKodu"), Deger = "0" });
-            barkodaGoreComboSource1.Add(new OzellikDeger { Ozellik = Translate.Instance.GetByWord("Barkod"), Deger = "2" });
-            barkodaGoreComboSource1.Add(new OzellikDeger { Ozellik = Translate.Instance.GetByWord("GoogleAdwordsDegeri"), Deger = "3" });
+            barkodaGoreComboSource1.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.Seciniziniz], Deger = "-1" });
+            barkodaGoreComboSource1.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.StokKodu], Deger = "0" });
+            barkodaGoreComboSource1.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.Barkod], Deger = "2" });
+            barkodaGoreComboSource1.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.GoogleAdwordsDegeri], Deger = "3" });
 
             cb_BarkodaGoreAktar.SelectedValuePath = "Deger";
             cb_BarkodaGoreAktar.DisplayMemberPath = "Ozellik";
@@ -103,7 +103,7 @@ namespace SoldeVan.Views.AmazonDE
             gridDil.Visibility = Extends.WebSiteVersiyon >= new Version(8, 11, 213, 10) ? Visibility.Visible : Visibility.Collapsed;
 
             var diller = new List<OzellikDeger>();
-            diller.Add(new OzellikDeger { Ozellik = Translate.Instance.Seciniziniz, Deger = "-1" });
+            diller.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.Seciniziniz], Deger = "-1" });
             diller.AddRange(Statik.kullanilabilirDiller.Select(x => new OzellikDeger { Ozellik = x, Deger = x }).ToList());
 
             cbAmazonDil.SelectedValuePath = "Deger";
@@ -120,13 +120,13 @@ namespace SoldeVan.Views.AmazonDE
             // A barcode-export value held by the marketplace group wins over the local setting.
             // Single expects exactly one cached entry for this integration code and field; a
             // duplicate throws.
-            if (entegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.ENTEGRASYON_KODU
+            if (entegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.Dil[tlKey.ENTEGRASYON_KODU]
                                                && x.TabloAlan ==
-                                               site_entegrasyon_platformlar.barkodaGoreAktarilsin.ToString()))
+                                               Statik.Dil[tlKey.barkodaGoreAktarilsin].ToString()))
             {
                 barkoadGoreAktarMarketPlaceGrup = entegrasyonParameters.Single(x =>
-                        x.EntegrasyonKodu == Statik.ENTEGRASYON_KODU
-                        && x.TabloAlan == site_entegrasyon_platformlar.barkodaGoreAktarilsin.ToString())
+                        x.EntegrasyonKodu == Statik.Dil[tlKey.ENTEGRASYON_KODU]
+                        && x.TabloAlan == Statik.Dil[tlKey.barkodaGoreAktarilsin].ToString())
                     .Deger;
             }
             else
@@ -135,10 +135,10 @@ namespace SoldeVan.Views.AmazonDE
                 // it is non-empty. An empty result leaves the local setting in charge.
                 Entegrasyon request = new Entegrasyon
                 {
-                    EntegrasyonKodu = Statik.ENTEGRASYON_KODU,
-                    TabloAlan = site_entegrasyon_platformlar.barkodaGoreAktarilsin.ToString(),
-                    AlanDeger = site_entegrasyon_platformlar.barkodaGoreAktarilsin.ToString(),
-                    Tanim = site_entegrasyon_platformlar.barkodaGoreAktarilsin.ToString()
+                    EntegrasyonKodu = Statik.Dil[tlKey.ENTEGRASYON_KODU],
+                    TabloAlan = Statik.Dil[tlKey.barkodaGoreAktarilsin].ToString(),
+                    AlanDeger = Statik.Dil[tlKey.barkodaGoreAktarilsin].ToString(),
+                    Tanim = Statik.Dil[tlKey.barkodaGoreAktarilsin].ToString()
                 };
 
                 barkoadGoreAktarMarketPlaceGrup = CalderelServis.SelectEntegrasyonId(request);
@@ -205,7 +205,7 @@ namespace SoldeVan.Views.AmazonDE
                 {
                     new UrunAdiEslestir
                     {
-                        Name = Translate.Instance.GetByWord("DigerMarkaAlani"),
+                        Name = Statik.Dil[tlKey.DigerMarkaAlani],
                         Value = 0
                     }
                 });
@@ -236,7 +236,7 @@ namespace SoldeVan.Views.AmazonDE
 
             if (string.IsNullOrEmpty(txt_LisansKodu.Text.Trim()))
             {
-                MessageBox.Show(Translate.Instance.LisansKodunuBosBirakamazsiniz, Translate.Instance.Uyari,
+                MessageBox.Show(Statik.Dil[tlKey.LisansKodunuBosBirakamazsiniz], Statik.Dil[tlKey.Uyari],
                     MessageBoxButton.OK,
                     MessageBoxImage.Warning);
                 txt_LisansKodu.Focus();
@@ -247,13 +247,13 @@ namespace SoldeVan.Views.AmazonDE
             // price type combo boxes may be saved as "-1".
             if (System.Convert.ToInt32(cb_BarkodaGoreAktar.SelectedValue) == -1)
             {
-                MessageBox.Show(Translate.Instance.BarkodaGoreAktarSeciniz, Translate.Instance.Uyari, MessageBoxButton.OK,
+                MessageBox.Show(Statik.Dil[tlKey.BarkodaGoreAktarSeciniz], Statik.Dil[tlKey.Uyari], MessageBoxButton.OK,
                     MessageBoxImage.Warning);
                 return;
             }
 
             btnSaveSettings.IsEnabled = false;
-            btnSaveSettings.Content = Translate.Instance.Kontrol;
+            btnSaveSettings.Content = Statik.Dil[tlKey.Kontrol];
 
             // The stored settings are read before the form values are copied in, so the comparison
             // below sees the previous state.
@@ -300,16 +300,16 @@ namespace SoldeVan.Views.AmazonDE
             List<EntegrasyonTipi> listEntegrasyonTipiUrunGuncelle = new List<EntegrasyonTipi>();
             // The barcode choice is sent to the service only when no group entry is cached yet.
             // Once an entry exists, a locally changed value is saved locally but not pushed.
-            if (!Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.ENTEGRASYON_KODU
+            if (!Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.Dil[tlKey.ENTEGRASYON_KODU]
                                                        && x.AlanDeger ==
-                                                       site_entegrasyon_platformlar.barkodaGoreAktarilsin.ToString()))
+                                                       Statik.Dil[tlKey.barkodaGoreAktarilsin].ToString()))
             {
                 Entegrasyon request = new Entegrasyon
                 {
-                    EntegrasyonKodu = Statik.ENTEGRASYON_KODU,
-                    TabloAlan = site_entegrasyon_platformlar.barkodaGoreAktarilsin.ToString(),
-                    AlanDeger = site_entegrasyon_platformlar.barkodaGoreAktarilsin.ToString(),
-                    Tanim = site_entegrasyon_platformlar.barkodaGoreAktarilsin.ToString(),
+                    EntegrasyonKodu = Statik.Dil[tlKey.ENTEGRASYON_KODU],
+                    TabloAlan = Statik.Dil[tlKey.barkodaGoreAktarilsin].ToString(),
+                    AlanDeger = Statik.Dil[tlKey.barkodaGoreAktarilsin].ToString(),
+                    Tanim = Statik.Dil[tlKey.barkodaGoreAktarilsin].ToString(),
                     Deger = ayarlar.AmazonDEAyar.BarkodaGoreAktar.ToString()
                 };
                 var result = CalderelServis.SaveEntegrasyonId(request);
@@ -323,8 +323,8 @@ namespace SoldeVan.Views.AmazonDE
                 || oncekiDeger.AmazonDEAyar.KomisyonDegeri != ayarlar.AmazonDEAyar.KomisyonDegeri
                 || oncekiDeger.AmazonDEAyar.KomisyonTipi != ayarlar.AmazonDEAyar.KomisyonTipi)
             {
-                if (MessageBox.Show(Translate.Instance.AyarDegisti,
-                        Translate.Instance.Uyari,
+                if (MessageBox.Show(Statik.Dil[tlKey.AyarDegisti],
+                        Statik.Dil[tlKey.Uyari],
                         MessageBoxButton.YesNo,
                         MessageBoxImage.Question) == MessageBoxResult.Yes)
                 {
@@ -334,7 +334,7 @@ namespace SoldeVan.Views.AmazonDE
                 {
                     SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now,
                         Code = LogKodlari.Genel.GetStringValue(),
-                        Message = Translate.Instance.IslemIptalMesaj
+                        Message = Statik.Dil[tlKey.IslemIptalMesaj]
                     });
                 }
             }
@@ -346,9 +346,9 @@ namespace SoldeVan.Views.AmazonDE
                 // The user gets a retry message and the earlier settings stay in place.
                 if (backgroundWorkers.urunListelemeWorker.IsBusy || backgroundWorkers.amznAutoProductWorker.IsBusy)
                 {
-                    MessageBoxResult result = MessageBox.Show(Translate.Instance.AyarKaydedilemediYenidenDenemeleniyor);
+                    MessageBoxResult result = MessageBox.Show(Statik.Dil[tlKey.AyarKaydedilemediYenidenDenemeleniyor]);
                     btnSaveSettings.IsEnabled = true;
-                    btnSaveSettings.Content = Translate.Instance.KaydetVeUrunleriAktar;
+                    btnSaveSettings.Content = Statik.Dil[tlKey.KaydetVeUrunleriAktar];
                     return;
                 }
                 else
@@ -367,9 +367,9 @@ namespace SoldeVan.Views.AmazonDE
                     DBIslemleri.AyarDurumKaydet(ayarDurum);
 
                     btnSaveSettings.IsEnabled = true;
-                    btnSaveSettings.Content = Translate.Instance.KaydetVeUrunleriAktar;
+                    btnSaveSettings.Content = Statik.Dil[tlKey.KaydetVeUrunleriAktar];
 
-                    MainWindow.main.ShowWindow(Translate.Instance.AmazonAktarilacak);
+                    MainWindow.main.ShowWindow(Statik.Dil[tlKey.AmazonAktarilacak]);
 
                     backgroundWorkers.urunListelemeWorker.RunWorkerAsync(
                         new WorkerUrunListelemeRequestModel()
@@ -393,9 +393,9 @@ namespace SoldeVan.Views.AmazonDE
             DBIslemleri.AyarDurumKaydet(ayarDurum1);
 
             btnSaveSettings.IsEnabled = true;
-            btnSaveSettings.Content = Translate.Instance.KaydetVeUrunleriAktar;
+            btnSaveSettings.Content = Statik.Dil[tlKey.KaydetVeUrunleriAktar];
 
-            PopupWindow objPopup = new PopupWindow(Translate.Instance.AyarlarBasariylaKaydedildi, Translate.Instance.Basarili,
+            PopupWindow objPopup = new PopupWindow(Statik.Dil[tlKey.AyarlarBasariylaKaydedildi], Statik.Dil[tlKey.Basarili],
                 InfoStatus.TypeSuccess);
             objPopup.ShowDialog();
         }
@@ -459,8 +459,8 @@ namespace SoldeVan.Views.AmazonDE
             // again replaces that token, so the user has to confirm first.
             if (!string.IsNullOrEmpty(Statik.GetAyarlar().AmazonDEAyar.MerchantID))
             {
-                if (MessageBox.Show(Translate.Instance.YenidenYetkiSorusu,
-                        Translate.Instance.Uyari, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+                if (MessageBox.Show(Statik.Dil[tlKey.YenidenYetkiSorusu],
+                        Statik.Dil[tlKey.Uyari], MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                 {
                     ReCreateAuth();
                 }
@@ -529,7 +529,7 @@ namespace SoldeVan.Views.AmazonDE
             {
                 timer.Stop();
                 driver.Quit();
-                MessageBoxResult result = MessageBox.Show(Translate.Instance.IslemTamamlanamadi);
+                MessageBoxResult result = MessageBox.Show(Statik.Dil[tlKey.IslemTamamlanamadi]);
 
                 SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                 {
@@ -576,12 +576,12 @@ namespace SoldeVan.Views.AmazonDE
                 if (string.IsNullOrEmpty(code) || string.IsNullOrEmpty(state_res) ||
                     string.IsNullOrEmpty(selling_partner_id))
                 {
-                    MessageBoxResult result1 = MessageBox.Show(Translate.Instance.IslemTamamlanamadi);
+                    MessageBoxResult result1 = MessageBox.Show(Statik.Dil[tlKey.IslemTamamlanamadi]);
                     SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                     {
                         Code = LogKodlari.MarketplaceAmazonSaticiEntegrasyonu.GetStringValue(),
                         IsError = true,
-                        Message = Translate.Instance.CodeNullError + Url,
+                        Message = Statik.Dil[tlKey.CodeNullError] + Url,
                         LogDate = DateTime.Now,
                         Pazaryeri = EntegrasyonTipi.AmazonDE.GetStringValue2()
                     });
@@ -631,11 +631,11 @@ namespace SoldeVan.Views.AmazonDE
                             // turns the authorization button green.
                             DBIslemleri.AyarKaydet(magazaAyar, true);
                             LoadSettings();
-                            MessageBoxResult result2 = MessageBox.Show(Translate.Instance.YetkilendirmeBasariliMesaji);
+                            MessageBoxResult result2 = MessageBox.Show(Statik.Dil[tlKey.YetkilendirmeBasariliMesaji]);
                         }
                         else
                         {
-                            MessageBoxResult result1 = MessageBox.Show(Translate.Instance.IslemTamamlanamadi);
+                            MessageBoxResult result1 = MessageBox.Show(Statik.Dil[tlKey.IslemTamamlanamadi]);
                             SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                             {
                                 Code = LogKodlari.MarketplaceAmazonSaticiEntegrasyonu.GetStringValue(),
@@ -648,7 +648,7 @@ namespace SoldeVan.Views.AmazonDE
                     }
                     else
                     {
-                        MessageBoxResult result1 = MessageBox.Show(Translate.Instance.IslemTamamlanamadi);
+                        MessageBoxResult result1 = MessageBox.Show(Statik.Dil[tlKey.IslemTamamlanamadi]);
                         SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                         {
                             Code = LogKodlari.MarketplaceAmazonSaticiEntegrasyonu.GetStringValue(),
@@ -661,12 +661,12 @@ namespace SoldeVan.Views.AmazonDE
                 }
                 else
                 {
-                    MessageBoxResult result1 = MessageBox.Show(Translate.Instance.IslemTamamlanamadi);
+                    MessageBoxResult result1 = MessageBox.Show(Statik.Dil[tlKey.IslemTamamlanamadi]);
                     SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                     {
                         Code = LogKodlari.MarketplaceAmazonSaticiEntegrasyonu.GetStringValue(),
                         IsError = true,
-                        Message = Translate.Instance.StateNotValid + state + "  " + state_res,
+                        Message = Statik.Dil[tlKey.StateNotValid] + state + "  " + state_res,
                         LogDate = DateTime.Now,
                         Pazaryeri = EntegrasyonTipi.AmazonDE.GetStringValue2()
                     });
@@ -679,7 +679,7 @@ namespace SoldeVan.Views.AmazonDE
                 {
                     Code = LogKodlari.MarketplaceAmazonSaticiEntegrasyonu.GetStringValue(),
                     IsError = true,
-                    Message = Translate.Instance.GetTokenException + Url + " // Service Error : " + ex.Message,
+                    Message = Statik.Dil[tlKey.GetTokenException] + Url + " // Service Error : " + ex.Message,
                     LogDate = DateTime.Now,
                     Pazaryeri = EntegrasyonTipi.AmazonDE.GetStringValue2()
                 });

@@ -61,19 +61,19 @@ namespace SoldeVan.Views.Boyner
             // The branch is chosen by comparing the clicked item's x:Name with the string L.T
             // returns. Renaming a MenuItem in the XAML changes which branch matches, and a click
             // that matches no branch only moves the highlight.
-            if (btn.Name == L.T(SoldeVan.BL.dil.Hesap))
+            if (btn.Name == Statik.Dil[tlKey.Hesap])
             {
                 Settings page = new Settings(); //Ayar sayfasını yükle.
                 MainWindow.main.LoadContent(page);
             }
 
-            else if (btn.Name == L.T(SoldeVan.BL.dil.Marka_E_T_E_M_E))
+            else if (btn.Name == Statik.Dil[tlKey.Marka_E_T_E_M_E])
             {
                 if (string.IsNullOrEmpty(ayarlar.BoynerAyar.ApiKey) ||
                     string.IsNullOrEmpty(ayarlar.BoynerAyar.ApiSecret) ||
                     string.IsNullOrEmpty(ayarlar.BoynerAyar.SupplierId))
                 {
-                    new PopupWindow(L.T(SoldeVan.BL.dil.UYARI), L.T(SoldeVan.BL.dil.WayFairAPIBilgileriniysdsddgirdiynz), InfoStatus.Uyari).ShowDialog();
+                    new PopupWindow(Statik.Dil[tlKey.UYARI], Statik.Dil[tlKey.WayFairAPIBilgileriniysdsddgirdiynz], InfoStatus.Uyari).ShowDialog();
                 }
                 else
                 {
@@ -91,24 +91,24 @@ namespace SoldeVan.Views.Boyner
                         // repeating the credential check.
                         Info info = new Info(new SoldeVan.BL.InfoWindowViewModel() //Boş olduğu için marka eşleşme sayfasına gitmek için uyarı.
                         {
-                            Title = L.T(SoldeVan.BL.dil.Geri_Dn),
-                            SubTitle = L.T(SoldeVan.BL.dil.pilikleriTamamlayn),
+                            Title = Statik.Dil[tlKey.Geri_Dn],
+                            SubTitle = Statik.Dil[tlKey.pilikleriTamamlayn],
                             ClickButton = btnBrandOpen_Click,
-                            ClickButtonContent = L.T(SoldeVan.BL.dil.Marka_E_T_E_M_E),
-                            Content = L.T(SoldeVan.BL.dil.pilikleriniTamamlayarak),
+                            ClickButtonContent = Statik.Dil[tlKey.Marka_E_T_E_M_E],
+                            Content = Statik.Dil[tlKey.pilikleriniTamamlayarak],
                             ClickHelpButton = btnBrandOpen_Click
                         });
                         MainWindow.main.LoadContent(info);
                     }
                 }
             }
-            else if (btn.Name == L.T(SoldeVan.BL.dil.Kategori_E_T_E_M_E))
+            else if (btn.Name == Statik.Dil[tlKey.Kategori_E_T_E_M_E])
             {
                 // Category matching requires only the key and secret, while brand matching also
                 // requires SupplierId.
                 if (string.IsNullOrEmpty(ayarlar.BoynerAyar.ApiKey) || string.IsNullOrEmpty(ayarlar.BoynerAyar.ApiSecret))
                 {
-                    new PopupWindow(L.T(SoldeVan.BL.dil.UYARI), L.T(SoldeVan.BL.dil.WayFairAPIBilgileriniysdsddgirdiynz), InfoStatus.Uyari).ShowDialog();
+                    new PopupWindow(Statik.Dil[tlKey.UYARI], Statik.Dil[tlKey.WayFairAPIBilgileriniysdsddgirdiynz], InfoStatus.Uyari).ShowDialog();
                 }
                 else
                 {
@@ -118,11 +118,11 @@ namespace SoldeVan.Views.Boyner
                     {
                         Info info = new Info(new SoldeVan.BL.InfoWindowViewModel()
                         {
-                            Title = L.T(SoldeVan.BL.dil.Geri_Dn),
-                            SubTitle = L.T(SoldeVan.BL.dil.AnnaKategoriEleStirmesayfasGitmekineakuyarsayfasGned),
+                            Title = Statik.Dil[tlKey.Geri_Dn],
+                            SubTitle = Statik.Dil[tlKey.AnnaKategoriEleStirmesayfasGitmekineakuyarsayfasGned],
                             ClickButton = btnCategoryOpen_Click,
-                            ClickButtonContent = L.T(SoldeVan.BL.dil.Kategori_E_T_E_M_E),
-                            Content = L.T(SoldeVan.BL.dil.AnnaKategoriEleStirmesayfasGitmekinstndenayar),
+                            ClickButtonContent = Statik.Dil[tlKey.Kategori_E_T_E_M_E],
+                            Content = Statik.Dil[tlKey.AnnaKategoriEleStirmesayfasGitmekinstndenayar],
                             ClickHelpButton = btnCategoryOpen_Click
                         });
                         MainWindow.main.LoadContent(info);

@@ -46,11 +46,11 @@ namespace SoldeVan.Views.BradeNex
             // their buttons start disabled to reflect that state.
             if (arkPlanCalisanlar.sfWorker.IsBusy)
             {
-                (btnOmniUrunAktar as Button).IsEnabled = false; MainWindow.main.ChangeStatusMessage(StringResources.LangStatic.CftpUrunleriAktariliyor);
+                (btnOmniUrunAktar as Button).IsEnabled = false; MainWindow.main.ChangeStatusMessage(Statik.Dil[tlKey.CftpUrunleriAktariliyor]);
             }
             if (arkPlanCalisanlar.OmniProductStockPriceWorker.IsBusy)
             {
-                (btnOmniStokFiyatAktar as Button).Content = StringResources.LangStatic.DurumKontrolStokaktarimi;
+                (btnOmniStokFiyatAktar as Button).Content = Statik.Dil[tlKey.DurumKontrolStokaktarimi];
                 (btnOmniStokFiyatAktar as Button).IsEnabled = false;
             }
 
@@ -72,7 +72,7 @@ namespace SoldeVan.Views.BradeNex
 
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
-            MainWindow.main.ChangeStatusMessage(StringResources.LangStatic.EslestirmelerYukleniyor);
+            MainWindow.main.ChangeStatusMessage(Statik.Dil[tlKey.EslestirmelerYukleniyor]);
             var platform = EntegrasyonTipi.CiceksepetiOmniChannelTeknoSa;
             int entegrasyonTipi = 0;
             // A null argument (no search text) becomes an empty string. The other arguments are
@@ -89,7 +89,7 @@ namespace SoldeVan.Views.BradeNex
             // when no row is ticked or selected.
             if (kaldirilacaklar.Count == 0)
             {
-                new PopupWindow(StringResources.LangStatic.Hata, "Lütfen silmek istediğiniz eşleştirmeleri işaretleyiniz", InfoStatus.Basarisiz).ShowDialog();
+                new PopupWindow(Statik.Dil[tlKey.Hata], "Lütfen silmek istediğiniz eşleştirmeleri işaretleyiniz", InfoStatus.Basarisiz).ShowDialog();
                 return;
             }
             if (MessageBox.Show(string.Format("Seçilen {0} adet eşleştirmeyi silmek istiyor musunuz?", kaldirilacaklar.Count), "Eşleştirme Sil", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
@@ -153,7 +153,7 @@ namespace SoldeVan.Views.BradeNex
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
             (sender as Button).IsEnabled = false;
-            (sender as Button).Content = StringResources.LangStatic.Aktariliyor;
+            (sender as Button).Content = Statik.Dil[tlKey.Aktariliyor];
             // The per-row button sends only the pairing that row is bound to.
             var entegrasyonTipi = ((sender as FrameworkElement).DataContext as BLEslestirme);
             List<BLEslestirme> secilenler = new List<BLEslestirme>();
@@ -207,7 +207,7 @@ namespace SoldeVan.Views.BradeNex
             }
             else
             {
-                var sonuc = new PopupWindow(StringResources.LangStatic.CftpUrunleriAktariliyor, StringResources.LangStatic.AktarimDevamEdiyor, InfoStatus.Basarisiz).ShowDialog();
+                var sonuc = new PopupWindow(Statik.Dil[tlKey.CftpUrunleriAktariliyor], Statik.Dil[tlKey.AktarimDevamEdiyor], InfoStatus.Basarisiz).ShowDialog();
             }
             
          
@@ -240,7 +240,7 @@ namespace SoldeVan.Views.BradeNex
             {
                 if (Statik.UserName.EndsWith("demokullanici"))
                 {
-                    new PopupWindow(StringResources.LangStatic.Hata, StringResources.LangStatic.HepsiburadaStokKodUyari, InfoStatus.Basarisiz).ShowDialog();
+                    new PopupWindow(Statik.Dil[tlKey.Hata], Statik.Dil[tlKey.HepsiburadaStokKodUyari], InfoStatus.Basarisiz).ShowDialog();
                     return;
                 }
             }
@@ -248,7 +248,7 @@ namespace SoldeVan.Views.BradeNex
 
             if (eslestirmeler.Count == 0)
             {
-                new PopupWindow(StringResources.LangStatic.Hata, "Önce eşleştirme yapmalısınız", InfoStatus.Basarisiz).ShowDialog();
+                new PopupWindow(Statik.Dil[tlKey.Hata], "Önce eşleştirme yapmalısınız", InfoStatus.Basarisiz).ShowDialog();
                 return;
             }
 
@@ -328,7 +328,7 @@ namespace SoldeVan.Views.BradeNex
                 // The button and its original text travel with the model, so the worker side can
                 // restore them when it finishes.
                 model.IsButton = btnOmniStokFiyatAktar; model.IsButtonBeforeText = btnOmniStokFiyatAktar.Content.ToString();
-                btnOmniStokFiyatAktar.Content = StringResources.LangStatic.DurumKontrolStokaktarimi;
+                btnOmniStokFiyatAktar.Content = Statik.Dil[tlKey.DurumKontrolStokaktarimi];
                 int? StokAdedi = null;
                 int? StokAdediBitis = null;
                 if (!string.IsNullOrEmpty(txtStokAdediBaslangic.Text)) { StokAdedi = Convert.ToInt32(txtStokAdediBaslangic.Text.Trim()); }
@@ -391,7 +391,7 @@ namespace SoldeVan.Views.BradeNex
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            new PopupWindow(StringResources.LangStatic.Bilgi, StringResources.LangStatic.HepsiburadaAd1Aciklama, InfoStatus.Basarisiz).ShowDialog();
+            new PopupWindow(Statik.Dil[tlKey.Bilgi], Statik.Dil[tlKey.HepsiburadaAd1Aciklama], InfoStatus.Basarisiz).ShowDialog();
         }
 
         private void btnMarkaSec_Click(object sender, RoutedEventArgs e)

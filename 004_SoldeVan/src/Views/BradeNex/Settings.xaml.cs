@@ -22,7 +22,7 @@ namespace SoldeVan.Views.BradeNex
     /// <summary>
     /// Interaction logic for Settings.xaml
     /// </summary>
-    public partial class Settings
+    public partial class Settings : UserControl
     {
         /// <summary>
         /// The price-type combos are filled before the form is loaded, so that the stored
@@ -43,23 +43,23 @@ namespace SoldeVan.Views.BradeNex
         {
             List<OzellikDeger> values = new List<OzellikDeger>();
             values = new List<OzellikDeger>();
-            values.Add(new OzellikDeger { Ozellik = MarketPlaceTanimlayicilar.FiyatSatisFiyat, Deger = MarketPlaceTanimlayicilar.STF });
-            values.Add(new OzellikDeger { Ozellik = MarketPlaceTanimlayicilar.FiyatAlisFiyatKdv, Deger = MarketPlaceTanimlayicilar.AFK });
-            values.Add(new OzellikDeger { Ozellik = MarketPlaceTanimlayicilar.FiyatIndirimliListeFiyati, Deger = MarketPlaceTanimlayicilar.ILF });
-            values.Add(new OzellikDeger { Ozellik = MarketPlaceTanimlayicilar.FiyatSK1Fiyat, Deger = MarketPlaceTanimlayicilar.S1F });
-            values.Add(new OzellikDeger { Ozellik = MarketPlaceTanimlayicilar.FiyatSK2Fiyat, Deger = MarketPlaceTanimlayicilar.S2F });
-            values.Add(new OzellikDeger { Ozellik = MarketPlaceTanimlayicilar.FiyatSK3Fiyat, Deger = MarketPlaceTanimlayicilar.S3F });
-            values.Add(new OzellikDeger { Ozellik = MarketPlaceTanimlayicilar.FiyatSK4Fiyat, Deger = MarketPlaceTanimlayicilar.S4F });
-            values.Add(new OzellikDeger { Ozellik = MarketPlaceTanimlayicilar.FiyatSK5Fiyat, Deger = MarketPlaceTanimlayicilar.S5F });
-            values.Add(new OzellikDeger { Ozellik = MarketPlaceTanimlayicilar.FiyatSK6Fiyat, Deger = MarketPlaceTanimlayicilar.S6F });
+            values.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.FiyatSatisFiyat], Deger = Statik.Dil[tlKey.STF] });
+            values.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.FiyatAlisFiyatKdv], Deger = Statik.Dil[tlKey.AFK] });
+            values.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.FiyatIndirimliListeFiyati], Deger = Statik.Dil[tlKey.ILF] });
+            values.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.FiyatSK1Fiyat], Deger = Statik.Dil[tlKey.S1F] });
+            values.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.FiyatSK2Fiyat], Deger = Statik.Dil[tlKey.S2F] });
+            values.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.FiyatSK3Fiyat], Deger = Statik.Dil[tlKey.S3F] });
+            values.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.FiyatSK4Fiyat], Deger = Statik.Dil[tlKey.S4F] });
+            values.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.FiyatSK5Fiyat], Deger = Statik.Dil[tlKey.S5F] });
+            values.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.FiyatSK6Fiyat], Deger = Statik.Dil[tlKey.S6F] });
 
             if (Extends.WebSiteVersiyon >= new Version(8, 10, 5, 42))
             {
-                values.Add(new OzellikDeger { Ozellik = MarketPlaceTanimlayicilar.FiyatPiyasaFiyati, Deger = MarketPlaceTanimlayicilar.PF });
+                values.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.FiyatPiyasaFiyati], Deger = Statik.Dil[tlKey.PF] });
                 // The bounds are 7 inclusive and 21 exclusive, which gives 14 extra entries.
                 for (int i = 7; i < 21; i++)
                 {
-                    values.Add(new OzellikDeger { Ozellik = MarketPlaceTanimlayicilar.FiyatSkFiyati + i, Deger = i.ToString() });
+                    values.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.FiyatSkFiyati] + i, Deger = i.ToString() });
                 }
             }
 
@@ -85,19 +85,19 @@ namespace SoldeVan.Views.BradeNex
 
             // The product-matching value comes from the cache when it is there. Otherwise it is
             // fetched from the service.
-            if (Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == CalderelTools.ApplicationCode && x.TabloAlan == CalderelTools.TabloUrun))
+            if (Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.Dil[tlKey.ApplicationCode] && x.TabloAlan == Statik.Dil[tlKey.TabloUrun]))
             {
                 // Any() above guarantees at least one match. SingleOrDefault still throws if the
                 // cache holds two matching entries.
-                urunEslestirmeAlanlari = Statik.EntegrasyonParameters.Where(x => x.EntegrasyonKodu == CalderelTools.ApplicationCode && x.TabloAlan == CalderelTools.TabloUrun).SingleOrDefault().Deger;
+                urunEslestirmeAlanlari = Statik.EntegrasyonParameters.Where(x => x.EntegrasyonKodu == Statik.Dil[tlKey.ApplicationCode] && x.TabloAlan == Statik.Dil[tlKey.TabloUrun]).SingleOrDefault().Deger;
             }
             else
             {
                 Entegrasyon item = new Entegrasyon();
-                item.EntegrasyonKodu = CalderelTools.ApplicationCode;
-                item.TabloAlan = CalderelTools.TabloUrun;
-                item.AlanDeger = MarketPlaceTanimlayicilar.BradeNexIsaretKrasyonDegerTabloOduriller;
-                item.Tanim = MarketPlaceTanimlayicilar.BradeNexIsaretKrasyonDegerTabloOduriller;
+                item.EntegrasyonKodu = Statik.Dil[tlKey.ApplicationCode];
+                item.TabloAlan = Statik.Dil[tlKey.TabloUrun];
+                item.AlanDeger = Statik.Dil[tlKey.BradeNexIsaretKrasyonDegerTabloOduriller];
+                item.Tanim = Statik.Dil[tlKey.BradeNexIsaretKrasyonDegerTabloOduriller];
                 // Only a non-empty result is cached, so an empty answer is looked up again the
                 // next time the form loads.
                 urunEslestirmeAlanlari = CalderelServis.SelectEntegrasyonId(item);
@@ -111,9 +111,9 @@ namespace SoldeVan.Views.BradeNex
 
             // The licence code from the application list is used only while no licence key is
             // stored.
-            if (string.IsNullOrEmpty(ayar.SFLisansKey) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == CalderelTools.ApplicationCode))
+            if (string.IsNullOrEmpty(ayar.SFLisansKey) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == Statik.Dil[tlKey.ApplicationCode]))
             {
-                txtLisansKey.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(x => x.ApplicationCode == CalderelTools.ApplicationCode).FirstOrDefault().LicenceCode;
+                txtLisansKey.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(x => x.ApplicationCode == Statik.Dil[tlKey.ApplicationCode]).FirstOrDefault().LicenceCode;
             }
             else
             {
@@ -346,14 +346,14 @@ namespace SoldeVan.Views.BradeNex
 
             // Writes the integration value "1|prefix" or "2|prefix" once, when no matching cached
             // entry is found.
-            if (!Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == CalderelTools.ApplicationCode && x.AlanDeger == CalderelTools.TabloUrun))
+            if (!Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.Dil[tlKey.ApplicationCode] && x.AlanDeger == Statik.Dil[tlKey.TabloUrun]))
             {
                 var eklenen = CalderelServis.SaveEntegrasyonId(new Entegrasyon
                 {
-                    EntegrasyonKodu = CalderelTools.ApplicationCode,
-                    TabloAlan = CalderelTools.TabloUrun,
-                    AlanDeger = MarketPlaceTanimlayicilar.BradeNexIsaretKrasyonDegerTabloOduriller,
-                    Tanim = MarketPlaceTanimlayicilar.BradeNexIsaretKrasyonDegerTabloOduriller,
+                    EntegrasyonKodu = Statik.Dil[tlKey.ApplicationCode],
+                    TabloAlan = Statik.Dil[tlKey.TabloUrun],
+                    AlanDeger = Statik.Dil[tlKey.BradeNexIsaretKrasyonDegerTabloOduriller],
+                    Tanim = Statik.Dil[tlKey.BradeNexIsaretKrasyonDegerTabloOduriller],
                     Deger = (ayar.SFBarkodaGoreAktar ? "1" : "2") + "|" + ayar.SFPrefix
                 });
             }
@@ -474,7 +474,7 @@ namespace SoldeVan.Views.BradeNex
 
         private void SetHelpButtonVisibility()
         {
-            List<HelpDocumentModel> values = SoldeVan.BL.Statik.GetHelpDocumentList(MarketPlaceTanimlayicilar.BradeNexYardimKodu);
+            List<HelpDocumentModel> values = SoldeVan.BL.Statik.GetHelpDocumentList(Statik.Dil[tlKey.BradeNexYardimKodu]);
                         
             if (values != null)
             {

@@ -393,21 +393,21 @@ namespace SoldeVan.Views.Campaign
                         log.AddRange(heplpler.FiyatStokGuncelleOtomatikAktarim(varyasyonlar1, mParaBirimleri, platformProduct, true));
                         break;
                     case EntegrasyonTipi.GittiGidiyor:
-                        GittiGidiyorHelper gg = new GittiGidiyorHelper();
-                        // GittiGidiyor returns a bool and adds nothing to the log.
-                        bool cevap = gg.ProductCampaignUpdate(varyasyonlar1);
+                        GittiGidiyor gg = new GittiGidiyor();
+                        // GittiGidiyor's answer is not added to the log.
+                        var cevap = gg.StokGuncelle(varyasyonlar1);
                         break;
                     case EntegrasyonTipi.Trendyol:
                         BL.Trendyol trendyol = new BL.Trendyol();
                         log.AddRange(trendyol.StokGuncelle(varyasyonlar1, platformProduct, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.N11:
-                        N11Helper n11 = new N11Helper();
-                        log.AddRange(n11.FiyatStokGuncelleOtomatikAktarim(varyasyonlar1, platformProduct, mParaBirimleri, true));
+                        BL.N11 n11 = new BL.N11();
+                        log.AddRange(n11.SatisAktar(varyasyonlar1, mParaBirimleri, platformProduct));
                         break;
                     case EntegrasyonTipi.CiceksepetiMarketPlace:
-                        CiceksepetiMarketPlaceHelper cicek = new CiceksepetiMarketPlaceHelper();
-                        log.AddRange(cicek.FiyatStokGuncelleOtomatikAktarim(varyasyonlar1, platformProduct, mParaBirimleri, true));
+                        BL.Ciceksepeti cicek = new BL.Ciceksepeti();
+                        log.AddRange(cicek.FiyatStokGuncelle(varyasyonlar1, platformProduct, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.Flo:
                         BL.Flo flo = new BL.Flo();
@@ -418,8 +418,8 @@ namespace SoldeVan.Views.Campaign
                         log.AddRange(amazonHelper.FiyatStokGuncelleOtomatikAktarim(varyasyonlar1, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.HepsiBuradaV2:
-                        HepsiburadaHelperV2 hepsiburadaV2 = new HepsiburadaHelperV2();
-                        log.AddRange(hepsiburadaV2.StokFiyatGuncelleOtomatikAktarim(listing.ToList(), platformProduct, mAyarlar, true));
+                        BL.HepsiBurada hepsiburadaV2 = new BL.HepsiBurada();
+                        log.AddRange(hepsiburadaV2.StokAktar(listing.ToList(), platformProduct, mAyarlar, true));
                         break;
                     case EntegrasyonTipi.N11TorsaroArge:
                         N11TorsaroArgeHelper n11TorsaroArgeHelper = new N11TorsaroArgeHelper();

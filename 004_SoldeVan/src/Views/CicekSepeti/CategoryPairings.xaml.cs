@@ -40,11 +40,11 @@ namespace SoldeVan.Views.CicekSepeti
             if (bgTicRunner.csWorker.IsBusy)
             {
                 btnUrunAktar.IsEnabled = false;
-                MainWindow.main.SetStatusBarText(Helper.C218Mesaj[50]);
+                MainWindow.main.SetStatusBarText(Statik.Dil[tlKey.C218Mesaj_50]);
             }
             if (bgTicRunner.OmniProductStockPriceWorker.IsBusy)
             {
-                btnStokFiyatAktar.Content = Helper.C218Mesaj[51];
+                btnStokFiyatAktar.Content = Statik.Dil[tlKey.C218Mesaj_51];
                 btnStokFiyatAktar.IsEnabled = false;
             }
         }
@@ -69,7 +69,7 @@ namespace SoldeVan.Views.CicekSepeti
         /// </summary>
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
-            MainWindow.main.SetStatusBarText(Helper.C218Mesaj[20]);
+            MainWindow.main.SetStatusBarText(Statik.Dil[tlKey.C218Mesaj_20]);
             string arama = e.Argument == null ? "" : e.Argument.ToString();
             var data = DBIslemleri.EslestirmeSec(EntegrasyonTipi.CicekSepeti, 0, arama, 0, "", 0);
             e.Result = data;
@@ -136,7 +136,7 @@ namespace SoldeVan.Views.CicekSepeti
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
             (sender as Button).IsEnabled = false;
-            (sender as Button).Content = Helper.C218Mesaj[21];
+            (sender as Button).Content = Statik.Dil[tlKey.C218Mesaj_21];
             BLEslestirme item = (sender as FrameworkElement).DataContext as BLEslestirme;
             List<BLEslestirme> lst = new List<BLEslestirme>();
             lst.Add(item);
@@ -204,7 +204,7 @@ namespace SoldeVan.Views.CicekSepeti
             }
             else
             {
-                var popUyarı = new PopupWindow(Helper.C218Mesaj[52], Helper.C218Mesaj[23], InfoStatus.Info);
+                var popUyarı = new PopupWindow(Statik.Dil[tlKey.C218Mesaj_52], Statik.Dil[tlKey.C218Mesaj_23], InfoStatus.Info);
                 popUyarı.ShowDialog();
             }
         }
@@ -236,7 +236,7 @@ namespace SoldeVan.Views.CicekSepeti
             {
                 if (SoldeVan.BL.CurrentSession.UserName.EndsWith("tortedex"))
                 {
-                    var popUyarı = new PopupWindow("Uyarı", Helper.C218Mesaj[53], InfoStatus.Info);
+                    var popUyarı = new PopupWindow("Uyarı", Statik.Dil[tlKey.C218Mesaj_53], InfoStatus.Info);
                     popUyarı.ShowDialog();
                     return;
                 }
@@ -245,7 +245,7 @@ namespace SoldeVan.Views.CicekSepeti
             var models = GetCheckedRows(dataGrid);
             if (models.Count == 0)
             {
-                var popUyarı = new PopupWindow("Uyarı", Helper.C218Mesaj[54], InfoStatus.Info);
+                var popUyarı = new PopupWindow("Uyarı", Statik.Dil[tlKey.C218Mesaj_54], InfoStatus.Info);
                 popUyarı.ShowDialog();
                 return;
             }
@@ -313,7 +313,7 @@ namespace SoldeVan.Views.CicekSepeti
                 // when it finishes.
                 WParameter.IsButton = btnStokFiyatAktar;
                 WParameter.IsButtonBeforeText = btnStokFiyatAktar.Content.ToString();
-                btnStokFiyatAktar.Content = Helper.C218Mesaj[51];
+                btnStokFiyatAktar.Content = Statik.Dil[tlKey.C218Mesaj_51];
 
                 int? stokAdetBas = null;
                 int? stokAdetBit = null;
@@ -382,7 +382,7 @@ namespace SoldeVan.Views.CicekSepeti
         }
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            var popUyarı = new PopupWindow(Helper.C218Mesaj[44], Helper.C218Mesaj[55], InfoStatus.Info);
+            var popUyarı = new PopupWindow(Statik.Dil[tlKey.C218Mesaj_44], Statik.Dil[tlKey.C218Mesaj_55], InfoStatus.Info);
             popUyarı.ShowDialog();
         }
 

@@ -80,11 +80,11 @@ namespace SoldeVan.Views.CicekSepeti
             // The parameter cache is tried first. On a miss the value is fetched from the service
             // and cached only when it is non-empty, so an empty result is requested again on the
             // next load.
-            if (Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.EsBarkodOzellikEsle && x.TabloAlan == Statik.AnaTablo && x.AlanDeger == "CiceksepetiOzellikEsle"))
-                value = Statik.EntegrasyonParameters.Where(x => x.EntegrasyonKodu == Statik.EsBarkodOzellikEsle && x.TabloAlan == Statik.AnaTablo && x.AlanDeger == "CiceksepetiOzellikEsle").SingleOrDefault().Deger;
+            if (Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.Dil[tlKey.EsBarkodOzellikEsle] && x.TabloAlan == Statik.Dil[tlKey.AnaTablo] && x.AlanDeger == "CiceksepetiOzellikEsle"))
+                value = Statik.EntegrasyonParameters.Where(x => x.EntegrasyonKodu == Statik.Dil[tlKey.EsBarkodOzellikEsle] && x.TabloAlan == Statik.Dil[tlKey.AnaTablo] && x.AlanDeger == "CiceksepetiOzellikEsle").SingleOrDefault().Deger;
             else
             {
-                var result = new MarketPlace.Calderel.Custom.Entegrasyon() { EntegrasyonKodu = Statik.EsBarkodOzellikEsle, TabloAlan = Statik.AnaTablo, AlanDeger = "CiceksepetiOzellikEsle", Tanim = "CiceksepetiOzellikEsle" };
+                var result = new MarketPlace.Calderel.Custom.Entegrasyon() { EntegrasyonKodu = Statik.Dil[tlKey.EsBarkodOzellikEsle], TabloAlan = Statik.Dil[tlKey.AnaTablo], AlanDeger = "CiceksepetiOzellikEsle", Tanim = "CiceksepetiOzellikEsle" };
                 value = CalderelServis.SelectEntegrasyonId(result);
                 if (!string.IsNullOrEmpty(value))
                 {
@@ -92,11 +92,11 @@ namespace SoldeVan.Views.CicekSepeti
                     Statik.EntegrasyonParameters.Add(result);
                 }
             }
-            if (Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.EsBarkodOzellikEsle && x.TabloAlan == Statik.AnaTablo && x.AlanDeger == "93406"))
-                layout = Statik.EntegrasyonParameters.Where(x => x.EntegrasyonKodu == Statik.EsBarkodOzellikEsle && x.TabloAlan == Statik.AnaTablo && x.AlanDeger == "93406").SingleOrDefault().Deger;
+            if (Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.Dil[tlKey.EsBarkodOzellikEsle] && x.TabloAlan == Statik.Dil[tlKey.AnaTablo] && x.AlanDeger == "93406"))
+                layout = Statik.EntegrasyonParameters.Where(x => x.EntegrasyonKodu == Statik.Dil[tlKey.EsBarkodOzellikEsle] && x.TabloAlan == Statik.Dil[tlKey.AnaTablo] && x.AlanDeger == "93406").SingleOrDefault().Deger;
             else
             {
-                var result = new MarketPlace.Calderel.Custom.Entegrasyon() { EntegrasyonKodu = Statik.EsBarkodOzellikEsle, TabloAlan = Statik.AnaTablo, AlanDeger = "93406", Tanim = "93406" };
+                var result = new MarketPlace.Calderel.Custom.Entegrasyon() { EntegrasyonKodu = Statik.Dil[tlKey.EsBarkodOzellikEsle], TabloAlan = Statik.Dil[tlKey.AnaTablo], AlanDeger = "93406", Tanim = "93406" };
                 layout = CalderelServis.SelectEntegrasyonId(result);
                 if (!string.IsNullOrEmpty(layout))
                 {
@@ -107,9 +107,9 @@ namespace SoldeVan.Views.CicekSepeti
 
             // An empty saved licence key falls back to the licence code registered for this
             // application code, if one is known. A non-empty saved key always wins.
-            if (string.IsNullOrEmpty(settings.CSLisansKey) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == Statik.AppCode))
+            if (string.IsNullOrEmpty(settings.CSLisansKey) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == Statik.Dil[tlKey.AppCode]))
             {
-                txtLisansKey.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(x => x.ApplicationCode == Statik.AppCode).FirstOrDefault().LicenceCode;
+                txtLisansKey.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(x => x.ApplicationCode == Statik.Dil[tlKey.AppCode]).FirstOrDefault().LicenceCode;
             }
             else
             {
@@ -309,14 +309,13 @@ namespace SoldeVan.Views.CicekSepeti
                 txtApiKey.Focus();
                 return;
             }
-            // The supplier credentials are verified remotely before anything is persisted. A
-            // non-OK status aborts the save and shows the service message.
-            LicenceSupplier licence = new LicenceSupplier();
-            var res2 = licence.LicenceSuppliers(txtSupplierId.Text.Trim(), txtApiKey.Text.Trim());
+            // The store's licence package check must answer "success" before anything is
+            // persisted; otherwise the save stops and the answer's code is shown.
+            var res2 = Statik.LisansKontrol();
 
-            if (res2.Status != System.Net.HttpStatusCode.OK)
+            if (!Statik.LisansGecerli(res2))
             {
-                var popup = new PopupWindow("Lisans Bilgileri Doğrulanamadı", "Lütfen Giridiğiniz Bilgileri Kontrol Ediniz " + res2.Mesaj, InfoStatus.Failed).ShowDialog();
+                var popup = new PopupWindow("Lisans Bilgileri Doğrulanamadı", "Lütfen Giridiğiniz Bilgileri Kontrol Ediniz " + res2?.Code, InfoStatus.Failed).ShowDialog();
                 return;
             }
             // When stock comes from a store, a real store must be chosen. The "Seçiniz"
@@ -402,16 +401,16 @@ namespace SoldeVan.Views.CicekSepeti
             // never overwrite it, so the first saved choice stays fixed. Its value is "2488" or
             // "2179", then "|", then the prefix, for example "2488|ABC". LoadValues splits on '|'
             // to read it back.
-            if (!Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.EsBarkodOzellikEsle && x.TabloAlan == Statik.AnaTablo && x.AlanDeger == "CiceksepetiOzellikEsle"))
+            if (!Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.Dil[tlKey.EsBarkodOzellikEsle] && x.TabloAlan == Statik.Dil[tlKey.AnaTablo] && x.AlanDeger == "CiceksepetiOzellikEsle"))
             {
-                var result = CalderelServis.SaveEntegrasyonId(new MarketPlace.Calderel.Custom.Entegrasyon() { EntegrasyonKodu = Statik.EsBarkodOzellikEsle, TabloAlan = Statik.AnaTablo, AlanDeger = "CiceksepetiOzellikEsle", Tanim = "CiceksepetiOzellikEsle", Deger = ((bool)ayar.CSBarkodaGoreAktar ? "2488" : "2179") + "|" + ayar.CSPrefix });
+                var result = CalderelServis.SaveEntegrasyonId(new MarketPlace.Calderel.Custom.Entegrasyon() { EntegrasyonKodu = Statik.Dil[tlKey.EsBarkodOzellikEsle], TabloAlan = Statik.Dil[tlKey.AnaTablo], AlanDeger = "CiceksepetiOzellikEsle", Tanim = "CiceksepetiOzellikEsle", Deger = ((bool)ayar.CSBarkodaGoreAktar ? "2488" : "2179") + "|" + ayar.CSPrefix });
             }
             // Like the record above, this is written only once. It stores the stock-code transfer
             // type as plain text, for example "2179", which LoadValues parses with
             // Convert.ToInt32.
-            if (!Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.EsBarkodOzellikEsle && x.TabloAlan == Statik.AnaTablo && x.AlanDeger == "93406"))
+            if (!Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.Dil[tlKey.EsBarkodOzellikEsle] && x.TabloAlan == Statik.Dil[tlKey.AnaTablo] && x.AlanDeger == "93406"))
             {
-                var result = CalderelServis.SaveEntegrasyonId(new MarketPlace.Calderel.Custom.Entegrasyon() { EntegrasyonKodu = Statik.EsBarkodOzellikEsle, TabloAlan = Statik.AnaTablo, AlanDeger = "93406", Tanim = "93406", Deger = ayar.CSStokKoduAktarimTuru + "" });
+                var result = CalderelServis.SaveEntegrasyonId(new MarketPlace.Calderel.Custom.Entegrasyon() { EntegrasyonKodu = Statik.Dil[tlKey.EsBarkodOzellikEsle], TabloAlan = Statik.Dil[tlKey.AnaTablo], AlanDeger = "93406", Tanim = "93406", Deger = ayar.CSStokKoduAktarimTuru + "" });
             }
             var PlatformType = new List<EntegrasyonTipi>();
             if (!string.IsNullOrEmpty(ayar.CSLisansKey))

@@ -45,7 +45,7 @@ namespace SoldeVan.Views.Emag
             {
                 btnOmniUrunAktar.Content = "Aktarım İşlemi Devam Ediyor";
                 btnOmniUrunAktar.IsEnabled = false;
-                MainWindow.main.ShowInBottomAppBar("Emag ürünleriniz" + SharedStrings.KategoriEslestirmeSonaErdiKisaMesaj);
+                MainWindow.main.ShowInBottomAppBar("Emag ürünleriniz" + Statik.Dil[tlKey.KategoriEslestirmeSonaErdiKisaMesaj]);
             }
 
             // Same guard for the stock/price worker; this button's text is restored through the
@@ -80,7 +80,7 @@ namespace SoldeVan.Views.Emag
         {
             // Called from the worker thread, so ShowInBottomAppBar must be able to handle being
             // called off the UI thread.
-            MainWindow.main.ShowInBottomAppBar(SharedStrings.LoadingPleaseWait);
+            MainWindow.main.ShowInBottomAppBar(Statik.Dil[tlKey.LoadingPleaseWait]);
             MarketPlace.Model.EntegrasyonTipi tip = MarketPlace.Model.EntegrasyonTipi.EMAG;
             int tipOrder = 0;
             string txtBox = "";
@@ -102,10 +102,10 @@ namespace SoldeVan.Views.Emag
             List<BLEslestirme> checkedList = FindCheckedItems(gridEslestirme);
             if (checkedList.Count == 0)
             {
-                var result = new PopupWindow(SharedStrings.Bilgi, SharedStrings.SilinecekUrunBulunamadi, InfoStatus.info).ShowDialog();
+                var result = new PopupWindow(Statik.Dil[tlKey.Bilgi], Statik.Dil[tlKey.SilinecekUrunBulunamadi], InfoStatus.info).ShowDialog();
                 return;
             }
-            if (MessageBox.Show(string.Format(SharedStrings.SilinecekEslestirmeKayitSayiOnay, checkedList.Count), SharedStrings.SilOnayi, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
+            if (MessageBox.Show(string.Format(Statik.Dil[tlKey.SilinecekEslestirmeKayitSayiOnay], checkedList.Count), Statik.Dil[tlKey.SilOnayi], MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
             {
                 return;
             }
@@ -315,7 +315,7 @@ namespace SoldeVan.Views.Emag
             List<BLEslestirme> checkedList = FindCheckedItems(gridEslestirme);
             if (checkedList.Count == 0)
             {
-                var result = new PopupWindow(SharedStrings.Bilgi, SharedStrings.UrunBuListedenBulunamadi, InfoStatus.info).ShowDialog();
+                var result = new PopupWindow(Statik.Dil[tlKey.Bilgi], Statik.Dil[tlKey.UrunBuListedenBulunamadi], InfoStatus.info).ShowDialog();
                 return;
             }
             EslestirilenUrunleriPazaryerineAktar(checkedList);
@@ -431,7 +431,7 @@ namespace SoldeVan.Views.Emag
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            var result = new PopupWindow(SharedStrings.Yardim, SharedStrings.KategoriEslestirmeYardim, InfoStatus.info).ShowDialog();
+            var result = new PopupWindow(Statik.Dil[tlKey.Yardim], Statik.Dil[tlKey.KategoriEslestirmeYardim], InfoStatus.info).ShowDialog();
         }
 
         static string sonarama = "";
@@ -462,7 +462,7 @@ namespace SoldeVan.Views.Emag
         private async Task<string> EmagStokFiyatListingYenileme(bool popupShow = true)
         {
             string mesaj = "";
-            btnEmagListingYenile.Content = SharedStrings.GuncellemeListingButonBeforeText;
+            btnEmagListingYenile.Content = Statik.Dil[tlKey.GuncellemeListingButonBeforeText];
             btnEmagListingYenile.IsEnabled = false;
             // Both transfer buttons are locked while the listing refresh runs so a transfer cannot
             // start against a listing being rebuilt.
@@ -474,12 +474,12 @@ namespace SoldeVan.Views.Emag
 
             if (popupShow)
             {
-                var result = new PopupWindow(SharedStrings.Bilgilendirme, SharedStrings.ListingGuncellemeMesaj, InfoStatus.success).ShowDialog();
+                var result = new PopupWindow(Statik.Dil[tlKey.Bilgilendirme], Statik.Dil[tlKey.ListingGuncellemeMesaj], InfoStatus.success).ShowDialog();
             }
 
             // These buttons are re-enabled even if a transfer worker is still busy, and an
             // exception from the refresh skips this part and leaves them disabled.
-            btnEmagListingYenile.Content = SharedStrings.GuncellemeListingButonAfterText;
+            btnEmagListingYenile.Content = Statik.Dil[tlKey.GuncellemeListingButonAfterText];
             btnEmagListingYenile.IsEnabled = true;
             btnOmniUrunAktar.IsEnabled = true;
             btnOmniStokFiyatAktar.IsEnabled = true;

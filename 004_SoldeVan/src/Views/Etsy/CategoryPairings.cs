@@ -284,7 +284,7 @@ namespace SoldeVan.Views.Etsy
             {
                 if (!backgroundWorkers.OmniProductStockPriceWorker.IsBusy)
                 {
-                    var lastSync = DBLocal.SelectSync_Table(DBSradeConstants.omni_marketplace + "_ProductStockPrice", false).FirstOrDefault();
+                    var lastSync = DBLocal.SelectSync_Table(Statik.Dil[tlKey.omni_marketplace] + "_ProductStockPrice", false).FirstOrDefault();
                     // Before a stock/price transfer, the local listing data is refreshed first
                     // when there is no sync record or the last one is older than one day. It is
                     // awaited so the worker starts on fresh data. Passing false suppresses the

@@ -60,7 +60,7 @@ namespace SoldeVan.Views.Etsy
             // selection.
             if (Extends.WebSiteVersiyon >= new Version("8.10.5.42"))
             {
-                SatisfiyatTur.Add(new OzellikDeger() { Ozellik = SoldeVan.Properties.Resources.cmb_param_sf9, Deger = Bilgilendirme.Marka });
+                SatisfiyatTur.Add(new OzellikDeger() { Ozellik = SoldeVan.Properties.Resources.cmb_param_sf9, Deger = Statik.Dil[tlKey.Marka] });
                 for (int i = 7; i < 21; i++)
                 {
                     SatisfiyatTur.Add(new OzellikDeger() { Ozellik = SoldeVan.Properties.Resources.ozelalan + i, Deger = i.ToString() });

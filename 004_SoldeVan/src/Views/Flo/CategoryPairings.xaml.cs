@@ -42,12 +42,12 @@ namespace SoldeVan.Views.Flo
             if (omniWorker.flWorker.IsBusy)
             {
                 btnOmniUrunAktar.IsEnabled = false;
-                MainWindow.main.LoadInfoMessage(Locale.SonAktaralan);
+                MainWindow.main.LoadInfoMessage(Statik.Dil[tlKey.SonAktaralan]);
             }
 
             if (omniWorker.OmniProductStockPriceWorker.IsBusy)
             {
-                btnOmniStokFiyatAktar.Content = Locale.Gonderiliyor;
+                btnOmniStokFiyatAktar.Content = Statik.Dil[tlKey.Gonderiliyor];
                 btnOmniStokFiyatAktar.IsEnabled = false;
             }
         }
@@ -65,7 +65,7 @@ namespace SoldeVan.Views.Flo
         /// </summary>
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
-            MainWindow.main.LoadInfoMessage(Locale.KategoriListesiListeleniyor);
+            MainWindow.main.LoadInfoMessage(Statik.Dil[tlKey.KategoriListesiListeleniyor]);
             var EntegrasyonTipı = EntegrasyonTipi.FloMagazaV2;
 
             int KategoriID = 0;
@@ -82,12 +82,12 @@ namespace SoldeVan.Views.Flo
 
             if (items.Count == 0)
             {
-                new PopupWindow(Locale.Bilgi, Locale.AktarilacakKategoriSecmelisiniz, InfoStatus.Warning).ShowDialog();
+                new PopupWindow(Statik.Dil[tlKey.Bilgi], Statik.Dil[tlKey.AktarilacakKategoriSecmelisiniz], InfoStatus.Warning).ShowDialog();
                 return;
             }
 
 
-            if (MessageBox.Show(string.Format(Locale.KayitliOlanItemsCountUrunleriySilmekIstediginizdenEminMisiniz, items.Count), Locale.Silme, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
+            if (MessageBox.Show(string.Format(Statik.Dil[tlKey.KayitliOlanItemsCountUrunleriySilmekIstediginizdenEminMisiniz], items.Count), Statik.Dil[tlKey.Silme], MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
                 return;
 
             btnSecilenleriSil.IsEnabled = false;
@@ -143,7 +143,7 @@ namespace SoldeVan.Views.Flo
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
             (sender as Button).IsEnabled = false;
-            (sender as Button).Content = Locale.Gonderiliyor;
+            (sender as Button).Content = Statik.Dil[tlKey.Gonderiliyor];
             // Sends this one row's pairing by wrapping it in a single-item list.
             BLEslestirme bLEslestirme = ((FrameworkElement)sender).DataContext as BLEslestirme;
 
@@ -238,7 +238,7 @@ namespace SoldeVan.Views.Flo
             }
             else
             {
-                var popup = new PopupWindow(SoldeVan.Locale.MarketplaceUrunleriniCalderelAktariliyor, Locale.KategoriEslesmesi, InfoStatus.Warning);
+                var popup = new PopupWindow(Statik.Dil[tlKey.MarketplaceUrunleriniCalderelAktariliyor], Statik.Dil[tlKey.KategoriEslesmesi], InfoStatus.Warning);
                 popup.ShowDialog();
             }
         }
@@ -275,7 +275,7 @@ namespace SoldeVan.Views.Flo
                 // can go on only when stock codes are entered.
                 if (SoldeVan.BL.CurrentSession.UserName.EndsWith(".dmo"))
                 {
-                    var popup = new PopupWindow(Locale.Bilgi, Locale.KategoriEslestirmeHatasiBulunmuyor, InfoStatus.Warning);
+                    var popup = new PopupWindow(Statik.Dil[tlKey.Bilgi], Statik.Dil[tlKey.KategoriEslestirmeHatasiBulunmuyor], InfoStatus.Warning);
                     popup.ShowDialog();
                     return;
                 }
@@ -285,7 +285,7 @@ namespace SoldeVan.Views.Flo
 
             if (tumEslestirmeler.Count == 0)
             {
-                var popup = new PopupWindow(Locale.Bilgi, Locale.AktarilacakKategoriSecmelisiniz, InfoStatus.Warning);
+                var popup = new PopupWindow(Statik.Dil[tlKey.Bilgi], Statik.Dil[tlKey.AktarilacakKategoriSecmelisiniz], InfoStatus.Warning);
                 popup.ShowDialog();
                 return;
             }
@@ -360,7 +360,7 @@ namespace SoldeVan.Views.Flo
                 // the worker can restore the caption afterwards.
                 message.IsButton = btnOmniStokFiyatAktar;
                 message.IsButtonBeforeText = btnOmniStokFiyatAktar.Content.ToString();
-                btnOmniStokFiyatAktar.Content = Locale.Gonderiliyor;
+                btnOmniStokFiyatAktar.Content = Statik.Dil[tlKey.Gonderiliyor];
 
 
                 int? baslangicStokAdedi = default(int?);
@@ -453,7 +453,7 @@ namespace SoldeVan.Views.Flo
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            var popup = new PopupWindow(Locale.AnaEkranDaGeçenKategoriAktarılmayacaktır, Locale.Bilgi, InfoStatus.Warning);
+            var popup = new PopupWindow(Statik.Dil[tlKey.AnaEkranDaGeçenKategoriAktarılmayacaktır], Statik.Dil[tlKey.Bilgi], InfoStatus.Warning);
             popup.ShowDialog();
         }
 

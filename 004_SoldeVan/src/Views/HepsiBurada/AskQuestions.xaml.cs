@@ -48,10 +48,10 @@ namespace SoldeVan.Views.HepsiBurada
 
         private List<IssuesDatum> SoruListesi()
         {
-            ApiClient question = new ApiClient();
+            HepsiBuradaV2 question = new HepsiBuradaV2();
             List<IssuesDatum> askList = new List<IssuesDatum>();
 
-            WebResponse webResponse = question.GetQuestionList();
+            WebResponse webResponse = question.GetIssues();
             // On failure the empty list is returned, so the count shows 0 after the error popup.
             if (webResponse.Hatali)
             {

@@ -45,12 +45,12 @@ namespace SoldeVan.Views.HepsiBurada
         {
             InitializeComponent();
 
-            items.Add(new OzellikDeger { Ozellik = Language.Read("HB_progress_status_1"), Deger = Language.Read("HB_progress_status_4") });
-            items.Add(new OzellikDeger { Ozellik = Language.Read("HB_progress_status_2"), Deger = Language.Read("HB_progress_status_5") });
-            items.Add(new OzellikDeger { Ozellik = Language.Read("HB_progress_status_7"), Deger = Language.Read("HB_progress_status_8") });
-            items.Add(new OzellikDeger { Ozellik = Language.Read("HB_progress_status_9"), Deger = Language.Read("HB_progress_status_11") });
-            items.Add(new OzellikDeger { Ozellik = Language.Read("HB_progress_status_12"), Deger = Language.Read("HB_progress_status_13") });
-            items.Add(new OzellikDeger { Ozellik = Language.Read("HB_progress_status_14"), Deger = Language.Read("HB_progress_status_15") });
+            items.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.HB_progress_status_1], Deger = Statik.Dil[tlKey.HB_progress_status_4] });
+            items.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.HB_progress_status_2], Deger = Statik.Dil[tlKey.HB_progress_status_5] });
+            items.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.HB_progress_status_7], Deger = Statik.Dil[tlKey.HB_progress_status_8] });
+            items.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.HB_progress_status_9], Deger = Statik.Dil[tlKey.HB_progress_status_11] });
+            items.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.HB_progress_status_12], Deger = Statik.Dil[tlKey.HB_progress_status_13] });
+            items.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.HB_progress_status_14], Deger = Statik.Dil[tlKey.HB_progress_status_15] });
             cmbStatus.SelectedValuePath = "Deger";
             cmbStatus.DisplayMemberPath = "Ozellik";
             cmbStatus.ItemsSource = items;
@@ -114,7 +114,7 @@ namespace SoldeVan.Views.HepsiBurada
                 clnRejectDescription.Width = 150;
             }
 
-            lblHeader.Content = string.Format(Language.Read("Başlık 11"), cmbStatus.Text, totalItemList.Count);
+            lblHeader.Content = string.Format(Statik.Dil[tlKey.Başlık_11], cmbStatus.Text, totalItemList.Count);
 
             // Re-enables Refresh that DoWork disabled, so only one load runs at a time from the
             // button.
@@ -128,7 +128,7 @@ namespace SoldeVan.Views.HepsiBurada
         private void workerBindProduct_DoWork(object sender, DoWorkEventArgs e)
         {
             this.Dispatcher.Invoke(() => btnListeYenile.IsEnabled = false);
-            MainWindow.main.viewMessage(Language.Read("HB_Deleting_2"));
+            MainWindow.main.viewMessage(Statik.Dil[tlKey.HB_Deleting_2]);
             // Replaces the whole list with the result for the status picked in cmbStatus.
             totalItemList = HbV2.HBStatusProductListing(productSellerStatus);
             e.Result = totalItemList;

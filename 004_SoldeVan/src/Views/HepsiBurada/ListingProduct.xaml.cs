@@ -210,12 +210,12 @@ namespace SoldeVan.Views.HepsiBurada
                 return;
             }
             (sender as Button).IsEnabled = false;
-            (sender as Button).Content = Mesajlar.BUTON_ISLENIYOR;
+            (sender as Button).Content = Statik.Dil[tlKey.BUTON_ISLENIYOR];
             List<SoldeVan.BL.HepsiBuradaV2.ListingClass.Listing> getData = BindDataGridCheck(this.dataGrid);
             // With no selection the button is restored and no update is sent.
             if (getData.Count == 0)
             {
-                var result = new PopupWindow(Mesajlar.HATA, "Herhangi bir ürün seçilmedi", InfoStatus.Hata).ShowDialog();
+                var result = new PopupWindow(Statik.Dil[tlKey.HATA], "Herhangi bir ürün seçilmedi", InfoStatus.Hata).ShowDialog();
                 (sender as Button).IsEnabled = true;
                 (sender as Button).Content = "Satışa Aç";
                 return;
@@ -232,11 +232,11 @@ namespace SoldeVan.Views.HepsiBurada
                 return;
             }
             (sender as Button).IsEnabled = false;
-            (sender as Button).Content = Mesajlar.BUTON_ISLENIYOR;
+            (sender as Button).Content = Statik.Dil[tlKey.BUTON_ISLENIYOR];
             List<SoldeVan.BL.HepsiBuradaV2.ListingClass.Listing> getData = BindDataGridCheck(this.dataGrid);
             if (getData.Count == 0)
             {
-                var result = new PopupWindow(Mesajlar.HATA, "Herhangi bir ürün seçilmedi", InfoStatus.Hata).ShowDialog();
+                var result = new PopupWindow(Statik.Dil[tlKey.HATA], "Herhangi bir ürün seçilmedi", InfoStatus.Hata).ShowDialog();
                 (sender as Button).IsEnabled = true;
                 (sender as Button).Content = "Satışı Kapat";
                 return;

@@ -76,7 +76,7 @@ namespace SoldeVan.Views.HepsiBurada
 
         private void btnIadeEslestirmeleri_Click(object sender, RoutedEventArgs e)
         {
-            var win = new Views.HepsiBurada.UrunIadeEslestirme();
+            var win = new UrunIadeEslestirme();
             win.Show();
         }
 

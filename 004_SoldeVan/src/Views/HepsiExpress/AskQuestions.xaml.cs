@@ -51,11 +51,11 @@ namespace SoldeVan.Views.HepsiExpress
         #region Method
         private List<IssuesDatum> GetDataOrderList()
         {
-            var hepsiBuradaApiServices = new ApiClient();
+            var hepsiBuradaApiServices = new HepsiBuradaV2();
             // On an error this empty list is returned, so the grid clears instead of keeping old
             // rows.
             var list = new List<IssuesDatum>();
-            var response = hepsiBuradaApiServices.GetIssuesData();
+            var response = hepsiBuradaApiServices.GetIssues();
             if (response.Hatali)
             {
                 // DoWork runs off the UI thread, so the popup is built on the dispatcher. Invoke

@@ -40,24 +40,24 @@ namespace SoldeVan.Views.HepsiExpress
         {
             List<OzellikDeger> dataSourceText1 = new List<OzellikDeger>();
             dataSourceText1 = new List<OzellikDeger>();
-            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiAnaPara, Deger = EntegrasyonSatisFiyatiFiyatTipiAnaParaKodu });
-            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiDoviz1, Deger = EntegrasyonSatisFiyatiFiyatTipiDoviz1Kodu });
-            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiDoviz2, Deger = EntegrasyonSatisFiyatiFiyatTipiDoviz2Kodu });
-            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiGenelIndirimDovizi, Deger = EntegrasyonSatisFiyatiFiyatTipiGenelIndirimDoviziKodu });
-            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiGenelIndirimAnaPara, Deger = EntegrasyonSatisFiyatiFiyatTipiGenelIndirimAnaParaKodu });
-            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiUrunIndirimDovizi, Deger = EntegrasyonSatisFiyatiFiyatTipiUrunIndirimDoviziKodu });
-            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiUrunIndirimAnaPara, Deger = EntegrasyonSatisFiyatiFiyatTipiUrunIndirimAnaParaKodu });
-            dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonSatisFiyatiFiyatTipiMagazaIndirimDovizi, Deger = EntegrasyonSatisFiyatiFiyatTipiMagazaIndirimDoviziKodu });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiAnaPara], Deger = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiAnaParaKodu] });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiDoviz1], Deger = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiDoviz1Kodu] });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiDoviz2], Deger = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiDoviz2Kodu] });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiGenelIndirimDovizi], Deger = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiGenelIndirimDoviziKodu] });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiGenelIndirimAnaPara], Deger = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiGenelIndirimAnaParaKodu] });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiUrunIndirimDovizi], Deger = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiUrunIndirimDoviziKodu] });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiUrunIndirimAnaPara], Deger = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiUrunIndirimAnaParaKodu] });
+            dataSourceText1.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiMagazaIndirimDovizi], Deger = Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiMagazaIndirimDoviziKodu] });
             // These extra price types appear only for newer web site versions, so a saved value
             // from them will not match any item on older sites.
             if(Extends.WebSiteVersiyon >= new Version("8.10.5.42"))
             {
-                dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonMagazaDigerKuponAnaPara, Deger = EntegrasyonMagazaDigerKuponAnaParaKodu });
+                dataSourceText1.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.EntegrasyonMagazaDigerKuponAnaPara], Deger = Statik.Dil[tlKey.EntegrasyonMagazaDigerKuponAnaParaKodu] });
                 // Adds 14 extra entries, for i = 7 through 20; each value is the plain number as
                 // text, for example "7".
                 for (int i = 7; i < 21; i++)
                 {
-                    dataSourceText1.Add(new OzellikDeger { Ozellik = EntegrasyonMagazaSatisFiyatDVZ + i, Deger = i.ToString() });
+                    dataSourceText1.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.EntegrasyonMagazaSatisFiyatDVZ] + i, Deger = i.ToString() });
                 }
             }
             cmbHepsiExpressSatisFiyatiTuru.SelectedValuePath = MarketPlace.Model.Resources.Deger;
@@ -77,28 +77,28 @@ namespace SoldeVan.Views.HepsiExpress
             BLAyar ayarlar = Statik.GetAyarlar();
             // The licence code from the marketplace API is used only when no licence is stored
             // locally. A stored value always takes precedence.
-            if (String.IsNullOrEmpty(ayarlar.HepsiExpressLisansKodu) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == UstEntegrasyonKodu))
+            if (String.IsNullOrEmpty(ayarlar.HepsiExpressLisansKodu) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == Statik.Dil[tlKey.UstEntegrasyonKodu]))
             {
-                txtHepsiExpressLisansAdi.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(x => x.ApplicationCode == UstEntegrasyonKodu).FirstOrDefault().LicenceCode;
+                txtHepsiExpressLisansAdi.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(x => x.ApplicationCode == Statik.Dil[tlKey.UstEntegrasyonKodu]).FirstOrDefault().LicenceCode;
             }
             else
                 txtHepsiExpressLisansAdi.Text = ayarlar.HepsiExpressLisansKodu;
             txtHepsiExpressMerchantID.Text = ayarlar.HepsiExpressMerchantID;
             // A stored Doviz2 selection is shown as Doviz1. Saving without changing the combo
             // therefore writes Doviz1 back.
-            cmbHepsiExpressSatisFiyatiTuru.SelectedValue = ayarlar.HepsiExpressSatisFiyatiTuru == EntegrasyonSatisFiyatiFiyatTipiDoviz2Kodu ? EntegrasyonSatisFiyatiFiyatTipiDoviz1Kodu : ayarlar.HepsiExpressSatisFiyatiTuru;
+            cmbHepsiExpressSatisFiyatiTuru.SelectedValue = ayarlar.HepsiExpressSatisFiyatiTuru == Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiDoviz2Kodu] ? Statik.Dil[tlKey.EntegrasyonSatisFiyatiFiyatTipiDoviz1Kodu] : ayarlar.HepsiExpressSatisFiyatiTuru;
             cmbHepsiExpressIndirimliFiyatTuru.SelectedValue = ayarlar.HepsiExpressIndirimliFiyatTuru;
             txtHepsiExpressEksiStokAdedi.Text = ayarlar.HepsiExpressEksiStokAdedi.ToString();
             //Barkoda göre aktarım
             var webservisKod = string.Empty;
             // EntegrasyonParameters acts as a cache of the barcode setting. The web service is
             // queried only when no entry exists for this integration and table.
-            if (!SoldeVan.BL.Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == UstEntegrasyonKodu && x.TabloAlan == EntegrasyonTablo))
+            if (!SoldeVan.BL.Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.Dil[tlKey.UstEntegrasyonKodu] && x.TabloAlan == Statik.Dil[tlKey.EntegrasyonTablo]))
             {
                 Entegrasyon entegrasyon = new Entegrasyon();
-                entegrasyon.EntegrasyonKodu = UstEntegrasyonKodu;
-                entegrasyon.TabloAlan = EntegrasyonTablo;
-                entegrasyon.AlanDeger = entegrasyon.Tanim = BarkoduAlan;
+                entegrasyon.EntegrasyonKodu = Statik.Dil[tlKey.UstEntegrasyonKodu];
+                entegrasyon.TabloAlan = Statik.Dil[tlKey.EntegrasyonTablo];
+                entegrasyon.AlanDeger = entegrasyon.Tanim = Statik.Dil[tlKey.BarkoduAlan];
                 //Web servisten barkodu al ve set et.
                 webservisKod = CalderelServis.SelectEntegrasyonId(entegrasyon);
                 // The result is cached only when it is non-empty, so an empty reply makes the next
@@ -113,7 +113,7 @@ namespace SoldeVan.Views.HepsiExpress
             {
                 // SingleOrDefault throws if more than one cached entry matches this integration
                 // and table.
-                webservisKod = SoldeVan.BL.Statik.EntegrasyonParameters.Where(x => x.EntegrasyonKodu == UstEntegrasyonKodu && x.TabloAlan == EntegrasyonTablo).SingleOrDefault().Deger;
+                webservisKod = SoldeVan.BL.Statik.EntegrasyonParameters.Where(x => x.EntegrasyonKodu == Statik.Dil[tlKey.UstEntegrasyonKodu] && x.TabloAlan == Statik.Dil[tlKey.EntegrasyonTablo]).SingleOrDefault().Deger;
             }
 
             chkHepsiExpressBarkodaGoreAktar.IsChecked = ayarlar.HepsiExpressBarkodaGoreAktar;
@@ -125,8 +125,8 @@ namespace SoldeVan.Views.HepsiExpress
                 string[] gelenDeger = webservisKod.Split('|');
                 if (gelenDeger.Length > 0)
                 {
-                    chkHepsiExpressBarkodaGoreAktar.IsChecked = gelenDeger[0] == GelenDegerEvet;
-                    ayarlar.HepsiExpressBarkodaGoreAktar = gelenDeger[0] == GelenDegerEvet;
+                    chkHepsiExpressBarkodaGoreAktar.IsChecked = gelenDeger[0] == Statik.Dil[tlKey.GelenDegerEvet];
+                    ayarlar.HepsiExpressBarkodaGoreAktar = gelenDeger[0] == Statik.Dil[tlKey.GelenDegerEvet];
                 }
                 // The prefix is optional. A value with no '|' leaves the stored prefix unchanged.
                 if (gelenDeger.Length > 1)
@@ -174,10 +174,10 @@ namespace SoldeVan.Views.HepsiExpress
             CalderelEslestirmeAlanlari.FillMarketPlaceAktifCombobox(cmbHepsiExpressKomisyonMarketPlaceGrupdanAktar, ayarlar.HepsiExpressMarketplaceAktif);
 
 
-            CalderelEslestirmeAlanlari.FillOzelAlanCombobox(cmbHepsiExpressGarantiSuresiBuradanAktar, ayarlar.HepsiExpressGarantiSuresiBuradanAktar, new List<UrunAdiEslestir> { new UrunAdiEslestir { Name = Seciniz, Value = 0 } });
+            CalderelEslestirmeAlanlari.FillOzelAlanCombobox(cmbHepsiExpressGarantiSuresiBuradanAktar, ayarlar.HepsiExpressGarantiSuresiBuradanAktar, new List<UrunAdiEslestir> { new UrunAdiEslestir { Name = Statik.Dil[tlKey.Seciniz], Value = 0 } });
             // Value 0 is the "select" placeholder. Value 6 is the option to send variants in the
             // variant code.
-            CalderelEslestirmeAlanlari.FillOzelAlanCombobox(cmbHepsiExpressVaryantGrupIDBuradanAktar, ayarlar.HepsiExpressVaryantGrupIDBuradanAktar, new List<UrunAdiEslestir> { new UrunAdiEslestir { Name = VaryantGrupSeciniz, Value = 0 }, new UrunAdiEslestir { Name = VaryantlarVaryantKodundaGonder, Value = 6 } });
+            CalderelEslestirmeAlanlari.FillOzelAlanCombobox(cmbHepsiExpressVaryantGrupIDBuradanAktar, ayarlar.HepsiExpressVaryantGrupIDBuradanAktar, new List<UrunAdiEslestir> { new UrunAdiEslestir { Name = Statik.Dil[tlKey.VaryantGrupSeciniz], Value = 0 }, new UrunAdiEslestir { Name = Statik.Dil[tlKey.VaryantlarVaryantKodundaGonder], Value = 6 } });
             chkHepsiExpressKomisyonMarketPlaceGrupdanAktar.IsChecked = ayarlar.HepsiExpressKomisyonMarketPlaceGrupdanAktar;
             chkHepsiExpressEksiStokAdediMarketPlaceGrupdanAktar.IsChecked = ayarlar.HepsiExpressEksiStokAdediMarketPlaceGrupdanAktar;
             SetTxtMerchantColorNeutral();
@@ -194,21 +194,21 @@ namespace SoldeVan.Views.HepsiExpress
             // enabled.
             if (string.IsNullOrEmpty(txtHepsiExpressLisansAdi.Text.Trim()))
             {
-                MessageBoxResult messageFirmaBosMuKontrol = System.Windows.MessageBox.Show(LisansKodu, Uyari, MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBoxResult messageFirmaBosMuKontrol = System.Windows.MessageBox.Show(Statik.Dil[tlKey.LisansKodu], Statik.Dil[tlKey.Uyari], MessageBoxButton.OK, MessageBoxImage.Warning);
                 txtHepsiExpressLisansAdi.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(txtHepsiExpressMerchantID.Text.Trim()))
             {
-                MessageBoxResult messageMerchantBosMuKontrol = System.Windows.MessageBox.Show(MerchantIDEmptyWarn, Uyari, MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBoxResult messageMerchantBosMuKontrol = System.Windows.MessageBox.Show(Statik.Dil[tlKey.MerchantIDEmptyWarn], Statik.Dil[tlKey.Uyari], MessageBoxButton.OK, MessageBoxImage.Warning);
                 txtHepsiExpressMerchantID.Focus();
                 return;
             }
 
-            var tryCheck = new LisansKontrol().ControlLicenceCode();
+            var tryCheck = Statik.LisansGecerli(Statik.LisansKontrol());
             if (!tryCheck)
             {
-                var popup = new PopupWindow(Warning, LicenceCodeError, InfoStatus.Warning).ShowDialog();
+                var popup = new PopupWindow(Statik.Dil[tlKey.Warning], Statik.Dil[tlKey.LicenceCodeError], InfoStatus.Warning).ShowDialog();
                 return;
             }
 
@@ -258,14 +258,14 @@ namespace SoldeVan.Views.HepsiExpress
                 // This informational message is shown only when barcode transfer is unchecked.
                 if (chkHepsiExpressBarkodaGoreAktar.IsChecked == false)
                 {
-                    MessageBoxResult messageBarkouda = System.Windows.MessageBox.Show(CalderelBarkodayaGore, Bilgi, MessageBoxButton.OK);
+                    MessageBoxResult messageBarkouda = System.Windows.MessageBox.Show(Statik.Dil[tlKey.CalderelBarkodayaGore], Statik.Dil[tlKey.Bilgi], MessageBoxButton.OK);
                 }
             }
             //Barkoda göre aktarım
-            if (!SoldeVan.BL.Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == UstEntegrasyonKodu && x.AlanDeger == BarkoduAlan))
+            if (!SoldeVan.BL.Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.Dil[tlKey.UstEntegrasyonKodu] && x.AlanDeger == Statik.Dil[tlKey.BarkoduAlan]))
             {
                 // This value uses the same "<flag>|<prefix>" format that FillPage splits on '|'.
-                var resultKategoriServis = CalderelServis.SaveEntegrasyonId(new Entegrasyon { EntegrasyonKodu = UstEntegrasyonKodu, TabloAlan = EntegrasyonTablo, AlanDeger = BarkoduAlan, Tanim = BarkoduAlan, Deger = (ayarlar.HepsiExpressBarkodaGoreAktar ? GelenDegerEvet : GelenDegerHayir) + "|" + ayarlar.HepsiExpressBarkodPrefix });
+                var resultKategoriServis = CalderelServis.SaveEntegrasyonId(new Entegrasyon { EntegrasyonKodu = Statik.Dil[tlKey.UstEntegrasyonKodu], TabloAlan = Statik.Dil[tlKey.EntegrasyonTablo], AlanDeger = Statik.Dil[tlKey.BarkoduAlan], Tanim = Statik.Dil[tlKey.BarkoduAlan], Deger = (ayarlar.HepsiExpressBarkodaGoreAktar ? Statik.Dil[tlKey.GelenDegerEvet] : Statik.Dil[tlKey.GelenDegerHayir]) + "|" + ayarlar.HepsiExpressBarkodPrefix });
             }
 
             // Settings are saved locally before the web service code is refreshed and the page is
@@ -282,7 +282,7 @@ namespace SoldeVan.Views.HepsiExpress
             ayardurum.Durum.AyarKayitEdildi = true;
             SoldeVan.BL.DBIslemleri.AyarDurumKaydet(ayardurum);
 
-            var resultPopup2 = new PopupWindow(Attention, AyarlarKaydedildi, InfoStatus.Success).ShowDialog();
+            var resultPopup2 = new PopupWindow(Statik.Dil[tlKey.Attention], Statik.Dil[tlKey.AyarlarKaydedildi], InfoStatus.Success).ShowDialog();
 
         }
         /// <summary>
@@ -301,7 +301,7 @@ namespace SoldeVan.Views.HepsiExpress
         /// </summary>
         private void Txt_PreviewTextInput(object sender, TextCompositionEventArgs e)
         {
-            Regex regex = new Regex(RegexSayi);
+            Regex regex = new Regex(Statik.Dil[tlKey.RegexSayi]);
             e.Handled = regex.IsMatch(e.Text);
         }
 

@@ -41,12 +41,12 @@ namespace SoldeVan.Views.HepsiGlobal
             if (workerSingle.HbgWorker.IsBusy)
             {
                 btnOmniUrunAktar.IsEnabled = false;
-                MainWindow.main.PopupInfo(InfoMessageHandler.CategoryPairingsWarn1);
+                MainWindow.main.PopupInfo(Statik.Dil[tlKey.CategoryPairingsWarn1]);
             }
 
             if (workerSingle.OmniProductStockPriceWorker.IsBusy)
             {
-                btnOmniStokFiyatAktar.Content = InfoMessageHandler.Producting;
+                btnOmniStokFiyatAktar.Content = Statik.Dil[tlKey.Producting];
                 btnOmniStokFiyatAktar.IsEnabled = false;
             }
         }
@@ -64,7 +64,7 @@ namespace SoldeVan.Views.HepsiGlobal
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
 
-            MainWindow.main.PopupInfo(InfoMessageHandler.CategoryPairingsWarn2);
+            MainWindow.main.PopupInfo(Statik.Dil[tlKey.CategoryPairingsWarn2]);
 
             var customPazaryeriTipi = EntegrasyonTipi.HepsiGlobal;
             var customPazaryeriKategoriID = 0;
@@ -88,12 +88,12 @@ namespace SoldeVan.Views.HepsiGlobal
 
             if (liste.Count == 0)
             {
-                var popup = new PopupWindow(InfoMessageHandler.CategoryPairingsWarn3, "", InfoStatus.warning);
+                var popup = new PopupWindow(Statik.Dil[tlKey.CategoryPairingsWarn3], "", InfoStatus.warning);
                 popup.ShowDialog();
                 return;
             }
 
-            var confirmQuery = MessageBox.Show(string.Format(InfoMessageHandler.CategoryPairingsWarn4, liste.Count), InfoMessageHandler.CategoryPairingsWarn5, MessageBoxButton.YesNo, MessageBoxImage.Question);
+            var confirmQuery = MessageBox.Show(string.Format(Statik.Dil[tlKey.CategoryPairingsWarn4], liste.Count), Statik.Dil[tlKey.CategoryPairingsWarn5], MessageBoxButton.YesNo, MessageBoxImage.Question);
 
             if (confirmQuery == MessageBoxResult.No)
             {
@@ -210,7 +210,7 @@ namespace SoldeVan.Views.HepsiGlobal
             }
             else
             {
-                var popup = new PopupWindow(InfoMessageHandler.ProductInProgress, "", InfoStatus.warning);
+                var popup = new PopupWindow(Statik.Dil[tlKey.ProductInProgress], "", InfoStatus.warning);
                 popup.ShowDialog();
 
             }
@@ -240,7 +240,7 @@ namespace SoldeVan.Views.HepsiGlobal
             // sending products.
             if (string.IsNullOrEmpty(txtStokKodu.Text) && SoldeVan.BL.CurrentSession.UserName.EndsWith("quatarex"))
             {
-                var popup = new PopupWindow(InfoMessageHandler.CategoryPairingsWarn3, "", InfoStatus.warning);
+                var popup = new PopupWindow(Statik.Dil[tlKey.CategoryPairingsWarn3], "", InfoStatus.warning);
                 popup.ShowDialog();
                 return;
             }
@@ -249,7 +249,7 @@ namespace SoldeVan.Views.HepsiGlobal
 
             if (checkedList.Count == 0)
             {
-                var popup = new PopupWindow(InfoMessageHandler.CategoryPairingsWarn3, "", InfoStatus.warning);
+                var popup = new PopupWindow(Statik.Dil[tlKey.CategoryPairingsWarn3], "", InfoStatus.warning);
                 popup.ShowDialog();
                 return;
             }
@@ -320,7 +320,7 @@ namespace SoldeVan.Views.HepsiGlobal
                 model.IsButton = btnOmniStokFiyatAktar;
                 model.IsButtonBeforeText = btnOmniStokFiyatAktar.Content.ToString();
 
-                btnOmniStokFiyatAktar.Content = InfoMessageHandler.Producting;
+                btnOmniStokFiyatAktar.Content = Statik.Dil[tlKey.Producting];
 
                 int? toplamStokAdediBaslangic = null;
                 int? toplamStokAdediBitis = null;
@@ -379,7 +379,7 @@ namespace SoldeVan.Views.HepsiGlobal
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            PopupWindow popupWindow = new(InfoMessageHandler.CategoryPairingHelpMessage, "", InfoStatus.warning);
+            PopupWindow popupWindow = new(Statik.Dil[tlKey.CategoryPairingHelpMessage], "", InfoStatus.warning);
             popupWindow.ShowDialog();
         }
 

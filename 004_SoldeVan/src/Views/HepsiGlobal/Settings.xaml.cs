@@ -41,22 +41,22 @@ namespace SoldeVan.Views.HepsiGlobal
             // setting has to match one of these strings exactly.
             List<OzellikDeger> fiyatOzellikleri = new List<OzellikDeger>();
 
-            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = BL.Statik.SATIS_FIYATI, Deger = "1", });
-            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = BL.Statik.PIYASA_SATIS_FIYATI, Deger = "2" });
-            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = BL.Statik.KDV_DAHIL_INDIRIMLI_FIYAT, Deger = "3", });
-            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = BL.Statik.KDV_DAHIL_PIYASA_SATIS_FIYATI, Deger = "4" });
-            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = BL.Statik.INDIRIM_FIYAT1, Deger = "8", });
-            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = BL.Statik.INDIRIM_FIYAT2, Deger = "9" });
-            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = BL.Statik.INDIRIM_FIYAT3, Deger = "11", });
-            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = BL.Statik.INDIRIM_FIYAT4, Deger = "12" });
+            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = Statik.Dil[tlKey.SATIS_FIYATI], Deger = "1", });
+            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = Statik.Dil[tlKey.PIYASA_SATIS_FIYATI], Deger = "2" });
+            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = Statik.Dil[tlKey.KDV_DAHIL_INDIRIMLI_FIYAT], Deger = "3", });
+            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = Statik.Dil[tlKey.KDV_DAHIL_PIYASA_SATIS_FIYATI], Deger = "4" });
+            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = Statik.Dil[tlKey.INDIRIM_FIYAT1], Deger = "8", });
+            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = Statik.Dil[tlKey.INDIRIM_FIYAT2], Deger = "9" });
+            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = Statik.Dil[tlKey.INDIRIM_FIYAT3], Deger = "11", });
+            fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = Statik.Dil[tlKey.INDIRIM_FIYAT4], Deger = "12" });
             if (Extends.WebSiteVersiyon >= new Version(8, 10, 5, 42))
             {
-                fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = BL.Statik.DOVIZ_DAHIL_ANA_PARA_BIRIMI_FIYATI, Deger = "22" });
+                fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = Statik.Dil[tlKey.DOVIZ_DAHIL_ANA_PARA_BIRIMI_FIYATI], Deger = "22" });
                 // Adds the codes "7" to "20", one per index, with the index joined to the label.
                 // Their range overlaps neither the fixed codes 1–4, 8, 9, 11, 12 nor 22.
                 for (int i = 7; i < 21; i++)
                 {
-                    fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = BL.Statik.KUR_FIYATI + i, Deger = i.ToString() });
+                    fiyatOzellikleri.Add(new OzellikDeger() { Ozellik = Statik.Dil[tlKey.KUR_FIYATI] + i, Deger = i.ToString() });
                 }
             }
 
@@ -193,7 +193,7 @@ namespace SoldeVan.Views.HepsiGlobal
             }
 
             btnSaveSettings.IsEnabled = false;
-            btnSaveSettings.Content = Koder.Ayarlar_Kaydediliyor;
+            btnSaveSettings.Content = Statik.Dil[tlKey.Ayarlar_Kaydediliyor];
 
             // Keeps the settings as they were before this save, so the price and stock fields
             // below can be compared against what is stored.
@@ -279,7 +279,7 @@ namespace SoldeVan.Views.HepsiGlobal
                     ortakda.Durum.AyarKayitEdildi = true;
                     DBIslemleri.AyarDurumKaydet(ortakda);
                     btnSaveSettings.IsEnabled = true;
-                    btnSaveSettings.Content = Koder.Ayarlar_Kaydet;
+                    btnSaveSettings.Content = Statik.Dil[tlKey.Ayarlar_Kaydet];
                     BL.Statik.SetDurumLabel("Tüm ürünler çekiliyor.");
                     bgworker.urunListelemeWorker.RunWorkerAsync(new WorkerUrunListelemeRequestModel()
                     {
@@ -292,7 +292,7 @@ namespace SoldeVan.Views.HepsiGlobal
                 {
                     MessageBox.Show("Şuanda Ürünler Çekiliyor Lütfen Bekleyiniz.");
                     btnSaveSettings.IsEnabled = true;
-                    btnSaveSettings.Content = Koder.Ayarlar_Urunler_Bekleniyor;
+                    btnSaveSettings.Content = Statik.Dil[tlKey.Ayarlar_Urunler_Bekleniyor];
                 }
             }
             else
@@ -302,7 +302,7 @@ namespace SoldeVan.Views.HepsiGlobal
                 DegerleriGetir();
 
                 btnSaveSettings.IsEnabled = true;
-                btnSaveSettings.Content = Koder.Ayarlar_Kaydet;
+                btnSaveSettings.Content = Statik.Dil[tlKey.Ayarlar_Kaydet];
                 var ortakda = DBIslemleri.AyarDurumGetir(EntegrasyonTipi.HepsiGlobal);
                 ortakda.PlatformTipi = EntegrasyonTipi.HepsiGlobal;
                 ortakda.Durum.AyarKayitEdildi = true;

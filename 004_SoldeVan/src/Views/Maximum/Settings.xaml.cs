@@ -178,14 +178,12 @@ namespace SoldeVan.Views.Maximum
             }
             //lisans Control
 
-            CheckAuth auth = new CheckAuth();
-
-            // Only the company code and auth code are sent for verification. If the response is
-            // not OK, nothing is saved and the response message is shown to the user.
-            WebResponse response = auth.Check(txtAccountCodeCalderel.Text.Trim(), txtAccountAuthCode.Text.Trim());
-            if (response.Status != System.Net.HttpStatusCode.OK)
+            // The store's licence package check must answer "success"; otherwise nothing is saved
+            // and the answer's code is shown to the user.
+            var lisans = BL.Statik.LisansKontrol();
+            if (!BL.Statik.LisansGecerli(lisans))
             {
-                MessageBoxResult result = MessageBox.Show("Lisans Kodunuz Doğrulanamadı. IP adresinizi ve Lisans Kodunuzu Entegrasyondan IP Ekle ve Lisans Ekle kısmından girdiğinizden emin olun.\nLisans Bilgisi: " + response.Mesaj, "Ellevan", MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBoxResult result = MessageBox.Show("Lisans Kodunuz Doğrulanamadı. IP adresinizi ve Lisans Kodunuzu Entegrasyondan IP Ekle ve Lisans Ekle kısmından girdiğinizden emin olun.\nLisans Bilgisi: " + lisans?.Code, "Ellevan", MessageBoxButton.OK, MessageBoxImage.Error);
                 return;
             }
 

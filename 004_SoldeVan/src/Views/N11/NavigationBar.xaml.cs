@@ -69,8 +69,8 @@ namespace SoldeVan.Views.N11
                 // and no screen is loaded.
                 if (string.IsNullOrEmpty(ayarlar.N11ApiKey) || string.IsNullOrEmpty(ayarlar.N11SecretKey))
                 {
-                    bool? result = new PopupWindow(MessageBoxText.N11_EntegrasyonAyarlari_Bilgi_StartMessage,
-                    MessageBoxText.OK_Adimlar, InfoStatus.Bilgi).ShowDialog();
+                    bool? result = new PopupWindow(Statik.Dil[tlKey.N11_EntegrasyonAyarlari_Bilgi_StartMessage],
+                    Statik.Dil[tlKey.OK_Adimlar], InfoStatus.Bilgi).ShowDialog();
                 }
                 else
                 {
@@ -98,8 +98,8 @@ namespace SoldeVan.Views.N11
             {
                 if (string.IsNullOrEmpty(ayarlar.N11ApiKey) || string.IsNullOrEmpty(ayarlar.N11SecretKey))//Api Bilgileri boş mu 
                 {
-                    bool? result = new PopupWindow(MessageBoxText.N11_EntegrasyonAyarlari_Bilgi_StartMessage,
-                    MessageBoxText.OK_Adimlar, InfoStatus.Bilgi).ShowDialog();
+                    bool? result = new PopupWindow(Statik.Dil[tlKey.N11_EntegrasyonAyarlari_Bilgi_StartMessage],
+                    Statik.Dil[tlKey.OK_Adimlar], InfoStatus.Bilgi).ShowDialog();
                 }
                 else
                 {

@@ -34,7 +34,7 @@ namespace SoldeVan.Views.Pazarama
 			SoldeVan.BL.Pazarama.ApprovalAnswerData? approvalAnswerResponse = e.Result as SoldeVan.BL.Pazarama.ApprovalAnswerData;
 			// Runs on the UI thread, so the grid and label can be updated directly.
 			this.dgSorular.ItemsSource = approvalAnswerResponse.ApprovalAnswersByMerchant;
-			this.lblListelenenSayisi.Content = string.Format(Helpers.Constants.ListedCount, approvalAnswerResponse?.ApprovalAnswersByMerchant?.Count ?? 0);
+			this.lblListelenenSayisi.Content = string.Format(SoldeVan.BL.Statik.Dil[SoldeVan.BL.tlKey.ListedCount], approvalAnswerResponse?.ApprovalAnswersByMerchant?.Count ?? 0);
 			this.btnhbTaleplistele.IsEnabled = true;
 		}
 
@@ -64,11 +64,11 @@ namespace SoldeVan.Views.Pazarama
 			// The button stays disabled until the worker completes, so a second run cannot start
 			// while the worker is busy.
 			btnhbTaleplistele.IsEnabled = false;
-			this.lblListelenenSayisi.Content = (string)Helpers.Constants.ToLoadedTheList;
+			this.lblListelenenSayisi.Content = (string)SoldeVan.BL.Statik.Dil[SoldeVan.BL.tlKey.ToLoadedTheList];
 			if (this.dpSoruTarihi.SelectedDate is null)
 			{
-				new Shared.PopupWindow(Helpers.Constants.PleaseEnterTheDateForTheFilter,
-					  Helpers.Constants.RequiredSelections, MarketPlace.Model.InfoStatus.Warning).ShowDialog();
+				new Shared.PopupWindow(SoldeVan.BL.Statik.Dil[SoldeVan.BL.tlKey.PleaseEnterTheDateForTheFilter],
+					  SoldeVan.BL.Statik.Dil[SoldeVan.BL.tlKey.RequiredSelections], MarketPlace.Model.InfoStatus.Warning).ShowDialog();
 				// Re-enabled here because no worker run follows to re-enable it.
 				btnhbTaleplistele.IsEnabled = true;
 				return;

@@ -138,7 +138,7 @@ namespace SoldeVan.Views.PttAVM
             // with the edit-profile mail; other users may send whole categories.
             if (string.IsNullOrEmpty(txtStokKodlari.Text))
             {
-                if (SoldeVan.BL.CurrentSession.UserName.EndsWith(Statik.editProfileMail))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith(Statik.Dil[tlKey.editProfileMail]))
                 {
                     bool? res = new PopupWindow("Uyarı", "Stok Aktarım Alanı Boş bir Platforma Aktarım Yapabilmek İçin Sadece İhtiyacınız Olan Bilgilerle Yapmanız Gerekmektedir.", InfoStatus.Info).ShowDialog();
                     return;

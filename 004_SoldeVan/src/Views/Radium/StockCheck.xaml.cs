@@ -28,8 +28,8 @@ namespace SoldeVan.Views.Radium
         {
             try
             {
-                RadiumApiMethods.RadiumApis cApi = new RadiumApiMethods.RadiumApis();
-                RadiumApiMethods.RadiumApis.RadiumStockProductModel stockModel = cApi.GetRadiumProducts();
+                A.BLRadium cApi = new A.BLRadium();
+                A.BLRadium.ProductPageResponse stockModel = cApi.GetProducts();
                 List<RadiumStokListesi> radiumStokListesi = new List<RadiumStokListesi>();
                 // When the service returns no items, a warning is shown and the grid keeps its
                 // previous contents.
@@ -46,7 +46,7 @@ namespace SoldeVan.Views.Radium
                             radiumStok.UrunAdi = item.name;
                             // Because of the check above this is never null. Only the first
                             // matching entry's quantity is shown.
-                            RadiumApiMethods.RadiumApis.RadiumStockInfo stockInfo = item.stockInfo.Where(c => c.status == A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(774258)).FirstOrDefault();
+                            A.BLRadium.StockInfo stockInfo = item.stockInfo.Where(c => c.status == A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(774258)).FirstOrDefault();
                             radiumStok.StokAdedi = Convert.ToDouble(stockInfo.qty);
                             radiumStokListesi.Add(radiumStok);
                         }

@@ -734,7 +734,7 @@ namespace SoldeVan.Views.Shared
                 // A live call to Maximum. On failure, the operator sees the returned message and
                 // the method returns before this panel is added. The label created above is then
                 // discarded and no Maximum rows appear.
-                MarketPlace.Model.MaximumGetSellersResultModel sellerSonuc = maximumApi.GetSellerDelivery();
+                MarketPlace.Model.MaximumGetSellersResultModel sellerSonuc = maximum.GetSellerDelivery();
                 if (!sellerSonuc.success)
                 {
                     MessageBoxResult maximumMesaj = System.Windows.MessageBox.Show("Maximum teslimat bilgileri alınamadı: " + sellerSonuc.message);

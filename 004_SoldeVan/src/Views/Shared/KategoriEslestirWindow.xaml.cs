@@ -318,6 +318,10 @@ namespace SoldeVan.Views.Shared
         BL.PttAVM pttAVMBL = new BL.PttAVM();
         BL.Aliexpress aliExpress = new BL.Aliexpress();
         BL.Ciceksepeti ciceksepeti = new BL.Ciceksepeti();
+        BL.Bimeksen bimeksen = new BL.Bimeksen();
+        BL.IsBank isBank = new BL.IsBank();
+        BL.Saticimi saticimi = new BL.Saticimi();
+        BL.Maximum maximum = new BL.Maximum();
         BL.Idefix idefixApi = new BL.Idefix();
         BL.Etsy etsyBL = new BL.Etsy();
         BL.Boyner boynerBL = new BL.Boyner();

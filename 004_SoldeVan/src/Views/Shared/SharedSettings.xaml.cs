@@ -478,11 +478,11 @@ namespace SoldeVan.Views.Shared
             #region ENTEGRASYON GUNCELLEME
             var entegra = new MarketPlace.Calderel.Custom.Entegrasyon
             {
-                EntegrasyonKodu = Constants.Entegrasyon_EntegrasyonKodu_EntegratorEmail,
+                EntegrasyonKodu = Statik.Dil[tlKey.Entegrasyon_EntegrasyonKodu_EntegratorEmail],
                 EklemeTarihi = DateTime.Now,
-                TabloAlan = Constants.Entegrasyon_TabloAlan_EntegratorMail,
-                Tanim = Constants.Entegrasyon_TabloAlan_EntegratorMail,
-                AlanDeger = Constants.Entegrasyon_TabloAlan_EntegratorMail,
+                TabloAlan = Statik.Dil[tlKey.Entegrasyon_TabloAlan_EntegratorMail],
+                Tanim = Statik.Dil[tlKey.Entegrasyon_TabloAlan_EntegratorMail],
+                AlanDeger = Statik.Dil[tlKey.Entegrasyon_TabloAlan_EntegratorMail],
                 Deger = window.email
             };
 
@@ -492,9 +492,9 @@ namespace SoldeVan.Views.Shared
             // The in-memory parameter list is kept in step with what was just sent. An existing
             // matching entry is updated, otherwise the new record is added, so the list never gets
             // a duplicate entry for this code and field.
-            if (Statik.EntegrasyonParameters.Any(t => t.EntegrasyonKodu == Constants.Entegrasyon_EntegrasyonKodu_EntegratorEmail && t.TabloAlan == Constants.Entegrasyon_TabloAlan_EntegratorMail))
+            if (Statik.EntegrasyonParameters.Any(t => t.EntegrasyonKodu == Statik.Dil[tlKey.Entegrasyon_EntegrasyonKodu_EntegratorEmail] && t.TabloAlan == Statik.Dil[tlKey.Entegrasyon_TabloAlan_EntegratorMail]))
             {
-                var parameter = Statik.EntegrasyonParameters.FirstOrDefault(t => t.EntegrasyonKodu == Constants.Entegrasyon_EntegrasyonKodu_EntegratorEmail && t.TabloAlan == Constants.Entegrasyon_TabloAlan_EntegratorMail);
+                var parameter = Statik.EntegrasyonParameters.FirstOrDefault(t => t.EntegrasyonKodu == Statik.Dil[tlKey.Entegrasyon_EntegrasyonKodu_EntegratorEmail] && t.TabloAlan == Statik.Dil[tlKey.Entegrasyon_TabloAlan_EntegratorMail]);
                 parameter.Deger = window.email;
             }
             else

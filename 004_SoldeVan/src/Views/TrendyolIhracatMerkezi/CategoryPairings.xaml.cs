@@ -48,13 +48,13 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             // locked to match its state before the user can start another.
             if (backGroundWorkers.TrendyolIhracatMerkeziWorker.IsBusy)
             {
-                btnOmniUrunAktar.Content = ResourceKeys.guncelleniyor;
+                btnOmniUrunAktar.Content = Statik.Dil[tlKey.guncelleniyor];
                 btnOmniUrunAktar.IsEnabled = false;
-                MainWindow.main.SetPlatformHeader(ResourceKeys.Trendyol_Ihracat_Merkezi);
+                MainWindow.main.SetPlatformHeader(Statik.Dil[tlKey.Trendyol_Ihracat_Merkezi]);
             }
             if (backGroundWorkers.OmniProductStockPriceWorker.IsBusy)
             {
-                btnOmniStokFiyatAktar.Content = ResourceKeys.guncelleniyor;
+                btnOmniStokFiyatAktar.Content = Statik.Dil[tlKey.guncelleniyor];
                 btnOmniStokFiyatAktar.IsEnabled = false;
             }
         }
@@ -75,7 +75,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
         /// </summary>
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
-            MainWindow.main.SetPlatformHeader(ResourceKeys.yukleniyor);
+            MainWindow.main.SetPlatformHeader(Statik.Dil[tlKey.yukleniyor]);
 
             var list = DBIslemleri.EslestirmeSec(EntegrasyonTipi.TrendyolIhracatMerkezi, 0, e.Argument != null ? e.Argument.ToString() : "", 0, "", 0);
 
@@ -87,10 +87,10 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             var list = GetSelecteds(dgTanimlamalar);
             if (list.Count == 0)
             {
-                new PopupWindow(stringTable.uyari, stringTable.secilenurunyok, InfoStatus.Error).ShowDialog();
+                new PopupWindow(Statik.Dil[tlKey.uyari], Statik.Dil[tlKey.secilenurunyok], InfoStatus.Error).ShowDialog();
                 return;
             }
-            if (MessageBox.Show(string.Format(stringTable.adetsilmekistediginizeeminmisiniz, list.Count), stringTable.soru, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
+            if (MessageBox.Show(string.Format(Statik.Dil[tlKey.adetsilmekistediginizeeminmisiniz], list.Count), Statik.Dil[tlKey.soru], MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
                 return;
             btnSecilenleriSil.IsEnabled = false;
             foreach (var item in list)
@@ -139,7 +139,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
             (sender as Button).IsEnabled = false;
-            (sender as Button).Content = stringTable.guncelleniyor;
+            (sender as Button).Content = Statik.Dil[tlKey.guncelleniyor];
             var eslestirme = (((Button)sender).DataContext as BLEslestirme);
             List<BLEslestirme> list = new List<BLEslestirme>();
             list.Add(eslestirme);
@@ -201,7 +201,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             }
             else
             {
-                new PopupWindow(stringTable.uyari, stringTable.TrendyolIhracatMerkeziWorkerCalisiyor, InfoStatus.Error).ShowDialog();
+                new PopupWindow(Statik.Dil[tlKey.uyari], Statik.Dil[tlKey.TrendyolIhracatMerkeziWorkerCalisiyor], InfoStatus.Error).ShowDialog();
             }
 
         }
@@ -232,9 +232,9 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             // that code are blocked from doing this.
             if (string.IsNullOrEmpty(txtStokKodu.Text))
             {
-                if (SoldeVan.BL.CurrentSession.UserName.EndsWith(ResourceKeys.paxAuthorizeCode))
+                if (SoldeVan.BL.CurrentSession.UserName.EndsWith(Statik.Dil[tlKey.paxAuthorizeCode]))
                 {
-                    new PopupWindow(stringTable.uyari, stringTable.tumUrunleriGondermeUyarisi, InfoStatus.Error).ShowDialog();
+                    new PopupWindow(Statik.Dil[tlKey.uyari], Statik.Dil[tlKey.tumUrunleriGondermeUyarisi], InfoStatus.Error).ShowDialog();
                     return;
                 }
             }
@@ -243,7 +243,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
 
             if (SeciliTanimlamalar.Count == 0)
             {
-                new PopupWindow(stringTable.uyari, stringTable.aktarilacakUrunSecin, InfoStatus.Error).ShowDialog();
+                new PopupWindow(Statik.Dil[tlKey.uyari], Statik.Dil[tlKey.aktarilacakUrunSecin], InfoStatus.Error).ShowDialog();
                 return;
             }
             UpdateSelectedMarketplace(SeciliTanimlamalar);
@@ -310,7 +310,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
                 // the caption when it finishes.
                 model.IsButton = btnOmniStokFiyatAktar;
                 model.IsButtonBeforeText= btnOmniStokFiyatAktar.Content.ToString();
-                btnOmniStokFiyatAktar.Content = ResourceKeys.guncelleniyor;
+                btnOmniStokFiyatAktar.Content = Statik.Dil[tlKey.guncelleniyor];
 
 
                 int? stokMin = null, stokMax = null;
@@ -360,7 +360,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            var page = new PopupWindow(stringTable.uyari, stringTable.tanimlamalarUyari, InfoStatus.Error).ShowDialog();
+            var page = new PopupWindow(Statik.Dil[tlKey.uyari], Statik.Dil[tlKey.tanimlamalarUyari], InfoStatus.Error).ShowDialog();
         }
 
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)

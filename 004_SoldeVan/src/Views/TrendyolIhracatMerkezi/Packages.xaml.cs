@@ -49,7 +49,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
                 // The label is set from response.Count before the any-check, so a null or non-list
                 // result throws here and the empty catch leaves the grid cleared and the list
                 // button disabled.
-                lblPackageCount.Content = string.Format(MarketPlaceLang.PackageCountInfo, response.Count);
+                lblPackageCount.Content = string.Format(Statik.Dil[tlKey.PackageCountInfo], response.Count);
                 if (response.Any())
                 {
                     btnExcelAktar.IsEnabled = true;

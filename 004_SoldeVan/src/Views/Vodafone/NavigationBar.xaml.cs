@@ -42,18 +42,18 @@ namespace SoldeVan.Views.Vodafone
             // the Dil constants compared below must equal the XAML names, or a click only
             // highlights the item and loads nothing.
             SetActiveMenuItem(menuItem.Name);
-            if (menuItem.Name == Dil.STR_SETTINGS)
+            if (menuItem.Name == Statik.Dil[tlKey.STR_SETTINGS])
             {
                 Settings overview = new Settings();
                 SoldeVan.Views.Shared.MainWindow.main.LoadContent(overview);
             }
-            else if (menuItem.Name == Dil.STR_CATEGORY)
+            else if (menuItem.Name == Statik.Dil[tlKey.STR_CATEGORY])
             {
                 // Both the username and the password must be stored before brand matching can
                 // open; otherwise a modal warning is shown and the page stays as it is.
                 if (string.IsNullOrEmpty(settings.VodafoneUsername) || string.IsNullOrEmpty(settings.VodafonePassword))
                 {
-                    Views.Shared.PopupWindow popupWindow = new Views.Shared.PopupWindow(Dil.STR_INFO_TÜM_ÜLKELER_ICIN_BILGI_GIRMELISINIZ, Dil.STR_EMPTY_GAINSOFT_AUTHENTICATION, InfoStatus.WARNING);
+                    Views.Shared.PopupWindow popupWindow = new Views.Shared.PopupWindow(Statik.Dil[tlKey.STR_INFO_TÜM_ÜLKELER_ICIN_BILGI_GIRMELISINIZ], Statik.Dil[tlKey.STR_EMPTY_GAINSOFT_AUTHENTICATION], InfoStatus.WARNING);
                     popupWindow.ShowDialog();
                 }
                 else
@@ -71,24 +71,24 @@ namespace SoldeVan.Views.Vodafone
                     {
                         Views.Shared.Info info = new Views.Shared.Info(new BL.InfoWindowViewModel
                         {
-                            Title = Dil.STR_MARKA_BASLIK,
-                            SubTitle = Dil.STR_MARKA_ESLESTIR_BASLIK,
+                            Title = Statik.Dil[tlKey.STR_MARKA_BASLIK],
+                            SubTitle = Statik.Dil[tlKey.STR_MARKA_ESLESTIR_BASLIK],
                             ClickButton = btnBrandOpen_Click,
-                            ClickButtonContent = Dil.STR_MARKA_GIT,
-                            Content = Dil.STR_MARKA_ESLESTIR_ALTBASLIK,
+                            ClickButtonContent = Statik.Dil[tlKey.STR_MARKA_GIT],
+                            Content = Statik.Dil[tlKey.STR_MARKA_ESLESTIR_ALTBASLIK],
                             ClickHelpButton = btnBrandOpen_Click
                         });
                         SoldeVan.Views.Shared.MainWindow.main.LoadContent(info);
                     }
                 }
             }
-            else if (menuItem.Name == Dil.STR_CATEGORY2)
+            else if (menuItem.Name == Statik.Dil[tlKey.STR_CATEGORY2])
             {
                 // This is the same login check as for brand matching, so the category page is
                 // gated on the same stored credentials.
                 if (string.IsNullOrEmpty(settings.VodafoneUsername) || string.IsNullOrEmpty(settings.VodafonePassword))
                 {
-                    Views.Shared.PopupWindow popupWindow = new Views.Shared.PopupWindow(Dil.STR_INFO_TÜM_ÜLKELER_ICIN_BILGI_GIRMELISINIZ, Dil.STR_EMPTY_GAINSOFT_AUTHENTICATION, InfoStatus.WARNING);
+                    Views.Shared.PopupWindow popupWindow = new Views.Shared.PopupWindow(Statik.Dil[tlKey.STR_INFO_TÜM_ÜLKELER_ICIN_BILGI_GIRMELISINIZ], Statik.Dil[tlKey.STR_EMPTY_GAINSOFT_AUTHENTICATION], InfoStatus.WARNING);
                     popupWindow.ShowDialog();
                 }
                 else
@@ -99,11 +99,11 @@ namespace SoldeVan.Views.Vodafone
                     {
                         Views.Shared.Info info = new Views.Shared.Info(new BL.InfoWindowViewModel
                         {
-                            Title = Dil.STR_MARKA_BASLIK,
-                            SubTitle = Dil.STR_CATEGORY_ESLESTIR_BASLIK,
+                            Title = Statik.Dil[tlKey.STR_MARKA_BASLIK],
+                            SubTitle = Statik.Dil[tlKey.STR_CATEGORY_ESLESTIR_BASLIK],
                             ClickButton = btnCategoryOpen_Click,
-                            ClickButtonContent = Dil.STR_CATEGORY_GIT,
-                            Content = Dil.STR_CATEGORY_ESLESTIR_ALTBASLIK,
+                            ClickButtonContent = Statik.Dil[tlKey.STR_CATEGORY_GIT],
+                            Content = Statik.Dil[tlKey.STR_CATEGORY_ESLESTIR_ALTBASLIK],
                             ClickHelpButton = btnCategoryOpen_Click
                         });
                         SoldeVan.Views.Shared.MainWindow.main.LoadContent(info);

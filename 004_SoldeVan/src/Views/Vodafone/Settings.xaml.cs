@@ -51,25 +51,25 @@ namespace SoldeVan.Views.Vodafone
         {
             List<OzellikDeger> comboList = new List<OzellikDeger>()
             {
-                new OzellikDeger(){ Ozellik="Seçiniz...", Deger=ConfigurationObjects.ZEROCODE_XMLNAME},
-                new OzellikDeger(){ Ozellik=EntegrasyonTipi.SatisFiyati.ToString(), Deger=ConfigurationObjects.SATIS_FIYATI},
-                new OzellikDeger(){ Ozellik=EntegrasyonTipi.IndirimliFiyat.ToString(), Deger=ConfigurationObjects.INDIRIM_FIYATI},
-                new OzellikDeger(){ Ozellik=EntegrasyonTipi.AlisFiyati.ToString(), Deger=ConfigurationObjects.ALIS_FIYATI},
-                new OzellikDeger(){ Ozellik=ConfigurationObjects.PAZARYERI_KOMISYON.ToString(), Deger=ConfigurationObjects.MARKET_KOMISYON},
-                new OzellikDeger(){ Ozellik=ConfigurationObjects.BASLANGIC_INDIRIM_FIYATI.ToString(), Deger=ConfigurationObjects.BASLANGIC_INDIRIM_FIYATI},
-                new OzellikDeger(){ Ozellik=ConfigurationObjects.BAYI_FIYATI.ToString(), Deger=ConfigurationObjects.BAYI_FIYATI2},
-                new OzellikDeger(){ Ozellik=ConfigurationObjects.PLATFORMDAKI_FIYATIM.ToString(), Deger=ConfigurationObjects.PLATFORMDAKI_FIYATIM}
+                new OzellikDeger(){ Ozellik="Seçiniz...", Deger=Statik.Dil[tlKey.ZEROCODE_XMLNAME]},
+                new OzellikDeger(){ Ozellik=EntegrasyonTipi.SatisFiyati.ToString(), Deger=Statik.Dil[tlKey.SATIS_FIYATI]},
+                new OzellikDeger(){ Ozellik=EntegrasyonTipi.IndirimliFiyat.ToString(), Deger=Statik.Dil[tlKey.INDIRIM_FIYATI]},
+                new OzellikDeger(){ Ozellik=EntegrasyonTipi.AlisFiyati.ToString(), Deger=Statik.Dil[tlKey.ALIS_FIYATI]},
+                new OzellikDeger(){ Ozellik=Statik.Dil[tlKey.PAZARYERI_KOMISYON].ToString(), Deger=Statik.Dil[tlKey.MARKET_KOMISYON]},
+                new OzellikDeger(){ Ozellik=Statik.Dil[tlKey.BASLANGIC_INDIRIM_FIYATI].ToString(), Deger=Statik.Dil[tlKey.BASLANGIC_INDIRIM_FIYATI]},
+                new OzellikDeger(){ Ozellik=Statik.Dil[tlKey.BAYI_FIYATI].ToString(), Deger=Statik.Dil[tlKey.BAYI_FIYATI2]},
+                new OzellikDeger(){ Ozellik=Statik.Dil[tlKey.PLATFORMDAKI_FIYATIM].ToString(), Deger=Statik.Dil[tlKey.PLATFORMDAKI_FIYATIM]}
             };
 
             // The custom field entries exist only when the web site version is at least 8.10.5.42.
             if (Extends.WebSiteVersiyon >= new Version(8, 10, 5, 42))
             {
-                comboList.Add(new OzellikDeger { Ozellik = ConfigurationObjects.OZEL_SAHA.ToString(), Deger = ConfigurationObjects.OZEL_SAHA });
+                comboList.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.OZEL_SAHA].ToString(), Deger = Statik.Dil[tlKey.OZEL_SAHA] });
                 // Adds fourteen entries, for i from 7 to 20. Each Ozellik is OZEL_SAHA's text with
                 // i appended, and each shown text is i itself.
                 for (int i = 7; i < 21; i++)
                 {
-                    comboList.Add(new OzellikDeger { Ozellik = ConfigurationObjects.OZEL_SAHA.ToString() + i, Deger = i.ToString() });
+                    comboList.Add(new OzellikDeger { Ozellik = Statik.Dil[tlKey.OZEL_SAHA].ToString() + i, Deger = i.ToString() });
                 }
             }
 
@@ -89,8 +89,8 @@ namespace SoldeVan.Views.Vodafone
 
             var comboVariantCodes = new List<OzellikDeger>()
             {
-                new OzellikDeger { Ozellik = "Ürünlerin Stok Kodu Calderel stok kodu olarak eşleştirilir.", Deger = ConfigurationObjects.SATIS_FIYATI },
-                new OzellikDeger { Ozellik = "Stok Kodu + varyasyon", Deger = ConfigurationObjects.ALIS_FIYATI }
+                new OzellikDeger { Ozellik = "Ürünlerin Stok Kodu Calderel stok kodu olarak eşleştirilir.", Deger = Statik.Dil[tlKey.SATIS_FIYATI] },
+                new OzellikDeger { Ozellik = "Stok Kodu + varyasyon", Deger = Statik.Dil[tlKey.ALIS_FIYATI] }
             };
 
             cmbStokKoduAktarimTuru.SelectedValuePath = "Ozellik";
@@ -106,17 +106,17 @@ namespace SoldeVan.Views.Vodafone
 
             // If no licence is saved yet, the code issued for the Vodafone application is used
             // when one exists. Otherwise the saved value is shown, even if it is empty.
-            if (string.IsNullOrEmpty(Ayarlar.VodafoneLisans) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == ConfigurationObjects.MARKETPLACE_VODAFONE_KODU))
-                txtVdLisans.Text = SoldeVan.BL.Statik.UygulamaKodlar.FirstOrDefault(x => x.ApplicationCode == ConfigurationObjects.MARKETPLACE_VODAFONE_KODU).LicenceCode;
+            if (string.IsNullOrEmpty(Ayarlar.VodafoneLisans) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(x => x.ApplicationCode == Statik.Dil[tlKey.MARKETPLACE_VODAFONE_KODU]))
+                txtVdLisans.Text = SoldeVan.BL.Statik.UygulamaKodlar.FirstOrDefault(x => x.ApplicationCode == Statik.Dil[tlKey.MARKETPLACE_VODAFONE_KODU]).LicenceCode;
             else
                 txtVdLisans.Text = Ayarlar.VodafoneLisans;
 
             // The integration id is cached in Statik.EntegrasyonParameters. It is added only when
             // the service returns a non-empty id, so an empty answer means the service is asked
             // again on the next refresh.
-            if (!Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == ConfigurationObjects.MARKETPLACE_VODAFONE_KODU && x.TabloAlan == ConfigurationObjects.MARKETPLACE_TABLO_ENTEGRASYON && x.AlanDeger == ConfigurationObjects.MARKETPLACE_ENTEGRASYON_VODAFONE))
+            if (!Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.Dil[tlKey.MARKETPLACE_VODAFONE_KODU] && x.TabloAlan == Statik.Dil[tlKey.MARKETPLACE_TABLO_ENTEGRASYON] && x.AlanDeger == Statik.Dil[tlKey.MARKETPLACE_ENTEGRASYON_VODAFONE]))
             {
-                var searchEntegrasyonModel = new Entegrasyon { EntegrasyonKodu = ConfigurationObjects.MARKETPLACE_VODAFONE_KODU, TabloAlan = ConfigurationObjects.MARKETPLACE_TABLO_ENTEGRASYON, AlanDeger = ConfigurationObjects.MARKETPLACE_ENTEGRASYON_VODAFONE, Tanim = ConfigurationObjects.MARKETPLACE_ENTEGRASYON_VODAFONE };
+                var searchEntegrasyonModel = new Entegrasyon { EntegrasyonKodu = Statik.Dil[tlKey.MARKETPLACE_VODAFONE_KODU], TabloAlan = Statik.Dil[tlKey.MARKETPLACE_TABLO_ENTEGRASYON], AlanDeger = Statik.Dil[tlKey.MARKETPLACE_ENTEGRASYON_VODAFONE], Tanim = Statik.Dil[tlKey.MARKETPLACE_ENTEGRASYON_VODAFONE] };
                 entegrasyonId = CalderelServis.SelectEntegrasyonId(searchEntegrasyonModel);
                 if (!string.IsNullOrEmpty(entegrasyonId))
                 {
@@ -125,7 +125,7 @@ namespace SoldeVan.Views.Vodafone
                 }
             }
             else
-                entegrasyonId = Statik.EntegrasyonParameters.Where(x => x.EntegrasyonKodu == ConfigurationObjects.MARKETPLACE_VODAFONE_KODU && x.TabloAlan == ConfigurationObjects.MARKETPLACE_TABLO_ENTEGRASYON && x.AlanDeger == ConfigurationObjects.MARKETPLACE_ENTEGRASYON_VODAFONE).SingleOrDefault().Deger;
+                entegrasyonId = Statik.EntegrasyonParameters.Where(x => x.EntegrasyonKodu == Statik.Dil[tlKey.MARKETPLACE_VODAFONE_KODU] && x.TabloAlan == Statik.Dil[tlKey.MARKETPLACE_TABLO_ENTEGRASYON] && x.AlanDeger == Statik.Dil[tlKey.MARKETPLACE_ENTEGRASYON_VODAFONE]).SingleOrDefault().Deger;
 
             txtUsername.Text = Ayarlar.VodafoneUsername;
             txtPassword.Text = Ayarlar.VodafonePassword;
@@ -297,8 +297,8 @@ namespace SoldeVan.Views.Vodafone
 
             // The integration id is written only when none is cached yet. After that, RefreshUI
             // keeps the stock code transfer type locked to the stored id.
-            if (!Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == ConfigurationObjects.MARKETPLACE_VODAFONE_KODU && x.TabloAlan == ConfigurationObjects.MARKETPLACE_TABLO_ENTEGRASYON && x.AlanDeger == ConfigurationObjects.MARKETPLACE_ENTEGRASYON_VODAFONE))
-                CalderelServis.SaveEntegrasyonId(new Entegrasyon { EntegrasyonKodu = ConfigurationObjects.MARKETPLACE_VODAFONE_KODU, TabloAlan = ConfigurationObjects.MARKETPLACE_TABLO_ENTEGRASYON, AlanDeger = ConfigurationObjects.MARKETPLACE_ENTEGRASYON_VODAFONE, Tanim = ConfigurationObjects.MARKETPLACE_ENTEGRASYON_VODAFONE, Deger = Ayarlar.VodafoneStokKoduAktarimTuru.ToString() });
+            if (!Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.Dil[tlKey.MARKETPLACE_VODAFONE_KODU] && x.TabloAlan == Statik.Dil[tlKey.MARKETPLACE_TABLO_ENTEGRASYON] && x.AlanDeger == Statik.Dil[tlKey.MARKETPLACE_ENTEGRASYON_VODAFONE]))
+                CalderelServis.SaveEntegrasyonId(new Entegrasyon { EntegrasyonKodu = Statik.Dil[tlKey.MARKETPLACE_VODAFONE_KODU], TabloAlan = Statik.Dil[tlKey.MARKETPLACE_TABLO_ENTEGRASYON], AlanDeger = Statik.Dil[tlKey.MARKETPLACE_ENTEGRASYON_VODAFONE], Tanim = Statik.Dil[tlKey.MARKETPLACE_ENTEGRASYON_VODAFONE], Deger = Ayarlar.VodafoneStokKoduAktarimTuru.ToString() });
 
             Ayarlar.VodafoneVariantCode = Convert.ToInt32(cmbVariantCode.SelectedValue);
 
@@ -427,7 +427,7 @@ namespace SoldeVan.Views.Vodafone
 
         private void SetHelpButtonStatus()
         {
-            var helpDocumentModels = SoldeVan.BL.Statik.GetHelpDocumentList(ConfigurationObjects.MARKETPLACE_VODAFONE_KODU);
+            var helpDocumentModels = SoldeVan.BL.Statik.GetHelpDocumentList(Statik.Dil[tlKey.MARKETPLACE_VODAFONE_KODU]);
 
             if (helpDocumentModels != null)
             {

@@ -1,0 +1,28 @@
+using System;
+using System.Linq;
+using MarketPlace.Model;
+using SoldeVan.BL;
+
+namespace SoldeVan
+{
+    public partial class AmazonHelperDE
+    {
+        /// <summary>The variant list fields whose mapping the product type data reads.</summary>
+        internal enum Propertys
+        {
+            Variant_List_Author, Variant_List_BeautyWarning, Variant_List_Binding, Variant_List_BraBandSize, Variant_List_Color, Variant_List_Department38, Variant_List_FoodFlavour, Variant_List_FoodForm, Variant_List_FoodSize, Variant_List_FoodWeight, Variant_List_FrameMaterialType, Variant_List_InnerMaterial, Variant_List_IsAdultProduct, Variant_List_ItemLengthDescription, Variant_List_LeatherType, Variant_List_LensMaterialType, Variant_List_MaterialComposition, Variant_List_MaterialType, Variant_List_OccasionAndLifestyle, Variant_List_OuterMaterial, Variant_List_PolarizationType256, Variant_List_Season, Variant_List_ShoeClosureType, Variant_List_ShoeCollectionName, Variant_List_Size, Variant_List_SpecialFeature, Variant_List_StyleName, Variant_List_TargetGender, Variant_List_Unit
+        }
+
+        /// <summary>
+        /// The mapping key of each field of Propertys, by its value: the field's name after the
+        /// list prefix (GetEslestirmeDegeri also tries a key without its digits).
+        /// </summary>
+        internal static class CalderelScriptRenameClass
+        {
+            internal static readonly string[] alanlar = Enum.GetNames(typeof(Propertys)).Select(n => n.Substring("Variant_List_".Length)).ToArray();
+        }
+
+        /// <summary>The mapped value of one field, under the name the product type data calls it.</summary>
+        string GetCalderelSecenek(EslestirmeAraclari eslestirmeAraclari, string eslestirmeDegeri, CalderelAlanTipleri calderelTipi, AmazonClasses.VaryantGruplari varyantGrubu) => GetEslestirmeDegeri(eslestirmeAraclari, eslestirmeDegeri, calderelTipi, varyantGrubu);
+    }
+}
