@@ -194,7 +194,7 @@ namespace SoldeVan {
             /// Holds the order and its items as MWS Orders library objects, alongside the local ID
             /// and transfer flags.
             /// </summary>
-            public Order DataOrderList { get; set; }
+            public MarketplaceWebServiceOrders.Model.Order DataOrderList { get; set; }
 
             public List<OrderItem> DataOrderItem { get; set; }
             public bool Aktarildi { get; set; }

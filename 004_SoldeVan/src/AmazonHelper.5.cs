@@ -131,7 +131,7 @@ public partial class AmazonHelper
             });
         }
 
-        new UrunAktarimLog().AktarimLogKaydet(result);
+        new BLRaporlama().UrunStokFiyatAktarimLog(result);
 
         return result;
     }
@@ -213,7 +213,7 @@ public partial class AmazonHelper
                                 EslestirmeID = EslestirmeID,
                                 EksiStokAdet = ayar.AZEksiStokAdedi
                             };
-                            new UrunAktarimLog().AktarimLogKaydet(SonucModel2);
+                            new BLRaporlama().UrunStokFiyatAktarimLog(SonucModel2);
                             // A variation whose barcode could not be derived is logged on its own
                             // and left out of the local product list, while the other variations
                             // still go ahead.

@@ -197,4 +197,57 @@ namespace SoldeVan.Tests
             }
         }
     }
+    /// <summary>
+    /// Modanisa's listing refresh: the product list is read page by page from the address the
+    /// class holds (ApiLink, pointed here at a listener of the test's own on 127.0.0.1) with the
+    /// saved user's basic authentication, and each variant is stored as a marketplace product.
+    /// </summary>
+    public class ModanisaRequestTests
+    {
+        static ModanisaRequestTests()
+        {
+            // Before DBIslemleri is first used, so its database is created in this folder.
+            Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanModanisaTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        }
+
+        [Fact]
+        public async Task ModanisaProductRefreshReadsListWithBasicAuthAndStoresVariants()
+        {
+            Statik.Ayarlar = new BLAyar { ModanisaUserName = "satici", ModanisaPassword = "sifre" };
+            var istekler = new List<(string Yol, string Sorgu, string Yetki)>();
+            var tcp = new TcpListener(IPAddress.Loopback, 0);
+            tcp.Start();
+            string adres = $"http://127.0.0.1:{((IPEndPoint)tcp.LocalEndpoint).Port}/";
+            tcp.Stop();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(adres);
+                listener.Start();
+                var sunucu = Task.Run(async () =>
+                {
+                    var ctx = await listener.GetContextAsync();
+                    istekler.Add((ctx.Request.Url.AbsolutePath, ctx.Request.Url.Query, ctx.Request.Headers["Authorization"]));
+                    byte[] cevap = Encoding.UTF8.GetBytes("{\"data\":{\"products\":[{\"product_id\":\"3\",\"mdns_product_id\":\"M3\",\"variants\":[{\"variant_id\":\"7\",\"mdns_variant_id\":\"MV7\",\"barcode\":\"B7\",\"quantity\":5}]}],\"pagination\":{\"total_page\":1}}}");
+                    ctx.Response.ContentType = "application/json";
+                    ctx.Response.OutputStream.Write(cevap, 0, cevap.Length);
+                    ctx.Response.Close();
+                });
+
+                var modanisa = new Modanisa { ApiLink = adres + "api/" };
+                await Task.Run(() => modanisa.LocalDbUrunGuncelle());
+                await sunucu;
+            }
+
+            var istek = istekler.Single();
+            Assert.Equal("/api/products", istek.Yol);
+            Assert.Contains("page=1", istek.Sorgu);
+            Assert.Equal("Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("satici:sifre")), istek.Yetki);
+            var kayit = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Modanisa }).Single();
+            Assert.Equal("3", kayit.PlatformUrunID);
+            Assert.Equal("B7", kayit.PlatformBarkod);
+            Assert.Equal("MV7", kayit.PlatformStokKod);
+            Assert.Equal(5d, kayit.PlatformStokAdet);
+            Assert.Equal(7, kayit.UrunID);
+        }
+    }
 }

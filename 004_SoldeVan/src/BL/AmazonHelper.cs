@@ -107,7 +107,7 @@ namespace SoldeVan.BL
                         // incremented, so skipped items leave gaps in the MessageIDs.
                         if (campaignProducts.Where(cp => cp.ProductId == varyant.ID && cp.IsCampaign == true).Count() > 0 && !isCampaign)
                         {
-                            DBLocal.SetUrunAktarimLog(new UrunAktarimLogModel
+                            new BLRaporlama().UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                             {
                                 UrunID = varyant.ID,
                                 UrunKartiID = varyant.UrunKartiID,
@@ -375,7 +375,7 @@ namespace SoldeVan.BL
                 Aktarimlar.AddRange(LogsFiyat);
                 // Stock and price logs are saved together in one call, after both feeds have been
                 // sent.
-                DBLocal.SetUrunAktarimLog(Aktarimlar);
+                new BLRaporlama().UrunStokFiyatAktarimLog(Aktarimlar);
                 // The completion status always reports 100%, stamped with the local end time.
                 ProductStatusReport durum2 = new ProductStatusReport { Platform = EntegrasyonTipi.Amazon, DoProccess = LangKeys.AmazonTransferEnded + DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss"), DoPercent = 100 };
                 SoldeVan.BL.Statik.SetProductTransferStatus(durum2);

@@ -8,11 +8,23 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using ProductData = SoldeVan.BL.Trendyol.UrunSayfasi;
 
 namespace SoldeVan.BL
 {
     partial class AmazonUrunAktarim : BLUrunAktarim
     {
+        // The supplier product list is read from the Trendyol account, as the Trendyol class reads it.
+        long SupplierID => Statik.GetAyarlar().TYSupplierID;
+        string Username => Statik.GetAyarlar().TYUsername;
+        string Password => Statik.GetAyarlar().TYPassword;
+
+        /// <summary>The text a custom-field marker of a default value stands for.</summary>
+        class OzelSecenekler
+        {
+            public string ExpressDeger { get; set; }
+        }
+
         /// <summary>
         /// Resolves the value to send for one marketplace category attribute. The mapping is the
         /// given option when one is passed, otherwise the first saved mapping whose field type and
@@ -456,7 +468,7 @@ namespace SoldeVan.BL
                     }
                 }
 
-                ResultLog.AddResultData(new ResultLog.ResultData()
+                Statik.LogKaydet(new Log()
                 {
                     Code = "0ed530717db243bdb1c71c7bf03a43fd",
                     Message = "Trendyol Post Request [http.ReponseMessage]" + response + Environment.NewLine + we.Message,

@@ -646,7 +646,7 @@ namespace SoldeVan.BL.AmazonApi
             }
 
             Timer.Stop();
-            ErrorLog.ConsoleMessage(new ErrorLog.ProcessLogEntry { Code = "", Message = "GetApiOrders Tamamlandı : " + packageList.Count.ToString(), SureSaniye = (long)Timer.Elapsed.TotalSeconds });
+            Statik.SqlKayitEkle(new IslemKaydiModel { Code = "", Message = "GetApiOrders Tamamlandı : " + packageList.Count.ToString(), SureSaniye = (long)Timer.Elapsed.TotalSeconds });
 
             return packageList;
         }
@@ -739,7 +739,7 @@ namespace SoldeVan.BL.AmazonApi
             }
             Timer.Stop();
 
-            ErrorLog.ConsoleMessage(new ErrorLog.ProcessLogEntry { Code = "", Message = "GetApiOrders Tamamlandı : " + amazonOrderList.Count.ToString(), SureSaniye = (long)Timer.Elapsed.TotalSeconds });
+            Statik.SqlKayitEkle(new IslemKaydiModel { Code = "", Message = "GetApiOrders Tamamlandı : " + amazonOrderList.Count.ToString(), SureSaniye = (long)Timer.Elapsed.TotalSeconds });
 
 
             return amazonOrderList;
@@ -1213,11 +1213,11 @@ namespace SoldeVan.BL.AmazonApi
                                                         {
                                                             // An empty barcode or SKU means no lookup and no
                                                             // error record.
-                                                            urundurumu = barkod == "" ? null : DBLocal.SelectAmazonUrunler(p.ID, pBarkod: barkod).FirstOrDefault();
+                                                            urundurumu = barkod == "" ? null : DBLocal.SelectAmazonUrunler(p.ID, barkod: barkod).FirstOrDefault();
                                                         }
                                                         else if ((_tip == EntegrasyonTipi.Amazon && ayar.AZBarkodaGoreAktar == 2) || (_tip == EntegrasyonTipi.Amazon_DE && ayar.AmazonDEAyar.BarkodaGoreAktar == 2))
                                                         {
-                                                            urundurumu = barkod == "" ? null : DBLocal.SelectAmazonUrunler(p.ID, sku: barkod).FirstOrDefault();
+                                                            urundurumu = barkod == "" ? null : DBLocal.SelectAmazonUrunler(p.ID, stokKodu: barkod).FirstOrDefault();
                                                         }
                                                         else
                                                         {
@@ -1227,7 +1227,7 @@ namespace SoldeVan.BL.AmazonApi
                                                             // has to be numeric or the conversion below throws.
                                                             if (barkod.Contains("_")) barkod = barkod.Split('_').Length == 2 ? barkod.Split('_')[1] : "-1";
                                                             if (barkod == "0") barkod = "-1";
-                                                            urundurumu = barkod == "-1" ? null : DBLocal.SelectAmazonUrunler(p.ID, ID: Convert.ToInt32(barkod)).FirstOrDefault();
+                                                            urundurumu = barkod == "-1" ? null : DBLocal.SelectAmazonUrunler(p.ID, UrunID: Convert.ToInt32(barkod)).FirstOrDefault();
                                                         }
 
                                                         if (urundurumu != null)

@@ -131,9 +131,9 @@ namespace SoldeVan.Views.Radium
                     // Convert.ToDateTime.
                     string sDate = !string.IsNullOrEmpty(this.datepostalatarih.Text) ? Convert.ToDateTime(this.datepostalatarih.Text).ToString(SoldeVan.BL.Helper.Lang(49759)) : DateTime.Now.AddDays(-15.0).ToString(SoldeVan.BL.Helper.Lang(49759));
                     endDate = !string.IsNullOrEmpty(this.datepostalabittarih.Text) ? Convert.ToDateTime(this.datepostalabittarih.Text).ToString(SoldeVan.BL.Helper.Lang(49759)) : DateTime.Now.AddDays(15.0).ToString(SoldeVan.BL.Helper.Lang(49759));
-                    TrendyolIadeServisi trendyolIadeServisi = new TrendyolIadeServisi();
-                    TrendyolIadeServisi.IadeTalepCevap cevap = new TrendyolIadeServisi.IadeTalepCevap();
-                    cevap = trendyolIadeServisi.IadeTalepleriGetir(TrendyolIadeServisi.TarihToTimestamp(Convert.ToDateTime(sDate)), TrendyolIadeServisi.TarihToTimestamp(Convert.ToDateTime(endDate)), "", "");
+                    HepsiBuradaModels trendyolIadeServisi = new HepsiBuradaModels();
+                    HepsiBuradaModels.HBIadeTalebi cevap = new HepsiBuradaModels.HBIadeTalebi();
+                    cevap = trendyolIadeServisi.IadeTaleplerinitGetir(HepsiBuradaModels.ToUnixTime(Convert.ToDateTime(sDate)), HepsiBuradaModels.ToUnixTime(Convert.ToDateTime(endDate)), "", "");
                     // Only a null content is reported as empty; an empty but non-null content
                     // gives an empty grid with no message.
                     if (cevap.content == null)
@@ -142,9 +142,9 @@ namespace SoldeVan.Views.Radium
                     }
                     else
                     {
-                        foreach (TrendyolIadeServisi.IadeTalebi content in cevap.content)
+                        foreach (HepsiBuradaModels.HBIadeTalep content in cevap.content)
                         {
-                            TrendyolIadeServisi.IadeTalebi item = content;
+                            HepsiBuradaModels.HBIadeTalep item = content;
                             IadeSiparisModel iadeSiparisModel = new IadeSiparisModel();
                             // The claim number takes a different prefix per source, which keeps
                             // numbers from the three sources apart in the exported data.
@@ -157,10 +157,10 @@ namespace SoldeVan.Views.Radium
                             IadeSiparisModel iadeSiparisModel2 = iadeSiparisModel;
                             // endDate is reused here as a scratch variable for the formatted claim
                             // date, after the request has already used it as the range end.
-                            endDate = TrendyolIadeServisi.TimestampToTarih(item.claimDate).ToString(SoldeVan.BL.Helper.Lang(49907)) + SoldeVan.BL.Helper.Lang(49928) + TrendyolIadeServisi.TimestampToTarih(item.claimDate).ToString(SoldeVan.BL.Helper.Lang(49931)) + SoldeVan.BL.Helper.Lang(49948);
+                            endDate = HepsiBuradaModels.FromUnixTime(item.claimDate).ToString(SoldeVan.BL.Helper.Lang(49907)) + SoldeVan.BL.Helper.Lang(49928) + HepsiBuradaModels.FromUnixTime(item.claimDate).ToString(SoldeVan.BL.Helper.Lang(49931)) + SoldeVan.BL.Helper.Lang(49948);
                             iadeSiparisModel2.claimDate = endDate;
                             IadeSiparisModel iadeSiparisModel3 = iadeSiparisModel;
-                            endDate = TrendyolIadeServisi.TimestampToTarih(item.orderDate).ToString(SoldeVan.BL.Helper.Lang(49907)) + SoldeVan.BL.Helper.Lang(49928) + TrendyolIadeServisi.TimestampToTarih(item.orderDate).ToString(SoldeVan.BL.Helper.Lang(49931)) + SoldeVan.BL.Helper.Lang(49948);
+                            endDate = HepsiBuradaModels.FromUnixTime(item.orderDate).ToString(SoldeVan.BL.Helper.Lang(49907)) + SoldeVan.BL.Helper.Lang(49928) + HepsiBuradaModels.FromUnixTime(item.orderDate).ToString(SoldeVan.BL.Helper.Lang(49931)) + SoldeVan.BL.Helper.Lang(49948);
                             iadeSiparisModel3.orderDate = endDate;
                             // lines is a new empty list, so the loop below never runs and every
                             // claim from this source is listed with no lines.

@@ -87,14 +87,44 @@ namespace MarketPlace.Model.TrendyolGOModels.Response
 
     public class Order
     {
+        public long id { get; set; }
         public string orderNumber { get; set; }
+        /// <summary>Unix milliseconds.</summary>
+        public long orderDate { get; set; }
+        public OrderCustomer customer { get; set; }
+        public OrderAddress address { get; set; }
+        /// <summary>Null when the order is billed to the delivery address.</summary>
+        public OrderAddress invoiceAddress { get; set; }
         public List<OrderLine> lines { get; set; }
+    }
+
+    public class OrderCustomer
+    {
+        public string email { get; set; }
+    }
+
+    /// <summary>A delivery or invoice address of an order.</summary>
+    public class OrderAddress
+    {
+        public string firstName { get; set; }
+        public string lastName { get; set; }
+        public string company { get; set; }
+        public string fullAddress { get; set; }
+        public string city { get; set; }
+        public string district { get; set; }
+        public string postalCode { get; set; }
+        public string phone { get; set; }
+        public string taxNumber { get; set; }
+        public string taxOffice { get; set; }
     }
 
     public class OrderLine
     {
         public long id { get; set; }
         public string barcode { get; set; }
+        public string merchantSku { get; set; }
+        public string productName { get; set; }
+        public double price { get; set; }
         public long salesCampaignId { get; set; }
         public List<OrderLineItem> items { get; set; }
     }
