@@ -69,6 +69,7 @@ namespace SoldeVan {
             public bool Hazir { get; set; }
             public string MainCategoryName { get; set; }
             public string SubCategoryName { get; set; }
+            [Newtonsoft.Json.JsonIgnore] public string SubCategory => SubCategoryName;
             public bool IsMainCategory { get; set; }
         }
 
@@ -92,6 +93,10 @@ namespace SoldeVan {
         {
             public int Adet { get; set; }
             public string Barkod { get; set; }
+            /// <summary>Set on the duplicated stock-code list; read there as the SKU.</summary>
+            public string StokKodu { get; set; }
+            [Newtonsoft.Json.JsonIgnore] public string Barcode => Barkod;
+            [Newtonsoft.Json.JsonIgnore] public string ProductSKU => StokKodu;
         }
 
         public class AmazonFeedProcessingReport
@@ -136,6 +141,8 @@ namespace SoldeVan {
         {
             public string _Key { get; set; }
             public string _Value { get; set; }
+            // The exemption lists are matched by the saved value.
+            [Newtonsoft.Json.JsonIgnore] public string SelectedValue => _Value;
         }
 
         /// <summary>

@@ -444,7 +444,7 @@ public partial class AmazonHelperDE
         // non-null for the Contains stages.
         countryList = JsonConvert.DeserializeObject<List<country>>(json);
         country _country = null;
-        _country = countryList.Where<country>((r => string.Equals(r.name, ulkeAdi, StringComparison.Ordinal))).FirstOrDefault<country>() ?? countryList.Where<country>((r => r.name.ToLower().Contains(ulkeAdi.ToLower()))).FirstOrDefault<country>() ?? countryList.Where<country>((r => r.country_code.ToLower().Contains(ulkeAdi.ToLower()))).FirstOrDefault<country>();
+        _country = countryList.Where<country>((r => string.Equals(r.country_name, ulkeAdi, StringComparison.Ordinal))).FirstOrDefault<country>() ?? countryList.Where<country>((r => r.country_name.ToLower().Contains(ulkeAdi.ToLower()))).FirstOrDefault<country>() ?? countryList.Where<country>((r => r.country_code.ToLower().Contains(ulkeAdi.ToLower()))).FirstOrDefault<country>();
         if (_country != null)
         {
             str = _country.country_code;

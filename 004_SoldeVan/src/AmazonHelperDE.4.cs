@@ -7,6 +7,7 @@ using MarketPlace.Amazon;
 using MarketPlace.Model;
 using MarketPlace.Calderel;
 using Urun = MarketPlace.Calderel.Urun;
+using ComboboxPairsLists = SoldeVan.BL.AmazonBarkodMuafiyeti;
 using MarketPlace.Tools;
 using SoldeVan.BL;
 

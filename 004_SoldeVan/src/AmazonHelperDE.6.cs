@@ -9,6 +9,7 @@ using static SoldeVan.AmazonClasses;
 using MarketPlace.Model;
 using MarketPlace.Model.CampaignModels;
 using MarketPlace.Tools;
+using Platform = MarketPlace.Model.EntegrasyonTipi;
 
 namespace SoldeVan
 {

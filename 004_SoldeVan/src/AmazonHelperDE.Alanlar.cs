@@ -22,6 +22,15 @@ namespace SoldeVan
             internal static readonly string[] alanlar = Enum.GetNames(typeof(Propertys)).Select(n => n.Substring("Variant_List_".Length)).ToArray();
         }
 
+        /// <summary>The brand to send, under the name the product list calls it.</summary>
+        string formatele(MarketPlace.Calderel.Urun.UrunKarti urun, BLAyar ayarlar) => MarkaGoreAyarla(urun, ayarlar);
+
+        /// <summary>This class's selling-partner client, under the name the category lookups call it.</summary>
+        SoldeVan.BL.AmazonApi.AmazonApi AmazonHelper => amazonApi;
+
+        /// <summary>A transfer log entry, handed on to the program's log.</summary>
+        void AktarimLogKaydet(UrunAktarimLogModel log) => new BLRaporlama().UrunStokFiyatAktarimLog(log);
+
         /// <summary>The mapped value of one field, under the name the product type data calls it.</summary>
         string GetCalderelSecenek(EslestirmeAraclari eslestirmeAraclari, string eslestirmeDegeri, CalderelAlanTipleri calderelTipi, AmazonClasses.VaryantGruplari varyantGrubu) => GetEslestirmeDegeri(eslestirmeAraclari, eslestirmeDegeri, calderelTipi, varyantGrubu);
     }

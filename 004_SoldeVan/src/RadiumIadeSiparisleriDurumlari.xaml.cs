@@ -15,7 +15,6 @@ using Microsoft.Win32;
 using System.ServiceModel.Description;
 using System.Data.OleDb;
 using Newtonsoft.Json.Linq;
-using static SoldeVan.BL.TrendyolIade;
 
 namespace SoldeVan
 {
@@ -75,9 +74,9 @@ namespace SoldeVan
 
                         else if (iade.claimNumber.StartsWith("20.TY."))
                         {
-                            var accept = new TrendyolReturnAcceptRequest();
+                            var accept = new A.cff98145fb9fc6e8d91c9108bb3ceda00.ClaimApproveRequest { claimLineItemIdList = new System.Collections.Generic.List<string>() };
 
-                            var _ty = new TrendyolIade();
+                            var _ty = new A.cff98145fb9fc6e8d91c9108bb3ceda00();
 
 
                             // The Trendyol claim is looked up by its number with the "20.TY."

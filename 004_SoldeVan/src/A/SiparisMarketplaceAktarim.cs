@@ -6,6 +6,8 @@ using MarketPlace.Calderel.Custom;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using MarketPlace.Tools;
 using SoldeVan;
+using BL = SoldeVan.BL;
+using static SoldeVan.BL.CalderelOrder;
 
 namespace A
 {

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SoldeVan.BL;
+using Attribute = A.c158835e6c412c1986d6c2670e59342b4.c8306b7f662f8950aaf8f08b074737d10;
 
 namespace A
 {

@@ -139,6 +139,30 @@ WHERE ID = @ID";
         }
 
         /// <summary>
+        /// Saves a mapping the category screen built. A new mapping (ID 0) for a shop category
+        /// that already has one of this type (and HepsiGlobal marketplace) is not saved and gives
+        /// Yes; a saved mapping gives None.
+        /// </summary>
+        public static System.Windows.MessageBoxResult EslestirmeKaydet(BLEslestirme p)
+        {
+            if (p.ID <= 0)
+            {
+                using (var cn = new SQLiteConnection(ConnectionString))
+                using (var cmd = new SQLiteCommand("SELECT COUNT(*) FROM eslestirme WHERE Tip = @Tip AND CalderelKategoriID = @CalderelKategoriID AND IFNULL(HepsiGlobalMarketplaceID, 0) = @HepsiGlobalMarketplaceID", cn))
+                {
+                    cmd.Parameters.AddWithValue("@Tip", (int)p.Tip);
+                    cmd.Parameters.AddWithValue("@CalderelKategoriID", p.CalderelKategoriID);
+                    cmd.Parameters.AddWithValue("@HepsiGlobalMarketplaceID", p.HepsiGlobalMarketplaceID);
+                    cn.Open();
+                    if (Convert.ToInt32(cmd.ExecuteScalar()) > 0)
+                        return System.Windows.MessageBoxResult.Yes;
+                }
+            }
+            EslestirmeUpsert(p);
+            return System.Windows.MessageBoxResult.None;
+        }
+
+        /// <summary>
         /// Writes OmniDefDeger and OmniTanim to every pairing of the given platform type and shop
         /// category, so more than one row can change.
         /// </summary>

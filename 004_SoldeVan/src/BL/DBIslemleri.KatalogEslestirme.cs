@@ -103,6 +103,80 @@ namespace SoldeVan.BL
                 return liste;
             }
 
+            /// <summary>Adds the given catalog rows (one transaction).</summary>
+            public static void Ekle(List<BLKatalogEslestirme> liste)
+            {
+                Yaz(liste, @"INSERT INTO Katalog (PlatformTipi, UrunKartiID, UrunID, UrunAdi, Barkod, StokKodu, Marka, PlatformUrunID, PlatformKatalogID, PlatformKategoriID, EslestirmeID, EklemeTarih, DuzenlemeTarih)
+VALUES (@PlatformTipi, @UrunKartiID, @UrunID, @UrunAdi, @Barkod, @StokKodu, @Marka, @PlatformUrunID, @PlatformKatalogID, @PlatformKategoriID, @EslestirmeID, @Tarih, @Tarih)");
+            }
+
+            /// <summary>Overwrites the given catalog rows by ID; EklemeTarih stays.</summary>
+            public static void Update(List<BLKatalogEslestirme> liste)
+            {
+                Yaz(liste, @"UPDATE Katalog SET PlatformTipi=@PlatformTipi, UrunKartiID=@UrunKartiID, UrunID=@UrunID, UrunAdi=@UrunAdi, Barkod=@Barkod, StokKodu=@StokKodu, Marka=@Marka,
+PlatformUrunID=@PlatformUrunID, PlatformKatalogID=@PlatformKatalogID, PlatformKategoriID=@PlatformKategoriID, EslestirmeID=@EslestirmeID, DuzenlemeTarih=@Tarih WHERE ID=@ID");
+            }
+
+            private static void Yaz(List<BLKatalogEslestirme> liste, string sql)
+            {
+                using (SQLiteConnection cnn = new SQLiteConnection(ConnectionString))
+                {
+                    cnn.Open();
+                    using (var transaction = cnn.BeginTransaction())
+                    using (SQLiteCommand cmd = new SQLiteCommand(sql, cnn, transaction))
+                    {
+                        foreach (var k in liste)
+                        {
+                            cmd.Parameters.Clear();
+                            cmd.Parameters.AddWithValue("ID", k.ID);
+                            cmd.Parameters.AddWithValue("PlatformTipi", (int)k.PlatformTipi);
+                            cmd.Parameters.AddWithValue("UrunKartiID", k.UrunKartiID);
+                            cmd.Parameters.AddWithValue("UrunID", k.UrunID);
+                            cmd.Parameters.AddWithValue("UrunAdi", k.UrunAdi ?? "");
+                            cmd.Parameters.AddWithValue("Barkod", k.Barkod ?? "");
+                            cmd.Parameters.AddWithValue("StokKodu", k.StokKodu ?? "");
+                            cmd.Parameters.AddWithValue("Marka", k.Marka ?? "");
+                            cmd.Parameters.AddWithValue("PlatformUrunID", k.PlatformUrunID ?? "");
+                            cmd.Parameters.AddWithValue("PlatformKatalogID", k.PlatformKatalogID ?? "");
+                            cmd.Parameters.AddWithValue("PlatformKategoriID", k.PlatformKategoriID ?? "");
+                            cmd.Parameters.AddWithValue("EslestirmeID", k.EslestirmeID);
+                            cmd.Parameters.AddWithValue("Tarih", DateTime.Now);
+                            cmd.ExecuteNonQuery();
+                        }
+                        transaction.Commit();
+                    }
+                }
+            }
+
+            /// <summary>Deletes one catalog row by its ID.</summary>
+            public static void Delete(int id)
+            {
+                Calistir("DELETE FROM Katalog WHERE ID=@ID", 0, id);
+            }
+
+            /// <summary>
+            /// Clears the marketplace side (catalog and product ids) of every row of a mapping
+            /// (eslestirmeID above 0) or of the one row with the given ID.
+            /// </summary>
+            public static void EslestirmeTemizle(int eslestirmeID, int id)
+            {
+                Calistir("UPDATE Katalog SET PlatformKatalogID='', PlatformUrunID='', DuzenlemeTarih=@Tarih WHERE "
+                    + (eslestirmeID > 0 ? "EslestirmeID=@EslestirmeID" : "ID=@ID"), eslestirmeID, id);
+            }
+
+            private static void Calistir(string sql, int eslestirmeID, int id)
+            {
+                using (SQLiteConnection cnn = new SQLiteConnection(ConnectionString))
+                using (SQLiteCommand cmd = new SQLiteCommand(sql, cnn))
+                {
+                    cmd.Parameters.AddWithValue("EslestirmeID", eslestirmeID);
+                    cmd.Parameters.AddWithValue("ID", id);
+                    cmd.Parameters.AddWithValue("Tarih", DateTime.Now);
+                    cnn.Open();
+                    cmd.ExecuteNonQuery();
+                }
+            }
+
         }
     }
 

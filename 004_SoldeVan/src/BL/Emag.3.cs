@@ -9,6 +9,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Text;
+using MarketPlace.Tools;
 using WebResponse = MarketPlace.Model.WebResponse;
 
 namespace SoldeVan.BL

@@ -170,14 +170,14 @@ namespace SoldeVan.BL
         /// Returns 0 for null, empty or unparseable text, so 0 cannot be told apart from a failed
         /// parse.
         /// </summary>
-        public static int ToInt(string deger)
+        public static int ToInt(this string deger)
         {
             int b = 0;
             bool b2 = Int32.TryParse(deger, out b);
 
             return b;
         }
-        public static long ToLong(string deger)
+        public static long ToLong(this string deger)
         {
             long b = 0;
             bool b2 = Int64.TryParse(deger, out b);

@@ -36,6 +36,16 @@ namespace SoldeVan.BL
         public string message { get => _message; set => _message = value; }
         public int code { get => _code; set => _code = value; }
         public HopiShopUrunEklemeResponseParameter parameters { get => _parameters; set => _parameters = value; }
+        public HopiShopUrunEklemeHata errors { get; set; }
+    }
+
+    /// <summary>
+    /// The error part of a rejected request: its batch and message, copied onto the log rows.
+    /// </summary>
+    public class HopiShopUrunEklemeHata
+    {
+        public string batch_id { get; set; }
+        public string message { get; set; }
     }
 
     public class HopiShopUrunEklemeResponseParameter

@@ -42,6 +42,18 @@ namespace SoldeVan.BL
             return Gonder<List<HelpSubjectModel>>("api/HelpSubject?type=" + Uri.EscapeDataString(pazaryeri ?? ""), Method.GET, null);
         }
 
+        /// <summary>The help text of one help button (its code is the button's name); null when not found.</summary>
+        public static HelpDocumentModel HelpDocument_Select(string helpCode)
+        {
+            return Gonder<HelpDocumentModel>("api/HelpDocument?helpCode=" + Uri.EscapeDataString(helpCode ?? ""), Method.GET, null);
+        }
+
+        /// <summary>The help texts of one screen group; null when the service can't be reached.</summary>
+        public static List<HelpDocumentModel> HelpDocument_List(string grup)
+        {
+            return Gonder<List<HelpDocumentModel>>("api/HelpDocument/List?group=" + Uri.EscapeDataString(grup ?? ""), Method.GET, null);
+        }
+
         /// <summary>The store's package: its limit and the marketplaces it may add.</summary>
         public static MarketPlaceKontrolResponseModel LisansKontrol(string alanAdi)
         {

@@ -36,7 +36,7 @@ namespace SoldeVan.BL
             // One SetID per call ties together every log row written in this run.
             var setID = Extends.GetNewGuid();
             List<UrunAktarimLogModel> aktarimLogs = new List<UrunAktarimLogModel>();
-            var model = new UrunAktarimLogIslem();
+            var model = new BLRaporlama();
             List<TeknikDetayOzellik> teknikDetayOzellik = new List<TeknikDetayOzellik>();
             List<TeknikDetayDeger> teknikDetayDeger = new List<TeknikDetayDeger>();
             // Sites at this version or later can be asked for technical detail features and values
@@ -188,7 +188,7 @@ namespace SoldeVan.BL
                                 EslestirmeID = p.ID,
                                 SetID = setID
                             };
-                            model.AddUrunAktarimLog(urunLog);
+                            model.UrunStokFiyatAktarimLog(urunLog);
                             aktarimLogs.Add(urunLog);
                             #endregion
                             continue;
@@ -208,7 +208,7 @@ namespace SoldeVan.BL
                                 // not affect the mapping status set at the end.
                                 if (campaignProducts.Where(x => x.productId == var.ID).Count() > 0)
                                 {
-                                    model.AddUrunAktarimLog(new UrunAktarimLogModel
+                                    model.UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                                     {
                                         UrunID = var.ID,
                                         UrunKartiID = var.UrunKartiID,
@@ -258,7 +258,7 @@ namespace SoldeVan.BL
                                     EslestirmeID = p.ID,
                                     SetID = setID
                                 };
-                                model.AddUrunAktarimLog(urunLog);
+                                model.UrunStokFiyatAktarimLog(urunLog);
                                 aktarimLogs.Add(urunLog);
 
                                 #endregion
@@ -293,7 +293,7 @@ namespace SoldeVan.BL
                                         urunLog.EslestirmeID = p.ID;
                                         urunLog.SetID = setID;
                                         urunLog.EksiStokAdet = Convert.ToDouble(ayarlar.PazaramaAyar.EksiStokAdedi);
-                                        model.AddUrunAktarimLog(urunLog);
+                                        model.UrunStokFiyatAktarimLog(urunLog);
                                         aktarimLogs.Add(urunLog);
                                         aktarilmayacakVarMi = true;
                                         break;
@@ -475,7 +475,7 @@ namespace SoldeVan.BL
                                             SetID = setID,
                                             EksiStokAdet = Convert.ToDouble(ayarlar.PazaramaAyar.EksiStokAdedi)
                                         };
-                                        model.AddUrunAktarimLog(urunLog);
+                                        model.UrunStokFiyatAktarimLog(urunLog);
                                         aktarimLogs.Add(urunLog);
                                         #endregion
                                         // Only this variation is skipped here. The remaining
@@ -688,7 +688,7 @@ namespace SoldeVan.BL
                                             EslestirmeID = p.ID,
                                             SetID = setID
                                         };
-                                        model.AddUrunAktarimLog(urunLog);
+                                        model.UrunStokFiyatAktarimLog(urunLog);
                                         aktarimLogs.Add(urunLog);
                                         #endregion
                                         // Attribute checks run only when the category attributes
@@ -737,7 +737,7 @@ namespace SoldeVan.BL
                                         EslestirmeID = p.ID,
                                         SetID = setID
                                     };
-                                    model.AddUrunAktarimLog(urunLog);
+                                    model.UrunStokFiyatAktarimLog(urunLog);
                                     aktarimLogs.Add(urunLog);
                                     #endregion
                                     continue;
@@ -831,7 +831,7 @@ namespace SoldeVan.BL
                                                     SetID = setID,
                                                     IzlemeID = ""
                                                 };
-                                                model.AddUrunAktarimLog(urunLog);
+                                                model.UrunStokFiyatAktarimLog(urunLog);
                                                 aktarimLogs.Add(urunLog);
 
                                                 // The mapping row is matched by variation ID. An
@@ -894,7 +894,7 @@ namespace SoldeVan.BL
                                                     SetID = setID,
                                                     IzlemeID = result_get_product.data.batchRequestId
                                                 };
-                                                model.AddUrunAktarimLog(urunLog);
+                                                model.UrunStokFiyatAktarimLog(urunLog);
                                                 aktarimLogs.Add(urunLog);
                                                 #endregion
                                             }
@@ -930,7 +930,7 @@ namespace SoldeVan.BL
                                                     SetID = setID,
                                                     IzlemeID = result_get_product.data.batchRequestId
                                                 };
-                                                model.AddUrunAktarimLog(urunLog);
+                                                model.UrunStokFiyatAktarimLog(urunLog);
                                                 aktarimLogs.Add(urunLog);
 
 
@@ -970,7 +970,7 @@ namespace SoldeVan.BL
                                         SetID = setID,
                                         IzlemeID = ""
                                     };
-                                    model.AddUrunAktarimLog(urunLog);
+                                    model.UrunStokFiyatAktarimLog(urunLog);
                                     aktarimLogs.Add(urunLog);
                                     #endregion
                                 }

@@ -105,7 +105,7 @@ namespace SoldeVan.BL
             Statik.SetDurumOtoUrunDurum(EntegrasyonTipi.Pazarama, "Pazarama stok fiyat güncelleme");
 
             List<MaximumProductStockPriceModel> urunFiyatStoklari = new List<MaximumProductStockPriceModel>();
-            Khepri.DataAccess.UrunAktarimLogRepository orm_UrunAktarimLog = new Khepri.DataAccess.UrunAktarimLogRepository();
+            BLRaporlama orm_UrunAktarimLog = new BLRaporlama();
 
             var platformUrunListesi = PlatformUrun.Sec(new PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Pazarama });
             try
@@ -131,7 +131,7 @@ namespace SoldeVan.BL
                         {
                             if (campaignProducts.Where(p => p.ProductCode == urun.StokKodu).Count() > 0 && !isCampaign)
                             {
-                                orm_UrunAktarimLog.Ekle(new UrunAktarimLogModel
+                                orm_UrunAktarimLog.UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                                 {
                                     UrunID = urun.ID,
                                     UrunKartiID = urun.UrunKartiID,
@@ -202,7 +202,7 @@ namespace SoldeVan.BL
                             }
                             catch (Exception)
                             {
-                                orm_UrunAktarimLog.Ekle(new UrunAktarimLogModel
+                                orm_UrunAktarimLog.UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                                 {
                                     UrunID = urun.ID,
                                     UrunKartiID = urun.UrunKartiID,
@@ -418,8 +418,8 @@ namespace SoldeVan.BL
                         // has gathered so far.
                         if (Sonuclar.Count > 0)
                         {
-                            Khepri.DataAccess.UrunAktarimLogRepository orm = new Khepri.DataAccess.UrunAktarimLogRepository();
-                            orm.Ekle(Sonuclar);
+                            BLRaporlama orm = new BLRaporlama();
+                            orm.UrunStokFiyatAktarimLog(Sonuclar);
                             SonucList.AddRange(Sonuclar);
                         }
 

@@ -36,6 +36,10 @@ namespace SoldeVan.BL
         /// </summary>
         private static List<OmniKargoFirmaModel> omniKargoFirmalari = new List<OmniKargoFirmaModel>();
         
+        // The settings and the cached carrier list under the names the order calls use.
+        private BLAyar _BLAyar => ayarlar;
+        private static List<OmniKargoFirmaModel> _KargoFirma => omniKargoFirmalari;
+
         private static string ClientID
         {
             get { return clientIdValue; }

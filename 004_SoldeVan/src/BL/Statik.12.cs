@@ -463,11 +463,30 @@ namespace SoldeVan.BL
         {
             try
             {
-                SoldeVan.Views.Shared.MainWindow.main.SetDurumLabel(mesaj);
+                AnaPencereDurumYaz(mesaj);
             }
             catch (Exception ex)
             {
             }
+        }
+
+        // Kept apart so that a runtime without WPF fails inside SetDurumLabel's try block.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void AnaPencereDurumYaz(string mesaj)
+        {
+            SoldeVan.Views.Shared.MainWindow.main.SetDurumLabel(mesaj);
+        }
+
+        /// <summary>The help text for a help button (by its name), from the licence service; null if none.</summary>
+        public static MarketPlace.Model.MarketplaceApi.HelpDocumentModel GetHelpDocument(string helpCode)
+        {
+            return MarketplaceNewWebApi.HelpDocument_Select(helpCode);
+        }
+
+        /// <summary>The help texts of a screen group, from the licence service; null if unreachable.</summary>
+        public static List<MarketPlace.Model.MarketplaceApi.HelpDocumentModel> GetHelpDocumentList(string grup)
+        {
+            return MarketplaceNewWebApi.HelpDocument_List(grup);
         }
 
         /// <summary>

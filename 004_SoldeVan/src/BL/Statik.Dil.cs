@@ -80,6 +80,16 @@ namespace SoldeVan.BL
         Barkod, StokKodu, SetProductOzelKod1, SetProductOzelKod2, SetProductOzelKod3, GoogleAdwordsDegeri, ÜrünKodu, UreticiKodu, StokKoduDeger, DigerMarkaAlani,
         Marka, omni_marketplace,
         Back71, Back72, Back74, HesapSebeKat,
+        MarketplaceCode, Select__, StockCode, __2, Barcode, ProductCode, CustomField_1,
+        CustomField_2, CustomField_3, CustomField_4, SpecifyApiField, Select__1, Ozellik,
+        CustomField_____, ozelAlanApi__, DegerColumn, OzellikColumn, Ozellik8, RestEmagService,
+        SelectNull, Barkod1, StokKodu1, UrunKodu1, ID, PropertyMagazaTanim,
+        PropertyEmptyLicenceMessage, PropertyEmptyUserNameMessage, PropertyEmptyPasswordMessage,
+        PleaseSelectPlatformLanguage, StockStoreToProductPlatformSelectStoreMessage, Fail,
+        PleaseCheckInfo_, Saving___, PublishedPropertyChange,
+        IlerideBuEkraninAcilmasiUrunListeIslemiGerektirecektir, Save, Emag_SettingUpdateMessage,
+        IslemDevamEdiyorWarning, AyarlariKaydetEmag, Success, DilSayisiSeceneklerdir,
+        HELP_ORDERVIEW,
     }
 
     public static partial class Statik

@@ -1137,28 +1137,18 @@ CREATE TABLE IF NOT EXISTS PlatformUrun (
     IsBuybox INT DEFAULT 0,
     PlatformTipiText TEXT DEFAULT ''
 );
-CREATE TABLE IF NOT EXISTS PlatformUrunleri (
-    PlatformTipi INT DEFAULT 0,
-    PlatformUrunID TEXT DEFAULT '',
-    PlatformStokAdet DOUBLE DEFAULT 0,
-    PlatformListeFiyat DOUBLE DEFAULT 0,
-    PlatformSatisFiyat DOUBLE DEFAULT 0,
-    PlatformKategori TEXT DEFAULT '',
-    PlatformKargoKod TEXT DEFAULT '',
-    UrunKartiID INT DEFAULT 0,
-    UrunID INT DEFAULT 0,
-    EklemeTarih DATETIME,
-    DuzenlemeTarih DATETIME,
-    PlatformKargoSuresi TEXT DEFAULT '',
-    PlatformStokKod TEXT DEFAULT '',
-    PlatformBarkod TEXT DEFAULT '',
-    PlatformVaryasyonFiyat DOUBLE DEFAULT 0,
-    PlatformUniqId TEXT DEFAULT '',
-    KatalogID TEXT DEFAULT '',
-    PlatformTipiText TEXT DEFAULT '',
-    IsBuyBox INT DEFAULT 0,
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
-);
+-- PlatformUrunleri is the name DBIslemleri.PlatformUrun writes under; the rows live in PlatformUrun, which Sec reads.
+CREATE VIEW IF NOT EXISTS PlatformUrunleri AS SELECT PlatformTipi, PlatformUrunID, PlatformStokAdet, PlatformListeFiyat, PlatformSatisFiyat, PlatformKategori, PlatformKargoKod, UrunKartiID, UrunID, EklemeTarih, GuncellemeTarih AS DuzenlemeTarih, PlatformKargoSuresi, StokKod AS PlatformStokKod, Barkod AS PlatformBarkod, PlatformVaryasyonFiyat, PlatformUniqId, KatalogID, PlatformTipiText, IsBuybox AS IsBuyBox, ID FROM PlatformUrun;
+CREATE TRIGGER IF NOT EXISTS PlatformUrunleri_Ekle INSTEAD OF INSERT ON PlatformUrunleri BEGIN
+    INSERT INTO PlatformUrun (PlatformTipi, PlatformUrunID, PlatformStokAdet, PlatformListeFiyat, PlatformSatisFiyat, PlatformKategori, PlatformKargoKod, UrunKartiID, UrunID, EklemeTarih, GuncellemeTarih, PlatformKargoSuresi, StokKod, Barkod, PlatformVaryasyonFiyat, PlatformUniqId, KatalogID, PlatformTipiText, IsBuybox)
+    VALUES (NEW.PlatformTipi, NEW.PlatformUrunID, NEW.PlatformStokAdet, NEW.PlatformListeFiyat, NEW.PlatformSatisFiyat, NEW.PlatformKategori, NEW.PlatformKargoKod, NEW.UrunKartiID, NEW.UrunID, NEW.EklemeTarih, NEW.DuzenlemeTarih, NEW.PlatformKargoSuresi, NEW.PlatformStokKod, NEW.PlatformBarkod, NEW.PlatformVaryasyonFiyat, NEW.PlatformUniqId, NEW.KatalogID, NEW.PlatformTipiText, NEW.IsBuyBox);
+END;
+CREATE TRIGGER IF NOT EXISTS PlatformUrunleri_Guncelle INSTEAD OF UPDATE ON PlatformUrunleri BEGIN
+    UPDATE PlatformUrun SET PlatformTipi = NEW.PlatformTipi, PlatformUrunID = NEW.PlatformUrunID, PlatformStokAdet = NEW.PlatformStokAdet, PlatformListeFiyat = NEW.PlatformListeFiyat, PlatformSatisFiyat = NEW.PlatformSatisFiyat, PlatformKategori = NEW.PlatformKategori, PlatformKargoKod = NEW.PlatformKargoKod, UrunKartiID = NEW.UrunKartiID, UrunID = NEW.UrunID, EklemeTarih = NEW.EklemeTarih, GuncellemeTarih = NEW.DuzenlemeTarih, PlatformKargoSuresi = NEW.PlatformKargoSuresi, StokKod = NEW.PlatformStokKod, Barkod = NEW.PlatformBarkod, PlatformVaryasyonFiyat = NEW.PlatformVaryasyonFiyat, PlatformUniqId = NEW.PlatformUniqId, KatalogID = NEW.KatalogID, PlatformTipiText = NEW.PlatformTipiText, IsBuybox = NEW.IsBuyBox WHERE ID = OLD.ID;
+END;
+CREATE TRIGGER IF NOT EXISTS PlatformUrunleri_Sil INSTEAD OF DELETE ON PlatformUrunleri BEGIN
+    DELETE FROM PlatformUrun WHERE ID = OLD.ID;
+END;
 CREATE TABLE IF NOT EXISTS ProductDefinitions (
     DefinitionName TEXT DEFAULT '',
     DefinitionNameTR TEXT DEFAULT '',

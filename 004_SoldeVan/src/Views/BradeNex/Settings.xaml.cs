@@ -2,7 +2,6 @@ using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
-using Ozellik = MarketPlace.Calderel.Urun.Ozellik;
 using System;
 using System.Collections.Generic;
 using System.Dynamic;

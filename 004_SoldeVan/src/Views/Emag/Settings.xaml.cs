@@ -13,7 +13,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using SoldeVan.BL;
 using SoldeVan.Views.Shared;
-using AppResources = MarketPlace.Calderel.Properties.Resources;
 
 namespace SoldeVan.Views.Emag
 {
@@ -87,7 +86,7 @@ namespace SoldeVan.Views.Emag
 		public Settings()
 		{
 			InitializeComponent();
-			lbl.Content = AppResources.MarketplaceCode + SoldeVan.BL.Statik.CropLetter(Guid.NewGuid().ToString().ToUpper().Replace("-", ""), 8);
+			lbl.Content = Statik.Dil[tlKey.MarketplaceCode] + SoldeVan.BL.Statik.CropLetter(Guid.NewGuid().ToString().ToUpper().Replace("-", ""), 8);
 			FillEYParameterCombobox();
 			LoadSetting();
 			ApiGetHelp();
@@ -101,56 +100,56 @@ namespace SoldeVan.Views.Emag
 			ozellikDegers = new List<OzellikDeger>();
 			ozellikDegers.Add(new OzellikDeger
 			{
-				Ozellik = AppResources.Select__,
+				Ozellik = Statik.Dil[tlKey.Select__],
 				Deger = ""
 			});
 			ozellikDegers.Add(new OzellikDeger
 			{
-				Ozellik = AppResources.StockCode,
-				Deger = AppResources.__2
+				Ozellik = Statik.Dil[tlKey.StockCode],
+				Deger = Statik.Dil[tlKey.__2]
 			});
 			ozellikDegers.Add(new OzellikDeger
 			{
-				Ozellik = AppResources.Barcode,
+				Ozellik = Statik.Dil[tlKey.Barcode],
 				Deger = "Barkod"
 			});
 			ozellikDegers.Add(new OzellikDeger
 			{
-				Ozellik = AppResources.ProductCode,
+				Ozellik = Statik.Dil[tlKey.ProductCode],
 				Deger = "UrunKodu"
 			});
 			ozellikDegers.Add(new OzellikDeger
 			{
-				Ozellik = AppResources.CustomField_1,
+				Ozellik = Statik.Dil[tlKey.CustomField_1],
 				Deger = "ozelAlan1"
 			});
 			ozellikDegers.Add(new OzellikDeger
 			{
-				Ozellik = AppResources.CustomField_2,
+				Ozellik = Statik.Dil[tlKey.CustomField_2],
 				Deger = "ozelAlan2"
 			});
 			ozellikDegers.Add(new OzellikDeger
 			{
-				Ozellik = AppResources.CustomField_3,
+				Ozellik = Statik.Dil[tlKey.CustomField_3],
 				Deger = "ozelAlan3"
 			});
 			ozellikDegers.Add(new OzellikDeger
 			{
-				Ozellik = AppResources.CustomField_4,
+				Ozellik = Statik.Dil[tlKey.CustomField_4],
 				Deger = "ozelAlan4"
 			});
 			if (MarketPlace.Tools.Extends.WebSiteVersiyon >= new Version(8, 10, 5, 42))
 			{
 				ozellikDegers.Add(new OzellikDeger
 				{
-					Ozellik = AppResources.SpecifyApiField,
-					Deger = AppResources.Select__1
+					Ozellik = Statik.Dil[tlKey.SpecifyApiField],
+					Deger = Statik.Dil[tlKey.Select__1]
 				});
 				for (int i = 7; i < 21; i++)
 				{
 					ozellikDegers.Add(new OzellikDeger
 					{
-						Ozellik = AppResources.Ozellik + i,
+						Ozellik = Statik.Dil[tlKey.Ozellik] + i,
 						Deger = i.ToString()
 					});
 				}
@@ -158,25 +157,25 @@ namespace SoldeVan.Views.Emag
 				{
 					ozellikDegers.Add(new OzellikDeger
 					{
-						Ozellik = AppResources.CustomField_____ + j,
-						Deger = AppResources.ozelAlanApi__ + j
+						Ozellik = Statik.Dil[tlKey.CustomField_____] + j,
+						Deger = Statik.Dil[tlKey.ozelAlanApi__] + j
 					});
 				}
 			}
-			cmbEYFiyatTuru.SelectedValuePath = AppResources.DegerColumn;
-			cmbEYFiyatTuru.DisplayMemberPath = AppResources.OzellikColumn;
+			cmbEYFiyatTuru.SelectedValuePath = Statik.Dil[tlKey.DegerColumn];
+			cmbEYFiyatTuru.DisplayMemberPath = Statik.Dil[tlKey.OzellikColumn];
 			cmbEYFiyatTuru.ItemsSource = ozellikDegers;
-			cmbEYIndirimliFiyatTuru.SelectedValuePath = AppResources.DegerColumn;
-			cmbEYIndirimliFiyatTuru.DisplayMemberPath = AppResources.OzellikColumn;
+			cmbEYIndirimliFiyatTuru.SelectedValuePath = Statik.Dil[tlKey.DegerColumn];
+			cmbEYIndirimliFiyatTuru.DisplayMemberPath = Statik.Dil[tlKey.OzellikColumn];
 			cmbEYIndirimliFiyatTuru.ItemsSource =
 				(from x in ozellikDegers
-				 where !x.Deger.StartsWith(AppResources.Ozellik8)
+				 where !x.Deger.StartsWith(Statik.Dil[tlKey.Ozellik8])
 				 select x).ToList();
 			List<OzellikDeger> kanaladili = new List<OzellikDeger>
 			{
 				new OzellikDeger
 				{
-					Ozellik = AppResources.Select__,
+					Ozellik = Statik.Dil[tlKey.Select__],
 					Deger = ""
 				},
 			};
@@ -185,8 +184,8 @@ namespace SoldeVan.Views.Emag
 				Ozellik = x,
 				Deger = x
 			}).ToList());
-			cbDil.SelectedValuePath = AppResources.DegerColumn;
-			cbDil.DisplayMemberPath = AppResources.OzellikColumn;
+			cbDil.SelectedValuePath = Statik.Dil[tlKey.DegerColumn];
+			cbDil.DisplayMemberPath = Statik.Dil[tlKey.OzellikColumn];
 			cbDil.ItemsSource = kanaladili;
 			cbDil.SelectedValue = "";
 			topMenu_.Visibility = ((MarketPlace.Tools.Extends.WebSiteVersiyon >= new Version(8, 11, 143, 10)) ? Visibility.Visible : Visibility.Collapsed);
@@ -195,12 +194,12 @@ namespace SoldeVan.Views.Emag
 		private void CheckAndGetEntegrasyonName(ref BLAyar ayarlar, bool ayarGuncelle = false)
 		{
 			Entegrasyon entegrasyon = new Entegrasyon();
-			entegrasyon.EntegrasyonKodu = AppResources.RestEmagService;
+			entegrasyon.EntegrasyonKodu = Statik.Dil[tlKey.RestEmagService];
 			entegrasyon.TabloAlan = "EmagParameter";
 			entegrasyon.AlanDeger = "EmagParameter";
 			entegrasyon.Tanim = "EmagParameter";
 			string param = string.Empty;
-			if (!SoldeVan.BL.Statik.EntegrasyonParameters.Any((Entegrasyon x) => x.EntegrasyonKodu == AppResources.RestEmagService && x.TabloAlan == "EmagParameter"))
+			if (!SoldeVan.BL.Statik.EntegrasyonParameters.Any((Entegrasyon x) => x.EntegrasyonKodu == Statik.Dil[tlKey.RestEmagService] && x.TabloAlan == "EmagParameter"))
 			{
 				param = SoldeVan.BL.CalderelServis.SelectEntegrasyonId(entegrasyon);
 				if (!string.IsNullOrEmpty(param))
@@ -211,7 +210,7 @@ namespace SoldeVan.Views.Emag
 			}
 			else
 			{
-				param = SoldeVan.BL.Statik.EntegrasyonParameters.Where((Entegrasyon x) => x.EntegrasyonKodu == AppResources.RestEmagService && x.TabloAlan == "EmagParameter").SingleOrDefault().Deger;
+				param = SoldeVan.BL.Statik.EntegrasyonParameters.Where((Entegrasyon x) => x.EntegrasyonKodu == Statik.Dil[tlKey.RestEmagService] && x.TabloAlan == "EmagParameter").SingleOrDefault().Deger;
 			}
 			if (!string.IsNullOrWhiteSpace(param))
 			{
@@ -243,9 +242,9 @@ namespace SoldeVan.Views.Emag
 		{
 			BLAyar emagParam = SoldeVan.BL.Statik.GetAyarlar();
 			CheckAndGetEntegrasyonName(ref emagParam);
-			if (string.IsNullOrEmpty(emagParam.EmagAyar.LisansKodu) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any((LicenceAdditionViewModel x) => x.ApplicationCode == AppResources.RestEmagService))
+			if (string.IsNullOrEmpty(emagParam.EmagAyar.LisansKodu) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any((LicenceAdditionViewModel x) => x.ApplicationCode == Statik.Dil[tlKey.RestEmagService]))
 			{
-				txtLisansKodu.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where((LicenceAdditionViewModel x) => x.ApplicationCode == AppResources.RestEmagService).FirstOrDefault()?.LicenceCode;
+				txtLisansKodu.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where((LicenceAdditionViewModel x) => x.ApplicationCode == Statik.Dil[tlKey.RestEmagService]).FirstOrDefault()?.LicenceCode;
 			}
 			else
 			{
@@ -283,22 +282,22 @@ namespace SoldeVan.Views.Emag
 			{
 				new UrunAdiEslestir
 				{
-					Name = AppResources.SelectNull,
+					Name = Statik.Dil[tlKey.SelectNull],
 					Value = 0
 				},
 				new UrunAdiEslestir
 				{
-					Name = AppResources.Barkod1,
+					Name = Statik.Dil[tlKey.Barkod1],
 					Value = 6
 				},
 				new UrunAdiEslestir
 				{
-					Name = AppResources.StokKodu1,
+					Name = Statik.Dil[tlKey.StokKodu1],
 					Value = 7
 				},
 				new UrunAdiEslestir
 				{
-					Name = AppResources.UrunKodu1,
+					Name = Statik.Dil[tlKey.UrunKodu1],
 					Value = 8
 				}
 			});
@@ -306,22 +305,22 @@ namespace SoldeVan.Views.Emag
 			{
 				new UrunAdiEslestir
 				{
-					Name = AppResources.SelectNull,
+					Name = Statik.Dil[tlKey.SelectNull],
 					Value = 0
 				},
 				new UrunAdiEslestir
 				{
-					Name = AppResources.Barkod1,
+					Name = Statik.Dil[tlKey.Barkod1],
 					Value = 6
 				},
 				new UrunAdiEslestir
 				{
-					Name = AppResources.StokKodu1,
+					Name = Statik.Dil[tlKey.StokKodu1],
 					Value = 7
 				},
 				new UrunAdiEslestir
 				{
-					Name = AppResources.UrunKodu1,
+					Name = Statik.Dil[tlKey.UrunKodu1],
 					Value = 8
 				}
 			});
@@ -329,22 +328,22 @@ namespace SoldeVan.Views.Emag
 			{
 				new UrunAdiEslestir
 				{
-					Name = AppResources.SelectNull,
+					Name = Statik.Dil[tlKey.SelectNull],
 					Value = 0
 				},
 				new UrunAdiEslestir
 				{
-					Name = AppResources.Barkod1,
+					Name = Statik.Dil[tlKey.Barkod1],
 					Value = 6
 				},
 				new UrunAdiEslestir
 				{
-					Name = AppResources.StokKodu1,
+					Name = Statik.Dil[tlKey.StokKodu1],
 					Value = 7
 				},
 				new UrunAdiEslestir
 				{
-					Name = AppResources.UrunKodu1,
+					Name = Statik.Dil[tlKey.UrunKodu1],
 					Value = 8
 				}
 			});
@@ -366,11 +365,11 @@ namespace SoldeVan.Views.Emag
 						if (result != null)
 						{
 							List<MarketPlace.Calderel.CalderelSiparisServis.WebMagaza> model = (List<MarketPlace.Calderel.CalderelSiparisServis.WebMagaza>)result.Model;
-							cmbStokMagaza.SelectedValuePath = AppResources.ID;
-							cmbStokMagaza.DisplayMemberPath = AppResources.PropertyMagazaTanim;
+							cmbStokMagaza.SelectedValuePath = Statik.Dil[tlKey.ID];
+							cmbStokMagaza.DisplayMemberPath = Statik.Dil[tlKey.PropertyMagazaTanim];
 							MarketPlace.Calderel.CalderelSiparisServis.WebMagaza item = new MarketPlace.Calderel.CalderelSiparisServis.WebMagaza
 							{
-								Tanim = AppResources.Select__,
+								Tanim = Statik.Dil[tlKey.Select__],
 								ID = 0
 							};
 							model.Add(item);
@@ -395,42 +394,42 @@ namespace SoldeVan.Views.Emag
 			BLAyar ayarlar = SoldeVan.BL.Statik.GetAyarlar();
 			if (string.IsNullOrEmpty(txtLisansKodu.Text.Trim()))
 			{
-				MessageBox.Show(AppResources.PropertyEmptyLicenceMessage, AppResources.Warning, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+				MessageBox.Show(Statik.Dil[tlKey.PropertyEmptyLicenceMessage], Statik.Dil[tlKey.Warning], MessageBoxButton.OK, MessageBoxImage.Exclamation);
 				txtLisansKodu.Focus();
 				return;
 			}
 			if (string.IsNullOrEmpty(txtUserName.Text.Trim()))
 			{
-				MessageBox.Show(AppResources.PropertyEmptyUserNameMessage, AppResources.Warning, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+				MessageBox.Show(Statik.Dil[tlKey.PropertyEmptyUserNameMessage], Statik.Dil[tlKey.Warning], MessageBoxButton.OK, MessageBoxImage.Exclamation);
 				txtUserName.Focus();
 				return;
 			}
 			if (string.IsNullOrEmpty(txtPassword.Text.Trim()))
 			{
-				MessageBox.Show(AppResources.PropertyEmptyPasswordMessage, AppResources.Warning, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+				MessageBox.Show(Statik.Dil[tlKey.PropertyEmptyPasswordMessage], Statik.Dil[tlKey.Warning], MessageBoxButton.OK, MessageBoxImage.Exclamation);
 				txtPassword.Focus();
 				return;
 			}
 			if (cbDil.SelectedValue == null || cbDil.SelectedValue.ToString() == "")
 			{
-				MessageBox.Show(AppResources.PleaseSelectPlatformLanguage, AppResources.Warning, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+				MessageBox.Show(Statik.Dil[tlKey.PleaseSelectPlatformLanguage], Statik.Dil[tlKey.Warning], MessageBoxButton.OK, MessageBoxImage.Exclamation);
 				cbDil.Focus();
 				return;
 			}
-			if (chkStoguMagadanAktar.IsChecked == true && cmbStokMagaza.SelectedValue.ToString() == AppResources.__2)
+			if (chkStoguMagadanAktar.IsChecked == true && cmbStokMagaza.SelectedValue.ToString() == Statik.Dil[tlKey.__2])
 			{
-				MessageBox.Show(AppResources.StockStoreToProductPlatformSelectStoreMessage, AppResources.Warning, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+				MessageBox.Show(Statik.Dil[tlKey.StockStoreToProductPlatformSelectStoreMessage], Statik.Dil[tlKey.Warning], MessageBoxButton.OK, MessageBoxImage.Exclamation);
 				cmbStokMagaza.Focus();
 				return;
 			}
 			Result result = emagBl.GetTest(txtUserName.Text.Trim(), txtPassword.Text.Trim());
 			if (result.Hatali)
 			{
-				new PopupWindow(AppResources.Fail, AppResources.PleaseCheckInfo_ + result.Mesaj, MarketPlace.Model.InfoStatus.UserWarning).ShowDialog();
+				new PopupWindow(Statik.Dil[tlKey.Fail], Statik.Dil[tlKey.PleaseCheckInfo_] + result.Mesaj, MarketPlace.Model.InfoStatus.UserWarning).ShowDialog();
 				return;
 			}
 			btnSaveSetting.IsEnabled = false;
-			btnSaveSetting.Content = AppResources.Saving___;
+			btnSaveSetting.Content = Statik.Dil[tlKey.Saving___];
 			BLAyar ayarlarEski = SoldeVan.BL.DBIslemleri.AyarSec();
 			ayarlar.EmagAyar.LisansKodu = txtLisansKodu.Text.Trim();
 			ayarlar.EmagAyar.EksiStokAdedi = (string.IsNullOrEmpty(edtEksiStok.Text) ? 0 : Convert.ToInt32(edtEksiStok.Text));
@@ -469,7 +468,7 @@ namespace SoldeVan.Views.Emag
 			List<EntegrasyonTipi> platformlar = new List<EntegrasyonTipi>();
 			if (ayarlarEski.EmagAyar.EksiStokAdedi != ayarlar.EmagAyar.EksiStokAdedi || ayarlarEski.EmagAyar.SatisFiyatTuru != ayarlar.EmagAyar.SatisFiyatTuru || ayarlarEski.EmagAyar.IndirimliFiyatTur != ayarlar.EmagAyar.IndirimliFiyatTur || ayarlarEski.EmagAyar.KomisyonDegeri != ayarlar.EmagAyar.KomisyonDegeri || ayarlarEski.EmagAyar.KomisyonTipi != ayarlar.EmagAyar.KomisyonTipi)
 			{
-				if (MessageBox.Show(AppResources.PublishedPropertyChange, AppResources.Warning, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
+				if (MessageBox.Show(Statik.Dil[tlKey.PublishedPropertyChange], Statik.Dil[tlKey.Warning], MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
 				{
 					platformlar.Add(EntegrasyonTipi.EmagParameter);
 				}
@@ -477,7 +476,7 @@ namespace SoldeVan.Views.Emag
 				{
 					SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now,
 						Code = "95311",
-						Message = AppResources.IlerideBuEkraninAcilmasiUrunListeIslemiGerektirecektir
+						Message = Statik.Dil[tlKey.IlerideBuEkraninAcilmasiUrunListeIslemiGerektirecektir]
 					});
 				}
 			}
@@ -494,8 +493,8 @@ namespace SoldeVan.Views.Emag
 					ayarDegisenMarket.Durum.AyarKayitEdildi = true;
 					SoldeVan.BL.DBIslemleri.AyarDurumKaydet(ayarDegisenMarket);
 					btnSaveSetting.IsEnabled = true;
-					btnSaveSetting.Content = AppResources.Save;
-					MainWindow.main.PopupShow(AppResources.Emag_SettingUpdateMessage);
+					btnSaveSetting.Content = Statik.Dil[tlKey.Save];
+					MainWindow.main.PopupShow(Statik.Dil[tlKey.Emag_SettingUpdateMessage]);
 					instense.urunListelemeWorker.RunWorkerAsync(
 						new WorkerUrunListelemeRequestModel
 						{
@@ -507,9 +506,9 @@ namespace SoldeVan.Views.Emag
 				}
 				else
 				{
-					MessageBox.Show(AppResources.IslemDevamEdiyorWarning);
+					MessageBox.Show(Statik.Dil[tlKey.IslemDevamEdiyorWarning]);
 					btnSaveSetting.IsEnabled = true;
-					btnSaveSetting.Content = AppResources.AyarlariKaydetEmag;
+					btnSaveSetting.Content = Statik.Dil[tlKey.AyarlariKaydetEmag];
 				}
 			}
 			else
@@ -522,8 +521,8 @@ namespace SoldeVan.Views.Emag
 				model.Durum.AyarKayitEdildi = true;
 				SoldeVan.BL.DBIslemleri.AyarDurumKaydet(model);
 				btnSaveSetting.IsEnabled = true;
-				btnSaveSetting.Content = AppResources.Save;
-				new PopupWindow(AppResources.Success, AppResources.Emag_SettingUpdateMessage, MarketPlace.Model.InfoStatus.Success).ShowDialog();
+				btnSaveSetting.Content = Statik.Dil[tlKey.Save];
+				new PopupWindow(Statik.Dil[tlKey.Success], Statik.Dil[tlKey.Emag_SettingUpdateMessage], MarketPlace.Model.InfoStatus.Success).ShowDialog();
 			}
 			if (ayarlar.EmagAyar.OrderStatusUpdate)
 			{
@@ -613,17 +612,17 @@ namespace SoldeVan.Views.Emag
 			}
 			if (list.Count > 0)
 			{
-				cbDil.Text = string.Format(AppResources.DilSayisiSeceneklerdir, list.Count);
+				cbDil.Text = string.Format(Statik.Dil[tlKey.DilSayisiSeceneklerdir], list.Count);
 			}
 			else
 			{
-				cbDil.Text = AppResources.Select__;
+				cbDil.Text = Statik.Dil[tlKey.Select__];
 			}
 		}
 
 		private void cmbEYFiyatTuru_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
-			stpEYTaksitHesaplama.Visibility = (cmbEYFiyatTuru.SelectedValue.ToString().StartsWith(AppResources.Ozellik8) ? Visibility.Collapsed : Visibility.Visible);
+			stpEYTaksitHesaplama.Visibility = (cmbEYFiyatTuru.SelectedValue.ToString().StartsWith(Statik.Dil[tlKey.Ozellik8]) ? Visibility.Collapsed : Visibility.Visible);
 		}
 
 		private void chkStoguMagadanAktar_Checked(object sender, RoutedEventArgs e)
@@ -635,11 +634,11 @@ namespace SoldeVan.Views.Emag
 				if (result != null)
 				{
 					List<MarketPlace.Calderel.CalderelSiparisServis.WebMagaza> model = (List<MarketPlace.Calderel.CalderelSiparisServis.WebMagaza>)result.Model;
-					cmbStokMagaza.SelectedValuePath = AppResources.ID;
-					cmbStokMagaza.DisplayMemberPath = AppResources.PropertyMagazaTanim;
+					cmbStokMagaza.SelectedValuePath = Statik.Dil[tlKey.ID];
+					cmbStokMagaza.DisplayMemberPath = Statik.Dil[tlKey.PropertyMagazaTanim];
 					MarketPlace.Calderel.CalderelSiparisServis.WebMagaza item = new MarketPlace.Calderel.CalderelSiparisServis.WebMagaza
 					{
-						Tanim = AppResources.Select__,
+						Tanim = Statik.Dil[tlKey.Select__],
 						ID = 0
 					};
 					model.Add(item);

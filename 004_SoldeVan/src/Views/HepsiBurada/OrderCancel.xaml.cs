@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
 using SoldeVan.BL;
-using SoldeVan.Tools;
 using SoldeVan.Views.Shared;
 
 namespace SoldeVan.Views.HepsiBurada
@@ -180,7 +179,7 @@ namespace SoldeVan.Views.HepsiBurada
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            new PopupWindow(CommonTool.HELP_ORDERVIEW, "İade Onayla",
+            new PopupWindow(Statik.Dil[tlKey.HELP_ORDERVIEW], "İade Onayla",
                  InfoStatus.HELP).ShowDialog();
         }
 
