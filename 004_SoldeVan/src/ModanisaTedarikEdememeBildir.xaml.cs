@@ -108,7 +108,7 @@ namespace SoldeVan
             // set before listing.
             baslangicTarih = dtpBaslangic.SelectedDate.Value;
             bitisTarih = dtpBitis.SelectedDate.Value;
-            lblInformations.Content = ServiceApi.Modanisa.ListeleniyorText;
+            lblInformations.Content = Statik.Dil[tlKey.ListeleniyorText];
             workerModanisaSiparisListele.RunWorkerAsync();
         }
 
@@ -189,12 +189,12 @@ namespace SoldeVan
             List<BL.Modanisa.GridSiparis> gridSiparisler = dataGrid1.SelectedItems.Cast<BL.Modanisa.GridSiparis>().ToList();
             if (gridSiparisler == null || gridSiparisler.Count == 0)
             {
-                var sonuc = MessageBox.Show(ServiceApi.Modanisa.GridUrunSecmedinizText);
+                var sonuc = MessageBox.Show(Statik.Dil[tlKey.GridUrunSecmedinizText]);
                 return;
             }
             btnListele.IsEnabled = false;
             btnSecilenleriTedarikEdilemediYap.IsEnabled = false;
-            lblInformations.Content = ServiceApi.Modanisa.OnaylaniyorText;
+            lblInformations.Content = Statik.Dil[tlKey.OnaylaniyorText];
             workerTedarikEdilemediYap.RunWorkerAsync(gridSiparisler);
         }
 
@@ -211,7 +211,7 @@ namespace SoldeVan
             List<BL.Modanisa.GridSiparis> gridSiparisler = dataGrid1.SelectedItems.Cast<BL.Modanisa.GridSiparis>().ToList();
             if (gridSiparisler == null || gridSiparisler.Count == 0)
             {
-                var sonuc = MessageBox.Show(ServiceApi.Modanisa.GridUrunSecmedinizText);
+                var sonuc = MessageBox.Show(Statik.Dil[tlKey.GridUrunSecmedinizText]);
                 return;
             }
             btnListele.IsEnabled = false;
@@ -351,7 +351,7 @@ namespace SoldeVan
                     // Failures are collected per item with the Modanisa message, so a partial
                     // failure lists every rejected order id.
                     errorMessages.AppendLine(item.SiparisId + "b " +
-                        ServiceApi.Modanisa.SiparisTedaricEdilemediHataText +
+                        Statik.Dil[tlKey.SiparisTedaricEdilemediHataText] +
                         modanisaResult.message);
                     basarisizSiparisSayisi++;
                 }
@@ -359,7 +359,7 @@ namespace SoldeVan
             // The summary is shown only after all selected items have been processed.
             if (basarisizSiparisSayisi == 0)
             {
-                MessageBox.Show(ServiceApi.Modanisa.SiparisTedaricEdilemediSonucText);
+                MessageBox.Show(Statik.Dil[tlKey.SiparisTedaricEdilemediSonucText]);
             }
             else
             {

@@ -57,6 +57,12 @@ namespace SoldeVan.BL
         public string ErisimAdresiGetir(BLAyar ayar, Varyasyon urun) => throw DesteklenmeyenPazaryeri.Hata(nameof(GittiGidiyor));
         public bool ErisimAdresindeVarmi(string erisimAdresi) => throw DesteklenmeyenPazaryeri.Hata(nameof(GittiGidiyor));
         public List<UrunAktarimLogModel> StokGuncelle(List<Varyasyon> urunler) => throw DesteklenmeyenPazaryeri.Hata(nameof(GittiGidiyor));
+        public List<Package> SiparisGetir(SiparisListeRequestModel model) => throw DesteklenmeyenPazaryeri.Hata(nameof(GittiGidiyor));
+    }
+
+    public class Zalora
+    {
+        public List<Package> SiparisGetir() => throw DesteklenmeyenPazaryeri.Hata(nameof(Zalora));
     }
 
     public class Ebebek

@@ -53,7 +53,7 @@ namespace SoldeVan.BL
             string Sonuc = "";
 
             N11 n11Api = new N11();
-            HepsiBurada hepsiBuradaApi = new HepsiBurada();
+            HepsiBuradaV2 hepsiBuradaApi = new HepsiBuradaV2();
             GittiGidiyor gittiGidiyorApi = new GittiGidiyor();
             Trendyol trendyolApi = new Trendyol();
             IdeaSoft ideaSoftApi = new IdeaSoft();
@@ -1355,7 +1355,7 @@ namespace SoldeVan.BL
                         // hbListelemeler. Send errors are swallowed, which keeps the run-time log
                         // below from being skipped.
                         List<MarketPlace.Model.UrunAktarimLogModel> aktarimLog =
-                            hepsiBuradaApi.StokAktar(hbListelemeler.ToList(), hepsiBurada, ayar, false);
+                            hepsiBuradaApi.FiyatStokTeslimatGuncelle(hbListelemeler.ToList(), hepsiBurada, ayar, false);
                     }
                     catch (Exception)
                     {
@@ -1394,8 +1394,7 @@ namespace SoldeVan.BL
             {
                 if (ivaPtt.Count > 0)
                 {
-                    Ptt ptt = new Ptt();
-                    ptt.StokGuncelle(ivaPtt, paraBirimi, false);
+                    pttAvmApi.StokFiyatGuncelle(ivaPtt, DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.PttAVM }), paraBirimi, false);
                 }
             }
 

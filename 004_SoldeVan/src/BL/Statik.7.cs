@@ -112,8 +112,8 @@ namespace SoldeVan.BL
             var ayarlar = GetAyarlar();
             var cevap = "";
             TrendyolGOV2 trendyolGO = new TrendyolGOV2();
-            HepsiburadaV2 Hepsiburada = new HepsiburadaV2();
-            N11V2 N11 = new N11V2();
+            HepsiBuradaV2 Hepsiburada = new HepsiBuradaV2();
+            N11 N11 = new N11();
             // An empty list skips the lookup of stored platform records, but the matching
             // StokGuncelle below still runs, with an empty platform list.
             if (urunler.Count > 0)

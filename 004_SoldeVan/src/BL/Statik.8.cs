@@ -61,10 +61,10 @@ public static partial class Statik
             // From here on each client is created outside its try block, so an exception thrown by
             // a constructor is not caught here and stops the whole method, dropping orders already
             // gathered.
-            Amazon m = new();
+            AmazonApi.AmazonApi m = new(EntegrasyonTipi.Amazon);
             try
             {
-                list.AddRange(m.SiparisleriGetir(SiparisListelemeSuresi));
+                list.AddRange(m.SiparisGetir(new SiparisListeRequestModel() { Saat = SiparisListelemeSuresi }));
             }
             catch (Exception ex)
             {
@@ -177,7 +177,7 @@ public static partial class Statik
         //CS
         if (platformlar.Contains(EntegrasyonTipi.CicekSepeti))
         {
-            CicekSepeti cs = new();
+            Ciceksepeti cs = new();
             try
             {
                 // The extra false argument is passed here and for Pazarama; its meaning lies
@@ -203,7 +203,7 @@ public static partial class Statik
             Aliexpress t = new();
             try
             {
-                list.AddRange(t.SiparisGetir(new SiparisListeRequestModel() { Saat = SiparisListelemeSuresi, Status = ayarlar.ALOrderStatus }));
+                list.AddRange(t.SiparisListele(new SiparisListeRequestModel() { Saat = SiparisListelemeSuresi, Status = ayarlar.ALOrderStatus }));
             }
             catch (Exception ex)
             {
@@ -243,7 +243,7 @@ public static partial class Statik
 
         if (platformlar.Contains(EntegrasyonTipi.Hepsiburada))
         {
-            Hepsiburada hb = new();
+            HepsiBuradaV2 hb = new();
             try
             {
                 // This call takes no request, so neither the look-back window nor a status filter
@@ -290,7 +290,7 @@ public static partial class Statik
         //N11 Pazaryeri
         if (platformlar.Contains(EntegrasyonTipi.N11Pazaryeri))
         {
-            N11Pazaryeri n11p = new();
+            N11 n11p = new();
             try
             {
                 list.AddRange(n11p.SiparisGetir(new SiparisListeRequestModel() { Saat = SiparisListelemeSuresi, Status = ayarlar.N11OrderStatus, SiparisNo = "" }));
@@ -336,7 +336,7 @@ public static partial class Statik
         //Gittigidiyor
         if (platformlar.Contains(EntegrasyonTipi.Gittigidiyor))
         {
-            Gittigidiyor gg = new();
+            GittiGidiyor gg = new();
             try
             {
                 list.AddRange(gg.SiparisGetir(new SiparisListeRequestModel() { Saat = SiparisListelemeSuresi, Status = "", SiparisNo = "" }));

@@ -39,7 +39,7 @@ namespace SoldeVan.BL
             }
             if (siparisListeRequestModel.Platformlar.Contains(EntegrasyonTipi.Hepsiburada))
             {
-                Hepsiburada hepsiburada = new Hepsiburada();
+                HepsiBuradaV2 hepsiburada = new HepsiBuradaV2();
                 // A fresh request is built so the cancellation status reaches only this call; the
                 // platform list and any other request fields are not carried over.
                 SiparisList.AddRange(hepsiburada.SiparisGetir(new SiparisListeRequestModel
@@ -53,7 +53,7 @@ namespace SoldeVan.BL
             }
             if (siparisListeRequestModel.Platformlar.Contains(EntegrasyonTipi.PttAVM))
             {
-                PttAvm pttAvm = new PttAvm();
+                PttAVM pttAvm = new PttAVM();
                 SiparisList.AddRange(pttAvm.SiparisGetir(new SiparisListeRequestModel
                 {
                     SiparisNo = siparisListeRequestModel.SiparisNo,

@@ -90,6 +90,7 @@ namespace SoldeVan.BL
         IlerideBuEkraninAcilmasiUrunListeIslemiGerektirecektir, Save, Emag_SettingUpdateMessage,
         IslemDevamEdiyorWarning, AyarlariKaydetEmag, Success, DilSayisiSeceneklerdir,
         HELP_ORDERVIEW,
+        ListeleniyorText, GridUrunSecmedinizText, OnaylaniyorText, SiparisTedaricEdilemediHataText, SiparisTedaricEdilemediSonucText, PackageListDataTable,
     }
 
     public static partial class Statik

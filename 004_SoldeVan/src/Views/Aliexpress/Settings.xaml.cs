@@ -398,7 +398,7 @@ namespace SoldeVan.Views.Aliexpress
         {
             // The help entry is looked up by the clicked button's Name, so button names must match
             // the help codes.
-            var help = SoldeVan.BL.Statik.GetHelpDocumentList((sender as Button).Name);
+            var help = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (help != null)
             {
                 MainWindow.main.PopupShow(help.HelpTitle, help.HelpDescription, InfoStatus.PartialSuccess);

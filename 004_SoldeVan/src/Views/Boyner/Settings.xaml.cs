@@ -467,7 +467,7 @@ namespace SoldeVan.Views.Boyner
         {
             // The help lookup key is the button's x:Name, so renaming a help button breaks its
             // help text.
-            var siparisHelp = BL.Statik.SdkFirma?.GetHelpDocument((sender as Button).Name);
+            var siparisHelp = BL.Statik.GetHelpDocument((sender as Button).Name);
             if (siparisHelp != null)
             {
                 MainWindow.main.PopupShow(siparisHelp.HelpTitle, siparisHelp.HelpDescription, InfoStatus.Gizli);
@@ -475,7 +475,7 @@ namespace SoldeVan.Views.Boyner
         }
         private void HelpCodeToVisibility()
         {
-            var helps = BL.Statik.SdkFirma?.GetHelpDocuments("Boyner");
+            var helps = BL.Statik.GetHelpDocumentList("Boyner");
             if (helps != null)
             {
                 foreach (HelpDocumentModel help in helps)

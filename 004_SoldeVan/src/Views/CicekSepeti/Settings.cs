@@ -554,7 +554,7 @@ namespace SoldeVan.Views.CicekSepeti
         /// </summary>
         private void HelpClick(object sender, RoutedEventArgs e)
         {
-            var data = ApiHelper.HelpDocumentGet((sender as Button).Name);
+            var data = SoldeVan.BL.Statik.GetHelpDocument((sender as Button).Name);
             if (data != null)
             {
                 MainWindow.main.PopupShow(data.HelpTitle, data.HelpDescription, InfoStatus.Info);
@@ -566,7 +566,7 @@ namespace SoldeVan.Views.CicekSepeti
         /// </summary>
         void HideDocs()
         {
-            var data = ApiHelper.HelpDocumentGetAll("Marketplace");
+            var data = SoldeVan.BL.Statik.GetHelpDocumentList("Marketplace");
             if (data != null)
             {
                 foreach (var doc in data)

@@ -361,7 +361,7 @@ namespace SoldeVan.Views.Shared
         /// <summary>
         /// Boyner nodes keep their parentId, and their subCategories are converted recursively.
         /// </summary>
-        private void BoynerSubCategoryInsert(ref OmniCategoryModel item, List<SoldeVan.BL.Boyner.SubCategory> _altKategoriler)
+        private void BoynerSubCategoryInsert(ref OmniCategoryModel item, List<SoldeVan.BL.Boyner.GetCategoriesResponse> _altKategoriler)
         {
             if (_altKategoriler != null)
                 if (_altKategoriler.Count > 0)

@@ -145,7 +145,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
                 // explicit save.
                 if (result == true)
                 {
-                    BLExcelExport.DonwloadExcel(Statik.ConvertToDataTable(toExcelList), Payload.SaveAs.PackageListDataTable, saveFileDialog.FileName);
+                    BLExcelExport.DonwloadExcel(Statik.ConvertToDataTable(toExcelList), Statik.Dil[tlKey.PackageListDataTable], saveFileDialog.FileName);
                     MessageBoxResult donwloadInfo = MessageBox.Show("Excel indirme işlemi tamamlandı.", "Bilgi", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
             }
