@@ -78,5 +78,13 @@ namespace MarketPlace.Tools
         {
             return Extends.HtmlElementTemizle(source);
         }
+
+        /// <summary>
+        /// The texts joined one after another, comma separated (a marketplace's failure reasons).
+        /// </summary>
+        public static string ToStr(this System.Collections.Generic.IEnumerable<string> texts)
+        {
+            return texts == null ? null : string.Join(", ", texts);
+        }
     }
 }

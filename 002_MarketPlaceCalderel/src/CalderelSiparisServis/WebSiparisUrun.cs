@@ -8,6 +8,8 @@ namespace MarketPlace.Calderel.CalderelSiparisServis {
         [System.Runtime.Serialization.DataMember] public string EntegrasyonKodu { get { return this.EntegrasyonKoduField; } set { if (!object.Equals(this.EntegrasyonKoduField, value)) { this.EntegrasyonKoduField = value; this.RaisePropertyChanged("EntegrasyonKodu"); } } }
         [System.Runtime.Serialization.OptionalField] private bool IptalField;
         [System.Runtime.Serialization.DataMember] public bool Iptal { get { return this.IptalField; } set { if (!object.Equals(this.IptalField, value)) { this.IptalField = value; this.RaisePropertyChanged("Iptal"); } } }
+        [System.Runtime.Serialization.OptionalField] private int UrunSiparisIDField;
+        [System.Runtime.Serialization.DataMember] public int UrunSiparisID { get { return this.UrunSiparisIDField; } set { if (!object.Equals(this.UrunSiparisIDField, value)) { this.UrunSiparisIDField = value; this.RaisePropertyChanged("UrunSiparisID"); } } }
         
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;

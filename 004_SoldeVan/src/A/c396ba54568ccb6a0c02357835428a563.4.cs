@@ -70,7 +70,7 @@ namespace A
             return this.c41e5ddf85c32aafdec981a6272ab2932.DetailedOrderList(request);
         }
 
-        public MarketPlace.Tools.Result cc8d6ba526d25e0cd34c180bd5d56c7cb()
+        public MarketPlace.Tools.Result GetSiparisListesiFromN11()
         {
             // The result starts out marked as failed and only becomes a success once the order
             // list comes back with a matching status.
@@ -177,7 +177,7 @@ namespace A
                         acceptRequest.orderItemList = items.ToArray();
                         // All matching items are sent in one accept call. A notice is raised only
                         // when the status matches exactly; if it does not, nothing is reported.
-                        if (this.c4edcc962675d1b3fb3a64f425bd259b3(acceptRequest).result.status == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070))
+                        if (this.ItemAcceptFromN11(acceptRequest).result.status == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070))
                         {
                             c66912812d30be44f818f7133c126e4d2.c23fa37a1c9d3908c4b5ca3421be369c5(new c66912812d30be44f818f7133c126e4d2.cbcdd647732d838862aa96f4f42fbe04e { Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721814), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721875) });
                         }
@@ -189,7 +189,7 @@ namespace A
             }
         }
 
-        public OrderItemAcceptResponse c4edcc962675d1b3fb3a64f425bd259b3(OrderItemAcceptRequest request)
+        public OrderItemAcceptResponse ItemAcceptFromN11(OrderItemAcceptRequest request)
         {
             request.auth = new Authentication
             {
@@ -273,7 +273,7 @@ namespace A
             return value;
         }
 
-        public List<OmniKargoFirmaModel> c375d6bf09726252d3c5579c78f960838()
+        public List<OmniKargoFirmaModel> GetN11KargoFirma()
         {
             List<OmniKargoFirmaModel> companies = new List<OmniKargoFirmaModel>();
             ShipmentCompanyServicePortClient client = new ShipmentCompanyServicePortClient();

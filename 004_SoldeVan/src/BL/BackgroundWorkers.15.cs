@@ -41,10 +41,10 @@ namespace SoldeVan.BL
                 // SelectSiparis returns is what gets saved.
                 siparisListesi = CalderelServis.SelectSiparis(websp);
 
-                BLSiparisIslemleriS blsiparis = new BLSiparisIslemleriS();
+                A.RadiumEntegrasyon blsiparis = new A.RadiumEntegrasyon();
                 // Saving runs inside the same try block as the fetch, so a failed fetch skips
                 // saving for this run entirely.
-                string logDetail = blsiparis.SiparisleriKaydet(siparisListesi);
+                string logDetail = blsiparis.SiparisleriGonder(siparisListesi);
             }
             catch (Exception ex)
             {
@@ -61,7 +61,7 @@ namespace SoldeVan.BL
         {
             try
             {
-                BLSiparisIslemleriS blsiparis = new BLSiparisIslemleriS();
+                A.RadiumEntegrasyon blsiparis = new A.RadiumEntegrasyon();
                 blsiparis.SiparisDurumlariniGuncelle();
             }
             catch (Exception ex)

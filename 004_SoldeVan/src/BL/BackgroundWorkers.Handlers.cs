@@ -117,6 +117,16 @@ namespace SoldeVan.BL
             AktarimTamamlandi(EntegrasyonTipi.Emag, "bworker209");
         }
 
+        private void isBankAutoProductWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            OtomatikAktar(sender, e, EntegrasyonTipi.IsBank, "bworker214", urunler => new IsBank().StokGuncelle(urunler));
+        }
+
+        private void isBankAutoProductWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            AktarimTamamlandi(EntegrasyonTipi.IsBank, "bworker215");
+        }
+
         #endregion
 
         #region Elle ürün aktarımı (eşleşen kategoriler)
@@ -192,6 +202,11 @@ namespace SoldeVan.BL
             KategorileriAktar(e, EntegrasyonTipi.Radium, new A.BLRadium().UrunAktar);
         }
 
+        private void isBankWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            KategorileriAktar(e, EntegrasyonTipi.IsBank, new IsBank().UrunAktar);
+        }
+
         #endregion
 
         #region Sipariş işleri
@@ -232,6 +247,32 @@ namespace SoldeVan.BL
 
         private void ModanisaSiparisIptalWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+        }
+
+        /// <summary>Confirms new Getir orders (timerGetirSiparisOnayla, when automatic approval is on).</summary>
+        private void getirAutoOrderWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            try
+            {
+                new Getir().SiparisleriOnayla();
+            }
+            catch (Exception ex)
+            {
+                Statik.LogKaydet(new Log() { Code = "bworker216", IsError = true, ErrorException = ex, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Getir) });
+            }
+        }
+
+        /// <summary>Brings the store's Getir orders to the marketplace's states (timerGetirSiparisState).</summary>
+        private void getirAutoOrderStateWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            try
+            {
+                new Getir().SiparisDurumlariniGuncelle();
+            }
+            catch (Exception ex)
+            {
+                Statik.LogKaydet(new Log() { Code = "bworker217", IsError = true, ErrorException = ex, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Getir) });
+            }
         }
 
         private void hbSiparisDurumWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

@@ -17,6 +17,8 @@ namespace SoldeVan.BL
     public class IsBank
     {
         public List<OmniCategoryModel> GetCategories() => throw DesteklenmeyenPazaryeri.Hata(nameof(IsBank));
+        public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(IsBank));
+        public List<UrunAktarimLogModel> StokGuncelle(List<MarketPlace.Calderel.Urun.Varyasyon> urunler) => throw DesteklenmeyenPazaryeri.Hata(nameof(IsBank));
     }
 
     public class Saticimi

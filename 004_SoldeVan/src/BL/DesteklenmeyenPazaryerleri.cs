@@ -98,6 +98,8 @@ namespace SoldeVan.BL
     public class Getir
     {
         public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, List<ParaBirimi> paraBirimleri, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(Getir));
+        public void SiparisleriOnayla() => throw DesteklenmeyenPazaryeri.Hata(nameof(Getir));
+        public void SiparisDurumlariniGuncelle() => throw DesteklenmeyenPazaryeri.Hata(nameof(Getir));
     }
 
     public class KidivarModule

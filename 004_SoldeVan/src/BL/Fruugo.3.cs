@@ -95,6 +95,7 @@ namespace SoldeVan.BL
                             paraBirimi = new ParaBirimi()
                             {
                                 Tanim = "TL",
+                                DovizKodu = "TRY",
                                 Kur = 1,
                             };
                         }

@@ -143,14 +143,14 @@ namespace SoldeVan.BL
                 request.AddHeader("Accept", "application/json");
 
                 // The bearer token is fetched only while it is empty; this call is expected to
-                // fill TopSdk.ApiAuth.Token, because its return value is ignored and the header
+                // fill Tools.Password.Token, because its return value is ignored and the header
                 // below reads the token.
-                if (string.IsNullOrEmpty(TopSdk.ApiAuth.Token))
+                if (string.IsNullOrEmpty(Tools.Password.Token))
                 {
-                    var _resmob = TopSdk.ApiAuth.FruugoTokenKeyID(AyarlarTablosuCEK.AlanAdi.Replace("https://", ""), TopSdk.ApiAuth.UserName, TopSdk.ApiAuth.Password);
+                    var _resmob = Tools.Password.AuthenticationDirektValue(AyarlarTablosuCEK.AlanAdi.Replace("https://", ""), Tools.Password.UserName, Tools.Password.Password);
                 }
 
-                request.AddHeader("Authorization", $"Bearer {TopSdk.ApiAuth.Token}");
+                request.AddHeader("Authorization", $"Bearer {Tools.Password.Token}");
 
                 var response = client.Execute(request);
 

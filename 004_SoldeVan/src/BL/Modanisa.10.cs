@@ -10,6 +10,8 @@ namespace SoldeVan.BL
 			/// Newtonsoft.Json binds them to the JSON keys as sent.
 			/// </summary>
 			public Data data { get; set; }
+			public bool success { get; set; }
+			public string message { get; set; }
 		}
 
 		public class Data

@@ -27,6 +27,11 @@ namespace SoldeVan.BL
             public int quantity { get; set; }
             public string price { get; set; }
             public string status { get; set; }
+            public string productName { get; set; }
+            public string productId { get; set; }
+            public string modanisaProductId { get; set; }
+            public string modanisaVariantId { get; set; }
+            public string modanisaOrderProductId { get; set; }
         }
 
         public class Invoiceinfo
