@@ -84,5 +84,24 @@ namespace SoldeVan.Tests
             Assert.True(okunan[0].AktarimAktif);
             Assert.Equal(new List<EntegrasyonTipi> { EntegrasyonTipi.N11, EntegrasyonTipi.Trendyol }, okunan[0].Pazaryeri);
         }
+
+        [Fact]
+        public void PlatformListingWrittenByEkleIsReadBySecAndUpdatedByUpdate()
+        {
+            string stokKod = "SK-" + Guid.NewGuid().ToString("N");
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel>
+            {
+                new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformUrunID = "P1", PlatformStokKod = stokKod, PlatformBarkod = "869000000001", PlatformStokAdet = 3, UrunID = 7 }
+            });
+
+            var okunan = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformStokKodu = stokKod });
+            Assert.Single(okunan);
+            Assert.Equal("869000000001", okunan[0].PlatformBarkod);
+
+            okunan[0].PlatformBarkod = "869000000002";
+            DBIslemleri.PlatformUrun.Update(okunan[0]);
+            var guncel = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformStokKodu = stokKod });
+            Assert.Equal("869000000002", Assert.Single(guncel).PlatformBarkod);
+        }
     }
 }

@@ -82,7 +82,7 @@ namespace A
 						// again on every run.
 						if (bilgi.PazaryeriKomisyonTutari == 0.0 || bilgi.PazaryeriKomisyonTutari != komisyonTutari)
 						{
-							updateMarketPlaceAreasRequest.PazaryeriKomisyonTutari = new double?(komisyonTutari);
+							updateMarketPlaceAreasRequest.PazaryeriKomisyonTutari = komisyonTutari;
 							updateMarketPlaceAreasRequest.PazaryeriKomisyonTutariGuncelle = new bool?(true);
 						}
 						else
@@ -155,7 +155,7 @@ namespace A
 						double odemeTutari = Math.Round(satisToplami - indirimToplami, 2);
 						if (bilgi.PazaryeriOdemeTutari == 0.0 || bilgi.PazaryeriOdemeTutari != odemeTutari)
 						{
-							updateMarketPlaceAreasRequest.PazaryeriOdemeTutari = new double?(odemeTutari);
+							updateMarketPlaceAreasRequest.PazaryeriOdemeTutari = odemeTutari;
 							updateMarketPlaceAreasRequest.PazaryeriOdemeTutariGuncelle = new bool?(true);
 						}
 						else
@@ -175,7 +175,7 @@ namespace A
 							double iadeKomisyonTutari = Math.Round(kdvDahil - kdvHaric, 2);
 							if (iadeKomisyonTutari > 0.0)
 							{
-								updateMarketPlaceAreasRequest.IadeKomisyonTutari = new double?(iadeKomisyonTutari);
+								updateMarketPlaceAreasRequest.IadeKomisyonTutari = iadeKomisyonTutari;
 								updateMarketPlaceAreasRequest.IadeKomisyonTutariGuncelle = new bool?(true);
 							}
 							else

@@ -120,7 +120,7 @@ namespace SoldeVan.BL
                 HepsiExpressOzellikler = GetKategoriOzellik(Convert.ToInt32(eslestirme.OmniKategori.ToString()), Convert.ToInt32(eslestirme.HepsiExpressproductTypeId)).data
             };
             List<JObject> varyasyonHttpDegerleri = new List<JObject>();
-            Statik.SetDurumLabel(string.Format(Dil.UrunAktariliyor, eslestirme.Tanim, urunler.Count));
+            Statik.SetDurumLabel(string.Format(Statik.Dil[tlKey.UrunAktariliyor], eslestirme.Tanim, urunler.Count));
             // Each variant of every selected card is handled on its own. A variant that already
             // has a platform record is skipped without a log, so a rerun sends only the variants
             // that are still unlisted.
@@ -187,9 +187,9 @@ namespace SoldeVan.BL
                             StokKod = varyasyon.StokKodu,
                             Barkod = varyasyon.Barkod,
                             Basarili = false,
-                            HataMesaj = item + Dil.UrunKodBosHataAciklama,
+                            HataMesaj = item + Statik.Dil[tlKey.UrunKodBosHataAciklama],
                             AktarimTip = AktarimTip.Aktarildi,
-                            Platform = Dil.PlatformAdi,
+                            Platform = Statik.Dil[tlKey.PlatformAdi],
                             PlatformTip = EntegrasyonTipi.HepsiExpress,
                             IslemTarih = DateTime.Now,
                             EslestirmeAdi = eslestirme.Tanim,
@@ -209,9 +209,9 @@ namespace SoldeVan.BL
                             StokKod = varyasyon.StokKodu,
                             Barkod = varyasyon.Barkod,
                             Basarili = false,
-                            HataMesaj = string.Format(Dil.UrunKarti0EslestirmeHataAciklama, varyasyon.ID),
+                            HataMesaj = string.Format(Statik.Dil[tlKey.UrunKarti0EslestirmeHataAciklama], varyasyon.ID),
                             AktarimTip = AktarimTip.Aktarildi,
-                            Platform = Dil.PlatformAdi,
+                            Platform = Statik.Dil[tlKey.PlatformAdi],
                             PlatformTip = EntegrasyonTipi.HepsiExpress,
                             IslemTarih = DateTime.Now,
                             EslestirmeAdi = eslestirme.Tanim,
@@ -236,9 +236,9 @@ namespace SoldeVan.BL
                                     StokKod = varyasyon.StokKodu,
                                     Barkod = varyasyon.Barkod,
                                     Basarili = false,
-                                    HataMesaj = Dil.UrunKont0ResimBos + item + Dil.UrunKont0ResimBos2 + model.Adet + "",
+                                    HataMesaj = Statik.Dil[tlKey.UrunKont0ResimBos] + item + Statik.Dil[tlKey.UrunKont0ResimBos2] + model.Adet + "",
                                     AktarimTip = AktarimTip.BarkodHatasi,
-                                    Platform = Dil.PlatformAdi,
+                                    Platform = Statik.Dil[tlKey.PlatformAdi],
                                     PlatformTip = EntegrasyonTipi.HepsiExpress,
                                     IslemTarih = DateTime.Now,
                                     EslestirmeAdi = eslestirme.Tanim,
@@ -415,9 +415,9 @@ namespace SoldeVan.BL
                                 StokKod = varyasyon.StokKodu,
                                 Barkod = varyasyon.Barkod,
                                 Basarili = false,
-                                HataMesaj = Dil.ResimNullHata,
+                                HataMesaj = Statik.Dil[tlKey.ResimNullHata],
                                 AktarimTip = AktarimTip.Aktarildi,
-                                Platform = Dil.PlatformAdi,
+                                Platform = Statik.Dil[tlKey.PlatformAdi],
                                 PlatformTip = EntegrasyonTipi.HepsiExpress,
                                 IslemTarih = DateTime.Now,
                                 EslestirmeAdi = eslestirme.Tanim,
@@ -519,7 +519,7 @@ namespace SoldeVan.BL
                             StokKod = varyant.StokKodu,
                             Barkod = varyant.Barkod,
                             AktarimTip = AktarimTip.Aktarildi,
-                            Platform = Dil.PlatformAdi,
+                            Platform = Statik.Dil[tlKey.PlatformAdi],
                             PlatformTip = EntegrasyonTipi.HepsiExpress,
                             IslemTarih = DateTime.Now,
                             Basarili = false,
@@ -575,11 +575,11 @@ namespace SoldeVan.BL
                                 StokKod = "",
                                 Barkod = "",
                                 AktarimTip = AktarimTip.Aktarildi,
-                                Platform = Dil.PlatformAdi,
+                                Platform = Statik.Dil[tlKey.PlatformAdi],
                                 PlatformTip = EntegrasyonTipi.HepsiExpress,
                                 IslemTarih = DateTime.Now,
                                 Basarili = false,
-                                HataMesaj = string.Format(Dil.KategoriAktarimHataMesaj, varyasyonHttpDegerleri.FirstOrDefault(), ex.Message),
+                                HataMesaj = string.Format(Statik.Dil[tlKey.KategoriAktarimHataMesaj], varyasyonHttpDegerleri.FirstOrDefault(), ex.Message),
                                 EslestirmeID = eslestirme.ID,
                                 EslestirmeAdi = eslestirme.Tanim,
                                 SetID = SetID
@@ -589,7 +589,7 @@ namespace SoldeVan.BL
                 }
             }
             else
-                DBFormIslemleri.AddKategoriAktarimDurumLog(new DBFormIslemleri.DBKategoriAktarimDurum { Code = "HepsiExpressUrunYok", Message = string.Format(Dil.HepsiExpressUrunler0YokHata, eslestirme.ID) });
+                DBFormIslemleri.AddKategoriAktarimDurumLog(new DBFormIslemleri.DBKategoriAktarimDurum { Code = "HepsiExpressUrunYok", Message = string.Format(Statik.Dil[tlKey.HepsiExpressUrunler0YokHata], eslestirme.ID) });
             if (HttpDegerleri.Count > 0)
             {
                 var basariliUrunSayisi = HttpDegerleri.Count(x => x.Basarili);

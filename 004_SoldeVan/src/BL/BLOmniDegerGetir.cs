@@ -220,7 +220,7 @@ namespace SoldeVan.BL
             }
             else if (prms.Tip == EntegrasyonTipi.Trendyol)
             {
-                TYCategoryAttributeModel tYCategoryAttributeModel = (new Trendyol()).GetCategoryAttributes(Convert.ToInt32(prms.OmniKategori), true);
+                TYCategoryAttributeModel tYCategoryAttributeModel = (new Trendyol()).GetCategoryAttribute(Convert.ToInt32(prms.OmniKategori), true);
                 if (tYCategoryAttributeModel.categoryAttributes != null)
                 {
                     // The Trendyol attribute is matched by its numeric ID as text. If no attribute
@@ -1331,7 +1331,7 @@ namespace SoldeVan.BL
             }
             else if (prms.Tip == EntegrasyonTipi.Trendyol)
             {
-                TYCategoryAttributeModel tYCategoryAttributeModel = (new Trendyol()).GetCategoryAttributes(Convert.ToInt32(prms.OmniKategori), true);
+                TYCategoryAttributeModel tYCategoryAttributeModel = (new Trendyol()).GetCategoryAttribute(Convert.ToInt32(prms.OmniKategori), true);
                 if (tYCategoryAttributeModel.categoryAttributes != null)
                 {
                     foreach (TYCategoryAttribute categoryAttribute in tYCategoryAttributeModel.categoryAttributes)

@@ -163,7 +163,7 @@ namespace SoldeVan.BL
 
             List<UrunAktarimLogModel> todoList = new List<UrunAktarimLogModel>();
 
-            var emagProductVatList = GetVatRates();
+            var emagProductVatList = GetVatCalderelCategories();
 
             // The eMAG category is read once, and its characteristic list drives the attribute
             // matching for every variation.
@@ -272,7 +272,7 @@ namespace SoldeVan.BL
                 {
                     if (campaignProducts.Count() > 0 && campaignProducts.Where(cp => cp.ExternalCampaignId == varyasyon.ID).Count() > 0)
                     {
-                        UrunAktarimLogSb(new UrunAktarimLogModel()
+                        new BLRaporlama().UrunStokFiyatAktarimLog(new UrunAktarimLogModel()
                         {
                             UrunID = varyasyon.ID,
                             UrunKartiID = varyasyon.UrunKartiID,
@@ -296,7 +296,7 @@ namespace SoldeVan.BL
                     product.id = varyasyon.ID;
 
                     product.brand = urun.Marka;
-                    product.part_number = CalderelStokToEmagStok(_ayar.EmagAyar.PartNumber, urun, varyasyon);
+                    product.part_number = GetValueByIndex(_ayar.EmagAyar.PartNumber, urun, varyasyon);
                     product.category_id = Convert.ToInt64(eslestirme.OmniKategori);
                     product.vendor_category_id = urun.AnaKategoriID;
 
@@ -347,7 +347,7 @@ namespace SoldeVan.BL
                         product.currency_type = "RON";
                         product.description = urunAciklamasi;
                         product.name = cropLetterUrunAdi;
-                        product.ean = new List<string> { CalderelStokToEmagStok(_ayar.EmagAyar.Ean, urun, varyasyon) };
+                        product.ean = new List<string> { GetValueByIndex(_ayar.EmagAyar.Ean, urun, varyasyon) };
                         product.force_images_download = true;
                         product.images = new List<ImageModel>();
 
@@ -592,7 +592,7 @@ namespace SoldeVan.BL
 
                         // FiyatBelirle returning true means the price came out as zero, and such a
                         // variation is not sent.
-                        if (FiyatBelirle(varyasyon, paraBirimleri, _ayar.EmagAyar.SatisFiyatTuru, _ayar.EmagAyar.IndirimliFiyatTur, ref listeFiyat, ref indirimliFiyat))
+                        if (GetPrice(varyasyon, paraBirimleri, _ayar.EmagAyar.SatisFiyatTuru, _ayar.EmagAyar.IndirimliFiyatTur, ref listeFiyat, ref indirimliFiyat))
                         {
                             UrunAktarimLogModel akt = new UrunAktarimLogModel() { UrunID = varyasyon.ID, UrunKartiID = urun.ID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, Basarili = false, HataMesaj = "Ürünün fiyatı sıfır olduğu için aktarılamadı", AktarimTip = AktarimTip.StokFiyatAktarimi, Platform = "Emag", PlatformTip = Enums.PlatformTipi.Emag, IslemTarih = DateTime.Now, EslestirmeAdi = eslestirme.Tanim, EslestirmeID = eslestirme.ID, SetID = buAktarimSetID  };
                             todoList.Add(akt);
@@ -710,7 +710,7 @@ namespace SoldeVan.BL
                         }
 
                         // A single response covers the whole batch.
-                        EmagResultModel<object> results = SendProduct(gonderilecekUrunler);
+                        EmagResultModel<object> results = NewProductCalderel(gonderilecekUrunler);
 
                         foreach (var product in gonderilecekUrunler)
                         {
@@ -728,7 +728,7 @@ namespace SoldeVan.BL
             #endregion
 
             // All collected results are logged in a single call.
-            UrunAktarimLogSb(todoList);
+            new BLRaporlama().UrunStokFiyatAktarimLog(todoList);
 
             if (todoList.Count > 0)
             {

@@ -124,7 +124,7 @@ namespace SoldeVan.BL
                         // before stopping.
                         if (m1.isError == true)
                         {
-                            MessageHelper.CustomMessageBoxShow(new MessageHelper.CustomMessageBox { IsError = true, Code = Resource.EmagHataKodu, Message = m1.messages?.FirstOrDefault()?.ToString() ?? "", Pazaryeri = _entegrasyonTipi.GetStringValue2() });
+                            MessageHelper.CustomMessageBoxShow(new MessageHelper.CustomMessageBox { IsError = true, Code = Statik.Dil[tlKey.EmagHataKodu], Message = m1.messages?.FirstOrDefault()?.ToString() ?? "", Pazaryeri = _entegrasyonTipi.GetStringValue2() });
                             break; //bu durumda job bitmiş oluyor
                         }
                     }
@@ -303,7 +303,7 @@ namespace SoldeVan.BL
             {
                 // With OzelAlanKullanma, no price is computed here, so the ref values that came in
                 // are what get converted below.
-                if (emagSatisFiyatiTipi != Resource.OzelAlanKullanma)
+                if (emagSatisFiyatiTipi != Statik.Dil[tlKey.OzelAlanKullanma])
                 {
                     if (_blayar.KomisyonHesaplaTLSonrasi)
                     {
@@ -419,7 +419,7 @@ namespace SoldeVan.BL
                 var responseOrderAwb = baEmag.SetAWB(awbRequest);
                 if (responseOrderAwb.Hatali)
                 {
-                    MessageHelper.CustomMessageBoxShow(new MessageHelper.CustomMessageBox { Code = Resource.EmagAWBCreated, IsError = true, Message = Resource.EmagAwbCreateMessage + responseOrderAwb.Mesaj, Pazaryeri = _entegrasyonTipi.GetStringValue2() });
+                    MessageHelper.CustomMessageBoxShow(new MessageHelper.CustomMessageBox { Code = Statik.Dil[tlKey.EmagAWBCreated], IsError = true, Message = Statik.Dil[tlKey.EmagAwbCreateMessage] + responseOrderAwb.Mesaj, Pazaryeri = _entegrasyonTipi.GetStringValue2() });
                     return null;
                 }
                 // Only the first label in the reply is used. An empty reply is reported and
@@ -427,7 +427,7 @@ namespace SoldeVan.BL
                 var responseOrderAwbDetail = JsonConvert.DeserializeObject<AwbResponsModel>(responseOrderAwb.Model.ToString())?.awb.FirstOrDefault();
                 if (responseOrderAwbDetail == null)
                 {
-                    MessageHelper.CustomMessageBoxShow(new MessageHelper.CustomMessageBox { Code = Resource.EmagAWBCreated, IsError = true, Message = $"{Resource.EmagAwbCreateMessage}{responseOrderAwb.Model?.ToString()}", Pazaryeri = _entegrasyonTipi.GetStringValue2() });
+                    MessageHelper.CustomMessageBoxShow(new MessageHelper.CustomMessageBox { Code = Statik.Dil[tlKey.EmagAWBCreated], IsError = true, Message = $"{Statik.Dil[tlKey.EmagAwbCreateMessage]}{responseOrderAwb.Model?.ToString()}", Pazaryeri = _entegrasyonTipi.GetStringValue2() });
                     return null;
                 }
 

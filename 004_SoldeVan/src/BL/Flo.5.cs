@@ -184,7 +184,7 @@ namespace SoldeVan.BL
                                         {
                                             barcode = k.merchantSku,
                                             productName = k.productName,
-                                            quantity = k.quantity,
+                                            quantity = k.quantity.ToDouble(),
                                             unitPrice = k.sellerDiscountedPrice,
                                             vatRatio = k.vatRate,
                                             commission = (double)k.totalCommissionAmount,
@@ -359,7 +359,7 @@ namespace SoldeVan.BL
             // The local brand table and its sync date are updated only after all pages have been
             // read, so the next call within ten days reads from the cache.
             bool added = DBLocal.FloMarkarlariAl(response.brands);
-            DBLocal.SyncTable_SetUpdateDate("FlMarkalar", DateTime.Now, false,1);
+            DBLocal.SyncTable_SetUpdateDate("FlMarkalar", DateTime.Now.ToString(), false,1);
 
             return response;
         }

@@ -67,7 +67,7 @@ namespace SoldeVan.BL
 
             // The sync date is written only after the insert returns, so a failed insert leaves
             // the previous update time in place.
-            DBLocal.SyncTable_SetUpdateDate("Products", "Flo.UrunGuncelle", isTimeWithSeconds: false);
+            DBLocal.SyncTable_SetUpdateDate("Products", "Flo.UrunGuncelle");
 
         }
 

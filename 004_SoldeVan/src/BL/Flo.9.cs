@@ -11,6 +11,12 @@ namespace SoldeVan.BL
 {
     public partial class Flo : BLUrunAktarim
     {
+        /// <summary>Currency codes written on order lines.</summary>
+        public static class CurrencyType
+        {
+            public const string TRY = "TRY";
+        }
+
         public partial class orders
         {
             /// <summary>
@@ -58,6 +64,8 @@ namespace SoldeVan.BL
                 public string estimatedShippingStart { get; set; }
                 public string estimatedShippingEnd { get; set; }
                 public string hash { get; set; }
+                public string packageStatus { get; set; }
+                public List<object> cancelReasonList { get; set; }
 
             }
 
@@ -88,6 +96,9 @@ namespace SoldeVan.BL
                 public string vatBaseAmount { get; set; }
                 public string orderLineItemStatusName { get; set; }
                 public int? salesCampaignId { get; set; }
+                public double sellerDiscountedPrice { get; set; }
+                public double vatRate { get; set; }
+                public double totalCommissionAmount { get; set; }
             }
 
             public class PackageHistory

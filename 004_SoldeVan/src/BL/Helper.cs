@@ -40,7 +40,7 @@ namespace SoldeVan.BL
     /// cancellation logging, stock and commission per marketplace group, token checks and
     /// stock/price push confirmation.
     /// </summary>
-    public static class Helper
+    public static partial class Helper
     {
         /// <summary>
         /// A text of the program's hidden string table, by its id.

@@ -500,10 +500,10 @@ namespace SoldeVan.BL
                                 //Fiyat
                                 Double fiyat2 = 0;
                                 Double fiyat1 = 0;
-                                // FiyatDondur fills the sale price into the first ref argument and
+                                // FiyatIndirimDoviz fills the sale price into the first ref argument and
                                 // the list price into the second, converting them with the loaded
                                 // currencies.
-                                FiyatDondur(var, paraBirimleri, ref fiyat2, ref fiyat1);
+                                FiyatIndirimDoviz(var, paraBirimleri, ref fiyat2, ref fiyat1);
                                 model_product.listPrice = fiyat1;
                                 model_product.salePrice = fiyat2;
                                 //Fiyat END

@@ -229,7 +229,7 @@ namespace SoldeVan.BL
 
                         #endregion
 
-                        string stokKod = GetProductUnitKey(urun);
+                        string stokKod = GrupKoduBelirle(urun);
 
                         // When two variants share a unit key, only the first variant's ID is kept.
                         // Later log rows and failure messages for that key map to the first ID.

@@ -88,8 +88,8 @@ namespace SoldeVan.BL
                                         kargo.email = mail;
                                     }
                                     kargo.isCorporate = item.billingAddress.invoiceType == 2;
-                                    kargo.packageNumber = item.orderNumber.ToString();
-                                    kargo.orderNumber = item.orderNumber.ToString();
+                                    kargo.packageNumber = item.OrderNumber.ToString();
+                                    kargo.orderNumber = item.OrderNumber.ToString();
                                     // The marketplace's internal order id is kept apart from the
                                     // order number, which is used for both the package and order
                                     // numbers.

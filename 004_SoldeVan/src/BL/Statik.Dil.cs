@@ -91,6 +91,8 @@ namespace SoldeVan.BL
         IslemDevamEdiyorWarning, AyarlariKaydetEmag, Success, DilSayisiSeceneklerdir,
         HELP_ORDERVIEW,
         ListeleniyorText, GridUrunSecmedinizText, OnaylaniyorText, SiparisTedaricEdilemediHataText, SiparisTedaricEdilemediSonucText, PackageListDataTable,
+        UrunAktariliyor, UrunKodBosHataAciklama, PlatformAdi, UrunKarti0EslestirmeHataAciklama, UrunKont0ResimBos, UrunKont0ResimBos2, ResimNullHata, KategoriAktarimHataMesaj, HepsiExpressUrunler0YokHata,
+        EmagHataKodu, OzelAlanKullanma, EmagAWBCreated, EmagAwbCreateMessage,
     }
 
     public static partial class Statik

@@ -28,7 +28,7 @@ namespace SoldeVan.BL
             // One id is shared by every log row of this run, so a run can be read back as a set.
             var setid = Extends.GetNewGuid();
             List<UrunAktarimLogModel> sonuc = new List<UrunAktarimLogModel>();
-            var eslestirmeSecenek = DBLocal.SelectEslestirmeSecenek(DB.DBIslemleri.EntegrasyonTipi.Trendyol, "", _eslestirme.CalderelKategoriID, false);
+            var eslestirmeSecenek = DBLocal.SelectEslestirmeSecenek(MarketPlace.Model.EntegrasyonTipi.Trendyol, "", _eslestirme.CalderelKategoriID, false);
             List<TeknikDetayOzellik> teknikDetayOzellik = new List<TeknikDetayOzellik>();
             List<TeknikDetayDeger> teknikDetayDeger = new List<TeknikDetayDeger>();
             // From this site version on, technical details are read per category from the service.
@@ -147,7 +147,7 @@ namespace SoldeVan.BL
                 eslestirmeAraclari.Varyant = item;
                 // A barcode that cannot be built is logged, and the variant is skipped before any
                 // other check.
-                var barkodSonuc = CreateBarcodeV2(DB.DBIslemleri.EntegrasyonTipi.Trendyol, Statik, eslestirmeAraclari.Varyant);
+                var barkodSonuc = CreateBarcodeV2(MarketPlace.Model.EntegrasyonTipi.Trendyol, Ayarlar, eslestirmeAraclari.Varyant);
                 if (barkodSonuc.Hatali)
                 {
                     var log = new UrunAktarimLogModel
@@ -226,7 +226,7 @@ namespace SoldeVan.BL
                         }
                         break;
                 }
-                var description = Statik.GetUrunAciklamasi(urunKarti, Statik, descriptionmapping);
+                var description = Statik.GetUrunAciklamasi(urunKarti, Ayarlar, descriptionmapping);
                 if (!string.IsNullOrEmpty(description))
                 {
                     // These replacements rewrite fragments built around the site domain. The first

@@ -32,7 +32,7 @@ namespace SoldeVan.BL
     /// <summary>
     /// Order number with its numeric status as returned by the marketplace.
     /// </summary>
-    public class N11OrderStatusResponse
+    public partial class N11OrderStatusResponse
     {
         private string _orderNo;
 
