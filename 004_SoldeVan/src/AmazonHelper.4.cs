@@ -86,7 +86,7 @@ public partial class AmazonHelper
             {
                 foreach (Varyasyon ur in uk.Varyasyonlar)
                 {
-                    AmazonUrunler au = amazonUrunleri.Where(a => a.UrunKartiVaryasyon != null && a.UrunKartiVaryasyon.ID == ur.ID).FirstOrDefault();
+                    AmazonUrunler au = amazonUrunleri.Where(a => a.UrunID == ur.ID).FirstOrDefault();
 
                     if (au != null)
                     {
@@ -237,7 +237,7 @@ public partial class AmazonHelper
 
                 foreach (Varyasyon ur in uk.Varyasyonlar)
                 {
-                    AmazonUrunler au = amazonUrunleri.Where(a => a.UrunKartiVaryasyon != null && a.UrunKartiVaryasyon.ID == ur.ID).FirstOrDefault();
+                    AmazonUrunler au = amazonUrunleri.Where(a => a.UrunID == ur.ID).FirstOrDefault();
 
                     if (au != null)
                     {
@@ -374,7 +374,7 @@ public partial class AmazonHelper
             {
                 foreach (Varyasyon ur in uk.Varyasyonlar)
                 {
-                    AmazonUrunler au = amazonUrunleri.Where(a => a.UrunKartiVaryasyon != null && a.UrunKartiVaryasyon.ID == ur.ID).FirstOrDefault();
+                    AmazonUrunler au = amazonUrunleri.Where(a => a.UrunID == ur.ID).FirstOrDefault();
 
                     if (au != null)
                     {
@@ -492,7 +492,7 @@ public partial class AmazonHelper
 
                 foreach (var ur in uk.Varyasyonlar)
                 {
-                    AmazonUrunler au = amazonUrunleri.Where(a => a.UrunKartiVaryasyon != null && a.UrunKartiVaryasyon.ID == ur.ID).FirstOrDefault();
+                    AmazonUrunler au = amazonUrunleri.Where(a => a.UrunID == ur.ID).FirstOrDefault();
 
                     if (au != null)
                     {

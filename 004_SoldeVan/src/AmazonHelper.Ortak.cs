@@ -23,4 +23,20 @@ public partial class AmazonHelper
     private KeyValuePair<string, string> GetVaryantDeger(VaryantGruplari varyantGrubu, EslestirmeAraclari eslestirmeAraclari) => Ortak.GetVaryantDeger(varyantGrubu, eslestirmeAraclari);
 
     private string GetCountryCode(string ulkeAdi) => Ortak.GetCountryCode(ulkeAdi);
+
+    // The marketplace and currency of FiyatStokGuncelleOtomatikAktarim: Amazon in lira here,
+    // or those of AmazonHelperDE, which sends its price and stock through the same method.
+    private EntegrasyonTipi platform = EntegrasyonTipi.Amazon;
+    private MarketPlace.Amazon.BaseCurrencyCodeWithDefault paraBirimiKodu = MarketPlace.Amazon.BaseCurrencyCodeWithDefault.TRY;
+    // The SKU of a variant when the settings send neither by barcode nor by stock code.
+    private System.Func<MarketPlace.Calderel.Urun.Varyasyon, string> digerSku;
+
+    internal AmazonHelper(BLAyar ayar, AmazonApi.AmazonApi api, EntegrasyonTipi platform, MarketPlace.Amazon.BaseCurrencyCodeWithDefault paraBirimiKodu, System.Func<MarketPlace.Calderel.Urun.Varyasyon, string> digerSku)
+    {
+        this.digerSku = digerSku;
+        this.ayar = ayar;
+        c496f80334d1514081453564c0d2592a5 = api;
+        this.platform = platform;
+        this.paraBirimiKodu = paraBirimiKodu;
+    }
 }

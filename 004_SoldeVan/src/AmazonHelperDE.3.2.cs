@@ -35,7 +35,7 @@ namespace SoldeVan
             var urunEslestirme = SoldeVan.BL.DBIslemleri.EslestirmeSec(EntegrasyonTipi.AmazonDE, 0, "", EslestirmeID, "", 0).FirstOrDefault();    
             if (urunEslestirme != null)
             {
-                List<int> MuafKategoriList = GetMuafiyetler();
+                var MuafKategoriList = GetMuafiyetler();
                 UrunFiltre urun = new UrunFiltre();
                 urun.Aktif = 1;
                 urun.Firsat = -1;

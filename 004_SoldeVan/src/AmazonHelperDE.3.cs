@@ -23,7 +23,7 @@ public partial class AmazonHelperDE
         // "light_blue" first matches "blue" and ends as LIGHT_BLUE, and "dark blue" ends as BLUE.
         // Any text containing "tan" ends as TAN unless "light_blue" or "cream" also appears.
         // Reordering these checks changes results.
-        VaryasyonOzellik varyasyonOzellik = eslestirmeAraclari.Varyant.Ozellikler != null ? eslestirmeAraclari.Varyant.Ozellikler.Where<VaryasyonOzellik>(m => string.Equals(m.Tanim, varyantGrubu.GetName(VaryantGruplari.Renk), StringComparison.Ordinal)).FirstOrDefault<VaryasyonOzellik>() : null;
+        VaryasyonOzellik varyasyonOzellik = eslestirmeAraclari.Varyant.Ozellikler != null ? eslestirmeAraclari.Varyant.Ozellikler.Where<VaryasyonOzellik>(m => string.Equals(m.Tanim, Enum.GetName(typeof(VaryantGruplari), varyantGrubu), StringComparison.Ordinal)).FirstOrDefault<VaryasyonOzellik>() : null;
         if (varyasyonOzellik != null)
         {
             pair = new KeyValuePair<string, string>(varyasyonOzellik.Tanim, varyasyonOzellik.Deger);
@@ -38,13 +38,13 @@ public partial class AmazonHelperDE
     /// </summary>
     public bool isVaryantExists(VaryantGruplari varyantGrubu, EslestirmeAraclari eslestirmeAraclari)
     {
-        bool valueOrDefault = eslestirmeAraclari.Varyant.Ozellikler.Any<VaryasyonOzellik>(m => string.Equals(m.Tanim, varyantGrubu.GetName(VaryantGruplari.Renk), StringComparison.Ordinal));
+        bool valueOrDefault = eslestirmeAraclari.Varyant.Ozellikler.Any<VaryasyonOzellik>(m => string.Equals(m.Tanim, Enum.GetName(typeof(VaryantGruplari), varyantGrubu), StringComparison.Ordinal));
         if (!valueOrDefault && eslestirmeAraclari.Eslestirmeler != null)
         {
             int? nullable = eslestirmeAraclari.Eslestirmeler?.Count<Eslestirmeler_Secenek>();
             if ((nullable.GetValueOrDefault() > 0) & (nullable != null))
             {
-                valueOrDefault = eslestirmeAraclari.Eslestirmeler.Any<Eslestirmeler_Secenek>(m => (object)m.CalderelAlanTipi == null && m.DefaultDeger == varyantGrubu.GetName(VaryantGruplari.Renk));
+                valueOrDefault = eslestirmeAraclari.Eslestirmeler.Any<Eslestirmeler_Secenek>(m => (object)m.CalderelAlanTipi == null && m.DefaultDeger == Enum.GetName(typeof(VaryantGruplari), varyantGrubu));
             }
         }
         return valueOrDefault;

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
 using System.Linq;
 using MarketPlace.Model;
 using SoldeVan.BL;
@@ -20,6 +22,34 @@ namespace SoldeVan
         internal static class CalderelScriptRenameClass
         {
             internal static readonly string[] alanlar = Enum.GetNames(typeof(Propertys)).Select(n => n.Substring("Variant_List_".Length)).ToArray();
+        }
+
+        /// <summary>The Pakette mark of a product chosen for the package (the transfer window writes it so).</summary>
+        internal static class tools
+        {
+            internal const string TUMUNUE = "Evet";
+        }
+
+        /// <summary>
+        /// Sends price and stock of the variants to Amazon Germany through AmazonHelper's feeds,
+        /// with this marketplace's settings, client, euro and SKU form.
+        /// </summary>
+        public List<UrunAktarimLogModel> FiyatStokGuncelleOtomatikAktarim(List<MarketPlace.Calderel.Urun.Varyasyon> urun, List<MarketPlace.Calderel.Urun.ParaBirimi> doviz, bool isCampaign = false)
+        {
+            // A copy, so the shared settings keep their own Amazon values.
+            BLAyar ayarDE = JsonConvert.DeserializeObject<BLAyar>(JsonConvert.SerializeObject(ayar));
+            AmazonDEAyar de = ayar.AmazonDEAyar;
+            ayarDE.AZKomisyonTipi = de.KomisyonTipi;
+            ayarDE.AZKomisyonDegeri = de.KomisyonDegeri;
+            ayarDE.AZKomisyonMarketPlaceGrupdanAktar = de.KomisyonMarketPlaceGrupdanAktar;
+            ayarDE.AZMarketPlaceAktif = de.MarketPlaceAktif;
+            ayarDE.AZEksiStokAdedi = de.EksiStokAdedi;
+            ayarDE.AZEksiStokAdediMarketPlaceGrupdanAktar = de.EksiStokAdediMarketPlaceGrupdanAktar;
+            ayarDE.AZBarkodaGoreAktar = de.BarkodaGoreAktar;
+            ayarDE.AZFiyatTuru = de.SatisFiyatTuru;
+            ayarDE.AZIndirimliFiyat = de.IndirimliFiyatTur;
+            ayarDE.AZTeslimatSuresi = de.TeslimatSuresi;
+            return new SoldeVan.BL.AmazonHelper(ayarDE, amazonApi, EntegrasyonTipi.AmazonAlmanya, MarketPlace.Amazon.BaseCurrencyCodeWithDefault.EUR, GetSKU).FiyatStokGuncelleOtomatikAktarim(urun, doviz, isCampaign);
         }
 
         /// <summary>The brand to send, under the name the product list calls it.</summary>

@@ -121,6 +121,8 @@ namespace MarketPlace.Model
         public int id { get; set; }
         public string name { get; set; }
         public bool required { get; set; }
+        public bool isRequired { get; set; }
+        public bool isVariantable { get; set; }
         public List<MaximumAttributeValue> attributeValues { get; set; }
     }
 
@@ -205,6 +207,7 @@ namespace MarketPlace.Model
     {
         public string itemCode { get; set; }
         public string shipmentCode { get; set; }
+        public int orderItemStatus { get; set; }
         public int quantity { get; set; }
         public MaximumOrderProduct product { get; set; }
         public MaximumAmount totalPrice { get; set; }

@@ -103,5 +103,22 @@ namespace SoldeVan.Tests
             var guncel = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformStokKodu = stokKod });
             Assert.Equal("869000000002", Assert.Single(guncel).PlatformBarkod);
         }
+
+        [Fact]
+        public void ListingWithUnknownStockDoesNotHideThePlatformsListings()
+        {
+            string stokKod = "SK-" + Guid.NewGuid().ToString("N");
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel>
+            {
+                new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Idefix, PlatformUrunID = "P1", PlatformStokKod = stokKod, PlatformStokAdet = 4, UrunID = 1 },
+                new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Idefix, PlatformUrunID = "P2", PlatformStokKod = stokKod, PlatformStokAdet = null, UrunID = 2 }
+            });
+
+            var okunan = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Idefix, PlatformStokKodu = stokKod });
+
+            Assert.Equal(2, okunan.Count);
+            Assert.Null(Assert.Single(okunan, u => u.PlatformUrunID == "P2").PlatformStokAdet);
+            Assert.Equal(4, Assert.Single(okunan, u => u.PlatformUrunID == "P1").PlatformStokAdet);
+        }
     }
 }

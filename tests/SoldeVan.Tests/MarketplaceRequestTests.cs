@@ -196,6 +196,29 @@ namespace SoldeVan.Tests
                 Assert.False(log.Single().Basarili);
             }
         }
+
+        [Fact]
+        public async Task FruugoStockPriceUpdateSendsUnlistedCurrencyAsLiraUnconverted()
+        {
+            Statik.Ayarlar = new BLAyar { FRUsername = "u", FRPassword = "p", FRUrunKodunuBuradanAktar = 6, FRFiyatTuru = "Fiyat1", FRIndirimliFiyat = "IndirimliFiyat", FRKomisyonDegeri = "0" };
+            string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var urun = new Varyasyon { ID = 8, UrunKartiID = 4, StokKodu = "SK-8", Barkod = barkod, StokAdedi = 3, SatisFiyati = 100, IndirimliFiyati = 80, KdvOrani = 20, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimi = "USD", UrunBarkodlar = new List<UrunBarkod>() };
+            var kayitli = new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Fruugo, StokKodu = "SK-8", Barkod = barkod } };
+            // The product's currency is not in the list: its prices go out at rate 1, as lira.
+            var doviz = new List<ParaBirimi> { new ParaBirimi { Tanim = "EUR", DovizKodu = "EUR", Kur = 40 } };
+
+            using (var dinleyici = new Dinleyici((method, path) => ""))
+            {
+                var fruugo = new Fruugo();
+                fruugo.ProductRequestAdress = dinleyici.Adres;
+
+                await Task.Run(() => fruugo.StokFiyatGuncelle(new List<Varyasyon> { urun }, kayitli, doviz));
+
+                var fiyat = (JObject)JObject.Parse(dinleyici.Istekler.Single(i => i.Method == "POST").Body)["products"].Single()["skus"].Single()["pricingInfo"].Single();
+                Assert.Equal("TL", (string)fiyat["currency"]);
+                Assert.Equal(100d, (double)fiyat["normalPrice"]["price"]);
+            }
+        }
     }
     /// <summary>
     /// Modanisa's listing refresh: the product list is read page by page from the address the

@@ -1013,7 +1013,7 @@ namespace A
             // Creating an instance re-reads the credentials from the settings into the shared
             // static fields that every request method uses.
             new BLRadium();
-            RaporYonetici.AktarimRaporu aktarimRaporu = new RaporYonetici.AktarimRaporu();
+            BLRaporlama aktarimRaporu = new BLRaporlama();
             System.Collections.Generic.List<Eslestirmeler_Secenek> list = DBLocal.SelectEslestirmeSecenek(MarketPlace.Model.EntegrasyonTipi.Radium, "", eslestirme.CalderelKategoriID);
             System.Collections.Generic.List<MarketPlace.Calderel.Urun.TeknikDetayOzellik> teknikDetayOzellik = new System.Collections.Generic.List<MarketPlace.Calderel.Urun.TeknikDetayOzellik>();
             System.Collections.Generic.List<MarketPlace.Calderel.Urun.TeknikDetayDeger> teknikDetayDeger = new System.Collections.Generic.List<MarketPlace.Calderel.Urun.TeknikDetayDeger>();
@@ -1181,7 +1181,7 @@ namespace A
                                     urunAktarimLogModel.EslestirmeID = eslestirme.ID;
                                     urunAktarimLogModel.SetID = setID;
                                     UrunAktarimLogModel log4 = urunAktarimLogModel;
-                                    aktarimRaporu.AktarimRaporKaydet(log4);
+                                    aktarimRaporu.UrunStokFiyatAktarimLog(log4);
                                     logliste.Add(log4);
                                 }
                                 data.barcode = barkod;
@@ -1496,7 +1496,7 @@ namespace A
             }
             // All logs, including the duplicate barcode ones already saved one by one, are saved
             // again in bulk here.
-            aktarimRaporu.AktarimRaporKaydetToplu(logliste);
+            aktarimRaporu.UrunStokFiyatAktarimLog(logliste);
             return logliste;
         }
         /// <summary>
@@ -1700,7 +1700,7 @@ namespace A
                         body = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
                     }
                 }
-                RaporYonetici.LogKaydet(new RaporYonetici.LogModel
+                Statik.LogKaydet(new Log
                 {
                     Code = "RadiumGetClaims",
                     Message = "Radium iade listesi alınırken hata oluştu : " + body + " | " + ex.Message,
@@ -1826,7 +1826,7 @@ namespace A
                         body = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
                     }
                 }
-                RaporYonetici.LogKaydet(new RaporYonetici.LogModel
+                Statik.LogKaydet(new Log
                 {
                     Code = "RadiumGetProducts",
                     Message = "Radium ürün listesi alınırken hata oluştu : " + body + " | " + ex.Message,

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SoldeVan.BL;
 using Attribute = A.c158835e6c412c1986d6c2670e59342b4.c8306b7f662f8950aaf8f08b074737d10;
+using Option = A.c158835e6c412c1986d6c2670e59342b4.c2ce5eea22f886a0c318eb092a5a815b0;
 
 namespace A
 {
@@ -226,7 +227,7 @@ namespace A
                         {
                             // The barcode and stock are worked out for each group again, even
                             // though they depend only on the variant.
-                            var barkod = BarkodOlustur(ayarlar, v);
+                            var barkod = GetStockCode(ayarlar, v);
                             Option option = new Option();
                             // Stock rules come from the ayarlar
                             // settings, and the result is converted to int for the marketplace.

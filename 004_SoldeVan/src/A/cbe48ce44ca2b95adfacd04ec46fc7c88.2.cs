@@ -188,7 +188,7 @@ namespace A
                                     sellerCode = productmodel.SkuId,
                                     productId = productmodel.SkuId,
                                     merchantSku = productmodel.SkuId,
-                                    price = new SSPrice { amount = Convert.ToDouble(productmodel.ProductUnitPrice.Amount) }
+                                    price = new MarketPlace.Model.SSPrice { amount = Convert.ToDouble(productmodel.ProductUnitPrice.Amount) }
                                 };
                             }).Where(tt=>tt.price.amount > 0).ToList();
                             // A package is added only when at least one item survives both

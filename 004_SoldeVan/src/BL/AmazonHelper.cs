@@ -117,10 +117,10 @@ namespace SoldeVan.BL
                                 IndirimliFiyat = 0,
                                 StokAdet = 0,
                                 AktarimTip = AktarimTip.UrunBilgiGuncelle,
-                                Platform = Localize.LangKeys.Amazon,
-                                PlatformTip = EntegrasyonTipi.Amazon,
+                                Platform = Statik.Dil[tlKey.Amazon],
+                                PlatformTip = platform,
                                 IslemTarih = DateTime.Now,
-                                Mesaj = LangStrings.HataliCampaign,
+                                Mesaj = Statik.Dil[tlKey.HataliCampaign],
                                 Basarili = false
                             });
                             continue;
@@ -129,14 +129,14 @@ namespace SoldeVan.BL
 
                     // Per-item Amazon settings (buy-box and FBI flags). When no row matches, the
                     // item is treated as neither.
-                    AmazonUrunler kargoFiyat = kargoAyarlari.Where(u => u.URUNID == varyant.ID).FirstOrDefault();
+                    AmazonUrunler kargoFiyat = kargoAyarlari.Where(u => u.UrunID == varyant.ID).FirstOrDefault();
                     string progressText = urun.Count.ToString() + " / " + i.ToString();
-                    SoldeVan.BL.Statik.SetDurumOtoUrunDurum(EntegrasyonTipi.Amazon, LangKeys.AmazonItemTransfer + progressText);
+                    SoldeVan.BL.Statik.SetDurumOtoUrunDurum(platform, Statik.Dil[tlKey.AmazonItemTransfer] + progressText);
 
                     SoldeVan.BL.Statik.SetProductTransferStatus(new ProductStatusReport
                     {
-                        Platform = EntegrasyonTipi.Amazon,
-                        DoProccess = LangKeys.ItemTransferToMarketPlaces + urun.Count.ToString() + " / " + i.ToString(),
+                        Platform = platform,
+                        DoProccess = Statik.Dil[tlKey.ItemTransferToMarketPlaces] + urun.Count.ToString() + " / " + i.ToString(),
                         DoTotalCount = urun.Count.ToString() + " / " + i.ToString(),
                         DoPercent = Convert.ToInt32((100 * (i + 1)) / urun.Count)
                     });
@@ -155,18 +155,19 @@ namespace SoldeVan.BL
                     // lira at rate 1.
                     if (para == null)
                     {
-                        para = new ParaBirimi() { Tanim = LangKeys.TurkishLira, Kur = 1 };
+                        para = new ParaBirimi() { Tanim = Statik.Dil[tlKey.TurkishLira], Kur = 1 };
                     }
                     price = new Price();
                     inventory = new Inventory();
 
                     // SKU rule: setting 1 uses the barcode, 2 uses the stock code, and anything
-                    // else uses "cardId-variantId", for example "15-203". The inventory SKU below
+                    // else uses "cardId-variantId", for example "15-203" (AmazonHelperDE: its own
+                    // GetSKU form). The inventory SKU below
                     // repeats this rule and must stay identical, or price and stock go to
                     // different listings.
                     if (ayar.AZBarkodaGoreAktar == 1)price.SKU = varyant.Barkod;
                     else if (ayar.AZBarkodaGoreAktar == 2)price.SKU = varyant.StokKodu;
-                    else price.SKU = varyant.UrunKartiID.ToString() + "-" + varyant.ID.ToString();
+                    else price.SKU = digerSku?.Invoke(varyant) ?? varyant.UrunKartiID.ToString() + "-" + varyant.ID.ToString();
 
                     double tutarIndirimli = 0;
                     double tutarFiyat = 0;
@@ -192,7 +193,7 @@ namespace SoldeVan.BL
                     // recalculated from the configured price types. These values replace anything
                     // computed above, including a zero discount when the variant has no discounted
                     // price.
-                    if (ayar.AZIndirimliFiyat != LangKeys.StokKaydi)
+                    if (ayar.AZIndirimliFiyat != Statik.Dil[tlKey.StokKaydi])
                     {
                         if (ayar.KomisyonHesaplaTLSonrasi)
                         {
@@ -224,7 +225,7 @@ namespace SoldeVan.BL
                     {
                         price.StandardPrice = new OverrideCurrencyAmount()
                         {
-                            currency = BaseCurrencyCodeWithDefault.TRY,
+                            currency = paraBirimiKodu,
                             Value = Math.Round(Convert.ToDecimal(tutarFiyat, provider), 2)
                         };
                         if (tutarIndirimli > 0)
@@ -237,7 +238,7 @@ namespace SoldeVan.BL
                             {
                                 SalePrice = new OverrideCurrencyAmount()
                                 {
-                                    currency = BaseCurrencyCodeWithDefault.TRY,
+                                    currency = paraBirimiKodu,
                                     Value = Math.Round(Convert.ToDecimal(tutarIndirimli, provider), 2)
                                 },
                                 StartDate = now.AddDays(-1),
@@ -249,7 +250,7 @@ namespace SoldeVan.BL
                     {
                         price.StandardPrice = new OverrideCurrencyAmount()
                         {
-                            currency = BaseCurrencyCodeWithDefault.TRY,
+                            currency = paraBirimiKodu,
                             Value = Math.Round(Convert.ToDecimal(tutarIndirimli, provider), 2)
                         };
                     }
@@ -273,8 +274,8 @@ namespace SoldeVan.BL
                             StokAdet = stokAdedi,
                             StokKod = varyant.StokKodu,
                             Barkod = varyant.Barkod,
-                            Platform = Localize.LangKeys.Amazon,
-                            PlatformTip = EntegrasyonTipi.Amazon,
+                            Platform = Statik.Dil[tlKey.Amazon],
+                            PlatformTip = platform,
                             AktarimTip = AktarimTip.UrunBilgiGuncelle,
                             ListeFiyat = tutarFiyat,
                             IndirimliFiyat = tutarIndirimli,
@@ -298,7 +299,7 @@ namespace SoldeVan.BL
                     // other item is switched to merchant fulfilment (MFN) with every send.
                     if (!(kargoFiyat != null && kargoFiyat.FBIUrun))
                     {
-                        LogsStok.Add(new UrunAktarimLogModel { UrunKartiID = varyant.UrunKartiID, UrunID = varyant.ID, StokAdet = stokAdedi, StokKod = varyant.StokKodu, Barkod = varyant.Barkod, Platform = Localize.LangKeys.Amazon, PlatformTip = EntegrasyonTipi.Amazon, AktarimTip = AktarimTip.UrunBilgiGuncelle, ListeFiyat = tutarFiyat, IndirimliFiyat = tutarIndirimli, IslemTarih = DateTime.Now, SetID = setId, EksiStokAdet = ayar.AZEksiStokAdedi });
+                        LogsStok.Add(new UrunAktarimLogModel { UrunKartiID = varyant.UrunKartiID, UrunID = varyant.ID, StokAdet = stokAdedi, StokKod = varyant.StokKodu, Barkod = varyant.Barkod, Platform = Statik.Dil[tlKey.Amazon], PlatformTip = platform, AktarimTip = AktarimTip.UrunBilgiGuncelle, ListeFiyat = tutarFiyat, IndirimliFiyat = tutarIndirimli, IslemTarih = DateTime.Now, SetID = setId, EksiStokAdet = ayar.AZEksiStokAdedi });
                         inventory = new Inventory();
                         inventory.Quantity = stokAdedi.ToString();
                         inventory.SwitchFulfillmentTo = InventorySwitchFulfillmentTo.MFN;
@@ -311,7 +312,7 @@ namespace SoldeVan.BL
                         else if (ayar.AZBarkodaGoreAktar == 2)
                             inventory.SKU = varyant.StokKodu;
                         else
-                            inventory.SKU =  varyant.UrunKartiID.ToString() + "-" + varyant.ID.ToString();
+                            inventory.SKU = digerSku?.Invoke(varyant) ?? varyant.UrunKartiID.ToString() + "-" + varyant.ID.ToString();
                         AmazonEnvelopeMessagesStock.Add(new AmazonEnvelopeMessage
                         {
                             MessageID = i.ToString(),
@@ -332,14 +333,14 @@ namespace SoldeVan.BL
 				if (AmazonEnvelopeMessagesStock.Count > 0)
 				{
 					var sonuc = c496f80334d1514081453564c0d2592a5.PaketGonderByByte(AmazonApi.AmazonFeedType.POST_INVENTORY_AVAILABILITY_DATA, Encoding.ASCII.GetBytes(xmlRequestStockString));
-					SoldeVan.BL.Statik.CalderelLog(Localize.LangKeys.Amazon, Localize.LangKeys.AmazonStokAktarim, xmlRequestStockString);
+					SoldeVan.BL.Statik.CalderelLog(Statik.Dil[tlKey.Amazon], Statik.Dil[tlKey.AmazonStokAktarim], xmlRequestStockString);
 					if (!sonuc.Hatali)
 					{
-						// On success each stock log message starts with "result/submissionGuid;",
+						// On success each stock log message starts with "result/feedId;",
 						// followed by the SKU note and the stock text. On failure only ";"
 						// precedes them.
 						LogsStok.ForEach(s => s.Mesaj = (s.SetID == null ? "" :
-						   sonuc.IslemSonuc + "/" + sonuc.FeedSubmissionInfo?.Guid + ";") + s.SKUEklentiMesajAl(s.Barkod)
+						   (!sonuc.Hatali) + "/" + sonuc.Model + ";") + s.SKUEklentiMesajAl(s.Barkod)
 									   + Statik.StokMesajOlustur(s.StokAdet));
 					}
 					else
@@ -353,7 +354,7 @@ namespace SoldeVan.BL
 
                 try
                 {                   
-                    Statik.CalderelLog(Localize.LangKeys.Amazon, LangKeys.AmazonFiyatAktarim, xmlRequestPriceString);
+                    Statik.CalderelLog(Statik.Dil[tlKey.Amazon], Statik.Dil[tlKey.AmazonFiyatAktarim], xmlRequestPriceString);
                 }
                 catch
                 {
@@ -365,7 +366,7 @@ namespace SoldeVan.BL
                     // Same message format as the stock logs, but followed by the list and
                     // discounted price text.
                     LogsFiyat.ForEach(s => s.Mesaj = (s.SetID == null ? "" :
-                       sonuc2.IslemSonuc + "/" + sonuc2.FeedSubmissionInfo?.Guid + ";") + s.SKUEklentiMesajAl(s.Barkod)
+                       (!sonuc2.Hatali) + "/" + sonuc2.Model + ";") + s.SKUEklentiMesajAl(s.Barkod)
                                    + Statik.FiyatMesajOlustur(s.ListeFiyat, s.IndirimliFiyat));
                 }
                 else
@@ -377,7 +378,7 @@ namespace SoldeVan.BL
                 // sent.
                 new BLRaporlama().UrunStokFiyatAktarimLog(Aktarimlar);
                 // The completion status always reports 100%, stamped with the local end time.
-                ProductStatusReport durum2 = new ProductStatusReport { Platform = EntegrasyonTipi.Amazon, DoProccess = LangKeys.AmazonTransferEnded + DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss"), DoPercent = 100 };
+                ProductStatusReport durum2 = new ProductStatusReport { Platform = platform, DoProccess = Statik.Dil[tlKey.AmazonTransferEnded] + DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss"), DoPercent = 100 };
                 SoldeVan.BL.Statik.SetProductTransferStatus(durum2);
             }
             catch (Exception ex)

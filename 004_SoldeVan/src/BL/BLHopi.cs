@@ -287,7 +287,7 @@ namespace SoldeVan.BL
                             //Komisyon hesaplanması
                             double komisyonoran = 0;
                             var komisyonTipi = KomisyonTip.Vat_Dahil_Olmayan_Yuzde;
-                            Helper.KomisyonTipDegerBul(varyant, ayar.HopiKomisyonMarketPlaceGrupdanAktar, ayar.HopiMarketplaceAktif, ayar.HopiKomisyonTipi, ayar.HopiKomisyonDegeri.ToDouble(), out komisyonTipi, out komisyonoran);
+                            Helper.KomisyonTipDegerBul(varyant, ayar.HopiKomisyonMarketPlaceGrupdanAktar, ayar.HopiMarketplaceAktif, ayar.HopiKomisyonTipi, ayar.HopiKomisyonDegeri.ToDouble(), ref komisyonTipi, ref komisyonoran);
                             double satisfiyati = 0;
                             double indirimliFiyat = 0;
                             // With this setting the rate is applied inside the commission step;

@@ -138,7 +138,7 @@ namespace SoldeVan.BL
                                 // collected and the method ends without changing the database.
                                 if (bLOmniOzellikList.Count <= 0)
                                 {
-                                    MesajYonetimi.Gonder(new MesajYonetimi.Mesaj()
+                                    Statik.LogKaydet(new Log()
                                     {
                                         Code = "N0062",
                                         Message = string.Concat("Value alınamadı. [", SecilenSecenek.OmniTanim, "] ", value.result.errorMessage),
@@ -422,7 +422,7 @@ namespace SoldeVan.BL
             }
             else if (prms.Tip == EntegrasyonTipi.Aliexpress)
             {
-                List<AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain> cacheLeafPostAttributes = (new Aliexpress()).GetCategoryAttributes(Convert.ToInt32(prms.OmniKategori));
+                List<AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain> cacheLeafPostAttributes = (new Aliexpress()).VaryantListele(Convert.ToInt32(prms.OmniKategori));
                 if (cacheLeafPostAttributes != null && cacheLeafPostAttributes.Count != 0)
                 {
                     // AliExpress attributes are matched by name. Only an attribute with a value
@@ -1654,7 +1654,7 @@ namespace SoldeVan.BL
             }
             else if (prms.Tip == EntegrasyonTipi.Aliexpress)
             {
-                List<AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain> cacheLeafPostAttributes = (new Aliexpress()).GetCategoryAttributes(Convert.ToInt32(prms.OmniKategori));
+                List<AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain> cacheLeafPostAttributes = (new Aliexpress()).VaryantListele(Convert.ToInt32(prms.OmniKategori));
                 if (cacheLeafPostAttributes != null && cacheLeafPostAttributes.Count != 0)
                 {
                     foreach (AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain aeopAttributeDtoDomain in cacheLeafPostAttributes)
@@ -1723,7 +1723,7 @@ namespace SoldeVan.BL
                             Zorunlu = attribute1.isRequired,
                             IsVariant = attribute1.isVariantable,
                             AllowCustom = false,
-                            OmniID = attribute1.id,
+                            OmniID = attribute1.id.ToString(),
                             DefaultDeger = item5,
                             EslestirmeID = prms.ID,
                             OmniFieldAttributeType = OmniFieldAttributeType.Value

@@ -42,7 +42,7 @@ namespace SoldeVan.BL
 
             // Buy box rules are taken from the entry tied to the awaiting-approval status; without
             // one the whole job stops.
-            var buyBox = Ayarlar.BuyBoxAyar.Where(f => (SiparisDurum)f.CalderelOrderStatus == SiparisDurum.onaylanmayi_bekliyor).FirstOrDefault();
+            var buyBox = Ayarlar.BuyBoxAyar.Where(f => (WebSiparisDurumlari)f.CalderelOrderStatus == WebSiparisDurumlari.OnayBekliyor).FirstOrDefault();
 
             if (buyBox == null)
             {

@@ -579,7 +579,7 @@ namespace SoldeVan.BL
                                     // order number. It is only updated after the order system
                                     // accepted the new date, so the two stores do not drift apart
                                     // on a failed call.
-                                    var itemDb = dbSiparis.Where(s => s.OrderNumber == paketNo).FirstOrDefault();
+                                    var itemDb = dbSiparis.Where(s => s.PackageNumber == paketNo).FirstOrDefault();
 
                                     if (itemDb != null)
                                     {

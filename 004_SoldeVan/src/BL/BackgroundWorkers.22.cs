@@ -157,9 +157,8 @@ namespace SoldeVan.BL
         #region Skroutz Try Auto Get Order
         private void skroutzTryAutoGetOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            Magaza magaza = new Magaza();
             SkroutzModels.SkroutzApiOrderModel skroutzOrder = (SkroutzModels.SkroutzApiOrderModel)e.Argument;
-            e.Result = magaza.SkroutzSiparisGetir(skroutzOrder.code);
+            e.Result = new A.SkroutzSiparisServisi().GetOrderDetail(skroutzOrder.code);
         }
         #endregion
 

@@ -38,7 +38,7 @@ namespace SoldeVan.BL
         private void _LCW_Kargo_Entegrasyon_Worker_DoWork(object sender, DoWorkEventArgs e)
         {
             LcWaikiki LCWA = new LcWaikiki();
-            var siparisList = ServisIslemleri.CalderelServis.GetWebSiparis(new SiparisListeRequestModel
+            var siparisList = CalderelServis.GetWebSiparis(new SiparisListeRequestModel
             {
                 dtBaslangicTarih = DateTime.Now.AddDays(-7),
                 dtBitisTarih = DateTime.Now,
@@ -84,7 +84,7 @@ namespace SoldeVan.BL
                         // the same value.
                         if (calderelSiparis.MarketplaceKampanyaKodu != lcWaikikiOrderDetail.cargoShipmentCode)
                         {
-                            var updateSiparis = ServisIslemleri.CalderelServis.UpdateMarketplaceAreas(new UpdateMarketPlaceAreasRequest
+                            var updateSiparis = CalderelServis.UpdateMarketplaceAreas(new UpdateMarketPlaceAreasRequest
                             {
                                 MarketplaceKampanyaKodu = lcWaikikiOrderDetail.cargoShipmentCode,
                                 MarketplaceKampanyaKoduGuncelle = true,
@@ -225,7 +225,7 @@ namespace SoldeVan.BL
 
             int onaylanan_siparis_sayisi = 0;
             Idefix idefix = new Idefix();
-            var calderelSiparisleri = ServisIslemleri.CalderelServis.SelectSiparisMarketplaceBilgi(new SelectMarketPlaceBilgiRequest
+            var calderelSiparisleri = CalderelServis.SelectSiparisMarketplaceBilgi(new SelectMarketPlaceBilgiRequest
             {
                 SiparisTarihiBas = DateTime.Now.AddDays(-30),
                 SiparisTarihiSon = DateTime.Now.AddDays(1),
@@ -333,7 +333,7 @@ namespace SoldeVan.BL
                 // least one.
                 if (siparisDurumlari.Count > 0)
                 {
-                    var siparisResponse = ServisIslemleri.CalderelServis.SetSiparisDurumListe(siparisDurumlari);
+                    var siparisResponse = CalderelServis.SetSiparisDurumListe(siparisDurumlari);
                 }
             }
         }
@@ -392,7 +392,7 @@ namespace SoldeVan.BL
 
             int onaylanan_siparis_sayisi = 0;
             Dalrolor dalrolor = new Dalrolor();
-            var calderelSiparisleri = ServisIslemleri.CalderelServis.SelectSiparisMarketplaceBilgi(new SelectMarketPlaceBilgiRequest
+            var calderelSiparisleri = CalderelServis.SelectSiparisMarketplaceBilgi(new SelectMarketPlaceBilgiRequest
             {
                 SiparisTarihiBas = DateTime.Now.AddDays(-30),
                 SiparisTarihiSon = DateTime.Now,
@@ -498,7 +498,7 @@ namespace SoldeVan.BL
                 // One batch call, and only if something changed.
                 if (siparisDurumlari.Count > 0)
                 {
-                    var siparisResponse = ServisIslemleri.CalderelServis.SetSiparisDurumListe(siparisDurumlari);
+                    var siparisResponse = CalderelServis.SetSiparisDurumListe(siparisDurumlari);
                 }
             }
         }

@@ -76,10 +76,9 @@ namespace SoldeVan.BL
 									// response, so earlier failures in the loop are not recorded.
 									foreach (var product in siparis.Urunler.GroupBy(s => s.ID).ToList())
 									{
-										// The trailing comma makes the match end on a full ID
-										// inside the comma-separated UrunIDs list. If no package
-										// matches, paket is null.
-										var Pakets = kargoPaketler.Where(x => x.Urunler.Contains(product.FirstOrDefault().UrunSiparisID + ","));
+										// The package whose product id list holds this order
+										// line. If no package matches, paket is null.
+										var Pakets = kargoPaketler.Where(x => x.Urunler.Contains(product.FirstOrDefault().UrunSiparisID));
 										var paket = Pakets.FirstOrDefault();
 										OmniChannelOrderProduct model = JsonConvert.DeserializeObject<OmniChannelOrderProduct>(product.FirstOrDefault().MarketplaceParams);
 										webResp = tyApi.SetKargoTakipNo(model.PackageNumber, paket.KargoTakipNumarasi);

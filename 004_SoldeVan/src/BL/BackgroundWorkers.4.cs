@@ -273,11 +273,11 @@ namespace SoldeVan.BL
                 if (bilgi.SiparisDurum != 6 && bilgi.SiparisDurum != 7)
                 {
                     // The lookup tries MarketplaceSiparisNo first and falls back to SiparisNo,
-                    // because an Amazon orderId may be stored in either field.
-                    AmazonApi.AmazonOrderStatusResponse orderStatus = orderStatuses.Where(x => x.orderId == bilgi.MarketplaceSiparisNo).FirstOrDefault();
+                    // because an Amazon order number may be stored in either field.
+                    AmazonApi.AmazonOrderStatusResponse orderStatus = orderStatuses.Where(x => x.orderNo == bilgi.MarketplaceSiparisNo).FirstOrDefault();
                     if (orderStatus == null)
                     {
-                        orderStatus = orderStatuses.Where(x => x.orderId == bilgi.SiparisNo).FirstOrDefault();
+                        orderStatus = orderStatuses.Where(x => x.orderNo == bilgi.SiparisNo).FirstOrDefault();
                     }
                     if (orderStatus != null)
                     {

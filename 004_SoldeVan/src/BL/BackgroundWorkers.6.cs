@@ -272,7 +272,7 @@ namespace SoldeVan.BL
 
             TrendyolSwagger trendyolSwagger = new TrendyolSwagger();
             // Both dates are turned into timestamps for the shipment package filter.
-            TrendyolSwagger.Root rt = trendyolSwagger.TrendyolGetShipmentPackagesFilter(TrendyolSwagger.GetTimestamp(Convert.ToDateTime(BaslangicTarihi)), TrendyolSwagger.GetTimestamp(Convert.ToDateTime(BitisTarihi)));
+            TrendyolSwagger.Root rt = trendyolSwagger.TrendyolGetShipmentPackagesFilter(BLUrunAktarim.DateTimeToUnixDate(Convert.ToDateTime(BaslangicTarihi)), BLUrunAktarim.DateTimeToUnixDate(Convert.ToDateTime(BitisTarihi)));
 
             // A missing or empty content list means there is nothing to check, and only the status
             // label is updated.

@@ -62,9 +62,9 @@ namespace SoldeVan.BL
                         if (iadeDurumDB.Where(x => x.IadeId == claim.id).FirstOrDefault() != null) continue;
 
                         //Sistemde kayıtlı iade talebi yok ise eşleşen siparişi buluyoruz
-                        SiparisDurum siparisDurum = siparisDurumDB.Where(x => x.PlatformSiparisID == claim.orderShipmentPackageId).FirstOrDefault();
-                        // Claims are matched on orderShipmentPackageId against PlatformSiparisID,
-                        // not on the order number.
+                        SiparisDurum siparisDurum = siparisDurumDB.Where(x => x.PackageNumber == claim.orderShipmentPackageId.ToString()).FirstOrDefault();
+                        // Claims are matched on orderShipmentPackageId against the stored package
+                        // number, not on the order number.
                         if (siparisDurum == null) continue;
 
                         //Trendyol iade talebini Calderela aktarmamız için ilgili siparişin Calderel'da kayıtlı olması lazı
@@ -156,7 +156,7 @@ namespace SoldeVan.BL
                             // the claimed items. For example, a package with items at 100 and 50
                             // gives a total of 150 even when one item is returned.
                             updateRequest.Talep.Tutar = package.items.Sum(x => x.price.amount);
-                            updateRequest.Talep.OlusturmaTarihi = SagLaservice.ConvertFromUnixTimestamp(claim.claimDate);
+                            updateRequest.Talep.OlusturmaTarihi = BLUrunAktarim.UnixDateToDateTime(claim.claimDate);
                             updateRequest.Talep.KargoCagriKodu = claim.cargoTrackingNumber;
                             updateRequest.IadeKoduOlustur = true;
                             updateRequest.Talep.KargoEntegrasyonID = 0;
@@ -165,7 +165,7 @@ namespace SoldeVan.BL
                             // with a quantity of 2.
                             foreach (var item in claim.items)
                             {
-                                var packageitem = package.items.Where(y => y.itemId == item.orderLine.id).FirstOrDefault();
+                                var packageitem = package.items.Where(y => y.itemId == item.orderLine.id.ToString()).FirstOrDefault();
                                 foreach (var claimitem in item.claimItems)
                                 {
                                     MarketPlace.Calderel.Custom.IadeTalepUrunGuncelle iadetalep = new MarketPlace.Calderel.Custom.IadeTalepUrunGuncelle();

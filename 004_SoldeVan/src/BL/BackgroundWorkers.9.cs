@@ -95,7 +95,7 @@ namespace SoldeVan.BL
                                     // conversion.
                                     var guncelleSonuc = CalderelServis.UpdateMarketplaceAreas(new MarketPlace.Calderel.CalderelSiparisServis.UpdateMarketPlaceAreasRequest
                                     {
-                                        MusteriKargoTeslimTarihi = TrendyolHelper.GeneralDate(packageHistories.createdDate).ToLocalTime(),
+                                        MusteriKargoTeslimTarihi = BLUrunAktarim.UnixDateToDateTime(packageHistories.createdDate).ToLocalTime(),
                                         MusteriKargoTeslimTarihiGuncelle = true,
                                         SiparisId = siparis.SiparisID
                                     });
@@ -106,7 +106,7 @@ namespace SoldeVan.BL
                                         // local record are therefore looked up again on every run.
                                         if (siparisDurum != null)
                                         {
-                                            DBIslemleri.SetSiparisKargoTeslim(new SiparisDurum { PackageNumber = siparisDurum.PackageNumber, KargoTeslimTarihi = TrendyolHelper.GeneralDate(packageHistories.createdDate) });
+                                            DBIslemleri.SetSiparisKargoTeslim(new SiparisDurum { PackageNumber = siparisDurum.PackageNumber, KargoTeslimTarihi = BLUrunAktarim.UnixDateToDateTime(packageHistories.createdDate) });
                                         }
                                     }
 

@@ -255,7 +255,7 @@ namespace SoldeVan.BL
                                 // range check.
                                 newitem.PlatformTipi = (EntegrasyonTipi)Convert.ToInt32(dr["PlatformTipi"]);
                                 newitem.PlatformUrunID = dr["PlatformUrunID"].ToString();
-                                newitem.PlatformStokAdet = Convert.ToDouble(dr["PlatformStokAdet"]);
+                                newitem.PlatformStokAdet = dr["PlatformStokAdet"] == DBNull.Value ? (double?)null : Convert.ToDouble(dr["PlatformStokAdet"]);
                                 newitem.PlatformListeFiyat = Convert.ToDouble(dr["PlatformListeFiyat"]);
                                 newitem.PlatformSatisFiyat = Convert.ToDouble(dr["PlatformSatisFiyat"]);
                                 newitem.PlatformKategori = dr["PlatformKategori"].ToString();

@@ -24,12 +24,18 @@ namespace SoldeVan.BL
         public static string ConnectionString = "Data Source=" + Path + ";Version=3;Pooling=True;Synchronous=Off;Journal Mode=WAL;Max Pool Size=100;DateTimeFormat=InvariantCulture";
 
         /// <summary>
-        /// Before the first query, the schema embedded with the program (Data/Schema.sql) creates
+        /// The Amazon feed packages of one mapping; EslestirmeID 0 lists every package.
+        /// </summary>
+        public const string sp_AmazonPaketler_Select = "SELECT * FROM AmazonPaketler WHERE @EslestirmeID = 0 OR EslestirmeID = @EslestirmeID";
+
+        /// <summary>
+        /// Hooks the Tools log event (web call outcomes) to the program's log. Before the first query, the schema embedded with the program (Data/Schema.sql) creates
         /// the database file, its tables and the rows the program only updates. Every statement in
         /// it is idempotent, so an existing database only gains what it lacks.
         /// </summary>
         static DBIslemleri()
         {
+            MarketPlace.Tools.Extends.LogOperationAdded += r => Statik.LogKaydet(new Log { Code = r.Code.ToString(), Message = r.Message ?? r.Mesaj, IsError = r.IsError || r.Hatali, LogDate = DateTime.Now, Pazaryeri = r.Pazaryeri, ErrorException = r.ErrorException });
             Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Path));
             Assembly assembly = Assembly.GetExecutingAssembly();
             using (StreamReader schema = new StreamReader(assembly.GetManifestResourceStream(assembly.GetName().Name + ".Data.Schema.sql")))

@@ -157,7 +157,24 @@ namespace SoldeVan.BL
     {
         public bool GetLogin(string apiKey, string apiSecret, string saticiID) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
         public List<Package> SiparisGetir(SiparisListeRequestModel model) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
-        public dynamic GetOrders(SiparisListeRequestModel model) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
+        public SiparisSayfasi GetOrders(SiparisListeRequestModel model) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
+
+        /// <summary>An order page as the store-status job (BackgroundWorkers.26) reads it.</summary>
+        public class SiparisSayfasi
+        {
+            public List<Siparis> items { get; set; }
+
+            public class Siparis
+            {
+                public string orderNumber { get; set; }
+                public SiparisDurumu status { get; set; }
+            }
+
+            public class SiparisDurumu
+            {
+                public int id { get; set; }
+            }
+        }
         public List<TrendyolPackage> GetPackages(PackageListRequest request) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
         public dynamic GetCheckStatus(string batchId) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
         public LookUp GetOrigins() => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
@@ -190,5 +207,14 @@ namespace SoldeVan.BL
     {
         public HepsiGlobalAttributeData GetAttributes(int marketplaceID, int kategoriID) => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiGlobalAPI));
         public HepsiGlobalAttributeData GetAttributeValues(int marketplaceID, int ozellikID, int kategoriID) => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiGlobalAPI));
+    }
+
+    /// <summary>
+    /// SporThem's category calls; its only address in the files (MarketPlace.Omni.Insider.BLeInvoice) is a placeholder.
+    /// </summary>
+    public class SporThemAPI
+    {
+        public List<SFCategoryAttributeModel> GetCategoryAttributes(int kategoriID) => throw DesteklenmeyenPazaryeri.Hata(nameof(SporThemAPI));
+        public List<SFOptions> GetAttributeWithOptions(int kategoriID) => throw DesteklenmeyenPazaryeri.Hata(nameof(SporThemAPI));
     }
 }

@@ -45,6 +45,7 @@ namespace SoldeVan.BL
             // The page loop runs until the last status queried in a page returns an empty or null
             // result list, or an error. Because croot is overwritten for each status, only the
             // last status's result decides whether another page is fetched.
+            EmagResultModel<List<OrderModel>> croot;
             do
             {
                 page++;
@@ -59,7 +60,7 @@ namespace SoldeVan.BL
                     o["id"] = siparisListeRequest.SiparisNo.ToLong();
                 }
                 string istekAdres = this.RequestAdress + "order/read";
-                EmagResultModel<List<OrderModel>> croot = new EmagResultModel<List<OrderModel>>();
+                croot = new EmagResultModel<List<OrderModel>>();
                 foreach (string statusId in siparisListeRequest.Status.Split(','))
                 {
                     // The same JObject is reused for every status, so only the status and date
@@ -186,7 +187,7 @@ namespace SoldeVan.BL
                                     stockCode = item.part_number_key ?? item.part_number,
                                     barcode = item.ean,
                                     lineId = Convert.ToString(item.product_id), //iade işlemleri için sipariş içindeki ürünleri ayırt ettirici alan. 
-                                    price = item.sale_price.GetValueOrDefault() * item.quantity.GetValueOrDefault() / (1 + (decimal)item.vat / 100),
+                                    price = new SSPrice { amount = (double)(item.sale_price.GetValueOrDefault() * item.quantity.GetValueOrDefault() / (1 + (decimal)item.vat / 100)) },
                                     totalDiscount = item.sale_price.GetValueOrDefault() * item.initial_quantity.GetValueOrDefault() / (1 + (decimal)item.vat / 100) - item.sale_price.GetValueOrDefault() * item.quantity.GetValueOrDefault() / (1 + (decimal)item.vat / 100),
                                     productName = item.name,
                                     selectedOptions = null,
@@ -240,6 +241,7 @@ namespace SoldeVan.BL
             int page = 0;
             Stopwatch stopwatch = new Stopwatch();
             stopwatch.Start();
+            EmagResultModel<List<OrderModel>> croot;
             do
             {
                 page++;
@@ -253,7 +255,7 @@ namespace SoldeVan.BL
                     o["id"] = siparisListeRequest.SiparisNo.ToInt();
                 }
                 string istekAdres = this.RequestAdress + "order/read";
-                EmagResultModel<List<OrderModel>> croot = new EmagResultModel<List<OrderModel>>();
+                croot = new EmagResultModel<List<OrderModel>>();
                 foreach (string statusId in siparisListeRequest.Status.Split(','))
                 {
                     o["status"] = Convert.ToInt16(statusId);
@@ -417,7 +419,7 @@ namespace SoldeVan.BL
                         IsError = true,
                         Code = "-991",
                         Message = croot.messages.FirstOrDefault() != null ? croot.messages.FirstOrDefault().ToString() : "",
-                        Pazaryeri = GetStringValue2(platform)
+                        Pazaryeri = Statik.GetStringValue2(platform)
                     });
                 }
             }

@@ -255,7 +255,7 @@ namespace SoldeVan.BL
         /// <summary>
         ///  Etiket PDF bilgisi Entegrasyon tablosuna kayıt edilir.
         /// </summary>
-        public string AwbPdfUploadCalderel(long emagId, int calderelId)
+        public string AwbPdfUploadCalderel(long emagId, int calderelId = 0)
         {
             #region Entegrasyon
             MarketPlace.Calderel.Custom.Entegrasyon eMaxEntegrasyon = new MarketPlace.Calderel.Custom.Entegrasyon();

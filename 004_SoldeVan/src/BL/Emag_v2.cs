@@ -278,7 +278,7 @@ namespace SoldeVan.BL
                 // The result is divided by the "TL" rate only when the country's currency is
                 // something other than "TL". A currency code missing from the list leaves the
                 // prices unconverted.
-                var paraBirimiDoviz = paraBirimleri.FirstOrDefault(x => x.DovizKodu == dovizKodu);
+                var paraBirimiDoviz = paraBirimleri.FirstOrDefault(x => x.ID == dovizKodu);
                 if (paraBirimiDoviz != null)
                 {
                     if (paraBirimiDoviz.DovizKodu.ToUpper() != paraBirimiTL.DovizKodu)
@@ -389,7 +389,7 @@ namespace SoldeVan.BL
                 {
                     if (order.payment_mode_id.Value == 1)
                     {
-                        awbRequest.cod = Math.Round((order.products.Sum(x => x.quantity * x.price) + order.shipping_tax + (order.shipping_tax_voucher_split?.Sum(x => x.voucher_value) ?? 0) + (order.cashondelivery_fee ?? 0)), 2);
+                        awbRequest.cod = Math.Round((order.products.Sum(x => (x.quantity ?? 0) * x.price) + order.shipping_tax + (order.shipping_tax_voucher_split?.Sum(x => x.voucher_value) ?? 0) + (order.cashondelivery_fee ?? 0)), 2);
                     }
                     else
                     {

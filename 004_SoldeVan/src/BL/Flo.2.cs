@@ -619,7 +619,7 @@ namespace SoldeVan.BL
                             }
                             if (s.CalderelID <= 0 && !s.DefaultDegerAtanmis && string.IsNullOrEmpty(s.DefaultDeger))
                                 continue;
-                            var en = GetSecenek(eslestirmeAraclari, s.CalderelAlanTipi, "", s);
+                            var en = GetCustomValueEslestirmeSonuc(eslestirmeAraclari, s.CalderelAlanTipi, "", s);
                             if (en.IsError)
                                 continue;
                             // A custom value is only used when the matching allows custom values.
@@ -808,8 +808,8 @@ namespace SoldeVan.BL
                                             // within this matching and the product transfer type.
                                             // A stock code the platform echoes back that was not
                                             // in the batch updates no row.
-                                            List<UrunAktarimLogModel> logItems = logListesi.Where(q => q.EslestirmeID == p.ID && q.AktarimTip == AktarimTip.Urun_Aktarim && q.StokKod == webItem.requestItem.product.stockCode).ToList();
-                                            var varyant = allVaryasyonlar.Where(Q => Q.StokKodu == webItem.requestItem.product.stockCode).FirstOrDefault();
+                                            List<UrunAktarimLogModel> logItems = logListesi.Where(q => q.EslestirmeID == p.ID && q.AktarimTip == AktarimTip.Urun_Aktarim && q.StokKod == webItem.requestItem.product.stock_code).ToList();
+                                            var varyant = allVaryasyonlar.Where(Q => Q.StokKodu == webItem.requestItem.product.stock_code).FirstOrDefault();
                                             if (varyant is null)
                                             {
                                                 int varyasyonID = 0;
@@ -1025,7 +1025,7 @@ namespace SoldeVan.BL
                                         foreach (var webItem in response2.items)
                                         {
                                             var success = webItem.status.ToUpper().Contains("BASARI");
-                                            var varyant = allVaryasyonlar.Where(Q => Q.StokKodu == webItem.requestItem.product.stockCode).FirstOrDefault();
+                                            var varyant = allVaryasyonlar.Where(Q => Q.StokKodu == webItem.requestItem.product.stock_code).FirstOrDefault();
                                             if (varyant is null)
                                             {
                                                 int varyasyonID = 0;
@@ -1039,7 +1039,7 @@ namespace SoldeVan.BL
                                             // by barcode, which gives the values that were posted
                                             // for it.
                                             var f = FLItems.FirstOrDefault(q => q.barcode == webItem.requestItem.product.barcode);
-                                            List<UrunAktarimLogModel> logItems = logListesi.Where(q => q.EslestirmeID == p.ID && q.AktarimTip == AktarimTip.Urun_Aktarim && q.StokKod == webItem.requestItem.product.stockCode).ToList();
+                                            List<UrunAktarimLogModel> logItems = logListesi.Where(q => q.EslestirmeID == p.ID && q.AktarimTip == AktarimTip.Urun_Aktarim && q.StokKod == webItem.requestItem.product.stock_code).ToList();
                                             if (webItem.failureReasons != null)
                                             {
                                                 webItem.hatalar = JsonConvert.SerializeObject(webItem.failureReasons);

@@ -28,7 +28,7 @@ namespace SoldeVan.BL
             foreach (var itemStatus in statuslist)
             {
                 List<global::SoldeVan.BL.Flo.orders.Response> fReponses = new List<global::SoldeVan.BL.Flo.orders.Response>();
-                string URL = Statik.ApiUrl+ "/rest/suppliers/" + SupplierID.ToString() +
+                string URL = ApiAddress + "/rest/suppliers/" + SupplierID.ToString() +
                     "/packages?size=50";
                 // A positive hour count takes priority: the window runs from that many hours ago
                 // until now, and the explicit start and end dates are ignored.
@@ -286,7 +286,7 @@ namespace SoldeVan.BL
         {
             List<global::SoldeVan.BL.Flo.orders.Content> TotalfReponses = new List<global::SoldeVan.BL.Flo.orders.Content>();
             List<global::SoldeVan.BL.Flo.orders.Response> fReponses = new List<global::SoldeVan.BL.Flo.orders.Response>();
-            string URL = Statik.ApiUrl +"/rest/suppliers/" + SupplierID.ToString() +
+            string URL = ApiAddress +"/rest/suppliers/" + SupplierID.ToString() +
                 "/packages?size=200";
             // As in SiparisGetir, a positive hour count overrides the explicit date range. The
             // timestamps here are built with DateTimeToUnixDate rather than ToUnixTime.

@@ -182,7 +182,7 @@ namespace SoldeVan.BL
         /// </summary>
         public MarketPlace.Tools.Result UpdateOrderConfirm(string orderId, Fruugo.OrderRespons.Order order = null)
         {
-            Result result = new Result(false, -1, Test.TestMethods.ConstantMessages.ErrorTitle, Test.TestMethods.ConstantMessages.ErrorCodeFindOneItem, null);
+            Result result = new Result(false, -1, Statik.Dil[tlKey.ErrorTitle], Statik.Dil[tlKey.ErrorCodeFindOneItem], null);
 
             if (order == null)
                 order = GetOrderById(orderId);
@@ -274,7 +274,7 @@ namespace SoldeVan.BL
         /// </summary>
         public MarketPlace.Tools.Result UpdateOrderShipped(string orderId, Fruugo.OrderRespons.Order order = null)
         {
-            Result result = new Result(false, -1, Test.TestMethods.ConstantMessages.ErrorTitle, Test.TestMethods.ConstantMessages.ErrorCodeFindOneItem, null);
+            Result result = new Result(false, -1, Statik.Dil[tlKey.ErrorTitle], Statik.Dil[tlKey.ErrorCodeFindOneItem], null);
 
             if (order == null)
                 order = GetOrderById(orderId);
@@ -375,7 +375,7 @@ namespace SoldeVan.BL
         /// </summary>
         public MarketPlace.Tools.Result UpdateTracking(string orderId, Fruugo.OrderRespons.Order order = null, string trackingCode = "", string trackingUrl = "")
         {
-            Result result = new Result(false, -1, Test.TestMethods.ConstantMessages.ErrorTitle, Test.TestMethods.ConstantMessages.ErrorCodeFindOneItem, null);
+            Result result = new Result(false, -1, Statik.Dil[tlKey.ErrorTitle], Statik.Dil[tlKey.ErrorCodeFindOneItem], null);
 
             if (order == null)
                 order = GetOrderById(orderId);

@@ -53,7 +53,7 @@ namespace SoldeVan.BL
             List<UrunAktarimLogModel> UrunAktarimLogModelList = new List<UrunAktarimLogModel>();
             string SetId = Extends.GetNewGuid();
             UrunAktarimLogModelList = new List<UrunAktarimLogModel>();
-            ErrorLog.ProductTransferLog productTransferLog = new ErrorLog.ProductTransferLog();
+            BLRaporlama productTransferLog = new BLRaporlama();
             List<PlatformUrunModel> LocalDbUrunler;
             Dictionary<string, int> BarkodDuplicateProductDictionary;
             List<TeknikDetayOzellik> TeknikDetayOzellikList = Statik.GetTeknikDetayOzellik();
@@ -146,7 +146,7 @@ namespace SoldeVan.BL
                         if (MarkaObj == null)
                         {
                             UrunAktarimLogModel itemLog1 = new UrunAktarimLogModel() { UrunID = varyasyon.ID, UrunKartiID = urunKarti.ID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, Basarili = false, HataMesaj = "Marka eşleştirme hatalı veya gönderilmemiş.", AktarimTip = AktarimTip.UrunAktarim, Platform = "Idefix", PlatformTip = PlatformTipi, IslemTarih = DateTime.Now, EslestirmeAdi = pairing.Tanim, EslestirmeID = pairing.ID, SetID = SetId };
-                            productTransferLog.UpdateUrunAktarimLog(itemLog1);
+                            productTransferLog.UrunStokFiyatAktarimLog(itemLog1);
                             UrunAktarimLogModelList.Add(itemLog1);
                         }
                         else
@@ -233,7 +233,7 @@ namespace SoldeVan.BL
                             if (barkodResult.Hatali)
                             {
                                 UrunAktarimLogModel itemLog1 = new UrunAktarimLogModel() { UrunID = varyasyon.ID, UrunKartiID = urunKarti.ID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, Basarili = false, HataMesaj = barkodResult.Mesaj, AktarimTip = AktarimTip.UrunAktarim, Platform = "Idefix", PlatformTip = EntegrasyonTipi.idefix, IslemTarih = DateTime.Now, EslestirmeAdi = pairing.Tanim, EslestirmeID = pairing.ID, SetID = SetId, EksiStokAdet = Ayarlar.IdefixAyar.EksiStokAdedi };
-                                productTransferLog.UpdateUrunAktarimLog(itemLog1);
+                                productTransferLog.UrunStokFiyatAktarimLog(itemLog1);
                                 UrunAktarimLogModelList.Add(itemLog1);
                             }
                             else
@@ -265,7 +265,7 @@ namespace SoldeVan.BL
                                         SetID = SetId,
                                         EksiStokAdet = Ayarlar.IdefixAyar.EksiStokAdedi
                                     };
-                                    productTransferLog.UpdateUrunAktarimLog(itemLog1);
+                                    productTransferLog.UrunStokFiyatAktarimLog(itemLog1);
                                     UrunAktarimLogModelList.Add(itemLog1);
                                     // Exits the foreach over urunKarti.Varyasyonlar, not just this
                                     // variant.
@@ -292,7 +292,7 @@ namespace SoldeVan.BL
                                             SetID = SetId,
                                             EksiStokAdet = Ayarlar.IdefixAyar.EksiStokAdedi
                                         };
-                                    productTransferLog.UpdateUrunAktarimLog(itemLog1);
+                                    productTransferLog.UrunStokFiyatAktarimLog(itemLog1);
                                     UrunAktarimLogModelList.Add(itemLog1);
                                 }
 
@@ -330,7 +330,7 @@ namespace SoldeVan.BL
 
                                 double ListeFiyat = 0, KomisyonOrani = 0;
                                 KomisyonTip KomisyonTipi = KomisyonTip.HesaplaKomisyonsuzFiyat;
-                                KomisyonTipDegerBul(varyasyon, Ayarlar.IdefixAyar.KomisyonMarketPlaceGrupdanAktar, Ayarlar.IdefixAyar.MarketPlaceAktif, Ayarlar.IdefixAyar.KomisyonTipi, Ayarlar.IdefixAyar.KomisyonDegeri.ToDouble(), out KomisyonTipi, out KomisyonOrani);
+                                Helper.KomisyonTipDegerBul(varyasyon, Ayarlar.IdefixAyar.KomisyonMarketPlaceGrupdanAktar, Ayarlar.IdefixAyar.MarketPlaceAktif, Ayarlar.IdefixAyar.KomisyonTipi, Ayarlar.IdefixAyar.KomisyonDegeri.ToDouble(), ref KomisyonTipi, ref KomisyonOrani);
 
                                 double SatisFiyati = 0;
                                 if (Ayarlar.KomisyonHesaplaTLSonrasi)
@@ -363,7 +363,7 @@ namespace SoldeVan.BL
                                 if (SatisFiyati > 0 && SatisFiyati < 10 && ListeFiyat > 0 && ListeFiyat < 10)
                                 {
                                     UrunAktarimLogModel itemLog1 = new UrunAktarimLogModel { UrunID = varyasyon.ID, UrunKartiID = urunKarti.ID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, Basarili = false, HataMesaj = varyasyon.Barkod + " Barkodlu ürün fiyatı 10 TL'nin altına düşürülmediginden dolayı aktarım yapılmadı.", AktarimTip = AktarimTip.UrunAktarim, Platform = "Idefix", PlatformTip = EntegrasyonTipi.idefix, IslemTarih = DateTime.Now, SetID = SetId, EksiStokAdet = Ayarlar.IdefixAyar.EksiStokAdedi };
-                                    productTransferLog.UpdateUrunAktarimLog(itemLog1);
+                                    productTransferLog.UrunStokFiyatAktarimLog(itemLog1);
                                     UrunAktarimLogModelList.Add(itemLog1);
                                     continue;
                                 }
@@ -514,7 +514,7 @@ namespace SoldeVan.BL
                                 if (ZorunluAlanList.Count > 0)
                                 {
                                     UrunAktarimLogModel itemLog1 = new UrunAktarimLogModel { UrunID = varyasyon.ID, UrunKartiID = urunKarti.ID, StokKod = varyasyon.StokKodu, Barkod = Barcode, Basarili = false, HataMesaj = $"{string.Join("<br/>", ZorunluAlanList.Distinct())} Örnek: Kumaş: %100 Pamuk, Kategori ',' ',' ve ',' karakterlerini içermemelidir.", AktarimTip = AktarimTip.UrunAktarim, Platform = "Idefix", PlatformTip = PlatformTipi, IslemTarih = DateTime.Now, EslestirmeAdi = pairing.Tanim, EslestirmeID = pairing.ID, SetID = SetId, ListeFiyat = ListeFiyat, IndirimliFiyat = SatisFiyati, StokAdet = StokAdet };
-                                    productTransferLog.UpdateUrunAktarimLog(itemLog1);
+                                    productTransferLog.UrunStokFiyatAktarimLog(itemLog1);
                                     UrunAktarimLogModelList.Add(itemLog1);
                                     continue;
                                 }
@@ -547,7 +547,7 @@ namespace SoldeVan.BL
                                 else
                                 {
                                     UrunAktarimLogModel itemLog1 = new UrunAktarimLogModel { UrunID = varyasyon.ID, UrunKartiID = urunKarti.ID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, Basarili = false, HataMesaj = "Resim Tanımlanmamış", AktarimTip = AktarimTip.UrunAktarim, Platform = "Idefix", PlatformTip = EntegrasyonTipi.idefix, IslemTarih = DateTime.Now, EslestirmeAdi = pairing.Tanim, EslestirmeID = pairing.ID, SetID = SetId, ListeFiyat = ListeFiyat, IndirimliFiyat = SatisFiyati, StokAdet = StokAdet };
-                                    productTransferLog.UpdateUrunAktarimLog(itemLog1);
+                                    productTransferLog.UrunStokFiyatAktarimLog(itemLog1);
                                     UrunAktarimLogModelList.Add(itemLog1);
                                     continue;
                                 }
@@ -691,7 +691,7 @@ namespace SoldeVan.BL
                             });
                         }
                     }
-                    productTransferLog.UpdateUrunAktarimLog(UrunAktarimLogHataList);
+                    productTransferLog.UrunStokFiyatAktarimLog(UrunAktarimLogHataList);
                     // An entry for a barcode already in the result list is not added again, so a
                     // variant that was logged earlier keeps that earlier entry.
                     UrunAktarimLogHataList.ForEach(itemLog => { if (!UrunAktarimLogModelList.Any(i => i.Barkod == itemLog.Barkod)) UrunAktarimLogModelList.Add(itemLog); });
@@ -707,7 +707,7 @@ namespace SoldeVan.BL
                     // succeeded. An empty run or any failure gives 0.
                     var AktarimDurum = (HataliUrunAktarimSayisi == 0 && DogruUrunAktarimSayisi > 0) ? 1 : 0;
 
-                    PlatformEslestirme.SetEslestirmeAktarimDurum(AktarimDurum, pairing.ID);
+                    DBIslemleri.SetEslestirmeAktarimDurum(AktarimDurum, pairing.ID);
                 }
             }
 
@@ -724,7 +724,7 @@ namespace SoldeVan.BL
             if (doviz == null)
                 doviz = Statik.GetParaBirimleri();
 
-            ErrorLog.ProductTransferLog productTransferLog = new ErrorLog.ProductTransferLog();
+            BLRaporlama productTransferLog = new BLRaporlama();
             List<UrunAktarimLogModel> UrunAktarimLogList = new List<UrunAktarimLogModel>();
             int count = 0;
 
@@ -742,7 +742,7 @@ namespace SoldeVan.BL
                 if (barkodResult.Hatali)
                 {
                     UrunAktarimLogModel itemLog1 = new UrunAktarimLogModel() { UrunID = StokKodu.ID, UrunKartiID = StokKodu.UrunKartiID, StokKod = StokKodu.StokKodu, Barkod = StokKodu.Barkod, Basarili = false, HataMesaj = barkodResult.Mesaj, AktarimTip = AktarimTip.FiyatGuncelle, Platform = "Idefix", PlatformTip = EntegrasyonTipi.idefix, IslemTarih = DateTime.Now, SetID = SetId, EksiStokAdet = Ayarlar.IdefixAyar.EksiStokAdedi };
-                    productTransferLog.UpdateUrunAktarimLog(itemLog1);
+                    productTransferLog.UrunStokFiyatAktarimLog(itemLog1);
                 }
                 else
                 {
@@ -755,7 +755,7 @@ namespace SoldeVan.BL
                     if (platformUrun == null)
                     {
                         UrunAktarimLogModel itemLog1 = new UrunAktarimLogModel() { UrunID = StokKodu.ID, UrunKartiID = StokKodu.UrunKartiID, StokKod = StokKodu.StokKodu, Barkod = StokKodu.Barkod, Basarili = false, HataMesaj = StokKodu.Barkod + " barkoduna sahip ürün PazaryeriDB'de bulunamadı.", AktarimTip = AktarimTip.FiyatGuncelle, Platform = "Idefix", PlatformTip = EntegrasyonTipi.idefix, IslemTarih = DateTime.Now, SetID = SetId, EksiStokAdet = Ayarlar.IdefixAyar.EksiStokAdedi };
-                        productTransferLog.UpdateUrunAktarimLog(itemLog1);
+                        productTransferLog.UrunStokFiyatAktarimLog(itemLog1);
                     }
                     else
                     {
@@ -765,7 +765,7 @@ namespace SoldeVan.BL
 
                         double SatisFiyati = 0, ListeFiyat = 0, KomisyonOrani = 0;
                         KomisyonTip KomisyonTipi = KomisyonTip.HesaplaKomisyonsuzFiyat;
-                        KomisyonTipDegerBul(StokKodu, Ayarlar.IdefixAyar.KomisyonMarketPlaceGrupdanAktar, Ayarlar.IdefixAyar.MarketPlaceAktif, Ayarlar.IdefixAyar.KomisyonTipi, Ayarlar.IdefixAyar.KomisyonDegeri.ToDouble(), out KomisyonTipi, out KomisyonOrani);
+                        Helper.KomisyonTipDegerBul(StokKodu, Ayarlar.IdefixAyar.KomisyonMarketPlaceGrupdanAktar, Ayarlar.IdefixAyar.MarketPlaceAktif, Ayarlar.IdefixAyar.KomisyonTipi, Ayarlar.IdefixAyar.KomisyonDegeri.ToDouble(), ref KomisyonTipi, ref KomisyonOrani);
 
                         if (Ayarlar.KomisyonHesaplaTLSonrasi)
                         {
@@ -790,7 +790,7 @@ namespace SoldeVan.BL
 
                         if (SatisFiyati > 0 && SatisFiyati < 10 && ListeFiyat > 0 && ListeFiyat < 10)
                         {
-                            productTransferLog.UpdateUrunAktarimLog(new UrunAktarimLogModel() { UrunID = StokKodu.ID, UrunKartiID = StokKodu.UrunKartiID, StokKod = StokKodu.StokKodu, Barkod = StokKodu.Barkod, Basarili = false, HataMesaj = StokKodu.Barkod + " Barkodlu ürün fiyatı 10 TL'nin altına düşürülmediginden dolayı aktarım yapılmadı.", AktarimTip = AktarimTip.FiyatGuncelle, Platform = "Idefix", PlatformTip = EntegrasyonTipi.idefix, IslemTarih = DateTime.Now, SetID = SetId, EksiStokAdet = Ayarlar.IdefixAyar.EksiStokAdedi });
+                            productTransferLog.UrunStokFiyatAktarimLog(new UrunAktarimLogModel() { UrunID = StokKodu.ID, UrunKartiID = StokKodu.UrunKartiID, StokKod = StokKodu.StokKodu, Barkod = StokKodu.Barkod, Basarili = false, HataMesaj = StokKodu.Barkod + " Barkodlu ürün fiyatı 10 TL'nin altına düşürülmediginden dolayı aktarım yapılmadı.", AktarimTip = AktarimTip.FiyatGuncelle, Platform = "Idefix", PlatformTip = EntegrasyonTipi.idefix, IslemTarih = DateTime.Now, SetID = SetId, EksiStokAdet = Ayarlar.IdefixAyar.EksiStokAdedi });
                         }
                         else
                         {
@@ -922,7 +922,7 @@ namespace SoldeVan.BL
                 {
                     // The whole list is written after every batch, so entries from earlier batches
                     // are written again each time.
-                    productTransferLog.UpdateUrunAktarimLog(UrunAktarimLogList);
+                    productTransferLog.UrunStokFiyatAktarimLog(UrunAktarimLogList);
                 }
 
             }
@@ -1073,14 +1073,14 @@ namespace SoldeVan.BL
 
             stopWatch.Stop();
 
-            ErrorLog.ProcessLogEntry logger = new ErrorLog.ProcessLogEntry()
+            IslemKaydiModel logger = new IslemKaydiModel()
             {
                 Code = "idefix",
                 Message = "Sipariş Çekim Tamamlandı. Adet : " + Packages.Count.ToString(),
                 SureSaniye = (long)stopWatch.Elapsed.TotalSeconds,
             };
 
-            ErrorLog.Log(logger);
+            Statik.SqlKayitEkle(logger);
 
             return Packages;
         }

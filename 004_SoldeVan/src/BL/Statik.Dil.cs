@@ -93,6 +93,8 @@ namespace SoldeVan.BL
         ListeleniyorText, GridUrunSecmedinizText, OnaylaniyorText, SiparisTedaricEdilemediHataText, SiparisTedaricEdilemediSonucText, PackageListDataTable,
         UrunAktariliyor, UrunKodBosHataAciklama, PlatformAdi, UrunKarti0EslestirmeHataAciklama, UrunKont0ResimBos, UrunKont0ResimBos2, ResimNullHata, KategoriAktarimHataMesaj, HepsiExpressUrunler0YokHata,
         EmagHataKodu, OzelAlanKullanma, EmagAWBCreated, EmagAwbCreateMessage,
+        Amazon, HataliCampaign, AmazonItemTransfer, ItemTransferToMarketPlaces, TurkishLira, StokKaydi, AmazonStokAktarim, AmazonFiyatAktarim, AmazonTransferEnded,
+        ErrorTitle, ErrorCodeFindOneItem,
     }
 
     public static partial class Statik

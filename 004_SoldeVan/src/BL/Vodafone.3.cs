@@ -99,7 +99,7 @@ namespace SoldeVan.BL
                                                 }
                                             }
 
-                                            GenericAppHelper.Log.Add(new SistemLog()
+                                            Statik.LogKaydet(new Log()
                                             {
                                                 Code = "PackList",
                                                 Message = $"SiparisID : {item.id} hazırlanmadı. Details: {response.Content}",
@@ -109,7 +109,7 @@ namespace SoldeVan.BL
                                         }
                                         else
                                         {
-                                            GenericAppHelper.Log.Add(new SistemLog()
+                                            Statik.LogKaydet(new Log()
                                             {
                                                 Code = "PackList",
                                                 Message = $"SiparisID : {item.id} hazırlanmadı. Details: {response.Content}",
@@ -126,7 +126,7 @@ namespace SoldeVan.BL
                     }
                     else
                     {
-                        GenericAppHelper.Log.Add(new SistemLog()
+                        Statik.LogKaydet(new Log()
                         {
                             Code = "PackList",
                             Message = $"SiparisID : {item.id} hazırlanmadı. Details: {response.Content}",
@@ -244,7 +244,7 @@ namespace SoldeVan.BL
                             // Technical details are matched by CalderelID parsed as an integer, with
                             // 0 as the fallback. The first matching detail wins if several share
                             // the same ID.
-                            var teknikDetay = EA.Kart.TeknikDetaylar.Where(p => p.OzellikID == ozellik.CalderelID.ToInt32(0)).FirstOrDefault();
+                            var teknikDetay = EA.Kart.TeknikDetaylar.Where(p => p.OzellikID == ozellik.CalderelID).FirstOrDefault();
                             if (teknikDetay != null)
                             {
                                 var teknikOzellik = EA.CalderelTeknikDetayOzellik.Where(p => p.ID == teknikDetay.OzellikID).FirstOrDefault();

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using MarketPlace.Calderel.CalderelSiparisServis;
+using MarketPlace.Calderel.Custom;
+using MarketPlace.Model;
+using MarketPlace.Model.SkroutzModels;
+using TrendyolApi = A.cff98145fb9fc6e8d91c9108bb3ceda00;
+
+namespace SoldeVan.BL
+{
+    // Marketplace and service clients that the core's background jobs construct but whose client
+    // and API no file of the project holds. Same style as DesteklenmeyenPazaryerleri.cs: each
+    // member has the shape its callers use and fails with a NotSupportedException that names the
+    // missing client; nothing is sent anywhere.
+
+    /// <summary>Trendyol claims and settlements client of the claim jobs (BackgroundWorkers.8).</summary>
+    internal class SagLaservice
+    {
+        public TrendyolApi.ClaimPageResponse GetClaims(DateTime baslangic, DateTime bitis) => throw DesteklenmeyenPazaryeri.Hata(nameof(SagLaservice));
+        public WebResponse RejectCreateClaim(string claimId, string claimItemId) => throw DesteklenmeyenPazaryeri.Hata(nameof(SagLaservice));
+        public WebResponse acceptClaim(string claimId, string claimItemId, int cevapId, string cevap, string cevapResim) => throw DesteklenmeyenPazaryeri.Hata(nameof(SagLaservice));
+        public object GetSettlements(DateTime baslangic, DateTime bitis) => throw DesteklenmeyenPazaryeri.Hata(nameof(SagLaservice));
+        public List<UpdateMarketPlaceAreasRequest> CheckHasVade(object settlements, List<SiparisMarketplaceBilgi> siparisler) => throw DesteklenmeyenPazaryeri.Hata(nameof(SagLaservice));
+    }
+
+    /// <summary>Trendyol per-category product and shipment-claim client (BackgroundWorkers.6).</summary>
+    internal class TrendyolSwagger
+    {
+        public class Root : TrendyolApi.ClaimPageResponse { }
+        public List<UrunAktarimLogModel> KategoriUrunleriniAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolSwagger));
+        public Root TrendyolGetShipmentPackagesFilter(long baslangic, long bitis) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolSwagger));
+        public TrendyolApi.ClaimPageResponse TrendyolGetShipmentPackagesClaimsOrderNumber(string orderNumber) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolSwagger));
+    }
+
+    /// <summary>Trendyol return-request history client (BackgroundWorkers.9).</summary>
+    public class TrendyolHelper
+    {
+        /// <summary>One status change of a return request.</summary>
+        public class IadeTalepHareketi
+        {
+            public DateTime date { get; set; }
+            public string newStatus { get; set; }
+        }
+
+        public List<IadeTalepHareketi> SiparisIadeTalepTransaction(string pazaryeriIadeId) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolHelper));
+    }
+
+    public class HepsiburadaFBApi
+    {
+        public List<Package> SiparisListesiGetir(int saat) => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiburadaFBApi));
+    }
+
+    public class HepsiburadaDiApi
+    {
+        public List<Package> SiparisGetir(SiparisListeRequestModel model, bool detay) => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiburadaDiApi));
+    }
+
+    public class FaturaLinkServisi
+    {
+        public WebResponse SetFaturaLink(WebSiparis siparis) => throw DesteklenmeyenPazaryeri.Hata(nameof(FaturaLinkServisi));
+    }
+
+    public class MelvaZo
+    {
+        public WebResponse SiparisPaketleriBol(string packageNumber, PackageSplitRequest istek) => throw DesteklenmeyenPazaryeri.Hata(nameof(MelvaZo));
+        public OrderNumberResponseModel GetRouteInformation(string orderNumber) => throw DesteklenmeyenPazaryeri.Hata(nameof(MelvaZo));
+    }
+
+    public class SBUrun
+    {
+        public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(SBUrun));
+    }
+
+    public class VodafonePay
+    {
+        public List<Package> GetOrders() => throw DesteklenmeyenPazaryeri.Hata(nameof(VodafonePay));
+        public WebResponse SetOrder(string siparisNo, string ozelAlan1) => throw DesteklenmeyenPazaryeri.Hata(nameof(VodafonePay));
+        public WebResponse PrepareOrder(string siparisNo, string ozelAlan1) => throw DesteklenmeyenPazaryeri.Hata(nameof(VodafonePay));
+        public WebResponse HandoverOrder(string siparisNo, string ozelAlan1) => throw DesteklenmeyenPazaryeri.Hata(nameof(VodafonePay));
+        public WebResponse OrderDelivered(string siparisNo, string ozelAlan1) => throw DesteklenmeyenPazaryeri.Hata(nameof(VodafonePay));
+        public WebResponse CancelOrder(string siparisNo, string ozelAlan1) => throw DesteklenmeyenPazaryeri.Hata(nameof(VodafonePay));
+    }
+
+    /// <summary>Skroutz payment records and marketplace order updates (BackgroundWorkers.22).</summary>
+    public class Magaza
+    {
+        public string SkroutzOdemeInfo(SkroutzWebhookModel webhook, PazaryeriOdemeOnaylaDurumu durum) => throw DesteklenmeyenPazaryeri.Hata(nameof(Magaza));
+        public object PazaryeriSiparisGuncelleAPI(SiparisListeRequestModel model) => throw DesteklenmeyenPazaryeri.Hata(nameof(Magaza));
+    }
+
+    public class CargoHelper
+    {
+        public void CargoSetPackages() => throw DesteklenmeyenPazaryeri.Hata(nameof(CargoHelper));
+        public void GetCargoPackages() => throw DesteklenmeyenPazaryeri.Hata(nameof(CargoHelper));
+        public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(CargoHelper));
+    }
+
+    /// <summary>Per-category product transfer of SF (BackgroundWorkers.15).</summary>
+    public class SF
+    {
+        public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(SF));
+    }
+
+    /// <summary>Per-category product transfer of Amazon (BackgroundWorkers.15).</summary>
+    public class Amazon
+    {
+        public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(Amazon));
+    }
+
+    /// <summary>Hepsiburada buy-box price client (BackgroundWorkers.12).</summary>
+    public class MarketPlaceActions
+    {
+        public HepsiburadaBuyBoxModel GetSiparisListesi(string stokKod) => throw DesteklenmeyenPazaryeri.Hata(nameof(MarketPlaceActions));
+        public void UpdatePrice(List<Listing> listings, List<PlatformUrunModel> platformUrunler) => throw DesteklenmeyenPazaryeri.Hata(nameof(MarketPlaceActions));
+        public void Start() => throw DesteklenmeyenPazaryeri.Hata(nameof(MarketPlaceActions));
+    }
+
+    /// <summary>The report query of the "products to send" mail (BackgroundWorkers.10).</summary>
+    public class SQL
+    {
+        public System.Data.DataTable TopProduct(DateTime sonGonderim) => throw DesteklenmeyenPazaryeri.Hata(nameof(SQL));
+    }
+
+    /// <summary>The mail-settings test connection (BackgroundWorkers.2).</summary>
+    public static class SmtpConnectionHandler
+    {
+        public static System.Net.Mail.SmtpClient connect(string mailAdresi) => throw DesteklenmeyenPazaryeri.Hata(nameof(SmtpConnectionHandler));
+    }
+}

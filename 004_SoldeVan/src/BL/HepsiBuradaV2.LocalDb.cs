@@ -1,0 +1,31 @@
+using System.Linq;
+using MarketPlace.Model;
+
+namespace SoldeVan.BL
+{
+    public partial class HepsiBuradaV2
+    {
+        /// <summary>
+        /// Replaces the local product list for HepsiBurada with the marketplace's full product
+        /// list (HBGetAllProduct); an empty read leaves the old rows.
+        /// </summary>
+        public void LocalDbUrunGuncelle()
+        {
+            var urunler = HBGetAllProduct().data;
+            if (urunler != null && urunler.Count > 0)
+            {
+                DBIslemleri.PlatformUrun.DeletByPlatformID(EntegrasyonTipi.HepsiBurada, false, false);
+                DBIslemleri.PlatformUrun.Ekle(urunler.Select(u => new PlatformUrunModel
+                {
+                    EntegrasyonTipi = EntegrasyonTipi.HepsiBurada,
+                    PlatformUrunID = u.hbSku,
+                    ProductCode = u.merchantSku,
+                    barcode = u.barcode,
+                    Barcode = u.barcode,
+                    urunname = u.productName,
+                }).ToList());
+            }
+            DBLocal.SyncTable_SetUpdateDate("PlatformUrun", EntegrasyonTipi.HepsiBurada.ToString(), false, 1);
+        }
+    }
+}
