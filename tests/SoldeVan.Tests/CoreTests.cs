@@ -120,5 +120,34 @@ namespace SoldeVan.Tests
             Assert.Null(Assert.Single(okunan, u => u.PlatformUrunID == "P2").PlatformStokAdet);
             Assert.Equal(4, Assert.Single(okunan, u => u.PlatformUrunID == "P1").PlatformStokAdet);
         }
+
+        [Fact]
+        public void CatalogMatchesOfAMappingAreReadBackWithoutACategory()
+        {
+            int eslestirmeID = new Random().Next(100000, int.MaxValue);
+            DBIslemleri.KatalogEslestirme.Ekle(new List<BLKatalogEslestirme>
+            {
+                new BLKatalogEslestirme { PlatformTipi = EntegrasyonTipi.PttAVM, EslestirmeID = eslestirmeID, UrunID = 5, Barkod = "869000000005", PlatformKatalogID = "K5" },
+                new BLKatalogEslestirme { PlatformTipi = EntegrasyonTipi.PttAVM, EslestirmeID = eslestirmeID + 1, UrunID = 6, Barkod = "869000000006" }
+            });
+
+            // The catalog-matching screen's query: one platform, one mapping.
+            var okunan = DBIslemleri.KatalogEslestirme.Sec(new KatalogEslestirmeFiltreModel { EslestirmeID = eslestirmeID, PlatformTipi = EntegrasyonTipi.PttAVM });
+
+            Assert.Equal("K5", Assert.Single(okunan).PlatformKatalogID);
+        }
+
+        [Fact]
+        public void WebCallOutcomeReportedByToolsLandsInTheProgramsLog()
+        {
+            int code = new Random().Next(100000, int.MaxValue);
+            // The program hooks the Tools log event when its database layer starts.
+            DBIslemleri.OtomatikAktarimlarJsonModel();
+
+            MarketPlace.Tools.Extends.AddLogOperation(new WebResponse { IsError = true, Code = code, Message = "yanit okunamadi", Pazaryeri = "Fruugo" });
+
+            var logs = DBIslemleri.SelectErrorLogs(DateTime.Now.AddHours(-1), DateTime.Now.AddMinutes(1), code.ToString(), FiltreTipi.Date, true);
+            Assert.Equal("yanit okunamadi", Assert.Single(logs).Message);
+        }
     }
 }

@@ -28,7 +28,7 @@ namespace A
             // Campaign products are fetched once per call and checked for every variant.
             List<CampaignProductRequestModel> kampanyaliUrunler = Helper.GetCampaignProducts();
             List<UrunAktarimLogModel> sonucLoglari = new List<UrunAktarimLogModel>();
-            UrunTransfer urunTransfer = new UrunTransfer();
+            BLRaporlama urunTransfer = new BLRaporlama();
 
             JArray stokListesi = new JArray();
             JArray fiyatListesi = new JArray();
@@ -85,7 +85,7 @@ namespace A
                 KomisyonTip komisyonTip = KomisyonTip.None;
 
                 // KOMİSYON TİPİ DEĞERİ BULUNUYOR
-                Helper.KomisyonTipDegerBul(varyasyon, Ayarlar.CSKomisyonMarketPlaceGrupdanAktar, Ayarlar.CSMarketPlaceAktif, Ayarlar.CSKomisyonTipi, Ayarlar.CSKomisyonDegeri.ToDouble(), out komisyonTip, out komisyonDegeri);
+                Helper.KomisyonTipDegerBul(varyasyon, Ayarlar.CSKomisyonMarketPlaceGrupdanAktar, Ayarlar.CSMarketPlaceAktif, Ayarlar.CSKomisyonTipi, Ayarlar.CSKomisyonDegeri.ToDouble(), ref komisyonTip, ref komisyonDegeri);
 
 
                 double listeFiyat = 0;
@@ -212,7 +212,7 @@ namespace A
                             EksiStokAdet = (double)Ayarlar.CSEksiStokAdedi,
                         };
 
-                        urunTransfer.UrunAktarimLogKaydet(logModel);
+                        urunTransfer.UrunStokFiyatAktarimLog(logModel);
 
                         continue;
                     }
@@ -257,7 +257,7 @@ namespace A
                                     Basarili = false
                                 };
 
-                                urunTransfer.UrunAktarimLogKaydet(logModel);
+                                urunTransfer.UrunStokFiyatAktarimLog(logModel);
                                 continue;
                             }
                         }
@@ -484,7 +484,7 @@ namespace A
 
                 // Logs are saved once, after all batches, so each one holds the last status
                 // written to it.
-                urunTransfer.UrunAktarimLogIslemleri(stokLoglari);
+                urunTransfer.UrunStokFiyatAktarimLog(stokLoglari);
                 sonucLoglari.AddRange(stokLoglari);
             }
 
@@ -603,7 +603,7 @@ namespace A
                         });
                     }
                 }
-                urunTransfer.UrunAktarimLogIslemleri(fiyatLoglari);
+                urunTransfer.UrunStokFiyatAktarimLog(fiyatLoglari);
                 sonucLoglari.AddRange(fiyatLoglari);
             }
 

@@ -90,20 +90,20 @@ namespace SoldeVan.BL
                     // the whole call into an error.
                     item.conversations.ForEach(c =>
                     {
-                        if (c.sender == "MERCHANT")
+                        if (c.from == "MERCHANT")
                         {
                             // Merchant messages only lose a plain "<br>", while other senders lose
                             // the "<br>|" sequence.
-                            c.message = c.message.Replace("<br>", "\r");
+                            c.content = c.content.Replace("<br>", "\r");
                         }
-                        else if (c.sender == "CUSTOMER")
+                        else if (c.from == "CUSTOMER")
                         {
 
-                            c.message = c.message.Replace("<br>|", "\r");
+                            c.content = c.content.Replace("<br>|", "\r");
                         }
                         else
                         {
-                            c.message = c.message.Replace("<br>|", "\r");
+                            c.content = c.content.Replace("<br>|", "\r");
                         }
                     });
                 }
@@ -218,7 +218,7 @@ namespace SoldeVan.BL
                 {
                     // A failed page is logged and paging stops, and cancels gathered from earlier
                     // pages are still turned into packages.
-                    LoggerHelper.ErrorHareket(new LogPacketGeneric()
+                    Statik.LogKaydet(new Log()
                     {
                         Code = "HB_CANSELL",
                         IsError = true,

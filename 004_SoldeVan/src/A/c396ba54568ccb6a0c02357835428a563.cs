@@ -224,8 +224,8 @@ namespace A
                 //Teknik Özellikler
                 List<N11WebUrunServis.ProductAttributeRequest> urunMarkaSablon =
                     new List<N11WebUrunServis.ProductAttributeRequest>();
-                List<cc9b2f5e2132f6cbf4fa55b3f894c9cdd> varyantOzellikleri =
-                    new List<cc9b2f5e2132f6cbf4fa55b3f894c9cdd>();
+                List<VaryantOzellik> varyantOzellikleri =
+                    new List<VaryantOzellik>();
 
                 List<UrunAktarimLogModel> durumlar = new List<UrunAktarimLogModel>();
 
@@ -1192,7 +1192,7 @@ namespace A
                                         }
                                         else if (!string.IsNullOrEmpty(ozellikAdi) && !string.IsNullOrEmpty(_deger))
                                         {
-                                            varyantOzellikleri.Add(new cc9b2f5e2132f6cbf4fa55b3f894c9cdd()
+                                            varyantOzellikleri.Add(new VaryantOzellik()
                                             {
                                                 name = ozellikAdi,
                                                 value = c0a3da52a36a5a710050e0c2fa37f5e59(_deger),

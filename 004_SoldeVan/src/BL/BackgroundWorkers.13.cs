@@ -101,7 +101,7 @@ namespace SoldeVan.BL
                                             // The delivery of type "RETURN" carries the cargo code
                                             // the customer ships with. Without one, no return code
                                             // is requested and the cargo fields are left unset.
-                                            HepsiBuradaV2.ClaimsRespons.Delivery dilevery = itemIade.Deliveries != null ? itemIade.Deliveries.Where(s => s.Type == "RETURN").FirstOrDefault() : null;
+                                            HepsiBuradaV2.ClaimsRespons.Delivery dilevery = itemIade.Deliveries != null ? itemIade.Deliveries.Where(s => s.Direction == "RETURN").FirstOrDefault() : null;
 
 
                                             if (dilevery != null)
@@ -563,7 +563,7 @@ namespace SoldeVan.BL
 
                             // Delivered items are matched on the order number alone, so every
                             // package of the same order receives the same delivered date.
-                            var itemResult = result.items.Where(s => s.OrderNo == siparisNo).FirstOrDefault();
+                            var itemResult = result.items.Where(s => s.OrderNumber == siparisNo).FirstOrDefault();
                             if (itemResult != null)
                             {
                                 var updateResult = CalderelServis.UpdateMarketplaceAreas(new UpdateMarketPlaceAreasRequest

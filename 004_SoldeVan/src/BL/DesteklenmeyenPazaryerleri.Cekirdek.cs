@@ -101,9 +101,10 @@ namespace SoldeVan.BL
         public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(SF));
     }
 
-    /// <summary>Per-category product transfer of Amazon (BackgroundWorkers.15).</summary>
+    /// <summary>Per-category product transfer and local product refresh of Amazon (BackgroundWorkers.15, table refresh screen).</summary>
     public class Amazon
     {
+        public void LocalDbUrunGuncelle() => throw DesteklenmeyenPazaryeri.Hata(nameof(Amazon));
         public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(Amazon));
     }
 

@@ -123,7 +123,7 @@ namespace SoldeVan.BL
             if (_platformUrunList.Count
                 == 0)
             {
-                new HBUrunCekici().UrunleriCek();
+                LocalDbUrunGuncelle();
                 _platformUrunList = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel
                 {
                     PlatformTipi = EntegrasyonTipi.HepsiBurada

@@ -31,10 +31,10 @@ namespace SoldeVan.BL
             VodafoneToken Token = GetVodafoneToken();
 
             // Group ID that ties every log row of this run together.
-            Guid LogGrupID = Extends.GetNewGuid();
+            Guid LogGrupID = Guid.NewGuid();
             List<UrunAktarimLogModel> LogListesi = new List<UrunAktarimLogModel>();
             List<UrunAktarimLogModel> LogOlustururken = new List<UrunAktarimLogModel>();
-            LogIslemleri BL = new LogIslemleri();
+            BLRaporlama BL = new BLRaporlama();
 
             try
             {
@@ -45,7 +45,7 @@ namespace SoldeVan.BL
                 // service. Older ones use the lists already held in Statik.
                 if (Extends.WebSiteVersiyon >= new Version(8, 11, 359))
                 {
-                    CalderelTeknikDetayOzellik = CalderelServis.SelectTeknikDetayOzellik(pTeknikDetayOzellikID: 0, pKategoriID: p.CalderelKategoriID);
+                    CalderelTeknikDetayOzellik = CalderelServis.SelectTeknikDetayOzellik(0, p.CalderelKategoriID, 0);
                     CalderelTeknikDetayDeger = CalderelServis.SelectTeknikDetayDeger(0, p.CalderelKategoriID);
                 }
                 else
@@ -156,13 +156,13 @@ namespace SoldeVan.BL
                         Calderel.Urun.Varyasyon UrunVaryasyon = UrunKarti.Varyasyonlar.FirstOrDefault();
                         #region campaignProducts listesine kontrol ediliyor
                         // A card with any campaign entry whose isEnableAction is true is skipped
-                        // as a whole. The skip is written straight through LogEkle for the first
+                        // as a whole. The skip is written straight to the transfer log for the first
                         // variation only, with zero prices and stock. It is not added to
                         // LogOlustururken, so it is not in the returned list and does not affect
                         // the status computed below.
                         if ((campaignProducts.Count() > 0 && campaignProducts.Where(w => (w.productId == UrunKarti.ID && w.isEnableAction == true)).Count() > 0))
                         {
-                            BL.LogEkle(new UrunAktarimLogModel()
+                            BL.UrunStokFiyatAktarimLog(new UrunAktarimLogModel()
                             {
                                 UrunID = UrunVaryasyon.ID,
                                 UrunKartiID = UrunVaryasyon.UrunKartiID,
@@ -201,7 +201,7 @@ namespace SoldeVan.BL
 
                         #region Boş Açıklama ise Ürün Adı Yazılıyor
 
-                        string stb_product_description = Statik.GetUrunAciklamasi(UrunKarti, Statik); //Açıklama
+                        string stb_product_description = Statik.GetUrunAciklamasi(UrunKarti, Ayarlar); //Açıklama
                         if (!string.IsNullOrEmpty(stb_product_description))
                         {
                             // Domain placeholders written in several forms are collapsed to "%"
@@ -398,7 +398,7 @@ namespace SoldeVan.BL
                                             // if a default value is set.
                                             if (eslestirme.CalderelID > 0 || eslestirme.DefaultDegerAtanmis || !string.IsNullOrEmpty(eslestirme.DefaultDeger))
                                             {
-                                                Eslestirme_Sonuc = Eslestirme_Bul(Eslestirme_Araclari, eslestirme.CalderelAlanTipi, "", eslestirme);
+                                                Eslestirme_Sonuc = CalderelOzellikToTYOzellik(Eslestirme_Araclari, eslestirme.CalderelAlanTipi, "", eslestirme);
                                                 if (!Eslestirme_Sonuc.IsError)
                                                 {
                                                     if (!string.IsNullOrEmpty(Eslestirme_Sonuc.Sonuc))
@@ -559,7 +559,7 @@ namespace SoldeVan.BL
                                         {
                                             if (eslestirme.CalderelID > 0 || eslestirme.DefaultDegerAtanmis || !string.IsNullOrEmpty(eslestirme.DefaultDeger))
                                             {
-                                                Eslestirme_Sonuc = Eslestirme_Bul(Eslestirme_Araclari, eslestirme.CalderelAlanTipi, "", eslestirme);
+                                                Eslestirme_Sonuc = CalderelOzellikToTYOzellik(Eslestirme_Araclari, eslestirme.CalderelAlanTipi, "", eslestirme);
                                                 if (!Eslestirme_Sonuc.IsError)
                                                 {
                                                     if (!string.IsNullOrEmpty(Eslestirme_Sonuc.Sonuc))
@@ -600,7 +600,7 @@ namespace SoldeVan.BL
                                 string a = Newtonsoft.Json.JsonConvert.SerializeObject(p2, Formatting.None, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore });
                                 var gonderilen = a;
 
-                                VodafoneProductResultList HepsiUrunSonucModel = UpdateVodafoneProduct(gonderilen);
+                                VodafoneUpdateProductResponse HepsiUrunSonucModel = UpdateVodafoneProduct(gonderilen);
                                 if (HepsiUrunSonucModel.result.result == "SUCCESS")
                                 {
                                     if (!string.IsNullOrEmpty(HepsiUrunSonucModel.offeringId))
@@ -626,7 +626,7 @@ namespace SoldeVan.BL
                                 // The API description is appended so the user can open the detail.
                                 LogOlustururken.Where(w => w.UrunKartiID == UrunKarti.ID).ToList().ForEach(f =>
                                 {
-                                    f.Mesaj = "Ürün Güncellenirken Hata Oluştu Detay İçin Tıkla.: " + HepsiUrunSonucModel.result.description;
+                                    f.Mesaj = "Ürün Güncellenirken Hata Oluştu Detay İçin Tıkla.: " + HepsiUrunSonucModel.result.resultDesc;
                                     f.Basarili = false;
                                 });
                                 #endregion
@@ -653,7 +653,7 @@ namespace SoldeVan.BL
                             data = Newtonsoft.Json.JsonConvert.SerializeObject(queryResponse, Formatting.None,
                                 new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore });
 
-                            VodafoneProductResultList VodafoneUrunUpdate = CreateVodafoneProduct(data);
+                            VodafoneProductResponse VodafoneUrunUpdate = CreateVodafoneProduct(data);
 
                             foreach (var productitem in queryResponse)
                             {
@@ -682,7 +682,7 @@ namespace SoldeVan.BL
                                   .ToList()
                                   .ForEach(f =>
                                   {
-                                      f.Mesaj = "Ürün Aktarılmadı Detay İçin Tıkla.: " + VodafoneUrunUpdate.result.description;
+                                      f.Mesaj = "Ürün Aktarılmadı Detay İçin Tıkla.: " + VodafoneUrunUpdate.result.resultDesc;
                                       f.Basarili = false;
                                   });
 
@@ -700,7 +700,7 @@ namespace SoldeVan.BL
                 // All rows of this run share one group ID so they can be read back together.
                 LogOlustururken.ForEach(f => f.LogGrupID = LogGrupID);
 
-                BL.LogKaydet(LogOlustururken);
+                BL.UrunStokFiyatAktarimLog(LogOlustururken);
 
                 // LogListesi is filled only after saving. When a WebException is thrown, the
                 // returned list stays empty and the failure marks stay on the unsaved local list.

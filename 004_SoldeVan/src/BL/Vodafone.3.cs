@@ -251,11 +251,11 @@ namespace SoldeVan.BL
                                 // Values are first looked up by the marketplace's own value ID. A
                                 // free-text value is sent only when no listed value matches and
                                 // the attribute allows custom values.
-                                var ozellikDegeri = ozellik.DegerlerList.Where(p => p.CalderelOmniID == teknikDetay.TeknikMatch.DetayDegerID).FirstOrDefault();
+                                var ozellikDegeri = ozellik.DegerlerList.Where(p => p.CalderelOmniID == teknikDetay.DegerID.ToString()).FirstOrDefault();
                                 if (ozellikDegeri is object)
                                 {
                                     sonuc.Sonuc = ozellikDegeri.OmniID;
-                                    var teknikDeger = EA.CalderelTeknikDetayDeger.Where(p => p.ID == teknikDetay.TeknikMatch.DetayDegerID).FirstOrDefault();
+                                    var teknikDeger = EA.CalderelTeknikDetayDeger.Where(p => p.ID == teknikDetay.DegerID).FirstOrDefault();
                                     if (teknikDeger != null)
                                     {
                                         sonuc.CalderelOzellikDegerID = teknikDeger.ID.ToString();
@@ -266,7 +266,7 @@ namespace SoldeVan.BL
                                 }
                                 else if (ozellik.AllowCustom)
                                 {
-                                    var degerCustom = EA.CalderelTeknikDetayDeger.Where(p => p.ID == teknikDetay.TeknikMatch.DetayDegerID).FirstOrDefault();
+                                    var degerCustom = EA.CalderelTeknikDetayDeger.Where(p => p.ID == teknikDetay.DegerID).FirstOrDefault();
                                     if (degerCustom != null)
                                     {
                                         // For a custom value the description text (Tanim) is sent,
