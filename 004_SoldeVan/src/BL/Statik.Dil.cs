@@ -95,6 +95,7 @@ namespace SoldeVan.BL
         EmagHataKodu, OzelAlanKullanma, EmagAWBCreated, EmagAwbCreateMessage,
         Amazon, HataliCampaign, AmazonItemTransfer, ItemTransferToMarketPlaces, TurkishLira, StokKaydi, AmazonStokAktarim, AmazonFiyatAktarim, AmazonTransferEnded,
         ErrorTitle, ErrorCodeFindOneItem,
+        b64_S2F5ZGVkaWxpeW9y, b64_S2F5ddydIEVEIC8gR8O8bmxlcg__, b64_SGVwc2lFeHByZXNzIE1hZ2F6YSBBbGFuIER5a21hcw__,
     }
 
     public static partial class Statik

@@ -214,7 +214,7 @@ namespace SoldeVan.Views.HepsiExpress
 
             
             btnSaveSettings.IsEnabled = false;
-            btnSaveSettings.Content = Base64Decode("S2F5ZGVkaWxpeW9y");
+            btnSaveSettings.Content = Dil[tlKey.b64_S2F5ZGVkaWxpeW9y];
 
             var OldAyarlar = SoldeVan.BL.DBIslemleri.AyarSec();
 
@@ -274,7 +274,7 @@ namespace SoldeVan.Views.HepsiExpress
             SoldeVan.BL.Statik.SetWebServisKodu();
             FillPage();
             btnSaveSettings.IsEnabled = true;
-            btnSaveSettings.Content = Base64Decode("S2F5ddydIEVEIC8gR8O8bmxlcg==");
+            btnSaveSettings.Content = Dil[tlKey.b64_S2F5ddydIEVEIC8gR8O8bmxlcg__];
             // Marks the settings as saved for this platform, independently of the settings record
             // itself.
             var ayardurum = SoldeVan.BL.DBIslemleri.AyarDurumGetir(EntegrasyonTipi.hepsiexpress);
@@ -324,7 +324,7 @@ namespace SoldeVan.Views.HepsiExpress
         /// </summary>
         private void SetHelpButtons()
         {
-            var models = SoldeVan.BL.Statik.GetHelpDocumentList(Base64Decode("SGVwc2lFeHByZXNzIE1hZ2F6YSBBbGFuIER5a21hcw=="));
+            var models = SoldeVan.BL.Statik.GetHelpDocumentList(Dil[tlKey.b64_SGVwc2lFeHByZXNzIE1hZ2F6YSBBbGFuIER5a21hcw__]);
             if (models != null)
             {
                 foreach (var model in models)
