@@ -315,7 +315,7 @@ namespace SoldeVan
                         }
                     }
 
-                    var ureponse = Newtonsoft.Json.JsonConvert.DeserializeObject<TrendyolBatchRequest.BatchRequestResult>(response.Model.ToString());
+                    var ureponse = Newtonsoft.Json.JsonConvert.DeserializeObject<A.BLTrendyolUrunAktarim.ProductBatchRequestResult>(response.Model.ToString());
 
                     List<UrunAktarimLogModel> dataSource = new List<UrunAktarimLogModel>();
                     foreach (var item in ureponse.items)

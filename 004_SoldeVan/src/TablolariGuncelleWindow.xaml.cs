@@ -106,8 +106,8 @@ namespace SoldeVan
             }
             else if (syncTable.Kod == "HBM")
             {
-                BL.Hepsiburada hepsiburada = new BL.Hepsiburada();
-                hepsiburada.LocalDbUrunGuncelle(true);
+                BL.HepsiBuradaV2 hepsiburada = new BL.HepsiBuradaV2();
+                hepsiburada.LocalDbUrunGuncelle();
             }
             else if (syncTable.Kod == "AZK")
             {

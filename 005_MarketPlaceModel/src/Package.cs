@@ -157,6 +157,8 @@ namespace MarketPlace.Model
         public string notes { get; set; }
         public EntegrasyonTipi omniPlatform { get; set; }
         public string orderNumber { get; set; }
+        /// <summary>The order number under the name the Hepsiburada lookup reads.</summary>
+        [Newtonsoft.Json.JsonIgnore] public string OrderNumber => orderNumber;
         public string packageNumberOld { get; set; }
         public string recipientPhoneNumber { get; set; }
         public string shippingCountry { get; set; }

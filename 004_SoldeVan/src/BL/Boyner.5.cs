@@ -212,6 +212,9 @@ namespace SoldeVan.BL
 
                 public int orderShipmentPackageId { get; set; }
 
+                /// <summary>The package id as text, as the claim run matches it against store orders.</summary>
+                public string orderPackageId => orderShipmentPackageId.ToString();
+
                 public Rejectedpackageinfo rejectedpackageinfo { get; set; }
 
                 public List<Item> items { get; set; }
@@ -278,6 +281,8 @@ namespace SoldeVan.BL
                 public List<OrderLine> orderLine { get; set; }
 
                 public List<ClaimItem> claimItems { get; set; }
+
+                public double price { get; set; }
             }
         }
 

@@ -35,6 +35,7 @@ namespace SoldeVan.BL
     public class HepsiburadaHelper
     {
         public List<UrunAktarimLogModel> FiyatStokGuncelleOtomatikAktarim(List<Varyasyon> urunler, List<ParaBirimi> doviz, List<PlatformUrunModel> platformUrunler, bool isCampaign = false) => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiburadaHelper));
+        public List<UrunAktarimLogModel> GetProductWithFilter(BLEslestirme kategori, EslestirmeFiltreModel filtre) => new MarketPlace.Hepsiburada.HepsiburadaHelper().GetProductWithFilter(kategori, filtre);
     }
 
     public class N11TorsaroArgeHelper

@@ -73,6 +73,10 @@ namespace SoldeVan.BL
             public ShippingAddress shipmentAddress { get; set; }
             public ShippingAddress invoiceAddress { get; set; }
             public List<ShippingItemLine> shippingItemLines { get; set; }
+            public string code { get; set; }
+            public string customerOrderId { get; set; }
+            public string processMethodName { get; set; }
+            public int shippingListStatusId { get; set; }
         }
 
         public class GetOrderResponse

@@ -19,7 +19,7 @@ namespace SoldeVan.BL
     /// Sends shop products to PttAVM through its WCF service, keeps the local copy of listed
     /// products in step, and imports orders. Credentials and shop ID come from the PttAVM settings.
     /// </summary>
-    public class PttAVM : BLUrunAktarim
+    public partial class PttAVM : BLUrunAktarim
     {
 
         int _ShopId;

@@ -92,6 +92,9 @@ namespace SoldeVan.BL.AmazonApi
             public string status { get => _status; set => _status = value; }
             public string SellerSKU { get => _sellerSku; set => _sellerSku = value; }
             public Product Product { get => _product; set => _product = value; }
+            string _asin;
+            /// <summary>The entry's ASIN; when the reply gives none at this level, the product's marketplace ASIN.</summary>
+            public string ASIN { get => _asin ?? _product?.Identifiers?.MarketplaceASIN?.ASIN; set => _asin = value; }
         }
         public class Product
         {

@@ -418,8 +418,8 @@ namespace SoldeVan.Views.Campaign
                         log.AddRange(amazonHelper.FiyatStokGuncelleOtomatikAktarim(varyasyonlar1, mParaBirimleri, true));
                         break;
                     case EntegrasyonTipi.HepsiBuradaV2:
-                        BL.HepsiBurada hepsiburadaV2 = new BL.HepsiBurada();
-                        log.AddRange(hepsiburadaV2.StokAktar(listing.ToList(), platformProduct, mAyarlar, true));
+                        BL.HepsiBuradaV2 hepsiburadaV2 = new BL.HepsiBuradaV2();
+                        log.AddRange(hepsiburadaV2.FiyatStokTeslimatGuncelle(listing.ToList(), platformProduct, mAyarlar, true));
                         break;
                     case EntegrasyonTipi.N11TorsaroArge:
                         N11TorsaroArgeHelper n11TorsaroArgeHelper = new N11TorsaroArgeHelper();

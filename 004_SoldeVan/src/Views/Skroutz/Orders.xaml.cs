@@ -19,7 +19,7 @@ namespace SoldeVan.Views.Skroutz
         /// Each DoWork handler creates its own manager, so this field is not touched from the
         /// worker threads.
         /// </summary>
-        CaldeRelManager _calderelManager = new CaldeRelManager();
+        A.SkroutzSiparisServisi _calderelManager = new A.SkroutzSiparisServisi();
         public Orders()
         {
             InitializeComponent();
@@ -163,15 +163,15 @@ namespace SoldeVan.Views.Skroutz
         /// </summary>
         private void WorkerSkroutzSiparisListele_DoWork(object sender, DoWorkEventArgs e)
         {
-            CaldeRelManager calderelManager = new CaldeRelManager();
+            A.SkroutzSiparisServisi calderelManager = new A.SkroutzSiparisServisi();
             var requestModel = (SkroutzApiOrderModel)e.Argument;
-            e.Result = calderelManager.GetSkroutzOrder(requestModel.code);
+            e.Result = calderelManager.GetOrderDetail(requestModel.code);
         }
         private void WorkerSkroutzMPApiSiparisListele_DoWork(object sender, DoWorkEventArgs e)
         {
-            CaldeRelManager calderelManager = new CaldeRelManager();
+            A.SkroutzSiparisServisi calderelManager = new A.SkroutzSiparisServisi();
             var requestModel = (SiparisListeRequestModel)e.Argument;
-            e.Result = calderelManager.GetMarketPlaceApiSiparis(requestModel); ;
+            e.Result = calderelManager.GetSkroutzOrders(requestModel);
         }
         public BackgroundWorker SkroutzMPApiSiparisGetir = new BackgroundWorker();
         public BackgroundWorker SkroutzSiparisGetir = new BackgroundWorker();

@@ -74,7 +74,7 @@ namespace SoldeVan.Views.Trendyol
 
             // The supplier address list is fetched over the network on every construction of this
             // view. Any exception thrown here also stops the constructor.
-            var addressList = new TrendyolAddressApi().GetSupplierAddresses(5000).supplierAddresses.ToList();
+            var addressList = new BL.Trendyol().GetStoreAddressLists(5000).supplierAddresses.ToList();
             var shipmentAdresList = addressList.Where(t => t.shipmentAddress == true).Select(t => new OzellikDeger
             {
                 Ozellik = $"[{t.id}] {t.city} : {t.district}",
