@@ -226,6 +226,7 @@ namespace A {
                 get { return _orderShipmentPackageId; }
                 set { _orderShipmentPackageId = value; }
             }
+            public string cargoTrackingNumber { get; set; }
             /// <summary>
             /// Each group pairs one order line with the claim items raised against it. The list is
             /// null when the key is missing.
@@ -340,6 +341,7 @@ namespace A {
                 get { return _trendyolClaimItemReason; }
                 set { _trendyolClaimItemReason = value; }
             }
+            public cff98145fb9fc6e8d91c9108bb3ceda00.ClaimItemReason customerClaimItemReason { get; set; }
         }
         public class ClaimItemReason {
             private string _id;
@@ -349,6 +351,7 @@ namespace A {
                 get { return _id; }
                 set { _id = value; }
             }
+            public string name { get; set; }
         }
         public class ClaimLineItem {
             private long _id;

@@ -411,6 +411,7 @@ namespace SoldeVan.BL
                         {
 
                             N11OrderStatusResponse siparis = new N11OrderStatusResponse();
+                            siparis.id = id;
 
 
                             // COD and CREDIT_CARD map to their own types. Every other value

@@ -32,8 +32,14 @@ namespace SoldeVan.BL
             public int totalElements { get; set; }
         }
 
+        // One supplier address as the Trendyol settings screen lists it.
         public class StoreAddressListResponse
         {
+            public long id { get; set; }
+            public string city { get; set; }
+            public string district { get; set; }
+            public bool shipmentAddress { get; set; }
+            public bool returningAddress { get; set; }
         }
 
         public class DefaultInvoiceAddressResponse

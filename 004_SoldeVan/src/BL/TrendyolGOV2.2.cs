@@ -27,7 +27,7 @@ namespace SoldeVan.BL
         /// </summary>
         private IRestResponse GetOrder(Dictionary<string, string> parametreler, ref List<MarketPlace.Model.TrendyolGOModels.Response.Order> siparisler)
         {
-            string url = $"{c68dcb864b79f9682d0520ee5bcd8783d}orders?supplierId={SiteAyar.TYGOSupplierID}"; ;
+            string url = $"{c68dcb864b79f9682d0520ee5bcd8783d}orders?supplierId={SiteAyar.TYGOSupplierID}&";
             if (parametreler.Count > 0)
                 foreach (KeyValuePair<string, string> itemparametre in parametreler)
                     url = url + itemparametre.Key + "=" + itemparametre.Value + "&";

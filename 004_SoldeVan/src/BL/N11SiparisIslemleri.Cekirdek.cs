@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using MarketPlace.Calderel.Urun;
+using MarketPlace.Model;
+
+namespace SoldeVan.BL
+{
+    public partial class N11OrderStatusResponse
+    {
+        /// <summary>N11's id of the order, as n11_siparisleri_ikinci_al reads its detail by.</summary>
+        public long id { get; set; }
+    }
+
+    // Members the core (Statik.7, BackgroundWorkers.11) calls on the N11 client.
+    internal partial class N11
+    {
+        /// <summary>
+        /// Reads N11's products into the local table. The client works with the one N11 account of
+        /// the settings, so the stores' N11 ids change nothing.
+        /// </summary>
+        public void N11DeNeVarNeYok(List<string> magazaIdleri) => LocalDbUrunGuncelle();
+
+        /// <summary>The stores' variations go through StokAktar, which sends N11 their stock.</summary>
+        public void StokGuncelle(List<MagazaProductModel> urunler, List<ParaBirimi> doviz, List<PlatformUrunModel> platformUrunler) => StokAktar(urunler.Select(u => u.urunler).ToList(), platformUrunler);
+
+        // No file shows N11's address for the on-hold orders job.
+        public Task OnHoldSecilenSiparisleriGuncellemeAsync() => throw DesteklenmeyenPazaryeri.Hata(nameof(N11) + "." + nameof(OnHoldSecilenSiparisleriGuncellemeAsync));
+    }
+}
