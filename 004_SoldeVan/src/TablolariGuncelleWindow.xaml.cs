@@ -131,7 +131,7 @@ namespace SoldeVan
             }
             else if (syncTable.Kod == "TYGOM")
             {
-                BL.TrendyolGO trendyolGO = new BL.TrendyolGO();
+                BL.TrendyolGOV2 trendyolGO = new BL.TrendyolGOV2();
                 trendyolGO.LocalDbUrunGuncelle();
             }
             else if (syncTable.Kod == "PZMK")

@@ -47,7 +47,7 @@ namespace SoldeVan.BL
             // afterwards.
             string setID = Extends.GetNewGuid();
             List<UrunAktarimLogModel> sonuc = new List<UrunAktarimLogModel>();
-            DBLocalProcess dbp = new DBLocalProcess();
+            BLRaporlama dbp = new BLRaporlama();
 
             List<TeknikDetayOzellik> ozellikler = new List<TeknikDetayOzellik>();
             List<TeknikDetayDeger> tekkDetayDegerler = new List<TeknikDetayDeger>();
@@ -169,7 +169,7 @@ namespace SoldeVan.BL
                             EslestirmeID = p.ID,
                             SetID = setID
                         };
-                        dbp.UrunAktarimLogKaydet(model);
+                        dbp.UrunStokFiyatAktarimLog(model);
                         sonuc.Add(model);
                         continue;
                     }
@@ -194,7 +194,7 @@ namespace SoldeVan.BL
                             EslestirmeID = p.ID,
                             SetID = setID
                         };
-                        dbp.UrunAktarimLogKaydet(model);
+                        dbp.UrunStokFiyatAktarimLog(model);
                         sonuc.Add(model);
                         continue;
                     }
@@ -208,7 +208,7 @@ namespace SoldeVan.BL
                         {
                             if (productCampaignList.Where(c => c.Id == variant.ID).Count() > 0)
                             {
-                                dbp.UrunAktarimLogKaydet(new UrunAktarimLogModel
+                                dbp.UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                                 {
                                     UrunID = variant.ID,
                                     UrunKartiID = variant.UrunKartiID,
@@ -269,7 +269,7 @@ namespace SoldeVan.BL
                                 SetID = setID,
                                 EksiStokAdet = Convert.ToDouble(ayarlar.PazaramaAyar.EksiStokAdedi)
                             };
-                            dbp.UrunAktarimLogKaydet(model);
+                            dbp.UrunStokFiyatAktarimLog(model);
                             sonuc.Add(model);
                             hataTespit = true;
                             break;
@@ -662,7 +662,7 @@ namespace SoldeVan.BL
                                     IndirimliFiyat = indirimliFiyat,
                                     StokAdet = stokAdet,
                                 };
-                                dbp.UrunAktarimLogKaydet(urunAktarimLog);
+                                dbp.UrunStokFiyatAktarimLog(urunAktarimLog);
                                 sonuc.Add(urunAktarimLog);
                                 continue;
                             }
@@ -706,7 +706,7 @@ namespace SoldeVan.BL
                                         IndirimliFiyat = indirimliFiyat,
                                         StokAdet = stokAdet,
                                     };
-                                    dbp.UrunAktarimLogKaydet(urunAktarimLog);
+                                    dbp.UrunStokFiyatAktarimLog(urunAktarimLog);
                                     sonuc.Add(urunAktarimLog);
                                     continue;
                                 }
@@ -739,7 +739,7 @@ namespace SoldeVan.BL
                                         IndirimliFiyat = indirimliFiyat,
                                         StokAdet = stokAdet,
                                     };
-                                    dbp.UrunAktarimLogKaydet(urunAktarimLog);
+                                    dbp.UrunStokFiyatAktarimLog(urunAktarimLog);
                                     sonuc.Add(urunAktarimLog);
                                     continue;
                                 }
@@ -767,7 +767,7 @@ namespace SoldeVan.BL
                                     IndirimliFiyat = indirimliFiyat,
                                     StokAdet = stokAdet,
                                 };
-                                dbp.UrunAktarimLogKaydet(urunAktarimLog);
+                                dbp.UrunStokFiyatAktarimLog(urunAktarimLog);
                                 sonuc.Add(urunAktarimLog);
                                 continue;
                             }
@@ -970,7 +970,7 @@ namespace SoldeVan.BL
 
                     }
                     // All batch results are stored at once, after every call has finished.
-                    dbp.UrunAktarimLogKaydet(loglist);
+                    dbp.UrunStokFiyatAktarimLog(loglist);
                     // The return value becomes the batch logs only. Failure entries written
                     // earlier in this run stay in the database but are not returned.
                     sonuc = loglist;
@@ -1018,7 +1018,7 @@ namespace SoldeVan.BL
             }
             string setID = Extends.GetNewGuid();
 
-            DBLocalProcess dbp = new DBLocalProcess();
+            BLRaporlama dbp = new BLRaporlama();
             // Marks automatic product status before the loop starts.
             Statik.SetDurumOtoUrunDurum(EntegrasyonTipi.Beymen, A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(285812));
 
@@ -1050,7 +1050,7 @@ namespace SoldeVan.BL
                     {
                         if (productCampaignList.Where(c => c.Id == item.ID).Count() > 0 && !isCampaign)
                         {
-                            dbp.UrunAktarimLogKaydet(new UrunAktarimLogModel
+                            dbp.UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                             {
                                 UrunID = item.ID,
                                 UrunKartiID = item.UrunKartiID,
@@ -1159,7 +1159,7 @@ namespace SoldeVan.BL
                         model2.Basarili = false;
                         model2.HataMesaj = response.Content;
                     }
-                    dbp.UrunAktarimLogKaydet(model2);
+                    dbp.UrunStokFiyatAktarimLog(model2);
                     sonuc.Add(model2);
 
 
@@ -1225,7 +1225,7 @@ namespace SoldeVan.BL
         /// </summary>
         public List<UrunAktarimLogModel> BeymenProductOpenClose(List<ProductItem> product, string Type)
         {
-            DBLocalProcess dbp = new DBLocalProcess();
+            BLRaporlama dbp = new BLRaporlama();
             List<UrunAktarimLogModel> sonuc = new List<UrunAktarimLogModel>();
             foreach (var p in product)
             {
@@ -1307,7 +1307,7 @@ namespace SoldeVan.BL
 
                 }
             }
-            dbp.UrunAktarimLogKaydet(sonuc);
+            dbp.UrunStokFiyatAktarimLog(sonuc);
 
             return sonuc;
 
@@ -1407,7 +1407,7 @@ namespace SoldeVan.BL
 
             stopwatch.Stop();
             // Runtime and package count are logged whether or not any orders were found.
-            new DBLocalProcess().ProgramLogKaydet(new ProgramLogModel()
+            Statik.SqlKayitEkle(new IslemKaydiModel()
             {
                 Code = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(285996),
                 Message = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(286035) + packages.Count.ToString(),

@@ -226,10 +226,10 @@ namespace SoldeVan.BL
                     string urunAciklama = Statik.GetUrunAciklamasi(ticiUrun, ayar, -1);
                     if (!string.IsNullOrEmpty(urunAciklama))
                     {
-                        urunAciklama = urunAciklama.Replace(string.Concat(Statik.AciklamaBaslangicKodu, Statik.AlanAdi.Replace("&nbsp;", ""), Statik.AciklamaBitisKodu), Statik.AciklamaBitisKodu);
-                        urunAciklama = urunAciklama.Replace(string.Concat("cource", Statik.AlanAdi, Statik.AciklamaBitisKodu), Statik.AciklamaBitisKodu);
-                        urunAciklama = urunAciklama.Replace(string.Concat("cource", Statik.AlanAdi.Replace("&nbsp;", ""), Statik.AciklamaBitisKodu), Statik.AciklamaBitisKodu);
-                        urunAciklama = urunAciklama.Replace(string.Concat("course", Statik.AlanAdi, Statik.AciklamaBitisKodu), Statik.AciklamaBitisKodu);
+                        urunAciklama = urunAciklama.Replace(string.Concat(Statik.Dil[tlKey.AciklamaBaslangicKodu], Statik.AlanAdi.Replace("&nbsp;", ""), Statik.Dil[tlKey.AciklamaBitisKodu]), Statik.Dil[tlKey.AciklamaBitisKodu]);
+                        urunAciklama = urunAciklama.Replace(string.Concat("cource", Statik.AlanAdi, Statik.Dil[tlKey.AciklamaBitisKodu]), Statik.Dil[tlKey.AciklamaBitisKodu]);
+                        urunAciklama = urunAciklama.Replace(string.Concat("cource", Statik.AlanAdi.Replace("&nbsp;", ""), Statik.Dil[tlKey.AciklamaBitisKodu]), Statik.Dil[tlKey.AciklamaBitisKodu]);
+                        urunAciklama = urunAciklama.Replace(string.Concat("course", Statik.AlanAdi, Statik.Dil[tlKey.AciklamaBitisKodu]), Statik.Dil[tlKey.AciklamaBitisKodu]);
                         urunAciklama = urunAciklama.Replace("course;", string.Format("mhrdcourse{0}", Statik.AlanAdi));
                     }
                     else
@@ -520,10 +520,10 @@ namespace SoldeVan.BL
                 string urunAciklama = Statik.GetUrunAciklamasi(ticiUrun, ayar, -1);
                 if (!string.IsNullOrEmpty(urunAciklama))
                 {
-                    urunAciklama = urunAciklama.Replace(string.Concat(Statik.AciklamaBaslangicKodu, Statik.AlanAdi.Replace("&nbsp;", ""), Statik.AciklamaBitisKodu), Statik.AciklamaBitisKodu);
-                    urunAciklama = urunAciklama.Replace(string.Concat("cource", Statik.AlanAdi, Statik.AciklamaBitisKodu), Statik.AciklamaBitisKodu);
-                    urunAciklama = urunAciklama.Replace(string.Concat("cource", Statik.AlanAdi.Replace("&nbsp;", ""), Statik.AciklamaBitisKodu), Statik.AciklamaBitisKodu);
-                    urunAciklama = urunAciklama.Replace(string.Concat("course", Statik.AlanAdi, Statik.AciklamaBitisKodu), Statik.AciklamaBitisKodu);
+                    urunAciklama = urunAciklama.Replace(string.Concat(Statik.Dil[tlKey.AciklamaBaslangicKodu], Statik.AlanAdi.Replace("&nbsp;", ""), Statik.Dil[tlKey.AciklamaBitisKodu]), Statik.Dil[tlKey.AciklamaBitisKodu]);
+                    urunAciklama = urunAciklama.Replace(string.Concat("cource", Statik.AlanAdi, Statik.Dil[tlKey.AciklamaBitisKodu]), Statik.Dil[tlKey.AciklamaBitisKodu]);
+                    urunAciklama = urunAciklama.Replace(string.Concat("cource", Statik.AlanAdi.Replace("&nbsp;", ""), Statik.Dil[tlKey.AciklamaBitisKodu]), Statik.Dil[tlKey.AciklamaBitisKodu]);
+                    urunAciklama = urunAciklama.Replace(string.Concat("course", Statik.AlanAdi, Statik.Dil[tlKey.AciklamaBitisKodu]), Statik.Dil[tlKey.AciklamaBitisKodu]);
                     urunAciklama = urunAciklama.Replace("course;", string.Format("mhrdcourse{0}", Statik.AlanAdi));
                 }
                 else

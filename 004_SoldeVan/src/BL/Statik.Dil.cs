@@ -98,6 +98,7 @@ namespace SoldeVan.BL
         b64_S2F5ZGVkaWxpeW9y, b64_S2F5ddydIEVEIC8gR8O8bmxlcg__, b64_SGVwc2lFeHByZXNzIE1hZ2F6YSBBbGFuIER5a21hcw__,
         Boyner_SiparisListeHataKodu, Boyner_IadeTabloAlan, Boyner_IadeTanim, Boyner_IadeAktarHataKodu, Boyner_UrunBulunamadiMesaj, Boyner_IadeSiteAktarHataKodu, Boyner_IadeSiteAktarHataMesaj, Boyner_IadeOnayHataKodu, Boyner_IadePazaryeriAktarHataKodu, Boyner_IadePazaryeriAktarHataMesaj, Boyner_AktarimBasladiDurum, Boyner_AmazonDEAktarimKodu, Boyner_UrunAktarimHataMesaj, Boyner_AmazonDETamamlandiHataKodu, Boyner_AmazonDETamamlandiHataMesaj, Boyner_PttAVMTamamlandiHataKodu, Boyner_PttAVMHataMesaj, Boyner_PttAVMAktarimKodu, Boyner_PttAVMAktarimDurduMesaj,
         AmazonFeedAdi_POST_PRODUCT_DATA, AmazonFeedAdi_POST_INVENTORY_AVAILABILITY_DATA, AmazonFeedAdi_POST_PRODUCT_PRICING_DATA, AmazonFeedAdi_POST_PRODUCT_IMAGE_DATA, AmazonFeedAdi_POST_PRODUCT_RELATIONSHIP_DATA, AmazonFeedAdi_POST_ORDER_FULFILLMENT_DATA,
+        AciklamaBaslangicKodu, AciklamaBitisKodu,
     }
 
     public static partial class Statik

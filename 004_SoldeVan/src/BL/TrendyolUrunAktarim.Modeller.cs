@@ -86,6 +86,29 @@ namespace SoldeVan.BL
             public List<Item> items { get; set; }
         }
 
+        /// <summary>
+        /// The batch read as UrunAktar checks it: item count and each item's barcode, status and
+        /// failure reasons.
+        /// </summary>
+        public class BatchRequestControl
+        {
+            public class Veri
+            {
+                public string barcode { get; set; }
+                public string stockCode { get; set; }
+            }
+
+            public class Item
+            {
+                public Veri data { get; set; }
+                public string status { get; set; }
+                public List<FailureReason> failureReasons { get; set; }
+            }
+
+            public int itemCount { get; set; }
+            public List<Item> items { get; set; }
+        }
+
         /// <summary>The update call carries the listing as built.</summary>
         private static Product UpdateItemOlustur(Product urun) => urun;
 

@@ -1197,8 +1197,8 @@ namespace MarketPlace.AliExpress
             // if that list has entries.
             if (sonuclar.Count > 0)
             {
-                int HataAdet = sonuclar.Where(x => x.IsError == true).Count();
-                int BasariliAdet = sonuclar.Where(x => x.IsError == false).Count();
+                int HataAdet = sonuclar.Where(x => !x.Basarili).Count();
+                int BasariliAdet = sonuclar.Where(x => x.Basarili).Count();
                 if (HataAdet == 0 && BasariliAdet > 0)
                 {
                     DBIslemleri.SetEslestirmeAktarimDurum(1, Eslestirme.ID);

@@ -13,6 +13,11 @@ using System.Threading.Tasks;
 using System.Timers;
 using static SoldeVan.BL.Statik;
 using Task = System.Threading.Tasks.Task;
+using SFUrunler = A.c158835e6c412c1986d6c2670e59342b4.c929baafcf5b5d36bd34f2ee1bb476c18;
+using SFUrunlerImages = A.c158835e6c412c1986d6c2670e59342b4.c55da77d48e3bf86c4489498d5e5c1132;
+using SFUrunler_Options = A.c158835e6c412c1986d6c2670e59342b4.c2ce5eea22f886a0c318eb092a5a815b0;
+using SFUrunler_Attributes = A.c158835e6c412c1986d6c2670e59342b4.c8306b7f662f8950aaf8f08b074737d10;
+using SFPostModel = A.c158835e6c412c1986d6c2670e59342b4.c5b376a3f16ad61ffb0ccd812f6246c9a;
 
 namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
 {
@@ -31,7 +36,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
             // against them.
             List<CampaignProductRequestModel> kampanyaUrunleri = Helper.GetCampaignProducts();
             List<UrunAktarimLogModel> sonuc = new List<UrunAktarimLogModel>();
-            DBAktarim dBAktarim = new DBAktarim();
+            BLRaporlama dBAktarim = new BLRaporlama();
 
             List<Eslestirmeler_Secenek> attributeSecenek = DBLocal.SelectEslestirmeSecenek(
                         MarketPlace.Model.EntegrasyonTipi.SivaFrigo,
@@ -292,7 +297,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                                     EslestirmeID = item.ID,
                                     SetID = setId
                                 };
-                                dBAktarim.Kaydet(aktarimLog);
+                                dBAktarim.UrunStokFiyatAktarimLog(aktarimLog);
                                 sonuc.Add(aktarimLog);
                                 continue;
                             }
@@ -319,7 +324,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                                 EslestirmeID = item.ID,
                                 SetID = setId
                             };
-                            dBAktarim.Kaydet(aktarimLog);
+                            dBAktarim.UrunStokFiyatAktarimLog(aktarimLog);
                             sonuc.Add(aktarimLog);
                         }
                         else if (string.IsNullOrEmpty(stockcode))
@@ -340,7 +345,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                                 EslestirmeID = item.ID,
                                 SetID = setId
                             };
-                            dBAktarim.Kaydet(aktarimLog);
+                            dBAktarim.UrunStokFiyatAktarimLog(aktarimLog);
                             sonuc.Add(aktarimLog);
                         }
                         else if (string.IsNullOrEmpty(stokKod))
@@ -361,7 +366,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                                 EslestirmeID = item.ID,
                                 SetID = setId
                             };
-                            dBAktarim.Kaydet(aktarimLog);
+                            dBAktarim.UrunStokFiyatAktarimLog(aktarimLog);
                             sonuc.Add(aktarimLog);
                         }
                         else
@@ -373,13 +378,13 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                             // Titles are cut to 250 characters after HTML is stripped. Setting 6
                             // prefers the front text, and 1 to 5 prefer the matching custom field;
                             // each falls back to the product name when its source is empty.
-                            string title = CropLetter(HtmlElementTemizle(urunKarti.UrunAdi), 250);
+                            string title = Statik.CropLetter(HtmlElementTemizle(urunKarti.UrunAdi), 250);
 
                             if (Ayarlar.UrunAdiEslestir == 6)
                             {
                                 if (string.IsNullOrEmpty(urunKarti.OnYazi) == false)
                                 {
-                                    var titleTmp = CropLetter(HtmlElementTemizle(urunKarti.OnYazi), 250);
+                                    var titleTmp = Statik.CropLetter(HtmlElementTemizle(urunKarti.OnYazi), 250);
                                     title = string.IsNullOrEmpty(titleTmp) ? title : titleTmp;
                                 }
                             }
@@ -387,35 +392,35 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                             {
                                 if (!string.IsNullOrEmpty(urunKarti.OzelAlan1))
                                 {
-                                    title = CropLetter(HtmlElementTemizle(urunKarti.OzelAlan1), 250);
+                                    title = Statik.CropLetter(HtmlElementTemizle(urunKarti.OzelAlan1), 250);
                                 }
                             }
                             if (Ayarlar.UrunAdiEslestir == 2)
                             {
                                 if (!string.IsNullOrEmpty(urunKarti.OzelAlan2))
                                 {
-                                    title = CropLetter(HtmlElementTemizle(urunKarti.OzelAlan2), 250);
+                                    title = Statik.CropLetter(HtmlElementTemizle(urunKarti.OzelAlan2), 250);
                                 }
                             }
                             if (Ayarlar.UrunAdiEslestir == 3)
                             {
                                 if (!string.IsNullOrEmpty(urunKarti.OzelAlan3))
                                 {
-                                    title = CropLetter(HtmlElementTemizle(urunKarti.OzelAlan3), 250);
+                                    title = Statik.CropLetter(HtmlElementTemizle(urunKarti.OzelAlan3), 250);
                                 }
                             }
                             if (Ayarlar.UrunAdiEslestir == 4)
                             {
                                 if (!string.IsNullOrEmpty(urunKarti.OzelAlan4))
                                 {
-                                    title = CropLetter(HtmlElementTemizle(urunKarti.OzelAlan4), 250);
+                                    title = Statik.CropLetter(HtmlElementTemizle(urunKarti.OzelAlan4), 250);
                                 }
                             }
                             if (Ayarlar.UrunAdiEslestir == 5)
                             {
                                 if (!string.IsNullOrEmpty(urunKarti.OzelAlan5))
                                 {
-                                    title = CropLetter(HtmlElementTemizle(urunKarti.OzelAlan5), 250);
+                                    title = Statik.CropLetter(HtmlElementTemizle(urunKarti.OzelAlan5), 250);
                                 }
                             }
                             tekli.title = title;
@@ -447,7 +452,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                                 // description, so the description is never left empty.
                                 aciklama = urunKarti.UrunAdi;
                             }
-                            tekli.description = CropLetter(aciklama, 30000);
+                            tekli.description = Statik.CropLetter(aciklama, 30000);
 
                             // Negative stock is sent as zero.
                             int quantity = Convert.ToInt32(Helper.StokAdediBul(varyasyonKarti, Ayarlar.SFEksiStokAdediMarketPlaceGrupdanAktar, Ayarlar.SFMarketPlaceAktif, Ayarlar.SFEksiStokAdedi));
@@ -458,7 +463,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                             // exactly one hyphen before a numeric id.
                             tekli.stockCode = string.Format("P-{0}", varyasyon.ID);
                             // Convert.ToInt16 throws when the merchant id is above 32767.
-                            tekli.merchantId = Convert.ToInt16(merchantId);
+                            tekli.merchantId = Convert.ToInt16(A.c158835e6c412c1986d6c2670e59342b4.merchantId);
 
                             tekli.images = new List<SFUrunlerImages>();
                             List<SFUrunlerImages> imgList = new List<SFUrunlerImages>();
@@ -504,7 +509,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                                         EslestirmeID = item.ID,
                                         SetID = setId
                                     };
-                                    dBAktarim.Kaydet(aktarimLog);
+                                    dBAktarim.UrunStokFiyatAktarimLog(aktarimLog);
                                     sonuc.Add(aktarimLog);
                                 }
                             }
@@ -657,7 +662,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                                     SetID = setId,
                                     EksiStokAdet = Ayarlar.SFEksiStokAdedi
                                 };
-                                dBAktarim.Kaydet(aktarimLog);
+                                dBAktarim.UrunStokFiyatAktarimLog(aktarimLog);
                                 sonuc.Add(aktarimLog);
 
                             }
@@ -680,7 +685,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                     {
                         if (kampanyaUrunleri.Where(o => o.UrunEntegrasyonKodu == urun.Varyasyonlar.FirstOrDefault().StokKodu || o.StokKodu == urun.Varyasyonlar.FirstOrDefault().StokKodu).Count() > 0)
                         {
-                            dBAktarim.Kaydet(new UrunAktarimLogModel()
+                            dBAktarim.UrunStokFiyatAktarimLog(new UrunAktarimLogModel()
                             {
                                 UrunID = urun.Varyasyonlar.FirstOrDefault().ID,
                                 UrunKartiID = urun.ID,
@@ -745,7 +750,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                             EslestirmeID = item.ID,
                             SetID = setId
                         };
-                        dBAktarim.Kaydet(aktarimLog);
+                        dBAktarim.UrunStokFiyatAktarimLog(aktarimLog);
                         sonuc.Add(aktarimLog);
 
                         continue;
@@ -768,7 +773,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                             EslestirmeID = item.ID,
                             SetID = setId
                         };
-                        dBAktarim.Kaydet(aktarimLog);
+                        dBAktarim.UrunStokFiyatAktarimLog(aktarimLog);
                         sonuc.Add(aktarimLog);
                         continue;
                     }
@@ -790,7 +795,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                             EslestirmeID = item.ID,
                             SetID = setId
                         };
-                        dBAktarim.Kaydet(aktarimLog);
+                        dBAktarim.UrunStokFiyatAktarimLog(aktarimLog);
                         sonuc.Add(aktarimLog);
                         continue;
                     }
@@ -798,13 +803,13 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                     SFUrunler tekli = new SFUrunler();
                     tekli.brandId = Helper.ToInt(marka.sfValue);
                     tekli.categoryId = Convert.ToInt32(item.OmniKategori);
-                    string title = CropLetter(HtmlElementTemizle(urunKarti.UrunAdi), 250);
+                    string title = Statik.CropLetter(HtmlElementTemizle(urunKarti.UrunAdi), 250);
 
                     if (Ayarlar.UrunAdiEslestir == 6)
                     {
                         if (string.IsNullOrEmpty(urunKarti.OnYazi) == false)
                         {
-                            var titleTmp = CropLetter(HtmlElementTemizle(urunKarti.OnYazi), 250);
+                            var titleTmp = Statik.CropLetter(HtmlElementTemizle(urunKarti.OnYazi), 250);
                             title = string.IsNullOrEmpty(titleTmp) ? title : titleTmp;
                         }
                     }
@@ -812,35 +817,35 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                     {
                         if (!string.IsNullOrEmpty(urunKarti.OzelAlan1))
                         {
-                            title = CropLetter(HtmlElementTemizle(urunKarti.OzelAlan1), 250);
+                            title = Statik.CropLetter(HtmlElementTemizle(urunKarti.OzelAlan1), 250);
                         }
                     }
                     if (Ayarlar.UrunAdiEslestir == 2)
                     {
                         if (!string.IsNullOrEmpty(urunKarti.OzelAlan2))
                         {
-                            title = CropLetter(HtmlElementTemizle(urunKarti.OzelAlan2), 250);
+                            title = Statik.CropLetter(HtmlElementTemizle(urunKarti.OzelAlan2), 250);
                         }
                     }
                     if (Ayarlar.UrunAdiEslestir == 3)
                     {
                         if (!string.IsNullOrEmpty(urunKarti.OzelAlan3))
                         {
-                            title = CropLetter(HtmlElementTemizle(urunKarti.OzelAlan3), 250);
+                            title = Statik.CropLetter(HtmlElementTemizle(urunKarti.OzelAlan3), 250);
                         }
                     }
                     if (Ayarlar.UrunAdiEslestir == 4)
                     {
                         if (!string.IsNullOrEmpty(urunKarti.OzelAlan4))
                         {
-                            title = CropLetter(HtmlElementTemizle(urunKarti.OzelAlan4), 250);
+                            title = Statik.CropLetter(HtmlElementTemizle(urunKarti.OzelAlan4), 250);
                         }
                     }
                     if (Ayarlar.UrunAdiEslestir == 5)
                     {
                         if (!string.IsNullOrEmpty(urunKarti.OzelAlan5))
                         {
-                            title = CropLetter(HtmlElementTemizle(urunKarti.OzelAlan5), 250);
+                            title = Statik.CropLetter(HtmlElementTemizle(urunKarti.OzelAlan5), 250);
                         }
                     }
 
@@ -866,7 +871,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                     {
                         aciklama = urunKarti.UrunAdi;
                     }
-                    tekli.description = CropLetter(aciklama, 30000);
+                    tekli.description = Statik.CropLetter(aciklama, 30000);
 
 
                     int quantity = Convert.ToInt32(Helper.StokAdediBul(urun.Varyasyonlar.FirstOrDefault(), Ayarlar.SFEksiStokAdediMarketPlaceGrupdanAktar, Ayarlar.SFMarketPlaceAktif, Ayarlar.SFEksiStokAdedi));
@@ -875,7 +880,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                     // Uses the card id, so ids read back from the code on response are card ids
                     // for this path.
                     tekli.stockCode = string.Format("P-{0}", urun.ID);
-                    tekli.merchantId = Convert.ToInt16(merchantId);
+                    tekli.merchantId = Convert.ToInt16(A.c158835e6c412c1986d6c2670e59342b4.merchantId);
 
 
 
@@ -917,7 +922,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                                 EslestirmeID = item.ID,
                                 SetID = setId
                             };
-                            dBAktarim.Kaydet(aktarimLog);
+                            dBAktarim.UrunStokFiyatAktarimLog(aktarimLog);
                             sonuc.Add(aktarimLog);
                             // Unlike the multi-variation path, a missing image skips the listing
                             // here.
@@ -1048,7 +1053,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                                 EslestirmeID = item.ID,
                                 SetID = setId
                             };
-                            dBAktarim.Kaydet(aktarimLog);
+                            dBAktarim.UrunStokFiyatAktarimLog(aktarimLog);
                             sonuc.Add(aktarimLog);
                             continue;
                         }
@@ -1077,7 +1082,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                             SetID = setId,
                             EksiStokAdet = Ayarlar.SFEksiStokAdedi
                         };
-                        dBAktarim.Kaydet(aktarimLog);
+                        dBAktarim.UrunStokFiyatAktarimLog(aktarimLog);
                         sonuc.Add(aktarimLog);
 
                     }
@@ -1214,8 +1219,8 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                                         // added to the result again on every later item.
                                         MesajKaydet(batchitem, itemvalue,logmessages, isCreated, review, message, setId);
 
-                                        logmessages.ForEach(x => { DBAktarim.Ekle(x); });
-                                        dBAktarim.TopluKaydet(logmessages);
+                                        logmessages.ForEach(x => { dBAktarim.UrunStokFiyatAktarimLog(x); });
+                                        dBAktarim.UrunStokFiyatAktarimLog(logmessages);
 
                                         sonuc.AddRange(logmessages);
                                     }
@@ -1232,7 +1237,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                         // A failed post writes one log entry for the whole batch, named by its
                         // first stock code. The assignment also writes the prefixed message back
                         // into response.Mesaj.
-                        dBAktarim.Kaydet(new UrunAktarimLogModel()
+                        dBAktarim.UrunStokFiyatAktarimLog(new UrunAktarimLogModel()
                         {
                             UrunKartiID = -1,
                             UrunID = -1,

@@ -21,7 +21,7 @@ namespace SoldeVan.BL
 
             List<UrunAktarimLogModel> logList = new List<UrunAktarimLogModel>();
 
-            UrunAktarimLogDB logDB = new UrunAktarimLogDB();
+            BLRaporlama logDB = new BLRaporlama();
 
             var eslestirmeler = SoldeVan.BL.DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.Trendyol, "", pEslestirme.CalderelKategoriID);
 
@@ -119,8 +119,8 @@ namespace SoldeVan.BL
             // again. Without them every variant would go to the POST array.
             if (platformUrunler.Count == 0)
             {
-                var aydb = new TrendyolUrunAktarim();
-                aydb.PlatformUrunleriKaydet();
+                var aydb = new Trendyol();
+                aydb.LocalDbUrunGuncelle();
 
                 platformUrunler = SoldeVan.BL.DBIslemleri.PlatformUrun.Sec(new SoldeVan.BL.DBIslemleri.PlatformUrunFiltreModel() { PlatformTipi = EntegrasyonTipi.Trendyol });
             }
@@ -166,7 +166,7 @@ namespace SoldeVan.BL
                 {
                     if (campaigns.Where(a => a.Barkod == item.Barkod && a.StokKodu == item.StokKodu).Count() > 0)
                     {
-                        logDB.UrunAktarimLogEkle(new UrunAktarimLogModel
+                        logDB.UrunStokFiyatAktarimLog(new UrunAktarimLogModel
                         {
                             UrunID = item.ID,
                             UrunKartiID= item.UrunKartiID,
@@ -231,7 +231,7 @@ namespace SoldeVan.BL
                             SetID = setID
                         };
 
-                        logDB.UrunAktarimLogEkle(log);
+                        logDB.UrunStokFiyatAktarimLog(log);
                         logList.Add(log);
                     }
                 }
@@ -255,7 +255,7 @@ namespace SoldeVan.BL
                         SetID = setID
                     };
 
-                    logDB.UrunAktarimLogEkle(log);
+                    logDB.UrunStokFiyatAktarimLog(log);
                     logList.Add(log);
                 }
                 else if (String.IsNullOrEmpty(varyantNumarasi))
@@ -277,7 +277,7 @@ namespace SoldeVan.BL
                         SetID = setID
                     };
 
-                    logDB.UrunAktarimLogEkle(log);
+                    logDB.UrunStokFiyatAktarimLog(log);
                     logList.Add(log);
                 }
                 else
@@ -404,7 +404,7 @@ namespace SoldeVan.BL
 
                             };
 
-                            logDB.UrunAktarimLogEkle(log);
+                            logDB.UrunStokFiyatAktarimLog(log);
                             continue;
                         }
                     }
@@ -596,7 +596,7 @@ namespace SoldeVan.BL
                             SetID = setID
                         };
 
-                        logDB.UrunAktarimLogEkle(log);
+                        logDB.UrunStokFiyatAktarimLog(log);
                         logList.Add(log);
                         continue;
                     }
@@ -919,7 +919,7 @@ namespace SoldeVan.BL
                         logList1.ForEach(x => x.HataMesaj = responseUrun.Content);
                     }
 
-                    logDB.UrunAktarimLogEkle(logList1);
+                    logDB.UrunStokFiyatAktarimLog(logList1);
                     logList.AddRange(logList1);
                 }
 
@@ -1122,7 +1122,7 @@ namespace SoldeVan.BL
                         logList1.ForEach(x => x.HataMesaj = responseUrun.Content);
                     }
 
-                    logDB.UrunAktarimLogEkle(logList1);
+                    logDB.UrunStokFiyatAktarimLog(logList1);
                     logList.AddRange(logList1);
                 }
 
