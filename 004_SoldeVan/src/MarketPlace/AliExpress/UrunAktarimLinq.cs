@@ -24,7 +24,7 @@ namespace MarketPlace.AliExpress
         public List<UrunAktarimLogModel> Aktar(BLEslestirme Eslestirme, SoldeVan.BL.EslestirmeFiltreModel Filtre)
         {
             List<CampaignProductRequestModel> CampaignProducts = Helper.GetCampaignProducts();
-            DefaultTopClient client = new DefaultTopClient(@RequestAdress, appkey, secret);
+            DefaultTopClient client = new DefaultTopClient(A.cbe48ce44ca2b95adfacd04ec46fc7c88.RequestAdress, A.cbe48ce44ca2b95adfacd04ec46fc7c88.appkey, A.cbe48ce44ca2b95adfacd04ec46fc7c88.secret);
             // The timeout is in milliseconds, so 200000000 gives about 55 hours. Image uploads and
             // full product posts go through this client, so a short timeout would cut them off.
             client.SetTimeout(200000000);
@@ -805,7 +805,7 @@ namespace MarketPlace.AliExpress
                 else
                 {
                     // This separate client does not get the long timeout set on the first client.
-                    ITopClient clientEdit = new DefaultTopClient(RequestAdress, appkey, secret);
+                    ITopClient clientEdit = new DefaultTopClient(A.cbe48ce44ca2b95adfacd04ec46fc7c88.RequestAdress, A.cbe48ce44ca2b95adfacd04ec46fc7c88.appkey, A.cbe48ce44ca2b95adfacd04ec46fc7c88.secret);
                     var req = new AliexpressSolutionProductEditRequest();
                     var postrequest = new AliexpressSolutionProductEditRequest.PostProductRequestDtoDomain();
                     // barkodformat comes from a saved product ID, so it must be numeric. Any other

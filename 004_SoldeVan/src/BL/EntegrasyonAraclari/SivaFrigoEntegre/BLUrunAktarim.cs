@@ -18,6 +18,7 @@ using SFUrunlerImages = A.c158835e6c412c1986d6c2670e59342b4.c55da77d48e3bf86c448
 using SFUrunler_Options = A.c158835e6c412c1986d6c2670e59342b4.c2ce5eea22f886a0c318eb092a5a815b0;
 using SFUrunler_Attributes = A.c158835e6c412c1986d6c2670e59342b4.c8306b7f662f8950aaf8f08b074737d10;
 using SFPostModel = A.c158835e6c412c1986d6c2670e59342b4.c5b376a3f16ad61ffb0ccd812f6246c9a;
+using SFUrunlerBarkod = A.c158835e6c412c1986d6c2670e59342b4.cb30d7bf1db9f9aaf497a382574c0b9e9;
 
 namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
 {
@@ -180,12 +181,12 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                 var barkodGruplari = vars.GroupBy(x => x.Barkod).Where(x => x.Count() > 1).Select(x => new { barkod = x.Key, adet = x.FirstOrDefault().Adet }).ToList();
                 foreach (var barkodGrubu in barkodGruplari)
                 {
-                    barkodlar.Add(new SFUrunlerBarkod() { Adet = barkodGrubu.adet, Barkod = barkodGrubu.barkod });
+                    barkodlar.Add(new SFUrunlerBarkod() { Adet = (int)barkodGrubu.adet, Barkod = barkodGrubu.barkod });
                 }
             }
 
             // Read but not used further in this method.
-            int ekesecenek = Ayarlar.SFEkesecenek;
+            int ekesecenek = Ayarlar.SFEkesecenek.ToInt();
             foreach (var urun in urunler)
             {
                 List<string> ozellikVaryant = new List<string>();
