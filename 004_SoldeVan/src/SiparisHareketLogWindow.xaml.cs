@@ -39,11 +39,7 @@ namespace SoldeVan
             lblMessage.Content = "Tekrar aktarım için hazır...";
             // Reads SelectedDate.Value without checking HasValue; this throws if either date
             // picker was cleared while the worker ran.
-            var Liste = MarketPlace.Model.SiparisHareketLog.SiparisHareketLogSelect(new MarketPlace.Model.SiparisHareketLogFilter()
-            {
-                BaslangicTarih = dtBaslangicTarih.SelectedDate.Value,
-                BitisTarih = dtBitisTarih.SelectedDate.Value
-            });
+            var Liste = BL.DBIslemleri.AktarilanSiparisler.Sec(dtBaslangicTarih.SelectedDate.Value, dtBitisTarih.SelectedDate.Value);
 
             dgSipLogs.ItemsSource = Liste;
 
@@ -54,7 +50,7 @@ namespace SoldeVan
         {
             // The worker receives a list built on the UI thread, so DoWork never reads the
             // DataGrid directly; every re-send here runs off the UI thread.
-            var Loglar = (List<MarketPlace.Model.SiparisHareketLog>)e.Argument;
+            var Loglar = (List<BL.DLAktarilanSiparisler>)e.Argument;
             List<MarketPlace.Model.Package> IptalEdilecekPaketler = new List<MarketPlace.Model.Package>();
 
             foreach (var log in Loglar)
@@ -70,14 +66,14 @@ namespace SoldeVan
                     else if (log.PlatformTipi == MarketPlace.Model.EntegrasyonTipi.HepsiExpress)
                         Views.Shared.MainWindow.main.HepsiExpressOrderCreate(log.RabbitData);
                 }
-                else if (log.IslemTipi == MarketPlace.Model.IslemTipi.PANEL_SIPARIS_ISLEM_YAPILDI)
+                else if (log.IslemTipi.StartsWith(MarketPlace.Model.IslemTipi.PANEL_SIPARIS_ISLEM_YAPILDI))
                 {
                     if (string.IsNullOrEmpty(log.RabbitData)) continue;
 
                     if (log.PlatformTipi == MarketPlace.Model.EntegrasyonTipi.HepsiExpress)
                         Views.Shared.MainWindow.main.HepsiexpressCalderelPanelSiparisDurumGuncelle(log.RabbitData);
                 }
-                else if (log.IslemTipi == MarketPlace.Model.IslemTipi.SIPARIS_SITEDE_UPDATE_EDILDI) //siparis site panelde göndermeden sonra update edildi
+                else if (log.IslemTipi.StartsWith(MarketPlace.Model.IslemTipi.SIPARIS_SITEDE_UPDATE_EDILDI)) //siparis site panelde göndermeden sonra update edildi
                 {
                     if (string.IsNullOrEmpty(log.RabbitData)) continue;
 
@@ -110,9 +106,9 @@ namespace SoldeVan
 
         private void btnSecilenleriTekrarAktar_Click(object sender, RoutedEventArgs e)
         {
-            // Cast assumes every grid row is a SiparisHareketLog, which holds while ItemsSource
-            // comes from SiparisHareketLogSelect.
-            List<MarketPlace.Model.SiparisHareketLog> selectedLogs = dgSipLogs.SelectedItems.Cast<MarketPlace.Model.SiparisHareketLog>().ToList();
+            // Cast assumes every grid row is a DLAktarilanSiparisler, which holds while ItemsSource
+            // comes from AktarilanSiparisler.Sec.
+            List<BL.DLAktarilanSiparisler> selectedLogs = dgSipLogs.SelectedItems.Cast<BL.DLAktarilanSiparisler>().ToList();
 
             if (selectedLogs == null || selectedLogs.Count == 0)
             {
@@ -145,11 +141,7 @@ namespace SoldeVan
                 return;
             }
 
-            var Liste = MarketPlace.Model.SiparisHareketLog.SiparisHareketLogSelect(new MarketPlace.Model.SiparisHareketLogFilter()
-            {
-                BaslangicTarih = dtBaslangicTarih.SelectedDate.Value,
-                BitisTarih = dtBitisTarih.SelectedDate.Value
-            });
+            var Liste = BL.DBIslemleri.AktarilanSiparisler.Sec(dtBaslangicTarih.SelectedDate.Value, dtBitisTarih.SelectedDate.Value);
 
             dgSipLogs.ItemsSource = Liste;
 

@@ -1,14 +1,15 @@
 namespace MarketPlace.Model
 {
     /// <summary>
-    /// The kind of an order action in the order action log (SiparisHareketLog.IslemTipi).
+    /// The operation texts the order handlers write into AktarilanSiparisler.IslemTipi; the order
+    /// log screen picks a record's re-send by them.
     /// </summary>
-    public enum IslemTipi
+    public static class IslemTipi
     {
-        SIPARIS_SITEYE_AKTARILDI = 0,
-        PANEL_SIPARIS_ISLEM_YAPILDI = 1,
-        SIPARIS_SITEDE_UPDATE_EDILDI = 2,
-        IADE_REQUEST_ONAYLANDI = 3,
-        SIPARIS_SITEDE_IPTAL_EDILDI = 4,
+        public const string SIPARIS_SITEYE_AKTARILDI = "SiparisAktar";
+        public const string PANEL_SIPARIS_ISLEM_YAPILDI = "DurumAktar-";
+        public const string SIPARIS_SITEDE_UPDATE_EDILDI = "sipariþ durum";
+        public const string IADE_REQUEST_ONAYLANDI = "IADE";
+        public const string SIPARIS_SITEDE_IPTAL_EDILDI = "iptal";
     }
 }

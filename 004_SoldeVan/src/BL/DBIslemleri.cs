@@ -174,13 +174,34 @@ namespace SoldeVan.BL
             /// </summary>
             public static List<DLAktarilanSiparisler> Sec(DLAktarilanSiparisler filtre)
             {
-                List<DLAktarilanSiparisler> list = new List<DLAktarilanSiparisler>();
                 using (SQLiteConnection con = new SQLiteConnection(ConnectionString))
                 using (SQLiteCommand cmd = new SQLiteCommand("SELECT * FROM AktarilanSiparisler WHERE SiparisNo = @SiparisNo AND IslemTipi = @IslemTipi AND PlatformTipi = @PlatformTipi", con))
                 {
                     cmd.Parameters.Add("@SiparisNo", DbType.String).Value = (object)filtre.SiparisNo ?? DBNull.Value;
                     cmd.Parameters.Add("@IslemTipi", DbType.String).Value = (object)filtre.IslemTipi ?? DBNull.Value;
                     cmd.Parameters.Add("@PlatformTipi", DbType.Int32).Value = (int)filtre.PlatformTipi;
+                    return Oku(con, cmd);
+                }
+            }
+
+            /// <summary>
+            /// The records whose operation date falls between the two dates, both included.
+            /// </summary>
+            public static List<DLAktarilanSiparisler> Sec(DateTime baslangic, DateTime bitis)
+            {
+                using (SQLiteConnection con = new SQLiteConnection(ConnectionString))
+                using (SQLiteCommand cmd = new SQLiteCommand("SELECT * FROM AktarilanSiparisler WHERE IslemTarih BETWEEN @Baslangic AND @Bitis", con))
+                {
+                    cmd.Parameters.Add("@Baslangic", DbType.DateTime).Value = baslangic;
+                    cmd.Parameters.Add("@Bitis", DbType.DateTime).Value = bitis;
+                    return Oku(con, cmd);
+                }
+            }
+
+            private static List<DLAktarilanSiparisler> Oku(SQLiteConnection con, SQLiteCommand cmd)
+            {
+                List<DLAktarilanSiparisler> list = new List<DLAktarilanSiparisler>();
+                {
                     con.Open();
                     using (SQLiteDataReader dr = cmd.ExecuteReader())
                     {

@@ -24,7 +24,7 @@ namespace SoldeVan.BL
             public int total_page { get; set; }
         }
 
-        public class ModanisaGetProduct
+        public partial class ModanisaGetProduct
         {
             public string product_id { get; set; }
             public string mdns_product_id { get; set; }

@@ -99,6 +99,8 @@ namespace SoldeVan.BL
         Boyner_SiparisListeHataKodu, Boyner_IadeTabloAlan, Boyner_IadeTanim, Boyner_IadeAktarHataKodu, Boyner_UrunBulunamadiMesaj, Boyner_IadeSiteAktarHataKodu, Boyner_IadeSiteAktarHataMesaj, Boyner_IadeOnayHataKodu, Boyner_IadePazaryeriAktarHataKodu, Boyner_IadePazaryeriAktarHataMesaj, Boyner_AktarimBasladiDurum, Boyner_AmazonDEAktarimKodu, Boyner_UrunAktarimHataMesaj, Boyner_AmazonDETamamlandiHataKodu, Boyner_AmazonDETamamlandiHataMesaj, Boyner_PttAVMTamamlandiHataKodu, Boyner_PttAVMHataMesaj, Boyner_PttAVMAktarimKodu, Boyner_PttAVMAktarimDurduMesaj,
         AmazonFeedAdi_POST_PRODUCT_DATA, AmazonFeedAdi_POST_INVENTORY_AVAILABILITY_DATA, AmazonFeedAdi_POST_PRODUCT_PRICING_DATA, AmazonFeedAdi_POST_PRODUCT_IMAGE_DATA, AmazonFeedAdi_POST_PRODUCT_RELATIONSHIP_DATA, AmazonFeedAdi_POST_ORDER_FULFILLMENT_DATA,
         AciklamaBaslangicKodu, AciklamaBitisKodu,
+        StokMesaj, ListeFiyatMesaj, IndirimliFiyatMesaj, EmagDefaultDil, EmagVarsayilanGarantiSuresi,
+        Beymen_SiparisDurum_New, Beymen_SiparisDurum_ReadyForPickup, Beymen_SiparisDurum_InCargo, Beymen_SiparisDurum_ReturnRequest, Beymen_SiparisDurum_Delivered,
     }
 
     public static partial class Statik

@@ -92,5 +92,65 @@ namespace SoldeVan.BL
         {
             throw new System.NotSupportedException("Calderel campaign service client is not part of this build.");
         }
+
+        /// <summary>
+        /// The Amazon Seller Central address of the Germany store, where the seller grants the app access.
+        /// </summary>
+        public const string AuthorizationDomain = "https://sellercentral.amazon.de";
+
+        /// <summary>
+        /// The eMAG language whose products are read when the setting names none.
+        /// </summary>
+        public static string DefaultDil => Dil[tlKey.EmagDefaultDil];
+
+        /// <summary>
+        /// The mapping variable names (OzellikDeger.DegiskenAdi) that DegiskenBul looks up.
+        /// </summary>
+        public static class DegiskenTipi
+        {
+            public static string EmagVarsayilanGarantiSuresi => Dil[tlKey.EmagVarsayilanGarantiSuresi];
+        }
+
+        /// <summary>
+        /// The stock part of a transfer log message.
+        /// </summary>
+        public static string StokMesajOlustur(double? stok) => Dil[tlKey.StokMesaj] + stok;
+
+        /// <summary>
+        /// The list and discounted price part of a transfer log message.
+        /// </summary>
+        public static string FiyatMesajOlustur(double? listeFiyat, double? indirimliFiyat) =>
+            Dil[tlKey.ListeFiyatMesaj] + listeFiyat + Dil[tlKey.IndirimliFiyatMesaj] + indirimliFiyat;
+
+        /// <summary>
+        /// The display text of a Beymen order status value; an unknown value is shown as it is.
+        /// </summary>
+        public static string GetSiparisDurumFromValue(string value)
+        {
+            switch (value)
+            {
+                case "New": return Dil[tlKey.Beymen_SiparisDurum_New];
+                case "ReadyForPickup": return Dil[tlKey.Beymen_SiparisDurum_ReadyForPickup];
+                case "InCargo": return Dil[tlKey.Beymen_SiparisDurum_InCargo];
+                case "ReturnRequest": return Dil[tlKey.Beymen_SiparisDurum_ReturnRequest];
+                case "Delivered": return Dil[tlKey.Beymen_SiparisDurum_Delivered];
+                default: return value;
+            }
+        }
+
+        /// <summary>
+        /// The store's name of a variation feature (CalderelEkSecenekTipi.Tanim), which the
+        /// AliExpress transfer matches against the category attribute names; "" when not stored.
+        /// </summary>
+        public static string GetAilexpressOzellik(int id)
+        {
+            using (System.Data.SQLite.SQLiteConnection con = new System.Data.SQLite.SQLiteConnection(DBIslemleri.ConnectionString))
+            using (System.Data.SQLite.SQLiteCommand cmd = new System.Data.SQLite.SQLiteCommand("SELECT Tanim FROM CalderelEkSecenekTipi WHERE ID = @ID", con))
+            {
+                cmd.Parameters.AddWithValue("@ID", id.ToString());
+                con.Open();
+                return cmd.ExecuteScalar()?.ToString() ?? "";
+            }
+        }
     }
 }

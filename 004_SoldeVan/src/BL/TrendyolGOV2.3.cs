@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Dynamic;
 using System.Linq;
@@ -80,15 +80,22 @@ namespace SoldeVan.BL
         /// headers are built from the arguments rather than the stored settings, so CreateHeader is
         /// not used.
         /// </summary>
-        public new WebResponse TestServis(string SupplierID, string UserName, string Password)
+        public new WebResponse TestServis(string SupplierID, string UserName, string Password) => TestIstegi(_endPoint + "suppliers/" + SupplierID + "/products?page=0&size=1", SupplierID, UserName, Password, App.UserName);
+
+        /// <summary>
+        /// The credential test shared with Trendyol.TestServis: one GET of the given product page
+        /// address; storeFrontCode is sent only when given.
+        /// </summary>
+        internal static WebResponse TestIstegi(string adres, string SupplierID, string UserName, string Password, string storeFrontCode)
         {
             var webResponse = new WebResponse();
-            var client = new RestClient( _endPoint + "suppliers/" + SupplierID + "/products?page=0&size=1");
+            var client = new RestClient(adres);
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
             request.AddHeader("User-Agent", SupplierID + "_integration");
             request.AddHeader("Accept","application/json");
-            request.AddHeader("storeFrontCode",App.UserName);
+            if (storeFrontCode != null)
+                request.AddHeader("storeFrontCode",storeFrontCode);
             request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + ":" + Password)));
             IRestResponse response = client.Execute(request);
 
