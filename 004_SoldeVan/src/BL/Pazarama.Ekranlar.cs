@@ -31,7 +31,7 @@ namespace SoldeVan.BL
 
         public List<UrunAktarimLogModel> PazaramaEslesenUrunEkle(BLEslestirme eslestirme, List<PazaramaUrunlerGridModel> secilenler) => throw DesteklenmeyenPazaryeri.Hata(nameof(Pazarama) + "." + nameof(PazaramaEslesenUrunEkle));
 
-        public List<PazaramaCatalogProduct> PazaramaEslesenUrunlerList(string barkod, string urunAdi) => throw DesteklenmeyenPazaryeri.Hata(nameof(Pazarama) + "." + nameof(PazaramaEslesenUrunlerList));
+        public List<MarketPlace.Model.Pazarama.PazaramaCatalogProduct> PazaramaEslesenUrunlerList(string barkod, string urunAdi) => throw DesteklenmeyenPazaryeri.Hata(nameof(Pazarama) + "." + nameof(PazaramaEslesenUrunlerList));
 
         public PazaramaProductGetResponse GetProductBatch(string batchRequestId) => throw DesteklenmeyenPazaryeri.Hata(nameof(Pazarama) + "." + nameof(GetProductBatch));
 

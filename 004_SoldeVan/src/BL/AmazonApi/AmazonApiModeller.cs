@@ -6,7 +6,7 @@ namespace SoldeVan.BL.AmazonApi
     // Property names are the JSON keys.
 
     /// <summary>Body of the refresh-token exchange.</summary>
-    public class AuthCodeTokenRequest
+    public partial class AuthCodeTokenRequest
     {
         public string grant_type { get; set; }
         public string refresh_token { get; set; }

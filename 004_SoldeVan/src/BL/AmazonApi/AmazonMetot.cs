@@ -6,7 +6,7 @@ namespace MarketPlace.Amazon
     /// <summary>
     /// Feed-type helpers under the name the package list and the Amazon transfer screen use.
     /// </summary>
-    public static class AmazonMetot
+    public static partial class AmazonMetot
     {
         public static AmazonFeedType GetFeedTypeWithName(string ptype) => SoldeVan.BL.AmazonApi.AmazonApi.GetFeedTypeWithName(ptype);
 
