@@ -307,7 +307,7 @@ namespace SoldeVan
                 // The general warning is skipped when the product package has already failed and
                 // for price feeds. Every other send asks for confirmation again.
                 bool hatalurunlervar = DBLocal.SelectAmazonPaketler(paket.EslestirmeID).Any(x => x.PaketTuru == "Urun" && x.PaketDurumu == "Başarısız");
-                if (UlasilsinMi && !hatalurunlervar && feedtype != AmazonEnvelopeMessageType.PriceFeed)
+                if (UlasilsinMi && !hatalurunlervar && feedtype != BL.AmazonApi.AmazonFeedType.POST_PRODUCT_PRICING_DATA)
                 {
                     UlasilsinMi = MessageBox.Show("Önemli Uyarı" + Environment.NewLine + "Ürün yollanması tamamlanmadan diğer paketlerin Amazon'a yüklenmesi, eksik gönderime ve asılsız hatalara neden olmaktadır. " + Environment.NewLine + "Gerçekten bu paketi göndermek istiyor musunuz ?", "Uyarı", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes;
                 }

@@ -321,7 +321,7 @@ namespace A
                                         {
                                             // Custom field text is looked up in the group's values
                                             // list by exact name.
-                                            var atri = deger.values.Where(k => k.name == deger_).FirstOrDefault();
+                                            var atri = deger.values.Where(k => k.value == deger_).FirstOrDefault();
                                             if (atri != null)
                                             {
                                                 option.optionValueId = atri.id;

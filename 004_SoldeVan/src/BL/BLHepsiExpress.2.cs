@@ -327,5 +327,19 @@ namespace SoldeVan.BL
             return json;
         }
         #endregion WmsForMrketPlaceApi
+
+        /// <summary>Order read back by GetOrder, with the fields UpdateOrderStatus and the quantity update read.</summary>
+        public class OrderDetailResponse
+        {
+            public string orderId { get; set; }
+            public List<OrderDetailItem> items { get; set; }
+        }
+
+        public class OrderDetailItem
+        {
+            public string id { get; set; }
+            public string merchantSku { get; set; }
+            public int quantity { get; set; }
+        }
     }
 }

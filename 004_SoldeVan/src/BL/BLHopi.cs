@@ -89,8 +89,8 @@ namespace SoldeVan.BL
                 }
                 // Cargo company and delivery time come from the integration variables for this
                 // category; a missing value becomes 0.
-                int cargoCompany = Helper.ToInt(DegiskenBul(EntegrasyonDegiskenleri.HopiYolveremeKodu, calderelKategori));
-                int cargoDeliveryTime = Helper.ToInt(DegiskenBul(EntegrasyonDegiskenleri.HopiKargoSuresi, calderelKategori));
+                int cargoCompany = Helper.ToInt(DegiskenBul(Statik.DegiskenTipi.HopiYolveremeKodu, calderelKategori));
+                int cargoDeliveryTime = Helper.ToInt(DegiskenBul(Statik.DegiskenTipi.HopiKargoSuresi, calderelKategori));
 
                 List<UrunKarti> urunList = CalderelServis.SelectUrun(urunFiltre);
 
@@ -107,7 +107,7 @@ namespace SoldeVan.BL
                     // instead of created twice.
                     if (eslestirmeltr.Count() == 0)
                     {
-                        TedarikciUrunleriGetir();
+                        new A.HopiHelpers().SyncProducts();
                         eslestirmeltr = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Hopi });
                     }
 
@@ -126,7 +126,7 @@ namespace SoldeVan.BL
                     degistir.Eslestirmeler = secenekVaryantEtiketler;
                     degistir.CalderelTeknikDetayDeger = teknikDetayDegerList;
                     degistir.CalderelTeknikDetayOzellik = teknikDetayOzellikList;
-                    degistir.HopiOzellikler = GetHopiOzellikler();
+                    degistir.HopiOzellikler = new Hopi().GetCachedHopiOzellik();
 
                     var configAttributes = new Dictionary<string, int>();
 
@@ -920,7 +920,7 @@ namespace SoldeVan.BL
                                     NullValueHandling = NullValueHandling.Ignore
                                 });
 
-                        var apim_cevap = HopiGuncellemeGonder(jsontest);
+                        var apim_cevap = new A.HopiHelpers().UpdateUrunBilgileri(jsontest);
 
                         if (apim_cevap != null)
                         {
@@ -1022,7 +1022,7 @@ namespace SoldeVan.BL
 
                         // New products go through the create call; listed ones went through the
                         // update call above.
-                        var apim_cevap = HopiGonder(jsontest);
+                        var apim_cevap = new A.HopiHelpers().UpdateUrun(jsontest);
 
                         if (apim_cevap != null)
                         {

@@ -425,7 +425,7 @@ namespace SoldeVan.BL
                                             {
                                                 foreach (var ozellik in varyasyon.Ozellikler)
                                                 {
-                                                    var deger = secenek.DegerlerList.Where(p => p.CalderelID == ozellik.Deger.ID.ToString()).FirstOrDefault();
+                                                    var deger = secenek.DegerlerList.Where(p => p.CalderelID == ozellik.Deger1ID).FirstOrDefault();
 
                                                     if (deger != null)
                                                     {

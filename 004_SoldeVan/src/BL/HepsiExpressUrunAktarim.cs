@@ -52,7 +52,7 @@ namespace SoldeVan.BL
                                 Stok = u.availableStock,
                                 StokKodu = u.merchantSku,
                                 UrunAdi = "",
-                                UrunID = 0 + ""
+                                UrunID = 0
                             }).ToList());
                             // The re-sync date is stamped only when at least one id actually
                             // produced listings.
@@ -149,10 +149,10 @@ namespace SoldeVan.BL
                             // When the custom field's text names a marketplace attribute, the
                             // value is replaced by the matching entry and the custom flag follows
                             // that attribute's mandatory flag.
-                            var it = x.HepsiExpressOzellikler.attributes.Where(u => u.AttributeName.ToLower().InvariantIgnoreCase(key_)).FirstOrDefault();
+                            var it = x.HepsiExpressOzellikler.attributes.Where(u => u.AttributeName.ToLower().Equals(key_, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
                             if (it != null)
                             {
-                                var attr = it.Attribute.Where(u => u.AttributeName.ToLower().InvariantIgnoreCase(es1.Sonuc)).FirstOrDefault();
+                                var attr = it.Attribute.Where(u => u.AttributeName.ToLower().Equals(es1.Sonuc, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
                                 if (attr != null)
                                 {
                                     es1.Sonuc = attr.ToString();
@@ -179,14 +179,14 @@ namespace SoldeVan.BL
                             var td_ = x.Kart.TeknikDetaylar.Where(u => u.ID == Secenek.EslesenID).FirstOrDefault();
                             if (td_ != null)
                             {
-                                var style = Secenek.DegerlerList.Where(u => u.CalderelID == td_.DegerID_).FirstOrDefault();
+                                var style = Secenek.DegerlerList.Where(u => u.CalderelID == td_.DegerID).FirstOrDefault();
                                 if (style != null)
                                 {
                                     es1.Sonuc = style.OmniID;
                                 }
                                 else
                                 {
-                                    var st2_ = x.CalderelTeknikDetayDeger.Where(u => u.ID == td_.DegerID_).FirstOrDefault();
+                                    var st2_ = x.CalderelTeknikDetayDeger.Where(u => u.ID == td_.DegerID).FirstOrDefault();
                                     if (st2_ != null)
                                     {
                                         es1.Sonuc = st2_.Tanim;
@@ -259,7 +259,7 @@ namespace SoldeVan.BL
                         {
                             // Brand is compared case-insensitively; an unmapped brand with no
                             // default is sent as raw text and flagged as custom.
-                            var Stl = Secenek.DegerlerList.Where(u => u.CalderelValue.ToLower().InvariantIgnoreCase(x.Kart.Marka.ToLower())).FirstOrDefault();
+                            var Stl = Secenek.DegerlerList.Where(u => u.CalderelValue.ToLower().Equals(x.Kart.Marka.ToLower(), StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
                             if (Stl != null)
                             {
                                 es1.Sonuc = Stl.OmniID;

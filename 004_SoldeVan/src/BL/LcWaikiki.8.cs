@@ -89,7 +89,7 @@ namespace SoldeVan.BL
 
             var client = new RestClient(System.IO.Path.Combine(EntegrasyonBaseUrl, $@"delivery-operations/external/supplier/v2/products?brandId={EntityId}&page={pageIndex}&size={pageSize}&approvalStatus=APPROVED"));
             var request = new RestRequest(Method.GET);
-            request.AddHeader("Authorization", Entegrasyon.Token);
+            request.AddHeader("Authorization", "Bearer " + token.access_token);
             request.AddHeader("Content-Type", "application/json");
             IRestResponse restResponse = client.Execute(request);
             return restResponse.Content;
@@ -104,7 +104,7 @@ namespace SoldeVan.BL
         {
             var client = new RestClient(System.IO.Path.Combine(EntegrasyonBaseUrl, $@"delivery-operations/external/supplier/v2/products/count?brandId={EntityId}&approvalStatus=APPROVED"));
             var request = new RestRequest(Method.GET);
-            request.AddHeader("Authorization", Entegrasyon.Token);
+            request.AddHeader("Authorization", "Bearer " + token.access_token);
             request.AddHeader("Content-Type", "application/json");
             IRestResponse restResponse = client.Execute(request);
             return restResponse.Content;

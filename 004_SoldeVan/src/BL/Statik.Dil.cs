@@ -101,6 +101,7 @@ namespace SoldeVan.BL
         AciklamaBaslangicKodu, AciklamaBitisKodu,
         StokMesaj, ListeFiyatMesaj, IndirimliFiyatMesaj, EmagDefaultDil, EmagVarsayilanGarantiSuresi,
         Beymen_SiparisDurum_New, Beymen_SiparisDurum_ReadyForPickup, Beymen_SiparisDurum_InCargo, Beymen_SiparisDurum_ReturnRequest, Beymen_SiparisDurum_Delivered,
+        HopiYolveremeKodu, HopiKargoSuresi,
     }
 
     public static partial class Statik

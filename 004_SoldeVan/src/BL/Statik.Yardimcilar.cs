@@ -109,6 +109,8 @@ namespace SoldeVan.BL
         public static class DegiskenTipi
         {
             public static string EmagVarsayilanGarantiSuresi => Dil[tlKey.EmagVarsayilanGarantiSuresi];
+            public static string HopiYolveremeKodu => Dil[tlKey.HopiYolveremeKodu];
+            public static string HopiKargoSuresi => Dil[tlKey.HopiKargoSuresi];
         }
 
         /// <summary>

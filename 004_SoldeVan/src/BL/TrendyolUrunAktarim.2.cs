@@ -147,7 +147,7 @@ namespace SoldeVan.BL
                 eslestirmeAraclari.Varyant = item;
                 // A barcode that cannot be built is logged, and the variant is skipped before any
                 // other check.
-                var barkodSonuc = CreateBarcodeV2(DB.DBIslemleri.EntegrasyonTipi.Trendyol, Statik, eslestirmeAraclari.Varyant);
+                var barkodSonuc = CreateBarcodeV2(DB.DBIslemleri.EntegrasyonTipi.Trendyol, Ayarlar, eslestirmeAraclari.Varyant);
                 if (barkodSonuc.Hatali)
                 {
                     var log = new UrunAktarimLogModel
@@ -226,7 +226,7 @@ namespace SoldeVan.BL
                         }
                         break;
                 }
-                var description = Statik.GetUrunAciklamasi(urunKarti, Statik, descriptionmapping);
+                var description = Statik.GetUrunAciklamasi(urunKarti, Ayarlar, descriptionmapping);
                 if (!string.IsNullOrEmpty(description))
                 {
                     // These replacements rewrite fragments built around the site domain. The first
