@@ -51,7 +51,7 @@ namespace SoldeVan
                 // The code is added here a second time on top of the earlier Add.
                 param1.Add("code", code);
                 TopSdk.DefaultTopClient client = new TopSdk.DefaultTopClient(domain, "YOUR_APP_SECRET", "YOUR_APP_KEY");
-                var v = client.execute("/auth/token/create", param1, MarketPlace.Tools.Helper.AliApiToken);
+                var v = client.execute("/auth/token/create", param1, BL.Statik.GetAyarlar().ALToken?.access_token);
                 if (v != null && v.original != null)
                 {
                     // The reply is parsed, indented, and parsed again; the result is the same

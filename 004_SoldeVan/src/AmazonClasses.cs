@@ -39,6 +39,8 @@ namespace SoldeVan {
             public string BrowsePathByName { get; set; }
             public bool HasChildren { get; set; }
             public string ProductTypeDefinitions { get; set; }
+            // The product types the node carries, comma-terminated; barcode exemptions by product type match against it.
+            public string Path => (ProductTypeDefinitions ?? "") + ",";
         }
 
         public class RefinementName

@@ -146,7 +146,7 @@ public partial class AmazonHelper
         var eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Amazon, 0, "", EslestirmeID).FirstOrDefault();
         if (eslestirme != null)
         {
-            List<MuafiyetputProductExemption> muafiyetList = GetMuafiyetler();
+            AmazonBarkodMuafiyeti muafiyetList = GetMuafiyetler();
 
             UrunFiltre Filter = new UrunFiltre();
             Filter.Aktif = 1;
@@ -177,9 +177,9 @@ public partial class AmazonHelper
                 default:
                     break;
             }
-            // Only products whose stock code matches a SellerSKU in the exemption list are kept;
-            // if that list is empty, nothing is stored and an empty list is returned.
-            List<UrunKarti> Urunler = CalderelServis.SelectUrun(Filter).Where(c => muafiyetList.Any(x => c.StokKodu == x.SellerSKU)).ToList();
+            // Only products covered by the barcode exemption (their brand, or the mapping's product
+            // type) are kept; with no exemptions, nothing is stored and an empty list is returned.
+            List<UrunKarti> Urunler = CalderelServis.SelectUrun(Filter).Where(c => muafiyetList.Markalar.Any(x => x.SelectedValue == c.Marka) || muafiyetList.Turler.Any(x => x.SelectedValue == eslestirme.AmazonProductType)).ToList();
 
             // Amazona aktarma linkine tıklandığında önce bu ürünlerin tümünü amazonda ürün tablosunda pakette tablosunu kaldır diyerek kendisi silindi olarak işaretliyor.
             // Bu işaretlemenin amacı ürünleri gönderdikten sonra gelecek olan yanıta göre amazon ürünlerinin seçilip yollanmış mı belli olmasını beklediğim için bu alanı true yolluyorum.

@@ -24,18 +24,19 @@ public partial class AmazonHelperDE
     {
         if (seciliUrun != null)
         {
+            AmazonBarkodMuafiyeti muafiyetler = new AmazonHelperDE().GetMuafiyetler();
             return seciliUrun.Varyasyonlar.Any(varyasyon =>
             {
                 // A barcode needs eight or more characters, but any brand or type mapping alone
                 // also passes, whatever the barcode.
                 if (varyasyon.Barkod != null && varyasyon.Barkod.Length >= 8 ||
-                    BLEslestirme.ComboboxModel.Markalar.Count() > 0
-                    || BLEslestirme.ComboboxModel.Turler.Count() > 0)
+                    muafiyetler.Markalar.Count() > 0
+                    || muafiyetler.Turler.Count() > 0)
                 {
 
                     // This checks every variation, not just the current one, so one variation with
                     // any dimension set satisfies all.
-                    if (seciliUrun.Varyasyonlar.Any(x => x.Dimension.Weight != null || x.Dimension.Length != null || x.Dimension.Width != null || x.Dimension.Height != null))
+                    if (seciliUrun.Varyasyonlar.Any(x => x.UrunAgirligi != 0 || x.UrunDerinlik != 0 || x.UrunGenislik != 0 || x.UrunYukseklik != 0))
                     {
                         return true;
                     }

@@ -54,8 +54,8 @@ namespace SoldeVan
                 return;
 
 
-            HepsiBurada.HepsiBuradaRestCommonIslemler hepsiBurada = new HepsiBurada.HepsiBuradaRestCommonIslemler();
-            var _p = hepsiBurada.hepsiBuradaResponseGonder(issuesDatum.issueNumber, txtAnswer.Text.Trim());
+            BL.HepsiBuradaV2 hepsiBurada = new BL.HepsiBuradaV2();
+            var _p = hepsiBurada.SendIssueMessage(issuesDatum.issueNumber, txtAnswer.Text.Trim());
 
             if (_p.Hatali)
             {

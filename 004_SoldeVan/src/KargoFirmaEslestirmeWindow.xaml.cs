@@ -179,12 +179,12 @@ namespace SoldeVan
                         PazaryeriKargoFirmaListesi.AddRange(kargolistTrendyol);
                         break;
                     case EntegrasyonTipi.AliExpress:
-                        AliExpressKargoFirma helperaliex = new AliExpressKargoFirma();
-                        List<BLKargoEslestirme> kargolistaliex = helperaliex.GetAliExpressKargoFirma().Select(x => new BLKargoEslestirme()
+                        BL.Aliexpress helperaliex = new BL.Aliexpress();
+                        List<BLKargoEslestirme> kargolistaliex = helperaliex.GetKargoFirmalari().Select(x => new BLKargoEslestirme()
                         {
                             Platform = EntegrasyonTipi.AliExpress,
-                            OmniKargoFrimaTanim = x.LogisticsCompany,
-                            OmniKargoFirmaID = x.LogisticsCompany
+                            OmniKargoFrimaTanim = x.KargoAdi,
+                            OmniKargoFirmaID = x.NetsisKargoKodu
                         }).ToList();
                         e.Result = kargolistaliex;
                         PazaryeriKargoFirmaListesi.AddRange(kargolistaliex);

@@ -32,10 +32,10 @@ namespace SoldeVan
         {
             try
             {
-                var api = new Api.RadiumApi();
+                var api = new A.BLRadium();
 
                 // Every listing replaces the grid contents with the latest claims from the API.
-                dgRadiumIade.ItemsSource = api.HBReturnGetAllOrders().content;
+                dgRadiumIade.ItemsSource = api.GetClaims().content;
 
             }
             catch (Exception ex)
@@ -50,7 +50,7 @@ namespace SoldeVan
             {
                 // The cast requires every selected row to be a Claims object, which holds as long
                 // as the grid is filled only by the list button.
-                var iadeTalepleri = dgRadiumIade.SelectedItems.Cast<Api.RadiumApi.Claims>().ToList();
+                var iadeTalepleri = dgRadiumIade.SelectedItems.Cast<A.BLRadium.ClaimItem>().ToList();
 
                 if (iadeTalepleri.Count > 0)
                 {

@@ -214,8 +214,8 @@ namespace SoldeVan
                         // The JSON uses the model's property names as they stand, so renaming a
                         // property changes what the back office receives.
                         string result = JsonConvert.SerializeObject(iadeSiparisModel);
-                        RadiumApiModul radiumApiModul = new RadiumApiModul();
-                        Result result1 = radiumApiModul.SetIadeTeslimFisi(result);
+                        A.RadiumEntegrasyon radiumApiModul = new A.RadiumEntegrasyon();
+                        Result result1 = radiumApiModul.IadeGonder(result);
                     }
                 }
                 else

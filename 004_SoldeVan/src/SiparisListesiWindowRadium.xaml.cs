@@ -131,8 +131,8 @@ namespace SoldeVan
 
         public void SiparisleriAktar(List<MarketPlace.Calderel.CalderelSiparisServis.WebSiparis> Siparisler)
         {
-            SoldeVan.BL.Radium.RadiumSiparisleriAktar rs = new SoldeVan.BL.Radium.RadiumSiparisleriAktar();
-            string result = rs.GonderilecekSiparisleriListele(Siparisler);
+            A.RadiumEntegrasyon rs = new A.RadiumEntegrasyon();
+            string result = rs.SiparisleriGonder(Siparisler);
 
             // An empty string means every order went through. Otherwise the string holds the order
             // numbers that failed.
@@ -144,8 +144,8 @@ namespace SoldeVan
 
         public void IptalSiparisleriAktar(List<MarketPlace.Calderel.CalderelSiparisServis.WebSiparis> Siparisler)
         {
-            SoldeVan.BL.Radium.RadiumSiparisleriAktar rs = new SoldeVan.BL.Radium.RadiumSiparisleriAktar();
-            rs.IptalEdilenSiparislerinGonderimi(Siparisler);
+            A.RadiumEntegrasyon rs = new A.RadiumEntegrasyon();
+            rs.IadeleriGonder(Siparisler);
         }
 
         public void BindComboBoxes()

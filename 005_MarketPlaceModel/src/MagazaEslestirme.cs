@@ -24,6 +24,22 @@ namespace MarketPlace.Model
         public string PlatformOzellik { get; set; }
         public string PlatformTanim { get; set; }
         public string StokKoduAyraci { get; set; }
+
+        /// <summary>
+        /// Separators the marketplace API puts in the codes of order lines; N11 order reading
+        /// replaces each with the store's own (BarkodAyraci, StokKoduAyraci, EntegrasyonKoduAyraci).
+        /// </summary>
+        public ApiAyraci IsApiBarkodAyraciKonulsunmu { get; set; }
+        public ApiAyraci IsApiStokKodAyraciKonulsunmu { get; set; }
+        public ApiAyraci IsApiEntegrasyonKodAyraciKonulsunmu { get; set; }
+    }
+
+    /// <summary>A separator the marketplace API puts in codes.</summary>
+    public enum ApiAyraci
+    {
+        /// <summary>No separator: its text (NUL) occurs in no code, so nothing is replaced.</summary>
+        [StringValue("\0")]
+        Yok
     }
 
     /// <summary>

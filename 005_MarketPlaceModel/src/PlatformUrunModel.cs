@@ -28,7 +28,7 @@ namespace MarketPlace.Model
         public long ID { get; set; }
         public string IDUrun { get; set; }
         public decimal IndirimliFiyat { get; set; }
-        public string InjectionData { get; set; }
+        public List<MarketPlace.Calderel.Urun.InjectionData> InjectionData { get; set; }
         public int IsBuybox { get; set; }
         public bool IsChecked { get; set; }
         public decimal KDV { get; set; }

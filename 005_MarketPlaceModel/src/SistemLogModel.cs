@@ -9,5 +9,9 @@ namespace MarketPlace.Model
     public class SistemLogModel
     {
         public DateTime LogDate { get; set; }
+        public string Code { get; set; }
+        public string Message { get; set; }
+        public bool IsError { get; set; }
+        public string Pazaryeri { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace MarketPlace.Model
     public class UrunAktarimLogFiltreModel
     {
         public string AlanAdi { get; set; }
-        public bool Basarili { get; set; }
+        public bool? Basarili { get; set; }
         public List<int> EslestirmeIDList { get; set; }
         public string SetID { get; set; }
         public int UrunID { get; set; }

@@ -97,6 +97,8 @@ namespace Top.Api.Domain
             public string SkuAttributeName { get; set; }
 
             public string SkuAttributeValue { get; set; }
+
+            public string SkuImage { get; set; }
         }
 
         public abstract class CountryPrices<TCountryPrice>

@@ -234,8 +234,8 @@ namespace SoldeVan.Tests
             {
                 items = new List<HepsiBuradaV2.FinanceRespons.Item>
                 {
-                    new HepsiBuradaV2.FinanceRespons.Item { shipmentPackageId = "123", transactionType = "FEE", netSellerPort = -12.5, invoiceNumber = "K1" },
-                    new HepsiBuradaV2.FinanceRespons.Item { shipmentPackageId = "999", transactionType = "FEE", netSellerPort = -3, invoiceNumber = "K2" }
+                    new HepsiBuradaV2.FinanceRespons.Item { packageNumber = "123", transactionType = "FEE", netSellerPort = -12.5, invoiceNumber = "K1" },
+                    new HepsiBuradaV2.FinanceRespons.Item { packageNumber = "999", transactionType = "FEE", netSellerPort = -3, invoiceNumber = "K2" }
                 }
             };
             var siparisler = new List<SiparisMarketplaceBilgi> { new SiparisMarketplaceBilgi { SiparisNo = "HB-123-456", SiparisID = 7 } };

@@ -433,6 +433,8 @@ namespace MarketPlace.Calderel.Urun {
     public partial class UrunKarti : object, IExtensibleDataObject, INotifyPropertyChanged {
         [OptionalField] private string ParaBirimiField;
         [DataMember] public string ParaBirimi { get { return this.ParaBirimiField; } set { if (!object.Equals(this.ParaBirimiField, value)) { this.ParaBirimiField = value; this.RaisePropertyChanged("ParaBirimi"); } } }
+        [OptionalField] private int ParaBirimiIDField;
+        [DataMember] public int ParaBirimiID { get { return this.ParaBirimiIDField; } set { if (!object.Equals(this.ParaBirimiIDField, value)) { this.ParaBirimiIDField = value; this.RaisePropertyChanged("ParaBirimiID"); } } }
         [OptionalField] private int UrunKartiIDField;
         [DataMember] public int UrunKartiID { get { return this.UrunKartiIDField; } set { if (!object.Equals(this.UrunKartiIDField, value)) { this.UrunKartiIDField = value; this.RaisePropertyChanged("UrunKartiID"); } } }
         [OptionalField] private Marka UrunMarkaField;

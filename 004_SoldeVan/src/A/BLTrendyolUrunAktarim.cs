@@ -12,9 +12,9 @@ namespace A {
         /// </summary>
         public class ProductItemsRequest
         {
-            private List<c241bdbd7104ea7abf32f9586f7e5ab43> _items;
+            private List<ProductBatchProduct> _items;
 
-            public List<BLTrendyolUrunAktarim.c241bdbd7104ea7abf32f9586f7e5ab43> items
+            public List<BLTrendyolUrunAktarim.ProductBatchProduct> items
             {
                 get
                 {

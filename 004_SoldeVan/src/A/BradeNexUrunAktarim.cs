@@ -1,8 +1,8 @@
-namespace A
+namespace ProductTransfer
 {
   using System.Linq;
 
-    internal partial class BradeNexUrunAktarim:  SoldeVan.BL.BLUrunAktarim
+    internal partial class MarketplaceProductTransfer : SoldeVan.BL.BLUrunAktarim
     {
         /// <summary>
         /// This resolves one marketplace field for the current product. When no mapping is passed
@@ -11,53 +11,53 @@ namespace A
         /// </summary>
         private SoldeVan.BL.EslestirmeSonuc EslestirmeSonucuGetir(SoldeVan.BL.EslestirmeAraclari araclar, MarketPlace.Model.CalderelAlanTipleri alanTipi =  MarketPlace.Model.CalderelAlanTipleri.Yok, string alanAdi = "", MarketPlace.Model.Eslestirmeler_Secenek eslestirme = (MarketPlace.Model.Eslestirmeler_Secenek)null)
         {
-            BradeNexUrunAktarim.SonucKapsami sonucKapsami =  new BradeNexUrunAktarim.SonucKapsami();
-            sonucKapsami.AlanTipi = alanTipi;
-            sonucKapsami.AlanAdi = alanAdi;
-            sonucKapsami.Araclar = araclar;
-            sonucKapsami.Sonuc =  new SoldeVan.BL.EslestirmeSonuc();
+            MarketplaceProductTransfer.MappingSearchContext sonucKapsami =  new MarketplaceProductTransfer.MappingSearchContext();
+            sonucKapsami.FieldType = alanTipi;
+            sonucKapsami.SearchText = alanAdi;
+            sonucKapsami.MappingTools = araclar;
+            sonucKapsami.MappingResult =  new SoldeVan.BL.EslestirmeSonuc();
             try
             {
-                var eslestirmeKapsami =  new BradeNexUrunAktarim.EslestirmeKapsami();
-                eslestirmeKapsami.Kapsam = sonucKapsami;
+                var eslestirmeKapsami =  new MarketplaceProductTransfer.MappingPredicateContext();
+                eslestirmeKapsami.MappingContext = sonucKapsami;
                 // An explicitly passed mapping takes priority over the lookup, so callers can
                 // force a particular mapping for a field.
-                eslestirmeKapsami.Eslestirme = eslestirme != null
+                eslestirmeKapsami.MappingOption = eslestirme != null
                     ? eslestirme
-                    : eslestirmeKapsami.Kapsam.Araclar
+                    : eslestirmeKapsami.MappingContext.MappingTools
                                               .Eslestirmeler
-                                              .Where(eslestirmeKapsami.Kapsam.EslestirmeFiltresi)
+                                              .Where(eslestirmeKapsami.MappingContext.MatchesOptionField)
                                               .FirstOrDefault();
                 // When no saved mapping exists, the value is computed from the product data and is
                 // always flagged as custom.
-                if (eslestirmeKapsami.Eslestirme != null)
+                if (eslestirmeKapsami.MappingOption != null)
                 {
                     string ozelAlanAdi = string.Empty;
                     bool ozelAlanMi = false;
                     // A saved default whose text names the store itself marks this field as coming
                     // from one of the card's five custom fields, not from a literal default. The
                     // match ignores case.
-                    if (eslestirmeKapsami.Eslestirme
+                    if (eslestirmeKapsami.MappingOption
                                           .DefaultDeger
                                           .ToLower()
                                           .Contains("bradenex"))
                     {
                         ozelAlanMi = true;
-                        ozelAlanAdi = eslestirmeKapsami.Eslestirme.DefaultDeger;
+                        ozelAlanAdi = eslestirmeKapsami.MappingOption.DefaultDeger;
                     }
                     else
                     {
-                        if (! string.IsNullOrEmpty(eslestirmeKapsami.Kapsam
-                                                           .Sonuc.Sonuc))
+                        if (! string.IsNullOrEmpty(eslestirmeKapsami.MappingContext
+                                                           .MappingResult.Sonuc))
                         {
-                            if (eslestirmeKapsami.Kapsam
-                                        .Sonuc
+                            if (eslestirmeKapsami.MappingContext
+                                        .MappingResult
                                         .Sonuc
                                         .ToLower()
                                         .Contains("bradenex"))
                             {
                                 ozelAlanMi = true;
-                                ozelAlanAdi = eslestirmeKapsami.Kapsam.Sonuc.Sonuc;
+                                ozelAlanAdi = eslestirmeKapsami.MappingContext.MappingResult.Sonuc;
                             }
                         }
                     }
@@ -72,27 +72,27 @@ namespace A
                         {
                             case "bradenex özel alan1":
                                 ozelAlanDegeri =
-                                        eslestirmeKapsami.Kapsam.Araclar
+                                        eslestirmeKapsami.MappingContext.MappingTools
                                                 .Kart.OzelAlan1;
                                 break;
                             case "bradenex özel alan2":
                                 ozelAlanDegeri =
-                                        eslestirmeKapsami.Kapsam.Araclar
+                                        eslestirmeKapsami.MappingContext.MappingTools
                                                 .Kart.OzelAlan2;
                                 break;
                             case "bradenex özel alan3":
                                 ozelAlanDegeri =
-                                        eslestirmeKapsami.Kapsam.Araclar
+                                        eslestirmeKapsami.MappingContext.MappingTools
                                                 .Kart.OzelAlan3;
                                 break;
                             case "bradenex özel alan4":
                                 ozelAlanDegeri =
-                                        eslestirmeKapsami.Kapsam.Araclar
+                                        eslestirmeKapsami.MappingContext.MappingTools
                                                 .Kart.OzelAlan4;
                                 break;
                             case "bradenex özel alan5":
                                 ozelAlanDegeri =
-                                        eslestirmeKapsami.Kapsam.Araclar
+                                        eslestirmeKapsami.MappingContext.MappingTools
                                                 .Kart.OzelAlan5;
                                 break;
                         }
@@ -101,11 +101,11 @@ namespace A
                         // mapping's default, and only when that default is neither empty nor "-".
                         if (! string.IsNullOrEmpty(ozelAlanDegeri))
                         {
-                            eslestirmeKapsami.Kapsam.Sonuc.Sonuc =
+                            eslestirmeKapsami.MappingContext.MappingResult.Sonuc =
                                     ozelAlanDegeri;
-                            var ozellik = eslestirmeKapsami.Kapsam.Araclar
+                            var ozellik = eslestirmeKapsami.MappingContext.MappingTools
                                                   .BradeNexKategoriOzellikler
-                                                  .Where(eslestirmeKapsami.OzelAlanOzellikFiltresi)
+                                                  .Where(eslestirmeKapsami.MatchesCategoryGroup)
                                                   .FirstOrDefault();
                             if (ozellik != null)
                             {
@@ -115,20 +115,20 @@ namespace A
                                 // text.
                                 if (ozellik.name.ToUpper().Trim() == ozelAlanDegeri.ToUpper().Trim())
                                 {
-                                    eslestirmeKapsami.Kapsam.Sonuc.Sonuc =
+                                    eslestirmeKapsami.MappingContext.MappingResult.Sonuc =
                                             ozellik.group_id.ToString();
-                                    eslestirmeKapsami.Kapsam.Sonuc
+                                    eslestirmeKapsami.MappingContext.MappingResult
                                             .IsCustomValue =  false;
                                 }
                                 else
                                 {
-                                    eslestirmeKapsami.Kapsam.Sonuc
+                                    eslestirmeKapsami.MappingContext.MappingResult
                                             .IsCustomValue =  true;
                                 }
                             }
                             else
                             {
-                                eslestirmeKapsami.Kapsam.Sonuc.IsCustomValue =
+                                eslestirmeKapsami.MappingContext.MappingResult.IsCustomValue =
                                         true;
                             }
                         }
@@ -136,21 +136,21 @@ namespace A
                         {
                             // When a custom field is used, AllowCustom decides whether the default
                             // counts as a custom value.
-                            if (! string.IsNullOrEmpty(eslestirmeKapsami.Eslestirme.DefaultDeger))
+                            if (! string.IsNullOrEmpty(eslestirmeKapsami.MappingOption.DefaultDeger))
                             {
                                 // A default of "-" is the stored way of saying "no default". It is
                                 // treated like an empty string here and in every other branch.
-                                if (eslestirmeKapsami.Eslestirme.DefaultDeger != "-")
+                                if (eslestirmeKapsami.MappingOption.DefaultDeger != "-")
                                 {
-                                    eslestirmeKapsami.Kapsam.Sonuc.Sonuc =
-                                            eslestirmeKapsami.Eslestirme.DefaultDeger;
-                                    eslestirmeKapsami.Kapsam.Sonuc
-                                            .IsCustomValue = eslestirmeKapsami.Eslestirme.AllowCustom;
-                                    eslestirmeKapsami.Kapsam.Sonuc
+                                    eslestirmeKapsami.MappingContext.MappingResult.Sonuc =
+                                            eslestirmeKapsami.MappingOption.DefaultDeger;
+                                    eslestirmeKapsami.MappingContext.MappingResult
+                                            .IsCustomValue = eslestirmeKapsami.MappingOption.AllowCustom;
+                                    eslestirmeKapsami.MappingContext.MappingResult
                                             .IsDefaultValue = true;
-                                    var varsayilanOzellik = eslestirmeKapsami.Kapsam.Araclar
+                                    var varsayilanOzellik = eslestirmeKapsami.MappingContext.MappingTools
                                                            .BradeNexKategoriOzellikler
-                                                           .Where(eslestirmeKapsami.VarsayilanOzellikFiltresi)
+                                                           .Where(eslestirmeKapsami.MatchesCategoryGroupSecond)
                                                            .FirstOrDefault();
                                 }
                             }
@@ -160,39 +160,39 @@ namespace A
                     {
                         // Without a custom-field source, the mapping's AllowCustom setting is the
                         // starting point. Each field type below may override it.
-                        eslestirmeKapsami.Kapsam.Sonuc.IsCustomValue =
-                                eslestirmeKapsami.Eslestirme.AllowCustom;
+                        eslestirmeKapsami.MappingContext.MappingResult.IsCustomValue =
+                                eslestirmeKapsami.MappingOption.AllowCustom;
                         // HazirDeger means a fixed value list. The product's technical detail for
                         // this field is looked up first, then its mapped marketplace ID.
-                        if (eslestirmeKapsami.Eslestirme.CalderelAlanTipi ==
+                        if (eslestirmeKapsami.MappingOption.CalderelAlanTipi ==
                             MarketPlace.Model.CalderelAlanTipleri.HazirDeger)
                         {
-                            var teknikKapsam =  new BradeNexUrunAktarim.TeknikDetayKapsami();
-                            teknikKapsam.TeknikDetay = eslestirmeKapsami.Kapsam
-                                                                              .Araclar.Kart
+                            var teknikKapsam =  new MarketplaceProductTransfer.TechnicalDetailValueMatcher();
+                            teknikKapsam.ProductTechnicalDetail = eslestirmeKapsami.MappingContext
+                                                                              .MappingTools.Kart
                                                                               .TeknikDetaylar
-                                                                              .Where(eslestirmeKapsami.TeknikDetayFiltresi).FirstOrDefault();
-                            if (teknikKapsam.TeknikDetay != null)
+                                                                              .Where(eslestirmeKapsami.MatchesDetailOzellikId).FirstOrDefault();
+                            if (teknikKapsam.ProductTechnicalDetail != null)
                             {
-                                var deger =  eslestirmeKapsami.Eslestirme.DegerlerList.Where(teknikKapsam.DegerFiltresi).FirstOrDefault();
+                                var deger =  eslestirmeKapsami.MappingOption.DegerlerList.Where(teknikKapsam.MatchesDetailValueIdMapping).FirstOrDefault();
                                 // When the detail exists but has no mapped value, the detail's own
                                 // text is sent and flagged as custom. If that text is also
                                 // missing, the result stays empty.
                                 if (deger != null)
                                 {
-                                    eslestirmeKapsami.Kapsam.Sonuc.Sonuc =
+                                    eslestirmeKapsami.MappingContext.MappingResult.Sonuc =
                                             deger.OmniID;
-                                    var eslesenOzellik = eslestirmeKapsami.Kapsam.Araclar
-                                                           .BradeNexKategoriOzellikler.Where(eslestirmeKapsami.HazirDegerOzellikFiltresi).FirstOrDefault();
+                                    var eslesenOzellik = eslestirmeKapsami.MappingContext.MappingTools
+                                                           .BradeNexKategoriOzellikler.Where(eslestirmeKapsami.MatchesCategoryGroupThird).FirstOrDefault();
                                 }
                                 else
                                 {
-                                    var teknikDeger = eslestirmeKapsami.Kapsam.Araclar.CalderelTeknikDetayDeger.Where(teknikKapsam.TeknikDetayDegerFiltresi).FirstOrDefault();
+                                    var teknikDeger = eslestirmeKapsami.MappingContext.MappingTools.CalderelTeknikDetayDeger.Where(teknikKapsam.MatchesDetailValuePair).FirstOrDefault();
                                     if (teknikDeger != null)
                                     {
-                                        eslestirmeKapsami.Kapsam.Sonuc.Sonuc =
+                                        eslestirmeKapsami.MappingContext.MappingResult.Sonuc =
                                                 teknikDeger.Tanim;
-                                        eslestirmeKapsami.Kapsam.Sonuc
+                                        eslestirmeKapsami.MappingContext.MappingResult
                                                 .IsCustomValue = true;
                                     }
                                 }
@@ -201,63 +201,63 @@ namespace A
                             {
                                 // The default is used only when the product has no such technical
                                 // detail at all, not when the detail exists but is unmapped.
-                                if (! string.IsNullOrEmpty(eslestirmeKapsami.Eslestirme.DefaultDeger))
+                                if (! string.IsNullOrEmpty(eslestirmeKapsami.MappingOption.DefaultDeger))
                                 {
-                                    if (eslestirmeKapsami.Eslestirme.DefaultDeger != "-")
+                                    if (eslestirmeKapsami.MappingOption.DefaultDeger != "-")
                                     {
-                                        eslestirmeKapsami.Kapsam.Sonuc
-                                                .Sonuc = eslestirmeKapsami.Eslestirme.DefaultDeger;
-                                        eslestirmeKapsami.Kapsam.Sonuc
+                                        eslestirmeKapsami.MappingContext.MappingResult
+                                                .Sonuc = eslestirmeKapsami.MappingOption.DefaultDeger;
+                                        eslestirmeKapsami.MappingContext.MappingResult
                                                 .IsDefaultValue =  true;
                                     }
                                 }
                             }
                         }
-                        else if (eslestirmeKapsami.Eslestirme.CalderelAlanTipi ==
+                        else if (eslestirmeKapsami.MappingOption.CalderelAlanTipi ==
                                  MarketPlace.Model.CalderelAlanTipleri.SecenekGrubu)
                         {
                             // SecenekGrubu means an option group. The value comes from the current
                             // variant's option whose name matches this mapping.
-                            var varyasyonKapsam =  new BradeNexUrunAktarim.VaryasyonKapsami();
-                            varyasyonKapsam.Ust = eslestirmeKapsami;
-                            varyasyonKapsam.Ozellik = varyasyonKapsam.Ust.Kapsam.Araclar.Varyant.Ozellikler.Where(varyasyonKapsam.Ust.VaryasyonOzellikFiltresi).FirstOrDefault();
+                            var varyasyonKapsam =  new MarketplaceProductTransfer.VariationMappingContext();
+                            varyasyonKapsam.OptionMatchContext = eslestirmeKapsami;
+                            varyasyonKapsam.VariationAttribute = varyasyonKapsam.OptionMatchContext.MappingContext.MappingTools.Varyant.Ozellikler.Where(varyasyonKapsam.OptionMatchContext.ContainsVariationName).FirstOrDefault();
                             // The AllowCustom flag is set before any branch. Later steps only
                             // lower it to false when the option group confirms the value, or raise
                             // it to true on the computed fallback.
-                            varyasyonKapsam.Ust.Kapsam.Sonuc
-                                    .IsCustomValue = varyasyonKapsam.Ust.Eslestirme.AllowCustom;
-                            if (varyasyonKapsam.Ozellik != null)
+                            varyasyonKapsam.OptionMatchContext.MappingContext.MappingResult
+                                    .IsCustomValue = varyasyonKapsam.OptionMatchContext.MappingOption.AllowCustom;
+                            if (varyasyonKapsam.VariationAttribute != null)
                             {
                                 // Without category option data the result stays empty here. The
                                 // method then returns it with no value and no error flag set.
-                                if (varyasyonKapsam.Ust.Kapsam
-                                               .Araclar.BradeNexKategoriSecenek !=
+                                if (varyasyonKapsam.OptionMatchContext.MappingContext
+                                               .MappingTools.BradeNexKategoriSecenek !=
                                     null)
                                 {
-                                    var secenekGrubu = varyasyonKapsam.Ust.Kapsam.Araclar.BradeNexKategoriSecenek.option_groups.Where(varyasyonKapsam.Ust.SecenekGrubuFiltresi).FirstOrDefault();
+                                    var secenekGrubu = varyasyonKapsam.OptionMatchContext.MappingContext.MappingTools.BradeNexKategoriSecenek.option_groups.Where(varyasyonKapsam.OptionMatchContext.MatchesOptionGroup).FirstOrDefault();
                                     if (secenekGrubu != null)
                                     {
-                                        var secenekDegeri = varyasyonKapsam.Ust.Eslestirme.DegerlerList.Where(varyasyonKapsam.DegerFiltresi).FirstOrDefault();
+                                        var secenekDegeri = varyasyonKapsam.OptionMatchContext.MappingOption.DegerlerList.Where(varyasyonKapsam.MatchesVariationValue).FirstOrDefault();
                                         // This records that the default already filled the result.
                                         // The fallback to the raw variant value further down must
                                         // not then overwrite it.
                                         bool varsayilanDegerKullanildi = false;
                                         if (secenekDegeri == null)
                                         {
-                                            if (! string.IsNullOrEmpty(varyasyonKapsam.Ust.Eslestirme.DefaultDeger))
+                                            if (! string.IsNullOrEmpty(varyasyonKapsam.OptionMatchContext.MappingOption.DefaultDeger))
                                             {
-                                                if (varyasyonKapsam.Ust.Eslestirme.DefaultDeger != "-")
+                                                if (varyasyonKapsam.OptionMatchContext.MappingOption.DefaultDeger != "-")
                                                 {
-                                                    varyasyonKapsam.Ust.Kapsam.Sonuc.Sonuc =
-                                                            varyasyonKapsam.Ust.Eslestirme.DefaultDeger;
-                                                    varyasyonKapsam.Ust.Kapsam.Sonuc.IsDefaultValue = true;
+                                                    varyasyonKapsam.OptionMatchContext.MappingContext.MappingResult.Sonuc =
+                                                            varyasyonKapsam.OptionMatchContext.MappingOption.DefaultDeger;
+                                                    varyasyonKapsam.OptionMatchContext.MappingContext.MappingResult.IsDefaultValue = true;
                                                     // The default counts as a marketplace-native value
                                                     // only if the option group lists it. Otherwise
                                                     // IsCustomValue keeps the AllowCustom setting made
                                                     // above.
-                                                    if (secenekGrubu.values.Where(varyasyonKapsam.Ust.VarsayilanSecenekDegeriFiltresi).FirstOrDefault() != null)
+                                                    if (secenekGrubu.values.Where(varyasyonKapsam.OptionMatchContext.MatchesDefaultValue).FirstOrDefault() != null)
                                                     {
-                                                        varyasyonKapsam.Ust.Kapsam.Sonuc.IsCustomValue = false;
+                                                        varyasyonKapsam.OptionMatchContext.MappingContext.MappingResult.IsCustomValue = false;
                                                     }
                                                     varsayilanDegerKullanildi = true;
                                                 }
@@ -266,33 +266,33 @@ namespace A
 
                                         if (secenekDegeri != null)
                                         {
-                                            varyasyonKapsam.Ust.Kapsam
-                                                    .Sonuc.Sonuc = secenekDegeri.OmniID;
+                                            varyasyonKapsam.OptionMatchContext.MappingContext
+                                                    .MappingResult.Sonuc = secenekDegeri.OmniID;
                                             // IsCustomValue only drops to false when the
                                             // category's option group confirms the mapped value.
                                             // An unconfirmed match keeps the AllowCustom setting.
-                                            if (secenekGrubu.values.Where(varyasyonKapsam.Ust.Kapsam.SecenekDegeriFiltresi).FirstOrDefault() != null)
+                                            if (secenekGrubu.values.Where(varyasyonKapsam.OptionMatchContext.MappingContext.MatchesSelectedValueId).FirstOrDefault() != null)
                                             {
-                                                varyasyonKapsam.Ust.Kapsam
-                                                        .Sonuc.IsCustomValue = false;
+                                                varyasyonKapsam.OptionMatchContext.MappingContext
+                                                        .MappingResult.IsCustomValue = false;
                                             }
                                         }
                                         else if (!varsayilanDegerKullanildi)
                                         {
-                                            varyasyonKapsam.Ust.Kapsam
-                                                    .Sonuc.Sonuc =
-                                                    varyasyonKapsam.Ozellik.Deger;
+                                            varyasyonKapsam.OptionMatchContext.MappingContext
+                                                    .MappingResult.Sonuc =
+                                                    varyasyonKapsam.VariationAttribute.Deger;
                                         }
 
                                         // This runs whether the mapped value, the default, or the
                                         // variant's own value was used. So an empty OmniID or an
                                         // empty default never leaves the result blank while the
                                         // variant option has a value.
-                                        if (string.IsNullOrEmpty(varyasyonKapsam.Ust.Kapsam.Sonuc.Sonuc))
+                                        if (string.IsNullOrEmpty(varyasyonKapsam.OptionMatchContext.MappingContext.MappingResult.Sonuc))
                                         {
-                                            varyasyonKapsam.Ust.Kapsam
-                                                    .Sonuc.Sonuc =
-                                                    varyasyonKapsam.Ozellik.Deger;
+                                            varyasyonKapsam.OptionMatchContext.MappingContext
+                                                    .MappingResult.Sonuc =
+                                                    varyasyonKapsam.VariationAttribute.Deger;
                                         }
                                     }
                                 }
@@ -301,62 +301,62 @@ namespace A
                             {
                                 // When the variant has no matching option, a real default wins.
                                 // Otherwise a computed value is used and flagged as custom.
-                                if (! string.IsNullOrEmpty(varyasyonKapsam.Ust.Eslestirme.DefaultDeger)
-                                    && varyasyonKapsam.Ust.Eslestirme.DefaultDeger != "-")
+                                if (! string.IsNullOrEmpty(varyasyonKapsam.OptionMatchContext.MappingOption.DefaultDeger)
+                                    && varyasyonKapsam.OptionMatchContext.MappingOption.DefaultDeger != "-")
                                 {
-                                    varyasyonKapsam.Ust.Kapsam
-                                            .Sonuc.Sonuc =
-                                            varyasyonKapsam.Ust.Eslestirme.DefaultDeger;
-                                    varyasyonKapsam.Ust.Kapsam.Sonuc.IsDefaultValue = true;
-                                    var grupOzellik = varyasyonKapsam.Ust.Kapsam.Araclar.BradeNexKategoriOzellikler.Where(varyasyonKapsam.Ust.SecenekGrubuOzellikFiltresi).FirstOrDefault();
+                                    varyasyonKapsam.OptionMatchContext.MappingContext
+                                            .MappingResult.Sonuc =
+                                            varyasyonKapsam.OptionMatchContext.MappingOption.DefaultDeger;
+                                    varyasyonKapsam.OptionMatchContext.MappingContext.MappingResult.IsDefaultValue = true;
+                                    var grupOzellik = varyasyonKapsam.OptionMatchContext.MappingContext.MappingTools.BradeNexKategoriOzellikler.Where(varyasyonKapsam.OptionMatchContext.MatchesCategoryGroupFourth).FirstOrDefault();
                                 }
                                 else
                                 {
-                                    var hesaplananDeger = OzellikDegeriBul(varyasyonKapsam.Ust.Kapsam.Araclar, varyasyonKapsam.Ust.Eslestirme).Value;
+                                    var hesaplananDeger = A.c158835e6c412c1986d6c2670e59342b4.GetVariantAttribute(varyasyonKapsam.OptionMatchContext.MappingContext.MappingTools, varyasyonKapsam.OptionMatchContext.MappingOption).Value;
                                     if (!string.IsNullOrEmpty(hesaplananDeger))
                                     {
-                                        varyasyonKapsam.Ust.Kapsam
-                                                .Sonuc.Sonuc = hesaplananDeger;
+                                        varyasyonKapsam.OptionMatchContext.MappingContext
+                                                .MappingResult.Sonuc = hesaplananDeger;
                                     }
 
-                                    varyasyonKapsam.Ust.Kapsam
-                                            .Sonuc.IsCustomValue = true;
+                                    varyasyonKapsam.OptionMatchContext.MappingContext
+                                            .MappingResult.IsCustomValue = true;
                                 }
                             }
                         }
-                        else if (eslestirmeKapsami.Eslestirme.CalderelAlanTipi ==
+                        else if (eslestirmeKapsami.MappingOption.CalderelAlanTipi ==
                                  MarketPlace.Model.CalderelAlanTipleri.Marka)
                         {
                             // Marka means brand. A mapped brand ID is preferred, then a real
                             // default, and last the card's own brand text, flagged as custom.
-                            var markaDegeri = eslestirmeKapsami.Eslestirme.DegerlerList
-                                                   .Where(eslestirmeKapsami.MarkaDegerFiltresi).FirstOrDefault();
+                            var markaDegeri = eslestirmeKapsami.MappingOption.DegerlerList
+                                                   .Where(eslestirmeKapsami.MatchesBrandValue).FirstOrDefault();
                             if (markaDegeri != null)
                             {
-                                eslestirmeKapsami.Kapsam.Sonuc.Sonuc =
+                                eslestirmeKapsami.MappingContext.MappingResult.Sonuc =
                                         markaDegeri.OmniID;
                             }
                             else
                             {
-                                if (! string.IsNullOrEmpty(eslestirmeKapsami.Eslestirme.DefaultDeger)
-                                    && eslestirmeKapsami.Eslestirme.DefaultDeger != "-")
+                                if (! string.IsNullOrEmpty(eslestirmeKapsami.MappingOption.DefaultDeger)
+                                    && eslestirmeKapsami.MappingOption.DefaultDeger != "-")
                                 {
-                                    eslestirmeKapsami.Kapsam.Sonuc
-                                            .Sonuc = eslestirmeKapsami.Eslestirme.DefaultDeger;
-                                    eslestirmeKapsami.Kapsam.Sonuc
+                                    eslestirmeKapsami.MappingContext.MappingResult
+                                            .Sonuc = eslestirmeKapsami.MappingOption.DefaultDeger;
+                                    eslestirmeKapsami.MappingContext.MappingResult
                                             .IsDefaultValue =  true;
-                                    var markaOzellik = eslestirmeKapsami.Kapsam.Araclar
-                                                           .BradeNexKategoriOzellikler.Where(eslestirmeKapsami.MarkaOzellikFiltresi).FirstOrDefault();
+                                    var markaOzellik = eslestirmeKapsami.MappingContext.MappingTools
+                                                           .BradeNexKategoriOzellikler.Where(eslestirmeKapsami.MatchesCategoryGroupFifth).FirstOrDefault();
                                 }
                                 else
                                 {
-                                    eslestirmeKapsami.Kapsam.Sonuc
-                                            .Sonuc = eslestirmeKapsami.Kapsam.Araclar
+                                    eslestirmeKapsami.MappingContext.MappingResult
+                                            .Sonuc = eslestirmeKapsami.MappingContext.MappingTools
                                                              .Kart.Marka;
-                                    eslestirmeKapsami.Kapsam.Sonuc
+                                    eslestirmeKapsami.MappingContext.MappingResult
                                             .IsCustomValue =  true;
-                                    var kartMarkaOzellik = eslestirmeKapsami.Kapsam.Araclar
-                                                           .BradeNexKategoriOzellikler.Where(eslestirmeKapsami.KartMarkaOzellikFiltresi)
+                                    var kartMarkaOzellik = eslestirmeKapsami.MappingContext.MappingTools
+                                                           .BradeNexKategoriOzellikler.Where(eslestirmeKapsami.MatchesCategoryGroupSixth)
                                                            .FirstOrDefault();
                                 }
                             }
@@ -365,18 +365,18 @@ namespace A
                         {
                             // Any other field type only ever takes the default. With no default,
                             // or a default of "-", the result stays empty.
-                            if (! string.IsNullOrEmpty(eslestirmeKapsami.Eslestirme.DefaultDeger))
+                            if (! string.IsNullOrEmpty(eslestirmeKapsami.MappingOption.DefaultDeger))
                             {
-                                if (eslestirmeKapsami.Eslestirme.DefaultDeger != "-")
+                                if (eslestirmeKapsami.MappingOption.DefaultDeger != "-")
                                 {
-                                    eslestirmeKapsami.Kapsam.Sonuc.Sonuc =
-                                            eslestirmeKapsami.Eslestirme.DefaultDeger;
-                                    eslestirmeKapsami.Kapsam.Sonuc
-                                            .IsCustomValue = eslestirmeKapsami.Eslestirme.AllowCustom;
-                                    eslestirmeKapsami.Kapsam.Sonuc
+                                    eslestirmeKapsami.MappingContext.MappingResult.Sonuc =
+                                            eslestirmeKapsami.MappingOption.DefaultDeger;
+                                    eslestirmeKapsami.MappingContext.MappingResult
+                                            .IsCustomValue = eslestirmeKapsami.MappingOption.AllowCustom;
+                                    eslestirmeKapsami.MappingContext.MappingResult
                                             .IsDefaultValue = true;
-                                    var digerOzellik = eslestirmeKapsami.Kapsam.Araclar
-                                                           .BradeNexKategoriOzellikler.Where(eslestirmeKapsami.DigerOzellikFiltresi)
+                                    var digerOzellik = eslestirmeKapsami.MappingContext.MappingTools
+                                                           .BradeNexKategoriOzellikler.Where(eslestirmeKapsami.MatchesCategoryGroupSeventh)
                                                            .FirstOrDefault();
                                 }
                             }
@@ -386,28 +386,28 @@ namespace A
                 }
                 else
                 {
-                    string hesaplananDeger = OzellikDegeriBul(eslestirmeKapsami.Kapsam.Araclar, eslestirmeKapsami.Eslestirme).Value;
+                    string hesaplananDeger = A.c158835e6c412c1986d6c2670e59342b4.GetVariantAttribute(eslestirmeKapsami.MappingContext.MappingTools, eslestirmeKapsami.MappingOption).Value;
                     if (!string.IsNullOrEmpty(hesaplananDeger))
                     {
-                        eslestirmeKapsami.Kapsam.Sonuc.Sonuc = hesaplananDeger;
+                        eslestirmeKapsami.MappingContext.MappingResult.Sonuc = hesaplananDeger;
                     }
-                    eslestirmeKapsami.Kapsam.Sonuc.IsCustomValue = true;
+                    eslestirmeKapsami.MappingContext.MappingResult.IsCustomValue = true;
                 }
             }
             catch
             {
-                sonucKapsami.Sonuc.IsError = true;
+                sonucKapsami.MappingResult.IsError = true;
             }
 
             // Any non-empty result clears the error flag, even one written before an exception was
             // caught. A field that resolved to a value therefore never reports IsError, and an
             // empty result after a caught exception still does.
-            if (! string.IsNullOrEmpty(sonucKapsami.Sonuc.Sonuc))
+            if (! string.IsNullOrEmpty(sonucKapsami.MappingResult.Sonuc))
             {
-                sonucKapsami.Sonuc.IsError = false;
+                sonucKapsami.MappingResult.IsError = false;
             }
 
-            return sonucKapsami.Sonuc;
+            return sonucKapsami.MappingResult;
         }
     }
 }

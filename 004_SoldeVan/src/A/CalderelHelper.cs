@@ -403,7 +403,7 @@ namespace A
 
                     var postSonuc = PostMethodu(istek);
 
-                    CalderelPostResult batchSonuc = null;
+                    productStatus batchSonuc = null;
 
                     if (!postSonuc.IsError)
                     {
@@ -418,7 +418,7 @@ namespace A
                             m.IzlemeID = postSonuc.batchId;
                         });
 
-                        batchSonuc = JsonConvert.DeserializeObject<CalderelPostResult>(GetMethodu($"batch/{postSonuc.batchId}", "", "products/v4", 100000));
+                        batchSonuc = JsonConvert.DeserializeObject<productStatus>(GetMethodu($"batch/{postSonuc.batchId}", "", "products/v4", 100000));
 
                         // An empty result is treated as success, so the values just sent are
                         // stored as the platform's values.
@@ -534,7 +534,7 @@ namespace A
 
 
 
-                    CalderelPostResult batchSonuc = null;
+                    productStatus batchSonuc = null;
 
                     if (postSonuc.IsError == false)
                     {
@@ -545,7 +545,7 @@ namespace A
                             m.IzlemeID = postSonuc.batchId;
                         });
 
-                        batchSonuc = JsonConvert.DeserializeObject<CalderelPostResult>(GetMethodu($"batch/{postSonuc.batchId}", "", "products/v4", 100000));
+                        batchSonuc = JsonConvert.DeserializeObject<productStatus>(GetMethodu($"batch/{postSonuc.batchId}", "", "products/v4", 100000));
 
                         if (batchSonuc.itemCount != 0)
                         {
@@ -618,5 +618,8 @@ namespace A
             return sonucLoglari;
         }
 
+        // No file holds the transport of this product service: both calls fail with a clear message.
+        private BLCiceksepetiAktarim.GuncellemeSonucu PostMethodu(JObject istek) => throw DesteklenmeyenPazaryeri.Hata(nameof(CalderelHelper));
+        private string GetMethodu(string metod, string parametre, string servis, int zamanAsimi) => throw DesteklenmeyenPazaryeri.Hata(nameof(CalderelHelper));
     }
 }

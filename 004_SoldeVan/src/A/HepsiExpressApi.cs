@@ -17,10 +17,10 @@ namespace A
         private string merchantId;
         private BLAyar ayarlar = Statik.GetAyarlar();
         private readonly string apiUrl = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(316610);
-        private readonly string listingUrl = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(316695);
-        private readonly string apiUrl3 = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(316820);
+        protected readonly string listingUrl = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(316695);
+        protected readonly string apiUrl3 = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(316820);
         private readonly string apiUrl4 = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(316939);
-        private readonly string apiUrl5 = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(317060);
+        protected readonly string apiUrl5 = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(317060);
 
         /// <summary>
         /// Credentials come from fixed values and the merchant id from the stored settings; setters

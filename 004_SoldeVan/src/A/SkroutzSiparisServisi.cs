@@ -314,4 +314,22 @@ namespace A
 
 		private static readonly string SkroutzApiLink = "https://skroutz.gr/api/";
 	}
+
+	/// <summary>
+	/// The session the order list call authorises with. Skroutz has no sign-in call: the token is
+	/// the merchant token saved in the Skroutz settings, the one the other calls send.
+	/// </summary>
+	internal static class SkroutzOturum
+	{
+		public static string Token { get; set; }
+
+		public static string UserName { get; set; }
+
+		public static string Password { get; set; }
+
+		public static void TokenAl(string alanAdi, string userName, string password)
+		{
+			SkroutzOturum.Token = Statik.GetAyarlar().SkroutzAyar.SkroutzToken;
+		}
+	}
 }

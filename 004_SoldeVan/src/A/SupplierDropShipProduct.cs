@@ -12,6 +12,13 @@ namespace A
 {
     partial class SupplierDropShipProduct : BLUrunAktarim
     {
+        /// <summary>The supplier account the drop-shipping calls go out with.</summary>
+        public static int SupplierID { get; set; }
+
+        public static string Username { get; set; }
+
+        public static string Password { get; set; }
+
         /// <summary>
         /// Looks up the supplier's drop-shipping products for the given path segment. On a web
         /// failure the error is logged and an empty response with a null items list is returned, so

@@ -18,54 +18,6 @@ namespace SoldeVan.BL
     public partial class HepsiBuradaV2
     {
         /// <summary>
-        /// Polls the status of a submitted batch by its id. Returns true while the status is
-        /// anything other than the one terminal value checked below, so the caller keeps waiting,
-        /// and false once that value is reached or the request fails. s and scontent are only
-        /// written on an OK response, so after a failure they keep whatever the caller passed in.
-        /// </summary>
-        public bool c2eacae1ab58e1270fb4dffffacec25fa(string id, ref string s, ref string scontent)
-        {
-            int retry = 0;
-            while (true)
-            {
-                RestClient client = new RestClient(ListingLink + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(311877) + id);
-                client.Timeout = -1;
-                client.UserAgent = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(317179);
-                var request = new RestRequest(Method.GET);
-                request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(195947), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770));
-                request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80720), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80747) + Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80760) + Password)));
-                request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(285931), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770));
-
-                IRestResponse response = client.Execute(request);
-                if (response.StatusCode == HttpStatusCode.OK)
-                {
-                    InventoryStatus status = JsonConvert.DeserializeObject<InventoryStatus>(response.Content);
-                    s = status.status;
-                    scontent = response.Content;
-                    // The comparison is case-insensitive on the server's status text; the same
-                    // value is checked by the caller to decide whether the result body can be
-                    // read.
-                    if (status.status.ToLower() == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(311922))
-                        return false;
-                    else
-                        return true;
-                }
-                else
-                {
-                    // A NotFound is retried right away with no delay, up to 4 more times (5
-                    // requests in all), which covers a batch id the server does not report yet.
-                    // Any other non-OK status ends polling at once with false.
-                    if (response.StatusCode == HttpStatusCode.NotFound && retry < 4)
-                    {
-                        retry++;
-                    }
-                    else
-                        return false;
-                }
-            }
-        }
-
-        /// <summary>
         /// Reads all listings page by page, 5000 per page, optionally filtered to one product code.
         /// Returns one Listing per Sku, keeping the first one seen. If any listing lacks a field
         /// the projection needs, the exception is swallowed and an empty list is returned.

@@ -17,7 +17,7 @@ namespace A
         /// up with a value id above zero are returned, so a null or empty category list gives an
         /// empty list.
         /// </summary>
-        List<Attribute> UrunBradeNexOzellikleriniDuzenle(UrunKarti item, EslestirmeAraclari esl, List<Eslestirmeler_Secenek> eslestirmeSecenek)
+        protected List<Attribute> GetAttributteList(UrunKarti item, EslestirmeAraclari esl, List<Eslestirmeler_Secenek> eslestirmeSecenek)
         {
             var degerler = esl.BradeNexKategoriOzellikler;
             List<Attribute> attributes = new List<Attribute>();
@@ -212,7 +212,7 @@ namespace A
         /// Builds one Option per option group and per variant, carrying that variant's stock,
         /// barcode and stock code. A null or empty group list gives an empty list.
         /// </summary>
-        List<Option> UrunBradeNexSecenekleriniDuzenle(UrunKarti item, EslestirmeAraclari esl, List<Eslestirmeler_Secenek> eslestirmeSecenek)
+        protected List<Option> GetOptionsList(UrunKarti item, EslestirmeAraclari esl, List<Eslestirmeler_Secenek> eslestirmeSecenek)
         {
             var degerler = esl.BradeNexKategoriSecenek.option_groups;
 
@@ -227,7 +227,7 @@ namespace A
                         {
                             // The barcode and stock are worked out for each group again, even
                             // though they depend only on the variant.
-                            var barkod = GetStockCode(ayarlar, v);
+                            var barkod = StokKoduVaryantIle(ayarlar, v);
                             Option option = new Option();
                             // Stock rules come from the ayarlar
                             // settings, and the result is converted to int for the marketplace.

@@ -298,11 +298,38 @@ namespace A
 			return webResponse;
 		}
 
+		/// <summary>The product transfer's forced refresh of the platform products.</summary>
+		public void UrunForceGuncelle()
+		{
+			this.SyncPlatformProducts();
+		}
+
+		/// <summary>
+		/// Posts body to the path. SendRequest always sends the JSON content type, the only one the
+		/// transfer posts.
+		/// </summary>
+		protected static WebResponse Post(string path, string body, string contentType, int timeout)
+		{
+			return SendRequest(path, body, "POST", timeout);
+		}
+
+		/// <summary>The category's attribute groups; no file shows the category calls' address.</summary>
+		protected List<SFCategoryAttributeModel> GetCategoryAttribute(int kategoriId)
+		{
+			throw DesteklenmeyenPazaryeri.Hata(nameof(c158835e6c412c1986d6c2670e59342b4) + "." + nameof(GetCategoryAttribute));
+		}
+
+		/// <summary>The category's option groups; no file shows the category calls' address.</summary>
+		protected List<SFOptions> GetCategoryOptions(int kategoriId)
+		{
+			throw DesteklenmeyenPazaryeri.Hata(nameof(c158835e6c412c1986d6c2670e59342b4) + "." + nameof(GetCategoryOptions));
+		}
+
 		/// <summary>
 		/// Returns the barcode when barcode mode is on. Otherwise it joins the trimmed prefix and
 		/// the variant ID, so a prefix " AB " with ID 42 gives "AB42".
 		/// </summary>
-		public string GetStockCode(BLAyar ayar, Varyasyon varyasyon)
+		public string StokKoduVaryantIle(BLAyar ayar, Varyasyon varyasyon)
 		{
 			string text = string.Empty;
 			if (ayar.SFBarkodaGoreAktar)
@@ -445,6 +472,70 @@ namespace A
 				public cbf024732f0dbac84fab25e659472eaf9()
 				{
 				}
+			}
+		}
+
+		/// <summary>Closure of GetVariantAttribute: the variant attribute of the option's type.</summary>
+		private sealed class c22624571866210a0a929e5b455b1cb65
+		{
+			public Eslestirmeler_Secenek cd0e18b8307afb05532e7541d43e900d6;
+
+			internal bool c36ba18bc06511a08044f93a1cf4c6ed1(VaryasyonOzellik ozellik)
+			{
+				return ozellik.VaryasyonOzellikTipID == this.cd0e18b8307afb05532e7541d43e900d6.EslesenID;
+			}
+		}
+
+		/// <summary>Closure of GetAttributeIntValue: the mapping attribute of the given name.</summary>
+		private sealed class c7a53d4eb8941e3b1fc62eb73c99c9836
+		{
+			public string c68694dd83ebf5af9bb9658b4b8097c38;
+
+			internal bool c91bfad21af94a38caefc632197c6af66(OzellikDeger ozellik)
+			{
+				return ozellik.Ozellik == this.c68694dd83ebf5af9bb9658b4b8097c38;
+			}
+		}
+
+		/// <summary>Closure of FindVariant: the variant with the given stock code.</summary>
+		private sealed class ce0926fb19fa6333d48c11062c251be1c
+		{
+			public string cfbad72e967104405462fae8b19448697;
+
+			internal bool ce2c2f41d4556a6e6f65cca39aa32c432(Varyasyon varyasyon)
+			{
+				return varyasyon.StokKodu == this.cfbad72e967104405462fae8b19448697;
+			}
+		}
+
+		/// <summary>
+		/// The cached selector of SyncPlatformProducts: one listed product as a platform product row,
+		/// filled as the product transfer records the products it creates ("P-" plus the card id).
+		/// </summary>
+		private sealed class gs
+		{
+			public static readonly c158835e6c412c1986d6c2670e59342b4.gs cf52cbe6f207e0756efe9ee23a02cb935 = new c158835e6c412c1986d6c2670e59342b4.gs();
+
+			public static Func<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e, PlatformUrunModel> c39993536828adfeff7c83b3576f12e3b;
+
+			internal PlatformUrunModel c9359af8ee4bc0d11009ee6f59b3a3ed2(c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e urun)
+			{
+				int urunKartiID = 0;
+				if (urun.stockCode != null && urun.stockCode.Contains("P-"))
+				{
+					int.TryParse(urun.stockCode.Split('-')[1], out urunKartiID);
+				}
+				return new PlatformUrunModel
+				{
+					PlatformTipi = EntegrasyonTipi.BradeNex,
+					UrunKartiID = urunKartiID,
+					UrunID = urunKartiID,
+					PlatformUrunID = urun.stockCode,
+					PlatformListeFiyat = urun.listPrice,
+					PlatformSatisFiyat = urun.salePrice,
+					PlatformKategori = urun.categoryId,
+					PlatformStokAdet = urun.quantity
+				};
 			}
 		}
 	}

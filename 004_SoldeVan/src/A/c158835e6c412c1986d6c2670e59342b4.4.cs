@@ -606,19 +606,19 @@ namespace A
             {
                 /// <summary>
                 /// Unlike the other list properties here, items has no backing field in this part
-                /// of the partial class; it reads and writes a field declared in another part, so
+                /// of the partial class; it reads and writes stockItems, declared in another part, so
                 /// renaming or removing that field breaks this accessor.
                 /// </summary>
-                public System.Collections.Generic.List<cc42a8c5b7b602dea8322a8d05a81fa7f> items
+                public System.Collections.Generic.List<ce7ca39358da0c1e1a3b1ecc77703b107.StockItem> items
                 {
                     get
                     {
-                        return cfc795eb7115942dda104513c9c667b64;
+                        return stockItems;
                     }
 
                     set
                     {
-                        cfc795eb7115942dda104513c9c667b64 = value;
+                        stockItems = value;
                     }
                 }
             }

@@ -148,7 +148,7 @@ namespace A
             /// One page of package results. The page number is stored exactly as supplied; nothing
             /// here says whether counting starts at 0 or 1.
             /// </summary>
-            public class c48f81519925cef54d0786e3726afe1f4
+            public class SFOrderModel2
             {
                 /// <summary>
                 /// Null until set. An empty page and an unset list are different states for
@@ -941,6 +941,13 @@ namespace A
             public cc8c4959de5df13fccc2e25520229a721()
             {
             }
+        }
+
+        /// <summary>
+        /// Element type of the list above; no file reads or fills it, so it has no members.
+        /// </summary>
+        public class c04458ccdf634cc8cc7c49a759836e97d
+        {
         }
     }
 }

@@ -13,7 +13,7 @@ namespace A
         /// no options; loglar is appended to, never cleared. Prices always come from fiyatUrun,
         /// while stock codes and barcodes come from urun or its options.
         /// </summary>
-        private void c1b853f5cec02e48a45b16ff5659759f0(c158835e6c412c1986d6c2670e59342b4.c929baafcf5b5d36bd34f2ee1bb476c18 urun, c158835e6c412c1986d6c2670e59342b4.c929baafcf5b5d36bd34f2ee1bb476c18 fiyatUrun, List<UrunAktarimLogModel> loglar, bool basarili, string hataMesaj, string mesaj, string setId)
+        protected void MesajKaydet(c158835e6c412c1986d6c2670e59342b4.c929baafcf5b5d36bd34f2ee1bb476c18 urun, c158835e6c412c1986d6c2670e59342b4.c929baafcf5b5d36bd34f2ee1bb476c18 fiyatUrun, List<UrunAktarimLogModel> loglar, bool basarili, string hataMesaj, string mesaj, string setId)
         {
             // A null options list throws here rather than falling through to the single-product
             // entry.

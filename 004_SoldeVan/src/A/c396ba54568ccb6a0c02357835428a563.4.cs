@@ -19,14 +19,12 @@ namespace A
     internal partial class c396ba54568ccb6a0c02357835428a563 : BLUrunAktarim, IDisposable
     {
         /// <summary>
-        /// Builds a readable error from an upload failure and always returns a result object. The
+        /// Builds a readable error text from an upload failure (the message the callers log). The
         /// error message must not be null, since Contains and ToLower are called on it.
         /// </summary>
-        private ce486a1f26ee792548a9aa086e43148a8 c536ddb19e5cdc05fb05c460fc1b15744(string errorCode, string errorMessage, SaveProductRequest request)
+        private string c536ddb19e5cdc05fb05c460fc1b15744(string errorCode, string errorMessage, SaveProductRequest request)
         {
-            ce486a1f26ee792548a9aa086e43148a8 result = new ce486a1f26ee792548a9aa086e43148a8();
-            result.ErrorCode = errorCode;
-            result.ErrorMessage = errorMessage;
+            var result = (ErrorCode: errorCode, ErrorMessage: errorMessage);
             // For this one code and message pair, the code is replaced and the original code is
             // kept inside the message. The method then returns at once, so the prefix logic below
             // is skipped.
@@ -38,7 +36,7 @@ namespace A
                 {
                     result.ErrorCode = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721381);
                     result.ErrorMessage = (errorCode + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721571)) + errorMessage;
-                    return result;
+                    return result.ErrorMessage;
                 }
             }
             // This is matched in lower case, so the text it looks for must be lower case too or
@@ -46,10 +44,10 @@ namespace A
             // keeps the current ErrorCode.
             if (errorMessage.ToLower().Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(288701)))
             {
-                // The attribute found here is the one picked by the cached predicate. Its value,
-                // when present, is put in front of the message so the user can tell which item
+                // The attribute found here is the one whose name holds the text looked for. Its
+                // value, when present, is put in front of the message so the user can tell which item
                 // failed.
-                ProductAttributeRequest attribute = request.product.attributes.FirstOrDefault<ProductAttributeRequest>(c396ba54568ccb6a0c02357835428a563.gz.c49b102b13b8ce44b844bec7bd3405719 ??= new Func<ProductAttributeRequest, bool>(c396ba54568ccb6a0c02357835428a563.gz.cf52cbe6f207e0756efe9ee23a02cb935.c90c04022995335d5b782e1786cd76c15));
+                ProductAttributeRequest attribute = request.product.attributes.FirstOrDefault(a => a.name != null && a.name.ToLower().Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(288701)));
                 string prefix = "";
                 if (attribute != null)
                 {
@@ -57,7 +55,7 @@ namespace A
                 }
                 result.ErrorMessage = prefix + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + errorMessage;
             }
-            return result;
+            return result.ErrorMessage;
         }
 
         public DetailedOrderListResponse ca647c1439d3f0a6c66b9b2073b7a1eae(DetailedOrderListRequest request)
@@ -288,9 +286,7 @@ namespace A
             // null result throws here.
             if (response.result.status.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070)) && (response.shipmentCompanies != null))
             {
-                // The mapping delegate is built once and cached in a static field, then reused on
-                // later calls.
-                companies.AddRange(response.shipmentCompanies.Select<ShipmentCompanyData, OmniKargoFirmaModel>(c396ba54568ccb6a0c02357835428a563.gz.c615b508e176ffe1d8fe413b0c151ca21 ??= new Func<ShipmentCompanyData, OmniKargoFirmaModel>(c396ba54568ccb6a0c02357835428a563.gz.cf52cbe6f207e0756efe9ee23a02cb935.c87731875665bd534372983bc9879c8a0)).ToList<OmniKargoFirmaModel>());
+                companies.AddRange(response.shipmentCompanies.Select(x => new OmniKargoFirmaModel { KargoFirmaID = x.id.ToString(), KargoFirmaAdi = x.name }).ToList());
             }
             return companies;
         }

@@ -12,7 +12,7 @@ namespace A
 {
     internal partial class HepsiExpressApi : SoldeVan.BL.BLUrunAktarim
     {
-        public HepsiExpressUrunGuncelleResponse c790e4bf5b812535bd9cf49e01547a45b(string jsonBody, string merchantId)
+        public HepsiExpressUrunGuncelleResponse InventoryExport(string jsonBody, string merchantId)
         {
             // This empty response is returned as-is when the request throws a WebException, so
             // callers get an object with default fields rather than null.
@@ -24,7 +24,7 @@ namespace A
                     // The merchant id comes from the caller here. The status check and the store
                     // lookup use the configured HepsiExpressMerchantID instead, so the two can
                     // differ.
-                    var result1 = new RestClient(c28377e47ea3afef13ba7267bf41cc9c9 + merchantId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(312840));
+                    var result1 = new RestClient(listingUrl + merchantId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(312840));
                     var request = new RestRequest(Method.POST);
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                     var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(312877));
@@ -66,7 +66,7 @@ namespace A
             {
                 // The tracking id is appended directly to the URL, so it must already be safe to
                 // use in a URL path.
-                var result1 = new RestClient(c28377e47ea3afef13ba7267bf41cc9c9 + ayarlar.HepsiExpressMerchantID + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(311877) + trackingId);
+                var result1 = new RestClient(listingUrl + ayarlar.HepsiExpressMerchantID + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(311877) + trackingId);
                 var request = new RestRequest(Method.GET);
                 request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                 var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(303149));
@@ -104,7 +104,7 @@ namespace A
                 
                 do
                 {
-                    var result1 = new RestClient(c5352aed4192334843b2f4a6624922cd7 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313240) + page.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313333) + ayarlar.HepsiExpressMerchantID+ c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313396));
+                    var result1 = new RestClient(apiUrl3 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313240) + page.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313333) + ayarlar.HepsiExpressMerchantID+ c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313396));
                     var request = new RestRequest(Method.GET);
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                     var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(303149));
@@ -159,7 +159,7 @@ namespace A
             try
             {
                 {
-                    var result1 = new RestClient(c5352aed4192334843b2f4a6624922cd7 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313657));
+                    var result1 = new RestClient(apiUrl3 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313657));
                     var request = new RestRequest(Method.POST);
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                     var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770));
@@ -168,7 +168,7 @@ namespace A
                     // The callback runs on every product before serialization, so the JSON
                     // reflects whatever it sets. It acts on the caller's list objects, not on
                     // copies.
-                    products.ForEach(c5ec30c7f548fcad466290d7199d4d326);
+                    products.ForEach(SetProductMerchant);
 
                     var json = JsonConvert.SerializeObject(products);
                     var _ = request.AddParameter(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770), json, ParameterType.RequestBody);
@@ -196,7 +196,7 @@ namespace A
         {
             try
             {
-                var url = c5352aed4192334843b2f4a6624922cd7;
+                var url = apiUrl3;
 
                 if (approve)
                     url += c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313874);
@@ -211,7 +211,7 @@ namespace A
 
                 // Each item passes through this callback before it is serialized, in the same way
                 // as the product upload above.
-                items.ForEach(cafe9d380cdc931a19caffb43debeab7e);
+                items.ForEach(SetApproveRejectMerchant);
 
                 var json = JsonConvert.SerializeObject(items);
                 var _ = request.AddParameter(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770), json, ParameterType.RequestBody);
@@ -237,7 +237,7 @@ namespace A
                 {
                     // The store lookup uses its own base address and the configured merchant id,
                     // not a parameter.
-                    var result1 = new RestClient(c9a6f6469ae3d8677402900504f3c95f1 + ayarlar.HepsiExpressMerchantID + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314148));
+                    var result1 = new RestClient(apiUrl4 + ayarlar.HepsiExpressMerchantID + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314148));
                     var request = new RestRequest(Method.GET);
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                     var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(303149));
@@ -258,7 +258,7 @@ namespace A
             return result;
         }
 
-        public HepsiExpressDiscountPriceResponse ca26fb66910a68e5eac82b4c6af06639d(string jsonBody, string merchantId)
+        public HepsiExpressDiscountPriceResponse DiscountUpdate(string jsonBody, string merchantId)
         {
             var result = new HepsiExpressDiscountPriceResponse();
 
@@ -268,7 +268,7 @@ namespace A
                     // The discount-price update and the discount list share this base address and
                     // path segment. The merchant id is appended last for the update, and is
                     // followed by the paging query for the list.
-                    var result1 = new RestClient(cbac73e53ddd0796b09c16e58503fe002 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314329) + merchantId);
+                    var result1 = new RestClient(apiUrl5 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314329) + merchantId);
                     var request = new RestRequest(Method.POST);
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                     var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770));
@@ -294,7 +294,7 @@ namespace A
         /// Collects every discount for the merchant. The first page's response object is kept, and
         /// the discounts from later pages are appended to its list.
         /// </summary>
-        public HepsiExpressDiscountPricesGet c50d431c8bdb0521c27c8e20094a4bb72(string merchantId)
+        public HepsiExpressDiscountPricesGet GetDiscounts(string merchantId)
         {
             var result = new HepsiExpressDiscountPricesGet();
             // This accumulator is what gets returned. If the very first request throws a
@@ -313,7 +313,7 @@ namespace A
                 // returning entries at every offset keeps this loop running.
                 while (true)
                 {
-                    var client = new RestClient(cbac73e53ddd0796b09c16e58503fe002 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314329) + merchantId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314542) + offset.ToString()+ c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310630) + limit.ToString());
+                    var client = new RestClient(apiUrl5 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314329) + merchantId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314542) + offset.ToString()+ c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310630) + limit.ToString());
                     var request = new RestRequest(Method.GET);
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                     var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(312877));
@@ -353,6 +353,52 @@ namespace A
 
             // The merged result is returned, not the last page.
             return result1;
+        }
+
+        /// <summary>
+        /// Overwrites any merchant already set on the model with the configured merchant id.
+        /// </summary>
+        private void SetProductMerchant(HepsiExpressHizliUrunYukle model)
+        {
+            model.merchant = ayarlar.HepsiExpressMerchantID;
+        }
+
+        private void SetApproveRejectMerchant(HPEApproveRejectPost model)
+        {
+            model.merchant = ayarlar.HepsiExpressMerchantID;
+        }
+
+        /// <summary>
+        /// Reads the state of one inventory upload of the given merchant (the address of
+        /// c848a2efada29eb331f2da0dca0da7f3d) and writes its status and the raw answer to the ref
+        /// parameters. True while the upload has not started yet, so the caller keeps waiting; a
+        /// not-found id is asked again up to 4 times; any other failure ends with false.
+        /// </summary>
+        public bool Sonuc(string id, string merchantId, ref string status, ref string responseBody)
+        {
+            int retry = 0;
+            while (true)
+            {
+                var client = new RestClient(listingUrl + merchantId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(311877) + id);
+                var request = new RestRequest(Method.GET);
+                request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
+                request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(303149));
+                request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309908), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80747) + Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80760) + Password)));
+                var response = client.Execute(request);
+                if (response.StatusCode == HttpStatusCode.OK)
+                {
+                    var kontrol = JsonConvert.DeserializeObject<SoldeVan.BL.UrunGuncelleKontrol>(response.Content);
+                    status = kontrol.status;
+                    responseBody = response.Content;
+                    return kontrol.status.ToLower() == "not_started";
+                }
+                if (response.StatusCode == HttpStatusCode.NotFound && retry < 4)
+                {
+                    retry++;
+                    continue;
+                }
+                return false;
+            }
         }
     }
 }

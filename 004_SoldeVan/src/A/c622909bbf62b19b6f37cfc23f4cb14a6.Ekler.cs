@@ -13,6 +13,12 @@ namespace A
     {
         static string Apikey => Statik.GetAyarlar().CSApiKey;
 
+        // No file shows ÇiçekSepeti's order list address, so the order lines and the packages the
+        // status updates start from fail plainly.
+        List<BLCiceksepetiAktarim.Satis> c45c4a66ea8953f29bb13cbc827f50be1(SiparisListeRequestModel filtre) => throw DesteklenmeyenPazaryeri.Hata("Ciceksepeti order list");
+
+        List<Package> c876e175a658681d7b33ddd39a39d1853(SiparisListeRequestModel filtre) => throw DesteklenmeyenPazaryeri.Hata("Ciceksepeti order list");
+
         internal static class StatikMetodlar
         {
             internal class ModelVeriRequestModel : Log

@@ -38,6 +38,12 @@ namespace A
             {
                 UrunStokFiyatAktarimLog(log);
             }
+
+            /// <summary>Drops the old entries of the transfer log (the daily cleanup pass).</summary>
+            public void c46642a9e67945049aff790ec364e87d1()
+            {
+                DBIslemleri.EskiUrunAktarimLoglariTemizle();
+            }
         }
     }
 }

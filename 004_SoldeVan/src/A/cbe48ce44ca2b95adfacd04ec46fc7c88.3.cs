@@ -18,7 +18,7 @@ namespace A
 
             List<OmniKargoFirmaModel> Kargolar = new List<OmniKargoFirmaModel>();
 
-            List<AliexpressLogisticsRedefiningListlogisticsserviceResponse.AeopLogisticsServiceResultDomain> LS = c577c7b472609fd7604c40c373e62285e();
+            List<AliexpressLogisticsRedefiningListlogisticsserviceResponse.AeopLogisticsServiceResultDomain> LS = CargoCompany();
             // With an empty service list the method returns an empty list, never null. ServiceCode
             // is mapped into NetsisKargoKodu.
             if (LS.Count > 0)

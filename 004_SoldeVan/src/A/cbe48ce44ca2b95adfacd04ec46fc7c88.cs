@@ -11,7 +11,7 @@ namespace A
 {
     internal partial class cbe48ce44ca2b95adfacd04ec46fc7c88 : BLUrunAktarim
     {
-        private void FiyatlariHesapla(Varyasyon varyasyon, List<ParaBirimi> paraBirimleri, string marketPlace, string hedef, ref double fiyat, ref double indirimliFiyat)
+        protected void FiyatlariHesapla(Varyasyon varyasyon, List<ParaBirimi> paraBirimleri, string marketPlace, string hedef, ref double fiyat, ref double indirimliFiyat)
         {
             // A null list is loaded from Statik, so the lookups below always search a list.
             if (paraBirimleri == null)

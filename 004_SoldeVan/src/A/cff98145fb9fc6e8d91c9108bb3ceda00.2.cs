@@ -31,11 +31,11 @@ namespace A
         /// Collects orders from every window, status and page into one result; only content is
         /// filled, so the paging fields of the returned object are left unset.
         /// </summary>
-        public c928b94f091aa62d6bb1a1dfeb51294a3 GetOrders(DateTime endDate, DateTime startDate)
+        public Trendyol.orders.Response GetOrders(DateTime endDate, DateTime startDate)
         {
-            var result = new c928b94f091aa62d6bb1a1dfeb51294a3();
+            var result = new Trendyol.orders.Response();
 
-            result.content = new List<c928b94f091aa62d6bb1a1dfeb51294a3.c8c55982db5fc623813d4a789aec1f8d2>();
+            result.content = new List<Trendyol.orders.Content>();
 
             for (int window = 0; window < 4; window++)
             {
@@ -68,7 +68,7 @@ namespace A
 
                         var response = client.Execute(request);
 
-                        var pageResult = JsonConvert.DeserializeObject<c928b94f091aa62d6bb1a1dfeb51294a3>(response.Content);
+                        var pageResult = JsonConvert.DeserializeObject<Trendyol.orders.Response>(response.Content);
 
                         if (pageResult != null)
                         {
@@ -273,13 +273,9 @@ namespace A
 
         private int GetAttributeValue(BLEslestirme matching, string name)
         {
-            var filter = new cbde80380fdee961ec548a4dfdfc547c2();
-
-            filter.c68694dd83ebf5af9bb9658b4b8097c38 = name;
-
             int value = 0;
 
-            var attribute = matching.Ozellikler.Where(filter.c91bfad21af94a38caefc632197c6af66).FirstOrDefault();
+            var attribute = matching.Ozellikler.Where(x => x.DegiskenAdi == name).FirstOrDefault();
 
             // A missing attribute or a non-numeric value yields 0.
             int.TryParse(attribute != null ? attribute.Deger : "", out value);
@@ -289,11 +285,7 @@ namespace A
 
         private MarketPlace.Calderel.Urun.Varyasyon FindVariation(string key, List<MarketPlace.Calderel.Urun.Varyasyon> variations)
         {
-            var filter = new c6d1b01cc4dc7d8e9d30f92975809403b();
-
-            filter.cfbad72e967104405462fae8b19448697 = key;
-
-            MarketPlace.Calderel.Urun.Varyasyon variation = variations.Where(filter.ce2c2f41d4556a6e6f65cca39aa32c432).FirstOrDefault();
+            MarketPlace.Calderel.Urun.Varyasyon variation = variations.Where(x => x.Barkod == key).FirstOrDefault();
 
             // Returns an empty variation instead of null, so callers cannot tell a missing key
             // from a real match by a null check.

@@ -112,8 +112,8 @@ namespace A {
         /// null rather than empty.
         /// </summary>
         public class SellerAddressResponse {
-            private System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.c6871b82ae0384e6b204f98e46c6f3d6c> _supplierAddresses;
-            private cff98145fb9fc6e8d91c9108bb3ceda00.cf1eb5a2fcbd0d9b3b42559624b39e4b9 _defaultShipmentAddress;
+            private System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.SellerAddress> _supplierAddresses;
+            private cff98145fb9fc6e8d91c9108bb3ceda00.SellerAddress _defaultShipmentAddress;
             /// <summary>
             /// The invoice default uses the full SellerAddress shape, while the returning default
             /// carries only a flag.
@@ -122,11 +122,11 @@ namespace A {
             private cff98145fb9fc6e8d91c9108bb3ceda00.ReturningAddressInfo _defaultReturningAddress;
             public SellerAddressResponse() {
             }
-            public System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.c6871b82ae0384e6b204f98e46c6f3d6c> supplierAddresses {
+            public System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.SellerAddress> supplierAddresses {
                 get { return _supplierAddresses; }
                 set { _supplierAddresses = value; }
             }
-            public cff98145fb9fc6e8d91c9108bb3ceda00.cf1eb5a2fcbd0d9b3b42559624b39e4b9 defaultShipmentAddress {
+            public cff98145fb9fc6e8d91c9108bb3ceda00.SellerAddress defaultShipmentAddress {
                 get { return _defaultShipmentAddress; }
                 set { _defaultShipmentAddress = value; }
             }
@@ -404,9 +404,9 @@ namespace A {
         public partial class cfe51bcb605f5881d598d7ab0ebf4c5e6 {
             public partial class c8cc7f92c6cbdf8e2fb17f96cdb70b02a {
                 private string _id;
-                private cff98145fb9fc6e8d91c9108bb3ceda00.cfe51bcb605f5881d598d7ab0ebf4c5e6.c47cb3f65ac6d316f7e1d6300653aef5c _customerClaimItemReason;
-                private cff98145fb9fc6e8d91c9108bb3ceda00.cfe51bcb605f5881d598d7ab0ebf4c5e6.c43a60ff919be4cd897d3a11aa6eac95f _trendyolClaimItemReason;
-                private cff98145fb9fc6e8d91c9108bb3ceda00.cfe51bcb605f5881d598d7ab0ebf4c5e6.ccd19dba4f71fd4711ebe10ca84773ad8 _claimItemStatus;
+                private cff98145fb9fc6e8d91c9108bb3ceda00.ClaimItemReason _customerClaimItemReason;
+                private cff98145fb9fc6e8d91c9108bb3ceda00.ClaimItemReason _trendyolClaimItemReason;
+                private cff98145fb9fc6e8d91c9108bb3ceda00.ClaimItemReason _claimItemStatus;
                 private string _note;
                 private string _customerNote;
                 private bool _resolved;
@@ -419,7 +419,7 @@ namespace A {
             private int _totalPages;
             private int _page;
             private int _size;
-            private System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.cfe51bcb605f5881d598d7ab0ebf4c5e6.c21ce561e170f6ea1a03ccc1eb1a9ffdb> _content;
+            private System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.Claim> _content;
             public cfe51bcb605f5881d598d7ab0ebf4c5e6() {
             }
             public int totalElements {
@@ -438,7 +438,7 @@ namespace A {
                 get { return _size; }
                 set { _size = value; }
             }
-            public System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.cfe51bcb605f5881d598d7ab0ebf4c5e6.c21ce561e170f6ea1a03ccc1eb1a9ffdb> content {
+            public System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.Claim> content {
                 get { return _content; }
                 set { _content = value; }
             }

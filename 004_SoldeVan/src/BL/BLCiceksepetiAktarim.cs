@@ -71,6 +71,11 @@ namespace SoldeVan.BL
 
             public double csDiscountPart { get { return cc028c7a8df8bf2a8dcf81bf51964badc; } set { cc028c7a8df8bf2a8dcf81bf51964badc = value; } }
 
+            // The order and order line this line belongs to, and the line's status, which the status updates read.
+            public int orderId { get; set; }
+            public int orderItemId { get; set; }
+            public int orderItemStatusId { get; set; }
+
         }
 
         /// <summary>
@@ -91,10 +96,12 @@ namespace SoldeVan.BL
         public class GuncellemeSonucu
         {
             /// <summary>
-            /// batchId is the only member read from or written to JSON. An empty or missing batchId
-            /// leaves it null and does not set IsError.
+            /// batchId, errorMessage and detailMessages are read from JSON. An empty or missing
+            /// batchId leaves it null and does not set IsError.
             /// </summary>
             public string batchId { get; set; }
+            public string errorMessage { get; set; }
+            public string detailMessages { get; set; }
 
             /// <summary>
             /// IsError and ErrorMessage are excluded from JSON, so a response never fills them and

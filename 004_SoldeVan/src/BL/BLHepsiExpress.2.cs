@@ -13,13 +13,13 @@ using WebResponse = MarketPlace.Model.WebResponse;
 
 namespace SoldeVan.BL
 {
-    internal partial class BLHepsiExpress : BLUrunAktarim
+    internal partial class BLHepsiExpress : A.HepsiExpressApi
     {
         public void ResponseUpdateListing(string body, string omniMagazaID, string sku)
         {
             try
             {
-                var client = new RestClient(cbac73e53ddd0796b09c16e58503fe002 + "/sellers/" + omniMagazaID + "/listings/" + sku);
+                var client = new RestClient(apiUrl5 + "/sellers/" + omniMagazaID + "/listings/" + sku);
                 var request = new RestRequest(Method.PUT);
                 request.AddHeader("Accept", "*/*");
                 request.AddHeader("Content-Type", "application/json");

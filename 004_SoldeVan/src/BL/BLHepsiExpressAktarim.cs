@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace SoldeVan.BL
 {
-    partial class BLHepsiExpressAktarim : BLUrunAktarim
+    partial class BLHepsiExpressAktarim
     {
         private MarketPlace.Model.BLAyar Ayarlar = SoldeVan.BL.Statik.GetAyarlar();
         public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, List<ParaBirimi> calderelParaBirimiListesi, EslestirmeFiltreModel filtre)
@@ -19,7 +19,7 @@ namespace SoldeVan.BL
             string SetID = Extends.GetNewGuid();
             List<UrunAktarimLogModel> list = new List<UrunAktarimLogModel>();
             DBFormIslemleri.DBIslemFormModel dbFormModel = new DBFormIslemleri.DBIslemFormModel();
-            var eslestirmeler = DBLocal.SelectEslestirmeSecenek(tip: EntegrasyonTipi.Hepsiburada, tixmaxKatID: eslestirme.CalderelKategoriID);
+            var eslestirmeler = DBLocal.SelectEslestirmeSecenek(tip: EntegrasyonTipi.Hepsiburada, CalderelKategoriID: eslestirme.CalderelKategoriID);
             List<TeknikDetayOzellik> ticTeknikOzellikList = new List<TeknikDetayOzellik>();
             List<TeknikDetayDeger> ticTeknikDegerList = new List<TeknikDetayDeger>();
             // Sites at or above this version load the technical detail features and values for the
@@ -85,7 +85,7 @@ namespace SoldeVan.BL
                     EntegrasyonTipi = EntegrasyonTipi.HepsiExpress
                 });
                 var mgzEslList = magazaEslestirmeler.Select(m => m.MagazaId).ToList();
-                PlatformUrunleriniGuncelle(mgzEslList);
+                HepsiExpressPlatformUrunleriGetir(mgzEslList);
                 List<PlatformUrunModel> platformUrunList = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel()
                 {
                     PlatformTipi = EntegrasyonTipi.HepsiExpress
@@ -117,7 +117,7 @@ namespace SoldeVan.BL
                 Eslestirmeler = eslestirmeler,
                 CalderelTeknikDetayDeger = ticTeknikDegerList,
                 CalderelTeknikDetayOzellik = ticTeknikOzellikList,
-                HepsiExpressOzellikler = GetKategoriOzellik(Convert.ToInt32(eslestirme.OmniKategori.ToString()), Convert.ToInt32(eslestirme.HepsiExpressproductTypeId)).data
+                HepsiExpressOzellikler = GetOzellikler(Convert.ToInt32(eslestirme.OmniKategori.ToString()), Convert.ToInt32(eslestirme.HepsiExpressproductTypeId)).data
             };
             List<JObject> varyasyonHttpDegerleri = new List<JObject>();
             Statik.SetDurumLabel(string.Format(Statik.Dil[tlKey.UrunAktariliyor], eslestirme.Tanim, urunler.Count));
@@ -142,7 +142,7 @@ namespace SoldeVan.BL
                     UrunKarti kart = urunler.Where(x => x.ID == varyasyon.UrunKartiID).FirstOrDefault();
                     Eslestirme.Kart = kart;
                     Eslestirme.Varyant = varyasyon;
-                    string item = GetUrunKodu(Ayarlar, Eslestirme.Varyant).Trim();
+                    string item = HepsiExpressEntegrasyonBarkodu(Ayarlar, Eslestirme.Varyant).Trim();
                     var UrunStokKodu = varyasyon.UrunKartiID.ToString();
                     // The variant group ID comes from the setting. 0 and unknown values use the
                     // card ID, 6 uses the variant stock code, and 1 to 5 use the matching custom
@@ -437,7 +437,7 @@ namespace SoldeVan.BL
                         {
                             if (secenek.OmniID != "model" && (secenek.CalderelID > 0 || secenek.DefaultDegerAtanmis || !string.IsNullOrEmpty(secenek.DefaultDeger)))
                             {
-                                EslestirmeSonuc sonuc = DegerAtamalariYap(Eslestirme, secenek.CalderelAlanTipi, "", secenek);
+                                EslestirmeSonuc sonuc = EslestirmeGetir(Eslestirme, secenek.CalderelAlanTipi, "", secenek);
                                 if (!sonuc.IsError)
                                 {
                                     if ((sonuc.IsCustomValue && secenek.AllowCustom) || !sonuc.IsCustomValue)
@@ -537,7 +537,7 @@ namespace SoldeVan.BL
                     // code and message.
                     if (a.Count > 0)
                     {
-                        var JReponse = ProductCreatev2(JsonConvert.SerializeObject(a));
+                        var JReponse = HepsiExpressCreateProducts(JsonConvert.SerializeObject(a));
                         try
                         {
                             if (JReponse.success)

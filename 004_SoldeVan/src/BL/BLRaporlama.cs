@@ -1,25 +1,20 @@
 using System;
 using System.Collections.Generic;
 using MarketPlace.Model;
-using Newtonsoft.Json;
 
 namespace SoldeVan.BL
 {
     /// <summary>
-    /// Writes the stock/price transfer results of a run to the program's log.
+    /// Writes the stock/price transfer results of a run to the product transfer log
+    /// (UrunAktarimLog table), which the transfer log screens read.
     /// </summary>
     public class BLRaporlama
     {
         public void UrunStokFiyatAktarimLog(UrunAktarimLogModel log)
         {
-            Statik.LogKaydet(new Log
-            {
-                Code = log.AktarimTip.ToString(),
-                Message = JsonConvert.SerializeObject(log),
-                IsError = !log.Basarili,
-                LogDate = log.IslemTarih == default(DateTime) ? DateTime.Now : log.IslemTarih,
-                Pazaryeri = log.Platform
-            });
+            if (log.IslemTarih == default(DateTime))
+                log.IslemTarih = DateTime.Now;
+            DBIslemleri.UrunAktarimLogKaydet(log);
         }
 
         public void UrunStokFiyatAktarimLog(List<UrunAktarimLogModel> logs)

@@ -19,5 +19,6 @@ namespace SoldeVan.BL
         public DateTime Tarih { get; set; }
         public string RequestXml { get; set; }
         public string Barkod { get; set; }
+        public MarketPlace.Model.AktarimTip AktarimTip { get; set; }
     }
 }

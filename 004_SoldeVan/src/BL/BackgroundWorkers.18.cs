@@ -317,10 +317,10 @@ namespace SoldeVan.BL
                     foreach (var item in siparisDurum)
                     {
                         // Matches a platform-status row to a shop order by comparing the order's
-                        // SiparisNo with the row's PlatformSiparisJson. Only the first match is
+                        // SiparisNo with the row's PackageNumber. Only the first match is
                         // used. If no order from the last day matches, the row is skipped and
                         // keeps its old status.
-                        var nesneListesi = siparisler.Where(I => I.SiparisNo == item.PlatformSiparisJson).FirstOrDefault();
+                        var nesneListesi = siparisler.Where(I => I.SiparisNo == item.PackageNumber).FirstOrDefault();
                         if (nesneListesi != null)
                         {
                             // platform tarafındaki statü calderel siparis paketleme durumu ile aynı mı

@@ -33,7 +33,7 @@ namespace SoldeVan.BL
                     TrendyolSiparisler.AddRange(ty.SiparisGetirByTrendyolModel(model));
                 }
                 // Local package records from the last 45 days. They are matched to shop orders by
-                // SiparisNotu, and they mark which deliveries were already copied.
+                // PackageNumber, and they mark which deliveries were already copied.
                 List<SiparisDurum> statuses = DBIslemleri.PlatformSiparisVade(EntegrasyonTipi.TrendyolTest.GetStringValue(), DateTime.Now.AddDays(-45));
                 // This reads the shop's marketplace orders over the same 45-day span as the local
                 // records, so both lists cover the same orders.
@@ -67,7 +67,7 @@ namespace SoldeVan.BL
                     {
                         // If several local records carry the same order number, only the first
                         // match is used.
-                        SiparisDurum siparisDurum = statuses.Where(s => s.SiparisNotu == siparis.SiparisNo).FirstOrDefault();
+                        SiparisDurum siparisDurum = statuses.Where(s => s.PackageNumber == siparis.SiparisNo).FirstOrDefault();
                         // Only orders with no local record, or with a record that has no delivery
                         // date yet, are processed. Orders whose date is already stored are not
                         // sent again.

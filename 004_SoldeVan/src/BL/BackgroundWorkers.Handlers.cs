@@ -207,6 +207,11 @@ namespace SoldeVan.BL
             KategorileriAktar(e, EntegrasyonTipi.IsBank, new IsBank().UrunAktar);
         }
 
+        private void alWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            KategorileriAktar(e, EntegrasyonTipi.AliExpress, new MarketPlace.AliExpress.UrunAktarimLinq().Aktar);
+        }
+
         #endregion
 
         #region Sipariş işleri
@@ -246,6 +251,20 @@ namespace SoldeVan.BL
         }
 
         private void ModanisaSiparisIptalWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Hepsiburada automatic packaging (timerHBPaketle). No file holds a Hepsiburada packaging
+        /// call, so each run is logged as failed, as the unsupported clients fail.
+        /// </summary>
+        private void HBPaketleWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            Exception ex = DesteklenmeyenPazaryeri.Hata("HepsiBurada packaging");
+            Statik.LogKaydet(new Log() { Code = "bworker218", IsError = true, ErrorException = ex, Message = ex.Message, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HepsiBurada) });
+        }
+
+        private void HBPaketleWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
         }
 

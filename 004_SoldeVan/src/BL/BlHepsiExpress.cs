@@ -10,7 +10,7 @@ using System.Globalization;
 using System.Linq;
 namespace SoldeVan.BL
 {
-    partial class BlHepsiExpress : BLUrunAktarim
+    partial class BLHepsiExpress
     {
         public void AktarimListesineEkimi(List<MagazaProductModel> allProducts, List<ParaBirimi> paraBirimleri, List<PlatformUrunModel> localProducts)
         {
@@ -40,7 +40,7 @@ namespace SoldeVan.BL
                 // unconverted.
                 if (para == null)
                     para = new ParaBirimi() { Tanim = "TL", Kur = 1 };
-                var websiteEslestirmesi = websiteEslmestirmeleri.Where(p => p.MagazaId == magazaProduct.urunler.UyeId).FirstOrDefault();
+                var websiteEslestirmesi = websiteEslmestirmeleri.Where(p => p.MagazaId == magazaProduct.urunler.UyeId.ToString()).FirstOrDefault();
                 // Products whose store has no HepsiExpress mapping are skipped without a log
                 // entry.
                 if (websiteEslestirmesi != null)
@@ -160,7 +160,7 @@ namespace SoldeVan.BL
 
                         UrunID = p.CalderelVaryasyon.ID,
                         StokAdet = p.AvailableStock,
-                        Platform = EntegrasyonTip.HepsiExpress.GetDescription(),
+                        Platform = EntegrasyonTipi.HepsiExpress.GetDescription(),
                         PlatformTip = EntegrasyonTipi.HepsiExPress,
                         AktarimTip = AktarimTip.Stok,
                         IndirimliFiyat = p.DiscountPrice,
@@ -239,7 +239,7 @@ namespace SoldeVan.BL
                     }
                     // Logs are saved before the discount calls, so a failure there does not lose
                     // the transfer logs.
-                    logs.ForEach(p => LogSave(p));
+                    logs.ForEach(p => DBIslemleri.UrunAktarimLogKaydet(p));
                     foreach (var p in prices)
                     {
                         // The current discount list is fetched again for every product, so each
@@ -314,7 +314,7 @@ namespace SoldeVan.BL
                 }
                 // Logs are written for every store group here, including failed ones. In the
                 // success branch they are also saved individually above.
-                PlatformLogHelper.UrunAktarimLogKaydet(logs);
+                new BLRaporlama().UrunStokFiyatAktarimLog(logs);
             }
             Statik.SetProductTransferStatus(new ProductStatusReport()
             {

@@ -13,5 +13,12 @@ namespace SoldeVan.BL
         public string status { get; set; }
         public List<FailureReason> failureReasons { get; set; }
         public DateTime lastModificationDate { get; set; }
+        public CSBatchProcessStatus batchProcessStatus { get; set; }
+    }
+
+    /// <summary>The processing state of one batch item; callers match it to a log by barcode.</summary>
+    public class CSBatchProcessStatus
+    {
+        public string barcode { get; set; }
     }
 }

@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SoldeVan.BL;
+using SoldeVan.Views.Shared;
 
 
 namespace SoldeVan.BL
@@ -188,7 +189,7 @@ namespace SoldeVan.BL
         private int GetOzellikDeger(BLEslestirme urun, string SekilId)
         {
             int Deger = 0;
-            int.TryParse(urun.Ozellikler.Where(c => c.SekilId == SekilId).FirstOrDefault()?.Deger, out Deger);
+            int.TryParse(urun.Ozellikler.Where(c => c.ID == SekilId).FirstOrDefault()?.Deger, out Deger);
 
             return Deger;
         }
@@ -206,5 +207,10 @@ namespace SoldeVan.BL
 
         }
 
+        // No file holds this order service's transport or the supplier account it is called
+        // with: both fail with a clear message.
+        private string SupplierID => throw DesteklenmeyenPazaryeri.Hata(nameof(CalderelOrder));
+
+        private T Request<T>(string metod, JObject govde) => throw DesteklenmeyenPazaryeri.Hata(nameof(CalderelOrder));
     }
 }

@@ -2056,5 +2056,13 @@ namespace SoldeVan.BL
             }
             return result;
         }
+
+        /// <summary>
+        /// Sends the campaign products' stock codes and the collected transfer logs to the store's
+        /// campaign service; no client of it is in this build (see CampaingService).
+        /// </summary>
+        public static WebResponse UpdateStockCode(List<MarketPlace.Model.CampaignModels.CampaignProductRequestModel> urunler) => CampaingService.Hata();
+
+        public static WebResponse UpdateCalderelStockCode(List<UrunAktarimLogModel> loglar) => CampaingService.Hata();
     }
 }

@@ -29,6 +29,30 @@ namespace SoldeVan.BL
         public const string sp_AmazonPaketler_Select = "SELECT * FROM AmazonPaketler WHERE @EslestirmeID = 0 OR EslestirmeID = @EslestirmeID";
 
         /// <summary>
+        /// Writes one Amazon product row of a mapping; a row already stored for the same
+        /// EslestirmeID and UrunID is updated in place.
+        /// </summary>
+        public const string sp_AmazonUrunler_Upsert = sp_AmazonUrunler_UpsertWithBagliUrun + sp_AmazonUrunler_OnConfilict_WithBagliUrun;
+
+        /// <summary>
+        /// The upsert up to the end of its SET list, so a caller can append further SET items
+        /// (aliased t) before sp_AmazonUrunler_OnConfilict_WithBagliUrun closes it.
+        /// </summary>
+        public const string sp_AmazonUrunler_UpsertWithBagliUrun = @"INSERT INTO AmazonUrunler AS t (EslestirmeID, Silindi, UrunID, UrunBarkod, UrunAdi, UrunFiyat, UrunStok, AmazonSKU, AmazonErrorCode, AmazonErrorDesc, DurumKodu, DurumAciklama, Pakette, Amazonda, BaskaKatalogda, UrunStokKodu, AmazonStandardProductID, AmazonStandardProductIDType)
+VALUES (@EslestirmeID, @Silindi, @UrunID, @UrunBarkod, @UrunAdi, @UrunFiyat, @UrunStok, @AmazonSKU, @AmazonErrorCode, @AmazonErrorDesc, @DurumKodu, @DurumAciklama, @Pakette, @Amazonda, @BaskaKatalogda, @UrunStokKodu, @AmazonStandardProductID, @AmazonStandardProductIDType)
+ON CONFLICT (EslestirmeID, UrunID) DO UPDATE SET Silindi = excluded.Silindi, UrunBarkod = excluded.UrunBarkod, UrunAdi = excluded.UrunAdi, UrunFiyat = excluded.UrunFiyat, UrunStok = excluded.UrunStok, AmazonSKU = excluded.AmazonSKU, AmazonErrorCode = excluded.AmazonErrorCode, AmazonErrorDesc = excluded.AmazonErrorDesc, DurumKodu = excluded.DurumKodu, DurumAciklama = excluded.DurumAciklama, Pakette = excluded.Pakette, Amazonda = excluded.Amazonda, BaskaKatalogda = excluded.BaskaKatalogda, UrunStokKodu = excluded.UrunStokKodu, AmazonStandardProductID = excluded.AmazonStandardProductID, AmazonStandardProductIDType = excluded.AmazonStandardProductIDType ";
+
+        /// <summary>
+        /// Closes the statement sp_AmazonUrunler_UpsertWithBagliUrun opens.
+        /// </summary>
+        public const string sp_AmazonUrunler_OnConfilict_WithBagliUrun = ";";
+
+        /// <summary>
+        /// The transfer flags of one order record; an empty @EslestirmeID reads the first record.
+        /// </summary>
+        public const string sp_SiparisDurumSelect = "SELECT Id, IptalEdildi, SiparisAktarildi, EntegrasyonKaydedildi FROM SiparisKayit WHERE @EslestirmeID = '' OR Id = @EslestirmeID";
+
+        /// <summary>
         /// Hooks the Tools log event (web call outcomes) to the program's log. Before the first query, the schema embedded with the program (Data/Schema.sql) creates
         /// the database file, its tables and the rows the program only updates. Every statement in
         /// it is idempotent, so an existing database only gains what it lacks.
@@ -58,7 +82,7 @@ namespace SoldeVan.BL
             using (SQLiteConnection cnn = new SQLiteConnection(ConnectionString))
             {
                 cnn.Open();
-                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO UrunAktarimLog (SetID, Platform, PlatformTip, AktarimTip, UrunID, UrunKartiID, StokKod, Barkod, Basarili, HataMesaj, Mesaj, IslemTarih, EslestirmeID, EslestirmeAdi, EksiStokAdet) VALUES (@SetID, @Platform, @PlatformTip, @AktarimTip, @UrunID, @UrunKartiID, @StokKod, @Barkod, @Basarili, @HataMesaj, @Mesaj, @IslemTarih, @EslestirmeID, @EslestirmeAdi, @EksiStokAdet)", cnn))
+                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO UrunAktarimLog (SetID, Platform, PlatformTip, AktarimTip, UrunID, UrunKartiID, StokKod, Barkod, Basarili, HataMesaj, Mesaj, IslemTarih, EslestirmeID, EslestirmeAdi, EksiStokAdet, MagazaID) VALUES (@SetID, @Platform, @PlatformTip, @AktarimTip, @UrunID, @UrunKartiID, @StokKod, @Barkod, @Basarili, @HataMesaj, @Mesaj, @IslemTarih, @EslestirmeID, @EslestirmeAdi, @EksiStokAdet, @MagazaID)", cnn))
                 {
                     cmd.Parameters.Add("@SetID", DbType.String).Value = (object)log.SetID ?? DBNull.Value;
                     cmd.Parameters.Add("@Platform", DbType.String).Value = (object)log.Platform ?? DBNull.Value;
@@ -75,9 +99,103 @@ namespace SoldeVan.BL
                     cmd.Parameters.Add("@EslestirmeID", DbType.Int32).Value = log.EslestirmeID;
                     cmd.Parameters.Add("@EslestirmeAdi", DbType.String).Value = (object)log.EslestirmeAdi ?? DBNull.Value;
                     cmd.Parameters.Add("@EksiStokAdet", DbType.Double).Value = log.EksiStokAdet;
+                    cmd.Parameters.Add("@MagazaID", DbType.String).Value = (object)log.MagazaID ?? DBNull.Value;
                     cmd.ExecuteNonQuery();
                 }
             }
+        }
+
+        /// <summary>
+        /// Reads the product transfer log (UrunAktarimLog table), newest first. A filter left at
+        /// null, 0 or empty narrows nothing; the two dates bound IslemTarih.
+        /// </summary>
+        public static List<UrunAktarimLogModel> UrunAktarimLogSec(int id = 0, string setId = null, int urunKartiId = 0, int urunId = 0, bool? basarili = null, EntegrasyonTipi platform = 0, AktarimTip? aktarimTip = null, DateTime? baslangic = null, DateTime? bitis = null, List<int> eslestirmeIdleri = null)
+        {
+            List<UrunAktarimLogModel> list = new List<UrunAktarimLogModel>();
+            using (SQLiteConnection con = new SQLiteConnection(ConnectionString))
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT * FROM UrunAktarimLog WHERE 1=1", con))
+            {
+                if (id > 0) { cmd.CommandText += " AND ID = @ID"; cmd.Parameters.Add("@ID", DbType.Int32).Value = id; }
+                if (!string.IsNullOrEmpty(setId)) { cmd.CommandText += " AND SetID = @SetID"; cmd.Parameters.Add("@SetID", DbType.String).Value = setId; }
+                if (urunKartiId > 0) { cmd.CommandText += " AND UrunKartiID = @UrunKartiID"; cmd.Parameters.Add("@UrunKartiID", DbType.Int32).Value = urunKartiId; }
+                if (urunId > 0) { cmd.CommandText += " AND UrunID = @UrunID"; cmd.Parameters.Add("@UrunID", DbType.Int32).Value = urunId; }
+                if (basarili.HasValue) { cmd.CommandText += " AND Basarili = @Basarili"; cmd.Parameters.Add("@Basarili", DbType.Int32).Value = basarili.Value ? 1 : 0; }
+                if (platform != 0) { cmd.CommandText += " AND PlatformTip = @PlatformTip"; cmd.Parameters.Add("@PlatformTip", DbType.Int32).Value = (int)platform; }
+                if (aktarimTip.HasValue) { cmd.CommandText += " AND AktarimTip = @AktarimTip"; cmd.Parameters.Add("@AktarimTip", DbType.Int32).Value = (int)aktarimTip.Value; }
+                if (baslangic.HasValue) { cmd.CommandText += " AND IslemTarih >= @Baslangic"; cmd.Parameters.Add("@Baslangic", DbType.DateTime).Value = baslangic.Value; }
+                if (bitis.HasValue) { cmd.CommandText += " AND IslemTarih <= @Bitis"; cmd.Parameters.Add("@Bitis", DbType.DateTime).Value = bitis.Value; }
+                if (eslestirmeIdleri != null && eslestirmeIdleri.Count > 0)
+                {
+                    List<string> adlar = new List<string>();
+                    for (int i = 0; i < eslestirmeIdleri.Count; i++)
+                    {
+                        adlar.Add("@E" + i);
+                        cmd.Parameters.Add("@E" + i, DbType.Int32).Value = eslestirmeIdleri[i];
+                    }
+                    cmd.CommandText += " AND EslestirmeID IN (" + string.Join(",", adlar) + ")";
+                }
+                cmd.CommandText += " ORDER BY ID DESC";
+                con.Open();
+                using (SQLiteDataReader dr = cmd.ExecuteReader())
+                {
+                    while (dr.Read())
+                    {
+                        list.Add(new UrunAktarimLogModel
+                        {
+                            ID = Convert.ToInt32(dr["ID"]),
+                            SetID = dr["SetID"].ToString(),
+                            Platform = dr["Platform"].ToString(),
+                            PlatformTip = (EntegrasyonTipi)Convert.ToInt32(dr["PlatformTip"]),
+                            AktarimTip = (AktarimTip)Convert.ToInt32(dr["AktarimTip"]),
+                            UrunID = Convert.ToInt32(dr["UrunID"]),
+                            UrunKartiID = Convert.ToInt32(dr["UrunKartiID"]),
+                            StokKod = dr["StokKod"].ToString(),
+                            Barkod = dr["Barkod"].ToString(),
+                            Basarili = Convert.ToInt32(dr["Basarili"]) == 1,
+                            HataMesaj = dr["HataMesaj"].ToString(),
+                            Mesaj = dr["Mesaj"].ToString(),
+                            IslemTarih = dr["IslemTarih"] == DBNull.Value ? default(DateTime) : Convert.ToDateTime(dr["IslemTarih"]),
+                            EslestirmeID = Convert.ToInt32(dr["EslestirmeID"]),
+                            EslestirmeAdi = dr["EslestirmeAdi"].ToString(),
+                            EksiStokAdet = Convert.ToDouble(dr["EksiStokAdet"])
+                        });
+                    }
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Deletes product transfer log entries older than 15 days, the age after which the same
+        /// cleanup pass deletes the log files.
+        /// </summary>
+        public static void EskiUrunAktarimLoglariTemizle()
+        {
+            using (SQLiteConnection con = new SQLiteConnection(ConnectionString))
+            using (SQLiteCommand cmd = new SQLiteCommand("DELETE FROM UrunAktarimLog WHERE datetime(IslemTarih) < datetime('now', '-15 days')", con))
+            {
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// The transfer runs (SetID) of the product transfer log, newest run first.
+        /// </summary>
+        public static List<string> UrunAktarimLogSetleri()
+        {
+            List<string> list = new List<string>();
+            using (SQLiteConnection con = new SQLiteConnection(ConnectionString))
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT SetID FROM UrunAktarimLog GROUP BY SetID ORDER BY MAX(ID) DESC", con))
+            {
+                con.Open();
+                using (SQLiteDataReader dr = cmd.ExecuteReader())
+                {
+                    while (dr.Read())
+                        list.Add(dr["SetID"].ToString());
+                }
+            }
+            return list;
         }
 
         /// <summary>

@@ -95,10 +95,10 @@ namespace SoldeVan.BL
         public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(CargoHelper));
     }
 
-    /// <summary>Per-category product transfer of SF (BackgroundWorkers.15).</summary>
+    /// <summary>Per-category product transfer of SF (BackgroundWorkers.15): the SF (BradeNex) transfer of EntegrasyonAraclari.</summary>
     public class SF
     {
-        public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(SF));
+        public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => new EntegrasyonAraclari.SivaFrigoEntegre.BLUrunAktarim().Aktar(eslestirme, filtre);
     }
 
     /// <summary>Per-category product transfer and local product refresh of Amazon (BackgroundWorkers.15, table refresh screen).</summary>
@@ -106,6 +106,50 @@ namespace SoldeVan.BL
     {
         public void LocalDbUrunGuncelle() => throw DesteklenmeyenPazaryeri.Hata(nameof(Amazon));
         public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(Amazon));
+    }
+
+    /// <summary>Local refresh of Amazon brands, products and European products (table refresh screen).</summary>
+    public class AmazonMarka
+    {
+        public void LocalDbUrunGuncelle() => throw DesteklenmeyenPazaryeri.Hata(nameof(AmazonMarka));
+    }
+
+    public class AmazonUrun
+    {
+        public void LocalDbUrunGuncelle(bool tamamini) => throw DesteklenmeyenPazaryeri.Hata(nameof(AmazonUrun));
+    }
+
+    public class AmazonAvrupa
+    {
+        public void LocalDbUrunGuncelle() => throw DesteklenmeyenPazaryeri.Hata(nameof(AmazonAvrupa));
+    }
+
+    /// <summary>Local refresh of Boyner and Fruugo brands (table refresh screen); no file holds a local brand table for them.</summary>
+    public class BoynerMarka
+    {
+        public void LocalDbUrunGuncelle() => throw DesteklenmeyenPazaryeri.Hata(nameof(BoynerMarka));
+    }
+
+    public class FruugoMarka
+    {
+        public void LocalDbUrunGuncelle() => throw DesteklenmeyenPazaryeri.Hata(nameof(FruugoMarka));
+    }
+
+    /// <summary>Hepsiburada brand list of the brand matching screen; no file shows the call that reads it.</summary>
+    public class HepsiBuradaMarka
+    {
+        public class MarkaListesi
+        {
+            public List<MarkaSecenek> options { get; set; }
+        }
+
+        public class MarkaSecenek
+        {
+            public string id { get; set; }
+            public string value { get; set; }
+        }
+
+        public MarkaListesi GetMarkaler(bool guncelle) => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiBuradaMarka));
     }
 
     /// <summary>Hepsiburada buy-box price client (BackgroundWorkers.12).</summary>
@@ -126,5 +170,22 @@ namespace SoldeVan.BL
     public static class SmtpConnectionHandler
     {
         public static System.Net.Mail.SmtpClient connect(string mailAdresi) => throw DesteklenmeyenPazaryeri.Hata(nameof(SmtpConnectionHandler));
+    }
+
+    // Codes and statuses that the jobs send or compare but whose values no file of the project
+    // gives: reading one fails like a missing client, so the job logs it and sends nothing.
+
+    /// <summary>Beymen's operation-step codes of the cargo tracking upload (BackgroundWorkers.3).</summary>
+    internal static class OperasyonAdimKodu
+    {
+        public static int D1 => throw DesteklenmeyenPazaryeri.Hata(nameof(OperasyonAdimKodu));
+        public static int S4 => throw DesteklenmeyenPazaryeri.Hata(nameof(OperasyonAdimKodu));
+        public static int S5 => throw DesteklenmeyenPazaryeri.Hata(nameof(OperasyonAdimKodu));
+    }
+
+    /// <summary>The store's return-request status ids (BackgroundWorkers.8).</summary>
+    internal static class talepDurumID
+    {
+        public static int BekleyenTalep => throw DesteklenmeyenPazaryeri.Hata(nameof(talepDurumID));
     }
 }

@@ -60,6 +60,17 @@ namespace SoldeVan.BL
         public List<Package> SiparisGetir(SiparisListeRequestModel model) => throw DesteklenmeyenPazaryeri.Hata(nameof(GittiGidiyor));
     }
 
+    /// <summary>Hepsiburada's carrier list; no file shows the call that reads it.</summary>
+    public class OmniKargoFirma
+    {
+        public List<OmniKargoFirmaModel> GetKargoFirma() => throw DesteklenmeyenPazaryeri.Hata(nameof(OmniKargoFirma));
+    }
+
+    public class GittiGidiyorKargoFirma
+    {
+        public List<OmniKargoFirmaModel> GetGittiGidiyorKargoFirma() => throw DesteklenmeyenPazaryeri.Hata(nameof(GittiGidiyor));
+    }
+
     public class Zalora
     {
         public List<Package> SiparisGetir() => throw DesteklenmeyenPazaryeri.Hata(nameof(Zalora));
@@ -100,6 +111,26 @@ namespace SoldeVan.BL
         public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, List<ParaBirimi> paraBirimleri, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(Getir));
         public void SiparisleriOnayla() => throw DesteklenmeyenPazaryeri.Hata(nameof(Getir));
         public void SiparisDurumlariniGuncelle() => throw DesteklenmeyenPazaryeri.Hata(nameof(Getir));
+        public WebResponse TestMPIntegration(string magazaTipi, string magazaId) => throw DesteklenmeyenPazaryeri.Hata(nameof(Getir));
+    }
+
+    /// <summary>Getir listing jobs of the Getir screens.</summary>
+    public class WorkerGetir
+    {
+        public void ProductListFilterReload() => throw DesteklenmeyenPazaryeri.Hata(nameof(WorkerGetir));
+    }
+
+    /// <summary>Getir product list and matching of the Getir product screen.</summary>
+    public class MarketPlaceManager
+    {
+        public List<PlatformUrunModel> GetListProduct(bool yenile) => throw DesteklenmeyenPazaryeri.Hata(nameof(MarketPlaceManager));
+        public void UrunGetirPlatformUrunEslestir(List<PlatformUrunModel> urunler) => throw DesteklenmeyenPazaryeri.Hata(nameof(MarketPlaceManager));
+    }
+
+    /// <summary>Licence check of the Hopishop token; no file shows its service.</summary>
+    public class RootService
+    {
+        public IRestResponse ValidateLicence(string token) => throw DesteklenmeyenPazaryeri.Hata(nameof(RootService));
     }
 
     public class KidivarModule
@@ -216,5 +247,23 @@ namespace SoldeVan.BL
     {
         public List<SFCategoryAttributeModel> GetCategoryAttributes(int kategoriID) => throw DesteklenmeyenPazaryeri.Hata(nameof(SporThemAPI));
         public List<SFOptions> GetAttributeWithOptions(int kategoriID) => throw DesteklenmeyenPazaryeri.Hata(nameof(SporThemAPI));
+    }
+
+    /// <summary>BradeNex's sign-in check of the settings screen; no file shows its address.</summary>
+    public class BradeNexApi
+    {
+        public class ApiClass
+        {
+            public WebResponse Login(string sifre, string merchantId, string kullaniciAdi) => throw DesteklenmeyenPazaryeri.Hata(nameof(BradeNexApi));
+        }
+    }
+}
+
+namespace SoldeVan.Views.HbGlobal
+{
+    /// <summary>HepsiGlobal's token check of the settings screen; no file shows its address.</summary>
+    public class HepsiGlobalController
+    {
+        public MarketPlace.Model.WebResponse BearerTokenTest(string bearerToken) => throw SoldeVan.BL.DesteklenmeyenPazaryeri.Hata(nameof(HepsiGlobalController));
     }
 }

@@ -1246,7 +1246,7 @@ namespace SoldeVan.BL
                 }
             // The sync date is recorded even when no offers came back, so the local product list
             // counts as pulled from the marketplace.
-            DBLocal.SyncTable_SetUpdateDate(Tablolar.PlatformUrun, DBLocal.SyncUpdateDateParam_UrunLocaldenCekildiMi, false);
+            DBLocal.SyncTable_SetUpdateDate("PlatformUrun", EntegrasyonTipi.DordadorMarketPlace.ToString(), false, 1);
         }
 
         public GetOffersRespons GetOffers()

@@ -176,6 +176,29 @@ namespace SoldeVan.BL
             public int quantity { get; set; }
             public string stockCode { get; set; }
             public string categoryName { get; set; }
+            // The product list also carries the listing's name, id, dealer prices and its colour
+            // rows; the local product copy reads them, and reads code, barcode, VAT and stock
+            // under these names.
+            public string ProductName { get; set; }
+            [Newtonsoft.Json.JsonIgnore] public string ProductCode => productCode;
+            [Newtonsoft.Json.JsonIgnore] public string Barcode => barcode;
+            public long ProductID { get; set; }
+            [Newtonsoft.Json.JsonIgnore] public int VatRate => vatRate;
+            public double SalePriceDealerVat { get; set; }
+            public double FullPriceDealerVat { get; set; }
+            [Newtonsoft.Json.JsonIgnore] public int ProductStock => quantity;
+            public List<ColorModel> Colors { get; set; } = new List<ColorModel>();
+        }
+        public class ColorModel
+        {
+            public List<ColorItem> ColorItems { get; set; } = new List<ColorItem>();
+        }
+        public class ColorItem
+        {
+            public string Barcode { get; set; }
+            public string ProductItemCode { get; set; }
+            public double SalePriceDealerVat { get; set; }
+            public int ProductItemStock { get; set; }
         }
         public class ProductResponse
         {

@@ -183,7 +183,7 @@ namespace SoldeVan.BL
                 entegrasyonTipi = MarketPlace.Model.EntegrasyonTipi.Fruugo
             });
 
-            productList = productList.Where(x => x.EntegrasyonMagazaID != null).ToList();
+            productList = productList.Where(x => x.MagazaID != null).ToList();
 
             if (productList.Count > 0)
             {

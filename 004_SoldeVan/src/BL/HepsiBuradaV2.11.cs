@@ -16,14 +16,14 @@ namespace SoldeVan.BL
                 /// </summary>
                 public int CategoryLevel
                 {
-                    get { return c041c31d4636c2b93723699734c2927cd; }
-                    set { c041c31d4636c2b93723699734c2927cd = value; }
+                    get { return _categoryLevel; }
+                    set { _categoryLevel = value; }
                 }
 
                 public int CategorySortId
                 {
-                    get { return c6248347df35c449018331150c8b6b269; }
-                    set { c6248347df35c449018331150c8b6b269 = value; }
+                    get { return _categorySortId; }
+                    set { _categorySortId = value; }
                 }
 
                 /// <summary>
@@ -33,20 +33,20 @@ namespace SoldeVan.BL
                 /// </summary>
                 public int categoryId
                 {
-                    get { return c32eee0c9a1fdce3e470b6ba554df8491; }
-                    set { c32eee0c9a1fdce3e470b6ba554df8491 = value; }
+                    get { return _categoryId; }
+                    set { _categoryId = value; }
                 }
 
                 public string categoryName
                 {
-                    get { return c94bfc03a6d8c86fa1ebe9fcb7f08bbe8; }
-                    set { c94bfc03a6d8c86fa1ebe9fcb7f08bbe8 = value; }
+                    get { return _categoryName; }
+                    set { _categoryName = value; }
                 }
 
                 public bool categoryStatus
                 {
-                    get { return c3d9c362679768081654a44712e88898e; }
-                    set { c3d9c362679768081654a44712e88898e = value; }
+                    get { return _categoryStatus; }
+                    set { _categoryStatus = value; }
                 }
 
                 /// <summary>
@@ -55,8 +55,8 @@ namespace SoldeVan.BL
                 /// </summary>
                 public int parentCategoryId
                 {
-                    get { return c2d8499a0ae81c00f34b9d95c23089c33; }
-                    set { c2d8499a0ae81c00f34b9d95c23089c33 = value; }
+                    get { return _parentCategoryId; }
+                    set { _parentCategoryId = value; }
                 }
             }
         }

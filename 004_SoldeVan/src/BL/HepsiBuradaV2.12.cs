@@ -39,6 +39,21 @@ namespace SoldeVan.BL
             }
         }
 
+        /// <summary>
+        /// The transfer run a result log belongs to, as ResultLogBuilder reads it: the run's
+        /// mapping (name and id) and its set id.
+        /// </summary>
+        private sealed class MappingContext
+        {
+            public TransferRun outer;
+        }
+
+        private sealed class TransferRun
+        {
+            public BLEslestirme mapping;
+            public string setId;
+        }
+
         private sealed class OrderPackageFilter
         {
             public string orderKey;

@@ -9,6 +9,9 @@ namespace SoldeVan.BL
     // Members the core (Statik.7-9, BackgroundWorkers.3, .13, .16) calls on the HepsiBurada client.
     public partial class HepsiBuradaV2
     {
+        // No file shows the address of HepsiBurada's ask-to-seller (issues) service.
+        private string AstktoSellerLink => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiBuradaV2) + " ask-to-seller address");
+
         /// <summary>The marketplace's products are read into the local table as LocalDbUrunGuncelle does.</summary>
         public void HbXmldenLocaleDbAktar() => LocalDbUrunGuncelle();
 

@@ -14,9 +14,33 @@ using RestSharp;
 
 namespace SoldeVan.BL
 {
-    internal partial class HepsiExpressUrunAktarim : BLUrunAktarim
+    internal partial class BLHepsiExpressAktarim : A.HepsiExpressApi
     {
-        private MarketPlace.Model.BLAyar Ayarlar = SoldeVan.BL.Statik.GetAyarlar();
+        /// <summary>
+        /// A barcode that more than one selected variant carries, with how many carry it.
+        /// </summary>
+        public class HepsiExpressStokStokKodModel
+        {
+            public int Adet { get; set; }
+            public string Barkod { get; set; }
+        }
+
+        private class LongTimeoutWebClient : WebClient
+        {
+            public LongTimeoutWebClient ( )
+            {
+            }
+            /// <summary>
+            /// Each request made through this client gets a timeout of 1,200,000 ms, which is 20
+            /// minutes, in place of the WebRequest default.
+            /// </summary>
+            protected override WebRequest GetWebRequest ( Uri uri )
+            {
+                WebRequest request = base . GetWebRequest ( uri ) ;
+                request . Timeout = 1200000 ;
+                return request ;
+            }
+        }
 
         #region HepsiExpress
 
@@ -31,7 +55,7 @@ namespace SoldeVan.BL
             {
                 // A null result or an empty listings collection for one id is skipped silently;
                 // the loop continues with the next id.
-                var hepsiekspressurunler = HepsiExpressProductGetir(item);
+                var hepsiekspressurunler = GetUrunler(item);
                 if (hepsiekspressurunler != null)
                 {
 
@@ -345,9 +369,9 @@ namespace SoldeVan.BL
                 string filepath = BL.Statik.KlasorYolu + @"Temp\" + Ayarlar.HepsiExpressMerchantID.Substring(0, 10) + DateTime.Now.ToString("_dd-MM-yyyy_HH-mm-ss_FFF") + ".json";
                 System.IO.File.WriteAllText(filepath,JsonDataStr);
 
-                var url_ = c5352aed4192334843b2f4a6624922cd7 + "import";
+                var url_ = apiUrl3 + "import";
 
-                using (var client = new ExtendedWebClient())
+                using (var client = new LongTimeoutWebClient())
                 {
                     // Set basic authentication header
                     client.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes($"{UserName}:{Password}"));
@@ -385,9 +409,9 @@ namespace SoldeVan.BL
                         text = reader.ReadToEnd();
                     }
                 }
-                HataLog.Ekle(new HataLog.HataModel()
+                Statik.LogKaydet(new MarketPlace.Model.Log()
                 {
-                    Code = HataKonum.HepsiExpressUyeOl + "",
+                    Code = "HepsiExpressUyeOl",
                     Message = "HepsiExpress Üye Ol Hatası : " + text + " ---- " + wex.Message,
                     IsError = true,
                     Pazaryeri = BL.Statik.GetStringValue2(EntegrasyonTipi.HepsiExpress)
@@ -408,7 +432,7 @@ namespace SoldeVan.BL
             int Retry = 0;
             while (true)
             {
-                var client = new RestClient(c28377e47ea3afef13ba7267bf41cc9c9 + merchant + "/inventory-uploads/id/" + id);
+                var client = new RestClient(listingUrl + merchant + "/inventory-uploads/id/" + id);
                 // -1 disables RestSharp's request timeout, so a stalled call waits indefinitely.
                 client.Timeout = -1;
                 var request = new RestRequest(Method.GET);

@@ -18,6 +18,13 @@ namespace SoldeVan.BL
         public int version { get { return this._version; } set { this._version = value; } }
         public string message { get { return this._message; } set { this._message = value; } }
         public HepsiExpressCreateProductResponseData data { get { return this._data; } set { this._data = value; } }
+        public List<HepsiExpressCreateProductError> errors { get; set; }
+    }
+
+    public class HepsiExpressCreateProductError
+    {
+        public string Code { get; set; }
+        public string Message { get; set; }
     }
 
     public class HepsiExpressCreateProductResponseData
@@ -247,6 +254,7 @@ namespace SoldeVan.BL
     public class HepsiExpressDiscountPriceList
     {
         string _id;
+        string _discountName;
         double _amount;
         string _startDate;
         string _endTime;
@@ -254,6 +262,7 @@ namespace SoldeVan.BL
         List<string> _includedSkus;
         List<string> _includedMerchants;
         public string id { get { return this._id; } set { this._id = value; } }
+        public string discountName { get { return this._discountName; } set { this._discountName = value; } }
         public double amount { get { return this._amount; } set { this._amount = value; } }
         public string startDate { get { return this._startDate; } set { this._startDate = value; } }
         /// <summary>
@@ -294,6 +303,24 @@ namespace SoldeVan.BL
     /// </summary>
     public class HepsiExpressUrunler
     {
-        public List<Listing> listings { get; set; } = new List<Listing>();
+        public List<HepsiExpressListing> listings { get; set; } = new List<HepsiExpressListing>();
+    }
+
+    /// <summary>
+    /// One listing of the store, with the fields the local product list is filled from.
+    /// </summary>
+    public class HepsiExpressListing
+    {
+        public string hbSku { get; set; }
+        public string merchantSku { get; set; }
+        public string barcode { get; set; }
+        public string url { get; set; }
+        public HepsiExpressListingPrice price { get; set; }
+        public int availableStock { get; set; }
+    }
+
+    public class HepsiExpressListingPrice
+    {
+        public double amount { get; set; }
     }
 }

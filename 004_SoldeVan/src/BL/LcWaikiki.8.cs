@@ -16,6 +16,11 @@ namespace SoldeVan.BL
 {
     public partial class LcWaikiki : BLUrunAktarim
     {
+        /// <summary>
+        /// The product service address and the seller account the product reads are made for.
+        /// </summary>
+        string EntegrasyonBaseUrl => c56b111592ef20f1df4aacd76a48082eb;
+        string EntityId => ayar.LcwAyar.SupplierId;
       
         /// <summary>
         /// Asks for the approved-product count first, then reads that many products page by page

@@ -17,7 +17,30 @@ namespace SoldeVan.BL
         public Customer customer { get; set; }
         public Invoice invoice { get; set; }
         public DeliveryAddress deliveryAddress { get; set; }
-        public List<Item> items { get; set; }
+        public List<OrderNumberItem> items { get; set; }
+    }
+
+    /// <summary>
+    /// One line of the order looked up by number: the line fields of Item that the receipt job
+    /// reads, and the price, discount and cancel/return flags that the OmniChannel order read maps.
+    /// </summary>
+    public class OrderNumberItem
+    {
+        public string id { get; set; }
+        public string merchantSKU { get; set; }
+        public string sku { get; set; }
+        public string barcode { get; set; }
+        public string orderNumber { get; set; }
+        public string packageNumber { get; set; }
+        public string status { get; set; }
+        public string cargoCompany { get; set; }
+        public string productName { get; set; }
+        public int quantity { get; set; }
+        public double unitPrice { get; set; }
+        public int discount { get; set; }
+        public decimal vatRate { get; set; }
+        public bool isCanceled { get; set; }
+        public bool isReturn { get; set; }
     }
 
     public class TotalPrice

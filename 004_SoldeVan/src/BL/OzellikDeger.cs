@@ -8,5 +8,7 @@ namespace SoldeVan.BL
         public string Ozellik { set; get; }
         public string Deger { set; get; }
         public string DegiskenAdi { set; get; }
+        public string ID { set; get; }
+        public int Sira { set; get; }
     }
 }

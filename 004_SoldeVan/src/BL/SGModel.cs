@@ -91,6 +91,7 @@ namespace SoldeVan.BL
         public int elementNo { get; set; }
         public string hepsiburadaSku { get; set; }
         public string merchantSku { get; set; }
+        public string merchantId { get; set; }
         public List<string> errors { get; set; }
     }
     public class InverntoryResponse

@@ -35,5 +35,11 @@ namespace SoldeVan.BL
 
         public double PazaryeriIadeKomisyonTutari { get; set; }
         public int TeslimEdildi { get; set; }
+        /// <summary>The platform status (PlatformDurum) as one of the delivery states, or null.</summary>
+        public SiparisDurumlari? Durum => Enum.TryParse(PlatformDurum, out SiparisDurumlari d) ? d : (SiparisDurumlari?)null;
+        /// <summary>LC Waikiki's "invoice issued" order status, whose text no file gives.</summary>
+        public static Enum Fatura_Duzenlendi => throw DesteklenmeyenPazaryeri.Hata(nameof(Fatura_Duzenlendi));
     }
+
+    public enum SiparisDurumlari { Gonderildi, Teslim_AKSIYON_BEKLENIYOR, Teslim }
 }

@@ -856,22 +856,6 @@ namespace SoldeVan.BL
 
         #endregion
 
-        #region DistinctBy
-        /// <summary>
-        /// Lazy and streaming. The first element for each key is kept, later duplicates are
-        /// skipped, and the original order is preserved.
-        /// </summary>
-        public static IEnumerable<TSource> DistinctBy<TSource, TKey>(this IEnumerable<TSource> source, Func<TSource, TKey> keySelector)
-        {
-            HashSet<TKey> gorulenAnahtarlar = new HashSet<TKey>();
-            foreach (TSource eleman in source)
-            {
-                if (gorulenAnahtarlar.Add(keySelector(eleman)))
-                    yield return eleman;
-            }
-        }
-        #endregion
-
         #region Ürün Servis Kullanıcı
         internal static List<int> CalderelUrunlerID()
         {

@@ -102,6 +102,7 @@ namespace SoldeVan.BL
         StokMesaj, ListeFiyatMesaj, IndirimliFiyatMesaj, EmagDefaultDil, EmagVarsayilanGarantiSuresi,
         Beymen_SiparisDurum_New, Beymen_SiparisDurum_ReadyForPickup, Beymen_SiparisDurum_InCargo, Beymen_SiparisDurum_ReturnRequest, Beymen_SiparisDurum_Delivered,
         HopiYolveremeKodu, HopiKargoSuresi,
+        SKUMesaj,
     }
 
     public static partial class Statik

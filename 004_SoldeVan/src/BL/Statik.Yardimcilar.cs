@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Globalization;
 using MarketPlace.Model;
@@ -6,6 +7,22 @@ namespace SoldeVan.BL
 {
     public static partial class Statik
     {
+        #region DistinctBy
+        /// <summary>
+        /// Lazy and streaming. The first element for each key is kept, later duplicates are
+        /// skipped, and the original order is preserved.
+        /// </summary>
+        public static IEnumerable<TSource> DistinctBy<TSource, TKey>(this IEnumerable<TSource> source, Func<TSource, TKey> keySelector)
+        {
+            HashSet<TKey> gorulenAnahtarlar = new HashSet<TKey>();
+            foreach (TSource eleman in source)
+            {
+                if (gorulenAnahtarlar.Add(keySelector(eleman)))
+                    yield return eleman;
+            }
+        }
+        #endregion
+
         /// <summary>
         /// The marketplace names (Package.omniMame) that the order transfer compares a package to.
         /// </summary>
@@ -84,13 +101,11 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
-        /// The products of the store's campaign programme on the given day. The store's campaign
-        /// service has no client in this build, so the call fails plainly (as the unsupported
-        /// marketplaces do) instead of answering with an invented list.
+        /// The products of the store's campaign programme on the given day (see CampaingService).
         /// </summary>
         public static List<MarketPlace.Model.CampaignModels.CampaignProductRequestModel> GetUrunKampanya(System.DateTime tarih)
         {
-            throw new System.NotSupportedException("Calderel campaign service client is not part of this build.");
+            return MarketPlace.Calderel.CampaingService.GetProducts(tarih);
         }
 
         /// <summary>
@@ -123,6 +138,11 @@ namespace SoldeVan.BL
         /// </summary>
         public static string FiyatMesajOlustur(double? listeFiyat, double? indirimliFiyat) =>
             Dil[tlKey.ListeFiyatMesaj] + listeFiyat + Dil[tlKey.IndirimliFiyatMesaj] + indirimliFiyat;
+
+        /// <summary>
+        /// The SKU part of a transfer log message.
+        /// </summary>
+        public static string SKUEklentiMesajAl(this UrunAktarimLogModel log, string sku) => Dil[tlKey.SKUMesaj] + sku + ";";
 
         /// <summary>
         /// The display text of a Beymen order status value; an unknown value is shown as it is.

@@ -18,6 +18,11 @@ namespace SoldeVan.BL
     public partial class Vodafone : BLUrunAktarim
     {
         /// <summary>
+        /// The OmniID of an option mapped as not in use ("-1", as the mapping screens store it).
+        /// </summary>
+        private const string VarCalismiyor = "-1";
+
+        /// <summary>
         /// Sends the products of the matched category (p.CalderelKategoriID) to Vodafone and returns
         /// one log row per variation. Variations whose barcode already has an offering are updated
         /// one by one right away. New ones are collected and uploaded later in pages of 100. Cards

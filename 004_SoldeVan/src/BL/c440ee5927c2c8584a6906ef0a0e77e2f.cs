@@ -1,3 +1,4 @@
+using A;
 using MarketPlace.Amazon;
 using MarketPlace.Model;
 using MarketPlace.Calderel;
@@ -15,11 +16,11 @@ using System.Windows.Documents;
 using System.Windows.Forms;
 using SoldeVan.BL;
 
-namespace A
+namespace SoldeVan.BL
 {
-    internal partial class HepsiExpressApi : BLUrunAktarim
+    internal partial class BLHepsiExpress
     {
-        private IRestResponse PostJson ( string firstPathPart , string secondPathPart , string jsonBody )
+        private IRestResponse ResponseUpdateOrderItem ( string firstPathPart , string secondPathPart , string jsonBody )
         {
             // Posts a JSON body to the base address plus a path built from the two parts, with the
             // authorization header added before the content-type header. Timeout -1 makes
@@ -27,7 +28,7 @@ namespace A
             // thread.
             var client = new RestClient ( c68dcb864b79f9682d0520ee5bcd8783d + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316144 ) + firstPathPart + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 315191 ) + secondPathPart + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316193 ) ){ Timeout = -1 } ;
             var request = new RestRequest( Method . POST ) ;
-            AddAuthorizationHeader ( ref request ) ;
+            AddAuthorization ( ref request ) ;
             request . AddHeader ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 301578 ) , c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) ) ;
             request . AddParameter ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) , jsonBody, ParameterType.RequestBody ) ;
             var response = client . Execute ( request ) ;
@@ -60,7 +61,7 @@ namespace A
             var request = new RestRequest( Method . POST ) ;
             request . AddHeader ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 301578 ) , c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) ) ;
             request . AddParameter ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) , body . ToString ( ) , ParameterType . RequestBody ) ;
-            AddAuthorizationHeader ( ref request ) ;
+            AddAuthorization ( ref request ) ;
             var response = client . Execute ( request ) ;
             // NoContent is mapped to OK so callers can test one status for success; other codes,
             // including other 2xx ones, pass through unchanged.
@@ -86,7 +87,7 @@ namespace A
             var request = new RestRequest( Method . POST ) ;
             request . AddHeader ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 301578 ) , c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) ) ;
             request . AddParameter ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) , body . ToString ( ) , ParameterType . RequestBody ) ;
-            AddAuthorizationHeader ( ref request ) ;
+            AddAuthorization ( ref request ) ;
             var response = client . Execute ( request ) ;
             if ( response . StatusCode == HttpStatusCode . NoContent )
             {
@@ -110,7 +111,7 @@ namespace A
             var request = new RestRequest( Method . POST ) ;
             request . AddHeader ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 301578 ) , c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) ) ;
             request . AddParameter ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) , body . ToString ( ) , ParameterType . RequestBody ) ;
-            AddAuthorizationHeader ( ref request ) ;
+            AddAuthorization ( ref request ) ;
             var response = client . Execute ( request ) ;
             if ( response . StatusCode == HttpStatusCode . NoContent )
             {
@@ -126,47 +127,15 @@ namespace A
         /// Password is concatenated as an empty string. The request is passed by ref, but it is
         /// only modified in place, never replaced.
         /// </summary>
-        private void AddAuthorizationHeader ( ref RestRequest request )
+        private void AddAuthorization ( ref RestRequest request )
         {
             var requestWithHeader = request . AddHeader ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80720 ) , c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80747 ) + Convert . ToBase64String ( Encoding . UTF8 . GetBytes ( UserName + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80760 ) + Password ) ) ) ;
-        }
-        /// <summary>
-        /// Overwrites any merchant already set on the model with the configured merchant id.
-        /// </summary>
-        private void SetProductMerchant ( HepsiExpressHizliUrunYukle model )
-        {
-            model . merchant = ayarlar . HepsiExpressMerchantID ;
-        }
-        private void SetApproveRejectMerchant ( HPEApproveRejectPost model )
-        {
-            model . merchant = ayarlar . HepsiExpressMerchantID ;
-        }
-        private class LongTimeoutWebClient : WebClient
-        {
-            public LongTimeoutWebClient ( )
-            {
-            }
-            /// <summary>
-            /// Each request made through this client gets a timeout of 1,200,000 ms, which is 20
-            /// minutes, in place of the WebRequest default.
-            /// </summary>
-            protected override WebRequest GetWebRequest ( Uri uri )
-            {
-                WebRequest request = base . GetWebRequest ( uri ) ;
-                request . Timeout = 1200000 ;
-                return request ;
-            }
-        }
-        public class BarcodeQuantity
-        {
-            public int Adet { get; set; }
-            public string Barkod { get; set; }
         }
         /// <summary>
         /// Holds both the marketplace and merchant SKUs together with the source variation and the
         /// local database row, so each update result can be matched back to its origin.
         /// </summary>
-        private class HepsiExpressUpdateProduct
+        private class HepsiExPressUpdateProduct
         {
             public string HepsiburadaSku { get ; set ; }
             public string MerchantSku { get ; set ; }
@@ -177,10 +146,10 @@ namespace A
             public MarketPlace.Calderel.Urun.Varyasyon CalderelVaryasyon { get ; set ; }
             public MarketPlace.Model.PlatformUrunModel LocalDbUrun { get ; set ; }
         }
-        class HepsiExpressUpdateRequest
+        class HepsiExpressProductPrice
         {
             public string MerchantId { get ; set ; }
-            public List < HepsiExpressApi . HepsiExpressUpdateProduct > hepsiExPressUpdateProducts { get ; set ; }
+            public List < HepsiExPressUpdateProduct > hepsiExPressUpdateProducts { get ; set ; }
         }
     }
 }

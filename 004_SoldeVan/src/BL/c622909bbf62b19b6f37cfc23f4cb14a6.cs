@@ -30,26 +30,24 @@ namespace A
 
             // Each order id is handled once, even when the fetched list holds several lines for
             // it. The result list has one entry per distinct order.
-            foreach (int item in siparisler.Select(q => q.siparisId).Distinct().ToList())
+            foreach (int item in siparisler.Select(q => q.orderId).Distinct().ToList())
             {
-                c42ab8d38fc63d65417d2a4715d023a60 filtre = new c42ab8d38fc63d65417d2a4715d023a60();
-                filtre.c044c469670686723ef6643589ffd4471 = item;
 
                 WebResponse rs = new WebResponse();
 
-                c622909bbf62b19b6f37cfc23f4cb14a6.ce7fca69e799b9c0022e5d560a4c9a1e2 siparisStatus = new c622909bbf62b19b6f37cfc23f4cb14a6.ce7fca69e799b9c0022e5d560a4c9a1e2
+                OrderItemStatusRequest siparisStatus = new OrderItemStatusRequest
                 {
-                    orderItems = new System.Collections.Generic.List<c622909bbf62b19b6f37cfc23f4cb14a6.c505e9f95fb77fc6829e26b33b565e14a>()
+                    orderItems = new System.Collections.Generic.List<OrderItemStatus>()
 
                 };
 
-                foreach (var urun in siparisler.Where(filtre.cddcf0cb0ec68ddd9c92d99cd8b0d141d).ToList())
+                foreach (var urun in siparisler.Where(q => q.orderId == item).ToList())
                 {
                     // Only lines whose status is below 2 are moved to status 2. Lines already at 2
                     // or higher are left out, so a repeated run does not send them again.
                     if (urun.orderItemStatusId < 2)
                     {
-                        siparisStatus.orderItems.Add(new c622909bbf62b19b6f37cfc23f4cb14a6.c505e9f95fb77fc6829e26b33b565e14a
+                        siparisStatus.orderItems.Add(new OrderItemStatus
                         {
                             orderItemId = urun.orderItemId,
                             orderItemStatusId = 2
@@ -63,7 +61,7 @@ namespace A
                 {
                     string stringData = JsonConvert.SerializeObject(siparisStatus);
                     string cevap = c656b20cdc905b257cedb3d5a8eb9ba5e(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), stringData, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294343), 100000);
-                    c622909bbf62b19b6f37cfc23f4cb14a6.c49a244107913e446a862a2f9c4e8c358 statuscevap = JsonConvert.DeserializeObject<c622909bbf62b19b6f37cfc23f4cb14a6.c49a244107913e446a862a2f9c4e8c358>(cevap);
+                    BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult statuscevap = JsonConvert.DeserializeObject<BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult>(cevap);
                     // Only the first entry of the reply decides the result. An unreadable or empty
                     // reply is stored raw as the error message.
                     if (statuscevap != null && statuscevap.statusUpdateForSupplierIntegrations != null && statuscevap.statusUpdateForSupplierIntegrations.Count > 0)
@@ -164,7 +162,7 @@ namespace A
                     string stringData = statusN.ToString();
 
                     string cevap = c656b20cdc905b257cedb3d5a8eb9ba5e(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), stringData, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294343), 100000);
-                    c622909bbf62b19b6f37cfc23f4cb14a6.c49a244107913e446a862a2f9c4e8c358 statuscevap = JsonConvert.DeserializeObject<c622909bbf62b19b6f37cfc23f4cb14a6.c49a244107913e446a862a2f9c4e8c358>(cevap);
+                    BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult statuscevap = JsonConvert.DeserializeObject<BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult>(cevap);
                     if (statuscevap != null && statuscevap.statusUpdateForSupplierIntegrations != null && statuscevap.statusUpdateForSupplierIntegrations.Count > 0)
                     {
                         rs.Hatali = !statuscevap.statusUpdateForSupplierIntegrations[0].isSuccess;
@@ -288,7 +286,7 @@ namespace A
                     string stringData = statusN.ToString();
 
                     string cevap = c656b20cdc905b257cedb3d5a8eb9ba5e(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), stringData, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294343), 100000);
-                    c622909bbf62b19b6f37cfc23f4cb14a6.c49a244107913e446a862a2f9c4e8c358 statuscevap = JsonConvert.DeserializeObject<c622909bbf62b19b6f37cfc23f4cb14a6.c49a244107913e446a862a2f9c4e8c358>(cevap);
+                    BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult statuscevap = JsonConvert.DeserializeObject<BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult>(cevap);
                     if (statuscevap != null && statuscevap.statusUpdateForSupplierIntegrations != null && statuscevap.statusUpdateForSupplierIntegrations.Count > 0)
                     {
                         rs.Hatali = !statuscevap.statusUpdateForSupplierIntegrations[0].isSuccess;
@@ -308,7 +306,7 @@ namespace A
                     string stringData = statusN.ToString();
                     string cevap = c8314614380bc6840187bb7b642b2660d(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), stringData);
 
-                    c622909bbf62b19b6f37cfc23f4cb14a6.c49a244107913e446a862a2f9c4e8c358 statuscevap = JsonConvert.DeserializeObject<c622909bbf62b19b6f37cfc23f4cb14a6.c49a244107913e446a862a2f9c4e8c358>(cevap);
+                    BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult statuscevap = JsonConvert.DeserializeObject<BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult>(cevap);
                     if (statuscevap != null && statuscevap.statusUpdateForSupplierIntegrations != null && statuscevap.statusUpdateForSupplierIntegrations.Count > 0)
                     {
                         rs.Hatali = !statuscevap.statusUpdateForSupplierIntegrations[0].isSuccess;

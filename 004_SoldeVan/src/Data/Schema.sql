@@ -65,8 +65,26 @@ CREATE TABLE IF NOT EXISTS AmazonUrunler (
     PaketDurumu TEXT DEFAULT '',
     SonGuncelleme TEXT DEFAULT '',
     SubmissionID TEXT DEFAULT '',
-    KontrolEdildi TEXT DEFAULT ''
+    KontrolEdildi TEXT DEFAULT '',
+    UrunBarkod TEXT DEFAULT '',
+    UrunAdi TEXT DEFAULT '',
+    UrunFiyat DOUBLE DEFAULT 0,
+    UrunStok INT DEFAULT 0,
+    AmazonSKU TEXT DEFAULT '',
+    AmazonErrorCode TEXT DEFAULT '',
+    AmazonErrorDesc TEXT DEFAULT '',
+    DurumKodu TEXT DEFAULT '',
+    DurumAciklama TEXT DEFAULT '',
+    Pakette TEXT DEFAULT '',
+    Amazonda INT DEFAULT 0,
+    BaskaKatalogda INT DEFAULT 0,
+    UrunStokKodu TEXT DEFAULT '',
+    AmazonStandardProductID TEXT DEFAULT '',
+    AmazonStandardProductIDType INT DEFAULT 0,
+    Ozellestirme TEXT DEFAULT ''
 );
+DELETE FROM AmazonUrunler WHERE Id NOT IN (SELECT MIN(Id) FROM AmazonUrunler GROUP BY EslestirmeID, UrunID);
+CREATE UNIQUE INDEX IF NOT EXISTS IX_AmazonUrunler_EslestirmeUrun ON AmazonUrunler (EslestirmeID, UrunID);
 CREATE TABLE IF NOT EXISTS Announcement (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     Title TEXT DEFAULT '',
@@ -1283,7 +1301,8 @@ CREATE TABLE IF NOT EXISTS UrunAktarimLog (
     IslemTarih DATETIME,
     EslestirmeID INT DEFAULT 0,
     EslestirmeAdi TEXT DEFAULT '',
-    EksiStokAdet REAL DEFAULT 0
+    EksiStokAdet REAL DEFAULT 0,
+    MagazaID TEXT
 );
 CREATE TABLE IF NOT EXISTS UrunBenzerUrun (
     UrunBenzerUrunID INTEGER PRIMARY KEY AUTOINCREMENT,

@@ -3,11 +3,14 @@ using MarketPlace.Calderel.Urun;
 using Newtonsoft.Json.Linq;
 using System;
 using SoldeVan.BL;
+using OrderLine = A.c158835e6c412c1986d6c2670e59342b4.c05183365dd57905ebe26e16d7409c0a9.c905c5f9946a7bc1628a08386c4f3bf28;
 
 namespace ProductTransfer
 {
     internal partial class MarketplaceProductTransfer : BLUrunAktarim
     {
+        internal MarketPlace.Model.BLAyar Settings = Statik.GetAyarlar();
+
         /// <summary>
         /// Copies a web response onto a transfer log entry, overwriting success flag, timestamp and
         /// both message fields. Response must be set before use; a null Response throws.
@@ -304,9 +307,9 @@ namespace ProductTransfer
         {
             public MarketplaceProductTransfer Parent;
             public BLMagazaEslestirme StoreMapping;
-            public Func<OrderResponse.OrderLine, SSItem> ItemSelector;
+            public Func<OrderLine, SSItem> ItemSelector;
 
-            internal SSItem BuildSSItem(OrderResponse.OrderLine line)
+            internal SSItem BuildSSItem(OrderLine line)
             {
                 // When the line has options, the first option supplies the line identifier, option
                 // value and seller barcode; without options the line barcode is used and the other
@@ -473,6 +476,11 @@ namespace ProductTransfer
         {
             public VaryasyonOzellik VariationAttribute;
             public MappingPredicateContext OptionMatchContext;
+
+            internal bool MatchesVariationValue(MarketPlace.Model.Eslestirmeler_Deger value)
+            {
+                return value.CalderelDegerAdi == VariationAttribute.Deger;
+            }
         }
     }
 }

@@ -21,6 +21,8 @@ namespace MarketPlace.Model.MarketplaceApi
         public const string HepsiBurada = "HB2319";
         public const string AmazonEU = "AMZ2024";
         public const string ÇiçekSepeti = "CS2023";
+        /// <summary>No licence record that Statik's licence check keeps carries this product's code, so nothing matches it.</summary>
+        public const string ÇiçekSepetiEU = null;
     }
 
     public class NewsModel

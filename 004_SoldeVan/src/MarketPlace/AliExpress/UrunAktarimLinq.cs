@@ -18,7 +18,7 @@ using MarketPlace.Calderel.Custom;
 
 namespace MarketPlace.AliExpress
 {
-    partial class UrunAktarimLinq : BLUrunAktarim
+    partial class UrunAktarimLinq : A.cbe48ce44ca2b95adfacd04ec46fc7c88
     {
         private MarketPlace.Model.BLAyar AppSettings = SoldeVan.BL.Statik.GetAyarlar();
         public List<UrunAktarimLogModel> Aktar(BLEslestirme Eslestirme, SoldeVan.BL.EslestirmeFiltreModel Filtre)
@@ -31,7 +31,7 @@ namespace MarketPlace.AliExpress
             string SetID = Tools.Extends.GetNewGuid();
             List<UrunAktarimLogModel> UrunAktarimLogListesi = new List<UrunAktarimLogModel>();
 
-            UrunAktarim_Ortak UrunAktarimOrtak = new UrunAktarim_Ortak();
+            BLRaporlama UrunAktarimOrtak = new BLRaporlama();
 
             List<Eslestirmeler_Secenek> Eslestirmeler = DBLocal.SelectEslestirmeSecenek(MarketPlace.Model.EntegrasyonTipi.Aliexpress, "", Eslestirme.CalderelKategoriID);
             List<TeknikDetayOzellik> TeknikDetayOzellikler;
@@ -52,7 +52,7 @@ namespace MarketPlace.AliExpress
 
             // Split on an empty setting gives one empty string, which the filter removes. The
             // default language is then added below, so the loop always runs at least once.
-            List<string> diller = AppSettings.ALDil.Split(',').Where(x => x.BosDegilMi()).ToList();
+            List<string> diller = AppSettings.ALDil.Split(',').Where(x => !string.IsNullOrEmpty(x)).ToList();
             if (diller == null || diller.Count == 0)
                 diller.Add(Statik.MessageBox.SelectMessage(114111));
 
@@ -124,7 +124,7 @@ namespace MarketPlace.AliExpress
             if (PlatformUrunler.Count == 0)
             {
                 UrunAktarimLinq UrunAktarim = new UrunAktarimLinq();
-                UrunAktarim.PlatformToken_Db_Yukle();
+                UrunAktarim.PlatformUrunleriniGuncelle();
                 PlatformUrunler = DBIslemleri.PlatformUrun.Sec(PlatformUrunFiltre);
             }
 
@@ -132,9 +132,9 @@ namespace MarketPlace.AliExpress
             Arac.Eslestirmeler = Eslestirmeler;
             Arac.CalderelTeknikDetayDeger = TeknikDetayDegerler;
             Arac.CalderelTeknikDetayOzellik = TeknikDetayOzellikler;
-            Arac.AliexpressKategoriOzellikler = KategoriBilgileri(Convert.ToInt32(Eslestirme.OmniKategori.ToString()));
+            Arac.AliexpressKategoriOzellikler = VaryantListele(Convert.ToInt32(Eslestirme.OmniKategori.ToString()));
 
-            List<AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain> aind = AttributesKategori(Convert.ToInt32(Eslestirme.OmniKategori.ToString()));
+            List<AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain> aind = VaryantListele1818(Convert.ToInt32(Eslestirme.OmniKategori.ToString()));
 
             string barkodformat = "";
             string SiraNo = "";
@@ -154,7 +154,7 @@ namespace MarketPlace.AliExpress
                     // variants the expression is null and never matches.
                     if (CampaignProducts.Where(WBCampaignProduct => WBCampaignProduct.suggested_price == urun.Varyasyonlar.FirstOrDefault()?.SatisFiyati * urun.Varyasyonlar.FirstOrDefault()?.KDVOrani / 100 + urun.Varyasyonlar.FirstOrDefault()?.SatisFiyati).Count() > 0)
                     {
-                        UrunAktarimOrtak.UrunAktarimLogKaydet(new UrunAktarimLogModel()
+                        UrunAktarimOrtak.UrunStokFiyatAktarimLog(new UrunAktarimLogModel()
                         {
                             UrunID = 0,
                             UrunKartiID = urun.ID,
@@ -174,7 +174,7 @@ namespace MarketPlace.AliExpress
                     }
                 }
 
-                var BarkoddaGoreStokKodu = new List<BarkoddanStokKodunaGonder>();
+                var BarkoddaGoreStokKodu = new List<BLUrunAktarimAliexpress.BarkodAdet>();
                 if (AppSettings.ALBarkodaGoreAktar == true)
                 {
                     // This counts how many variants share each non-empty barcode. A barcode found
@@ -182,7 +182,7 @@ namespace MarketPlace.AliExpress
                     // group has a count of at least 1, any variant with a barcode matches.
                     foreach (var item in urun.Varyasyonlar.GroupBy(WBX => WBX.Barkod).Where(WBXX => !string.IsNullOrEmpty(WBXX.Key)).Select(WBY => new { barkod = WBY.Key, adet = WBY.Count() }).ToList())
                     {
-                        BarkoddaGoreStokKodu.Add(new BarkoddanStokKodunaGonder()
+                        BarkoddaGoreStokKodu.Add(new BLUrunAktarimAliexpress.BarkodAdet()
                         {
                             Adet = item.adet,
                             Barkod = item.barkod
@@ -264,7 +264,7 @@ namespace MarketPlace.AliExpress
                 // upload are left out without a log entry.
                 foreach (var resim in urun.Resimler.Take(6))
                 {
-                    var imgbyte = GetFotoByte(resim);
+                    var imgbyte = new BLUrunAktarimAliexpress().GetImageAsByteArray(resim);
                     if (imgbyte != null)
                     {
                         // The file name is the part after the last '/'. A URL ending in '/' gives
@@ -285,7 +285,7 @@ namespace MarketPlace.AliExpress
                 {
                     foreach (var resim in urun.Varyasyonlar.First().Resimler.Take(6))
                     {
-                        var imgbyte = GetFotoByte(resim);
+                        var imgbyte = new BLUrunAktarimAliexpress().GetImageAsByteArray(resim);
                         if (imgbyte != null)
                         {
                             oku.FileName = resim.Split('/')[resim.Split('/').Length - 1];
@@ -408,7 +408,7 @@ namespace MarketPlace.AliExpress
                             EslestirmeID = Eslestirme.ID,
                             SetID = SetID
                         };
-                        UrunAktarimOrtak.UrunAktarimLogKaydet(ResimYokLog);
+                        UrunAktarimOrtak.UrunStokFiyatAktarimLog(ResimYokLog);
                         UrunAktarimLogListesi.Add(ResimYokLog);
                         // This skips the whole product. No post request is sent and no platform
                         // mapping is written, so the next run treats the product as new again.
@@ -425,7 +425,7 @@ namespace MarketPlace.AliExpress
                     {
                         Arac.Varyant = Varyant;
 
-                        SiraNo = BarkodBul(AppSettings, Arac.Varyant).Trim();
+                        SiraNo = StokKoduOlustur(AppSettings, Arac.Varyant).Trim();
 
                         // These three checks only write a log entry. There is no continue, so the
                         // variant is still priced and added to SkuInfoList after the log.
@@ -450,7 +450,7 @@ namespace MarketPlace.AliExpress
                                     EslestirmeID = Eslestirme.ID,
                                     SetID = SetID
                                 };
-                                UrunAktarimOrtak.UrunAktarimLogKaydet(BarkodLog);
+                                UrunAktarimOrtak.UrunStokFiyatAktarimLog(BarkodLog);
                                 UrunAktarimLogListesi.Add(BarkodLog);
                             }
                         }
@@ -472,7 +472,7 @@ namespace MarketPlace.AliExpress
                                 EslestirmeID = Eslestirme.ID,
                                 SetID = SetID
                             };
-                            UrunAktarimOrtak.UrunAktarimLogKaydet(UrunKoduLog);
+                            UrunAktarimOrtak.UrunStokFiyatAktarimLog(UrunKoduLog);
                             UrunAktarimLogListesi.Add(UrunKoduLog);
                         }
                         else if (string.IsNullOrEmpty(SiraNo))
@@ -493,7 +493,7 @@ namespace MarketPlace.AliExpress
                                 EslestirmeID = Eslestirme.ID,
                                 SetID = SetID
                             };
-                            UrunAktarimOrtak.UrunAktarimLogKaydet(SiraNoLog);
+                            UrunAktarimOrtak.UrunStokFiyatAktarimLog(SiraNoLog);
                             UrunAktarimLogListesi.Add(SiraNoLog);
                         }
 
@@ -509,7 +509,7 @@ namespace MarketPlace.AliExpress
                         double FiyatSatis = 0;
                         double FiyatIndirimli = 0;
 
-                        UrunKartindanFiyatGetir(Varyant, parabirimleri, AppSettings.ALFiyatTuru, AppSettings.ALIndirimliFiyat, ref FiyatSatis, ref FiyatIndirimli);
+                        FiyatlariHesapla(Varyant, parabirimleri, AppSettings.ALFiyatTuru, AppSettings.ALIndirimliFiyat, ref FiyatSatis, ref FiyatIndirimli);
                         MultiCountryPriceConfiguration.PriceType = Statik.MessageBox.SelectMessage(254485);
                         // This list is created again for each variant and then assigned to the
                         // shared configuration. After the loop, only the last variant's country
@@ -526,7 +526,7 @@ namespace MarketPlace.AliExpress
                             // first price type fills altFiyatIndirimli1, which is sent as Price.
                             // The second fills altFiyat1, which is sent as DiscountPrice. A
                             // country is added only when that second price is above 0.
-                            UrunKartindanFiyatGetir(Varyant, parabirimleri, ck.PriceType, ck.PriceType2, ref altFiyatIndirimli1, ref altFiyat1);
+                            FiyatlariHesapla(Varyant, parabirimleri, ck.PriceType, ck.PriceType2, ref altFiyatIndirimli1, ref altFiyat1);
                             if (altFiyat1 > 0)
                             {
                                 var singlecountrySatis = new AliexpressSolutionProductPostRequest.SingleCountryPriceDtoDomain();
@@ -865,7 +865,7 @@ namespace MarketPlace.AliExpress
                     {
                         Arac.Varyant = Varyant;
 
-                        SiraNo = BarkodBul(AppSettings, Arac.Varyant).Trim();
+                        SiraNo = StokKoduOlustur(AppSettings, Arac.Varyant).Trim();
                         if (AppSettings.ALBarkodaGoreAktar && BarkoddaGoreStokKodu.Any(x => x.Barkod == SiraNo))
                         {
                             var stkk = BarkoddaGoreStokKodu.Where(x => x.Barkod == SiraNo).FirstOrDefault();
@@ -885,7 +885,7 @@ namespace MarketPlace.AliExpress
                                 EslestirmeID = Eslestirme.ID,
                                 SetID = SetID
                             };
-                            UrunAktarimOrtak.UrunAktarimLogKaydet(BarkodLog);
+                            UrunAktarimOrtak.UrunStokFiyatAktarimLog(BarkodLog);
                             UrunAktarimLogListesi.Add(BarkodLog);
                         }
                         else if (string.IsNullOrEmpty(productcode))
@@ -906,7 +906,7 @@ namespace MarketPlace.AliExpress
                                 EslestirmeID = Eslestirme.ID,
                                 SetID = SetID
                             };
-                            UrunAktarimOrtak.UrunAktarimLogKaydet(UrunKoduLog);
+                            UrunAktarimOrtak.UrunStokFiyatAktarimLog(UrunKoduLog);
                             UrunAktarimLogListesi.Add(UrunKoduLog);
                         }
                         else if (string.IsNullOrEmpty(SiraNo))
@@ -927,7 +927,7 @@ namespace MarketPlace.AliExpress
                                 EslestirmeID = Eslestirme.ID,
                                 SetID = SetID
                             };
-                            UrunAktarimOrtak.UrunAktarimLogKaydet(SiraNoLog);
+                            UrunAktarimOrtak.UrunStokFiyatAktarimLog(SiraNoLog);
                             UrunAktarimLogListesi.Add(SiraNoLog);
                         }
 
@@ -939,14 +939,14 @@ namespace MarketPlace.AliExpress
                         }
                         double FiyatSatis = 0;
                         double FiyatIndirimli = 0;
-                        UrunKartindanFiyatGetir(Varyant, parabirimleri, AppSettings.ALFiyatTuru, AppSettings.ALIndirimliFiyat, ref FiyatSatis, ref FiyatIndirimli);
+                        FiyatlariHesapla(Varyant, parabirimleri, AppSettings.ALFiyatTuru, AppSettings.ALIndirimliFiyat, ref FiyatSatis, ref FiyatIndirimli);
                         MultiCountryPriceConfiguration.PriceType = Statik.MessageBox.SelectMessage(254485);
                         foreach (var ck in DBIslemleri.FiyatEslestirmeSec(new BLFiyatEslestirmeFiltre()))
                         {
 
                             double altFiyat1 = 0;
                             double altFiyatIndirimli1 = 0;
-                            UrunKartindanFiyatGetir(Varyant, parabirimleri, ck.PriceType, ck.PriceType2, ref altFiyatIndirimli1, ref altFiyat1);
+                            FiyatlariHesapla(Varyant, parabirimleri, ck.PriceType, ck.PriceType2, ref altFiyatIndirimli1, ref altFiyat1);
                             if (altFiyat1 > 0)
                             {
                                 var satisbycountry = new AliexpressSolutionProductEditRequest.SingleSkuPriceByCountryDtoDomain();
@@ -1189,7 +1189,7 @@ namespace MarketPlace.AliExpress
             // All post and edit results have these flags cleared before the single bulk insert.
             // Per-variant error logs were already saved one by one and are not included here.
             UrunAktarimLogListesiCoklu.ForEach(e => { e.StoklariDus = false; e.FiyatAktarildiMi = false; e.FiyatiDus = false; e.DepodaGoster = false; e.UrunAktarildiMi = false; });
-            UrunAktarimOrtak.UrunAktarimLogKaydetBulkInsert(UrunAktarimLogListesiCoklu);
+            UrunAktarimOrtak.UrunStokFiyatAktarimLog(UrunAktarimLogListesiCoklu);
             UrunAktarimLogListesi.AddRange(UrunAktarimLogListesiCoklu);
 
             #region güncelleme Sonucu

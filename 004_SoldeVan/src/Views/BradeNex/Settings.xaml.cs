@@ -538,4 +538,15 @@ namespace SoldeVan.Views.BradeNex
             }
         }
     }
+
+    /// <summary>
+    /// Extra sources of the product code (SFUrunKodunuBuradanAktar) beside custom fields 1 to 5:
+    /// the transfer builds 6 as the prefix plus the card id; it has no barcode branch, so Barkod
+    /// keeps the variation's stock code, as any value other than 1 to 6 does.
+    /// </summary>
+    enum UrunKoduTipi
+    {
+        UrunKodu = 6,
+        Barkod = 7
+    }
 }

@@ -171,7 +171,7 @@ namespace SoldeVan.Views.HepsiBurada
                         // longer IDs are used as they are.
                         sku = product.UrunID.ToString().Length == 1 ? "0" + product.UrunID.ToString() : product.UrunID.ToString();
                     }
-                    List<Listing> listings = listingService.GetListing(sku);
+                    var listings = listingService.GetListing(sku);
                     if (listings == null || listings.Count <= 0)
                     {
                         notFound.Add(sku);

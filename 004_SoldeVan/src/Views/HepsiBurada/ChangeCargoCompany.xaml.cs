@@ -51,8 +51,8 @@ namespace SoldeVan.Views.HepsiBurada
             var ayarlar = BL.Statik.GetAyarlar();
             var param = (SiparisListeRequestModel)e.Argument;
 
-            var packageService = new HepsiBuradaPackageService();
-            e.Result = packageService.GetPackages(param.Saat);
+            var packageService = new PackageManager();
+            e.Result = packageService.GetHepsiBuradaPackages(param.Saat);
         }
 
         #endregion

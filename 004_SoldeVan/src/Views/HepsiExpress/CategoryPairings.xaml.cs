@@ -407,7 +407,7 @@ namespace SoldeVan.Views.HepsiExpress
                 // Listings are fetched for every store paired with HepsiExpress, not just the
                 // selected pairings.
                 List<BLMagazaEslestirme> magazaList = DBIslemleri.MagazaEslestirmeSec(new BLMagazaEslestirmeFiltre() { EntegrasyonTipi = EntegrasyonTipi.HepsiExpress });
-                new MagazaIslemleri().GetHBListings(magazaList.Select(x => x.OmniMagazaID).ToList());
+                new BLHepsiExpressAktarim().HepsiExpressPlatformUrunleriGetir(magazaList.Select(x => x.OmniMagazaID).ToList());
             });
             return msg;
         }

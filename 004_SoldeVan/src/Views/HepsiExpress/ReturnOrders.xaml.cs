@@ -29,9 +29,9 @@ namespace SoldeVan.Views.HepsiExpress
 
             _marketplaceTimers = MarketplaceTimers.GetInstense();
             _backgroundWorkers = BackgroundWorkers.GetInstense();
-            // Entry 11 of EntergrasyonList names the return-order transfer type. The start, stop
-            // and this lookup must all use the same index to find one shared record.
-            SeciliPazaryerleri workerList = StaticVariables.Pazaryerleri.Where(x => x.AktarimTip == StaticVariables.EntergrasyonList[11].EntegrasyonAdi).FirstOrDefault();
+            // "Iade" names the return-order transfer type, as MarketplaceTimers looks it up. The
+            // start, stop and this lookup must all use it to find one shared record.
+            SeciliPazaryerleri workerList = StaticVariables.Pazaryerleri.Where(x => x.AktarimTip == "Iade").FirstOrDefault();
             if (workerList != null)
             {
                 if (workerList.Pazaryeri.Count > 0)
@@ -183,7 +183,7 @@ namespace SoldeVan.Views.HepsiExpress
 
             var hbIadeSiparis = new SeciliPazaryerleri()
             {
-                AktarimTip = StaticVariables.EntergrasyonList[11].EntegrasyonAdi,
+                AktarimTip = "Iade",
                 AktarimAktif = true,
                 Pazaryeri = new List<MarketPlace.Model.EntegrasyonTipi>
                 {
@@ -236,7 +236,7 @@ namespace SoldeVan.Views.HepsiExpress
                     // load sees an explicit stop and does not restart.
                     var hbSiparis = new SeciliPazaryerleri()
                     {
-                        AktarimTip = StaticVariables.EntergrasyonList[11].EntegrasyonAdi,
+                        AktarimTip = "Iade",
                         AktarimAktif = false,
                         Pazaryeri =
                     {

@@ -17,7 +17,7 @@ namespace SoldeVan.Views.N11
     /// </summary>
     public partial class Orders : UserControl
     {
-        N11Islem n11 = new N11Islem();
+        SoldeVan.BL.N11 n11 = new SoldeVan.BL.N11();
         public Orders()
         {
             InitializeComponent();
@@ -30,7 +30,7 @@ namespace SoldeVan.Views.N11
         {
             try
             {
-                Result result = n11.GetYeniSiparisler();
+                Result result = n11.GetSiparisListesiFromN11();
                 // An error result or a null model leaves the previous grid contents in place with
                 // no message shown.
                 if (!result.Hatali && result.Model != null)
@@ -115,7 +115,7 @@ namespace SoldeVan.Views.N11
 
                     request.orderItemList = orderItemData.ToArray();
 
-                    OrderItemAcceptResponse response = n11.SiparisOnaylama(request);
+                    OrderItemAcceptResponse response = n11.ItemAcceptFromN11(request);
 
                     // Only the exact status text "success" counts as accepted; anything else shows
                     // the service's error message.

@@ -117,8 +117,8 @@ namespace SoldeVan.Views.Radium
 
         public void SiparisleriAktar(List<MarketPlace.Calderel.CalderelSiparisServis.WebSiparis> Siparisler)
         {
-            SoldeVan.BL.Radium sipariscek = new SoldeVan.BL.Radium();
-            string response = sipariscek.SiparisAktar(Siparisler);
+            A.RadiumEntegrasyon sipariscek = new A.RadiumEntegrasyon();
+            string response = sipariscek.SiparisleriGonder(Siparisler);
             // An empty response counts as success. Any other value is shown as the count of failed
             // transfers.
             if (response != "")
@@ -128,8 +128,8 @@ namespace SoldeVan.Views.Radium
         }
         public void IptalSiparisleriAktar(List<MarketPlace.Calderel.CalderelSiparisServis.WebSiparis> Siparisler)
         {
-            SoldeVan.BL.Radium sipariscek = new SoldeVan.BL.Radium();
-            sipariscek.CheckCancelledOrder(Siparisler);
+            A.RadiumEntegrasyon sipariscek = new A.RadiumEntegrasyon();
+            sipariscek.IadeleriGonder(Siparisler);
         }
         public void BindComboBoxes()
         {

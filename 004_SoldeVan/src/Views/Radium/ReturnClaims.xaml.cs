@@ -278,7 +278,7 @@ namespace SoldeVan.Views.Radium
                         // The result of each call is not checked, so a rejected request shows no
                         // message and the loop goes on to the next row; an exception stops the
                         // remaining rows.
-                        Result result = new GcloudWebApi().RadiumCreateReturnRequest(json);
+                        Result result = new A.RadiumEntegrasyon().IadeGonder(json);
                     }
                 }
                 else

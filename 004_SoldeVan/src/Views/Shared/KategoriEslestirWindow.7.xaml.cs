@@ -371,7 +371,7 @@ namespace SoldeVan.Views.Shared
                         {
                             this.lblKatTanim.Content = CalderelKategoriAdi + " --> " + OmniKategoriAdi + " Oluşturulmuştur";
                             var ask = MessageBox.Show("Eslestirme Kaydı Başarıyla Sağlanmıştır", "Bilgi Mesajı", MessageBoxButton.OK, MessageBoxImage.Information);
-                            cbAotuAttrMap(dr);
+                            BtnOzellikEslestir_TiklanmaOlayi(dr);
                         }
                         else if (opml == MessageBoxResult.Yes)
                         {
@@ -545,7 +545,7 @@ namespace SoldeVan.Views.Shared
                         {
                             var ask = MessageBox.Show("Eslestirme Kaydı Eklendiği bir kategoriye eklenmeye çalışıldı.", "Bilgi Mesajı", MessageBoxButton.OK, MessageBoxImage.Information);
                         }
-                        cbAotuAttrMap(dr);
+                        BtnOzellikEslestir_TiklanmaOlayi(dr);
                     }
 
                 }
@@ -616,7 +616,7 @@ namespace SoldeVan.Views.Shared
                         if (opml == MessageBoxResult.None)
                         {
                             var ask = MessageBox.Show("Eslestirme Kaydı Başarıyla Sağlanmıştır", "Bilgi Mesajı", MessageBoxButton.OK, MessageBoxImage.Information);
-                            cbAotuAttrMap(dr);
+                            BtnOzellikEslestir_TiklanmaOlayi(dr);
                             lblKatTanim.Content = CalderelKategoriAdi + " --> " + OmniKategoriAdi + (!string.IsNullOrEmpty(OmniKategoriAdi) ? " --> " : "") + " Oluşturulmuştur";
                         }
                     }
@@ -669,7 +669,7 @@ namespace SoldeVan.Views.Shared
                     if (opml == MessageBoxResult.None)
                     {
                         var ask = MessageBox.Show("Eslestirme Kaydı Başarıyla Sağlanmıştır", "Bilgi Mesajı", MessageBoxButton.OK, MessageBoxImage.Information);
-                        cbAotuAttrMap(dr);
+                        BtnOzellikEslestir_TiklanmaOlayi(dr);
                         this.lblKatTanim.Content = CalderelKategoriAdi + " --> " + OmniKategoriAdi + (!string.IsNullOrEmpty(OmniKategoriAdi) ? " --> " : "") + " Oluşturulmuştur";
                     }
 

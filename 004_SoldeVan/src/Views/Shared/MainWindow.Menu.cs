@@ -199,6 +199,25 @@ namespace SoldeVan.Views.Shared
         }
 
         /// <summary>
+        /// A short notice of a finished job (code, text and its duration in seconds).
+        /// </summary>
+        public class slayt
+        {
+            public string Code { get; set; }
+            public string Message { get; set; }
+            public int SureSaniye { get; set; }
+        }
+
+        /// <summary>
+        /// Shows the notice's text in the status line; callable from any thread, and ignored while
+        /// the main window does not exist yet.
+        /// </summary>
+        public static void SlaytGoster(slayt bildirim)
+        {
+            main?.SetDurumLabel(bildirim.Message);
+        }
+
+        /// <summary>
         /// Starts listening on the store's queues once the connection exists.
         /// </summary>
         private void TrendyolGoSiparisDinleme()

@@ -149,10 +149,10 @@ namespace SoldeVan.Views.Skroutz
                 return;
             }
 
-            MarketplaceRequest request = new MarketplaceRequest();
+            A.SkroutzSiparisServisi request = new A.SkroutzSiparisServisi();
             // The token is checked online before anything is written. Any status other than 200 OK
             // stops the save, and the server's response body is shown to the user.
-            IRestResponse res = request.TestMarketplaceApi(txtToken.Text.Trim());
+            IRestResponse res = request.GetOrderFulFilment(txtToken.Text.Trim());
             if (res.StatusCode != HttpStatusCode.OK)
             {
                 new PopupWindow("Lütfen Skroutz Tarafından Sağlanan Token Kodunu Doğru Girdiğinizden Emin Olun.", "Hata Detayı : " + res.Content, InfoStatus.Error).ShowDialog();

@@ -629,4 +629,10 @@ namespace SoldeVan.Views.TrendyolGO
 		}
 
 	}
+
+	/// <summary>Extra choices of the product/stock code combos, after the five custom fields (1-5) that FillOzelAlanCombobox adds.</summary>
+	enum XEslestirmeTipi
+	{
+		urunKodu = 6
+	}
 }

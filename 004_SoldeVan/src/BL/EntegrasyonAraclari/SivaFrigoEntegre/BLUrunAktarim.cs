@@ -22,7 +22,7 @@ using SFUrunlerBarkod = A.c158835e6c412c1986d6c2670e59342b4.cb30d7bf1db9f9aaf497
 
 namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
 {
-    partial class BLUrunAktarim : SoldeVan.BL.BLUrunAktarim
+    partial class BLUrunAktarim : A.c158835e6c412c1986d6c2670e59342b4
     {
         /// <summary>
         /// Builds the marketplace payload for every active product matched to this mapping's

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using SoldeVan;
 using SoldeVan.BL;
+using SFOrderModels = A.c158835e6c412c1986d6c2670e59342b4.c05183365dd57905ebe26e16d7409c0a9;
 
 namespace MarketPlace.Omni.Insider
 {
@@ -151,7 +152,7 @@ namespace MarketPlace.Omni.Insider
                             Order.barcode = string.Empty;
                             // Lines priced at zero or below are dropped, and an order left with no
                             // lines is not returned at all.
-                            Order.items = item.lines.Select(c => LineToItem(c, magaza)).Where(x => x.price > 0).ToList();
+                            Order.items = item.lines.Select(c => LineToItem(c, magaza)).Where(x => x.price.amount > 0).ToList();
                             if (Order.items.Count > 0)
                                 ordersList.Add(Order);
                         }

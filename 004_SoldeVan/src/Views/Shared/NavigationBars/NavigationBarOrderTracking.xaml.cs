@@ -41,7 +41,7 @@ namespace SoldeVan.Views.Shared.NavigationBars
             for (int i = 0; i < StaticVariables.activePlatforms.Count; i++)
             {
                 var value = StaticVariables.activePlatforms[i].GetComboboxValue();
-                if (value == PlatformType.Ptt.GetComboboxValue() || value == PlatformType.CalderelCollect.GetComboboxValue())
+                if (value == EntegrasyonTipi.PttAVM.GetComboboxValue() || value == EntegrasyonTipi.Calderel.GetComboboxValue())
                 {
                     menuAccountingReport.Visibility = Visibility.Visible;
                     break;

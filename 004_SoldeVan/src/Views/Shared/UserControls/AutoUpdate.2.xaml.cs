@@ -33,7 +33,7 @@ namespace SoldeVan.Views.Shared.UserControls
             // Settings are loaded first, ahead of the version refresh and the platform loop below.
             gelenAyarlar = Statik.GetAyarlar();
 
-            MarketPlaceUrunVersionGuncelle();
+            MainWindow.main.MarketplaceVersionUpdate();
 
             // The workers and timers are shared instances, so this control attaches to whatever is
             // already running instead of owning them.

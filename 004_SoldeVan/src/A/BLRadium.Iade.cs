@@ -1,0 +1,34 @@
+using System.Linq;
+using MarketPlace.Model;
+
+namespace SoldeVan
+{
+    /// <summary>
+    /// The claim list the Radium return screens send on: the marketplace claims of a date range,
+    /// read through the Trendyol connector's claims call.
+    /// </summary>
+    internal static class HepsiBuradaModelsIade
+    {
+        /// <summary>
+        /// Claims between two Unix-ms dates (0 leaves a date out), optionally of one order number.
+        /// content is null when no claim came back. durum is not sent: the claims call has no
+        /// status filter.
+        /// </summary>
+        public static HepsiBuradaModels.HBIadeTalebi IadeTaleplerinitGetir(this HepsiBuradaModels model, long baslangic, long bitis, string durum, string siparisNo)
+        {
+            var sayfa = new A.cff98145fb9fc6e8d91c9108bb3ceda00().Trendyol_GetReturnOrdersByDate(baslangic, bitis, siparisNo, "");
+            return new HepsiBuradaModels.HBIadeTalebi
+            {
+                content = sayfa.content.Count == 0 ? null : sayfa.content.Select(c => new HepsiBuradaModels.HBIadeTalep
+                {
+                    id = c.id,
+                    orderNumber = c.orderNumber,
+                    customerFirstName = c.customerFirstName,
+                    customerLastName = c.customerLastName,
+                    claimDate = c.claimDate,
+                    orderDate = c.orderDate
+                }).ToList()
+            };
+        }
+    }
+}
