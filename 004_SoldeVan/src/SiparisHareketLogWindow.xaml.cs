@@ -64,26 +64,26 @@ namespace SoldeVan
                     if (log.PlatformTipi == MarketPlace.Model.EntegrasyonTipi.TrendyolGo)
                         Views.Shared.MainWindow.main.TrendyolGoSiparisSiteyeAktar(log.RabbitData);
                     else if (log.PlatformTipi == MarketPlace.Model.EntegrasyonTipi.HepsiExpress)
-                        Views.Shared.MainWindow.main.HepsiExpressOrderCreate(log.RabbitData);
+                        Views.Shared.MainWindow.main.SiparisKuyruklari.HepsiExpressOrderCreate(log.RabbitData);
                 }
                 else if (log.IslemTipi.StartsWith(MarketPlace.Model.IslemTipi.PANEL_SIPARIS_ISLEM_YAPILDI))
                 {
                     if (string.IsNullOrEmpty(log.RabbitData)) continue;
 
                     if (log.PlatformTipi == MarketPlace.Model.EntegrasyonTipi.HepsiExpress)
-                        Views.Shared.MainWindow.main.HepsiexpressCalderelPanelSiparisDurumGuncelle(log.RabbitData);
+                        Views.Shared.MainWindow.main.SiparisKuyruklari.HepsiexpressCalderelPanelSiparisDurumGuncelle(log.RabbitData);
                 }
                 else if (log.IslemTipi.StartsWith(MarketPlace.Model.IslemTipi.SIPARIS_SITEDE_UPDATE_EDILDI)) //siparis site panelde göndermeden sonra update edildi
                 {
                     if (string.IsNullOrEmpty(log.RabbitData)) continue;
 
-                    Views.Shared.MainWindow.main.PazaryeriSiparisDurumGuncelle(log.RabbitData);
+                    Views.Shared.MainWindow.main.SiparisKuyruklari.PazaryeriSiparisDurumGuncelle(log.RabbitData);
                 }
                 else if (log.IslemTipi == MarketPlace.Model.IslemTipi.IADE_REQUEST_ONAYLANDI)
                 {
                     if (string.IsNullOrEmpty(log.RabbitData)) continue;
 
-                    Views.Shared.MainWindow.main.IadeTalepOnayla(log.RabbitData);
+                    Views.Shared.MainWindow.main.SiparisKuyruklari.IadeTalepOnayla(log.RabbitData);
                 }
                 else if (log.IslemTipi == MarketPlace.Model.IslemTipi.SIPARIS_SITEDE_IPTAL_EDILDI)
                 {

@@ -23,15 +23,15 @@ namespace SoldeVan.Tests
         [Fact]
         public void SavedSettingsAreReadBack()
         {
-            BLAyar ayar = new BLAyar
-            {
-                AlanAdi = "magaza.example",
-                KullaniciAdi = "kullanici",
-                Sifre = "gizli'sifre",
-                OtomatikGuncellemeSuresi = 15,
-                N11ApiKey = "n11-anahtar",
-                KomisyonHesaplaTLSonrasi = true
-            };
+            // As the settings pages do: the saved settings, changed and saved again.
+            Statik.Ayarlar = null;
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.AlanAdi = "magaza.example";
+            ayar.KullaniciAdi = "kullanici";
+            ayar.Sifre = "gizli'sifre";
+            ayar.OtomatikGuncellemeSuresi = 15;
+            ayar.N11ApiKey = "n11-anahtar";
+            ayar.KomisyonHesaplaTLSonrasi = true;
 
             DBIslemleri.AyarKaydet(ayar, true);
             Statik.Ayarlar = null;

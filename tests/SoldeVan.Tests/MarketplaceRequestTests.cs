@@ -20,13 +20,16 @@ namespace SoldeVan.Tests
     /// temporary data folder). Each marketplace answers from a listener of the test's own on
     /// 127.0.0.1.
     /// </summary>
-    public class MarketplaceRequestTests
+    public class MarketplaceRequestTests : IDisposable
     {
         static MarketplaceRequestTests()
         {
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanMarketplaceTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
+
+        // Each test sets the settings in memory; the next reader gets the saved ones again.
+        public void Dispose() => Statik.Ayarlar = null;
 
         /// <summary>
         /// Answers each request with the body that answer(method, path) gives, and keeps every
@@ -219,19 +222,46 @@ namespace SoldeVan.Tests
                 Assert.Equal(100d, (double)fiyat["normalPrice"]["price"]);
             }
         }
+
+        [Fact]
+        public async Task FruugoProductStatusAsksForTheProductsOfTheTransferLog()
+        {
+            Statik.Ayarlar = new BLAyar { FRUsername = "u", FRPassword = "p" };
+            int aktarilan = new Random().Next(100000, 900000), stokFiyat = aktarilan + 1;
+            // The product transfer logs its products with the mapping; the stock/price job without one.
+            new BLRaporlama().UrunStokFiyatAktarimLog(new UrunAktarimLogModel { UrunID = 1, UrunKartiID = aktarilan, Platform = "Fruugo", PlatformTip = EntegrasyonTipi.Fruugo, AktarimTip = AktarimTip.Yeni, EslestirmeID = 5, EslestirmeAdi = "E" });
+            new BLRaporlama().UrunStokFiyatAktarimLog(new UrunAktarimLogModel { UrunID = 2, UrunKartiID = stokFiyat, Platform = "Fruugo", PlatformTip = EntegrasyonTipi.Fruugo, AktarimTip = AktarimTip.FiyatStokAktarim });
+
+            using (var dinleyici = new Dinleyici((method, path) => "{\"Products\":{\"" + aktarilan + "\":{\"ProductId\":\"" + aktarilan + "\",\"Status\":\"LIVE\",\"Skus\":{\"SK\":{\"Status\":\"LIVE\"}}}}}"))
+            {
+                var fruugo = new Fruugo();
+                fruugo.ProductRequestAdress = dinleyici.Adres.TrimEnd('/');
+
+                List<Fruugo.FruugoProductStatusRespons> sonuc = await Task.Run(() => fruugo.GetProductStatus());
+
+                var istek = dinleyici.Istekler.Single(i => i.Method == "POST");
+                Assert.Equal("/products/status", istek.Path);
+                var istenen = JObject.Parse(istek.Body)["skus"].Select(s => (string)s["productId"]).ToList();
+                Assert.Contains(aktarilan.ToString(), istenen);
+                Assert.DoesNotContain(stokFiyat.ToString(), istenen);
+                Assert.Equal("LIVE", sonuc.Single().Products[aktarilan.ToString()].Status);
+            }
+        }
     }
     /// <summary>
     /// Modanisa's listing refresh: the product list is read page by page from the address the
     /// class holds (ApiLink, pointed here at a listener of the test's own on 127.0.0.1) with the
     /// saved user's basic authentication, and each variant is stored as a marketplace product.
     /// </summary>
-    public class ModanisaRequestTests
+    public class ModanisaRequestTests : IDisposable
     {
         static ModanisaRequestTests()
         {
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanModanisaTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
+
+        public void Dispose() => Statik.Ayarlar = null;
 
         [Fact]
         public async Task ModanisaProductRefreshReadsListWithBasicAuthAndStoresVariants()

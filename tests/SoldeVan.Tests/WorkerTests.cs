@@ -7,6 +7,7 @@ using System.Reflection;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Model;
+using MarketPlace.Tools;
 using SoldeVan.BL;
 using Xunit;
 
@@ -24,6 +25,21 @@ namespace SoldeVan.Tests
         {
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanWorkerTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            // The marketplaces' SOAP clients take their endpoints from the test assembly's App.config.
+            MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
+        }
+
+        /// <summary>
+        /// Each job reads the settings the program keeps in its database, not an object another
+        /// test left in the settings cache; where another test saved bare settings, each
+        /// marketplace's part is put back empty, as a new installation has it.
+        /// </summary>
+        public WorkerTests()
+        {
+            BLAyar ayar = DBIslemleri.AyarSec();
+            foreach (PropertyInfo p in typeof(BLAyar).GetProperties().Where(p => p.PropertyType.IsClass && p.PropertyType.Name.EndsWith("Ayar") && p.GetValue(ayar) == null))
+                p.SetValue(ayar, Activator.CreateInstance(p.PropertyType));
+            Statik.Ayarlar = ayar;
         }
 
         static BackgroundWorkers Workers => BackgroundWorkers.GetInstense();
@@ -85,18 +101,45 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
-        public void OrderCancelThatFailsIsRetriedNotCountedAsDuplicate()
+        public void OrderFetchByTimerRunsToItsEndRecord()
+        {
+            int bitisOnce = Logs("TSA.surecsonu", false), hataOnce = Logs("TimerWorker_Error", true);
+            StaticVariables.isEnableTimerWorker = true;
+            try
+            {
+                // No marketplace chosen for orders: the run lists and opens nothing, but goes
+                // through every step and records its end.
+                StaticVariables.orderPlatforms = new List<EntegrasyonTipi>();
+                DoWork(Workers.timerWorker, null);
+            }
+            finally
+            {
+                StaticVariables.isEnableTimerWorker = false;
+            }
+
+            Assert.Equal(bitisOnce + 1, Logs("TSA.surecsonu", false));
+            Assert.Equal(hataOnce, Logs("TimerWorker_Error", true));
+        }
+
+        [Fact]
+        public void OrderCancelThatFailedBeforeIsRetriedThenCountedAsDuplicate()
         {
             var paket = new Package { packageNumber = "IPTAL-" + Guid.NewGuid().ToString("N"), omniMame = "Trendyol", omniPlatform = EntegrasyonTipi.Trendyol };
+            var anahtar = new DLAktarilanSiparisler { SiparisNo = paket.packageNumber, IslemTipi = "iptal", PlatformTipi = paket.omniPlatform };
+            // An earlier run whose cancel failed left its record with status 0.
+            DBIslemleri.AktarilanSiparisler.Ekle(new DLAktarilanSiparisler { SiparisNo = paket.packageNumber, IslemTipi = "iptal", PlatformTipi = paket.omniPlatform, IslemTarih = DateTime.Now, AktarimDurum = 0 });
 
-            // The store can't be reached, so the cancel fails and is recorded as failed; the next
-            // run must try it again instead of taking it for an already cancelled order.
+            // No store is set up, so the order isn't found there, which the program takes as
+            // nothing left to cancel: the failed cancel is tried again and its record marked done,
+            // and the next run counts it as a duplicate instead of sending it again.
             var ilk = (string)DoWork(Workers.siparisIptalEtWorker, new List<Package> { paket });
             var ikinci = (string)DoWork(Workers.siparisIptalEtWorker, new List<Package> { paket });
 
-            Assert.Contains("Aktarım Başarısız\t: 1", ilk);
-            Assert.Contains("Aktarım Başarısız\t: 1", ikinci);
-            Assert.Contains("Mükerrerler \t: 0", ikinci);
+            Assert.Contains("Aktarım Başarılı \t: 1", ilk);
+            Assert.Contains("Mükerrerler \t: 0", ilk);
+            Assert.Contains("Mükerrerler \t: 1", ikinci);
+            var kayit = Assert.Single(DBIslemleri.AktarilanSiparisler.Sec(anahtar));
+            Assert.Equal(1, kayit.AktarimDurum);
         }
 
         [Fact]

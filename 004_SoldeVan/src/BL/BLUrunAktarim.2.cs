@@ -361,7 +361,7 @@ namespace SoldeVan.BL
 						barkod = ayar.TYGOPrefix.Trim() + urun.ID.ToString();
 					}
 					break;
-				case (EntegrasyonTipi.Hepsiburada):
+				case EntegrasyonTipi.Hopi:
 					if (ayar.HopiBarkodAktar)
 					{
 						barkod = !string.IsNullOrEmpty(urun.Barkod) ? urun.Barkod.Trim() : string.Empty;

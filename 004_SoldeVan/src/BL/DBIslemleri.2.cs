@@ -319,8 +319,8 @@ namespace SoldeVan.BL
             cmd.Parameters.Add("@FLUrunKodunuBuradanAktar", DbType.Int32).Value = ayar.FLUrunKodunuBuradanAktar;
             cmd.Parameters.Add("@FLKomisyonTipi", DbType.Int32).Value = ayar.FLKomisyonTipi;
             cmd.Parameters.Add("@FLKomisyonDegeri", DbType.String).Value = ayar.FLKomisyonDegeri;
-            cmd.Parameters.Add("@FLFiyatTuru", DbType.Int32).Value = ayar.FLFiyatTuru;
-            cmd.Parameters.Add("@FLIndirimliFiyat", DbType.Int32).Value = ayar.FLIndirimliFiyat;
+            cmd.Parameters.Add("@FLFiyatTuru", DbType.String).Value = ayar.FLFiyatTuru;
+            cmd.Parameters.Add("@FLIndirimliFiyat", DbType.String).Value = ayar.FLIndirimliFiyat;
             cmd.Parameters.Add("@FLStokKodunaBedenEkle", DbType.Int32).Value = ayar.FLStokKodunaBedenEkle;
             cmd.Parameters.Add("@FLMarketPlaceAktif", DbType.Int32).Value = ayar.FLMarketPlaceAktif;
             cmd.Parameters.Add("@FLShipmentAddressId", DbType.Int32).Value = ayar.FLShipmentAddressId;
@@ -340,8 +340,8 @@ namespace SoldeVan.BL
             cmd.Parameters.Add("@AZMWSAuthKey", DbType.String).Value = ayar.AZMWSAuthKey;
             cmd.Parameters.Add("@AZKomisyonTipi", DbType.Int32).Value = ayar.AZKomisyonTipi;
             cmd.Parameters.Add("@AZKomisyonDegeri", DbType.String).Value = ayar.AZKomisyonDegeri;
-            cmd.Parameters.Add("@AZFiyatTuru", DbType.Int32).Value = ayar.AZFiyatTuru;
-            cmd.Parameters.Add("@AZIndirimliFiyat", DbType.Int32).Value = ayar.AZIndirimliFiyat;
+            cmd.Parameters.Add("@AZFiyatTuru", DbType.String).Value = ayar.AZFiyatTuru;
+            cmd.Parameters.Add("@AZIndirimliFiyat", DbType.String).Value = ayar.AZIndirimliFiyat;
             cmd.Parameters.Add("@AZEksiStokAdedi", DbType.Int32).Value = ayar.AZEksiStokAdedi;
             cmd.Parameters.Add("@AZMarketPlaceAktif", DbType.Int32).Value = ayar.AZMarketPlaceAktif;
             cmd.Parameters.Add("@AZMensei", DbType.Int32).Value = ayar.AZMensei;

@@ -1107,8 +1107,8 @@ namespace SoldeVan.BL
                                     string.IsNullOrEmpty(item.customer.organization.identification_number) == false ?
                                     item.customer.organization.identification_number :
                                     item.customer.shipping_address?.phone ?? "";
-                                omni.omniMame = Statik.GetStringValue2(EntegrasyonTipi.DordadorMarketPlace);
-                                omni.omniPlatform = EntegrasyonTipi.DordadorMarketPlace;
+                                omni.omniMame = Statik.GetStringValue2(EntegrasyonTipi.Dordador);
+                                omni.omniPlatform = EntegrasyonTipi.Dordador;
                                 omni.cargoCompany = item.shipping_company;
                                 // Order time is converted to local time.
                                 omni.orderDate = item.created_date.ToLocalTime();

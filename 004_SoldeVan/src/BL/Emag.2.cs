@@ -357,6 +357,7 @@ namespace SoldeVan.BL
                     komisyonkdvsizfiyat = c.EmagProductResult.commission[0].value,
                     komisyonoran = 0,
                     EntegrasyonTipi = platform,
+                    PlatformTipi = platform, PlatformUrunID = c.id.ToString(), PlatformStokKod = c.part_number, PlatformBarkod = c.ean,
                     listPrice = c.sale_price,
                     messages = string.Join(" , ", c.validation_status.Where(v => v.valid == 0).Select(v => v.description).ToList()),
                     taslak = c.EmagProductResult.is_invalid == 1 ? true : false,

@@ -27,8 +27,8 @@ namespace SoldeVan.BL
             {
                 var log = new UrunAktarimLogModel { UrunID = varyasyon.ID, UrunKartiID = varyasyon.UrunKartiID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, AktarimTip = AktarimTip.StokFiyatAktarimi, Platform = "Emag", PlatformTip = Enums.PlatformTipi.Emag, IslemTarih = DateTime.Now, SetID = setId, EksiStokAdet = _ayar.EmagAyar.EksiStokAdedi };
                 var kodlar = new[] { varyasyon.StokKodu, _ayar.EmagAyar.Prefix + varyasyon.ID, varyasyon.Barkod }.Where(k => !string.IsNullOrWhiteSpace(k)).Select(k => k.Trim()).ToList();
-                var platformUrun = platformUrunler.FirstOrDefault(p => p.ProductCode != null && kodlar.Contains(p.ProductCode))
-                    ?? platformUrunler.FirstOrDefault(p => !string.IsNullOrWhiteSpace(varyasyon.Barkod) && p.Barcode == varyasyon.Barkod.Trim());
+                var platformUrun = platformUrunler.FirstOrDefault(p => p.PlatformStokKod != null && kodlar.Contains(p.PlatformStokKod))
+                    ?? platformUrunler.FirstOrDefault(p => !string.IsNullOrWhiteSpace(varyasyon.Barkod) && p.PlatformBarkod == varyasyon.Barkod.Trim());
                 double listeFiyat = 0, indirimliFiyat = 0;
                 if (platformUrun == null)
                     log.HataMesaj = "Emag listing not found";
@@ -45,8 +45,8 @@ namespace SoldeVan.BL
                 log.StokAdet = stok;
                 gonderilecekler.Add(new KeyValuePair<NewProductModel, UrunAktarimLogModel>(new NewProductModel
                 {
-                    id = Helper.ToLong(platformUrun.ProductMainId),
-                    part_number = platformUrun.ProductCode,
+                    id = Helper.ToLong(platformUrun.PlatformUrunID),
+                    part_number = platformUrun.PlatformStokKod,
                     sale_price = indirimliFiyat,
                     min_sale_price = indirimliFiyat,
                     max_sale_price = indirimliFiyat + 0.01,

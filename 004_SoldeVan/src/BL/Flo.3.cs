@@ -121,9 +121,9 @@ namespace SoldeVan.BL
                 var barkod = CreateBarcode(ayarlar, urun);
                 // Matching is by generated barcode first, then by stock code. Products with no
                 // platform match are silently left out of the upload.
-                var flUrun = flUrunler.FirstOrDefault(f => f.PlatformBarkodNo == barkod);
+                var flUrun = flUrunler.FirstOrDefault(f => f.PlatformBarkod == barkod);
                 if (flUrun == null)
-                    flUrun = flUrunler.FirstOrDefault(f => f.StokKodu == urun.StokKodu);
+                    flUrun = flUrunler.FirstOrDefault(f => f.PlatformStokKod == urun.StokKodu);
 
                 if (flUrun != null)
                 {
@@ -233,7 +233,7 @@ namespace SoldeVan.BL
                     });
                     // Only platform rows matched by platform barcode get their stored prices and
                     // stock refreshed. The stock-code fallback used above is not applied here.
-                    var flUrun = flUrunler.FirstOrDefault(x => x.PlatformBarkodNo == inventoryItems[n].barcode);
+                    var flUrun = flUrunler.FirstOrDefault(x => x.PlatformBarkod == inventoryItems[n].barcode);
                     if (flUrun != null)
                     {
                         flUrun.PlatformSatisFiyat = inventoryItems[n].salePrice;

@@ -38,22 +38,22 @@ namespace SoldeVan.BL
 
             DBIslemleri.PlatformUrun.Ekle(urunStokListesi.Select(x => new PlatformUrunModel()
             {
-                EntegrasyonTipi = EntegrasyonTipi.Flo,
+                PlatformTipi = EntegrasyonTipi.Flo,
                 UrunAdi = x.ProductName,
                 UrunKodu = x.ProductCode,
-                Barkodu = x.Barcode,
+                PlatformBarkod = x.Barcode,
 
                 UrunDetayLink = "https://flo.com.tr/r/" + x.ProductID,
 
                 KDV = (decimal)x.VatRate,
 
-                SaticiStokKodu = x.Barcode,
+                PlatformStokKod = x.Barcode,
 
                 Fiyat = (decimal)x.SalePriceDealerVat,
                 IndirimliFiyat = (decimal)x.FullPriceDealerVat,
                 PiyasaFiyati_MsrpPrice = (decimal)x.SalePriceDealerVat,
 
-                Stok = x.ProductStock,
+                PlatformStokAdet = x.ProductStock,
                 Aktif = x.ProductStock > 0 ? true : false,
 
                 InjectionData = x.Colors.SelectMany(c => c.ColorItems).Select(y => new MarketPlace.Calderel.Urun.InjectionData()
@@ -120,7 +120,7 @@ namespace SoldeVan.BL
                 }
             }
 
-            if (reqMethod == "GET")
+            if (reqMethod == "GET" && !string.IsNullOrEmpty(json))
             {
                 using (var streamWriter = new StreamWriter(httpWebRequest.GetRequestStream()))
                 {

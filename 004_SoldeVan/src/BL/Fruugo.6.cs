@@ -183,7 +183,8 @@ namespace SoldeVan.BL
                 entegrasyonTipi = MarketPlace.Model.EntegrasyonTipi.Fruugo
             });
 
-            productList = productList.Where(x => x.MagazaID != null).ToList();
+            // Only the product transfer's entries carry the mapping (EslestirmeID); stock/price entries do not.
+            productList = productList.Where(x => x.EslestirmeID != 0).ToList();
 
             if (productList.Count > 0)
             {

@@ -192,7 +192,7 @@ namespace SoldeVan.BL
                 {
                     if (Settings.Default.HBStokKodunaGoreAktar == 0)
                     {
-                        platformUrun = _platformUrunList.Where(k => k.PlatformBarkodNo.ToLower() == varyasyon.Barkod.ToLower()).FirstOrDefault();
+                        platformUrun = _platformUrunList.Where(k => k.PlatformBarkod.ToLower() == varyasyon.Barkod.ToLower()).FirstOrDefault();
                     }
                     else
                     {

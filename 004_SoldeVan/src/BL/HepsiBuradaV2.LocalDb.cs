@@ -17,11 +17,11 @@ namespace SoldeVan.BL
                 DBIslemleri.PlatformUrun.DeletByPlatformID(EntegrasyonTipi.HepsiBurada, false, false);
                 DBIslemleri.PlatformUrun.Ekle(urunler.Select(u => new PlatformUrunModel
                 {
-                    EntegrasyonTipi = EntegrasyonTipi.HepsiBurada,
+                    PlatformTipi = EntegrasyonTipi.HepsiBurada,
                     PlatformUrunID = u.hbSku,
-                    ProductCode = u.merchantSku,
+                    PlatformStokKod = u.merchantSku,
                     barcode = u.barcode,
-                    Barcode = u.barcode,
+                    PlatformBarkod = u.barcode,
                     urunname = u.productName,
                 }).ToList());
             }

@@ -76,7 +76,7 @@ namespace SoldeVan.BL
         public string hopi_sku { get; set; }
         public int stock { get; set; }
         public double price { get; set; }
-        public double discounted_price { get; set; }
+        public double? discounted_price { get; set; }
     }
   
 

@@ -113,7 +113,7 @@ namespace SoldeVan.BL
                                 // matches regardless of the machine culture; under a Turkish
                                 // culture "i" would become a dotted capital and the code would no
                                 // longer match.
-                                entegrasyon.EntegrasyonKodu = siparis.omniMame.ToUpper(new CultureInfo("en-EN"));
+                                entegrasyon.EntegrasyonKodu = siparis.omniMame.ToUpper(CultureInfo.InvariantCulture);
                                 entegrasyon.TabloAlan = "Siparis";
                                 entegrasyon.AlanDeger = siparis.packageNumber;
                                 entegrasyon.Tanim = "PlatformSiparisID";
@@ -130,7 +130,7 @@ namespace SoldeVan.BL
                                         // earlier number is not created a second time.
                                         if (!string.IsNullOrEmpty(siparis.packageNumberOld))
                                         {
-                                            entegrasyon.EntegrasyonKodu = siparis.omniMame.ToUpper(new CultureInfo("en-EN"));
+                                            entegrasyon.EntegrasyonKodu = siparis.omniMame.ToUpper(CultureInfo.InvariantCulture);
                                             entegrasyon.TabloAlan = "Siparis";
                                             entegrasyon.AlanDeger = siparis.packageNumberOld;
                                             entegrasyon.Tanim = "PlatformSiparisID";
@@ -1199,7 +1199,7 @@ namespace SoldeVan.BL
                                                                                         Tanim = "ParentHepsiburadaId",
                                                                                         Deger = saveResponse.SiparisDetayi.ID.ToString(),
                                                                                         EklemeTarihi = DateTime.Now,
-                                                                                        EntegrasyonKodu = siparis.omniMame.ToUpper(new CultureInfo("en-EN"))
+                                                                                        EntegrasyonKodu = siparis.omniMame.ToUpper(CultureInfo.InvariantCulture)
                                                                                     });
                                                                                     break;
                                                                                 }

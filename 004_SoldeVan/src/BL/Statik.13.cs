@@ -254,11 +254,18 @@ namespace SoldeVan.BL
         {
             try
             {
-                MainWindow.main.UpdateStatuOtoUrunDurum(entegrasyon, mesaj);
+                AnaPencereOtoUrunDurumYaz(entegrasyon, mesaj);
             }
             catch
             {
             }
+        }
+
+        // Kept apart so that a runtime without WPF fails inside SetDurumOtoUrunDurum's try block.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void AnaPencereOtoUrunDurumYaz(EntegrasyonTipi entegrasyon, string mesaj)
+        {
+            MainWindow.main.UpdateStatuOtoUrunDurum(entegrasyon, mesaj);
         }
 
         public static List<MarketPlace.Calderel.Custom.Entegrasyon> EntegrasyonParameters { get; set; }
@@ -393,12 +400,26 @@ namespace SoldeVan.BL
         /// </summary>
         public static void SetProductTransferStatus(ProductStatusReport report)
         {
-            if (AutoUpdate.autoUpdate != null)
+            try
             {
-                AutoUpdate.autoUpdate.SetProductStatus(report);
-                return;
+                if (AutoUpdateDurumYaz(report))
+                    return;
+            }
+            catch (Exception ex) when (ex is BadImageFormatException || ex is System.IO.FileNotFoundException)
+            {
+                // A runtime without WPF can't load the auto-update window: the label path below is used.
             }
             Statik.SetDurumLabel(Statik.GetStringValue2(report.Platform) + " - " + report.DoProccess);
+        }
+
+        // Kept apart so that a runtime without WPF fails inside SetProductTransferStatus's try block.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static bool AutoUpdateDurumYaz(ProductStatusReport report)
+        {
+            if (AutoUpdate.autoUpdate == null)
+                return false;
+            AutoUpdate.autoUpdate.SetProductStatus(report);
+            return true;
         }
 
         public static string varsayilanSiteDili { get; set; }

@@ -1,7 +1,8 @@
 -- The local database's schema, embedded in the program and run by DBIslemleri at each start
 -- (every statement is idempotent). It holds every table and column that the program's queries
 -- read and write, typed as their readers convert them; values default to 0 or '' because the
--- readers convert without DBNull checks.
+-- readers convert without DBNull checks; settings objects that the readers use without a null
+-- check default to '{}'.
 CREATE TABLE IF NOT EXISTS AktarilanSiparisler (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     SiparisNo TEXT DEFAULT '',
@@ -242,8 +243,8 @@ CREATE TABLE IF NOT EXISTS Ayarlar (
     FLUrunKodunuBuradanAktar INT DEFAULT 0,
     FLKomisyonTipi INT DEFAULT 0,
     FLKomisyonDegeri TEXT DEFAULT '',
-    FLFiyatTuru INT DEFAULT 0,
-    FLIndirimliFiyat INT DEFAULT 0,
+    FLFiyatTuru TEXT DEFAULT '',
+    FLIndirimliFiyat TEXT DEFAULT '',
     FLStokKodunaBedenEkle INT DEFAULT 0,
     FLMarketPlaceAktif INT DEFAULT 0,
     FLShipmentAddressId INT DEFAULT 0,
@@ -259,8 +260,8 @@ CREATE TABLE IF NOT EXISTS Ayarlar (
     AZMWSAuthKey TEXT DEFAULT '',
     AZKomisyonTipi INT DEFAULT 0,
     AZKomisyonDegeri TEXT DEFAULT '',
-    AZFiyatTuru INT DEFAULT 0,
-    AZIndirimliFiyat INT DEFAULT 0,
+    AZFiyatTuru TEXT DEFAULT '',
+    AZIndirimliFiyat TEXT DEFAULT '',
     AZEksiStokAdedi INT DEFAULT 0,
     AZMarketPlaceAktif INT DEFAULT 0,
     AZMensei INT DEFAULT 0,
@@ -494,18 +495,18 @@ CREATE TABLE IF NOT EXISTS Ayarlar (
     FRSiparisDurumlari TEXT DEFAULT '',
     DordadorAyar TEXT DEFAULT '',
     SkroutzAyar TEXT DEFAULT '',
-    EtsyAyar TEXT DEFAULT '',
-    BoynerAyar TEXT DEFAULT '',
-    AmazonDEAyar TEXT DEFAULT '',
-    PttAVMAyar TEXT DEFAULT '',
-    EmagAyar TEXT DEFAULT '',
-    LcwAyar TEXT DEFAULT '',
-    DalrolorAyar TEXT DEFAULT '',
+    EtsyAyar TEXT DEFAULT '{}',
+    BoynerAyar TEXT DEFAULT '{}',
+    AmazonDEAyar TEXT DEFAULT '{}',
+    PttAVMAyar TEXT DEFAULT '{}',
+    EmagAyar TEXT DEFAULT '{}',
+    LcwAyar TEXT DEFAULT '{}',
+    DalrolorAyar TEXT DEFAULT '{}',
     BuyBoxAyar TEXT DEFAULT '',
-    TrendyolIhracatMerkeziAyar TEXT DEFAULT '',
+    TrendyolIhracatMerkeziAyar TEXT DEFAULT '{}',
     UrunKampanyaAyar TEXT DEFAULT '',
     SmsGonderilsin BOOLEAN DEFAULT 0,
-    IdefixAyar TEXT DEFAULT '',
+    IdefixAyar TEXT DEFAULT '{}',
     UrunAktiflikSitedenAl BOOLEAN DEFAULT 0,
     SonGuncellemeTarihi DATETIME,
     BaslangicTarihi DATETIME,
@@ -1202,6 +1203,7 @@ CREATE TABLE IF NOT EXISTS SiparisDurum (
     CalderelSiparisId INT DEFAULT 0,
     TeslimEdildi INT DEFAULT 0,
     EntegrasyonKaydedildi INT DEFAULT 0,
+    IptalEdildi INT DEFAULT 0,
     SonGuncelleme DATETIME,
     Id INTEGER PRIMARY KEY AUTOINCREMENT,
     PlatformDurum TEXT DEFAULT '',
@@ -1385,7 +1387,10 @@ CREATE TABLE IF NOT EXISTS YB_ModanisaMarkalar (
 );
 -- Rows that the program only ever updates.
 -- The settings row has no Platform; the per-platform rows of Ayarlar carry only dates.
-INSERT INTO Ayarlar (Durum) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM Ayarlar WHERE Platform IS NULL);
+-- The marketplace settings that AyarSec gives no empty instance of start as empty JSON, since
+-- the clients and the start-up checks read them unguarded.
+INSERT INTO Ayarlar (Durum, EtsyAyar, BoynerAyar, LcwAyar, IdefixAyar, AmazonDEAyar, PttAVMAyar, EmagAyar, DalrolorAyar, BuyBoxAyar, TrendyolIhracatMerkeziAyar, UrunKampanyaAyar)
+SELECT '', '{}', '{}', '{}', '{}', '{}', '{}', '{}', '{}', '[]', '{}', '{}' WHERE NOT EXISTS (SELECT 1 FROM Ayarlar WHERE Platform IS NULL);
 -- AyarKaydet writes Ayarlar and AyarSec reads BLAyar: the settings row under that name.
 CREATE VIEW IF NOT EXISTS BLAyar AS SELECT rowid AS BLAyarID, * FROM Ayarlar WHERE Platform IS NULL;
 -- One settings-state row per EntegrasyonTipi value.

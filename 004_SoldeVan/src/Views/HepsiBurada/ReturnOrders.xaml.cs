@@ -31,7 +31,7 @@ namespace SoldeVan.Views.HepsiBurada
             // Automatic pulling resumes on load only when the saved entry exists, names at least
             // one marketplace and is marked active. If any of the three is missing, the timer
             // stays stopped until Başlat is clicked.
-            var hepaz = StaticVariables.Pazaryerleri.Where(x => x.AktarimTip == "İade Siparisler").FirstOrDefault();
+            var hepaz = StaticVariables.Pazaryerleri.Where(x => x.AktarimTip == "Iade").FirstOrDefault();
             if (hepaz != null)
                 if (hepaz.Pazaryeri.Count > 0)
                     if (hepaz.AktarimAktif)
@@ -180,11 +180,11 @@ namespace SoldeVan.Views.HepsiBurada
             marketplaceTimer.timerHBIadeSiparisAktar.Start();
 
             var secPazaryeri = new SeciliPazaryerleri();
-            secPazaryeri.AktarimTip = "İade Siparisler";
+            secPazaryeri.AktarimTip = "Iade";
             secPazaryeri.AktarimAktif = true;
             secPazaryeri.Pazaryeri = new List<EntegrasyonTipi>();
             secPazaryeri.Pazaryeri.Add(EntegrasyonTipi.HepsiBurada);
-            // The entry keyed by "İade Siparisler" is replaced rather than appended, so the saved
+            // The entry keyed by "Iade" is replaced rather than appended, so the saved
             // list holds at most one entry per transfer type, and the constructor's lookup finds
             // this one.
             if (StaticVariables.Pazaryerleri.FindIndex(x => x.AktarimTip == secPazaryeri.AktarimTip) > -1)
@@ -219,7 +219,7 @@ namespace SoldeVan.Views.HepsiBurada
                     btnOtoIadeBaslat.IsEnabled = true;
                     marketplaceTimer.timerHBIadeSiparisAktar.Stop();
                     var secPazaryeri = new SeciliPazaryerleri();
-                    secPazaryeri.AktarimTip = "İade Siparisler";
+                    secPazaryeri.AktarimTip = "Iade";
                     secPazaryeri.AktarimAktif = false;
                     // Pazaryeri is never assigned here, so this Add depends on SeciliPazaryerleri
                     // creating the list itself; the start path assigns a new list before adding.

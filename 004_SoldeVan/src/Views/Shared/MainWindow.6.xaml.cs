@@ -196,51 +196,6 @@ namespace SoldeVan.Views.Shared
         }
 
 
-        /// <summary>
-        /// EventingBasicConsumer raises Received on the client's dispatch thread, not the WPF UI
-        /// thread.
-        /// </summary>
-        private void ConsumerWmsIade_Received(object sender, BasicDeliverEventArgs e)
-        {
-            var body = e.Body.ToArray();
-            var message = Encoding.UTF8.GetString(body);
-            IadeTalepOnayla(message);
-            // The ack runs only after IadeTalepOnayla returns. If it throws, this delivery stays
-            // unacknowledged on the channel. Multiple = true also acknowledges every earlier
-            // unacknowledged delivery on this channel.
-            WmsIadeIslem.BasicAck(e.DeliveryTag, true);
-        }
-        public void IadeTalepOnayla(string message)
-        {
-            // The payload's Model is cast directly to ReturnOrderModel. Only a source of
-            // "trendyol", in any letter case, is processed. Any other source does nothing here but
-            // is still acknowledged by the caller.
-            ReturnOrderModel model = (ReturnOrderModel)JsonConvert.DeserializeObject<RabbitResultModel>(message).Model;
-
-            if (model.OrderSource.ToLower() == "trendyol")
-            {
-                var bl = new BL.TrendyolGOV2();
-                Result rslt = bl.IadeTalepOnayla(model);
-                // There is at most one "IADE" record per order number and integration type. A
-                // repeated message updates that record instead of inserting a new one.
-                var hdlrData = DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler() { PlatformTipi = EntegrasyonTipi.TrendyolGO, SiparisNo = model.OrderNo, IslemTipi = "IADE" }).FirstOrDefault();
-                if (hdlrData == null)
-                {
-                    // AktarimDurum is 0 when the platform call reported an error and 1 otherwise.
-                    // The raw message is kept for replay.
-                    DBIslemleri.AktarilanSiparisler.Ekle(new DLAktarilanSiparisler() { IslemTipi = "IADE", SiparisNo = model.OrderNo, CalderelSiparisID = 0, PaketNo = "", PlatformRequest = "", PlatformResponse = "", PlatformTipi = EntegrasyonTipi.TrendyolGO, RabbitData = message, Aciklama = rslt.Mesaj, AktarimDurum = rslt.Hatali ? 0 : 1, IslemTarih = DateTime.Now, PlatformTanim = Statik.GetStringValue2(EntegrasyonTipi.TrendyolGO) });
-                }
-                else
-                {
-                    hdlrData.RabbitData = message;
-                    hdlrData.Aciklama = rslt.Mesaj;
-                    hdlrData.AktarimDurum = rslt.Hatali ? 0 : 1;
-                    hdlrData.IslemTarih = DateTime.Now;
-                    DBIslemleri.AktarilanSiparisler.Guncelle(hdlrData);
-                }
-            }
-        }
-
         #region RabbitMQ
         /// <summary>
         /// Replays the stored queue payload of a recorded order through the create handler.
@@ -248,53 +203,9 @@ namespace SoldeVan.Views.Shared
         private void HepsiExpressSiparisTest()
         {
             var data = DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler() { SiparisNo = "12345", IslemTipi = "Siparis", PlatformTipi = EntegrasyonTipi.HepsiExpress });
-            var resp = HepsiExpressOrderCreate(data.FirstOrDefault().RabbitData);
+            var resp = SiparisKuyruklari.HepsiExpressOrderCreate(data.FirstOrDefault().RabbitData);
         }
 
-
-        private void StartRabbitMQConsumers()
-        {
-            var exchangeKey = Statik.AlanAdi.Replace("http://", "") + "_HepsiCreateOrder";
-            var exchangeKey2 = Statik.AlanAdi.Replace("http://", "") + "_HepsiStatus";
-            var exchangeKey3 = Statik.AlanAdi.Replace("http://", "") + "_WmsDeliver";
-            var exchangeKey4 = Statik.AlanAdi.Replace("http://", "") + "_WmsReturn";
-
-            // Each queue gets its own channel, so a handler must ack through the channel field
-            // that matches its consumer.
-            this.HepsiExpressSiparisOlustur = this.Connection.CreateModel();
-            // Durable, non-exclusive and not auto-deleted. Redeclaring an existing queue with
-            // different settings makes the broker close the channel.
-            var qg1 = this.HepsiExpressSiparisOlustur.QueueDeclare(exchangeKey, durable: true, false, false, null);
-
-            var consumer = new EventingBasicConsumer(HepsiExpressSiparisOlustur);
-            consumer.Received += this.ConsumerHepsiexpressSiparisOlustur_Received;
-            // AutoAck is false here and in the three consumers below, so a message leaves the
-            // queue only when its handler calls BasicAck on the same channel. Delivery tags are
-            // scoped to their channel.
-            var consumerTag = this.HepsiExpressSiparisOlustur.BasicConsume(exchangeKey, false, consumer);
-
-
-            this.HepsiExpressSiparisDurum = this.Connection.CreateModel();
-            var qg = this.HepsiExpressSiparisDurum.QueueDeclare(exchangeKey2, durable: true, false, false, null);
-
-            var consumer1 = new EventingBasicConsumer(HepsiExpressSiparisDurum);
-            consumer1.Received += this.ConsumerHepsiexpressSiparisDurum_Received;
-            var consumerTag1 = this.HepsiExpressSiparisDurum.BasicConsume(exchangeKey2, false, consumer1);
-
-
-
-            this.WmsSiparisDurum = this.Connection.CreateModel();
-            var qg2 = this.WmsSiparisDurum.QueueDeclare(exchangeKey3, durable: true, false, false, null);
-            var consumer2 = new EventingBasicConsumer(WmsSiparisDurum);
-            consumer2.Received += this.ConsumerWmsSiparisDurum_Received;
-            var consumerTag2 = this.WmsSiparisDurum.BasicConsume(exchangeKey3, false, consumer2);
-
-            this.WmsIadeIslem = this.Connection.CreateModel();
-            var qg3 = this.WmsIadeIslem.QueueDeclare(exchangeKey4, durable: true, false, false, null);
-            var consumer3 = new EventingBasicConsumer(WmsIadeIslem);
-            consumer3.Received += this.ConsumerWmsIade_Received;
-            var consumerTag3 = this.WmsIadeIslem.BasicConsume(exchangeKey4, false, consumer3);
-        }
 
         #endregion
 

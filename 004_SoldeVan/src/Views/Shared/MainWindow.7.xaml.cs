@@ -217,20 +217,5 @@ namespace SoldeVan.Views.Shared
 				}
 			}
 		}
-		/// <summary>
-		/// Handles one delivery from the order status queue; the body is read as UTF-8 text.
-		/// </summary>
-		private void ConsumerWmsSiparisDurum_Received(object sender, BasicDeliverEventArgs e)
-		{
-			var body = e.Body.ToArray();
-			var message = Encoding.UTF8.GetString(body);
-
-			PazaryeriSiparisDurumGuncelle(message);
-			// The ack comes after processing, so an exception thrown above leaves the message
-			// unacknowledged. With multiple set to true, this also acknowledges every earlier
-			// unacknowledged delivery on this channel.
-			WmsSiparisDurum.BasicAck(e.DeliveryTag, true);
-		}
-
 	}
 }

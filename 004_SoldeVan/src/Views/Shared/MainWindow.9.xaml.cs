@@ -77,33 +77,6 @@ namespace SoldeVan.Views.Shared
             {
             }
         }
-        public void BindRabbitAyar(BLRabbitAyar bLRabbitAyar)
-        {
-            connectionFactory = new ConnectionFactory();
-            connectionFactory = new ConnectionFactory
-            {
-                HostName = bLRabbitAyar.HostName,
-                UserName = bLRabbitAyar.UserName,
-                Password = bLRabbitAyar.Password,
-                VirtualHost = bLRabbitAyar.VirtualHost
-            };
-            var version = Statik.UygulamaVersion;
-            // The connection name combines the store domain prefix, the app version when known,
-            // and the machine name, e.g. "CalderelShop_1.2.3_PC01".
-            var connectionName = @"Calderel" + Statik.AlanAdi.Replace(".marketplace-panel.example", "");
-            if (version != null)
-            {
-                connectionName = connectionName + "_" + version.ToString();
-            }
-            connectionName = connectionName + "_" + Environment.MachineName;
-            // Saving the settings again replaces the connection: the old one's consumers would
-            // otherwise ack on the new channels.
-            Connection?.Close();
-            Connection = connectionFactory.CreateConnection(connectionName);
-            // Listening starts only after Connection is assigned, since the listener depends on
-            // it.
-            TrendyolGoSiparisDinleme();
-        }
         private void txtMessage_Loaded(object sender, RoutedEventArgs e)
         {
         }

@@ -217,12 +217,5 @@ namespace SoldeVan.Views.Shared
             main?.SetDurumLabel(bildirim.Message);
         }
 
-        /// <summary>
-        /// Starts listening on the store's queues once the connection exists.
-        /// </summary>
-        private void TrendyolGoSiparisDinleme()
-        {
-            StartRabbitMQConsumers();
-        }
     }
 }

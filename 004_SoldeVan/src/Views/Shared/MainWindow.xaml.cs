@@ -31,12 +31,7 @@ namespace SoldeVan.Views.Shared
         internal static MainWindow main;
         private EntegrasyonTipi lastEntegrasyon;
         private BLAyar Ayarlar;
-        protected IModel HepsiExpressSiparisOlustur;
-        protected IModel HepsiExpressSiparisDurum;
-        protected IModel WmsSiparisDurum;
-        protected IModel WmsIadeIslem;
-        private ConnectionFactory connectionFactory;
-        protected IConnection Connection;
+        public readonly SiparisKuyrukDinleyici SiparisKuyruklari = new SiparisKuyrukDinleyici();
         private Thread rabbitThread;
         private bool calisiyor;
         private DispatcherTimer timerVersionControl = new DispatcherTimer();
@@ -145,7 +140,7 @@ namespace SoldeVan.Views.Shared
             if (Ayarlar.RabbitAyar != null && !string.IsNullOrEmpty(Ayarlar.RabbitAyar.HostName) &&
                 !string.IsNullOrEmpty(Ayarlar.RabbitAyar.UserName) && !string.IsNullOrEmpty(Ayarlar.RabbitAyar.Password) &&
                  !string.IsNullOrEmpty(Ayarlar.RabbitAyar.VirtualHost))
-                BindRabbitAyar(Ayarlar.RabbitAyar);
+                SiparisKuyruklari.BindRabbitAyar(Ayarlar.RabbitAyar);
             NotificationKontrol();
 
         }

@@ -404,7 +404,7 @@ namespace SoldeVan.Views.Shared
             DBIslemleri.AyarKaydet(ayar, false);
 
             // The new credentials are passed to the main window right after they are stored.
-            MainWindow.main.BindRabbitAyar(ayar.RabbitAyar);
+            MainWindow.main.SiparisKuyruklari.BindRabbitAyar(ayar.RabbitAyar);
 
             //UYARI MESAJI
             PopupWindow popUpWindow = new PopupWindow("Bilgi", "Ana güncellemeniz başarı ile kaydedildi.", MarketPlace.Model.InfoStatus.Success);

@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using MarketPlace.Calderel.Urun;
+using MarketPlace.Model;
+using Newtonsoft.Json.Linq;
+using SoldeVan.BL;
+using Xunit;
+
+namespace SoldeVan.Tests
+{
+    /// <summary>
+    /// eMAG's stock and price run as the program makes it: the offers are read into the local
+    /// database (product_offer/read), read back from it, and each store variant matched there is
+    /// sent as an offer (product_offer/save) to a listener of the test's own on 127.0.0.1.
+    /// </summary>
+    public class EmagRequestTests
+    {
+        static EmagRequestTests()
+        {
+            // Before DBIslemleri is first used, so its database is created in this folder.
+            Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanEmagTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        }
+
+        [Fact]
+        public async Task EmagStockPriceUpdateSendsStoredOfferWithStockAndCommissionedPrices()
+        {
+            Statik.Ayarlar = new BLAyar
+            {
+                EmagAyar = new EmagAyar
+                {
+                    UserName = "u",
+                    Password = "p",
+                    SatisFiyatTuru = "Fiyat1",
+                    IndirimliFiyatTur = "IndirimliFiyat",
+                    KomisyonTipi = (int)KomisyonTip.Yuzde,
+                    KomisyonDegeri = "10",
+                    EksiStokAdedi = 2
+                }
+            };
+            string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var istekler = new List<(string Yol, string Govde)>();
+            var tcp = new TcpListener(IPAddress.Loopback, 0);
+            tcp.Start();
+            string adres = $"http://127.0.0.1:{((IPEndPoint)tcp.LocalEndpoint).Port}/";
+            tcp.Stop();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(adres);
+                listener.Start();
+                _ = Task.Run(async () =>
+                {
+                    while (true)
+                    {
+                        var ctx = await listener.GetContextAsync();
+                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                        istekler.Add((ctx.Request.Url.AbsolutePath, govde));
+                        bool kaydet = ctx.Request.Url.AbsolutePath.EndsWith("/product_offer/save");
+                        string cevap = kaydet ? "{\"isError\":false,\"messages\":[]}"
+                            : (int)JObject.Parse(govde)["currentPage"] == 1
+                                ? "{\"results\":[{\"id\":501,\"name\":\"n\",\"part_number\":\"SK-7\",\"ean\":[\"" + barkod + "\"],\"sale_price\":50,\"vat\":20,\"stock\":[{\"warehouse_id\":1,\"value\":1}],\"commission\":[{\"value\":5}]}]}"
+                                : "{\"results\":[]}";
+                        byte[] b = Encoding.UTF8.GetBytes(cevap);
+                        ctx.Response.ContentType = "application/json";
+                        ctx.Response.OutputStream.Write(b, 0, b.Length);
+                        ctx.Response.Close();
+                    }
+                });
+
+                var emag = new Emag { RequestAdress = adres + "api-3" };
+                List<UrunAktarimLogModel> log = await Task.Run(() =>
+                {
+                    emag.LocalDbUrunGuncelle();
+                    var kayitli = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Emag });
+                    var urun = new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, IndirimliFiyati = 80, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimi = "TL", UrunBarkodlar = new List<UrunBarkod>() };
+                    return emag.StokFiyatGuncelle(new List<Varyasyon> { urun }, kayitli, new List<ParaBirimi> { new ParaBirimi { Tanim = "TL", DovizKodu = "TL", Kur = 1 } });
+                });
+
+                var gonderilen = istekler.Single(i => i.Yol == "/api-3/product_offer/save");
+                var teklif = (JObject)JArray.Parse(gonderilen.Govde).Single();
+                // The offer stored from the marketplace's list: its id and part number.
+                Assert.Equal(501L, (long)teklif["id"]);
+                Assert.Equal("SK-7", (string)teklif["part_number"]);
+                // Stock 7 less the reserve of 2; with the 10 percent commission the discounted 80
+                // becomes the sale price 88 and the price 100 the recommended price 110.
+                Assert.Equal(5, (int)teklif["stock"].Single()["value"]);
+                Assert.Equal(88d, (double)teklif["sale_price"]);
+                Assert.Equal(110d, (double)teklif["recommended_price"]);
+                Assert.True(log.Single().Basarili);
+            }
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using MarketPlace.Calderel.Urun;
+using MarketPlace.Model;
+using Newtonsoft.Json.Linq;
+using SoldeVan.BL;
+using Xunit;
+
+namespace SoldeVan.Tests
+{
+    /// <summary>
+    /// Idefix's price and stock update, built from a store product and the Idefix product kept in
+    /// the local database. Idefix's address is fixed in the class, so requests to it are handed by
+    /// WebRequest.RegisterPrefix to a listener of the test's own on 127.0.0.1.
+    /// </summary>
+    public class IdefixRequestTests
+    {
+        static IdefixRequestTests()
+        {
+            // Before DBIslemleri is first used, so its database is created in this folder.
+            Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanIdefixTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            WebRequest.RegisterPrefix("https://entegrasyon.idefix.com/", new Yonlendirici());
+        }
+
+        /// <summary>Sends each request for Idefix's address to the listener's address instead.</summary>
+        sealed class Yonlendirici : IWebRequestCreate
+        {
+            public static string Hedef;
+            public WebRequest Create(Uri uri) => WebRequest.Create(Hedef + uri.PathAndQuery.TrimStart('/'));
+        }
+
+        [Fact]
+        public async Task IdefixPriceStockUpdateSendsBarcodeStockAndCommissionedPrices()
+        {
+            Statik.Ayarlar = null;
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.IdefixAyar = new IdefixAyar
+            {
+                SatıcıID = "55",
+                ApiKey = "k",
+                SecretKey = "s",
+                SatisFiyatTuru = "Fiyat1",
+                IndirimliFiyatTur = "IndirimliFiyat",
+                KomisyonTipi = (int)KomisyonTip.Yuzde,
+                KomisyonDegeri = "10",
+                EksiStokAdedi = 2
+            };
+            DBIslemleri.AyarKaydet(ayar, true);
+
+            string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel>
+            {
+                new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Idefix, PlatformUrunID = barkod, PlatformBarkod = barkod, PlatformStokAdet = 1, PlatformSatisFiyat = 1, PlatformListeFiyat = 1 }
+            });
+            var filtre = new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Idefix };
+            List<PlatformUrunModel> kayitli = DBIslemleri.PlatformUrun.Sec(filtre);
+            var urun = new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, IndirimliFiyati = 80, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimiID = 1, UrunBarkodlar = new List<UrunBarkod>() };
+            var doviz = new List<ParaBirimi> { new ParaBirimi { ID = 1, Tanim = "TRY", Kur = 1 } };
+
+            var istekler = new List<(string Method, string Yol, string Yetki, string Govde)>();
+            var tcp = new TcpListener(IPAddress.Loopback, 0);
+            tcp.Start();
+            string adres = $"http://127.0.0.1:{((IPEndPoint)tcp.LocalEndpoint).Port}/";
+            tcp.Stop();
+            List<UrunAktarimLogModel> log;
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(adres);
+                listener.Start();
+                var sunucu = Task.Run(async () =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext ctx;
+                        try { ctx = await listener.GetContextAsync(); } catch { return; }
+                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                        lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, ctx.Request.Headers["Authorization"], govde));
+                        string cevap = ctx.Request.HttpMethod == "POST"
+                            ? "{\"batchId\":\"b-1\"}"
+                            : "{\"batchRequestId\":\"b-1\",\"items\":[{\"barcode\":\"" + barkod + "\",\"status\":\"SUCCESS\"}]}";
+                        byte[] bytes = Encoding.UTF8.GetBytes(cevap);
+                        ctx.Response.ContentType = "application/json";
+                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        ctx.Response.Close();
+                    }
+                });
+                Yonlendirici.Hedef = adres;
+
+                log = await Task.Run(() => new Idefix().StokFiyatGuncelle(new List<Varyasyon> { urun }, kayitli, doviz));
+            }
+
+            var gonderilen = istekler.Single(i => i.Method == "POST");
+            Assert.Equal("/integration/seller/55/products/price-and-stock", gonderilen.Yol);
+            Assert.Equal(Convert.ToBase64String(Encoding.UTF8.GetBytes("k:s")), gonderilen.Yetki);
+            var item = (JObject)JObject.Parse(gonderilen.Govde)["items"].Single();
+            Assert.Equal(barkod, (string)item["barcode"]);
+            // Stock 7 less the reserve of 2; with the 10 percent commission the discounted 80
+            // becomes the price 88 and the price 100 the compare price 110.
+            Assert.Equal(5, (int)item["inventoryQuantity"]);
+            Assert.Equal(88d, (double)item["price"]);
+            Assert.Equal(110d, (double)item["comparePrice"]);
+            // The batch's outcome is read back by its id.
+            Assert.Contains(istekler, i => i.Method == "GET" && i.Yol == "/integration/seller/55/price-and-stock/b-1");
+            Assert.True(log.Single().Basarili);
+
+            // The values sent are kept on the stored Idefix product.
+            var sonra = DBIslemleri.PlatformUrun.Sec(filtre).Single(p => p.PlatformUrunID == barkod);
+            Assert.Equal(5, sonra.PlatformStokAdet);
+            Assert.Equal(88d, sonra.PlatformSatisFiyat);
+        }
+    }
+}
