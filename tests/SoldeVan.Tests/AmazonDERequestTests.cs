@@ -22,6 +22,8 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanAmazonDETests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
 
+        public AmazonDERequestTests() => TestAyarlari.Sifirla();
+
         [Fact]
         public async Task AmazonDEFeedsUseGermanSettingsSkuFormAndEuro()
         {

@@ -21,6 +21,8 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanAmazonExemptionTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
 
+        public AmazonExemptionTests() => TestAyarlari.Sifirla();
+
         [Fact]
         public void SavedExemptionsAreReadByTheAmazonHelper()
         {

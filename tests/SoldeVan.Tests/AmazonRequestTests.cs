@@ -26,6 +26,8 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanAmazonTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
 
+        public AmazonRequestTests() => TestAyarlari.Sifirla();
+
         /// <summary>The feeds written to the day's Amazon log in the given data folder, by message type.</summary>
         internal static Dictionary<string, XElement> LoggedFeeds(string klasor)
         {

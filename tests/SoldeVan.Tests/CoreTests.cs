@@ -20,6 +20,8 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanCoreTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
 
+        public CoreTests() => TestAyarlari.Sifirla();
+
         [Fact]
         public void SavedSettingsAreReadBack()
         {

@@ -28,6 +28,8 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanDordadorTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
 
+        public DordadorRequestTests() => TestAyarlari.Sifirla();
+
         [Fact]
         public async Task DordadorStockPriceSendsOfferWithSkuStockAndCommissionedPrices()
         {

@@ -27,6 +27,8 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanEmagTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
 
+        public EmagRequestTests() => TestAyarlari.Sifirla();
+
         [Fact]
         public async Task EmagStockPriceUpdateSendsStoredOfferWithStockAndCommissionedPrices()
         {

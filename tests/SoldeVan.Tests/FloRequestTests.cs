@@ -30,6 +30,8 @@ namespace SoldeVan.Tests
             MonoWcfContracts.Register(typeof(Flo).Assembly);
         }
 
+        public FloRequestTests() => TestAyarlari.Sifirla();
+
         /// <summary>Sends each request for Flo's address to the listener's address instead.</summary>
         sealed class Yonlendirici : IWebRequestCreate
         {

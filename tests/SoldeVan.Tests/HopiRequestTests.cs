@@ -28,6 +28,8 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanHopiTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
 
+        public HopiRequestTests() => TestAyarlari.Sifirla();
+
         [Fact]
         public async Task HopiStockPriceSendsHopiSkuStockAndCommissionedPrices()
         {

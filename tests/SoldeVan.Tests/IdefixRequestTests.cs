@@ -28,6 +28,8 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://entegrasyon.idefix.com/", new Yonlendirici());
         }
 
+        public IdefixRequestTests() => TestAyarlari.Sifirla();
+
         /// <summary>Sends each request for Idefix's address to the listener's address instead.</summary>
         sealed class Yonlendirici : IWebRequestCreate
         {

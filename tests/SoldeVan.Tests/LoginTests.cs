@@ -20,6 +20,8 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanLoginTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
 
+        public LoginTests() => TestAyarlari.Sifirla();
+
         [Fact]
         public void SignInLicensesNoMarketplace()
         {

@@ -28,6 +28,8 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanMarketplaceTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
 
+        public MarketplaceRequestTests() => TestAyarlari.Sifirla();
+
         // Each test sets the settings in memory; the next reader gets the saved ones again.
         public void Dispose() => Statik.Ayarlar = null;
 
@@ -260,6 +262,8 @@ namespace SoldeVan.Tests
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanModanisaTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
+
+        public ModanisaRequestTests() => TestAyarlari.Sifirla();
 
         public void Dispose() => Statik.Ayarlar = null;
 

@@ -24,6 +24,8 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanMenuPageTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
 
+        public MenuPageTests() => TestAyarlari.Sifirla();
+
         /// <summary>A local HTTP server answering each request with the next canned reply.</summary>
         private sealed class YerelSunucu : IDisposable
         {

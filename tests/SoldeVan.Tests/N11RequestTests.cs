@@ -26,10 +26,12 @@ namespace SoldeVan.Tests
         {
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanN11Tests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            WebRequest.RegisterPrefix("https://api.n11.com/", new Yonlendirici());
+            WebRequest.RegisterPrefix("https://127.0.0.1/ws/", new Yonlendirici());
             WebRequest.RegisterPrefix("https://magaza.test/", new Yonlendirici());
             MonoWcfContracts.Register(typeof(Statik).Assembly);
         }
+
+        public N11RequestTests() => TestAyarlari.Sifirla();
 
         /// <summary>Sends each request for N11's or the store's address to the listener's address instead.</summary>
         sealed class Yonlendirici : IWebRequestCreate

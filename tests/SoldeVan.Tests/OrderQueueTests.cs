@@ -25,6 +25,8 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanOrderQueueTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
 
+        public OrderQueueTests() => TestAyarlari.Sifirla();
+
         [Fact]
         public async Task OrderPublishedOnTheCreateOrderQueueIsTransferredAndRecorded()
         {

@@ -34,6 +34,8 @@ namespace SoldeVan.Tests
             MonoWcfContracts.Register(typeof(SiparisServisClient).Assembly);
         }
 
+        public OrderTransferTests() => TestAyarlari.Sifirla();
+
         // A self-signed certificate for CN=127.0.0.1, made for this test only: the store's
         // services are always addressed over https.
         const string SertifikaPfx =

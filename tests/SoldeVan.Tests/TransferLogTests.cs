@@ -20,6 +20,8 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanTransferLogTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
 
+        public TransferLogTests() => TestAyarlari.Sifirla();
+
         [Fact]
         public void ARunsReportedResultsAreListedForThatRun()
         {

@@ -27,6 +27,8 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanVodafoneTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         }
 
+        public VodafoneRequestTests() => TestAyarlari.Sifirla();
+
         [Fact]
         public async Task VodafoneStockUpdateSendsOfferingStockAndCommissionedPrices()
         {

@@ -29,18 +29,7 @@ namespace SoldeVan.Tests
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
         }
 
-        /// <summary>
-        /// Each job reads the settings the program keeps in its database, not an object another
-        /// test left in the settings cache; where another test saved bare settings, each
-        /// marketplace's part is put back empty, as a new installation has it.
-        /// </summary>
-        public WorkerTests()
-        {
-            BLAyar ayar = DBIslemleri.AyarSec();
-            foreach (PropertyInfo p in typeof(BLAyar).GetProperties().Where(p => p.PropertyType.IsClass && p.PropertyType.Name.EndsWith("Ayar") && p.GetValue(ayar) == null))
-                p.SetValue(ayar, Activator.CreateInstance(p.PropertyType));
-            Statik.Ayarlar = ayar;
-        }
+        public WorkerTests() => TestAyarlari.Sifirla();
 
         static BackgroundWorkers Workers => BackgroundWorkers.GetInstense();
 
@@ -104,6 +93,7 @@ namespace SoldeVan.Tests
         public void OrderFetchByTimerRunsToItsEndRecord()
         {
             int bitisOnce = Logs("TSA.surecsonu", false), hataOnce = Logs("TimerWorker_Error", true);
+            List<EntegrasyonTipi> platformlar = StaticVariables.orderPlatforms;
             StaticVariables.isEnableTimerWorker = true;
             try
             {
@@ -115,6 +105,7 @@ namespace SoldeVan.Tests
             finally
             {
                 StaticVariables.isEnableTimerWorker = false;
+                StaticVariables.orderPlatforms = platformlar;
             }
 
             Assert.Equal(bitisOnce + 1, Logs("TSA.surecsonu", false));

@@ -51,7 +51,7 @@ namespace SoldeVan.BL
                         // Local stock codes are the product ID as text, with a leading "9" for IDs
                         // below 10. For example, ID 7 matches "97" and ID 42 matches "42". Any
                         // failure in the lookup leaves the product unmatched, so it is skipped.
-                        locaproduct = localProducts.Where(p => p.StokKodu == (magazaProduct.urunler.ID >= 10 ? magazaProduct.urunler.ID.ToString() : "9" + magazaProduct.urunler.ID.ToString())).FirstOrDefault();
+                        locaproduct = localProducts.Where(p => p.PlatformStokKod == (magazaProduct.urunler.ID >= 10 ? magazaProduct.urunler.ID.ToString() : "9" + magazaProduct.urunler.ID.ToString())).FirstOrDefault();
                     }
                     catch
                     {
@@ -98,8 +98,8 @@ namespace SoldeVan.BL
                         hepsiExPressUpdateProduct.AvailableStock = stok;
                         hepsiExPressUpdateProduct.DiscountPrice = discountedPrice;
                         hepsiExPressUpdateProduct.Price = price;
-                        hepsiExPressUpdateProduct.MerchantSku = locaproduct.PlatformUrunID;
-                        hepsiExPressUpdateProduct.HepsiburadaSku = locaproduct.PlatformStokKod;
+                        hepsiExPressUpdateProduct.MerchantSku = locaproduct.PlatformStokKod;
+                        hepsiExPressUpdateProduct.HepsiburadaSku = locaproduct.PlatformUrunID;
                         hepsiExPressUpdateProduct.DispatchTime = locaproduct.PlatformKargoSuresi;
                         hepsiExPressUpdateProduct.CalderelVaryasyon = magazaProduct.urunler;
                         // The local record gets the new values before the send. It is written to
@@ -217,7 +217,7 @@ namespace SoldeVan.BL
                                         // A product with a reported error is removed, so only
                                         // products without errors are written. Remove does nothing
                                         // when no product matches.
-                                        var removedProduct = updatedProduct.FirstOrDefault(r => r.StokKodu == e.merchantSku);
+                                        var removedProduct = updatedProduct.FirstOrDefault(r => r.PlatformStokKod == e.merchantSku);
                                         updatedProduct.Remove(removedProduct);
                                     }
                                 }

@@ -43,9 +43,9 @@ namespace SoldeVan.BL
                     DoPercent = Convert.ToInt32((100 * (sayici + 1)) / urunler.Count)
                 });
                 // A variant is matched to the local copy of the marketplace list by
-                // PlatformVaryasyonID against the shop variant ID. Run LocalDbUrunGuncelle first,
+                // the stored UrunID (the listing's content id) against the shop variant ID. Run LocalDbUrunGuncelle first,
                 // or every product ends up in the not-found branch.
-                var pUrun = LocalDbUrunler.FirstOrDefault(x => x.PlatformVaryasyonID == Urun.ID);
+                var pUrun = LocalDbUrunler.FirstOrDefault(x => x.UrunID == Urun.ID);
                 if (pUrun == null)
                 {
                     var log = new UrunAktarimLogModel
@@ -211,7 +211,7 @@ namespace SoldeVan.BL
                                             {
                                                 x.Basarili = false;
                                                 x.HataMesaj = itm.failureReasons.Select(xxx => $"{xxx.reasonCode}:{xxx.message}").ToStr();
-                                                var pUrn = LocalDbUrunler.FirstOrDefault(xs => xs.PlatformVaryasyonID == x.UrunID);
+                                                var pUrn = LocalDbUrunler.FirstOrDefault(xs => xs.UrunID == x.UrunID);
                                                 if (pUrn != null)
                                                 {
                                                     pUrn.PlatformHataMesaj = x.HataMesaj;
@@ -249,7 +249,7 @@ namespace SoldeVan.BL
                     loglar.ForEach(x =>
                     {
                         x.HataMesaj = resp.Content;
-                        var pUrn = LocalDbUrunler.FirstOrDefault(xs => xs.PlatformVaryasyonID == x.UrunID);
+                        var pUrn = LocalDbUrunler.FirstOrDefault(xs => xs.UrunID == x.UrunID);
                         if (pUrn != null)
                         {
                             pUrn.PlatformStokAdet = x.StokAdet ?? 0;
@@ -293,6 +293,7 @@ namespace SoldeVan.BL
             DBIslemleri.PlatformUrun.Ekle(sonUrunler.Select(item => new PlatformUrunModel
             {
                 Barkod = item.barcode,
+                PlatformTipi = EntegrasyonTipi.Boyner, PlatformBarkod = item.barcode, PlatformStokKod = item.stockCode, UrunID = item.productContentId,
                 HataMesaj = "",
                 PlatformAciklama = "",
                 PlatformDurum = !string.IsNullOrEmpty(item.productMainId),

@@ -48,6 +48,9 @@ namespace SoldeVan.BL
                 KDV = (decimal)x.VatRate,
 
                 PlatformStokKod = x.Barcode,
+                PlatformUrunID = x.Barcode,
+                PlatformSatisFiyat = x.SalePriceDealerVat,
+                PlatformListeFiyat = x.FullPriceDealerVat,
 
                 Fiyat = (decimal)x.SalePriceDealerVat,
                 IndirimliFiyat = (decimal)x.FullPriceDealerVat,

@@ -69,6 +69,8 @@ namespace SoldeVan.BL
                             {
                                 BarkodNo = u.barcode,
                                 PlatformID = EntegrasyonTipi.HepsiExpress,
+                                PlatformTipi = EntegrasyonTipi.HepsiExpress, PlatformStokKod = u.merchantSku, PlatformBarkod = u.barcode,
+                                PlatformSatisFiyat = u.price.amount, PlatformStokAdet = u.availableStock,
                                 PlatformUrunID = u.hbSku,
                                 PlatformUrunLink = u.url,
                                 SatisFiyati = u.price.amount,

@@ -138,7 +138,7 @@ namespace SoldeVan.BL
 
                 // Only products already in the local listing cache can be updated. The price row
                 // needs their PlatformUrunID as productId.
-                var LocalDb = LocalDbUrunler.FirstOrDefault(x => x.PlatformStokKodu == barkod);
+                var LocalDb = LocalDbUrunler.FirstOrDefault(x => x.PlatformStokKod == barkod);
                 if (LocalDb == null)
                 {
                     var aktarimLog = new UrunAktarimLogModel()
@@ -509,6 +509,7 @@ namespace SoldeVan.BL
                         PlatformTipi = EntegrasyonTipi.LcWaikiki,
                         PlatformUrunID = x.productContentIdentifier.supplierCode.ToString(),
                         PlatformStokKodu = x.barcode,
+                        PlatformStokKod = x.barcode,
                         PlatformStokAdet = x.quantity,
                         PlatformListeFiyat = x.listPrice,
                         PlatformSatisFiyat = x.salePrice,

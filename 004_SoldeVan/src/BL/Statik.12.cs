@@ -294,6 +294,7 @@ namespace SoldeVan.BL
             {
                 DBIslemleri.PlatformUrun.Ekle(GetTrendyolUrunleri().Select(x => new MarketPlace.Model.PlatformUrunModel
                 {
+                    PlatformTipi = EntegrasyonTipi.Trendyol,
                     PlatformUrunID = x.barcode,
                     ID = 0,
                 }).ToList());
@@ -351,6 +352,7 @@ namespace SoldeVan.BL
             {
                 DBIslemleri.PlatformUrun.Ekle(GetFloUrunleri().Select(x => new MarketPlace.Model.PlatformUrunModel
                 {
+                    PlatformTipi = EntegrasyonTipi.Flo,
                     PlatformUrunID = x.barcode,
                     ID = 0,
                 }).ToList());

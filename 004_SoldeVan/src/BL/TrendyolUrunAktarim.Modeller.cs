@@ -161,6 +161,8 @@ namespace SoldeVan.BL
                     barcode = c.barcode,
                     Barcode = c.barcode,
                     EntegrasyonTipi = EntegrasyonTipi.Trendyol,
+                    PlatformTipi = EntegrasyonTipi.Trendyol, PlatformUrunID = c.barcode, PlatformBarkod = c.barcode,
+                    PlatformListeFiyat = c.listPrice, PlatformSatisFiyat = c.salePrice, PlatformStokAdet = c.quantity,
                     listPrice = c.listPrice,
                     SalesPrice = c.salePrice,
                     SalesPriceWithVAT = c.salePrice,

@@ -1,0 +1,26 @@
+using System.Data.SQLite;
+using System.IO;
+using SoldeVan.BL;
+
+namespace SoldeVan.Tests
+{
+    /// <summary>
+    /// The test classes share one database (DBIslemleri keeps the first folder it is given). Each
+    /// test starts from the settings a new installation has: the settings row is dropped and the
+    /// program's own schema script puts its first row back, and no settings stay cached.
+    /// </summary>
+    internal static class TestAyarlari
+    {
+        internal static void Sifirla()
+        {
+            using (SQLiteConnection cn = new SQLiteConnection(DBIslemleri.ConnectionString))
+            using (StreamReader schema = new StreamReader(typeof(DBIslemleri).Assembly.GetManifestResourceStream("SoldeVan.Data.Schema.sql")))
+            {
+                cn.Open();
+                using (SQLiteCommand cm = new SQLiteCommand("DELETE FROM Ayarlar WHERE Platform IS NULL;" + schema.ReadToEnd(), cn))
+                    cm.ExecuteNonQuery();
+            }
+            Statik.Ayarlar = null;
+        }
+    }
+}
