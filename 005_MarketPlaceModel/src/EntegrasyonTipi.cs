@@ -97,6 +97,8 @@ namespace MarketPlace.Model
         PTTAvm = PttAVM,
         Fruugo = 39,
         AmazonDE = 40,
+        Amazon_DE = AmazonDE,
+        AmazonAlmanya = AmazonDE,
         TrendyolGo = 41,
         TrendyolGO = TrendyolGo,
         TRENDYOLGO = TrendyolGo,
@@ -168,7 +170,6 @@ namespace MarketPlace.Model
         CiceksepetiApi = 90,
         CicekSepetiAPI = CiceksepetiApi,
         Bil = 91,
-        Amazon_DE = 92,
         [StringValue("eptthepsiburada")]
         ePttAvm = 93,
         [StringValue("zenginclhepsiburadaentegratoru")]
@@ -401,7 +402,6 @@ namespace MarketPlace.Model
         Amazon_Alman = 308,
         AmazonV2 = 309,
         AmazonCOM = 310,
-        AmazonAlmanya = 311,
         Amazon2 = 312,
         AlternateAmazon = 313,
         AlisFiyati = 314,

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.IO;
 using MarketPlace.Model;
 using MarketplaceApi.StandIn;
@@ -34,21 +33,16 @@ namespace SoldeVan.Tests
             using (StandInServer servis = StandInServer.StartOnFreePort())
             {
                 MarketplaceNewWebApi.Adres = servis.Address;
-                GirisSonuc sonuc = null;
-                // Without a package the sign-in's last step stores a package limit of 0 through
-                // DBIslemleri.LisansPaketBilgisiGuncelle, whose statement is one of the program's
-                // hidden strings: this build can't read it, so that step alone may fail here.
-                Exception hata = Record.Exception(() => sonuc = Statik.GirisYap("magaza.example", "kullanici", "sifre"));
+                GirisSonuc sonuc = Statik.GirisYap("magaza.example", "kullanici", "sifre");
 
-                Assert.True(hata == null || hata is SQLiteException, hata?.ToString());
-                Assert.True(hata != null || sonuc.Basarili);
+                Assert.True(sonuc.Basarili);
                 Assert.Equal("kullanici", CurrentSession.UserName);
                 Assert.Equal("magaza.example", Statik.AlanAdi);
                 Assert.Empty(Statik.uygulamaKodlar.UygulamaKodlar);
                 // The stored N11 key finds no licensed code, so N11 is turned off; the package
                 // check finds no package.
                 Assert.False(Statik.N11ApiAktif);
-                Assert.False(Statik.LisansGecerli(hata == null ? sonuc.Lisans : Statik.LisansKontrol()));
+                Assert.False(Statik.LisansGecerli(sonuc.Lisans));
             }
         }
 

@@ -128,13 +128,11 @@ namespace SoldeVan.Tests
         [Fact]
         public async Task DordadorOrderIsSavedInTheStoreAndRecordedLocally()
         {
-            Statik.Ayarlar = new BLAyar
-            {
-                KargoFirmaID = 3,
-                MailGonderilsin = true,
-                LocalDBSiparisKontrolEt = true,
-                DordadorAyar = new DordadorAyar { ApiKey = "api-key" }
-            };
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.KargoFirmaID = 3;
+            ayar.MailGonderilsin = true;
+            ayar.LocalDBSiparisKontrolEt = true;
+            ayar.DordadorAyar.ApiKey = "api-key";
             Statik.YetkiKodu = "yetki-1";
             string siparisNo = "O-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string siparisJson = "{\"orders\":[{\"order_id\":\"" + siparisNo + "\",\"order_state\":\"SHIPPING\",\"created_date\":\"2024-05-01T10:00:00Z\"," +

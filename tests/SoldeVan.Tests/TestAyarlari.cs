@@ -7,7 +7,8 @@ namespace SoldeVan.Tests
     /// <summary>
     /// The test classes share one database (DBIslemleri keeps the first folder it is given). Each
     /// test starts from the settings a new installation has: the settings row is dropped and the
-    /// program's own schema script puts its first row back, and no settings stay cached.
+    /// program's own schema script (which also creates a database that has no tables yet) puts
+    /// its first row back, and no settings stay cached.
     /// </summary>
     internal static class TestAyarlari
     {
@@ -17,7 +18,8 @@ namespace SoldeVan.Tests
             using (StreamReader schema = new StreamReader(typeof(DBIslemleri).Assembly.GetManifestResourceStream("SoldeVan.Data.Schema.sql")))
             {
                 cn.Open();
-                using (SQLiteCommand cm = new SQLiteCommand("DELETE FROM Ayarlar WHERE Platform IS NULL;" + schema.ReadToEnd(), cn))
+                string sema = schema.ReadToEnd();
+                using (SQLiteCommand cm = new SQLiteCommand(sema + "DELETE FROM Ayarlar WHERE Platform IS NULL;" + sema, cn))
                     cm.ExecuteNonQuery();
             }
             Statik.Ayarlar = null;

@@ -1546,9 +1546,9 @@ namespace A
                 // An "errors" key in the response decides which Result is returned. Its nested
                 // "errors" value is expected to exist when the key is present.
                 if (jsonResponse["errors"] != null)
-                    result = new MarketPlace.Tools.Result(false, 1, "Radium", "Ürün Eklendi", jsonResponse["errors"]["errors"].ToString());
+                    result = new MarketPlace.Tools.Result(true, 1, "Radium", "Ürün Eklendi", jsonResponse["errors"]["errors"].ToString());
                 else
-                    result = new MarketPlace.Tools.Result(true, 1, "Radium", "Ürün Eklendi", jsonResponse["data"].ToString());
+                    result = new MarketPlace.Tools.Result(false, 1, "Radium", "Ürün Eklendi", jsonResponse["data"].ToString());
             }
             catch (System.Exception ex)
             {
@@ -1581,9 +1581,9 @@ namespace A
                 var resutl1 = new StreamReader(response.GetResponseStream()).ReadToEnd();
                 jsonResponse = JObject.Parse(resutl1);
                 if (jsonResponse["errors"] != null)
-                    result = new MarketPlace.Tools.Result(false, 1, "Radium", "Ürün Eklendi", jsonResponse["message"].ToString());
+                    result = new MarketPlace.Tools.Result(true, 1, "Radium", "Ürün Eklendi", jsonResponse["message"].ToString());
                 else
-                    result = new MarketPlace.Tools.Result(true, 1, "Radium", "Ürün Eklendi", jsonResponse["data"].ToString());
+                    result = new MarketPlace.Tools.Result(false, 1, "Radium", "Ürün Eklendi", jsonResponse["data"].ToString());
             }
             catch (Exception ex)
             {
@@ -1615,9 +1615,9 @@ namespace A
                 var resutl1 = new StreamReader(response.GetResponseStream()).ReadToEnd();
                 jsonResponse = JObject.Parse(resutl1);
                 if (jsonResponse["errors"] != null)
-                    result = new MarketPlace.Tools.Result(false, 1, "Radium", "Ürün Eklendi", jsonResponse["errors"]["errors"].ToString());
+                    result = new MarketPlace.Tools.Result(true, 1, "Radium", "Ürün Eklendi", jsonResponse["errors"]["errors"].ToString());
                 else
-                    result = new MarketPlace.Tools.Result(true, 1, "Radium", "Ürün Eklendi", jsonResponse["data"].ToString());
+                    result = new MarketPlace.Tools.Result(false, 1, "Radium", "Ürün Eklendi", jsonResponse["data"].ToString());
             }
             catch (Exception ex)
             {

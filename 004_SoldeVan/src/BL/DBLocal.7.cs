@@ -233,8 +233,8 @@ namespace SoldeVan.BL
                 {
                     using (SQLiteConnection cns = new SQLiteConnection(DBIslemleri.ConnectionString))
                     {
-                        SQLiteCommand cmd = new SQLiteCommand(@"insert into Haberler(Kod, Baslik, Icerik, Tarih, Okundu)
-                                values (@Kod, @Baslik, @Icerik, @Tarih, @okundu)", cns);
+                        SQLiteCommand cmd = new SQLiteCommand(@"insert into Haberler(Kod, Baslik, Icerik, Tarih, Okundu, Aktif)
+                                values (@Kod, @Baslik, @Icerik, @Tarih, @okundu, @Aktif)", cns);
                         cns.Open();
 
                         cmd.Parameters.AddWithValue("@Kod", haber.Kod);
@@ -244,6 +244,7 @@ namespace SoldeVan.BL
                         // The bool is written through the provider as the integer form that
                         // SelectHaberler and GetHaberSayi compare against 0 and 1.
                         cmd.Parameters.AddWithValue("@okundu", haber.Okundu);
+                        cmd.Parameters.AddWithValue("@Aktif", haber.Aktif);
 
                         int rEffected = cmd.ExecuteNonQuery();
                         cmd.Dispose();
@@ -270,7 +271,7 @@ namespace SoldeVan.BL
                     using (SQLiteConnection con = new SQLiteConnection(DBIslemleri.ConnectionString))
                     {
                         SQLiteCommand cmd = new SQLiteCommand(@"UPDATE Haberler SET 
-                                    Kod=@Kod, Baslik=@Baslik, Icerik=@Icerik, Tarih=@Tarih
+                                    Kod=@Kod, Baslik=@Baslik, Icerik=@Icerik, Tarih=@Tarih, Aktif=@Aktif
                                 WHERE HaberID=@HaberID", con);
                         con.Open();
 
@@ -279,6 +280,7 @@ namespace SoldeVan.BL
                         cmd.Parameters.AddWithValue("@Icerik", haber.Icerik);
                         cmd.Parameters.AddWithValue("@Tarih", haber.Tarih);
                         cmd.Parameters.AddWithValue("@HaberID", haber.HaberID);
+                        cmd.Parameters.AddWithValue("@Aktif", haber.Aktif);
 
                         int rEffected = cmd.ExecuteNonQuery();
                         cmd.Dispose();

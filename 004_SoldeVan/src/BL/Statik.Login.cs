@@ -51,9 +51,8 @@ namespace SoldeVan.BL
             UygulamaVersion = Helper.GetVersion();
             SetServisAdres(alanAdi);
 
+            // The package itself is stored by the package window (MarketPlacePaketOnaylaWindow).
             MarketPlaceKontrolResponseModel lisans = LisansKontrol();
-            if (!LisansGecerli(lisans))
-                DBIslemleri.LisansPaketBilgisiGuncelle(0, "");
             return new GirisSonuc { Basarili = true, Lisans = lisans };
         }
 

@@ -305,7 +305,10 @@ namespace SoldeVan.Views.Shared
                             if (!dBhaberler.Any(x => x.Kod == nws.Kod))
                                 DBLocal.InsertHaber(nws);
                             else
+                            {
+                                nws.HaberID = dBhaberler.First(x => x.Kod == nws.Kod).HaberID;
                                 DBLocal.UpdateHaber(nws);
+                            }
 
                         }
                     }

@@ -200,7 +200,7 @@ namespace SoldeVan.Views.Shared
 
             DBIslemleri.AyarDurumKaydet(new AyarDurumModel
             {
-                PlatformTipi = EntegrasyonTipi.TrendyolGo,
+                PlatformTipi = EntegrasyonTipi.Yok,
                 OrtakAyarKayitEdildi = true,
                 Durum = new AyarDurum()
             }); ;

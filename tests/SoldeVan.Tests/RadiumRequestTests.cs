@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Threading.Tasks;
+using System.Xml;
+using System.Xml.Linq;
+using MarketPlace.Calderel.Urun;
+using MarketPlace.Model;
+using Newtonsoft.Json.Linq;
+using SoldeVan.BL;
+using Xunit;
+
+namespace SoldeVan.Tests
+{
+    /// <summary>
+    /// Radium's stock and price update: the mapped category's store products are read from the
+    /// store's product service, and those Radium already lists are sent to its stock/price batch
+    /// endpoint. Radium's address is fixed in the class and the store's comes from the shop domain,
+    /// so requests to both are handed by WebRequest.RegisterPrefix to a listener of the test's own
+    /// on 127.0.0.1.
+    /// </summary>
+    public class RadiumRequestTests
+    {
+        static RadiumRequestTests()
+        {
+            // Before DBIslemleri is first used, so its database is created in this folder.
+            Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanRadiumTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            WebRequest.RegisterPrefix("https://mp-external-api.radium.com.tr/", new Yonlendirici());
+            WebRequest.RegisterPrefix("https://magaza-radium.test/", new Yonlendirici());
+            // The class makes a store SOAP client from the configuration when it is built.
+            MonoWcfContracts.Register(typeof(MarketPlace.Calderel.Custom.CustomServisClient).Assembly);
+        }
+
+        public RadiumRequestTests() => TestAyarlari.Sifirla();
+
+        /// <summary>Sends each request for Radium's or the store's address to the listener's address instead.</summary>
+        sealed class Yonlendirici : IWebRequestCreate
+        {
+            public static string Hedef;
+            public WebRequest Create(Uri uri) => WebRequest.Create(Hedef + uri.PathAndQuery.TrimStart('/'));
+        }
+
+        /// <summary>A SOAP 1.1 reply of the store's service: the result under {operation}Result (empty when no type is given).</summary>
+        static string SoapYaniti(string islem, Type tip, object sonuc)
+        {
+            var sb = new StringBuilder();
+            using (var w = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }))
+            {
+                w.WriteStartElement("s", "Envelope", "http://schemas.xmlsoap.org/soap/envelope/");
+                w.WriteStartElement("s", "Body", "http://schemas.xmlsoap.org/soap/envelope/");
+                w.WriteStartElement(islem + "Response", "http://tempuri.org/");
+                if (tip == null)
+                    w.WriteElementString(islem + "Result", "http://tempuri.org/", "");
+                else
+                    new DataContractSerializer(tip, islem + "Result", "http://tempuri.org/").WriteObject(w, sonuc);
+                w.WriteEndElement();
+                w.WriteEndElement();
+                w.WriteEndElement();
+            }
+            return sb.ToString();
+        }
+
+        [Fact]
+        public async Task RadiumStockPriceUpdateSendsBarcodeStockAndCommissionedPrices()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.RadiumUserName = "u";
+            ayar.RadiumPassword = "p";
+            ayar.RadiumSatisFiyatiTuru = "Fiyat1";
+            ayar.RadiumIndirimliFiyatTuru = "IndirimliFiyat";
+            ayar.RadiumKomisyonTipi = (int)KomisyonTip.Yuzde;
+            ayar.RadiumKomisyonDegeri = "10";
+            ayar.RadiumEksiStokAdedi = 2;
+            DBIslemleri.AyarKaydet(ayar, true);
+
+            int kategoriID = new Random().Next(100000, 900000);
+            string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var kart = new UrunKarti
+            {
+                ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(),
+                Varyasyonlar = new List<Varyasyon> { new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, IndirimliFiyati = 80, KdvDahil = true, KdvOrani = 20, ParaBirimi = "TRY", Aktif = true, Ozellikler = new List<VaryasyonOzellik>(), Resimler = new List<string>() } }
+            };
+
+            var istekler = new List<(string Islem, string Yol, string Yetki, string Govde)>();
+            var tcp = new TcpListener(IPAddress.Loopback, 0);
+            tcp.Start();
+            string adres = $"http://127.0.0.1:{((IPEndPoint)tcp.LocalEndpoint).Port}/";
+            tcp.Stop();
+            string alanAdi = Statik.AlanAdi;
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(adres);
+                listener.Start();
+                var sunucu = Task.Run(async () =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext ctx;
+                        try { ctx = await listener.GetContextAsync(); } catch { return; }
+                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                        string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"');
+                        islem = islem == null ? ctx.Request.HttpMethod : islem.Substring(islem.LastIndexOf('/') + 1);
+                        lock (istekler) istekler.Add((islem, ctx.Request.Url.AbsolutePath, ctx.Request.Headers["Authorization"], govde));
+                        string cevap, tur = "text/xml; charset=utf-8";
+                        if (islem == "SelectUrun")
+                            cevap = SoapYaniti(islem, typeof(List<UrunKarti>), new List<UrunKarti> { kart });
+                        else if (ctx.Request.Headers["SOAPAction"] != null)
+                            cevap = SoapYaniti(islem, null, null);
+                        else
+                        {
+                            // Radium already lists the card, so its variations go the stock/price way.
+                            tur = "application/json";
+                            cevap = islem == "GET" ? "{\"totalElements\":1,\"content\":[]}" : "{\"data\":\"b-1\"}";
+                        }
+                        byte[] bytes = Encoding.UTF8.GetBytes(cevap);
+                        ctx.Response.ContentType = tur;
+                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        ctx.Response.Close();
+                    }
+                });
+                Yonlendirici.Hedef = adres;
+                Statik.AlanAdi = "magaza-radium.test";
+                // A store of today's version: the category's technical details are asked of the store.
+                Version surum = MarketPlace.Tools.Extends.WebSiteVersiyon;
+                MarketPlace.Tools.Extends.WebSiteVersiyon = new Version(8, 11, 359);
+
+                try
+                {
+                    object radium = Activator.CreateInstance(typeof(Statik).Assembly.GetType("A.BLRadium"), true);
+                    var eslestirme = new BLEslestirme { ID = 1, Tip = EntegrasyonTipi.Radium, Tanim = "Lamba", CalderelKategoriID = kategoriID };
+                    await Task.Run(() => radium.GetType().GetMethod("UrunAktar").Invoke(radium, new object[] { eslestirme, new EslestirmeFiltreModel() }));
+                }
+                finally { Statik.AlanAdi = alanAdi; MarketPlace.Tools.Extends.WebSiteVersiyon = surum; }
+            }
+
+            // The mapped category's products are read from the store, and the card is looked up on Radium.
+            Assert.Equal(kategoriID.ToString(), (string)XDocument.Parse(istekler.First(i => i.Islem == "SelectUrun").Govde).Descendants().Single(e => e.Name.LocalName == "KategoriID"));
+            Assert.Contains(istekler, i => i.Islem == "GET" && i.Yol == "/api/products/3");
+            var gonderilen = istekler.Single(i => i.Islem == "POST");
+            Assert.Equal("/api/batchrequest/updateStockPriceRequest", gonderilen.Yol);
+            Assert.Equal("Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("u:p")), gonderilen.Yetki);
+            var item = (JObject)JObject.Parse(gonderilen.Govde)["items"].Single();
+            Assert.Equal(barkod, (string)item["barcode"]);
+            // Stock 7 less the reserve of 2; with the 10 percent commission the discounted 80
+            // becomes the sale price 88 and the price 100 the list price 110.
+            Assert.Equal(5d, (double)item["quantity"]);
+            Assert.Equal(88d, (double)item["salePrice"], 6);
+            Assert.Equal(110d, (double)item["listPrice"], 6);
+        }
+    }
+}
