@@ -29,6 +29,7 @@ namespace SoldeVan.Tests
             DBIslemleri.AyarKaydet(ayar, true);
             Statik.Ayarlar = null;
             Statik.N11ApiAktif = true;
+            MarketPlace.Tools.StaticVariables.activePlatforms = new System.Collections.Generic.List<EntegrasyonTipi> { EntegrasyonTipi.N11 };
 
             using (StandInServer servis = StandInServer.StartOnFreePort())
             {
@@ -39,6 +40,7 @@ namespace SoldeVan.Tests
                 Assert.Equal("kullanici", CurrentSession.UserName);
                 Assert.Equal("magaza.example", Statik.AlanAdi);
                 Assert.Empty(Statik.uygulamaKodlar.UygulamaKodlar);
+                Assert.Empty(MarketPlace.Tools.StaticVariables.activePlatforms);
                 // The stored N11 key finds no licensed code, so N11 is turned off; the package
                 // check finds no package.
                 Assert.False(Statik.N11ApiAktif);

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using MarketPlace.Model;
 using MarketPlace.Model.MarketplaceApi;
 
 namespace SoldeVan.BL
@@ -50,6 +52,10 @@ namespace SoldeVan.BL
             uygulamaKodlar = new UygulamaKodlariModel { UygulamaKodlar = giris.UygulamaKodlar ?? new List<UygulamaKodu>() };
             UygulamaVersion = Helper.GetVersion();
             SetServisAdres(alanAdi);
+            // The marketplaces of the licensed codes are the active ones the screens list.
+            MarketPlace.Tools.StaticVariables.activePlatforms = UygulamaKodlar
+                .Select(k => EnumHelper.GetAllV2<EntegrasyonTipi>().FirstOrDefault(p => !string.IsNullOrEmpty(p.Value) && p.Value == k.ApplicationCode))
+                .Where(p => p.Value != null).Select(p => (EntegrasyonTipi)p.Key).Distinct().ToList();
 
             // The package itself is stored by the package window (MarketPlacePaketOnaylaWindow).
             MarketPlaceKontrolResponseModel lisans = LisansKontrol();

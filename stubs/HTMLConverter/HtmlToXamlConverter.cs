@@ -1,3 +1,4 @@
+// Stand-in for the HTMLConverter sample library: HtmlToXamlConverter.ConvertHtmlToXaml only, written from its caller.
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
