@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using MarketPlace.Calderel.CalderelSiparisServis;
+using MarketPlace.Model;
+using Newtonsoft.Json.Linq;
+using SoldeVan.BL;
+using Xunit;
+
+namespace SoldeVan.Tests
+{
+    /// <summary>
+    /// The returns job of Radium's order screen (RadiumEntegrasyon.IadeleriGonder): each store
+    /// order whose packages the order service lists is sent as a return, one request per returned
+    /// line. Both addresses are fixed in the class, so requests to them are handed by
+    /// WebRequest.RegisterPrefix to a listener of the test's own on 127.0.0.1.
+    /// </summary>
+    public class ReturnTests
+    {
+        static ReturnTests()
+        {
+            // Before DBIslemleri is first used, so its database is created in this folder.
+            Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanReturnTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            WebRequest.RegisterPrefix("https://oms-external.hepsiburada.com/", new Yonlendirici());
+            WebRequest.RegisterPrefix("https://marketplace-api.bilbenimdukkanim.com/", new Yonlendirici());
+        }
+
+        public ReturnTests() => TestAyarlari.Sifirla();
+
+        /// <summary>Sends each request for the two services' addresses to the listener's address instead.</summary>
+        sealed class Yonlendirici : IWebRequestCreate
+        {
+            public static string Hedef;
+            public WebRequest Create(Uri uri) => WebRequest.Create(Hedef + uri.PathAndQuery.TrimStart('/'));
+        }
+
+        [Fact]
+        public async Task ReturnsAreSentPerReturnedLineOnlyForOrdersWithPackages()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.RadiumUserName = "u";
+            ayar.RadiumPassword = "p";
+            DBIslemleri.AyarKaydet(ayar, true);
+
+            var siparisler = new List<WebSiparis>
+            {
+                new WebSiparis { SiparisNo = "S-1", Urunler = new List<WebSiparisUrun>
+                {
+                    new WebSiparisUrun { UrunID = 11, Adet = 1, Durum = 0 },
+                    new WebSiparisUrun { UrunID = 12, Adet = 2, Durum = 2 },
+                    new WebSiparisUrun { UrunID = 13, Adet = 3, Durum = 2 }
+                } },
+                // No package is listed for this order, so nothing is sent for it.
+                new WebSiparis { SiparisNo = "S-2", Urunler = new List<WebSiparisUrun> { new WebSiparisUrun { UrunID = 21, Adet = 1, Durum = 2 } } }
+            };
+
+            var istekler = new List<(string Yontem, string Yol, string Yetki, string Govde)>();
+            var tcp = new TcpListener(IPAddress.Loopback, 0);
+            tcp.Start();
+            string adres = $"http://127.0.0.1:{((IPEndPoint)tcp.LocalEndpoint).Port}/";
+            tcp.Stop();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(adres);
+                listener.Start();
+                var sunucu = Task.Run(async () =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext ctx;
+                        try { ctx = await listener.GetContextAsync(); } catch { return; }
+                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                        lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.PathAndQuery, ctx.Request.Headers["Authorization"], govde));
+                        string cevap = ctx.Request.Url.AbsolutePath == "/packages"
+                            ? "{\"totalElements\":" + (ctx.Request.Url.Query.EndsWith("S-1") ? 1 : 0) + "}"
+                            : "{\"status\":\"ok\"}";
+                        byte[] bytes = Encoding.UTF8.GetBytes(cevap);
+                        ctx.Response.ContentType = "application/json";
+                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        ctx.Response.Close();
+                    }
+                });
+                Yonlendirici.Hedef = adres;
+
+                object radium = Activator.CreateInstance(typeof(Statik).Assembly.GetType("A.RadiumEntegrasyon"), true);
+                await Task.Run(() => radium.GetType().GetMethod("IadeleriGonder").Invoke(radium, new object[] { siparisler }));
+            }
+
+            // Each order's packages are asked for first.
+            Assert.Equal(new[] { "/packages?orderNumber=S-1", "/packages?orderNumber=S-2" }, istekler.Where(i => i.Yontem == "GET").Select(i => i.Yol));
+            var iadeler = istekler.Where(i => i.Yontem == "POST").ToList();
+            Assert.All(iadeler, i => Assert.Equal("/api/return", i.Yol));
+            Assert.All(iadeler, i => Assert.Equal("Basic " + Convert.ToBase64String(Encoding.Default.GetBytes("u:p")), i.Yetki));
+            // The returned lines (Durum 2) of the order with packages, one request each.
+            var govdeler = iadeler.Select(i => JObject.Parse(i.Govde)).ToList();
+            Assert.Equal(new[] { "S-1", "S-1" }, govdeler.Select(g => (string)g["saleCode"]));
+            Assert.Equal(new[] { 12, 13 }, govdeler.Select(g => (int)g["importCode"]));
+            Assert.Equal(new[] { 2.0, 3.0 }, govdeler.Select(g => (double)g["quantity"]));
+        }
+    }
+}
