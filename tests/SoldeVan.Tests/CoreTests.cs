@@ -49,6 +49,25 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void PriceTypeNamesChosenOnSettingsPagesAreSavedAndReadBack()
+        {
+            // HepsiBurada, BradeNex and Aliexpress pages store price-type names, not numbers.
+            Statik.Ayarlar = null;
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.HBFiyatTuru = "Fiyat1";
+            ayar.SFFiyatTuru = "ListeFiyati";
+            ayar.SFIndirimliFiyat = "IndirimliFiyat";
+            ayar.ALIndirimliFiyat = "Evet";
+
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            BLAyar okunan = Statik.GetAyarlar();
+
+            Assert.Equal(new[] { "Fiyat1", "ListeFiyati", "IndirimliFiyat", "Evet" },
+                new[] { okunan.HBFiyatTuru, okunan.SFFiyatTuru, okunan.SFIndirimliFiyat, okunan.ALIndirimliFiyat });
+        }
+
+        [Fact]
         public void ErrorBannerCountsOnlyTheLastHoursErrorsOfItsCode()
         {
             string code = "banner-" + Guid.NewGuid().ToString("N");

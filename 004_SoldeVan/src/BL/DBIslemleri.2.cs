@@ -178,7 +178,7 @@ namespace SoldeVan.BL
             // including the decimal separator, is kept as entered rather than normalised to a
             // number.
             cmd.Parameters.Add("@hbKomisyonDeger", DbType.String).Value = ayar.HBKomisyonDeger;
-            cmd.Parameters.Add("@hbFiyatTuru", DbType.Int32).Value = ayar.HBFiyatTuru;
+            cmd.Parameters.Add("@hbFiyatTuru", DbType.String).Value = ayar.HBFiyatTuru;
             cmd.Parameters.Add("@hbEksiStokAdedi", DbType.Int32).Value = ayar.HBEksiStokAdedi;
             cmd.Parameters.Add("@hbKargoSuresi", DbType.Int32).Value = ayar.HBKargoSuresi;
             cmd.Parameters.Add("@hbSiparisNotu", DbType.Int32).Value = ayar.HBSiparisNotu;
@@ -555,8 +555,8 @@ namespace SoldeVan.BL
             cmd.Parameters.Add("@SFUrunKodunuBuradanAktar", DbType.Int32).Value = ayar.SFUrunKodunuBuradanAktar;
             cmd.Parameters.Add("@SFKomisyonTipi", DbType.Int32).Value = ayar.SFKomisyonTipi;
             cmd.Parameters.Add("@SFKomisyonDegeri", DbType.String).Value = ayar.SFKomisyonDegeri;
-            cmd.Parameters.Add("@SFFiyatTuru", DbType.Int32).Value = ayar.SFFiyatTuru;
-            cmd.Parameters.Add("@SFIndirimliFiyat", DbType.Int32).Value = ayar.SFIndirimliFiyat;
+            cmd.Parameters.Add("@SFFiyatTuru", DbType.String).Value = ayar.SFFiyatTuru;
+            cmd.Parameters.Add("@SFIndirimliFiyat", DbType.String).Value = ayar.SFIndirimliFiyat;
             cmd.Parameters.Add("@SFMarketPlaceAktif", DbType.Int32).Value = ayar.SFMarketPlaceAktif;
             cmd.Parameters.Add("@SFEkesecenek", DbType.String).Value = ayar.SFEkesecenek;
             cmd.Parameters.Add("@SFKomisyonMarketPlaceGrupdanAktar", DbType.Int32).Value = ayar.SFKomisyonMarketPlaceGrupdanAktar == true ? 1 : 0;
@@ -576,7 +576,7 @@ namespace SoldeVan.BL
             // This price-type setting is bound as a string, whereas most other groups bind their
             // FiyatTuru as Int32.
             cmd.Parameters.Add("@ALFiyatTuru", DbType.String).Value = ayar.ALFiyatTuru;
-            cmd.Parameters.Add("@ALIndirimliFiyat", DbType.Int32).Value = ayar.ALIndirimliFiyat;
+            cmd.Parameters.Add("@ALIndirimliFiyat", DbType.String).Value = ayar.ALIndirimliFiyat;
             cmd.Parameters.Add("@ALUrunKodunuBuradanAktar", DbType.Int32).Value = ayar.ALUrunKodunuBuradanAktar;
             cmd.Parameters.Add("@ALOrderStatus", DbType.String).Value = ayar.ALOrderStatus;
             cmd.Parameters.Add("@ALMarketPlaceAktif", DbType.Int32).Value = ayar.ALMarketPlaceAktif;
