@@ -51,8 +51,8 @@ namespace SoldeVan.Views.N11
         private void FillN11AyarlarCombo()
         {
             List<BL.OzellikDeger> ozellikDegerleri = new List<BL.OzellikDeger>();
-            ozellikDegerleri.Add(new BL.OzellikDeger() { Ozellik = "Calderel Satış Fiyatı", Deger = "Calderel" });
-            ozellikDegerleri.Add(new BL.OzellikDeger() { Ozellik = "Calderel İndirimli Fiyatı", Deger = "CalderelIndirimli" });
+            ozellikDegerleri.Add(new BL.OzellikDeger() { Ozellik = "Calderel Satış Fiyatı", Deger = "0" });
+            ozellikDegerleri.Add(new BL.OzellikDeger() { Ozellik = "Calderel İndirimli Fiyatı", Deger = "1" });
             cbN11OdemeYontemleri.SelectedValuePath = "Deger";
             cbN11OdemeYontemleri.DisplayMemberPath = "Ozellik";
             cbN11OdemeYontemleri.ItemsSource = ozellikDegerleri;
@@ -125,7 +125,7 @@ namespace SoldeVan.Views.N11
             // starts or stops the approval timer to match the stored value.
             chkN11OtomatikOnayla.IsChecked = ayar.N11OtomatikOnayla == 1 ? true : false;
             chkN11OtomatikAktarimFiyatGuncelle.IsChecked = ayar.N11OtomatikAktarimFiyatGuncelle == 1 ? true : false;
-            cbN11OdemeYontemleri.SelectedValue = ayar.N11IndirimliFiyatTip;
+            cbN11OdemeYontemleri.SelectedValue = ayar.N11IndirimliFiyatTip.ToString();
             chkn11UpdateStatus.IsChecked = ayar.N11OtomatikSiparisStatuGuncelle == 1 ? true : false;
 
 
