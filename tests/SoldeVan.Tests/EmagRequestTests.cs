@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using MarketPlace.Calderel.Urun;
@@ -47,10 +46,7 @@ namespace SoldeVan.Tests
             };
             string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
             var istekler = new List<(string Yol, string Govde)>();
-            var tcp = new TcpListener(IPAddress.Loopback, 0);
-            tcp.Start();
-            string adres = $"http://127.0.0.1:{((IPEndPoint)tcp.LocalEndpoint).Port}/";
-            tcp.Stop();
+            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             using (var listener = new HttpListener())
             {
                 listener.Prefixes.Add(adres);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using MarketPlace.Calderel.Urun;
@@ -21,23 +20,18 @@ namespace SoldeVan.Tests
     /// </summary>
     public class FloRequestTests
     {
+        static readonly Yonlendirici yonlendirici = new Yonlendirici();
+
         static FloRequestTests()
         {
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanFloTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            WebRequest.RegisterPrefix("https://mpop-sit.helloflo.com.tr/", new Yonlendirici());
+            WebRequest.RegisterPrefix("https://mpop-sit.helloflo.com.tr/", yonlendirici);
             // Flo makes a store SOAP client from the configuration when it is built.
             MonoWcfContracts.Register(typeof(Flo).Assembly);
         }
 
         public FloRequestTests() => TestAyarlari.Sifirla();
-
-        /// <summary>Sends each request for Flo's address to the listener's address instead.</summary>
-        sealed class Yonlendirici : IWebRequestCreate
-        {
-            public static string Hedef;
-            public WebRequest Create(Uri uri) => WebRequest.Create(Hedef + uri.PathAndQuery.TrimStart('/'));
-        }
 
         [Fact]
         public async Task FloStockUpdateSendsBarcodeStockAndCommissionedPrices()
@@ -66,10 +60,7 @@ namespace SoldeVan.Tests
             var doviz = new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", Kur = 1 } };
 
             var istekler = new List<(string Method, string Yol, string Sorgu, string Yetki, string Govde)>();
-            var tcp = new TcpListener(IPAddress.Loopback, 0);
-            tcp.Start();
-            string adres = $"http://127.0.0.1:{((IPEndPoint)tcp.LocalEndpoint).Port}/";
-            tcp.Stop();
+            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             List<UrunAktarimLogModel> log;
             using (var listener = new HttpListener())
             {
@@ -92,7 +83,7 @@ namespace SoldeVan.Tests
                         ctx.Response.Close();
                     }
                 });
-                Yonlendirici.Hedef = adres;
+                yonlendirici.Hedef = adres;
 
                 log = await Task.Run(() => new Flo().StokGuncelle(new List<Varyasyon> { urun }, kayitli, doviz));
             }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using MarketPlace.Calderel.Urun;
@@ -59,10 +58,7 @@ namespace SoldeVan.Tests
             };
             var doviz = new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", Kur = 1 } };
 
-            var tcp = new TcpListener(IPAddress.Loopback, 0);
-            tcp.Start();
-            string adres = $"http://127.0.0.1:{((IPEndPoint)tcp.LocalEndpoint).Port}/";
-            tcp.Stop();
+            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             string yontem = null, yetki = null, govde = null;
             List<UrunAktarimLogModel> log;
             using (var listener = new HttpListener())

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using MarketPlace.Calderel.Urun;
@@ -45,10 +44,7 @@ namespace SoldeVan.Tests
 
             public Dinleyici(Func<string, string, string> answer)
             {
-                var tcp = new TcpListener(IPAddress.Loopback, 0);
-                tcp.Start();
-                int port = ((IPEndPoint)tcp.LocalEndpoint).Port;
-                tcp.Stop();
+                int port = YerelPort.Bos();
                 Adres = $"http://127.0.0.1:{port}/";
                 listener.Prefixes.Add(Adres);
                 listener.Start();
@@ -272,10 +268,7 @@ namespace SoldeVan.Tests
         {
             Statik.Ayarlar = new BLAyar { ModanisaUserName = "satici", ModanisaPassword = "sifre" };
             var istekler = new List<(string Yol, string Sorgu, string Yetki)>();
-            var tcp = new TcpListener(IPAddress.Loopback, 0);
-            tcp.Start();
-            string adres = $"http://127.0.0.1:{((IPEndPoint)tcp.LocalEndpoint).Port}/";
-            tcp.Stop();
+            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             using (var listener = new HttpListener())
             {
                 listener.Prefixes.Add(adres);

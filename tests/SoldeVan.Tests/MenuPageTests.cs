@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using MarketPlace.Calderel.Custom;
@@ -35,10 +34,7 @@ namespace SoldeVan.Tests
 
             public YerelSunucu(params (int status, string body)[] cevaplar)
             {
-                var tcp = new TcpListener(IPAddress.Loopback, 0);
-                tcp.Start();
-                int port = ((IPEndPoint)tcp.LocalEndpoint).Port;
-                tcp.Stop();
+                int port = YerelPort.Bos();
                 Adres = "http://localhost:" + port + "/";
                 listener.Prefixes.Add(Adres);
                 listener.Start();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using System.Xml.Linq;
@@ -22,23 +21,18 @@ namespace SoldeVan.Tests
     /// </summary>
     public class N11RequestTests
     {
+        static readonly Yonlendirici yonlendirici = new Yonlendirici();
+
         static N11RequestTests()
         {
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanN11Tests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            WebRequest.RegisterPrefix("https://127.0.0.1/ws/", new Yonlendirici());
-            WebRequest.RegisterPrefix("https://magaza.test/", new Yonlendirici());
+            WebRequest.RegisterPrefix("https://127.0.0.1/ws/", yonlendirici);
+            WebRequest.RegisterPrefix("https://magaza.test/", yonlendirici);
             MonoWcfContracts.Register(typeof(Statik).Assembly);
         }
 
         public N11RequestTests() => TestAyarlari.Sifirla();
-
-        /// <summary>Sends each request for N11's or the store's address to the listener's address instead.</summary>
-        sealed class Yonlendirici : IWebRequestCreate
-        {
-            public static string Hedef;
-            public WebRequest Create(Uri uri) => WebRequest.Create(Hedef + uri.PathAndQuery.TrimStart('/'));
-        }
 
         [Fact]
         public async Task N11StoreStockTransferSendsSellerStockCodeAndStock()
@@ -61,10 +55,7 @@ namespace SoldeVan.Tests
             var urun = new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = stokKodu + " ", Barkod = "869" + stokKodu, StokAdedi = 7, SatisFiyati = 100, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimi = "TRY", UrunBarkodlar = new List<UrunBarkod>() };
 
             var istekler = new List<(string Yol, string Govde)>();
-            var tcp = new TcpListener(IPAddress.Loopback, 0);
-            tcp.Start();
-            string adres = $"http://127.0.0.1:{((IPEndPoint)tcp.LocalEndpoint).Port}/";
-            tcp.Stop();
+            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             using (var listener = new HttpListener())
             {
                 listener.Prefixes.Add(adres);
@@ -91,7 +82,7 @@ namespace SoldeVan.Tests
                         ctx.Response.Close();
                     }
                 });
-                Yonlendirici.Hedef = adres;
+                yonlendirici.Hedef = adres;
 
                 try { await Task.Run(() => Statik.MagazaUrunleriAktar(new List<MagazaProductModel> { new MagazaProductModel { urunler = urun } }, EntegrasyonTipi.N11)); }
                 finally { Statik.AlanAdi = alanAdi; }

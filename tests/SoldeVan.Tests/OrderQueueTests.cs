@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using MarketPlace.Model;
@@ -36,10 +35,7 @@ namespace SoldeVan.Tests
             DBIslemleri.AyarKaydet(ayar, true);
             Statik.Ayarlar = null;
             // The store: a port of this machine where nothing answers, so the order transfer fails.
-            var sonda = new TcpListener(IPAddress.Loopback, 0);
-            sonda.Start();
-            Statik.AlanAdi = "127.0.0.1:" + ((IPEndPoint)sonda.LocalEndpoint).Port;
-            sonda.Stop();
+            Statik.AlanAdi = "127.0.0.1:" + YerelPort.Bos();
             string siparisNo = "HX" + Guid.NewGuid().ToString("N").Substring(0, 10);
             string mesaj = "{\"items\":[{\"id\":\"L1\",\"orderNumber\":\"" + siparisNo + "\",\"quantity\":1,\"merchantSKU\":\"SK-1\",\"sku\":\"HBV1\",\"merchantId\":\"M1\",\"cargoCompany\":\"Aras\",\"orderDate\":\"2026-01-02T03:04:05\","
                 + "\"unitPrice\":{\"amount\":10,\"currency\":\"TRY\"},\"invoice\":{\"taxNumber\":\"12345678901\",\"taxOffice\":\"Merkez\",\"address\":{\"address\":\"Adres 1\",\"city\":\"Ankara\",\"district\":\"Cankaya\",\"name\":\"Alici\",\"email\":\"alici@example.com\",\"phoneNumber\":\"5550000000\"}},"

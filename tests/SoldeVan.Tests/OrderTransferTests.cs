@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Runtime.Serialization;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
@@ -74,10 +73,7 @@ namespace SoldeVan.Tests
 
             public Dinleyici(X509Certificate2 sertifika, string icerikTuru, Func<string, string, string, string> answer)
             {
-                var tcp = new TcpListener(IPAddress.Loopback, 0);
-                tcp.Start();
-                Port = ((IPEndPoint)tcp.LocalEndpoint).Port;
-                tcp.Stop();
+                Port = YerelPort.Bos();
                 listener = sertifika == null ? new HttpListener() : (HttpListener)Type
                     .GetType("Mono.Security.Interface.MonoTlsProviderFactory, Mono.Security, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756", true)
                     .GetMethod("CreateHttpListener").Invoke(null, new object[] { sertifika, null, null });

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using MarketPlace.Model;
@@ -32,10 +31,7 @@ namespace SoldeVan.Tests
         {
             Statik.Ayarlar = new BLAyar { TYSupplierID = 42, TYUsername = "u", TYPassword = "p" };
             string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            var tcp = new TcpListener(IPAddress.Loopback, 0);
-            tcp.Start();
-            string adres = $"http://127.0.0.1:{((IPEndPoint)tcp.LocalEndpoint).Port}/";
-            tcp.Stop();
+            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             using (var listener = new HttpListener())
             {
                 listener.Prefixes.Add(adres);

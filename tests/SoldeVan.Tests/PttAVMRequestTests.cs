@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Runtime.Serialization;
 using System.Text;
 using System.Threading.Tasks;
@@ -25,23 +24,18 @@ namespace SoldeVan.Tests
     /// </summary>
     public class PttAVMRequestTests
     {
+        static readonly Yonlendirici yonlendirici = new Yonlendirici();
+
         static PttAVMRequestTests()
         {
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanPttAVMTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            WebRequest.RegisterPrefix("https://127.0.0.1/service.svc", new Yonlendirici());
-            WebRequest.RegisterPrefix("https://magaza-ptt.test/", new Yonlendirici());
+            WebRequest.RegisterPrefix("https://127.0.0.1/service.svc", yonlendirici);
+            WebRequest.RegisterPrefix("https://magaza-ptt.test/", yonlendirici);
             MonoWcfContracts.Register(typeof(PttAVM).Assembly);
         }
 
         public PttAVMRequestTests() => TestAyarlari.Sifirla();
-
-        /// <summary>Sends each request for PttAVM's or the store's address to the listener's address instead.</summary>
-        sealed class Yonlendirici : IWebRequestCreate
-        {
-            public static string Hedef;
-            public WebRequest Create(Uri uri) => WebRequest.Create(Hedef + uri.PathAndQuery.TrimStart('/'));
-        }
 
         /// <summary>A SOAP 1.1 reply: the operation's result under {operation}Result, as the data contract serializer writes it.</summary>
         static string SoapYaniti(string islem, Type tip, object sonuc)
@@ -78,10 +72,7 @@ namespace SoldeVan.Tests
             var yerel = new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformUrunID = "321", PlatformUniqId = barkod, PlatformBarkod = barkod } };
 
             var istekler = new List<(string Islem, string Govde)>();
-            var tcp = new TcpListener(IPAddress.Loopback, 0);
-            tcp.Start();
-            string adres = $"http://127.0.0.1:{((IPEndPoint)tcp.LocalEndpoint).Port}/";
-            tcp.Stop();
+            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             List<UrunAktarimLogModel> log;
             string alanAdi = Statik.AlanAdi;
             using (var listener = new HttpListener())
@@ -111,7 +102,7 @@ namespace SoldeVan.Tests
                         ctx.Response.Close();
                     }
                 });
-                Yonlendirici.Hedef = adres;
+                yonlendirici.Hedef = adres;
                 Statik.AlanAdi = "magaza-ptt.test";
 
                 try { log = await Task.Run(() => new PttAVM().StokFiyatGuncelle(new List<Varyasyon> { urun }, yerel, new List<ParaBirimi> { new ParaBirimi { ID = 1, Tanim = "TRY", Kur = 1 } })); }

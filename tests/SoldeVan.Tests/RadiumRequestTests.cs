@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Runtime.Serialization;
 using System.Text;
 using System.Threading.Tasks;
@@ -26,24 +25,19 @@ namespace SoldeVan.Tests
     /// </summary>
     public class RadiumRequestTests
     {
+        static readonly Yonlendirici yonlendirici = new Yonlendirici();
+
         static RadiumRequestTests()
         {
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanRadiumTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            WebRequest.RegisterPrefix("https://mp-external-api.radium.com.tr/", new Yonlendirici());
-            WebRequest.RegisterPrefix("https://magaza-radium.test/", new Yonlendirici());
+            WebRequest.RegisterPrefix("https://mp-external-api.radium.com.tr/", yonlendirici);
+            WebRequest.RegisterPrefix("https://magaza-radium.test/", yonlendirici);
             // The class makes a store SOAP client from the configuration when it is built.
             MonoWcfContracts.Register(typeof(MarketPlace.Calderel.Custom.CustomServisClient).Assembly);
         }
 
         public RadiumRequestTests() => TestAyarlari.Sifirla();
-
-        /// <summary>Sends each request for Radium's or the store's address to the listener's address instead.</summary>
-        sealed class Yonlendirici : IWebRequestCreate
-        {
-            public static string Hedef;
-            public WebRequest Create(Uri uri) => WebRequest.Create(Hedef + uri.PathAndQuery.TrimStart('/'));
-        }
 
         /// <summary>A SOAP 1.1 reply of the store's service: the result under {operation}Result (empty when no type is given).</summary>
         static string SoapYaniti(string islem, Type tip, object sonuc)
@@ -87,10 +81,7 @@ namespace SoldeVan.Tests
             };
 
             var istekler = new List<(string Islem, string Yol, string Yetki, string Govde)>();
-            var tcp = new TcpListener(IPAddress.Loopback, 0);
-            tcp.Start();
-            string adres = $"http://127.0.0.1:{((IPEndPoint)tcp.LocalEndpoint).Port}/";
-            tcp.Stop();
+            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             string alanAdi = Statik.AlanAdi;
             using (var listener = new HttpListener())
             {
@@ -123,7 +114,7 @@ namespace SoldeVan.Tests
                         ctx.Response.Close();
                     }
                 });
-                Yonlendirici.Hedef = adres;
+                yonlendirici.Hedef = adres;
                 Statik.AlanAdi = "magaza-radium.test";
                 // A store of today's version: the category's technical details are asked of the store.
                 Version surum = MarketPlace.Tools.Extends.WebSiteVersiyon;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using MarketPlace.Calderel.CalderelSiparisServis;
@@ -22,22 +21,17 @@ namespace SoldeVan.Tests
     /// </summary>
     public class ReturnTests
     {
+        static readonly Yonlendirici yonlendirici = new Yonlendirici();
+
         static ReturnTests()
         {
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanReturnTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            WebRequest.RegisterPrefix("https://oms-external.hepsiburada.com/", new Yonlendirici());
-            WebRequest.RegisterPrefix("https://marketplace-api.bilbenimdukkanim.com/", new Yonlendirici());
+            WebRequest.RegisterPrefix("https://oms-external.hepsiburada.com/", yonlendirici);
+            WebRequest.RegisterPrefix("https://marketplace-api.bilbenimdukkanim.com/", yonlendirici);
         }
 
         public ReturnTests() => TestAyarlari.Sifirla();
-
-        /// <summary>Sends each request for the two services' addresses to the listener's address instead.</summary>
-        sealed class Yonlendirici : IWebRequestCreate
-        {
-            public static string Hedef;
-            public WebRequest Create(Uri uri) => WebRequest.Create(Hedef + uri.PathAndQuery.TrimStart('/'));
-        }
 
         [Fact]
         public async Task ReturnsAreSentPerReturnedLineOnlyForOrdersWithPackages()
@@ -60,10 +54,7 @@ namespace SoldeVan.Tests
             };
 
             var istekler = new List<(string Yontem, string Yol, string Yetki, string Govde)>();
-            var tcp = new TcpListener(IPAddress.Loopback, 0);
-            tcp.Start();
-            string adres = $"http://127.0.0.1:{((IPEndPoint)tcp.LocalEndpoint).Port}/";
-            tcp.Stop();
+            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             using (var listener = new HttpListener())
             {
                 listener.Prefixes.Add(adres);
@@ -85,7 +76,7 @@ namespace SoldeVan.Tests
                         ctx.Response.Close();
                     }
                 });
-                Yonlendirici.Hedef = adres;
+                yonlendirici.Hedef = adres;
 
                 object radium = Activator.CreateInstance(typeof(Statik).Assembly.GetType("A.RadiumEntegrasyon"), true);
                 await Task.Run(() => radium.GetType().GetMethod("IadeleriGonder").Invoke(radium, new object[] { siparisler }));

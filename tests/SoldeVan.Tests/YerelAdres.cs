@@ -1,0 +1,29 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+
+namespace SoldeVan.Tests
+{
+    /// <summary>A port on 127.0.0.1 that nothing listens on, for a test's own listener.</summary>
+    internal static class YerelPort
+    {
+        internal static int Bos()
+        {
+            var tcp = new TcpListener(IPAddress.Loopback, 0);
+            tcp.Start();
+            int port = ((IPEndPoint)tcp.LocalEndpoint).Port;
+            tcp.Stop();
+            return port;
+        }
+    }
+
+    /// <summary>
+    /// Hands each request for the prefixes it is registered under (WebRequest.RegisterPrefix) to
+    /// the same path under Hedef, a listener of the test's own.
+    /// </summary>
+    internal sealed class Yonlendirici : IWebRequestCreate
+    {
+        public string Hedef;
+        public WebRequest Create(Uri uri) => WebRequest.Create(Hedef + uri.PathAndQuery.TrimStart('/'));
+    }
+}
