@@ -53,8 +53,9 @@ namespace SoldeVan.BL
             UygulamaVersion = Helper.GetVersion();
             SetServisAdres(alanAdi);
             // The marketplaces of the licensed codes are the active ones the screens list.
+            var pazaryeriKodlari = EnumHelper.GetAllV2<EntegrasyonTipi>();
             MarketPlace.Tools.StaticVariables.activePlatforms = UygulamaKodlar
-                .Select(k => EnumHelper.GetAllV2<EntegrasyonTipi>().FirstOrDefault(p => !string.IsNullOrEmpty(p.Value) && p.Value == k.ApplicationCode))
+                .Select(k => pazaryeriKodlari.FirstOrDefault(p => !string.IsNullOrEmpty(p.Value) && p.Value == k.ApplicationCode))
                 .Where(p => p.Value != null).Select(p => (EntegrasyonTipi)p.Key).Distinct().ToList();
 
             // The package itself is stored by the package window (MarketPlacePaketOnaylaWindow).
