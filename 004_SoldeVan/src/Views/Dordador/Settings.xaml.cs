@@ -326,8 +326,8 @@ namespace SoldeVan.Views.Dordador
       btnSaveSettings.IsEnabled = true;
       btnSaveSettings.Content = "Kaydet";
       // Marks the settings as saved for this platform.
-      var marketPlaceDurum = DBIslemleri.AyarDurumGetir(EntegrasyonTipi.DordadorKuruBakkal);
-      marketPlaceDurum.PlatformTipi = EntegrasyonTipi.DordadorKuruBakkal;
+      var marketPlaceDurum = DBIslemleri.AyarDurumGetir(EntegrasyonTipi.Dordador);
+      marketPlaceDurum.PlatformTipi = EntegrasyonTipi.Dordador;
       marketPlaceDurum.Durum.AyarKayitEdildi = true;
       DBIslemleri.AyarDurumKaydet(marketPlaceDurum);
       var msg = new PopupWindow("Ayarlar Kaydedildi", "Ayarlarınız başarıyla kaydedildi.", InfoStatus.Success).ShowDialog();

@@ -75,7 +75,7 @@ namespace SoldeVan.Views.Pazarama
                 // instead.
                 if (markalar != null && markalar.Any(x => !string.IsNullOrEmpty(x.MaximumValue)))
                 {
-                    var _BrandPairings = new Shared.MarkaEslestir(EntegrasyonTipi.PazaramaMarketPlace);
+                    var _BrandPairings = new Shared.MarkaEslestir(EntegrasyonTipi.Pazarama);
                     Shared.MainWindow.main.LoadContent(_BrandPairings);
                 }
                 else
@@ -103,7 +103,7 @@ namespace SoldeVan.Views.Pazarama
                 }
                 // A zero count of Pazarama pairings is taken to mean categories were never
                 // fetched, so the guidance page is shown instead of the pairing screen.
-                if (BL.DBIslemleri.EslestirmeSay(EntegrasyonTipi.PazaramaMarketPlace) == 0)
+                if (BL.DBIslemleri.EslestirmeSay(EntegrasyonTipi.Pazarama) == 0)
                 {
                     // Both buttons here open category pairing directly, skipping the count check.
                     var info = new Shared.Info(new BL.InfoWindowViewModel
@@ -174,7 +174,7 @@ namespace SoldeVan.Views.Pazarama
         /// </summary>
         private void btnBrandOpen_Click(object sender, RoutedEventArgs e)
         {
-            var _BrandPairings = new Shared.MarkaEslestir(EntegrasyonTipi.PazaramaMarketPlace);
+            var _BrandPairings = new Shared.MarkaEslestir(EntegrasyonTipi.Pazarama);
             Shared.MainWindow.main.LoadContent(_BrandPairings);
         }
     }
