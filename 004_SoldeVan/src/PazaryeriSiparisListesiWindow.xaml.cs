@@ -35,25 +35,25 @@ namespace SoldeVan
 
             List<BL.OzellikDeger> pazaryeriList = new List<BL.OzellikDeger>();
             pazaryeriList = new List<BL.OzellikDeger>();
-            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Calderel", Deger = "0" });
-            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "N11", Deger = "1" });
-            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Trendyol", Deger = "5" });
-            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Hepsiburada", Deger = "2" });
-            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Çiçek Sepeti", Deger = "3" });
-            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Amazon US", Deger = "6" });
-            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Towndeal", Deger = "11" });
-            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Vodafone P.", Deger = "13" });
-            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Pazarama", Deger = "19" });
-            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Modanisa", Deger = "21" });
-            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Boyner", Deger = "20" });
-            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Hipiostore", Deger = "18" });
+            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Calderel", Deger = ((int)EntegrasyonTipi.Calderel).ToString() });
+            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "N11", Deger = ((int)EntegrasyonTipi.N11).ToString() });
+            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Trendyol", Deger = ((int)EntegrasyonTipi.Trendyol).ToString() });
+            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Hepsiburada", Deger = ((int)EntegrasyonTipi.HepsiBurada).ToString() });
+            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Çiçek Sepeti", Deger = ((int)EntegrasyonTipi.ÇiçekSepeti).ToString() });
+            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Amazon US", Deger = ((int)EntegrasyonTipi.AmazonUs).ToString() });
+            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Towndeal", Deger = ((int)EntegrasyonTipi.Towndeal).ToString() });
+            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Vodafone P.", Deger = ((int)EntegrasyonTipi.Vodafone).ToString() });
+            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Pazarama", Deger = ((int)EntegrasyonTipi.Pazarama).ToString() });
+            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Modanisa", Deger = ((int)EntegrasyonTipi.Modanisa).ToString() });
+            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Boyner", Deger = ((int)EntegrasyonTipi.Boyner).ToString() });
+            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Hipiostore", Deger = ((int)EntegrasyonTipi.Hipiostore).ToString() });
             cmbPlatform.SelectedValuePath = "Deger";
             cmbPlatform.DisplayMemberPath = "Ozellik";
             cmbPlatform.ItemsSource = pazaryeriList;
 
-            // "0" selects Calderel by default. In the reduced mode it is replaced by "5" below, so
-            // SelectionChanged fires twice.
-            cmbPlatform.SelectedValue = "0";
+            // Calderel is selected by default. In the reduced mode it is replaced by Trendyol below,
+            // so SelectionChanged fires twice.
+            cmbPlatform.SelectedValue = pazaryeriList[0].Deger;
 
             // Reduced mode hides all filters and fixes the platform to Trendyol. Listing then uses
             // the preset dates, yesterday to now.
@@ -61,7 +61,7 @@ namespace SoldeVan
             {
                 PanelGenelFiltreler.Visibility = Visibility.Collapsed;
                 PnlBaslangicBitis.Visibility = Visibility.Collapsed;
-                cmbPlatform.SelectedValue = "5";
+                cmbPlatform.SelectedValue = ((int)EntegrasyonTipi.Trendyol).ToString();
             }
 
         }

@@ -27,7 +27,7 @@ namespace SoldeVan.Views.Amazon
 
         }
         MarketPlace.Model.BLAyar ayar { set; get; }
-        AmazonApi api = new AmazonApi(MarketPlace.Model.EntegrasyonTipi.Kendi_Sitem);
+        AmazonApi api = new AmazonApi(MarketPlace.Model.EntegrasyonTipi.Amazon);
         BackgroundWorker UrunListele = new BackgroundWorker();
         bool isAmazonUrunList;
         public void BindAdres()

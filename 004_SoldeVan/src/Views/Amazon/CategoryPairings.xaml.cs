@@ -46,7 +46,7 @@ namespace SoldeVan.Views.Amazon
         private void WorkerBindEslestirme_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             SoldeVan.Views.Shared.MainWindow.main.Loading(Statik.Dil[tlKey.applicationsCount]);
-            EntegrasyonTipi p = EntegrasyonTipi.Omni;
+            EntegrasyonTipi p = EntegrasyonTipi.Amazon;
             int s = 0;
             // A null argument (first load, refresh, delete) becomes an empty search string, so
             // those calls load the list without a search filter.
@@ -114,14 +114,14 @@ namespace SoldeVan.Views.Amazon
         #region type actions
         private void AmazonAktar_Click(object sender, RoutedEventArgs e)
         {
-            AmazonAktarimWindow taw = new AmazonAktarimWindow((sender as FrameworkElement).DataContext as BLEslestirme, EntegrasyonTipi.Omni);
+            AmazonAktarimWindow taw = new AmazonAktarimWindow((sender as FrameworkElement).DataContext as BLEslestirme, EntegrasyonTipi.Amazon);
             taw.Show();
         }
         #endregion
 
         private void btnOmniEslestirmeYap_Click(object sender, RoutedEventArgs e)
         {
-            KategoriEslestirWindow kew = new KategoriEslestirWindow(EntegrasyonTipi.Omni, null);
+            KategoriEslestirWindow kew = new KategoriEslestirWindow(EntegrasyonTipi.Amazon, null);
             SoldeVan.Views.Shared.MainWindow.main.LoadContent(kew);
         }
 
@@ -221,7 +221,7 @@ namespace SoldeVan.Views.Amazon
 
                 (sender as Button).IsEnabled = false;
                 product.UrunFiltre = filtre;
-                product.Platform = EntegrasyonTipi.Omni;
+                product.Platform = EntegrasyonTipi.Amazon;
                 bw.OmniProductStockPriceWorker.RunWorkerAsync(product);
 
             }

@@ -71,7 +71,7 @@ namespace SoldeVan.Views.Boyner
             // This ALTER runs on every list load. It fails once the column already exists, and the
             // result is ignored.
             var sonuc = DBLocal.SqlExec("Alter Table Marka_Tanimlari Add KategoriID INTEGER");
-            EntegrasyonTipi et = EntegrasyonTipi.Omni;
+            EntegrasyonTipi et = EntegrasyonTipi.Boyner;
             int kategoriid = 0;
             // A null argument means a plain refresh, and is treated as an empty search text.
             string aranan = e.Argument == null ? "" : e.Argument.ToString();
@@ -232,7 +232,7 @@ namespace SoldeVan.Views.Boyner
 
         private void btnOmniEslestirmeYap_Click(object sender, RoutedEventArgs e)
         {
-            KategoriEslestirWindow window = new KategoriEslestirWindow(EntegrasyonTipi.Omni, null);
+            KategoriEslestirWindow window = new KategoriEslestirWindow(EntegrasyonTipi.Boyner, null);
             MainWindow.main.LoadContent(window);
         }
 
@@ -314,7 +314,7 @@ namespace SoldeVan.Views.Boyner
 
                 btnOmniStokFiyatAktar.IsEnabled = false;
                 pm.UrunFiltre = urunFiltre;
-                pm.Platform = EntegrasyonTipi.Omni;
+                pm.Platform = EntegrasyonTipi.Boyner;
                 workers.OmniProductStockPriceWorker.RunWorkerAsync(pm);
             }
         }

@@ -62,7 +62,7 @@ namespace SoldeVan.Views.Dordador
         {
             MainWindow.main.BusyContentString("Kategoriler Listeleniyor...");
             var filtreText="";
-            EntegrasyonTipi tip = EntegrasyonTipi.Omni;
+            EntegrasyonTipi tip = EntegrasyonTipi.Dordador;
             int tabload = 0;
             if (e.Argument != null)
             {
@@ -70,7 +70,7 @@ namespace SoldeVan.Views.Dordador
                 // the filter stays empty.
                 filtreText = e.Argument.ToString();
             }
-            // Only Omni mappings are listed. The tab index and the remaining arguments are fixed.
+            // Only Dordador mappings are listed. The tab index and the remaining arguments are fixed.
             List<BLEslestirme> list = DBIslemleri.EslestirmeSec(tip, tabload, filtreText, 0, "", 0);
             e.Result = list;
         }
@@ -251,7 +251,7 @@ namespace SoldeVan.Views.Dordador
 
         private void btnOmniEslestirmeYap_Click(object sender, RoutedEventArgs e)
         {
-            KategoriEslestirWindow omniCategoryPairings = new KategoriEslestirWindow(EntegrasyonTipi.Omni, null);
+            KategoriEslestirWindow omniCategoryPairings = new KategoriEslestirWindow(EntegrasyonTipi.Dordador, null);
             MainWindow.main.LoadContent(omniCategoryPairings);
         }
         private List<BLEslestirme> GetChecked(DataGrid dataGrid)
@@ -360,7 +360,7 @@ namespace SoldeVan.Views.Dordador
                     // can be re-enabled.
                     btnOmniStokFiyatAktar.IsEnabled = false;
                     workerMod.UrunFiltre = eslestirmeFiltre;
-                    workerMod.Platform = EntegrasyonTipi.Omni;
+                    workerMod.Platform = EntegrasyonTipi.Dordador;
 
                     omniProductStockPriceWorker.OmniProductStockPriceWorker.RunWorkerAsync(workerMod);
                 }

@@ -63,7 +63,7 @@ namespace SoldeVan.Views.HepsiBurada
         private void WorkerBindEslestirme_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             MainWindow.main.SetIsBusy("Kategori Eşleştirmeleri getirildi.");
-            EntegrasyonTipi tip = EntegrasyonTipi.OMINICLATURE;
+            EntegrasyonTipi tip = EntegrasyonTipi.HepsiBurada;
             int sayfa = 0;
             // A null argument (plain reload) means an empty search text, which lists all pairings.
             string arama = (e.Argument != null ? e.Argument.ToString() : "");

@@ -62,7 +62,7 @@ namespace SoldeVan.Views.Idefix
             MainWindow.main.header("Kategoriler Yükleniyor Lütfen Bekleyiniz");
             DBLocal.SqlExec("DELETE FROM OmniCategoryPairings WHERE GoUnused = 1");
 
-            var result = DBIslemleri.EslestirmeSec(EntegrasyonTipi.OMNI, 0, e.Argument == null ? "" : e.Argument.ToString(), 0, "", 0);
+            var result = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Idefix, 0, e.Argument == null ? "" : e.Argument.ToString(), 0, "", 0);
             e.Result = result;
         }
 
@@ -199,7 +199,7 @@ namespace SoldeVan.Views.Idefix
         /* Eşleştirme Yap Butonu */
         private void btnOmniEslestirmeYap_Click(object sender, RoutedEventArgs e)
         {
-            KategoriEslestirWindow d = new KategoriEslestirWindow(EntegrasyonTipi.OMNI, null);
+            KategoriEslestirWindow d = new KategoriEslestirWindow(EntegrasyonTipi.Idefix, null);
             MainWindow.main.LoadContent(d);
         }
 
@@ -258,7 +258,7 @@ namespace SoldeVan.Views.Idefix
                 UrunSeciliOzellikFiltre.MarkaID = string.IsNullOrEmpty(tbMarkaID.Text.Trim()) ? -1 : Convert.ToInt32(tbMarkaID.Text.Trim());
                 btnOmniStokFiyatAktar.IsEnabled = false;
                 model.UrunFiltre = UrunSeciliOzellikFiltre;
-                model.Platform = EntegrasyonTipi.OMNI;
+                model.Platform = EntegrasyonTipi.Idefix;
                 bw.OmniProductStockPriceWorker.RunWorkerAsync(model);
             }
         }

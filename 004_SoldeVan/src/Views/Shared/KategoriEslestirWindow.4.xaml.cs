@@ -372,7 +372,7 @@ namespace SoldeVan.Views.Shared
                     }
                     answer.Sonuc = omni;
                 }
-                else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.PTT)//PTT AVM
+                else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.PTT || param.Tip == MarketPlace.Model.EntegrasyonTipi.PttAVM)//PTT AVM
                 {
 
                     try
@@ -538,7 +538,7 @@ namespace SoldeVan.Views.Shared
                     }
                     else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Trendyol || param.Tip == MarketPlace.Model.EntegrasyonTipi.Bimeksen
                     || param.Tip == MarketPlace.Model.EntegrasyonTipi.Ciceksepeti || param.Tip == MarketPlace.Model.EntegrasyonTipi.Modanisa || param.Tip == MarketPlace.Model.EntegrasyonTipi.Hopi
-                    || param.Tip == MarketPlace.Model.EntegrasyonTipi.Fruugo || param.Tip == MarketPlace.Model.EntegrasyonTipi.PTT)
+                    || param.Tip == MarketPlace.Model.EntegrasyonTipi.Fruugo || param.Tip == MarketPlace.Model.EntegrasyonTipi.PTT || param.Tip == MarketPlace.Model.EntegrasyonTipi.PttAVM)
                     {
                         // These items carry their children from the top-level fetch; no request is
                         // made.

@@ -129,6 +129,12 @@ namespace SoldeVan.Views.Shared
         {
             InitializeComponent();
 
+            // The Trendyol and HepsiBurada pages open the window as TrendyolV2 and OMINICLATURE;
+            // both are handled as their marketplace.
+            if (_tip == EntegrasyonTipi.TrendyolV2)
+                _tip = EntegrasyonTipi.Trendyol;
+            if (_tip == EntegrasyonTipi.OMINICLATURE)
+                _tip = EntegrasyonTipi.HepsiBurada;
             this._entegrasyonTipi = _tip;
             _eslestirme = p;
 

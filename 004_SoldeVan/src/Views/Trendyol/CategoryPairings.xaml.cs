@@ -31,7 +31,7 @@ namespace SoldeVan.Views.Trendyol
             WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             // The list loads as soon as the control is built. With no argument the search text is
-            // empty, so every saved TrendyolV2 pairing is listed.
+            // empty, so every saved Trendyol pairing is listed.
             WorkerBindEslestirme.RunWorkerAsync();
 
             #endregion
@@ -69,7 +69,7 @@ namespace SoldeVan.Views.Trendyol
             // The local database is vacuumed before every listing, including every refresh after a
             // search keystroke. Its result is ignored.
             bool result = DBLocal.SqlExec($@"vacuum;");
-            var tipi = EntegrasyonTipi.TrendyolV2;
+            var tipi = EntegrasyonTipi.Trendyol;
             var kategoriID = 0;
             // A null argument means no search filter; any other argument is used through its text.
             string arama = (e.Argument == null) ?
@@ -344,8 +344,7 @@ namespace SoldeVan.Views.Trendyol
                 btnTYStokFiyatAktar.IsEnabled = false;
 
                 model.UrunFiltre = EslestirmeFiltreModel;
-                // This worker gets EntegrasyonTipi.Trendyol, while the product transfer uses
-                // TrendyolV2 pairings.
+                // This worker gets EntegrasyonTipi.Trendyol, the type the pairings are listed under.
                 model.Platform = EntegrasyonTipi.Trendyol;
                 background.OmniProductStockPriceWorker.RunWorkerAsync(model);
             }
