@@ -567,7 +567,7 @@ namespace SoldeVan.Views.Emag
 		}
 		private void ApiGetHelp()
 		{
-			List<HelpDocumentModel> responses = SoldeVan.BL.Statik.GetHelpDocumentList(EntegrasyonTipi.Emag.ToString());
+			List<HelpDocumentModel> responses = SoldeVan.BL.Statik.GetHelpDocumentList(nameof(EntegrasyonTipi.Emag));
 
 			if (responses != null)
 			{
