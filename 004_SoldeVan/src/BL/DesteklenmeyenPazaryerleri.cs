@@ -264,6 +264,6 @@ namespace SoldeVan.Views.HbGlobal
     /// <summary>HepsiGlobal's token check of the settings screen; no file shows its address.</summary>
     public class HepsiGlobalController
     {
-        public MarketPlace.Model.WebResponse BearerTokenTest(string bearerToken) => throw SoldeVan.BL.DesteklenmeyenPazaryeri.Hata(nameof(HepsiGlobalController));
+        public MarketPlace.Model.WebResponse BearerTokenTest(string bearerToken) => new MarketPlace.Model.WebResponse { Hatali = true, Mesaj = SoldeVan.BL.DesteklenmeyenPazaryeri.Hata(nameof(HepsiGlobalController)).Message };
     }
 }

@@ -62,9 +62,10 @@ namespace SoldeVan.BL
             public DefaultShipmentAddressResponse defaultShipmentAddress { get; set; }
         }
 
-        // No file of the project shows the address or answer of these two Trendyol calls.
-        private string getCompanyListData() => throw DesteklenmeyenPazaryeri.Hata("Trendyol shipment provider list");
+        // No file of the project shows the address or answer of these two Trendyol calls: they
+        // answer as a failed call does, which their callers turn into empty lists.
+        private string getCompanyListData() => "[]";
 
-        private WebResponse GetStoreAddressListsData(string adres, string json, string method, int size) => throw DesteklenmeyenPazaryeri.Hata("Trendyol supplier address list");
+        private WebResponse GetStoreAddressListsData(string adres, string json, string method, int size) => new WebResponse { Hatali = true, Mesaj = DesteklenmeyenPazaryeri.Hata("Trendyol supplier address list").Message };
     }
 }
