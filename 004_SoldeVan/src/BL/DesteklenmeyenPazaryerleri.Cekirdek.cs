@@ -11,25 +11,36 @@ namespace SoldeVan.BL
     // Marketplace and service clients that the core's background jobs construct but whose client
     // and API no file of the project holds. Same style as DesteklenmeyenPazaryerleri.cs: each
     // member has the shape its callers use and fails with a NotSupportedException that names the
-    // missing client; nothing is sent anywhere.
+    // missing client; nothing is sent anywhere, save by the members that say whom they hand on to.
 
-    /// <summary>Trendyol claims and settlements client of the claim jobs (BackgroundWorkers.8).</summary>
+    /// <summary>
+    /// Trendyol claims and settlements client of the claim jobs (BackgroundWorkers.8): claims,
+    /// approvals and rejections go through the Trendyol client; settlements have no address in
+    /// any file.
+    /// </summary>
     internal class SagLaservice
     {
-        public TrendyolApi.ClaimPageResponse GetClaims(DateTime baslangic, DateTime bitis) => throw DesteklenmeyenPazaryeri.Hata(nameof(SagLaservice));
-        public WebResponse RejectCreateClaim(string claimId, string claimItemId) => throw DesteklenmeyenPazaryeri.Hata(nameof(SagLaservice));
-        public WebResponse acceptClaim(string claimId, string claimItemId, int cevapId, string cevap, string cevapResim) => throw DesteklenmeyenPazaryeri.Hata(nameof(SagLaservice));
+        readonly Trendyol trendyol = new Trendyol();
+
+        public TrendyolApi.ClaimPageResponse GetClaims(DateTime baslangic, DateTime bitis) => trendyol.Talepler<TrendyolApi.ClaimPageResponse>("startDate=" + BLUrunAktarim.DateTimeToUnixDate(baslangic) + "&endDate=" + BLUrunAktarim.DateTimeToUnixDate(bitis) + "&size=200");
+        public WebResponse RejectCreateClaim(string claimId, string claimItemId) => trendyol.ClaimIssue(claimId, claimItemId);
+        public WebResponse acceptClaim(string claimId, string claimItemId, int cevapId, string cevap, string cevapResim) => trendyol.TalepOnayla(claimId, claimItemId);
         public object GetSettlements(DateTime baslangic, DateTime bitis) => throw DesteklenmeyenPazaryeri.Hata(nameof(SagLaservice));
         public List<UpdateMarketPlaceAreasRequest> CheckHasVade(object settlements, List<SiparisMarketplaceBilgi> siparisler) => throw DesteklenmeyenPazaryeri.Hata(nameof(SagLaservice));
     }
 
-    /// <summary>Trendyol per-category product and shipment-claim client (BackgroundWorkers.6).</summary>
+    /// <summary>
+    /// Trendyol per-category product and shipment-claim client (BackgroundWorkers.6): products go
+    /// through TrendyolUrunAktarim, claims through the Trendyol client.
+    /// </summary>
     internal class TrendyolSwagger
     {
+        readonly Trendyol trendyol = new Trendyol();
+
         public class Root : TrendyolApi.ClaimPageResponse { }
-        public List<UrunAktarimLogModel> KategoriUrunleriniAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolSwagger));
-        public Root TrendyolGetShipmentPackagesFilter(long baslangic, long bitis) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolSwagger));
-        public TrendyolApi.ClaimPageResponse TrendyolGetShipmentPackagesClaimsOrderNumber(string orderNumber) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolSwagger));
+        public List<UrunAktarimLogModel> KategoriUrunleriniAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => new TrendyolUrunAktarim().Eslestir(eslestirme, filtre);
+        public Root TrendyolGetShipmentPackagesFilter(long baslangic, long bitis) => trendyol.Talepler<Root>("startDate=" + baslangic + "&endDate=" + bitis + "&size=200");
+        public TrendyolApi.ClaimPageResponse TrendyolGetShipmentPackagesClaimsOrderNumber(string orderNumber) => trendyol.Talepler<TrendyolApi.ClaimPageResponse>("orderNumber=" + orderNumber + "&size=999");
     }
 
     /// <summary>Trendyol return-request history client (BackgroundWorkers.9).</summary>
