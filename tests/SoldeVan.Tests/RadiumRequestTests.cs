@@ -33,8 +33,10 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanRadiumTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             WebRequest.RegisterPrefix("https://mp-external-api.radium.com.tr/", yonlendirici);
             WebRequest.RegisterPrefix("https://magaza-radium.test/", yonlendirici);
-            // The class makes a store SOAP client from the configuration when it is built.
+            // The class makes a store SOAP client from the configuration when it is built, and the
+            // quick stock/price send builds N11's.
             MonoWcfContracts.Register(typeof(MarketPlace.Calderel.Custom.CustomServisClient).Assembly);
+            MonoWcfContracts.Register(typeof(Statik).Assembly);
         }
 
         public RadiumRequestTests() => TestAyarlari.Sifirla();
@@ -142,6 +144,62 @@ namespace SoldeVan.Tests
             Assert.Equal(5d, (double)item["quantity"]);
             Assert.Equal(88d, (double)item["salePrice"], 6);
             Assert.Equal(110d, (double)item["listPrice"], 6);
+        }
+
+        [Fact]
+        public async Task RadiumQuickStockPriceSendPostsTheVariantsBarcodeAndStock()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.RadiumUserName = "u";
+            ayar.RadiumPassword = "p";
+            ayar.RadiumSatisFiyatiTuru = "Fiyat1";
+            ayar.RadiumIndirimliFiyatTuru = "IndirimliFiyat";
+            ayar.RadiumEksiStokAdedi = 2;
+            DBIslemleri.AyarKaydet(ayar, true);
+            string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var urunler = new List<Varyasyon>
+            {
+                new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, IndirimliFiyati = 80, KdvDahil = true, Aktif = true, ParaBirimi = "TRY" },
+                // No barcode: Radium's stock/price items are known by barcode only.
+                new Varyasyon { ID = 8, UrunKartiID = 3, StokKodu = "SK-8", Barkod = "", StokAdedi = 4, SatisFiyati = 50, KdvDahil = true, Aktif = true, ParaBirimi = "TRY" }
+            };
+
+            var istekler = new List<(string Islem, string Yol, string Govde)>();
+            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
+            string alanAdi = Statik.AlanAdi;
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(adres);
+                listener.Start();
+                _ = Task.Run(async () =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext ctx;
+                        try { ctx = await listener.GetContextAsync(); } catch { return; }
+                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                        string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"');
+                        lock (istekler) istekler.Add((islem ?? ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, govde));
+                        // The store's exchange rates come back empty; Radium takes the batch.
+                        bool soap = islem != null;
+                        byte[] bytes = Encoding.UTF8.GetBytes(soap ? SoapYaniti(islem.Substring(islem.LastIndexOf('/') + 1), null, null) : "{\"data\":\"b-2\"}");
+                        ctx.Response.ContentType = soap ? "text/xml; charset=utf-8" : "application/json";
+                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        ctx.Response.Close();
+                    }
+                });
+                yonlendirici.Hedef = adres;
+                Statik.AlanAdi = "magaza-radium.test";
+                try { await Task.Run(() => Statik.UrunleriAktarV2(urunler, EntegrasyonTipi.Radium)); }
+                finally { Statik.AlanAdi = alanAdi; }
+            }
+
+            var gonderilen = istekler.Single(i => i.Islem == "POST");
+            Assert.Equal("/api/batchrequest/updateStockPriceRequest", gonderilen.Yol);
+            var item = (JObject)JObject.Parse(gonderilen.Govde)["items"].Single();
+            Assert.Equal(barkod, (string)item["barcode"]);
+            // Stock 7 less the reserve of 2.
+            Assert.Equal(5d, (double)item["quantity"]);
         }
     }
 }

@@ -1001,6 +1001,116 @@ namespace A
             }
         }
         /// <summary>
+        /// The stock and price item of one variant, as the update path of UrunAktar sends it: the
+        /// commissioned prices of the chosen price types and the stock left after the reserve.
+        /// </summary>
+        private BLRadium.StockPriceItem StokFiyatKalemi(MarketPlace.Calderel.Urun.Varyasyon view, System.Collections.Generic.List<MarketPlace.Calderel.Urun.ParaBirimi> parabirimleri)
+        {
+            BLRadium.StockPriceItem stockPrice = new BLRadium.StockPriceItem();
+            stockPrice.barcode = view.Barkod;
+            MarketPlace.Calderel.Urun.ParaBirimi parabirimi = null;
+            if (string.IsNullOrEmpty(view.ParaBirimi) == false)
+                parabirimi = parabirimleri.Where(x => x.Tanim.ToUpper() == view.ParaBirimi.ToUpper()).FirstOrDefault();
+            if (parabirimi == null)
+                parabirimi = new MarketPlace.Calderel.Urun.ParaBirimi
+                {
+                    Tanim = "TRY",
+                    Kur = 1
+                };
+            double komisyonlugundukodf = 0;
+            double komisyonlugundukodf1 = 0;
+            double komisyonlugundufyatodf1 = 0;
+            MarketPlace.Model.KomisyonTip komisyonTip = MarketPlace.Model.KomisyonTip.Error;
+            double radiumKomisyonDegeri = 0;
+            // The commission type and value are resolved per variant. This may
+            // take them from the variant's marketplace group instead of the global
+            // setting, so two variants can get different commissions.
+            Helper.KomisyonTipDegerBul(view, ayarlar.RAKomisyonMarketPlaceGrupdanAktar, ayarlar.RadiumMarketplaceAktif, ayarlar.RadiumKomisyonTipi, ayarlar.RadiumKomisyonDegeri.ToDouble(), ref komisyonTip, ref radiumKomisyonDegeri);
+            if (ayarlar.KomisyonHesaplaTLSonrasi)
+            {
+                komisyonlugundukodf = Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(view, "Alış Fiyatı KDV Dahil"), komisyonTip, radiumKomisyonDegeri);
+                komisyonlugundukodf1 = Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(view, ayarlar.ALFiyatTuru), komisyonTip, radiumKomisyonDegeri);
+                if (view.IndirimliFiyati > 0)
+                    komisyonlugundufyatodf1 = Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, view.KdvDahil ? view.IndirimliFiyati : view.IndirimliFiyati + Statik.KDVHesapla(view.KdvOrani, view.IndirimliFiyati), komisyonTip, radiumKomisyonDegeri);
+            }
+            else
+            {
+                komisyonlugundukodf = Extends.KomisyonHesapla(FiyatTuruHesapla(view, "Alış Fiyatı KDV Dahil"), komisyonTip, radiumKomisyonDegeri);
+                komisyonlugundukodf1 = Extends.KomisyonHesapla(FiyatTuruHesapla(view, ayarlar.RadiumSatisFiyatiTuru), komisyonTip, radiumKomisyonDegeri);
+                if (view.IndirimliFiyati > 0)
+                    komisyonlugundufyatodf1 = Extends.KomisyonHesapla(view.KdvDahil ? view.IndirimliFiyati : view.IndirimliFiyati + Statik.KDVHesapla(view.KdvOrani, view.IndirimliFiyati), komisyonTip, radiumKomisyonDegeri);
+            }
+            double indirimlikodf = 0;
+            double indirimsizkodf = 0;
+            if (ayarlar.RadiumSatisFiyatiTuru != "Alış Fiyatı KDV Dahil" && ayarlar.RadiumSatisFiyatiTuru != "ListeFiyati")
+            {
+                indirimlikodf = komisyonlugundukodf1;
+                indirimsizkodf = komisyonlugundukodf > komisyonlugundukodf1 ? komisyonlugundukodf : komisyonlugundukodf1;
+            }
+            else
+            {
+                indirimlikodf = komisyonlugundufyatodf1 > 0 && komisyonlugundufyatodf1 < komisyonlugundukodf1 ? komisyonlugundufyatodf1 : komisyonlugundukodf1;
+                indirimsizkodf = komisyonlugundukodf1;
+            }
+            if (ayarlar.RadiumIndirimliFiyatTuru != "ListeFiyati")
+            {
+                if (ayarlar.KomisyonHesaplaTLSonrasi)
+                {
+                    indirimlikodf = Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(view, ayarlar.RadiumIndirimliFiyatTuru), komisyonTip, radiumKomisyonDegeri);
+                    indirimsizkodf = Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(view, ayarlar.RadiumSatisFiyatiTuru), komisyonTip, radiumKomisyonDegeri);
+                }
+                else
+                {
+                    indirimlikodf = Extends.KomisyonHesapla(FiyatTuruHesapla(view, ayarlar.RadiumIndirimliFiyatTuru), komisyonTip, radiumKomisyonDegeri);
+                    indirimsizkodf = Extends.KomisyonHesapla(FiyatTuruHesapla(view, ayarlar.RadiumSatisFiyatiTuru), komisyonTip, radiumKomisyonDegeri);
+                }
+            }
+            // The stock quantity is worked out by Helper.StokAdediBul from the
+            // negative stock settings, rather than taken raw from the variant, and
+            // is then truncated to int.
+            int stkyen = Convert.ToInt32(Helper.StokAdediBul(view, ayarlar.RAEksiStokAdediMarketPlaceGrupdanAktar, ayarlar.RadiumMarketplaceAktif, ayarlar.RadiumEksiStokAdedi));
+            stockPrice.salePrice = indirimlikodf;
+            stockPrice.listPrice = indirimsizkodf;
+            stockPrice.quantity = stkyen;
+            return stockPrice;
+        }
+        /// <summary>
+        /// Stock and price of the given variants (the quick stock/price send of
+        /// Statik.UrunleriAktarV2), sent as the update path of UrunAktar sends them, in slices of
+        /// 100; variants without a barcode are skipped there too. The logs are saved and returned.
+        /// </summary>
+        public System.Collections.Generic.List<UrunAktarimLogModel> StokFiyatGuncelle(System.Collections.Generic.List<MarketPlace.Calderel.Urun.Varyasyon> urunler, System.Collections.Generic.List<MarketPlace.Calderel.Urun.ParaBirimi> parabirimleri)
+        {
+            string setID = Extends.GetNewGuid();
+            var logliste = new System.Collections.Generic.List<UrunAktarimLogModel>();
+            var barkodlular = urunler.Where(x => !string.IsNullOrEmpty(x.Barkod)).ToList();
+            for (int skip = 0; skip < barkodlular.Count; skip += 100)
+            {
+                var dilim = barkodlular.Skip(skip).Take(100).ToList();
+                var items = dilim.Select(x => StokFiyatKalemi(x, parabirimleri)).ToList();
+                MarketPlace.Tools.Result sonuc = UpdateStockPrice(JsonConvert.SerializeObject(new BLRadium.StockPriceRequest { items = items }));
+                logliste.AddRange(dilim.Select((view, i) => new UrunAktarimLogModel
+                {
+                    AktarimTip = AktarimTip.StokFiyat,
+                    ListeFiyat = items[i].listPrice,
+                    IndirimliFiyat = items[i].salePrice,
+                    StokAdet = Convert.ToInt32(items[i].quantity),
+                    Platform = "Radium",
+                    PlatformTip = MarketPlace.Model.EntegrasyonTipi.Radium,
+                    Barkod = view.Barkod,
+                    UrunID = view.ID,
+                    UrunKartiID = view.UrunKartiID,
+                    Basarili = !sonuc.Hatali,
+                    HataMesaj = sonuc.Hatali ? sonuc.Mesaj : null,
+                    IzlemeID = sonuc.Hatali ? null : sonuc.Model?.ToString(),
+                    IslemTarih = System.DateTime.Now,
+                    SetID = setID
+                }));
+            }
+            new BLRaporlama().UrunStokFiyatAktarimLog(logliste);
+            return logliste;
+        }
+        /// <summary>
         /// Builds one transfer run for a mapping. New cards are listed with full details in a
         /// single create request. Existing cards get stock and price updates in slices of 100. All
         /// logs share one SetID and are saved together at the end.
@@ -1368,73 +1478,7 @@ namespace A
                         if (!string.IsNullOrEmpty(view.Barkod))
                         {
                             pasifStokAdet += 1;
-                            BLRadium.StockPriceItem stockPrice = new BLRadium.StockPriceItem();
-                            stockPrice.barcode = view.Barkod;
-                            MarketPlace.Calderel.Urun.ParaBirimi parabirimi = null;
-                            if (string.IsNullOrEmpty(view.ParaBirimi) == false)
-                                parabirimi = parabirimleri.Where(x => x.Tanim.ToUpper() == view.ParaBirimi.ToUpper()).FirstOrDefault();
-                            if (parabirimi == null)
-                                parabirimi = new MarketPlace.Calderel.Urun.ParaBirimi
-                                {
-                                    Tanim = "TRY",
-                                    Kur = 1
-                                };
-                            double komisyonlugundukodf = 0;
-                            double komisyonlugundukodf1 = 0;
-                            double komisyonlugundufyatodf1 = 0;
-                            MarketPlace.Model.KomisyonTip komisyonTip = MarketPlace.Model.KomisyonTip.Error;
-                            double radiumKomisyonDegeri = 0;
-                            // The commission type and value are resolved per variant. This may
-                            // take them from the variant's marketplace group instead of the global
-                            // setting, so two variants can get different commissions.
-                            Helper.KomisyonTipDegerBul(view, ayarlar.RAKomisyonMarketPlaceGrupdanAktar, ayarlar.RadiumMarketplaceAktif, ayarlar.RadiumKomisyonTipi, ayarlar.RadiumKomisyonDegeri.ToDouble(), ref komisyonTip, ref radiumKomisyonDegeri);
-                            if (ayarlar.KomisyonHesaplaTLSonrasi)
-                            {
-                                komisyonlugundukodf = Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(view, "Alış Fiyatı KDV Dahil"), komisyonTip, radiumKomisyonDegeri);
-                                komisyonlugundukodf1 = Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(view, ayarlar.ALFiyatTuru), komisyonTip, radiumKomisyonDegeri);
-                                if (view.IndirimliFiyati > 0)
-                                    komisyonlugundufyatodf1 = Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, view.KdvDahil ? view.IndirimliFiyati : view.IndirimliFiyati + Statik.KDVHesapla(view.KdvOrani, view.IndirimliFiyati), komisyonTip, radiumKomisyonDegeri);
-                            }
-                            else
-                            {
-                                komisyonlugundukodf = Extends.KomisyonHesapla(FiyatTuruHesapla(view, "Alış Fiyatı KDV Dahil"), komisyonTip, radiumKomisyonDegeri);
-                                komisyonlugundukodf1 = Extends.KomisyonHesapla(FiyatTuruHesapla(view, ayarlar.RadiumSatisFiyatiTuru), komisyonTip, radiumKomisyonDegeri);
-                                if (view.IndirimliFiyati > 0)
-                                    komisyonlugundufyatodf1 = Extends.KomisyonHesapla(view.KdvDahil ? view.IndirimliFiyati : view.IndirimliFiyati + Statik.KDVHesapla(view.KdvOrani, view.IndirimliFiyati), komisyonTip, radiumKomisyonDegeri);
-                            }
-                            double indirimlikodf = 0;
-                            double indirimsizkodf = 0;
-                            if (ayarlar.RadiumSatisFiyatiTuru != "Alış Fiyatı KDV Dahil" && ayarlar.RadiumSatisFiyatiTuru != "ListeFiyati")
-                            {
-                                indirimlikodf = komisyonlugundukodf1;
-                                indirimsizkodf = komisyonlugundukodf > komisyonlugundukodf1 ? komisyonlugundukodf : komisyonlugundukodf1;
-                            }
-                            else
-                            {
-                                indirimlikodf = komisyonlugundufyatodf1 > 0 && komisyonlugundufyatodf1 < komisyonlugundukodf1 ? komisyonlugundufyatodf1 : komisyonlugundukodf1;
-                                indirimsizkodf = komisyonlugundukodf1;
-                            }
-                            if (ayarlar.RadiumIndirimliFiyatTuru != "ListeFiyati")
-                            {
-                                if (ayarlar.KomisyonHesaplaTLSonrasi)
-                                {
-                                    indirimlikodf = Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(view, ayarlar.RadiumIndirimliFiyatTuru), komisyonTip, radiumKomisyonDegeri);
-                                    indirimsizkodf = Extends.KomisyonHesaplaTLSonrasi(parabirimi.Kur, FiyatTuruHesapla(view, ayarlar.RadiumSatisFiyatiTuru), komisyonTip, radiumKomisyonDegeri);
-                                }
-                                else
-                                {
-                                    indirimlikodf = Extends.KomisyonHesapla(FiyatTuruHesapla(view, ayarlar.RadiumIndirimliFiyatTuru), komisyonTip, radiumKomisyonDegeri);
-                                    indirimsizkodf = Extends.KomisyonHesapla(FiyatTuruHesapla(view, ayarlar.RadiumSatisFiyatiTuru), komisyonTip, radiumKomisyonDegeri);
-                                }
-                            }
-                            // The stock quantity is worked out by Helper.StokAdediBul from the
-                            // negative stock settings, rather than taken raw from the variant, and
-                            // is then truncated to int.
-                            int stkyen = Convert.ToInt32(Helper.StokAdediBul(view, ayarlar.RAEksiStokAdediMarketPlaceGrupdanAktar, ayarlar.RadiumMarketplaceAktif, ayarlar.RadiumEksiStokAdedi));
-                            stockPrice.salePrice = indirimlikodf;
-                            stockPrice.listPrice = indirimsizkodf;
-                            stockPrice.quantity = stkyen;
-                            listStockPrice.Add(stockPrice);
+                            listStockPrice.Add(StokFiyatKalemi(view, parabirimleri));
                         }
                     }
                 }

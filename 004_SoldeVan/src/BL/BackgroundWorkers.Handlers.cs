@@ -95,7 +95,7 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
-        /// Hopi has no branch in UrunleriAktarV2; its stock and price go through HopiHelpers.
+        /// Hopi's stock and price go through HopiHelpers, as UrunleriAktarV2's Hopi branch does.
         /// </summary>
         private void hopiStockPriceWorker_DoWork(object sender, DoWorkEventArgs e)
         {

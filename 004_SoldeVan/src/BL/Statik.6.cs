@@ -1536,6 +1536,18 @@ namespace SoldeVan.BL
                 }
             }
 
+            // Radium and Hopi are sent the full urunler list: Radium builds its items as the
+            // update path of its product transfer does, Hopi matches its stored listings itself.
+            if (platform == EntegrasyonTipi.Radium && urunler.Count > 0)
+            {
+                new A.BLRadium().StokFiyatGuncelle(urunler, paraBirimi);
+            }
+
+            if (platform == EntegrasyonTipi.Hopi && urunler.Count > 0)
+            {
+                new A.HopiHelpers().UpdateStockAndPrice(urunler, paraBirimi);
+            }
+
             // Only the N11 client is disposed here. It is created on every run whatever the chosen
             // platform.
             n11Api.Dispose();

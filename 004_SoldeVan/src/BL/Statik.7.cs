@@ -165,6 +165,10 @@ namespace SoldeVan.BL
             {
                 N11.StokGuncelle(urunler, paraBirimi, platformUrunler);
             }
+            else if (platform == EntegrasyonTipi.HepsiExpress)
+            {
+                new BLHepsiExpress().AktarimListesineEkimi(urunler, paraBirimi, platformUrunler);
+            }
             return cevap;
         }
 
