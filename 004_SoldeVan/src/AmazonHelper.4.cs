@@ -37,10 +37,10 @@ public partial class AmazonHelper
         int jsonSiraIndex = 0;
         List<AmazonEnvelopeMessage> AmazonMessages = new List<AmazonEnvelopeMessage>();
 
-        // Only products flagged Pakette == "1" for this category mapping are loaded, so the later
+        // Only products flagged Pakette == "Evet" for this category mapping are loaded, so the later
         // Pakette checks always pass; a variant with no matching row here is skipped in every
         // branch except Product.
-        List<AmazonUrunler> amazonUrunleri = DBLocal.SelectAmazonUrunler(pr.KategoriEslestirme.ID).Where(a => a.Pakette == "1").ToList();
+        List<AmazonUrunler> amazonUrunleri = DBLocal.SelectAmazonUrunler(pr.KategoriEslestirme.ID).Where(a => a.Pakette == "Evet").ToList();
 
         if (pr.MessageType == AmazonEnvelopeMessageType.Product)
         {
@@ -95,7 +95,7 @@ public partial class AmazonHelper
                         // brand exemption exists, which lets every variant through.
                         if (!pr.CoklananBarkodlar.Any(a => string.IsNullOrEmpty(a.Barkod) || a.Barkod == ur.Barkod) || muafiyetler.Markalar.Count() > 0)
                         {
-                            if (au.Pakette == "1")
+                            if (au.Pakette == "Evet")
                             {
                                 List<string> resim_urls = new List<string>();
                                 try
@@ -241,7 +241,7 @@ public partial class AmazonHelper
 
                     if (au != null)
                     {
-                        if (au.Pakette == "1")
+                        if (au.Pakette == "Evet")
                         {
 
                             AmazonEnvelopeMessage message = new AmazonEnvelopeMessage();
@@ -381,7 +381,7 @@ public partial class AmazonHelper
                         // Merchant-fulfilled items get an MFN update with a handling time. Items
                         // flagged FBIUrun go to the AFN block below instead, so each variant gets
                         // at most one inventory message.
-                        if (au.Pakette == "1" && !au.FBIUrun)
+                        if (au.Pakette == "Evet" && !au.FBIUrun)
                         {
                             AmazonEnvelopeMessage message = new AmazonEnvelopeMessage();
                             message.MessageID = "" + (jsonSiraIndex + 1);
@@ -418,7 +418,7 @@ public partial class AmazonHelper
                     }
                     if (au != null)
                     {
-                        if (au.Pakette == "1" && au.FBIUrun)
+                        if (au.Pakette == "Evet" && au.FBIUrun)
                         {
                             //Amazon FBI Stok Adedi
                             int eksistok = Convert.ToInt32(SoldeVan.BL.Helper.StokAdediBul(ur, ayar.AZEksiStokAdediMarketPlaceGrupdanAktar, ayar.AZMarketPlaceAktif, ayar.AZEksiStokAdedi));
@@ -496,7 +496,7 @@ public partial class AmazonHelper
 
                     if (au != null)
                     {
-                        if (au.Pakette == "1")
+                        if (au.Pakette == "Evet")
                         {
                             // Only variants with at least one attribute are linked as children. A
                             // card where none qualify sends no relationship message at all.

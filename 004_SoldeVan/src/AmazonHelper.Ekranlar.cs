@@ -6,6 +6,6 @@ namespace SoldeVan.BL;
 
 public partial class AmazonHelper
 {
-    /// <summary>The feed update AmazonHelperDE holds, as the other shared helpers of AmazonHelper.Ortak.</summary>
-    public List<BLSonuc> PaketleriGuncelle(BLEslestirme eslestirme, List<AmazonFeedType> paketler, List<UrunKarti> urunler = null, List<ParaBirimi> doviz = null) => Ortak.PaketleriGuncelle(eslestirme, paketler, urunler, doviz);
+    /// <summary>The feed update AmazonHelperDE holds, with this marketplace's envelope, merchant, client and pairings.</summary>
+    public List<BLSonuc> PaketleriGuncelle(BLEslestirme eslestirme, List<AmazonFeedType> paketler, List<UrunKarti> urunler = null, List<ParaBirimi> doviz = null) => Ortak.PaketleriGuncelle(eslestirme, paketler, urunler, doviz, CreateEnvelope, ayar.AZMerchantID, c496f80334d1514081453564c0d2592a5, MarketPlace.Model.EntegrasyonTipi.Amazon);
 }

@@ -182,9 +182,8 @@ namespace SoldeVan
                         continue;
                     }
 
-                    // Variants with no Amazon match, or whose Pakette flag is anything other than
-                    // the exact string "False", are skipped.
-                    if (AmazonUrun == null || AmazonUrun.Pakette != "False")
+                    // Variants with no Amazon match, or not marked in the package, are skipped.
+                    if (AmazonUrun == null || AmazonUrun.Pakette != tools.TUMUNUE)
                     {
                         continue;
                     }

@@ -35,8 +35,8 @@ public partial class AmazonHelperDE
 	public AmazonBarkodMuafiyeti GetMuafiyetler()
 	{
 		AmazonBarkodMuafiyeti amazonBarkodMuafiyeti = new AmazonBarkodMuafiyeti();
-		amazonBarkodMuafiyeti = JsonConvert.DeserializeObject<AmazonBarkodMuafiyeti>(ayar.AmazonDEAyar.Muafiyet);
-		// When the stored JSON deserializes to null, an empty exemption set is returned instead.
+		amazonBarkodMuafiyeti = JsonConvert.DeserializeObject<AmazonBarkodMuafiyeti>(ayar.AmazonDEAyar.Muafiyet ?? "");
+		// When nothing is stored yet, or the stored JSON deserializes to null, an empty exemption set is returned instead.
 		if (amazonBarkodMuafiyeti == null)
 		{
 			amazonBarkodMuafiyeti = new AmazonBarkodMuafiyeti();

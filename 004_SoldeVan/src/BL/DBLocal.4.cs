@@ -66,8 +66,8 @@ namespace SoldeVan.BL
                                     command.Parameters.AddWithValue("@AmazonErrorDesc", item.AmazonErrorDesc);
                                     command.Parameters.AddWithValue("@DurumKodu", item.DurumKodu);
                                     command.Parameters.AddWithValue("@DurumAciklama", item.DurumAciklama);
-                                    // Any value other than "V", including null, is stored as "X".
-                                    command.Parameters.AddWithValue("@Pakette", item.Pakette == "V" ? "V" : "X");
+                                    // Any value other than "Evet", including null, is stored as "Hayir".
+                                    command.Parameters.AddWithValue("@Pakette", item.Pakette == "Evet" ? "Evet" : "Hayir");
                                     command.Parameters.AddWithValue("@Amazonda", item.Amazonda == true ? 1 : 0);
                                     command.Parameters.AddWithValue("@BaskaKatalogda", item.BaskaKatalogda == true ? 1 : 0);
                                     command.Parameters.AddWithValue("@UrunStokKodu", !string.IsNullOrEmpty(item.UrunStokKodu) ? item.UrunStokKodu : string.Empty);
