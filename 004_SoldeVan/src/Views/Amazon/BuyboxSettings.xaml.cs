@@ -240,12 +240,12 @@ namespace SoldeVan.Views.Amazon
             if (item.IsActive)
             {
                 // TriggerDate is minutes: a value of 15 gives an interval of 00:15:00.
-                _timers.timerHbBuybox.Interval = new TimeSpan(0, item.TriggerDate, 0);
-                _timers.timerHbBuybox.Start();
+                _timers.timerAmazonBuybox.Interval = new TimeSpan(0, item.TriggerDate, 0);
+                _timers.timerAmazonBuybox.Start();
             }
             else
             {
-                _timers.timerHbBuybox.Stop();
+                _timers.timerAmazonBuybox.Stop();
             }
 
             new Shared.PopupWindow(MarketPlace.Model.Language.lang_success, MarketPlace.Model.Language.lang_operation_success, InfoStatus.Info).ShowDialog();
