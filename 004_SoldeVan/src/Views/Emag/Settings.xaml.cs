@@ -162,11 +162,11 @@ namespace SoldeVan.Views.Emag
 					});
 				}
 			}
-			cmbEYFiyatTuru.SelectedValuePath = Statik.Dil[tlKey.DegerColumn];
-			cmbEYFiyatTuru.DisplayMemberPath = Statik.Dil[tlKey.OzellikColumn];
+			cmbEYFiyatTuru.SelectedValuePath = "Deger";
+			cmbEYFiyatTuru.DisplayMemberPath = "Ozellik";
 			cmbEYFiyatTuru.ItemsSource = ozellikDegers;
-			cmbEYIndirimliFiyatTuru.SelectedValuePath = Statik.Dil[tlKey.DegerColumn];
-			cmbEYIndirimliFiyatTuru.DisplayMemberPath = Statik.Dil[tlKey.OzellikColumn];
+			cmbEYIndirimliFiyatTuru.SelectedValuePath = "Deger";
+			cmbEYIndirimliFiyatTuru.DisplayMemberPath = "Ozellik";
 			cmbEYIndirimliFiyatTuru.ItemsSource =
 				(from x in ozellikDegers
 				 where !x.Deger.StartsWith(Statik.Dil[tlKey.Ozellik8])
@@ -184,8 +184,8 @@ namespace SoldeVan.Views.Emag
 				Ozellik = x,
 				Deger = x
 			}).ToList());
-			cbDil.SelectedValuePath = Statik.Dil[tlKey.DegerColumn];
-			cbDil.DisplayMemberPath = Statik.Dil[tlKey.OzellikColumn];
+			cbDil.SelectedValuePath = "Deger";
+			cbDil.DisplayMemberPath = "Ozellik";
 			cbDil.ItemsSource = kanaladili;
 			cbDil.SelectedValue = "";
 			topMenu_.Visibility = ((MarketPlace.Tools.Extends.WebSiteVersiyon >= new Version(8, 11, 143, 10)) ? Visibility.Visible : Visibility.Collapsed);
@@ -365,8 +365,8 @@ namespace SoldeVan.Views.Emag
 						if (result != null)
 						{
 							List<MarketPlace.Calderel.CalderelSiparisServis.WebMagaza> model = (List<MarketPlace.Calderel.CalderelSiparisServis.WebMagaza>)result.Model;
-							cmbStokMagaza.SelectedValuePath = Statik.Dil[tlKey.ID];
-							cmbStokMagaza.DisplayMemberPath = Statik.Dil[tlKey.PropertyMagazaTanim];
+							cmbStokMagaza.SelectedValuePath = "ID";
+							cmbStokMagaza.DisplayMemberPath = "Tanim";
 							MarketPlace.Calderel.CalderelSiparisServis.WebMagaza item = new MarketPlace.Calderel.CalderelSiparisServis.WebMagaza
 							{
 								Tanim = Statik.Dil[tlKey.Select__],
@@ -634,8 +634,8 @@ namespace SoldeVan.Views.Emag
 				if (result != null)
 				{
 					List<MarketPlace.Calderel.CalderelSiparisServis.WebMagaza> model = (List<MarketPlace.Calderel.CalderelSiparisServis.WebMagaza>)result.Model;
-					cmbStokMagaza.SelectedValuePath = Statik.Dil[tlKey.ID];
-					cmbStokMagaza.DisplayMemberPath = Statik.Dil[tlKey.PropertyMagazaTanim];
+					cmbStokMagaza.SelectedValuePath = "ID";
+					cmbStokMagaza.DisplayMemberPath = "Tanim";
 					MarketPlace.Calderel.CalderelSiparisServis.WebMagaza item = new MarketPlace.Calderel.CalderelSiparisServis.WebMagaza
 					{
 						Tanim = Statik.Dil[tlKey.Select__],

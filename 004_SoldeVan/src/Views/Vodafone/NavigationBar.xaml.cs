@@ -38,16 +38,14 @@ namespace SoldeVan.Views.Vodafone
         {
             var settings = Statik.GetAyarlar();
             MenuItem menuItem = sender as MenuItem;
-            // Menu items are told apart by their x:Name. All three items share this handler, so
-            // the Dil constants compared below must equal the XAML names, or a click only
-            // highlights the item and loads nothing.
+            // Menu items are told apart by their x:Name; all three items share this handler.
             SetActiveMenuItem(menuItem.Name);
-            if (menuItem.Name == Statik.Dil[tlKey.STR_SETTINGS])
+            if (menuItem.Name == nameof(btnSettings))
             {
                 Settings overview = new Settings();
                 SoldeVan.Views.Shared.MainWindow.main.LoadContent(overview);
             }
-            else if (menuItem.Name == Statik.Dil[tlKey.STR_CATEGORY])
+            else if (menuItem.Name == nameof(btnCategory))
             {
                 // Both the username and the password must be stored before brand matching can
                 // open; otherwise a modal warning is shown and the page stays as it is.
@@ -82,7 +80,7 @@ namespace SoldeVan.Views.Vodafone
                     }
                 }
             }
-            else if (menuItem.Name == Statik.Dil[tlKey.STR_CATEGORY2])
+            else if (menuItem.Name == nameof(btnCategory2))
             {
                 // This is the same login check as for brand matching, so the category page is
                 // gated on the same stored credentials.
