@@ -110,6 +110,12 @@ namespace SoldeVan.Views.Shared
                     var result = bimeksen.GetCategories();
                     omni = result.categories;
                 }
+                else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Flo)
+                {
+                    // Flo's list comes as Trendyol's does, children included.
+                    var result = floBL.GetCategories();
+                    omni = result.categories;
+                }
                 else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Ciceksepeti)
                 {
                     var result = ciceksepeti.cb4935c2c7b280625a21f0a202e13e4a0();
@@ -551,6 +557,10 @@ namespace SoldeVan.Views.Shared
                         // id.
                         var alt = omni.Where(p => p.parentId == omniCategory.id).ToList();
                         answer.Sonuc = alt;
+                    }
+                    else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Flo)
+                    {
+                        answer.Sonuc = omniCategory.subCategories;
                     }
                     else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Saticimi)
                     {
