@@ -15,7 +15,7 @@ namespace SoldeVan.Views.Dordador
         /// <summary>
         /// The marketplace state of orders that are accepted and wait for their shipment.
         /// </summary>
-        internal const string KargoBekleyenDurum = "SHIPPING";
+        internal const string KargoBekleyenDurum = "accepted";
 
         public OrderShipping()
         {
