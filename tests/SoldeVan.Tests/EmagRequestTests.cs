@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Runtime.Serialization;
 using System.Text;
 using System.Threading.Tasks;
 using MarketPlace.Calderel.Urun;
@@ -20,10 +21,15 @@ namespace SoldeVan.Tests
     /// </summary>
     public class EmagRequestTests
     {
+        static readonly Yonlendirici yonlendirici = new Yonlendirici();
+
         static EmagRequestTests()
         {
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanEmagTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            // The store's product service (store stock) is reached by the shop domain.
+            WebRequest.RegisterPrefix("https://magaza-emag.test/", yonlendirici);
+            MonoWcfContracts.Register(typeof(UrunServisClient).Assembly);
         }
 
         public EmagRequestTests() => TestAyarlari.Sifirla();
@@ -91,6 +97,73 @@ namespace SoldeVan.Tests
                 Assert.Equal(110d, (double)teklif["recommended_price"]);
                 Assert.True(log.Single().Basarili);
             }
+        }
+
+        [Fact]
+        public async Task EmagStockPriceUpdateSendsTheChosenStoresStock()
+        {
+            Statik.Ayarlar = new BLAyar
+            {
+                EmagAyar = new EmagAyar
+                {
+                    UserName = "u",
+                    Password = "p",
+                    SatisFiyatTuru = "Fiyat1",
+                    IndirimliFiyatTur = "IndirimliFiyat",
+                    EksiStokAdedi = 2,
+                    StoguMagazadanAktar = true,
+                    StokMagaza = 4
+                }
+            };
+            var istekler = new List<(string Yol, string Islem, string Govde)>();
+            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
+            string alanAdi = Statik.AlanAdi;
+            using (var listener = new HttpListener())
+            try
+            {
+                listener.Prefixes.Add(adres);
+                listener.Start();
+                _ = Task.Run(async () =>
+                {
+                    while (true)
+                    {
+                        var ctx = await listener.GetContextAsync();
+                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                        string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"');
+                        lock (istekler) istekler.Add((ctx.Request.Url.AbsolutePath, islem, govde));
+                        string cevap = "{\"isError\":false,\"messages\":[]}";
+                        if (islem != null)
+                        {
+                            // Store 4 holds 12 of variant 7 of card 3, and 30 of another card's variant 7.
+                            var sb = new StringBuilder("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><SelectMagazaStokResponse xmlns=\"http://tempuri.org/\">");
+                            using (var w = System.Xml.XmlWriter.Create(sb, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true, ConformanceLevel = System.Xml.ConformanceLevel.Fragment }))
+                                new DataContractSerializer(typeof(SelectMagazaStokResponse), "SelectMagazaStokResult", "http://tempuri.org/").WriteObject(w, new SelectMagazaStokResponse
+                                {
+                                    MagazaStokList = new List<WebMagazaStok> { new WebMagazaStok { MagazaID = 4, UrunKartiID = 9, UrunID = 7, StokAdedi = 30 }, new WebMagazaStok { MagazaID = 4, UrunKartiID = 3, UrunID = 7, StokAdedi = 12 } }
+                                });
+                            cevap = sb.Append("</SelectMagazaStokResponse></s:Body></s:Envelope>").ToString();
+                        }
+                        byte[] b = Encoding.UTF8.GetBytes(cevap);
+                        ctx.Response.ContentType = islem != null ? "text/xml; charset=utf-8" : "application/json";
+                        ctx.Response.OutputStream.Write(b, 0, b.Length);
+                        ctx.Response.Close();
+                    }
+                });
+                yonlendirici.Hedef = adres;
+                Statik.AlanAdi = "magaza-emag.test";
+
+                var emag = new Emag { RequestAdress = adres + "api-3" };
+                var urun = new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = "8690000000007", StokAdedi = 7, SatisFiyati = 100, IndirimliFiyati = 80, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimi = "TL", UrunBarkodlar = new List<UrunBarkod>() };
+                var kayitli = new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Emag, PlatformUrunID = "501", PlatformStokKod = "SK-7" } };
+                await Task.Run(() => emag.StokFiyatGuncelle(new List<Varyasyon> { urun }, kayitli, new List<ParaBirimi> { new ParaBirimi { Tanim = "TL", DovizKodu = "TL", Kur = 1 } }));
+
+                // The chosen store was asked for its stock.
+                Assert.Equal("4", System.Xml.Linq.XDocument.Parse(istekler.Single(i => i.Islem != null).Govde).Descendants().Single(e => e.Name.LocalName == "MagazaIdList").Value);
+                var teklif = (JObject)JArray.Parse(istekler.Single(i => i.Yol == "/api-3/product_offer/save").Govde).Single();
+                // The store's 12 of this card's variant less the reserve of 2, not the shop stock of 7.
+                Assert.Equal(10, (int)teklif["stock"].Single()["value"]);
+            }
+            finally { Statik.AlanAdi = alanAdi; }
         }
     }
 }

@@ -14,8 +14,9 @@ namespace SoldeVan.BL
         /// <summary>
         /// Sends the price and stock of each variation already listed on eMAG (matched to the
         /// local listing by part number or barcode) through the same offer call as UrunAktar, in
-        /// batches of 100, priced and stocked as UrunAktar does. A variation with no listing or
-        /// no price is logged as failed and not sent.
+        /// batches of 100, priced and stocked as UrunAktar does (the store's stock when the settings
+        /// take it from a store). A variation with no listing, no price or no store stock row is
+        /// logged as failed and not sent.
         /// </summary>
         public List<UrunAktarimLogModel> StokFiyatGuncelle(List<Varyasyon> urunler, List<PlatformUrunModel> platformUrunler, List<ParaBirimi> paraBirimleri, bool isCampaign = false)
         {
@@ -23,6 +24,8 @@ namespace SoldeVan.BL
             var loglar = new List<UrunAktarimLogModel>();
             var gonderilecekler = new List<KeyValuePair<NewProductModel, UrunAktarimLogModel>>();
             platformUrunler = platformUrunler ?? new List<PlatformUrunModel>();
+            // As in UrunAktar: with stock taken from a store, the store's stock less the reserve.
+            var magazaStoklari = _ayar.EmagAyar.StoguMagazadanAktar ? Statik.MagazaStokListGetir(_ayar.EmagAyar.StokMagaza) : null;
             foreach (var varyasyon in urunler)
             {
                 var log = new UrunAktarimLogModel { UrunID = varyasyon.ID, UrunKartiID = varyasyon.UrunKartiID, StokKod = varyasyon.StokKodu, Barkod = varyasyon.Barkod, AktarimTip = AktarimTip.StokFiyatAktarimi, Platform = "Emag", PlatformTip = Enums.PlatformTipi.Emag, IslemTarih = DateTime.Now, SetID = setId, EksiStokAdet = _ayar.EmagAyar.EksiStokAdedi };
@@ -30,8 +33,11 @@ namespace SoldeVan.BL
                 var platformUrun = platformUrunler.FirstOrDefault(p => p.PlatformStokKod != null && kodlar.Contains(p.PlatformStokKod))
                     ?? platformUrunler.FirstOrDefault(p => !string.IsNullOrWhiteSpace(varyasyon.Barkod) && p.PlatformBarkod == varyasyon.Barkod.Trim());
                 double listeFiyat = 0, indirimliFiyat = 0;
+                var magazaStok = magazaStoklari?.FirstOrDefault(p => p.UrunKartiID == varyasyon.UrunKartiID && p.UrunID == varyasyon.ID);
                 if (platformUrun == null)
                     log.HataMesaj = "Emag listing not found";
+                else if (magazaStoklari != null && magazaStok == null)
+                    log.HataMesaj = "Ürünlerinizin mağazaları senkronize edilemedi Ürünün mağaza stoğu aktarılamadı istenirse aktarım butonuna " + varyasyon.ID + " numarasıyla mağaza aktarımı yapınız.";
                 else if (GetPrice(varyasyon, paraBirimleri, _ayar.EmagAyar.SatisFiyatTuru, _ayar.EmagAyar.IndirimliFiyatTur, ref listeFiyat, ref indirimliFiyat) || indirimliFiyat <= 0)
                     log.HataMesaj = "Emag price is zero";
                 if (log.HataMesaj != null)
@@ -39,7 +45,7 @@ namespace SoldeVan.BL
                     loglar.Add(log);
                     continue;
                 }
-                int stok = Math.Max(0, Convert.ToInt32(Helper.StokAdediBul(varyasyon, _ayar.EmagAyar.EksiStokAdediMarketPlaceGrupdanAktar, _ayar.EmagAyar.MarketPlaceAktif, _ayar.EmagAyar.EksiStokAdedi)));
+                int stok = Math.Max(0, Convert.ToInt32(magazaStok != null ? magazaStok.StokAdedi - _ayar.EmagAyar.EksiStokAdedi : Helper.StokAdediBul(varyasyon, _ayar.EmagAyar.EksiStokAdediMarketPlaceGrupdanAktar, _ayar.EmagAyar.MarketPlaceAktif, _ayar.EmagAyar.EksiStokAdedi)));
                 log.ListeFiyat = listeFiyat;
                 log.IndirimliFiyat = indirimliFiyat;
                 log.StokAdet = stok;

@@ -618,7 +618,7 @@ namespace SoldeVan.BL
                                 // reserve of 2 sends 3, and 1 with a reserve of 2 sends 0. Any
                                 // exception here, including a missing row, skips the variation
                                 // with a store-sync message.
-                                stok = Convert.ToInt32((magazaStoklari?.Where(p => p.UrunID == varyasyon.UrunKartiID && p.UrunID == varyasyon.ID).FirstOrDefault()).StokAdedi - _ayar.EmagAyar.EksiStokAdedi);
+                                stok = Convert.ToInt32((magazaStoklari?.Where(p => p.UrunKartiID == varyasyon.UrunKartiID && p.UrunID == varyasyon.ID).FirstOrDefault()).StokAdedi - _ayar.EmagAyar.EksiStokAdedi);
                                 if (stok <= 0)
                                 {
                                     stok = 0;
