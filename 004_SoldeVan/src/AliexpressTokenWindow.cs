@@ -32,7 +32,7 @@ namespace SoldeVan
         {
             InitializeComponent();
             var ayarlar = BL.Statik.GetAyarlar();
-            System.Diagnostics.Process.Start("https://auth.aliexpress.com/oauth/authorize?response_type=code&redirect_uri=" + ayarlar.ALApiKey + "&client_id=YOUR_APP_KEY&state=1212&view=aliexpress&sp=aliexpress");
+            System.Diagnostics.Process.Start("https://auth.aliexpress.com/oauth/authorize?response_type=code&redirect_uri=" + ayarlar.ALApiKey + "&client_id=" + ayarlar.ALApiKey + "&state=1212&view=aliexpress&sp=aliexpress");
         }
         /// <summary>
         /// Exchanges a pasted authorization code for a token; returns null on any exception, on an
@@ -50,8 +50,9 @@ namespace SoldeVan
                 param1.Add("sp", "aliexpress");
                 // The code is added here a second time on top of the earlier Add.
                 param1.Add("code", code);
-                TopSdk.DefaultTopClient client = new TopSdk.DefaultTopClient(domain, "YOUR_APP_SECRET", "YOUR_APP_KEY");
-                var v = client.execute("/auth/token/create", param1, BL.Statik.GetAyarlar().ALToken?.access_token);
+                var ayarlar = BL.Statik.GetAyarlar();
+                TopSdk.DefaultTopClient client = new TopSdk.DefaultTopClient(domain, ayarlar.ALApiScreet, ayarlar.ALApiKey);
+                var v = client.execute("/auth/token/create", param1, ayarlar.ALToken?.access_token);
                 if (v != null && v.original != null)
                 {
                     // The reply is parsed, indented, and parsed again; the result is the same
@@ -74,6 +75,10 @@ namespace SoldeVan
                         t.user_id = resultToken["user_id"].ToString();
                         t.seller_id = resultToken["seller_id"].ToString();
                         t.sp_user_id = resultToken["sp_user_id"].ToString();
+                        // Kept with the code in the settings, where every AliExpress call reads it.
+                        ayarlar.ALToken = t;
+                        ayarlar.ALCode = code;
+                        BL.DBIslemleri.AyarKaydet(ayarlar, true);
                         return t;
                     }
                     else

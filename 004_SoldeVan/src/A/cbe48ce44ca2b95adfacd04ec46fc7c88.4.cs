@@ -13,7 +13,7 @@ namespace A {
         /// is its readable form, Tanim is the mapping label, and the flags record whether the value
         /// is custom or a default. Failures are reported through IsError, never thrown.
         /// </summary>
-        private SoldeVan.BL.EslestirmeSonuc AliexpressOzellikEslestir(SoldeVan.BL.EslestirmeAraclari araclar, CalderelAlanTipleri alanTipi = CalderelAlanTipleri.Text, string alan = "", Eslestirmeler_Secenek secenek = null) {
+        protected SoldeVan.BL.EslestirmeSonuc AliexpressOzellikEslestir(SoldeVan.BL.EslestirmeAraclari araclar, CalderelAlanTipleri alanTipi = CalderelAlanTipleri.Text, string alan = "", Eslestirmeler_Secenek secenek = null) {
             cbe48ce44ca2b95adfacd04ec46fc7c88.cdec49efaf6a47a473ccd24f1c89ef111 kapsam = new cbe48ce44ca2b95adfacd04ec46fc7c88.cdec49efaf6a47a473ccd24f1c89ef111();
             kapsam.c1d52c7066e2ac23c99626917198f0d19 = alanTipi;
             kapsam.c697fdf4178c7e92b6dfbab682630f583 = alan;
@@ -373,6 +373,126 @@ namespace A {
                 kapsam.c52b12284a4cff64f6dd5c89734996df2.IsError = false;
             }
             return kapsam.c52b12284a4cff64f6dd5c89734996df2;
+        }
+
+        /// <summary>The variant attribute of a mapping's type, as the other product transfers read it.</summary>
+        private static System.Collections.Generic.KeyValuePair<string, string> c60d032bde46935a94439732ec7cd63a0(SoldeVan.BL.EslestirmeAraclari araclar, Eslestirmeler_Secenek secenek) {
+            return c158835e6c412c1986d6c2670e59342b4.GetVariantAttribute(araclar, secenek);
+        }
+
+        // The closures of AliexpressOzellikEslestir, with the predicates of the readable mapping of
+        // ProductTransfer/MarketplaceProductTransfer (an AliExpress attribute or value is matched by
+        // its Id, as the mapping stores it).
+
+        /// <summary>The call's arguments and result; value predicates compare with the result.</summary>
+        private sealed class cdec49efaf6a47a473ccd24f1c89ef111 {
+            public CalderelAlanTipleri c1d52c7066e2ac23c99626917198f0d19;
+            public string c697fdf4178c7e92b6dfbab682630f583;
+            public SoldeVan.BL.EslestirmeAraclari c9ffd637c52e37e90d44823a439ab8860;
+            public SoldeVan.BL.EslestirmeSonuc c52b12284a4cff64f6dd5c89734996df2;
+
+            /// <summary>A mapping of the field type (any when none is given) whose name holds the field name.</summary>
+            internal bool cf6e5c75ca6afbc424e086c7ad004fe4f(Eslestirmeler_Secenek secenek) {
+                if ((c1d52c7066e2ac23c99626917198f0d19 != 0 && secenek.CalderelAlanTipi == c1d52c7066e2ac23c99626917198f0d19) || c1d52c7066e2ac23c99626917198f0d19 == 0) {
+                    return c697fdf4178c7e92b6dfbab682630f583 == "" || (c697fdf4178c7e92b6dfbab682630f583 != null && secenek.OmniTanim.Contains(c697fdf4178c7e92b6dfbab682630f583));
+                }
+                return false;
+            }
+
+            private bool SonucDegeri(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttrValueDtoDomain deger) {
+                return deger.Id.ToString() == c52b12284a4cff64f6dd5c89734996df2.Sonuc;
+            }
+
+            internal bool cdff867f0d54a04c1718433c5abc520a7(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttrValueDtoDomain deger) { return SonucDegeri(deger); }
+            internal bool c88be2d6fe0d0a93f1ab66c846627dac5(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttrValueDtoDomain deger) { return SonucDegeri(deger); }
+            internal bool ca11695876f2a11a60ac5b21418314522(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttrValueDtoDomain deger) { return SonucDegeri(deger); }
+            internal bool ce57aeb13aaa7dc41da5da2200be1d10a(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttrValueDtoDomain deger) { return SonucDegeri(deger); }
+            internal bool ceae3579ac8e3a3a5650031bedc8bd5ec(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttrValueDtoDomain deger) { return SonucDegeri(deger); }
+
+            /// <summary>The brand sent as text: a listed value of that name.</summary>
+            internal bool c22799a3484b32d6368e562ecab0065f5(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttrValueDtoDomain deger) {
+                return deger.Names == c52b12284a4cff64f6dd5c89734996df2.Sonuc;
+            }
+        }
+
+        /// <summary>The chosen mapping; attribute predicates match the mapped attribute.</summary>
+        private sealed class cf27c70fc230ebcbfa33ef5bb95b3f9e1 {
+            public cbe48ce44ca2b95adfacd04ec46fc7c88.cdec49efaf6a47a473ccd24f1c89ef111 c5b86ace0e17360c83b063b2cbb0ecc49;
+            public Eslestirmeler_Secenek cd0e18b8307afb05532e7541d43e900d6;
+
+            internal bool c579bca835d718d8beb0604fcf3e00cdf(UrunKartiTeknikDetay detay) {
+                return detay.OzellikID.Equals(cd0e18b8307afb05532e7541d43e900d6.CalderelID);
+            }
+
+            internal bool c08c49efe2a645e7ade35a7b7d4361345(VaryasyonOzellik ozellik) {
+                return ozellik.Tanim.Contains(cd0e18b8307afb05532e7541d43e900d6.CalderelAlanAdi);
+            }
+
+            private bool EslesenOzellik(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain ozellik) {
+                return ozellik.Id == Convert.ToInt64(cd0e18b8307afb05532e7541d43e900d6.OmniID);
+            }
+
+            internal bool cd41a4ccb51b302a7ef2b0c85059b4add(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain ozellik) { return EslesenOzellik(ozellik); }
+            internal bool c30d525c1519353a13420d5f1238bfef0(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain ozellik) { return EslesenOzellik(ozellik); }
+            internal bool cd100df9d8dc3672b06b093e770e53314(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain ozellik) { return EslesenOzellik(ozellik); }
+            internal bool cc935d7bf5be9bc1722293b7de97bdc1a(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain ozellik) { return EslesenOzellik(ozellik); }
+            internal bool c67089dfdd7d1eca59fabce28416ca485(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain ozellik) { return EslesenOzellik(ozellik); }
+            internal bool ca2352f53c0071568ef9cbe827bfde8f0(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain ozellik) { return EslesenOzellik(ozellik); }
+            internal bool ce2ea4696eecdb9cee09d7817d15714c3(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain ozellik) { return EslesenOzellik(ozellik); }
+            internal bool cccbe47589a6fdbf407501d9be20a1932(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain ozellik) { return EslesenOzellik(ozellik); }
+
+            private bool VarsayilanDeger(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttrValueDtoDomain deger) {
+                return deger.Id.ToString() == cd0e18b8307afb05532e7541d43e900d6.DefaultDeger;
+            }
+
+            internal bool c07eac208733a7cd93e1b294f69cfa9a1(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttrValueDtoDomain deger) { return VarsayilanDeger(deger); }
+            internal bool cae4624badfb35171f8e7e63cf0066eb6(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttrValueDtoDomain deger) { return VarsayilanDeger(deger); }
+
+            /// <summary>The mapped value of the card's brand.</summary>
+            internal bool c74524b6f56a83a0262f9209bdc8287bc(Eslestirmeler_Deger deger) {
+                return deger.SecenekID == cd0e18b8307afb05532e7541d43e900d6.SecenekID && deger.CalderelDegerAdi == c5b86ace0e17360c83b063b2cbb0ecc49.c9ffd637c52e37e90d44823a439ab8860.Kart.Marka;
+            }
+
+            /// <summary>The mapped value that the default names.</summary>
+            private bool VarsayilanEslesme(Eslestirmeler_Deger deger) {
+                return deger.OmniID == cd0e18b8307afb05532e7541d43e900d6.DefaultDeger;
+            }
+
+            internal bool cae4dec01755df181af20539bd7e7e44d(Eslestirmeler_Deger deger) { return VarsayilanEslesme(deger); }
+            internal bool c035080cf809dccf0328e6066b38af8d0(Eslestirmeler_Deger deger) { return VarsayilanEslesme(deger); }
+            internal bool c7ee429c7373996c9ce26ef4965f6b2e1(Eslestirmeler_Deger deger) { return VarsayilanEslesme(deger); }
+        }
+
+        /// <summary>The card's technical detail of the mapping.</summary>
+        private sealed class ce3cccb1dd1859066034ea85ffc539dfb {
+            public UrunKartiTeknikDetay c720fd073eb76bd0e24cd60c710806c21;
+
+            internal bool c2f15391f0cf18d8c516e2bd036c36dd9(Eslestirmeler_Deger deger) {
+                return deger.CalderelID == c720fd073eb76bd0e24cd60c710806c21.DegerID;
+            }
+
+            internal bool cd2446883816c31c083223840c9d5ac48(MarketPlace.Calderel.Urun.TeknikDetayDeger deger) {
+                return deger.ID.Equals(c720fd073eb76bd0e24cd60c710806c21.DegerID) && deger.OzellikID.Equals(c720fd073eb76bd0e24cd60c710806c21.OzellikID);
+            }
+        }
+
+        /// <summary>The variant's attribute of the mapping.</summary>
+        private sealed class c0b15bd65b9be9da25e576584be52dab4 {
+            public cbe48ce44ca2b95adfacd04ec46fc7c88.cf27c70fc230ebcbfa33ef5bb95b3f9e1 c6131aeeb1f842b779725b6daf6f87f4d;
+            public VaryasyonOzellik cdc5abe38f9d7fb305e875857d35046cf;
+
+            internal bool cb384e5e4188f84303325a9003fba0857(Eslestirmeler_Deger deger) {
+                return deger.CalderelDegerAdi == cdc5abe38f9d7fb305e875857d35046cf.Deger;
+            }
+        }
+
+        /// <summary>The text of the card's custom field that the default names.</summary>
+        private sealed class c75cb6d4a8d0e21a6fa1c06d0b9eee0e7 {
+            public string c8902975c197c624d9fab315d237301e7;
+
+            internal bool c2762f398d4a1fd5b7a4eb984a97d74e1(Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttrValueDtoDomain deger) {
+                return deger.Names != null && deger.Names.ToUpper().Trim() == c8902975c197c624d9fab315d237301e7.ToUpper().Trim();
+            }
         }
     }
 }
