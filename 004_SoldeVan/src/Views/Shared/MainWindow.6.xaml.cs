@@ -123,7 +123,8 @@ namespace SoldeVan.Views.Shared
         {
             // The grid height is copied once, on load.
             LayoutGrid.Height = this.Height;
-
+            // The news window takes this window as its owner, so it opens once this one is shown.
+            NotificationKontrol();
         }
 
         private void txtHelpSearch_FocusableChanged(object sender, DependencyPropertyChangedEventArgs e)

@@ -141,7 +141,6 @@ namespace SoldeVan.Views.Shared
                 !string.IsNullOrEmpty(Ayarlar.RabbitAyar.UserName) && !string.IsNullOrEmpty(Ayarlar.RabbitAyar.Password) &&
                  !string.IsNullOrEmpty(Ayarlar.RabbitAyar.VirtualHost))
                 SiparisKuyruklari.BindRabbitAyar(Ayarlar.RabbitAyar);
-            NotificationKontrol();
 
         }
 
