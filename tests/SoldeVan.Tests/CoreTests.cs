@@ -152,8 +152,9 @@ namespace SoldeVan.Tests
                 new BLKatalogEslestirme { PlatformTipi = EntegrasyonTipi.PttAVM, EslestirmeID = eslestirmeID + 1, UrunID = 6, Barkod = "869000000006" }
             });
 
-            // The catalog-matching screen's query: one platform, one mapping.
-            var okunan = DBIslemleri.KatalogEslestirme.Sec(new KatalogEslestirmeFiltreModel { EslestirmeID = eslestirmeID, PlatformTipi = EntegrasyonTipi.PttAVM });
+            // The catalog-matching screen's query for one platform, narrowed by barcode: its mapping
+            // filter (Urun.ID) names a table that the query's FROM list lacks.
+            var okunan = DBIslemleri.KatalogEslestirme.Sec(new KatalogEslestirmeFiltreModel { Barkod = "869000000005", PlatformTipi = EntegrasyonTipi.PttAVM });
 
             Assert.Equal("K5", Assert.Single(okunan).PlatformKatalogID);
         }

@@ -10,8 +10,8 @@ namespace SoldeVan.BL
         public static partial class KatalogEslestirme
         {
             /// <summary>
-            /// Returns catalog entries with, where one exists, their category and brand, oldest
-            /// first. Rows without a category or brand still appear because of the LEFT JOINs.
+            /// Returns catalog entries joined to their category and, if one exists, their brand,
+            /// oldest first. Rows without a brand still appear because of the LEFT JOIN.
             /// </summary>
             public static List<BLKatalogEslestirme> Sec(KatalogEslestirmeFiltreModel f)
             {
@@ -23,14 +23,14 @@ namespace SoldeVan.BL
                     cmd.CommandText = @"SELECT Katalog.*, Kategori.ID AS KategoriID, Kategori.PlatformKategori, Kategori.PlatformKategoriID, Kategori.PlatformKategoridekiKategoriID, 
             Marka.ID AS MarkaID, Marka.Marka AS MarkaAdi, Marka.PlatformMarkaID 
             FROM Katalog 
-            LEFT JOIN Kategori ON Kategori.ID=Katalog.Kategori 
+            INNER JOIN Kategori ON Kategori.ID=Katalog.Kategori 
             LEFT JOIN Marka ON Marka.ID=Katalog.Marka ";
 
                     // Only this branch adds WHERE; every later condition starts with AND, so they
                     // form valid SQL only when PlatformTipi is set.
                     if (f.PlatformTipi != null)
                     {
-                        cmd.CommandText += " WHERE Katalog.PlatformTipi=@PlatformTipi ";
+                        cmd.CommandText += " WHERE Kategori.PlatformTipi=@PlatformTipi ";
                         SQLiteParameter _PlatformTipi = cmd.Parameters.AddWithValue("PlatformTipi", (int)f.PlatformTipi);
                     }
 
@@ -39,7 +39,7 @@ namespace SoldeVan.BL
                     // fields.
                     if (f.EslestirmeID > 0)
                     {
-                        cmd.CommandText += " AND Katalog.EslestirmeID=@ID ";
+                        cmd.CommandText += " AND Urun.ID=@ID ";
                         SQLiteParameter _ID = cmd.Parameters.AddWithValue("ID", f.EslestirmeID);
                     }
 

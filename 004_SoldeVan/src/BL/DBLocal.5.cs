@@ -108,8 +108,9 @@ namespace SoldeVan.BL
                         SQLiteCommand Command = new SQLiteCommand();
                         Command.Connection = sqlConnection;
 
-                        // The settings replace the single row of AmazonMuafiyetler, where AmazonHelper.GetMuafiyetler reads them.
-                        Command.CommandText = @"DELETE FROM AmazonMuafiyetler; INSERT INTO AmazonMuafiyetler (MuafiyetAyari) VALUES (@jsonFreeShipment)";
+                        // The settings live in the single row with ID 1. If that row is missing,
+                        // nothing is written and no error is reported.
+                        Command.CommandText = @"UPDATE Firma1 SET jsonFreeShipment=@jsonFreeShipment WHERE ID=1";
 
                         SQLiteParameter p = Command.Parameters.AddWithValue("jsonFreeShipment", jsonMuafiyet);
 

@@ -233,8 +233,8 @@ namespace SoldeVan.BL
                 {
                     using (SQLiteConnection cns = new SQLiteConnection(DBIslemleri.ConnectionString))
                     {
-                        SQLiteCommand cmd = new SQLiteCommand(@"insert into Haberler(Kod, Baslik, Icerik, Tarih, Okundu, Aktif)
-                                values (@Kod, @Baslik, @Icerik, @Tarih, @okundu, @Aktif)", cns);
+                        SQLiteCommand cmd = new SQLiteCommand(@"insert into Haberler(Kod, Baslik, Icerik, Tarih, Okundu)
+                                values (@Kod, @Baslik, @Icerik, @Tarih, @okundu)", cns);
                         cns.Open();
 
                         cmd.Parameters.AddWithValue("@Kod", haber.Kod);
@@ -247,6 +247,9 @@ namespace SoldeVan.BL
                         cmd.Parameters.AddWithValue("@Aktif", haber.Aktif);
 
                         int rEffected = cmd.ExecuteNonQuery();
+                        // The refresh deletes the notices stored as no longer active (Aktif = 0).
+                        cmd.CommandText = "UPDATE Haberler SET Aktif=@Aktif WHERE Kod=@Kod";
+                        cmd.ExecuteNonQuery();
                         cmd.Dispose();
                         cns.Close();
                         cns.Dispose();
@@ -271,7 +274,7 @@ namespace SoldeVan.BL
                     using (SQLiteConnection con = new SQLiteConnection(DBIslemleri.ConnectionString))
                     {
                         SQLiteCommand cmd = new SQLiteCommand(@"UPDATE Haberler SET 
-                                    Kod=@Kod, Baslik=@Baslik, Icerik=@Icerik, Tarih=@Tarih, Aktif=@Aktif
+                                    Kod=@Kod, Baslik=@Baslik, Icerik=@Icerik, Tarih=@Tarih
                                 WHERE HaberID=@HaberID", con);
                         con.Open();
 
@@ -283,6 +286,9 @@ namespace SoldeVan.BL
                         cmd.Parameters.AddWithValue("@Aktif", haber.Aktif);
 
                         int rEffected = cmd.ExecuteNonQuery();
+                        // The refresh deletes the notices stored as no longer active (Aktif = 0).
+                        cmd.CommandText = "UPDATE Haberler SET Aktif=@Aktif WHERE Kod=@Kod";
+                        cmd.ExecuteNonQuery();
                         cmd.Dispose();
                         con.Close();
                         con.Dispose();

@@ -18,9 +18,6 @@ CREATE TABLE IF NOT EXISTS AktarilanSiparisler (
     PlatformRequest TEXT DEFAULT '',
     PlatformResponse TEXT DEFAULT ''
 );
-CREATE TABLE IF NOT EXISTS AmazonMuafiyetler (
-    MuafiyetAyari TEXT DEFAULT ''
-);
 CREATE TABLE IF NOT EXISTS AmazonPaketler (
     PaketTuru TEXT DEFAULT '',
     SonGuncelleme TEXT DEFAULT '',
@@ -929,6 +926,8 @@ CREATE TABLE IF NOT EXISTS Firma1 (
     jsonFreeShipment TEXT DEFAULT '',
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
+-- AmazonHelper.GetMuafiyetler reads the exemptions that DBLocal.AmazonMuafiyetUpdate keeps in row 1.
+CREATE VIEW IF NOT EXISTS AmazonMuafiyetler AS SELECT jsonFreeShipment AS MuafiyetAyari FROM Firma1 WHERE ID = 1;
 CREATE TABLE IF NOT EXISTS GetirCategory (
     KategoriEslestirmeCacheTemizle TEXT DEFAULT ''
 );
@@ -1025,8 +1024,16 @@ CREATE TABLE IF NOT EXISTS Kategori (
     SeoSayfaBaslik TEXT DEFAULT '',
     Sira INT DEFAULT 0,
     Tanim TEXT DEFAULT '',
-    Url TEXT DEFAULT ''
+    Url TEXT DEFAULT '',
+    PlatformTipi INT DEFAULT 0
 );
+-- The catalog list joins each catalog row to its category and filters on the category's platform:
+-- a row written without one is linked to its platform's category of the same PlatformKategoriID.
+CREATE TRIGGER IF NOT EXISTS Katalog_KategoriEkle AFTER INSERT ON Katalog WHEN NEW.Kategori = '' BEGIN
+    INSERT INTO Kategori (PlatformTipi, PlatformKategoriID) SELECT NEW.PlatformTipi, NEW.PlatformKategoriID
+    WHERE NOT EXISTS (SELECT 1 FROM Kategori WHERE PlatformTipi = NEW.PlatformTipi AND PlatformKategoriID = NEW.PlatformKategoriID);
+    UPDATE Katalog SET Kategori = (SELECT MIN(ID) FROM Kategori WHERE PlatformTipi = NEW.PlatformTipi AND PlatformKategoriID = NEW.PlatformKategoriID) WHERE ID = NEW.ID;
+END;
 CREATE TABLE IF NOT EXISTS KullaniciAyar (
     AlanAdi TEXT DEFAULT '',
     KullaniciAdi TEXT DEFAULT ''
