@@ -15,9 +15,9 @@ namespace SoldeVan.BL
         /// </summary>
         public static int SiparisDurumGuncelle(SiparisDurum siparisDurum)
         {
-            // This lookup decides between insert and update: a row with the same PackageNumber and
-            // Platform already stored in SiparisDurum is updated.
-            bool kayitVar = PlatformSiparisDurum(siparisDurum.Platform, DateTime.Now).Exists(d => d.PackageNumber == siparisDurum.PackageNumber);
+            // This lookup decides between insert and update. An Id above zero means a row with the
+            // same PackageNumber and Platform is already stored.
+            SiparisDurum sd = SiparisDurumBilgisi(siparisDurum.PackageNumber, siparisDurum.Platform);
             int calderelID = siparisDurum.Id;
             using (SQLiteConnection con = new SQLiteConnection(ConnectionString))
             {
@@ -25,7 +25,7 @@ namespace SoldeVan.BL
                 SQLiteCommand cmd = new SQLiteCommand(string.Empty, con);
                 // The update path leaves CalderelSiparisId and TeslimEdildi as stored. Only the
                 // cancel, transfer and integration flags and the timestamp change.
-                if (kayitVar)
+                if (sd.Id > 0)
                 {
                     cmd.CommandText = "UPDATE SiparisDurum SET " + Environment.NewLine;
                     cmd.CommandText += "IptalEdildi = @IptalEdildi," + Environment.NewLine;

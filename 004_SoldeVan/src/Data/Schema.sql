@@ -1205,7 +1205,7 @@ CREATE TABLE IF NOT EXISTS Siparis_Adres (
 );
 CREATE TABLE IF NOT EXISTS SiparisDurum (
     PackageNumber TEXT DEFAULT '',
-    Platform TEXT DEFAULT '',
+    Platform TEXT COLLATE NOCASE DEFAULT '',
     SiparisAktarildi INT DEFAULT 0,
     CalderelSiparisId INT DEFAULT 0,
     TeslimEdildi INT DEFAULT 0,
@@ -1220,22 +1220,11 @@ CREATE TABLE IF NOT EXISTS SiparisDurum (
     PazaryeriFaturaNo TEXT DEFAULT '',
     PazaryeriOdemeTutari DOUBLE DEFAULT 0,
     PazaryeriKomisyonTutari DOUBLE DEFAULT 0,
-    PazarYeriIadeKomisyon DOUBLE DEFAULT 0
-);
-CREATE TABLE IF NOT EXISTS SiparisKayit (
-    Id INTEGER PRIMARY KEY AUTOINCREMENT,
-    SiparisAktarildi INT DEFAULT 0,
-    PackageNumber TEXT DEFAULT '',
-    Platform TEXT DEFAULT '',
-    guncellemeTarihi DATETIME DEFAULT CURRENT_TIMESTAMP,
-    IptalEdildi INT DEFAULT 0,
-    EntegrasyonKaydedildi INT DEFAULT 0,
-    PlatformSiparisDurum TEXT DEFAULT '',
+    PazarYeriIadeKomisyon DOUBLE DEFAULT 0,
     KargoTakipNo TEXT DEFAULT '',
     KargoTakipNoDurum TEXT DEFAULT '',
     FaturaLinkDurum TEXT DEFAULT '',
-    FaturaLink TEXT DEFAULT '',
-    TeslimEdildi INT DEFAULT 0
+    FaturaLink TEXT DEFAULT ''
 );
 CREATE TABLE IF NOT EXISTS SiparisLog (
     Tarih DATETIME,
@@ -1244,6 +1233,26 @@ CREATE TABLE IF NOT EXISTS SiparisLog (
     Siparisno TEXT DEFAULT '',
     Message TEXT DEFAULT ''
 );
+-- SiparisKayit is the order record under the name the order transfer's duplicate check, the
+-- status, tracking and invoice writers and the order-log deletes use: the rows of SiparisDurum
+-- (where the transfer writes), then the order log's rows keyed by their order number, which the
+-- not-transferred orders page deletes by (they have no PackageNumber, so no order lookup finds them).
+CREATE VIEW IF NOT EXISTS SiparisKayit AS
+    SELECT Id, SiparisAktarildi, PackageNumber, Platform, SonGuncelleme AS guncellemeTarihi, IptalEdildi, EntegrasyonKaydedildi, PlatformDurum AS PlatformSiparisDurum, KargoTakipNo, KargoTakipNoDurum, FaturaLinkDurum, FaturaLink, TeslimEdildi FROM SiparisDurum
+    UNION ALL SELECT Siparisno, IsSuccess, NULL, NULL, Tarih, 0, 0, '', '', '', '', '', 0 FROM SiparisLog;
+CREATE TRIGGER IF NOT EXISTS SiparisKayit_Ekle INSTEAD OF INSERT ON SiparisKayit BEGIN
+    INSERT INTO SiparisDurum (PackageNumber, Platform, SiparisAktarildi, SonGuncelleme, IptalEdildi, EntegrasyonKaydedildi, PlatformDurum, KargoTakipNo, KargoTakipNoDurum, FaturaLinkDurum, FaturaLink, TeslimEdildi)
+    VALUES (COALESCE(NEW.PackageNumber, ''), COALESCE(NEW.Platform, ''), COALESCE(NEW.SiparisAktarildi, 0), COALESCE(NEW.guncellemeTarihi, CURRENT_TIMESTAMP), COALESCE(NEW.IptalEdildi, 0), COALESCE(NEW.EntegrasyonKaydedildi, 0),
+        COALESCE(NEW.PlatformSiparisDurum, ''), COALESCE(NEW.KargoTakipNo, ''), COALESCE(NEW.KargoTakipNoDurum, ''), COALESCE(NEW.FaturaLinkDurum, ''), COALESCE(NEW.FaturaLink, ''), COALESCE(NEW.TeslimEdildi, 0));
+END;
+CREATE TRIGGER IF NOT EXISTS SiparisKayit_Guncelle INSTEAD OF UPDATE ON SiparisKayit WHEN OLD.PackageNumber IS NOT NULL BEGIN
+    UPDATE SiparisDurum SET SiparisAktarildi = NEW.SiparisAktarildi, IptalEdildi = NEW.IptalEdildi, EntegrasyonKaydedildi = NEW.EntegrasyonKaydedildi, PlatformDurum = NEW.PlatformSiparisDurum,
+        KargoTakipNo = NEW.KargoTakipNo, KargoTakipNoDurum = NEW.KargoTakipNoDurum, FaturaLinkDurum = NEW.FaturaLinkDurum, FaturaLink = NEW.FaturaLink, TeslimEdildi = NEW.TeslimEdildi WHERE Id = OLD.Id;
+END;
+CREATE TRIGGER IF NOT EXISTS SiparisKayit_Sil INSTEAD OF DELETE ON SiparisKayit BEGIN
+    DELETE FROM SiparisDurum WHERE OLD.PackageNumber IS NOT NULL AND Id = OLD.Id;
+    DELETE FROM SiparisLog WHERE OLD.PackageNumber IS NULL AND Siparisno = OLD.Id;
+END;
 CREATE TABLE IF NOT EXISTS SiteURunIliskisi (
     SiteURunIliskisiID INTEGER PRIMARY KEY AUTOINCREMENT,
     SiteKodu TEXT DEFAULT '',

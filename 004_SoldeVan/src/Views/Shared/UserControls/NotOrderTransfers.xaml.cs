@@ -32,9 +32,9 @@ namespace SoldeVan.Views.Shared.UserControls
                 string siparisIdlerString = "";
                 foreach (SiparisLog seciliSatir in seciliSatirlar)
                 {
-                    // Single quotes inside an order number are doubled, and a null number becomes
-                    // empty text before it joins the quoted list.
-                    siparisIdlerString = siparisIdlerString + "','" + (seciliSatir.SiparisNo ?? "").Replace("'", "''") + "'";
+                    // The order numbers join a comma-separated list, which the delete binds one by
+                    // one; a null number becomes empty text.
+                    siparisIdlerString = siparisIdlerString + "," + (seciliSatir.SiparisNo ?? "");
                 }
                 siparisIdlerString = siparisIdlerString.Remove(0, 1);
 

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using MarketPlace.Model;
+using SoldeVan.BL;
+using Xunit;
+
+namespace SoldeVan.Tests
+{
+    /// <summary>
+    /// The shared pages read back what they write: each job through the business code its page's
+    /// handler or worker calls, on the program's own schema in a temporary folder.
+    /// </summary>
+    public class SharedPageTests
+    {
+        static SharedPageTests()
+        {
+            // Before DBIslemleri is first used, so its database is created in this folder.
+            Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanSharedPageTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        }
+
+        public SharedPageTests() => TestAyarlari.Sifirla();
+
+        [Fact]
+        public void DeletingANotTransferredOrderRemovesItFromTheList()
+        {
+            string siparisNo = "S" + Guid.NewGuid().ToString("N");
+            DBIslemleri.SiparisLogKaydet(new List<SiparisLog> { new SiparisLog { SiparisNo = siparisNo, Platform = "Trendyol", HataMesaji = "stok yok", Tarih = DateTime.Now } });
+            Assert.Contains(DBIslemleri.SiparisLogListele("", 2), l => l.SiparisNo == siparisNo);
+
+            // The page's delete passes the selected rows' order numbers as a comma-separated list.
+            DBIslemleri.SiparisLogSilByIds(siparisNo);
+
+            Assert.DoesNotContain(DBIslemleri.SiparisLogListele("", 2), l => l.SiparisNo == siparisNo);
+        }
+    }
+}
