@@ -34,5 +34,20 @@ namespace SoldeVan.Tests
 
             Assert.DoesNotContain(DBIslemleri.SiparisLogListele("", 2), l => l.SiparisNo == siparisNo);
         }
+
+        [Fact]
+        public void StorePairingUpdateAndDeleteAreSeenByTheList()
+        {
+            var magaza = new BLMagazaEslestirme { CalderelMagazaID = 3, CalderelMagazaTanim = "Depo", Platform = EntegrasyonTipi.BlimakCommerce, OmniMagazaID = "M1" };
+            magaza.ID = DBIslemleri.MagazaEslestirmeEkle(magaza);
+
+            // Saving the page again for the same pair updates the stored row.
+            magaza.CalderelMagazaTanim = "Merkez";
+            DBIslemleri.MagazaEslestirmeGuncelle(magaza);
+            Assert.Equal("Merkez", Assert.Single(DBIslemleri.MagazaEslestirmeSec(), m => m.ID == magaza.ID).CalderelMagazaTanim);
+
+            DBIslemleri.MagazaEslestirmeSil(new List<BLMagazaEslestirme> { magaza });
+            Assert.DoesNotContain(DBIslemleri.MagazaEslestirmeSec(), m => m.ID == magaza.ID);
+        }
     }
 }

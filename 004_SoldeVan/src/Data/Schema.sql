@@ -757,14 +757,6 @@ CREATE TABLE IF NOT EXISTS Eslestirme_Fiyat (
     PriceType TEXT DEFAULT '',
     PriceType2 TEXT DEFAULT ''
 );
-CREATE TABLE IF NOT EXISTS Eslestirme_Magaza (
-    CalderelMagazaID TEXT DEFAULT '',
-    CalderelMagazaTanim TEXT DEFAULT '',
-    OmniMagazaID TEXT DEFAULT '',
-    PlatformOzellik TEXT DEFAULT '',
-    Zaman TEXT DEFAULT '',
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
-);
 CREATE TABLE IF NOT EXISTS Eslestirme_Secenek (
     OmniDeger TEXT DEFAULT '',
     OmniTanim TEXT DEFAULT '',
@@ -1099,6 +1091,14 @@ CREATE TABLE IF NOT EXISTS omnimagazaeslestirme (
     omni_magaza_id TEXT DEFAULT '',
     platform_ozellik TEXT DEFAULT ''
 );
+-- The store pairing page adds and lists omnimagazaeslestirme rows and updates and deletes them as Eslestirme_Magaza.
+CREATE VIEW IF NOT EXISTS Eslestirme_Magaza AS SELECT calderel_magaza_id AS CalderelMagazaID, calderel_magaza_tanim AS CalderelMagazaTanim, omni_magaza_id AS OmniMagazaID, platform_ozellik AS PlatformOzellik, guncellemetarihi AS Zaman, id AS ID FROM omnimagazaeslestirme;
+CREATE TRIGGER IF NOT EXISTS Eslestirme_Magaza_Guncelle INSTEAD OF UPDATE ON Eslestirme_Magaza BEGIN
+    UPDATE omnimagazaeslestirme SET calderel_magaza_id = NEW.CalderelMagazaID, calderel_magaza_tanim = NEW.CalderelMagazaTanim, omni_magaza_id = NEW.OmniMagazaID, platform_ozellik = NEW.PlatformOzellik, guncellemetarihi = NEW.Zaman WHERE id = OLD.ID;
+END;
+CREATE TRIGGER IF NOT EXISTS Eslestirme_Magaza_Sil INSTEAD OF DELETE ON Eslestirme_Magaza BEGIN
+    DELETE FROM omnimagazaeslestirme WHERE id = OLD.ID;
+END;
 CREATE TABLE IF NOT EXISTS OmniOzellik (
     OmniTip INT DEFAULT 0,
     OmniOzellikID TEXT DEFAULT '',
