@@ -49,5 +49,22 @@ namespace SoldeVan.Tests
             DBIslemleri.MagazaEslestirmeSil(new List<BLMagazaEslestirme> { magaza });
             Assert.DoesNotContain(DBIslemleri.MagazaEslestirmeSec(), m => m.ID == magaza.ID);
         }
+
+        [Fact]
+        public void BrandPairedOnThePageIsReadByTheSend()
+        {
+            // The store's brands as the brand sync writes them.
+            Assert.True(DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = 7, Tanim = "Nike", Aktif = true } }));
+            var magazaMarkalari = DBLocal.SelectCalderelMarka(0, 0, "").Select(m => new CalderelTanim { ID = m.ID, Tanim = m.Tanim }).ToList();
+
+            // The page's automatic match against Trendyol's brand list.
+            var trendyolMarkalari = new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { OmniID = "55", OmniTanim = "NIKE" } };
+            DBLocal.EslestirmeKaydetCalderelAlanli(EntegrasyonTipi.Trendyol, trendyolMarkalari, magazaMarkalari, CalderelAlanTipleri.Marka, new List<Eslestirmeler_Deger>());
+
+            // The Trendyol send reads the brand list and takes the product's brand ID from TyValue.
+            CalderelMarka marka = Assert.Single(DBLocal.SelectCalderelMarka(), m => m.ID == 7);
+            Assert.Equal("55", marka.TyValue);
+            Assert.Equal("NIKE", marka.TyName);
+        }
     }
 }

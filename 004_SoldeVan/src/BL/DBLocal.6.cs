@@ -16,8 +16,9 @@ namespace SoldeVan.BL
        
 
         /// <summary>
-        /// Returns the brand rows whose ID equals MarkaID. Each row carries a Name and Value pair
-        /// for every marketplace, and an ID with no row gives an empty list.
+        /// Returns the brand rows whose ID equals MarkaID, or every brand for 0, which the callers
+        /// pass for the whole list. Each row carries a Name and Value pair for every marketplace,
+        /// and an ID with no row gives an empty list.
         /// </summary>
         public static List<CalderelMarka> SelectCalderelMarka(int MarkaID = 0, int silindi = 0, string tanim = "")
         {
@@ -43,6 +44,8 @@ namespace SoldeVan.BL
                     Command.Parameters.AddWithValue("@Tanim", "" + tanim + "");
                 }
                 Command.CommandText += " AND ID=@ID ";
+                if (MarkaID == 0)
+                    Command.CommandText = Command.CommandText.Replace("ID=@ID", "@ID=0");
                 SQLiteDataReader dr = Command.ExecuteReader();
                 while (dr.Read())
                 {

@@ -557,12 +557,6 @@ CREATE TABLE IF NOT EXISTS Calderel_Category (
     ParentID INT DEFAULT 0,
     Name TEXT DEFAULT ''
 );
-CREATE TABLE IF NOT EXISTS calderel_marka (
-    ID TEXT DEFAULT '',
-    Tanim TEXT DEFAULT '',
-    Aktif TEXT DEFAULT '',
-    FirstSyncDateTime TEXT DEFAULT ''
-);
 CREATE TABLE IF NOT EXISTS calderel_teknik_detay_ozellik (
     ID TEXT DEFAULT '',
     Tanim TEXT DEFAULT ''
@@ -1063,8 +1057,52 @@ CREATE TABLE IF NOT EXISTS Marka (
     DalrolorName TEXT DEFAULT '',
     DalrolorValue TEXT DEFAULT '',
     IdfxName TEXT DEFAULT '',
-    IdfxValue TEXT DEFAULT ''
+    IdfxValue TEXT DEFAULT '',
+    FirstSyncDateTime TEXT DEFAULT ''
 );
+-- The store's brands, which DBLocal.Marka_Upsert syncs as calderel_marka, are the rows of Marka, where
+-- DBLocal.SelectCalderelMarka reads each brand with its marketplace pairings. The sync empties its
+-- list before writing it again: the brands stay, with their pairings, and are updated by ID.
+CREATE VIEW IF NOT EXISTS calderel_marka AS SELECT ID, Tanim, Aktif, FirstSyncDateTime FROM Marka;
+CREATE TRIGGER IF NOT EXISTS calderel_marka_Ekle INSTEAD OF INSERT ON calderel_marka BEGIN
+    INSERT INTO Marka (ID, Tanim, Aktif, FirstSyncDateTime) VALUES (NEW.ID, NEW.Tanim, NEW.Aktif, NEW.FirstSyncDateTime)
+    ON CONFLICT (ID) DO UPDATE SET Tanim = excluded.Tanim, Aktif = excluded.Aktif, FirstSyncDateTime = excluded.FirstSyncDateTime;
+END;
+CREATE TRIGGER IF NOT EXISTS calderel_marka_Guncelle INSTEAD OF UPDATE ON calderel_marka WHEN OLD.ID = NEW.ID BEGIN
+    UPDATE Marka SET Tanim = NEW.Tanim, Aktif = NEW.Aktif, FirstSyncDateTime = NEW.FirstSyncDateTime WHERE ID = OLD.ID;
+END;
+CREATE TRIGGER IF NOT EXISTS calderel_marka_Sil INSTEAD OF DELETE ON calderel_marka BEGIN
+    SELECT RAISE(IGNORE);
+END;
+-- The brand pairing page's automatic match and reset write one marketplace's pairing as
+-- CalderelMarka_<marketplace> (OmniValue is the marketplace's brand ID, OmniName its name): the
+-- <marketplace>Value and <marketplace>Name columns of Marka.
+CREATE VIEW IF NOT EXISTS CalderelMarka_Trendyol AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, TyValue AS OmniValue, TyName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Trendyol_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Trendyol BEGIN UPDATE Marka SET TyValue = NEW.OmniValue, TyName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Flo AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, FLValue AS OmniValue, FLName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Flo_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Flo BEGIN UPDATE Marka SET FLValue = NEW.OmniValue, FLName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_ShopifyMarketPlace AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, sfValue AS OmniValue, sfName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_ShopifyMarketPlace_Guncelle INSTEAD OF UPDATE ON CalderelMarka_ShopifyMarketPlace BEGIN UPDATE Marka SET sfValue = NEW.OmniValue, sfName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Pazarama AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, MaximumValue AS OmniValue, MaximumName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Pazarama_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Pazarama BEGIN UPDATE Marka SET MaximumValue = NEW.OmniValue, MaximumName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Modanisa AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, ModanisaValue AS OmniValue, ModanisaName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Modanisa_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Modanisa BEGIN UPDATE Marka SET ModanisaValue = NEW.OmniValue, ModanisaName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_TrendyolGO AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, TyGOValue AS OmniValue, TyGOName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_TrendyolGO_Guncelle INSTEAD OF UPDATE ON CalderelMarka_TrendyolGO BEGIN UPDATE Marka SET TyGOValue = NEW.OmniValue, TyGOName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_HepsiBurada AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, HopiValue AS OmniValue, HopiName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_HepsiBurada_Guncelle INSTEAD OF UPDATE ON CalderelMarka_HepsiBurada BEGIN UPDATE Marka SET HopiValue = NEW.OmniValue, HopiName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Vodafone AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, VodafoneValue AS OmniValue, VodafoneName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Vodafone_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Vodafone BEGIN UPDATE Marka SET VodafoneValue = NEW.OmniValue, VodafoneName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Beymen AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, BeymenValue AS OmniValue, BeymenName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Beymen_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Beymen BEGIN UPDATE Marka SET BeymenValue = NEW.OmniValue, BeymenName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Dordador AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, DordadorValue AS OmniValue, DordadorName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Dordador_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Dordador BEGIN UPDATE Marka SET DordadorValue = NEW.OmniValue, DordadorName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Boyner AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, BoynerValue AS OmniValue, BoynerName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Boyner_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Boyner BEGIN UPDATE Marka SET BoynerValue = NEW.OmniValue, BoynerName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_LcWaikiki AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, LcwValue AS OmniValue, LcwName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_LcWaikiki_Guncelle INSTEAD OF UPDATE ON CalderelMarka_LcWaikiki BEGIN UPDATE Marka SET LcwValue = NEW.OmniValue, LcwName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Idefix AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, IdfxValue AS OmniValue, IdfxName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Idefix_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Idefix BEGIN UPDATE Marka SET IdfxValue = NEW.OmniValue, IdfxName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
 CREATE TABLE IF NOT EXISTS Marka_Tanimlari (
     KategoriID INTEGER DEFAULT 0
 );
