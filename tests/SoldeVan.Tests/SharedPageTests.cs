@@ -66,5 +66,14 @@ namespace SoldeVan.Tests
             Assert.Equal("55", marka.TyValue);
             Assert.Equal("NIKE", marka.TyName);
         }
+
+        [Fact]
+        public void TableSyncListsTheKindsItsWorkerRefreshes()
+        {
+            // The page lists the described rows, and its worker dispatches on their Kod.
+            var liste = DBLocal.SelectSync_Table("", false).Where(t => !string.IsNullOrEmpty(t.Aciklama)).Select(t => t.Kod).ToList();
+
+            Assert.Subset(new HashSet<string>(liste), new HashSet<string> { "TeknikDetayOzellik", "Markalar", "Kategoriler", "EkSecenekTipi", "ParaBirimi", "Tedarikciler", "TrendyolBrand" });
+        }
     }
 }

@@ -1454,3 +1454,40 @@ INSERT INTO PazaryeriOtomatikAktarimlar (PazaryeriJson) SELECT '' WHERE NOT EXIS
 INSERT INTO KullaniciAyar (AlanAdi) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM KullaniciAyar);
 INSERT INTO Version (Surum) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM Version);
 INSERT OR IGNORE INTO Firma1 (ID) VALUES (1);
+-- The tables that the table sync page lists and its worker refreshes, by the Kod it dispatches on;
+-- never refreshed yet.
+WITH k(Kod, Aciklama) AS (VALUES
+    ('TeknikDetayOzellik', 'Teknik Detaylar'),
+    ('Markalar', 'Markalar'),
+    ('Kategoriler', 'Kategoriler'),
+    ('EkSecenekTipi', 'Ek Seçenekler'),
+    ('ParaBirimi', 'Para Birimleri'),
+    ('Tedarikciler', 'Tedarikçiler'),
+    ('TrendyolBrand', 'Trendyol Markaları'),
+    ('TrendyolBs', 'Trendyol Ürünleri'),
+    ('AmazonBrand', 'Amazon Markaları'),
+    ('AmazonBs', 'Amazon Ürünleri'),
+    ('AmazonEu', 'Amazon Avrupa Ürünleri'),
+    ('FloBs', 'Flo Ürünleri'),
+    ('FloBrand', 'Flo Markaları'),
+    ('OMSokmanBrand', 'OMSokman Markaları'),
+    ('OMSokmanBs', 'OMSokman Ürünleri'),
+    ('TrendyolGoBs', 'Trendyol Go Ürünleri'),
+    ('CicekSepeti', 'ÇiçekSepeti Ürünleri'),
+    ('PazaramaBrand', 'Pazarama Markaları'),
+    ('ModanisaMarka', 'Modanisa Markaları'),
+    ('ModanisaBs', 'Modanisa Ürünleri'),
+    ('BoyneriBs', 'Boyner Ürünleri'),
+    ('BoyneriBrand', 'Boyner Markaları'),
+    ('BeymenBs', 'Beymen Ürünleri'),
+    ('fruugoBs', 'Fruugo Ürünleri'),
+    ('fruugoBrand', 'Fruugo Markaları'),
+    ('EtsyBs', 'Etsy Ürünleri'),
+    ('Ptt', 'PttAVM Ürünleri'),
+    ('Emag', 'eMAG Ürünleri'),
+    ('Lcwaikiki', 'LC Waikiki Ürünleri'),
+    ('DalroLor', 'Dalrolor Ürünleri'),
+    ('dordadorTS', 'Dordador Ürünleri'),
+    ('ihracatTrendyol', 'Trendyol İhracat Merkezi Ürünleri'),
+    ('idefix', 'Idefix Ürünleri'))
+INSERT INTO Sync_Table (Kod, Aciklama, SonGuncellemeTarihi) SELECT Kod, Aciklama, '2000-01-01 00:00:00' FROM k WHERE Kod NOT IN (SELECT Kod FROM Sync_Table);
