@@ -75,5 +75,35 @@ namespace SoldeVan.Tests
 
             Assert.Subset(new HashSet<string>(liste), new HashSet<string> { "TeknikDetayOzellik", "Markalar", "Kategoriler", "EkSecenekTipi", "ParaBirimi", "Tedarikciler", "TrendyolBrand" });
         }
+
+        [Fact]
+        public void SettingsExportedThenImportedComeBack()
+        {
+            Directory.CreateDirectory(Statik.MarketPlaceKlasorYolu);
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.TYPrefix = "DISA";
+            DBIslemleri.AyarKaydet(ayar, true);
+            // The tools menu's export writes the settings file before packing it.
+            Statik.AyarlariDosyayaYaz();
+
+            ayar.TYPrefix = "SONRA";
+            DBIslemleri.AyarKaydet(ayar, true);
+            // The import puts the chosen file in place of the settings file, then runs this step.
+            Statik.ImportSettingsAfterProccess();
+
+            Assert.Equal("DISA", Statik.GetAyarlar().TYPrefix);
+        }
+
+        [Fact]
+        public void LogExportHasTheProgramsLogToPack()
+        {
+            Directory.CreateDirectory(Statik.MarketPlaceKlasorYolu);
+            string kod = "K" + Guid.NewGuid().ToString("N");
+            ErrorLogger.CreateErrorLog(new ErrorModel { Code = kod, Message = "aktarilamadi", IsError = true });
+
+            Statik.UygulamaLogunuDosyayaYaz();
+
+            Assert.Contains(File.ReadAllLines(Statik.MarketPlaceKlasorYolu + "\\AppLogs.txt"), l => l.Contains(kod) && l.EndsWith("aktarilamadi"));
+        }
     }
 }

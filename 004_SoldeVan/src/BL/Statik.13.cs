@@ -380,11 +380,32 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
-        /// Clears the cached settings and the stored account after an import. The expiry date is
-        /// set a year back so the token counts as expired and a new login is needed.
+        /// Writes the current settings to defaults.json in the program folder, the file that the
+        /// tools menu's settings export packs and its import replaces.
+        /// </summary>
+        public static void AyarlariDosyayaYaz()
+        {
+            File.WriteAllText(MarketPlaceKlasorYolu + "\\defaults.json", JsonConvert.SerializeObject(GetAyarlar()));
+        }
+
+        /// <summary>
+        /// Writes the program's log (the ErrorLog table), oldest first, to AppLogs.txt in the
+        /// program folder, the file that the tools menu's log export packs.
+        /// </summary>
+        public static void UygulamaLogunuDosyayaYaz()
+        {
+            File.WriteAllLines(MarketPlaceKlasorYolu + "\\AppLogs.txt", DBIslemleri.SelectErrorLogs(null, null, "", null, null).OrderBy(l => l.LogDate)
+                .Select(l => l.LogDate.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + (l.IsError ? "Hata" : "Bilgi") + "\t" + l.Code + "\t" + l.Pazaryeri + "\t" + l.Message));
+        }
+
+        /// <summary>
+        /// Saves the settings of the imported defaults.json as the current settings, then clears
+        /// the cached settings and the stored account. The expiry date is set a year back so the
+        /// token counts as expired and a new login is needed.
         /// </summary>
         public static void ImportSettingsAfterProccess()
         {
+            DBIslemleri.AyarKaydet(JsonConvert.DeserializeObject<BLAyar>(File.ReadAllText(MarketPlaceKlasorYolu + "\\defaults.json")), true);
             Ayarlar = null; // import settings null tekrar olmalı.
             uygulamaKodlar = new UygulamaKodlariModel();
             Myaccount.myAccount.Token = "";

@@ -87,6 +87,7 @@ namespace SoldeVan.Views.Shared.NavigationBars
                 ofd.Filter = "Setting File|*.zip";
                 if (ofd.ShowDialog() == true)
                 {
+                    Statik.AyarlariDosyayaYaz();
                     using (ZipFile zip = new ZipFile())
                     {
                         // An empty directory-in-archive puts defaults.json at the zip root.
@@ -105,6 +106,7 @@ namespace SoldeVan.Views.Shared.NavigationBars
                 ofd.Filter = "Setting File|*.zip";
                 if (ofd.ShowDialog() == true)
                 {
+                    Statik.UygulamaLogunuDosyayaYaz();
                     using (ZipFile zip = new ZipFile())
                     {
                         // Packs AppLogs.txt at the zip root; the same filter as the settings
