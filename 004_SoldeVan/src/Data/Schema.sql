@@ -18,9 +18,6 @@ CREATE TABLE IF NOT EXISTS AktarilanSiparisler (
     PlatformRequest TEXT DEFAULT '',
     PlatformResponse TEXT DEFAULT ''
 );
-CREATE TABLE IF NOT EXISTS AmazonMuafiyetler (
-    MuafiyetAyari TEXT DEFAULT ''
-);
 CREATE TABLE IF NOT EXISTS AmazonPaketler (
     PaketTuru TEXT DEFAULT '',
     SonGuncelleme TEXT DEFAULT '',
@@ -560,12 +557,6 @@ CREATE TABLE IF NOT EXISTS Calderel_Category (
     ParentID INT DEFAULT 0,
     Name TEXT DEFAULT ''
 );
-CREATE TABLE IF NOT EXISTS calderel_marka (
-    ID TEXT DEFAULT '',
-    Tanim TEXT DEFAULT '',
-    Aktif TEXT DEFAULT '',
-    FirstSyncDateTime TEXT DEFAULT ''
-);
 CREATE TABLE IF NOT EXISTS calderel_teknik_detay_ozellik (
     ID TEXT DEFAULT '',
     Tanim TEXT DEFAULT ''
@@ -760,14 +751,6 @@ CREATE TABLE IF NOT EXISTS Eslestirme_Fiyat (
     PriceType TEXT DEFAULT '',
     PriceType2 TEXT DEFAULT ''
 );
-CREATE TABLE IF NOT EXISTS Eslestirme_Magaza (
-    CalderelMagazaID TEXT DEFAULT '',
-    CalderelMagazaTanim TEXT DEFAULT '',
-    OmniMagazaID TEXT DEFAULT '',
-    PlatformOzellik TEXT DEFAULT '',
-    Zaman TEXT DEFAULT '',
-    ID INTEGER PRIMARY KEY AUTOINCREMENT
-);
 CREATE TABLE IF NOT EXISTS Eslestirme_Secenek (
     OmniDeger TEXT DEFAULT '',
     OmniTanim TEXT DEFAULT '',
@@ -929,6 +912,8 @@ CREATE TABLE IF NOT EXISTS Firma1 (
     jsonFreeShipment TEXT DEFAULT '',
     ID INTEGER PRIMARY KEY AUTOINCREMENT
 );
+-- AmazonHelper.GetMuafiyetler reads the exemptions that DBLocal.AmazonMuafiyetUpdate keeps in row 1.
+CREATE VIEW IF NOT EXISTS AmazonMuafiyetler AS SELECT jsonFreeShipment AS MuafiyetAyari FROM Firma1 WHERE ID = 1;
 CREATE TABLE IF NOT EXISTS GetirCategory (
     KategoriEslestirmeCacheTemizle TEXT DEFAULT ''
 );
@@ -1025,8 +1010,16 @@ CREATE TABLE IF NOT EXISTS Kategori (
     SeoSayfaBaslik TEXT DEFAULT '',
     Sira INT DEFAULT 0,
     Tanim TEXT DEFAULT '',
-    Url TEXT DEFAULT ''
+    Url TEXT DEFAULT '',
+    PlatformTipi INT DEFAULT 0
 );
+-- The catalog list joins each catalog row to its category and filters on the category's platform:
+-- a row written without one is linked to its platform's category of the same PlatformKategoriID.
+CREATE TRIGGER IF NOT EXISTS Katalog_KategoriEkle AFTER INSERT ON Katalog WHEN NEW.Kategori = '' BEGIN
+    INSERT INTO Kategori (PlatformTipi, PlatformKategoriID) SELECT NEW.PlatformTipi, NEW.PlatformKategoriID
+    WHERE NOT EXISTS (SELECT 1 FROM Kategori WHERE PlatformTipi = NEW.PlatformTipi AND PlatformKategoriID = NEW.PlatformKategoriID);
+    UPDATE Katalog SET Kategori = (SELECT MIN(ID) FROM Kategori WHERE PlatformTipi = NEW.PlatformTipi AND PlatformKategoriID = NEW.PlatformKategoriID) WHERE ID = NEW.ID;
+END;
 CREATE TABLE IF NOT EXISTS KullaniciAyar (
     AlanAdi TEXT DEFAULT '',
     KullaniciAdi TEXT DEFAULT ''
@@ -1064,8 +1057,52 @@ CREATE TABLE IF NOT EXISTS Marka (
     DalrolorName TEXT DEFAULT '',
     DalrolorValue TEXT DEFAULT '',
     IdfxName TEXT DEFAULT '',
-    IdfxValue TEXT DEFAULT ''
+    IdfxValue TEXT DEFAULT '',
+    FirstSyncDateTime TEXT DEFAULT ''
 );
+-- The store's brands, which DBLocal.Marka_Upsert syncs as calderel_marka, are the rows of Marka, where
+-- DBLocal.SelectCalderelMarka reads each brand with its marketplace pairings. The sync empties its
+-- list before writing it again: the brands stay, with their pairings, and are updated by ID.
+CREATE VIEW IF NOT EXISTS calderel_marka AS SELECT ID, Tanim, Aktif, FirstSyncDateTime FROM Marka;
+CREATE TRIGGER IF NOT EXISTS calderel_marka_Ekle INSTEAD OF INSERT ON calderel_marka BEGIN
+    INSERT INTO Marka (ID, Tanim, Aktif, FirstSyncDateTime) VALUES (NEW.ID, NEW.Tanim, NEW.Aktif, NEW.FirstSyncDateTime)
+    ON CONFLICT (ID) DO UPDATE SET Tanim = excluded.Tanim, Aktif = excluded.Aktif, FirstSyncDateTime = excluded.FirstSyncDateTime;
+END;
+CREATE TRIGGER IF NOT EXISTS calderel_marka_Guncelle INSTEAD OF UPDATE ON calderel_marka WHEN OLD.ID = NEW.ID BEGIN
+    UPDATE Marka SET Tanim = NEW.Tanim, Aktif = NEW.Aktif, FirstSyncDateTime = NEW.FirstSyncDateTime WHERE ID = OLD.ID;
+END;
+CREATE TRIGGER IF NOT EXISTS calderel_marka_Sil INSTEAD OF DELETE ON calderel_marka BEGIN
+    SELECT RAISE(IGNORE);
+END;
+-- The brand pairing page's automatic match and reset write one marketplace's pairing as
+-- CalderelMarka_<marketplace> (OmniValue is the marketplace's brand ID, OmniName its name): the
+-- <marketplace>Value and <marketplace>Name columns of Marka.
+CREATE VIEW IF NOT EXISTS CalderelMarka_Trendyol AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, TyValue AS OmniValue, TyName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Trendyol_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Trendyol BEGIN UPDATE Marka SET TyValue = NEW.OmniValue, TyName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Flo AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, FLValue AS OmniValue, FLName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Flo_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Flo BEGIN UPDATE Marka SET FLValue = NEW.OmniValue, FLName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_ShopifyMarketPlace AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, sfValue AS OmniValue, sfName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_ShopifyMarketPlace_Guncelle INSTEAD OF UPDATE ON CalderelMarka_ShopifyMarketPlace BEGIN UPDATE Marka SET sfValue = NEW.OmniValue, sfName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Pazarama AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, MaximumValue AS OmniValue, MaximumName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Pazarama_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Pazarama BEGIN UPDATE Marka SET MaximumValue = NEW.OmniValue, MaximumName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Modanisa AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, ModanisaValue AS OmniValue, ModanisaName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Modanisa_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Modanisa BEGIN UPDATE Marka SET ModanisaValue = NEW.OmniValue, ModanisaName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_TrendyolGO AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, TyGOValue AS OmniValue, TyGOName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_TrendyolGO_Guncelle INSTEAD OF UPDATE ON CalderelMarka_TrendyolGO BEGIN UPDATE Marka SET TyGOValue = NEW.OmniValue, TyGOName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_HepsiBurada AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, HopiValue AS OmniValue, HopiName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_HepsiBurada_Guncelle INSTEAD OF UPDATE ON CalderelMarka_HepsiBurada BEGIN UPDATE Marka SET HopiValue = NEW.OmniValue, HopiName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Vodafone AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, VodafoneValue AS OmniValue, VodafoneName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Vodafone_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Vodafone BEGIN UPDATE Marka SET VodafoneValue = NEW.OmniValue, VodafoneName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Beymen AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, BeymenValue AS OmniValue, BeymenName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Beymen_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Beymen BEGIN UPDATE Marka SET BeymenValue = NEW.OmniValue, BeymenName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Dordador AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, DordadorValue AS OmniValue, DordadorName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Dordador_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Dordador BEGIN UPDATE Marka SET DordadorValue = NEW.OmniValue, DordadorName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Boyner AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, BoynerValue AS OmniValue, BoynerName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Boyner_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Boyner BEGIN UPDATE Marka SET BoynerValue = NEW.OmniValue, BoynerName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_LcWaikiki AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, LcwValue AS OmniValue, LcwName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_LcWaikiki_Guncelle INSTEAD OF UPDATE ON CalderelMarka_LcWaikiki BEGIN UPDATE Marka SET LcwValue = NEW.OmniValue, LcwName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
+CREATE VIEW IF NOT EXISTS CalderelMarka_Idefix AS SELECT ID AS CalderelID, Tanim AS CalderelTanim, IdfxValue AS OmniValue, IdfxName AS OmniName, 0 AS OmniTipi FROM Marka;
+CREATE TRIGGER IF NOT EXISTS CalderelMarka_Idefix_Guncelle INSTEAD OF UPDATE ON CalderelMarka_Idefix BEGIN UPDATE Marka SET IdfxValue = NEW.OmniValue, IdfxName = NEW.OmniName WHERE ID = OLD.CalderelID; END;
 CREATE TABLE IF NOT EXISTS Marka_Tanimlari (
     KategoriID INTEGER DEFAULT 0
 );
@@ -1092,6 +1129,14 @@ CREATE TABLE IF NOT EXISTS omnimagazaeslestirme (
     omni_magaza_id TEXT DEFAULT '',
     platform_ozellik TEXT DEFAULT ''
 );
+-- The store pairing page adds and lists omnimagazaeslestirme rows and updates and deletes them as Eslestirme_Magaza.
+CREATE VIEW IF NOT EXISTS Eslestirme_Magaza AS SELECT calderel_magaza_id AS CalderelMagazaID, calderel_magaza_tanim AS CalderelMagazaTanim, omni_magaza_id AS OmniMagazaID, platform_ozellik AS PlatformOzellik, guncellemetarihi AS Zaman, id AS ID FROM omnimagazaeslestirme;
+CREATE TRIGGER IF NOT EXISTS Eslestirme_Magaza_Guncelle INSTEAD OF UPDATE ON Eslestirme_Magaza BEGIN
+    UPDATE omnimagazaeslestirme SET calderel_magaza_id = NEW.CalderelMagazaID, calderel_magaza_tanim = NEW.CalderelMagazaTanim, omni_magaza_id = NEW.OmniMagazaID, platform_ozellik = NEW.PlatformOzellik, guncellemetarihi = NEW.Zaman WHERE id = OLD.ID;
+END;
+CREATE TRIGGER IF NOT EXISTS Eslestirme_Magaza_Sil INSTEAD OF DELETE ON Eslestirme_Magaza BEGIN
+    DELETE FROM omnimagazaeslestirme WHERE id = OLD.ID;
+END;
 CREATE TABLE IF NOT EXISTS OmniOzellik (
     OmniTip INT DEFAULT 0,
     OmniOzellikID TEXT DEFAULT '',
@@ -1198,7 +1243,7 @@ CREATE TABLE IF NOT EXISTS Siparis_Adres (
 );
 CREATE TABLE IF NOT EXISTS SiparisDurum (
     PackageNumber TEXT DEFAULT '',
-    Platform TEXT DEFAULT '',
+    Platform TEXT COLLATE NOCASE DEFAULT '',
     SiparisAktarildi INT DEFAULT 0,
     CalderelSiparisId INT DEFAULT 0,
     TeslimEdildi INT DEFAULT 0,
@@ -1213,22 +1258,11 @@ CREATE TABLE IF NOT EXISTS SiparisDurum (
     PazaryeriFaturaNo TEXT DEFAULT '',
     PazaryeriOdemeTutari DOUBLE DEFAULT 0,
     PazaryeriKomisyonTutari DOUBLE DEFAULT 0,
-    PazarYeriIadeKomisyon DOUBLE DEFAULT 0
-);
-CREATE TABLE IF NOT EXISTS SiparisKayit (
-    Id INTEGER PRIMARY KEY AUTOINCREMENT,
-    SiparisAktarildi INT DEFAULT 0,
-    PackageNumber TEXT DEFAULT '',
-    Platform TEXT DEFAULT '',
-    guncellemeTarihi DATETIME DEFAULT CURRENT_TIMESTAMP,
-    IptalEdildi INT DEFAULT 0,
-    EntegrasyonKaydedildi INT DEFAULT 0,
-    PlatformSiparisDurum TEXT DEFAULT '',
+    PazarYeriIadeKomisyon DOUBLE DEFAULT 0,
     KargoTakipNo TEXT DEFAULT '',
     KargoTakipNoDurum TEXT DEFAULT '',
     FaturaLinkDurum TEXT DEFAULT '',
-    FaturaLink TEXT DEFAULT '',
-    TeslimEdildi INT DEFAULT 0
+    FaturaLink TEXT DEFAULT ''
 );
 CREATE TABLE IF NOT EXISTS SiparisLog (
     Tarih DATETIME,
@@ -1237,6 +1271,26 @@ CREATE TABLE IF NOT EXISTS SiparisLog (
     Siparisno TEXT DEFAULT '',
     Message TEXT DEFAULT ''
 );
+-- SiparisKayit is the order record under the name the order transfer's duplicate check, the
+-- status, tracking and invoice writers and the order-log deletes use: the rows of SiparisDurum
+-- (where the transfer writes), then the order log's rows keyed by their order number, which the
+-- not-transferred orders page deletes by (they have no PackageNumber, so no order lookup finds them).
+CREATE VIEW IF NOT EXISTS SiparisKayit AS
+    SELECT Id, SiparisAktarildi, PackageNumber, Platform, SonGuncelleme AS guncellemeTarihi, IptalEdildi, EntegrasyonKaydedildi, PlatformDurum AS PlatformSiparisDurum, KargoTakipNo, KargoTakipNoDurum, FaturaLinkDurum, FaturaLink, TeslimEdildi FROM SiparisDurum
+    UNION ALL SELECT Siparisno, IsSuccess, NULL, NULL, Tarih, 0, 0, '', '', '', '', '', 0 FROM SiparisLog;
+CREATE TRIGGER IF NOT EXISTS SiparisKayit_Ekle INSTEAD OF INSERT ON SiparisKayit BEGIN
+    INSERT INTO SiparisDurum (PackageNumber, Platform, SiparisAktarildi, SonGuncelleme, IptalEdildi, EntegrasyonKaydedildi, PlatformDurum, KargoTakipNo, KargoTakipNoDurum, FaturaLinkDurum, FaturaLink, TeslimEdildi)
+    VALUES (COALESCE(NEW.PackageNumber, ''), COALESCE(NEW.Platform, ''), COALESCE(NEW.SiparisAktarildi, 0), COALESCE(NEW.guncellemeTarihi, CURRENT_TIMESTAMP), COALESCE(NEW.IptalEdildi, 0), COALESCE(NEW.EntegrasyonKaydedildi, 0),
+        COALESCE(NEW.PlatformSiparisDurum, ''), COALESCE(NEW.KargoTakipNo, ''), COALESCE(NEW.KargoTakipNoDurum, ''), COALESCE(NEW.FaturaLinkDurum, ''), COALESCE(NEW.FaturaLink, ''), COALESCE(NEW.TeslimEdildi, 0));
+END;
+CREATE TRIGGER IF NOT EXISTS SiparisKayit_Guncelle INSTEAD OF UPDATE ON SiparisKayit WHEN OLD.PackageNumber IS NOT NULL BEGIN
+    UPDATE SiparisDurum SET SiparisAktarildi = NEW.SiparisAktarildi, IptalEdildi = NEW.IptalEdildi, EntegrasyonKaydedildi = NEW.EntegrasyonKaydedildi, PlatformDurum = NEW.PlatformSiparisDurum,
+        KargoTakipNo = NEW.KargoTakipNo, KargoTakipNoDurum = NEW.KargoTakipNoDurum, FaturaLinkDurum = NEW.FaturaLinkDurum, FaturaLink = NEW.FaturaLink, TeslimEdildi = NEW.TeslimEdildi WHERE Id = OLD.Id;
+END;
+CREATE TRIGGER IF NOT EXISTS SiparisKayit_Sil INSTEAD OF DELETE ON SiparisKayit BEGIN
+    DELETE FROM SiparisDurum WHERE OLD.PackageNumber IS NOT NULL AND Id = OLD.Id;
+    DELETE FROM SiparisLog WHERE OLD.PackageNumber IS NULL AND Siparisno = OLD.Id;
+END;
 CREATE TABLE IF NOT EXISTS SiteURunIliskisi (
     SiteURunIliskisiID INTEGER PRIMARY KEY AUTOINCREMENT,
     SiteKodu TEXT DEFAULT '',
@@ -1400,3 +1454,40 @@ INSERT INTO PazaryeriOtomatikAktarimlar (PazaryeriJson) SELECT '' WHERE NOT EXIS
 INSERT INTO KullaniciAyar (AlanAdi) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM KullaniciAyar);
 INSERT INTO Version (Surum) SELECT '' WHERE NOT EXISTS (SELECT 1 FROM Version);
 INSERT OR IGNORE INTO Firma1 (ID) VALUES (1);
+-- The tables that the table sync page lists and its worker refreshes, by the Kod it dispatches on;
+-- never refreshed yet.
+WITH k(Kod, Aciklama) AS (VALUES
+    ('TeknikDetayOzellik', 'Teknik Detaylar'),
+    ('Markalar', 'Markalar'),
+    ('Kategoriler', 'Kategoriler'),
+    ('EkSecenekTipi', 'Ek Seçenekler'),
+    ('ParaBirimi', 'Para Birimleri'),
+    ('Tedarikciler', 'Tedarikçiler'),
+    ('TrendyolBrand', 'Trendyol Markaları'),
+    ('TrendyolBs', 'Trendyol Ürünleri'),
+    ('AmazonBrand', 'Amazon Markaları'),
+    ('AmazonBs', 'Amazon Ürünleri'),
+    ('AmazonEu', 'Amazon Avrupa Ürünleri'),
+    ('FloBs', 'Flo Ürünleri'),
+    ('FloBrand', 'Flo Markaları'),
+    ('OMSokmanBrand', 'OMSokman Markaları'),
+    ('OMSokmanBs', 'OMSokman Ürünleri'),
+    ('TrendyolGoBs', 'Trendyol Go Ürünleri'),
+    ('CicekSepeti', 'ÇiçekSepeti Ürünleri'),
+    ('PazaramaBrand', 'Pazarama Markaları'),
+    ('ModanisaMarka', 'Modanisa Markaları'),
+    ('ModanisaBs', 'Modanisa Ürünleri'),
+    ('BoyneriBs', 'Boyner Ürünleri'),
+    ('BoyneriBrand', 'Boyner Markaları'),
+    ('BeymenBs', 'Beymen Ürünleri'),
+    ('fruugoBs', 'Fruugo Ürünleri'),
+    ('fruugoBrand', 'Fruugo Markaları'),
+    ('EtsyBs', 'Etsy Ürünleri'),
+    ('Ptt', 'PttAVM Ürünleri'),
+    ('Emag', 'eMAG Ürünleri'),
+    ('Lcwaikiki', 'LC Waikiki Ürünleri'),
+    ('DalroLor', 'Dalrolor Ürünleri'),
+    ('dordadorTS', 'Dordador Ürünleri'),
+    ('ihracatTrendyol', 'Trendyol İhracat Merkezi Ürünleri'),
+    ('idefix', 'Idefix Ürünleri'))
+INSERT INTO Sync_Table (Kod, Aciklama, SonGuncellemeTarihi) SELECT Kod, Aciklama, '2000-01-01 00:00:00' FROM k WHERE Kod NOT IN (SELECT Kod FROM Sync_Table);
