@@ -13,10 +13,11 @@ using Xunit;
 namespace SoldeVan.Tests
 {
     /// <summary>
-    /// Amazon's price and stock feeds built from store products. The selling-partner address is a
-    /// constant of the client, so nothing is sent: with no token stored the client refuses before
-    /// any call, and the feeds are read back from the program's own transfer log file, where
-    /// FiyatStokGuncelleOtomatikAktarim writes each feed it sends.
+    /// Amazon's price and stock feeds built from store products, and Amazon Germany's, which the
+    /// same feed builder makes with the German settings, SKU form and euro. The selling-partner
+    /// address is a constant of the client, so nothing is sent: with no token stored the client
+    /// refuses before any call, and the feeds are read back from the program's own transfer log
+    /// file, where FiyatStokGuncelleOtomatikAktarim writes each feed it sends.
     /// </summary>
     public class AmazonRequestTests
     {
@@ -90,6 +91,45 @@ namespace SoldeVan.Tests
             // One stock and one price entry, failed since no feed could be sent.
             Assert.Equal(2, log.Count);
             Assert.All(log, l => Assert.False(l.Basarili));
+        }
+
+        [Fact]
+        public async Task AmazonDEFeedsUseGermanSettingsSkuFormAndEuro()
+        {
+            Defines.KLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanAmazonDELog" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            var ayar = DBIslemleri.AyarSec();
+            // Amazon's own settings differ, so the feeds show which ones were used.
+            ayar.AZBarkodaGoreAktar = 1;
+            ayar.AZKomisyonTipi = (int)KomisyonTip.Yuzde;
+            ayar.AZKomisyonDegeri = "10";
+            ayar.AZEksiStokAdedi = 2;
+            ayar.UrunKampanyaAyar = null;
+            ayar.AmazonDEAyar = new AmazonDEAyar
+            {
+                MerchantID = "D1",
+                BarkodaGoreAktar = 0,
+                SatisFiyatTuru = "Fiyat1",
+                IndirimliFiyatTur = "IndirimliFiyat",
+                KomisyonTipi = (int)KomisyonTip.Yuzde,
+                KomisyonDegeri = "20",
+                EksiStokAdedi = 1
+            };
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            var doviz = new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", Kur = 1 } };
+
+            await Task.Run(() => new AmazonHelperDE().FiyatStokGuncelleOtomatikAktarim(new List<Varyasyon> { Urun("869" + Guid.NewGuid().ToString("N").Substring(0, 10)) }, doviz));
+
+            var feeds = LoggedFeeds(Defines.KLASORYOLU);
+            var inventory = feeds["Inventory"].Element("Message").Element("Inventory");
+            // Neither barcode nor stock code: the German form card_Master_variant, with the German
+            // reserve of 1 taken from the stock of 7.
+            Assert.Equal("3_Master_7", (string)inventory.Element("SKU"));
+            Assert.Equal("6", (string)inventory.Element("Quantity"));
+            // The German 20 percent commission: 100 becomes 120, in euro.
+            var price = feeds["Price"].Element("Message").Element("Price");
+            Assert.Equal("EUR", (string)price.Element("StandardPrice").Attribute("currency"));
+            Assert.Equal(120m, (decimal)price.Element("StandardPrice"));
         }
     }
 }

@@ -34,6 +34,11 @@ namespace SoldeVan.Tests
             ayar.OtomatikGuncellemeSuresi = 15;
             ayar.N11ApiKey = "n11-anahtar";
             ayar.KomisyonHesaplaTLSonrasi = true;
+            // HepsiBurada, BradeNex and Aliexpress pages store price-type names, not numbers.
+            ayar.HBFiyatTuru = "Fiyat1";
+            ayar.SFFiyatTuru = "ListeFiyati";
+            ayar.SFIndirimliFiyat = "IndirimliFiyat";
+            ayar.ALIndirimliFiyat = "Evet";
 
             DBIslemleri.AyarKaydet(ayar, true);
             Statik.Ayarlar = null;
@@ -46,23 +51,6 @@ namespace SoldeVan.Tests
             Assert.Equal(15, okunan.OtomatikGuncellemeSuresi);
             Assert.Equal("n11-anahtar", okunan.N11ApiKey);
             Assert.True(okunan.KomisyonHesaplaTLSonrasi);
-        }
-
-        [Fact]
-        public void PriceTypeNamesChosenOnSettingsPagesAreSavedAndReadBack()
-        {
-            // HepsiBurada, BradeNex and Aliexpress pages store price-type names, not numbers.
-            Statik.Ayarlar = null;
-            BLAyar ayar = Statik.GetAyarlar();
-            ayar.HBFiyatTuru = "Fiyat1";
-            ayar.SFFiyatTuru = "ListeFiyati";
-            ayar.SFIndirimliFiyat = "IndirimliFiyat";
-            ayar.ALIndirimliFiyat = "Evet";
-
-            DBIslemleri.AyarKaydet(ayar, true);
-            Statik.Ayarlar = null;
-            BLAyar okunan = Statik.GetAyarlar();
-
             Assert.Equal(new[] { "Fiyat1", "ListeFiyati", "IndirimliFiyat", "Evet" },
                 new[] { okunan.HBFiyatTuru, okunan.SFFiyatTuru, okunan.SFIndirimliFiyat, okunan.ALIndirimliFiyat });
         }
@@ -91,7 +79,8 @@ namespace SoldeVan.Tests
             {
                 new SeciliPazaryerleri
                 {
-                    AktarimTip = "OTOMATIK",
+                    // The automatic-update screen's stock timer.
+                    AktarimTip = "storeProductTimerAPI",
                     AktarimAktif = true,
                     Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.N11, EntegrasyonTipi.Trendyol }
                 }
@@ -101,7 +90,8 @@ namespace SoldeVan.Tests
             var okunan = JsonConvert.DeserializeObject<List<SeciliPazaryerleri>>(DBIslemleri.OtomatikAktarimlarJsonModel());
 
             Assert.Single(okunan);
-            Assert.Equal("OTOMATIK", okunan[0].AktarimTip);
+            // The screen restores each selection to its job by the timer name.
+            Assert.Equal(EnmEntegrasyon.Stok, okunan[0].Entegrasyon);
             Assert.True(okunan[0].AktarimAktif);
             Assert.Equal(new List<EntegrasyonTipi> { EntegrasyonTipi.N11, EntegrasyonTipi.Trendyol }, okunan[0].Pazaryeri);
         }
@@ -112,34 +102,22 @@ namespace SoldeVan.Tests
             string stokKod = "SK-" + Guid.NewGuid().ToString("N");
             DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel>
             {
-                new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformUrunID = "P1", PlatformStokKod = stokKod, PlatformBarkod = "869000000001", PlatformStokAdet = 3, UrunID = 7 }
+                new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformUrunID = "P1", PlatformStokKod = stokKod, PlatformBarkod = "869000000001", PlatformStokAdet = 3, UrunID = 7 },
+                // A listing with unknown stock does not hide the platform's other listings.
+                new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformUrunID = "P2", PlatformStokKod = stokKod, PlatformStokAdet = null, UrunID = 8 }
             });
+            var filtre = new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformStokKodu = stokKod };
 
-            var okunan = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformStokKodu = stokKod });
-            Assert.Single(okunan);
-            Assert.Equal("869000000001", okunan[0].PlatformBarkod);
-
-            okunan[0].PlatformBarkod = "869000000002";
-            DBIslemleri.PlatformUrun.Update(okunan[0]);
-            var guncel = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformStokKodu = stokKod });
-            Assert.Equal("869000000002", Assert.Single(guncel).PlatformBarkod);
-        }
-
-        [Fact]
-        public void ListingWithUnknownStockDoesNotHideThePlatformsListings()
-        {
-            string stokKod = "SK-" + Guid.NewGuid().ToString("N");
-            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel>
-            {
-                new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Idefix, PlatformUrunID = "P1", PlatformStokKod = stokKod, PlatformStokAdet = 4, UrunID = 1 },
-                new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Idefix, PlatformUrunID = "P2", PlatformStokKod = stokKod, PlatformStokAdet = null, UrunID = 2 }
-            });
-
-            var okunan = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Idefix, PlatformStokKodu = stokKod });
-
+            var okunan = DBIslemleri.PlatformUrun.Sec(filtre);
             Assert.Equal(2, okunan.Count);
             Assert.Null(Assert.Single(okunan, u => u.PlatformUrunID == "P2").PlatformStokAdet);
-            Assert.Equal(4, Assert.Single(okunan, u => u.PlatformUrunID == "P1").PlatformStokAdet);
+            var ilk = Assert.Single(okunan, u => u.PlatformUrunID == "P1");
+            Assert.Equal(3, ilk.PlatformStokAdet);
+            Assert.Equal("869000000001", ilk.PlatformBarkod);
+
+            ilk.PlatformBarkod = "869000000002";
+            DBIslemleri.PlatformUrun.Update(ilk);
+            Assert.Equal("869000000002", Assert.Single(DBIslemleri.PlatformUrun.Sec(filtre), u => u.PlatformUrunID == "P1").PlatformBarkod);
         }
 
         [Fact]

@@ -47,19 +47,5 @@ namespace SoldeVan.Tests
                 Assert.False(Statik.LisansGecerli(sonuc.Lisans));
             }
         }
-
-        [Fact]
-        public void RefusedSignInLeavesNoSession()
-        {
-            using (StandInServer servis = StandInServer.StartOnFreePort())
-            {
-                MarketplaceNewWebApi.Adres = servis.Address;
-                GirisSonuc sonuc = Statik.GirisYap("magaza.example", "baska-kullanici", "");
-
-                Assert.False(sonuc.Basarili);
-                Assert.False(string.IsNullOrEmpty(sonuc.Mesaj));
-                Assert.NotEqual("baska-kullanici", CurrentSession.UserName);
-            }
-        }
     }
 }

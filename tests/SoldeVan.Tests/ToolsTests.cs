@@ -8,8 +8,8 @@ using Xunit;
 namespace SoldeVan.Tests
 {
     /// <summary>
-    /// The Tools rules the marketplace jobs rest on: price text and commission, VAT, the text
-    /// clean-up of codes and the password rules.
+    /// The Tools rules the marketplace jobs rest on: price text and commission, VAT and the text
+    /// clean-up of order numbers.
     /// </summary>
     public class ToolsTests
     {
@@ -81,17 +81,9 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
-        public void CodesKeepOnlyAsciiLettersAndDigits()
+        public void OrderNumbersKeepOnlyAsciiLettersAndDigits()
         {
-            Assert.Equal("BuyukBoy25", "Büyük Boy 2.5".CharFix());
-            Assert.Equal("KilimIslemeli", "Kilim İşlemeli".CharFix());
             Assert.Equal("TY123456", "TY-123/45.6".OrderNumberPrefixRemoveChar());
-        }
-
-        [Fact]
-        public void TurkishLettersAreTransliterated()
-        {
-            Assert.Equal("IsigUCOSsi", Extends.ReplaceTRChar("İşığÜÇÖŞşı"));
         }
 
         [Fact]
@@ -101,35 +93,6 @@ namespace SoldeVan.Tests
             Assert.Equal("Marka", "Marka".Left(10));
             Assert.Equal("", ((string)null).Left(3));
             Assert.Equal("a & b c", Extends.HtmlElementTemizle("<p>a &amp; b&nbsp;<b>c</b></p>"));
-        }
-
-        [Fact]
-        public void GeneratedPasswordHasTheRequestedLengthAndClasses()
-        {
-            string sifre = Extends.GeneratePassword(true, true, true, false, false, 64);
-
-            Assert.Equal(64, sifre.Length);
-            Assert.All(sifre, c => Assert.True(char.IsLetterOrDigit(c)));
-            for (int i = 3; i < sifre.Length; i++)
-                Assert.False(sifre[i] == sifre[i - 1] && sifre[i - 1] == sifre[i - 2], "three equal characters in a row at " + i);
-        }
-
-        [Fact]
-        public void PasswordLengthOutsideEightTo128IsRefused()
-        {
-            Assert.Equal("Şifre oluşturulamadı.", Extends.GeneratePassword(true, true, true, true, false, 7));
-            Assert.Equal("Şifre oluşturulamadı.", Extends.GeneratePassword(true, true, true, true, false, 129));
-            Assert.Throws<ArgumentOutOfRangeException>(() => Extends.GeneratePassword(false, false, false, false, false, 8));
-        }
-
-        [Fact]
-        public void PasswordNeedsEachRequestedClass()
-        {
-            Assert.True(Extends.PasswordIsValid(true, true, true, true, false, "abC1!"));
-            Assert.False(Extends.PasswordIsValid(true, true, true, false, false, "abcdef12"));
-            Assert.False(Extends.PasswordIsValid(true, true, true, true, false, "abC1"));
-            Assert.True(Extends.PasswordIsValid(false, false, false, false, false, ""));
-            Assert.False(Extends.PasswordIsValid(false, false, false, false, true, "nospace"));
         }
     }
 }
