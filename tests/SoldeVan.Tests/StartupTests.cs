@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using MarketPlace.Model;
 using SoldeVan.BL;
@@ -8,8 +9,9 @@ namespace SoldeVan.Tests
 {
     /// <summary>
     /// What the main window reads from the database as it opens after the sign-in (MainWindow's
-    /// constructor and the dashboard's worker), against a database that the program's own schema
-    /// has just created.
+    /// constructor and the dashboard's worker), on a database that the program's own schema has
+    /// just created and that the first session filled: the shared settings saved on their page,
+    /// an announcement stored and an order transferred today.
     /// </summary>
     public class StartupTests
     {
@@ -20,7 +22,7 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
-        public void FreshDatabaseOpensTheMainWindowsReads()
+        public void MainWindowOpensWithWhatTheFirstSessionSaved()
         {
             // The other test classes share the program's database, so this test opens a new one,
             // which the schema creates as on a first start.
@@ -29,18 +31,30 @@ namespace SoldeVan.Tests
             try
             {
                 TestAyarlari.Sifirla();
-                // MainWindow(): the shared-settings notice, the settings, the timers' settings reads.
-                Assert.False(DBIslemleri.AyarDurumGetir(0).OrtakAyarKayitEdildi);
+                // The shared settings page's save: the settings, then the flag that they were saved.
                 BLAyar ayar = Statik.GetAyarlar();
-                Assert.False(ayar.MailBilgilendirmeAyar.SendShutdownNotify);
+                ayar.MailBilgilendirmeAyar.SendShutdownNotify = true;
+                ayar.MailBilgilendirmeAyar.MailAddress = "bildirim@example.com";
+                DBIslemleri.AyarKaydet(ayar, true);
+                DBIslemleri.AyarDurumKaydet(new AyarDurumModel { PlatformTipi = EntegrasyonTipi.Yok, OrtakAyarKayitEdildi = true, Durum = new AyarDurum() });
+                DBLocal.InsertHaber(new Haberler { Kod = "41", Baslik = "Duyuru", Icerik = "Yeni sürüm", Tarih = DateTime.Now, Aktif = true });
+                string siparisNo = "S-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                DBIslemleri.SiparisLogKaydet(new List<SiparisLog> { new SiparisLog { SiparisNo = siparisNo, Platform = "DORDADOR", Tarih = DateTime.Now, Aktarildi = 1 } });
+                Statik.Ayarlar = null;
+
+                // MainWindow(): no "save the shared settings first" notice, the start notice is
+                // sent to the saved address, the timers are built from the saved settings.
+                Assert.True(DBIslemleri.AyarDurumGetir(0).OrtakAyarKayitEdildi);
+                ayar = Statik.GetAyarlar();
+                Assert.True(ayar.MailBilgilendirmeAyar.SendShutdownNotify);
+                Assert.Equal("bildirim@example.com", ayar.MailBilgilendirmeAyar.MailAddress);
                 Assert.NotNull(MarketplaceTimers.GetInstense());
-                Assert.Equal(string.Empty, DBIslemleri.OtomatikAktarimlarJsonModel());
-                // The error banner's worker, the announcements' badge and the dashboard's order chart.
-                Assert.Empty(DBIslemleri.SelectErrorLogs(DateTime.Now.AddHours(-1), DateTime.Now, Helper.Lang(121224), FiltreTipi.Date, true));
-                Assert.Empty(DBLocal.SelectHaberler());
-                Assert.Equal(0, DBLocal.GetHaberSayi());
-                Assert.Empty(DBIslemleri.SiparisLogListeleGrafik(DateTime.Today, DateTime.Now));
-                Assert.False(DBIslemleri.AyarDurumGetir(EntegrasyonTipi.Trendyol).Durum.AyarKayitEdildi);
+                // The announcements' badge and the dashboard's order chart of today.
+                Assert.Equal("Yeni sürüm", Assert.Single(DBLocal.SelectHaberler()).Icerik);
+                Assert.Equal(1, DBLocal.GetHaberSayi());
+                var grafik = Assert.Single(DBIslemleri.SiparisLogListeleGrafik(DateTime.Today, DateTime.Now.AddMinutes(1)));
+                Assert.Equal("DORDADOR", grafik.Platform);
+                Assert.Equal(1, grafik.Aktarildi);
             }
             finally
             {
