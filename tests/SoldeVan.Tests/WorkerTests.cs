@@ -3,12 +3,19 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Threading.Tasks;
+using System.Xml;
+using System.Xml.Linq;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Model;
 using MarketPlace.Tools;
 using SoldeVan.BL;
+using SoldeVan.PttAVMServis;
 using Xunit;
 
 namespace SoldeVan.Tests
@@ -16,17 +23,25 @@ namespace SoldeVan.Tests
     /// <summary>
     /// One background job of each kind, run through the worker that BackgroundWorkers.Designer.cs
     /// wires, against a database that the program's own schema creates in a temporary data folder.
-    /// No marketplace or store can be reached here, so each test checks what the job wrote or what
-    /// it decided not to send.
+    /// Dordador's and Radium's addresses are fixed in their classes, PttAVM's in the endpoint
+    /// configuration and the store's comes from the shop domain, so requests to all of them go by
+    /// WebRequest.RegisterPrefix to a listener of the test's own on 127.0.0.1.
     /// </summary>
     public class WorkerTests
     {
+        static readonly Yonlendirici yonlendirici = new Yonlendirici();
+
         static WorkerTests()
         {
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanWorkerTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            // The marketplaces' SOAP clients take their endpoints from the test assembly's App.config.
+            WebRequest.RegisterPrefix("https://market.tmf.com.tr/", yonlendirici);
+            WebRequest.RegisterPrefix("https://mp-external-api.radium.com.tr/", yonlendirici);
+            WebRequest.RegisterPrefix("https://127.0.0.1/service.svc", yonlendirici);
+            WebRequest.RegisterPrefix("https://magaza-worker.test/", yonlendirici);
+            // The marketplaces' and the store's SOAP clients take their endpoints from the test assembly's App.config.
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
+            MonoWcfContracts.Register(typeof(SiparisServisClient).Assembly);
         }
 
         public WorkerTests() => TestAyarlari.Sifirla();
@@ -35,81 +50,231 @@ namespace SoldeVan.Tests
 
         /// <summary>
         /// Raises the worker's DoWork on this thread, so the handlers the Designer wires run and no
-        /// completion handler (which would reach the main window) does.
+        /// completion handler (which would reach the main window) does. The progress handler, which
+        /// writes to the main window, is taken off while it runs.
         /// </summary>
         static object DoWork(BackgroundWorker worker, object argument)
         {
-            var e = new DoWorkEventArgs(argument);
-            typeof(BackgroundWorker).GetMethod("OnDoWork", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(worker, new object[] { e });
-            return e.Result;
+            var ilerleme = (ProgressChangedEventHandler)Delegate.CreateDelegate(typeof(ProgressChangedEventHandler), Workers, "autoProductWorker_ProgressChanged");
+            worker.ProgressChanged -= ilerleme;
+            try
+            {
+                var e = new DoWorkEventArgs(argument);
+                typeof(BackgroundWorker).GetMethod("OnDoWork", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(worker, new object[] { e });
+                return e.Result;
+            }
+            finally { worker.ProgressChanged += ilerleme; }
         }
 
-        static int Logs(string code, bool? isError) => DBIslemleri.SelectErrorLogs(null, null, code, null, isError).Count;
+        /// <summary>
+        /// Runs the job while the marketplaces and the store answer from a listener of the test's own;
+        /// cevap(operation or HTTP method, path and query, body) gives each reply. Returns the job's
+        /// result and the requests in the order they came.
+        /// </summary>
+        static (object Sonuc, List<(string Islem, string Yol, string Govde)> Istekler) Calistir(Func<string, string, string, string> cevap, Func<object> is_)
+        {
+            var istekler = new List<(string Islem, string Yol, string Govde)>();
+            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
+            string alanAdi = Statik.AlanAdi;
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(adres);
+                listener.Start();
+                _ = Task.Run(async () =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext ctx;
+                        try { ctx = await listener.GetContextAsync(); } catch { return; }
+                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                        string soap = ctx.Request.Headers["SOAPAction"]?.Trim('"');
+                        string islem = soap == null ? ctx.Request.HttpMethod : soap.Substring(soap.LastIndexOf('/') + 1);
+                        lock (istekler) istekler.Add((islem, ctx.Request.Url.PathAndQuery, govde));
+                        byte[] bytes = Encoding.UTF8.GetBytes(cevap(islem, ctx.Request.Url.PathAndQuery, govde) ?? "");
+                        ctx.Response.ContentType = soap == null ? "application/json" : "text/xml; charset=utf-8";
+                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        ctx.Response.Close();
+                    }
+                });
+                yonlendirici.Hedef = adres;
+                Statik.AlanAdi = "magaza-worker.test";
+                try { return (Task.Run(is_).Result, istekler); }
+                finally { Statik.AlanAdi = alanAdi; }
+            }
+        }
+
+        /// <summary>A SOAP 1.1 reply: the operation's result under {operation}Result (empty when no result is given).</summary>
+        static string Soap(string islem, object sonuc = null)
+        {
+            var sb = new StringBuilder();
+            using (var w = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }))
+            {
+                w.WriteStartElement("s", "Envelope", "http://schemas.xmlsoap.org/soap/envelope/");
+                w.WriteStartElement("s", "Body", "http://schemas.xmlsoap.org/soap/envelope/");
+                w.WriteStartElement(islem + "Response", "http://tempuri.org/");
+                if (sonuc == null)
+                    w.WriteElementString(islem + "Result", "http://tempuri.org/", "");
+                else
+                    new DataContractSerializer(sonuc.GetType(), islem + "Result", "http://tempuri.org/").WriteObject(w, sonuc);
+                w.WriteEndElement();
+                w.WriteEndElement();
+                w.WriteEndElement();
+            }
+            return sb.ToString();
+        }
+
+        static string Alan(string xml, string ad) => XDocument.Parse(xml).Descendants().First(e => e.Name.LocalName == ad).Value;
+
+        static string Barkod() => "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
+
+        static Varyasyon Urun(string barkod) => new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, KdvDahil = true, KdvOrani = 20, ParaBirimiID = 1, Aktif = true, UrunKartiAktif = true, Resimler = new List<string> { "https://magaza-worker.test/r/7.jpg" }, Ozellikler = new List<VaryasyonOzellik>(), UrunBarkodlar = new List<UrunBarkod>() };
 
         [Fact]
-        public void ProductSendLeavesATraceForEachMatchedCategory()
+        public void ProductSendCreatesTheMatchedCategorysProductsTheMarketplaceLacks()
         {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.RadiumUserName = "u";
+            ayar.RadiumPassword = "p";
+            ayar.RadiumBarkodaGoreAktar = true;
+            ayar.RadiumSatisFiyatiTuru = "Fiyat1";
+            ayar.RadiumKomisyonTipi = (int)KomisyonTip.Yuzde;
+            ayar.RadiumKomisyonDegeri = "10";
+            DBIslemleri.AyarKaydet(ayar, true);
+            int kategoriID = new Random().Next(100000, 900000);
+            string barkod = Barkod();
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string> { "https://magaza-worker.test/r/3.jpg" }, Varyasyonlar = new List<Varyasyon> { Urun(barkod) } };
             var filtre = new EslestirmeUrunFiltreModel();
-            filtre.EslesenKategori.Add(new BLEslestirme { Tanim = "Kategori", CalderelKategoriID = 1 });
-            int hatalarOnce = Logs("bworker210", true);
+            filtre.EslesenKategori.Add(new BLEslestirme { ID = 1, Tip = EntegrasyonTipi.Radium, Tanim = "Lamba", CalderelKategoriID = kategoriID });
+            // A store of today's version: the category's technical details are asked of the store.
+            Version surum = Extends.WebSiteVersiyon;
+            Extends.WebSiteVersiyon = new Version(8, 11, 359);
+            (object Sonuc, List<(string Islem, string Yol, string Govde)> Istekler) calisma;
+            try
+            {
+                calisma = Calistir((islem, yol, govde) =>
+                    islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                    // Radium does not list the card yet.
+                    islem == "GET" ? "{\"totalElements\":0,\"content\":[]}" :
+                    islem == "POST" ? "{\"data\":\"b-1\"}" :
+                    Soap(islem), () => DoWork(Workers.RAWorker, filtre));
+            }
+            finally { Extends.WebSiteVersiyon = surum; }
 
-            var loglar = (List<UrunAktarimLogModel>)DoWork(Workers.dordadorWorker, filtre);
-
-            // With the store out of reach the category either reports its products' failures or is
-            // logged and skipped; it is never dropped without a word.
-            Assert.NotNull(loglar);
-            Assert.True(loglar.Count > 0 || Logs("bworker210", true) == hatalarOnce + 1);
+            // The category's products are read from the store; the card Radium lacks is created.
+            Assert.Equal(kategoriID.ToString(), Alan(calisma.Istekler.First(i => i.Islem == "SelectUrun").Govde, "KategoriID"));
+            Assert.Contains(calisma.Istekler, i => i.Islem == "GET" && i.Yol == "/api/products/3");
+            var gonderilen = calisma.Istekler.Single(i => i.Islem == "POST");
+            Assert.Equal("/api/batchrequest/createProductRequest", gonderilen.Yol);
+            var item = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.Linq.JObject.Parse(gonderilen.Govde)["items"].Single();
+            Assert.Equal(barkod, (string)item["barcode"]);
+            Assert.Equal("3", (string)item["productMainId"]);
+            Assert.Equal("Masa Lambasi", (string)item["title"]);
+            // The price 100 with the 10 percent commission.
+            Assert.Equal(110d, (double)item["listPrice"], 6);
+            var log = Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc);
+            Assert.True(log.Basarili, log.HataMesaj);
+            Assert.Equal("b-1", log.IzlemeID);
         }
 
         [Fact]
-        public void StockPriceSendRecordsItsRunTime()
+        public void StockPriceSendUpdatesTheListedProducts()
         {
-            // The progress report goes to the sender; a bare worker keeps the main window out of it.
-            var handler = typeof(BackgroundWorkers).GetMethod("hopiStockPriceWorker_DoWork", BindingFlags.Instance | BindingFlags.NonPublic);
-            var e = new DoWorkEventArgs(new List<Varyasyon>());
-            int kayitOnce = Logs("bworker206", false);
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.PttAVMAyar = new PttAVMAyar { ShopId = 12, Username = "u", Password = "p", VaryasyonAyriUrunAktar = true, UrunKoduBuradanAktar = "B", SatisFiyatTuru = "Fiyat1", KomisyonTipi = (int)KomisyonTip.Yuzde, KomisyonDegeri = "10", EksiStokAdedi = 2 };
+            DBIslemleri.AyarKaydet(ayar, true);
+            int kategoriID = new Random().Next(100000, 900000);
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.PttAVM, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "555" });
+            string barkod = Barkod();
+            // The listing as the last sync left it; a run that reads it again from PttAVM gets the same.
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformUrunID = "321", PlatformUniqId = barkod, PlatformBarkod = barkod } });
+            int kayitOnce = DBIslemleri.SelectErrorLogs(null, null, Boyner.PttAVMAktarimKodu, null, false).Count;
 
-            handler.Invoke(Workers, new object[] { new BackgroundWorker { WorkerReportsProgress = true }, e });
+            var (sonuc, istekler) = Calistir((islem, yol, govde) =>
+                islem == "StokKontrolListesi" ? Soap(islem, Alan(govde, "SearchPage") == "0" ? new List<StokKontrolDetay> { new StokKontrolDetay { UrunId = 321, Barkod = barkod, UrunKodu = barkod } } : new List<StokKontrolDetay>()) :
+                islem == "StokGuncelleV2" ? Soap(islem, new StokResult { Success = true, UrunId = 321 }) :
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { Urun(barkod) } } }) :
+                Soap(islem), () => DoWork(Workers.pttavmAutoProductWorker, new List<Varyasyon> { Urun(barkod) }));
 
-            Assert.Equal(0, e.Result);
-            Assert.Equal(kayitOnce + 1, Logs("bworker206", false));
+            Assert.Equal(1, sonuc);
+            string urun = istekler.Single(i => i.Islem == "StokGuncelleV2").Govde;
+            // The listed product is updated under its PttAVM id with stock 7 less 2 and the commissioned price.
+            Assert.Equal("321", Alan(urun, "UrunId"));
+            Assert.Equal("5", Alan(urun, "Miktar"));
+            Assert.Equal(110m, decimal.Parse(Alan(urun, "KDVli"), System.Globalization.CultureInfo.InvariantCulture));
+            // The run time is recorded.
+            Assert.Equal(kayitOnce + 1, DBIslemleri.SelectErrorLogs(null, null, Boyner.PttAVMAktarimKodu, null, false).Count);
         }
 
+        /// <summary>A Dordador order list with one order of one line.</summary>
+        static string DordadorSiparisi(string siparisNo) =>
+            "{\"orders\":[{\"order_id\":\"" + siparisNo + "\",\"order_state\":\"SHIPPING\",\"created_date\":\"2024-05-01T10:00:00Z\"," +
+            "\"customer_notification_email\":\"ayse@example.com\",\"customer\":{\"firstname\":\"Ayse\",\"lastname\":\"Yilmaz\"," +
+            "\"billing_address\":{\"firstname\":\"Ayse\",\"lastname\":\"Yilmaz\",\"street_1\":\"Cadde 1\",\"city\":\"Istanbul\",\"state\":\"Kadikoy\",\"zip_code\":\"34000\",\"phone\":\"5321112233\"}," +
+            "\"shipping_address\":{\"firstname\":\"Ayse\",\"lastname\":\"Yilmaz\",\"street_1\":\"Cadde 1\",\"city\":\"Istanbul\",\"state\":\"Kadikoy\",\"zip_code\":\"34000\",\"phone\":\"5321112233\"}}," +
+            "\"order_additional_fields\":[],\"shipping_company\":\"ARAS\",\"shipping_price\":0,\"shipping_tracking\":\"TR1\"," +
+            "\"order_lines\":[{\"order_line_id\":\"L-1\",\"offer_sku\":\"KCT_7\",\"product_title\":\"Lamba\",\"quantity\":2,\"price_unit\":120}]}],\"total_count\":1}";
+
         [Fact]
-        public void OrderResendSkipsEntriesWithoutNumberOrKnownPlatform()
+        public void OrderResendFetchesEachLoggedOrderFromItsMarketplace()
         {
+            string siparisNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var loglar = new List<SiparisLog>
             {
+                new SiparisLog { SiparisNo = siparisNo, Platform = "Dordador", Tarih = new DateTime(2024, 5, 1, 9, 0, 0) },
+                // No number, or a platform no branch knows: nothing is asked.
                 new SiparisLog { SiparisNo = "", Platform = "n11", Tarih = DateTime.Now },
                 new SiparisLog { SiparisNo = "X-1", Platform = "bilinmeyen", Tarih = DateTime.Now },
             };
 
-            var paketler = (List<Package>)DoWork(Workers.siparisTekrarAktarWorker, loglar);
+            var (sonuc, istekler) = Calistir((islem, yol, govde) => DordadorSiparisi(siparisNo), () => DoWork(Workers.siparisTekrarAktarWorker, loglar));
 
-            Assert.Empty(paketler);
+            var istek = Assert.Single(istekler);
+            Assert.StartsWith("/api/v1/orders?", istek.Yol);
+            Assert.Contains("order_id=" + siparisNo, istek.Yol);
+            Assert.Contains("order_creation_start_date=2024-05-01", Uri.UnescapeDataString(istek.Yol));
+            Assert.Equal(siparisNo, Assert.Single((List<Package>)sonuc).packageNumber);
         }
 
         [Fact]
-        public void OrderFetchByTimerRunsToItsEndRecord()
+        public void OrderFetchByTimerSavesTheListedOrdersInTheStore()
         {
-            int bitisOnce = Logs("TSA.surecsonu", false), hataOnce = Logs("TimerWorker_Error", true);
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.SiparisListelemeSuresi = 6;
+            ayar.KargoFirmaID = 3;
+            ayar.DordadorAyar.ApiKey = "api-key";
+            Statik.YetkiKodu = "yetki-1";
+            string siparisNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int bitisOnce = DBIslemleri.SelectErrorLogs(null, null, "TSA.surecsonu", null, false).Count;
             List<EntegrasyonTipi> platformlar = StaticVariables.orderPlatforms;
             StaticVariables.isEnableTimerWorker = true;
+            StaticVariables.orderPlatforms = new List<EntegrasyonTipi> { EntegrasyonTipi.Dordador };
+            List<(string Islem, string Yol, string Govde)> istekler;
             try
             {
-                // No marketplace chosen for orders: the run lists and opens nothing, but goes
-                // through every step and records its end.
-                StaticVariables.orderPlatforms = new List<EntegrasyonTipi>();
-                DoWork(Workers.timerWorker, null);
+                istekler = Calistir((islem, yol, govde) =>
+                {
+                    switch (islem)
+                    {
+                        case "GET": return DordadorSiparisi(siparisNo);
+                        case "SelectVaryasyon": return Soap(islem, new List<Varyasyon> { new Varyasyon { ID = 7, KdvOrani = 20, AlisFiyati = 50 } });
+                        case "SaveSiparis": return Soap(islem, new WebSiparisSaveResponse { IsError = false, SiparisDetayi = new WebSiparis { ID = 555 } });
+                        default: return Soap(islem, new MarketPlace.Calderel.Custom.WebServisResponse { IsError = false });
+                    }
+                }, () => DoWork(Workers.timerWorker, null)).Istekler;
             }
             finally
             {
                 StaticVariables.isEnableTimerWorker = false;
                 StaticVariables.orderPlatforms = platformlar;
+                Statik.Ayarlar = null;
             }
 
-            Assert.Equal(bitisOnce + 1, Logs("TSA.surecsonu", false));
-            Assert.Equal(hataOnce, Logs("TimerWorker_Error", true));
+            // The chosen marketplace's orders of the set hours are listed and saved in the store.
+            Assert.StartsWith("/api/v1/orders?", istekler.First(i => i.Islem == "GET").Yol);
+            Assert.Contains("order_creation_start_date=" + DateTime.Now.AddHours(-6).ToString("yyyy-MM-dd"), Uri.UnescapeDataString(istekler.First(i => i.Islem == "GET").Yol));
+            Assert.EndsWith(siparisNo, Alan(istekler.Single(i => i.Islem == "SaveSiparis").Govde, "SiparisNo"));
+            Assert.Equal(1, DBIslemleri.SiparisLogListele(siparisNo).Single().Aktarildi);
+            Assert.Equal(bitisOnce + 1, DBIslemleri.SelectErrorLogs(null, null, "TSA.surecsonu", null, false).Count);
         }
 
         [Fact]
@@ -134,23 +299,58 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
-        public void InvoiceLinkIsNotSentForAnOrderWithoutInvoice()
+        public void InvoiceLinkSendsTheInvoiceFileAndKeepsTheLink()
         {
-            var siparis = new WebSiparis { ID = 7, SiparisNo = "TY-7", SiparisKaynagi = "TRENDYOLCOM", FaturaUrl = "", EFaturaUrl = "" };
+            string siparisNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string kaynak = 100120.Message();
+            string fatura = null;
 
-            var sonuc = DoWork(Workers.FaturaLinkGuncelleWorker, new List<WebSiparis> { siparis });
+            // The listener serves the invoice file too.
+            var (sonuc, istekler) = Calistir((islem, yol, govde) => yol == "/fatura/7.pdf" ? "%PDF-1.4 fatura" : "", () =>
+            {
+                fatura = yonlendirici.Hedef + "fatura/7.pdf";
+                var siparis = new WebSiparis { ID = 7, SiparisNo = siparisNo, SiparisKaynagi = kaynak, FaturaUrl = fatura, EFaturaUrl = "", Urunler = new List<WebSiparisUrun>() };
+                return DoWork(Workers.FaturaLinkGuncelleWorker, new List<WebSiparis> { siparis });
+            });
 
-            Assert.Equal("", sonuc);
+            // The invoice is downloaded from its link and uploaded to the order's documents.
+            var gonderilen = istekler.Single(i => i.Islem == "POST");
+            Assert.Equal("/api/v1/orders/" + siparisNo + "/docs", gonderilen.Yol);
+            Assert.Contains("name=\"global_invoice_file\"", gonderilen.Govde);
+            Assert.Contains("%PDF-1.4 fatura", gonderilen.Govde);
+            Assert.Contains("7 No'lu sipariş", (string)sonuc);
+            // The link is kept, so the next run does not send it again.
+            Assert.Equal(fatura, DBIslemleri.SiparisDurumBilgisi(siparisNo, kaynak.ToUpper()).FaturaLink);
         }
 
         [Fact]
-        public void TrackingNumberMissingIsReportedNotSent()
+        public void TrackingNumberIsSentWithTheMappedCarrierAndKeptAndAMissingOneReported()
         {
-            var siparis = new WebSiparis { ID = 42, SiparisNo = "N-42", SiparisKaynagi = "N11", KargoTakipNo = "" };
+            string siparisNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int kargoFirma = new Random().Next(100000, 900000);
+            var eslestirme = new BLKargoEslestirme { Platform = EntegrasyonTipi.Dordador, CalderelKargoFirmaID = kargoFirma, CalderelKargoFirmaTanim = "Yurtici", OmniKargoFirmaID = "YURTICI", OmniKargoFrimaTanim = "Yurtici Kargo" };
+            eslestirme.ID = DBIslemleri.KargorFirmaEslestirmeEkle(eslestirme);
+            var siparisler = new List<WebSiparis>
+            {
+                new WebSiparis { ID = 41, SiparisNo = siparisNo, SiparisKaynagi = "KOCTASCOM", KargoFirmaID = kargoFirma, KargoTakipNo = "TR123", KargoTakipLink = "https://takip.example/" },
+                new WebSiparis { ID = 42, SiparisNo = "N-42", SiparisKaynagi = "N11", KargoTakipNo = "" }
+            };
 
-            var sonuc = (string)DoWork(Workers.kargoTakipnoGuncelleWorker, new List<WebSiparis> { siparis });
+            object sonuc;
+            List<(string Islem, string Yol, string Govde)> istekler;
+            // The mapping goes again after the run: the order transfer takes a platform's first mapping.
+            try { (sonuc, istekler) = Calistir((islem, yol, govde) => "", () => DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler)); }
+            finally { DBIslemleri.KargorFirmaEslestirmeSil(new List<BLKargoEslestirme> { eslestirme }); }
 
-            Assert.Contains("42 ID numaralı sipariş aktarılamadı", sonuc);
+            // The tracking number goes with the carrier mapped to the store's, then the order is shipped.
+            Assert.Equal("/api/v1/orders/" + siparisNo + "/tracking", istekler[0].Yol);
+            Assert.Contains("\"carrier_code\": \"YURTICI\"", istekler[0].Govde);
+            Assert.Contains("\"tracking_number\": \"TR123\"", istekler[0].Govde);
+            Assert.Equal("/api/v1/orders/" + siparisNo + "/ship", istekler[1].Yol);
+            Assert.Equal("TR123", DBIslemleri.SiparisDurumBilgisi(siparisNo, "KOCTASCOM").KargoTakipNo);
+            // The order without a number is reported and nothing is sent for it.
+            Assert.Equal(2, istekler.Count);
+            Assert.Contains("42 ID numaralı sipariş aktarılamadı", (string)sonuc);
         }
     }
 }

@@ -19,11 +19,14 @@ namespace SoldeVan.Tests
 
     /// <summary>
     /// Hands each request for the prefixes it is registered under (WebRequest.RegisterPrefix) to
-    /// the same path under Hedef, a listener of the test's own.
+    /// the same path under Hedef, a listener of the test's own. A prefix is registered once per
+    /// run, by the first test class that asks, so every instance shares the one Hedef that the
+    /// running test set.
     /// </summary>
     internal sealed class Yonlendirici : IWebRequestCreate
     {
-        public string Hedef;
+        static string hedef;
+        public string Hedef { get => hedef; set => hedef = value; }
         public WebRequest Create(Uri uri) => WebRequest.Create(Hedef + uri.PathAndQuery.TrimStart('/'));
     }
 }

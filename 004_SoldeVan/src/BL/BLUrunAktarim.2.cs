@@ -289,8 +289,9 @@ namespace SoldeVan.BL
 		/// <summary>
 		/// Adds the commission on top of the price and never takes it off. A price of zero or less
 		/// returns 0 whatever the commission, so a missing price never becomes a price made only of
-		/// commission. An empty or null value string counts as a commission of 0. Examples: 100
-		/// with "Yüzde" and "18" gives 118; 100 with "Sabit" and "5" gives 105.
+		/// commission. An empty or null value string counts as a commission of 0. The type is its
+		/// name or the KomisyonTip number the settings keep. Examples: 100 with "Yüzde" (or "1")
+		/// and "18" gives 118; 100 with "Sabit" (or "2") and "5" gives 105.
 		/// </summary>
 		public static double KomisyonHesapla(double fiyat, string komisyonTipi, string komisyonDegeriStr)
 		{
@@ -298,9 +299,9 @@ namespace SoldeVan.BL
 			double satisFiyat = 0;
 			if (fiyat > 0)
 			{
-				if (komisyonTipi == "Yüzde")
+				if (komisyonTipi == "Yüzde" || komisyonTipi == ((int)KomisyonTip.Yuzde).ToString())
 					satisFiyat = fiyat + (fiyat * komisyonDegeri) / 100;
-				else if (komisyonTipi == "Sabit")
+				else if (komisyonTipi == "Sabit" || komisyonTipi == ((int)KomisyonTip.SabitTutar).ToString())
 					satisFiyat = fiyat + (komisyonDegeri);
 				else
 					satisFiyat = fiyat;
