@@ -47,7 +47,11 @@ public partial class AmazonHelperDE
             CalderelTedarikci = new List<Tedarikci>(),
             Eslestirmeler = DBLocal.SelectEslestirmeSecenek(platform, "", eslestirme.CalderelKategoriID),
         };
-        prm.AmazonProduct = GetTiciToAmazonProduct(urunler, doviz, eslestirme, DBLocal.SelectAmazonUrunler(eslestirme.ID), prm.CoklananBarkodlar, ayar, prm.CalderelTedarikci, prm.Eslestirmeler, prm.CoklananStokKodlar);
+        // The builder finds a variant's Amazon row by StokID (the variant, UrunID of the local
+        // rows) on the "AmazonTR" platform, the one it builds for.
+        List<AmazonUrunler> amazonUrunleri = DBLocal.SelectAmazonUrunler(eslestirme.ID);
+        amazonUrunleri.ForEach(a => { a.StokID = a.UrunID; a.Platform = "AmazonTR"; });
+        prm.AmazonProduct = GetTiciToAmazonProduct(urunler, doviz, eslestirme, amazonUrunleri, prm.CoklananBarkodlar, ayar, prm.CalderelTedarikci, prm.Eslestirmeler, prm.CoklananStokKodlar);
 
         var sonuclar = new List<BLSonuc>();
         foreach (AmazonFeedType paket in paketler)

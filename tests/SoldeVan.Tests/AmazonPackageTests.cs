@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using System.Xml.Linq;
 using MarketPlace.Amazon;
 using MarketPlace.Calderel.Urun;
+using MarketPlace.Model;
 using SoldeVan.BL;
 using SoldeVan.BL.AmazonApi;
 using Xunit;
@@ -15,10 +16,12 @@ using Xunit;
 namespace SoldeVan.Tests
 {
     /// <summary>
-    /// The Amazon transfer window's package refresh: the feed built from the store's products is
-    /// written where the send reads it, and the package is listed by the window's own reader. The
-    /// store's product service (the category's technical details) is a listener of the test's own
-    /// on 127.0.0.1, reached through WebRequest.RegisterPrefix.
+    /// The Amazon transfer window's flow: a product stored and marked as the window does it, the
+    /// package refresh that builds the feeds from the store's products and writes them where the
+    /// send reads them, the window's package list and the send. The store's product service (the
+    /// category's technical details) is a listener of the test's own on 127.0.0.1, reached through
+    /// WebRequest.RegisterPrefix; the selling-partner address is a constant of the client, so the
+    /// send stops, with no token stored, before any call.
     /// </summary>
     public class AmazonPackageTests
     {
@@ -35,7 +38,7 @@ namespace SoldeVan.Tests
         public AmazonPackageTests() => TestAyarlari.Sifirla();
 
         [Fact]
-        public async Task ProductPackageRefreshWritesTheFeedAndStoresThePackageUnsent()
+        public async Task MarkedProductReachesTheFeedAndEachRefreshedFeedKeepsItsPackage()
         {
             var ayar = DBIslemleri.AyarSec();
             ayar.AZMerchantID = "M-42";
@@ -59,6 +62,12 @@ namespace SoldeVan.Tests
                     Varyasyonlar = new List<Varyasyon> { new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = "8690000000007", StokAdedi = 7, Aktif = true, Resimler = new List<string>(), Ozellikler = new List<VaryasyonOzellik>() } }
                 }
             };
+            // Stored as the store's product list stores it, then marked from the window's list.
+            DBLocal.AmazonUrun_Upsert(eslestirme.ID, new List<AmazonUrunler> { new AmazonUrunler { EslestirmeID = eslestirme.ID, UrunID = 7, UrunBarkod = "8690000000007", UrunAdi = "Kupa", AmazonSKU = "7", AmazonErrorCode = "", AmazonErrorDesc = "", DurumKodu = "", DurumAciklama = "", Pakette = "0", AmazonStandardProductID = "8690000000007", AmazonStandardProductIDType = (int)StandardProductIDType.EAN, UrunStokKodu = "SK-7" } }, true);
+            var liste = DBLocal.SelectAmazonUrunler(eslestirme.ID).Where(a => a.EslestirmeID == eslestirme.ID).ToList();
+            liste.ForEach(a => a.Pakette = "Evet");
+            Assert.True(DBLocal.AmazonUrun_Upsert(eslestirme.ID, liste));
+            var feeds = new List<AmazonFeedType> { AmazonFeedType.POST_PRODUCT_DATA, AmazonFeedType.POST_PRODUCT_PRICING_DATA };
             string dosya = AmazonMetot.GetFeedPath(AmazonFeedType.POST_PRODUCT_DATA, eslestirme.ID)[0];
             var istekler = new List<string>();
             string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
@@ -90,26 +99,33 @@ namespace SoldeVan.Tests
                 // A store of today's version: the category's technical details are asked of the store.
                 MarketPlace.Tools.Extends.WebSiteVersiyon = new Version(8, 11, 359);
 
-                List<BLSonuc> sonuc = await Task.Run(() => new AmazonHelper().PaketleriGuncelle(eslestirme, new List<AmazonFeedType> { AmazonFeedType.POST_PRODUCT_DATA }, urunler, new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", Kur = 1 } }));
+                List<BLSonuc> sonuc = await Task.Run(() => new AmazonHelper().PaketleriGuncelle(eslestirme, feeds, urunler, new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", Kur = 1 } }));
 
                 Assert.Contains("SelectTeknikDetayOzellik", istekler);
-                Assert.True(sonuc.Single().Basarili);
+                Assert.All(sonuc, s => Assert.True(s.Basarili));
                 var zarf = XDocument.Parse(File.ReadAllText(dosya)).Root;
                 Assert.Equal("AmazonEnvelope", zarf.Name.LocalName);
                 Assert.Equal("M-42", (string)zarf.Element("Header").Element("MerchantIdentifier"));
                 Assert.Equal("Product", (string)zarf.Element("MessageType"));
-                var paket = DBLocal.SelectAmazonPaketler(eslestirme.ID).Single();
-                // The product package, as the window's send checks know it.
-                Assert.Equal("Urun", paket.PaketTuru);
-                // Not yet sent: the window's check button refuses it until the send gives an id.
-                Assert.Equal("0", paket.SubmissionID);
-                Assert.False(paket.KontrolEdildi);
+                // The marked variant, under the SKU of the settings' default form.
+                Assert.Equal("3_Master_7", (string)zarf.Element("Message").Element("Product").Element("SKU"));
+                var paketler = DBLocal.SelectAmazonPaketler(eslestirme.ID);
+                // One package per feed, the product package as the window's send checks know it.
+                Assert.Equal(new[] { "Urun", "POST_PRODUCT_PRICING_DATA" }, paketler.Select(p => p.PaketTuru));
+                // Not yet sent: the window's check button refuses them until the send gives an id.
+                Assert.All(paketler, p => { Assert.Equal("0", p.SubmissionID); Assert.False(p.KontrolEdildi); });
+
+                List<BLSonuc> gonderim = new AmazonApi(EntegrasyonTipi.Amazon).PaketleriGonder(eslestirme, feeds);
+                // The product feed goes first and stops where the client has no token; the price
+                // feed waits for the product package to be done.
+                Assert.Contains("WSFeed", gonderim[0].HataMesaji);
+                Assert.Equal("998", gonderim[1].HataKodu);
             }
             finally
             {
                 Statik.AlanAdi = alanAdi;
                 MarketPlace.Tools.Extends.WebSiteVersiyon = surum;
-                File.Delete(dosya);
+                feeds.ForEach(f => File.Delete(AmazonMetot.GetFeedPath(f, eslestirme.ID)[0]));
             }
         }
     }

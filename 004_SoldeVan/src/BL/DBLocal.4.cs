@@ -110,6 +110,8 @@ namespace SoldeVan.BL
                                         // fragments, so it must stay after the upsert's SET list
                                         // and before its conflict tail.
                                         command.CommandText = DBIslemleri.sp_AmazonUrunler_UpsertWithBagliUrun + (OzellestirmeleriSakla ? "" : " ,Ozellestirme = Case WHEN t.Ozellestirme ISNULL or t.Ozellestirme = '' THEN @Ozellestirme ELSE t.Ozellestirme END ") + DBIslemleri.sp_AmazonUrunler_OnConfilict_WithBagliUrun;
+                                        // No item carries a customization of its own, so an empty stored one stays empty.
+                                        command.Parameters.AddWithValue("@Ozellestirme", string.Empty);
                                     }
                                     else
                                     {

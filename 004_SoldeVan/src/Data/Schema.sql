@@ -59,8 +59,8 @@ CREATE TABLE IF NOT EXISTS AmazonUrunler (
     EslestirmeID INT DEFAULT 0,
     UrunID TEXT DEFAULT '',
     Silindi TEXT DEFAULT '',
-    FBIUrun TEXT DEFAULT '',
-    IsBuyBox TEXT DEFAULT '',
+    FBIUrun INT DEFAULT 0,
+    IsBuyBox INT DEFAULT 0,
     Id INTEGER PRIMARY KEY AUTOINCREMENT,
     PaketTuru TEXT DEFAULT '',
     PaketDurumu TEXT DEFAULT '',
@@ -86,6 +86,29 @@ CREATE TABLE IF NOT EXISTS AmazonUrunler (
 );
 DELETE FROM AmazonUrunler WHERE Id NOT IN (SELECT MIN(Id) FROM AmazonUrunler GROUP BY EslestirmeID, UrunID);
 CREATE UNIQUE INDEX IF NOT EXISTS IX_AmazonUrunler_EslestirmeUrun ON AmazonUrunler (EslestirmeID, UrunID);
+-- AmazonUrun_Upsert and the flag updates write AmazonUrunler; SelectAmazonUrunler reads it as
+-- Eslestirmeler_Urunler (the mapping under id, the product under urunid) joined to Urunler (the
+-- product's Amazon columns). The mapping's product rows are kept in step with AmazonUrunler, and
+-- Urunler is AmazonUrunler under the reader's names.
+CREATE VIEW IF NOT EXISTS Urunler AS SELECT UrunID AS id, UrunBarkod AS Barkod, UrunStokKodu AS StokKodu, UrunAdi, UrunFiyat AS AmazonFiyat, UrunStok AS Stok, AmazonSKU, AmazonErrorCode, AmazonErrorDesc, DurumKodu, DurumAciklama, AmazonStandardProductID, AmazonStandardProductIDType, Pakette, Amazonda, BaskaKatalogda, FBIUrun, IsBuyBox FROM AmazonUrunler;
+CREATE TRIGGER IF NOT EXISTS AmazonUrunler_EslestirmeEkle AFTER INSERT ON AmazonUrunler BEGIN
+    INSERT INTO Eslestirmeler_Urunler (id, urunid, Silindi) VALUES (NEW.EslestirmeID, NEW.UrunID, NEW.Silindi);
+END;
+CREATE TRIGGER IF NOT EXISTS AmazonUrunler_EslestirmeGuncelle AFTER UPDATE OF EslestirmeID, UrunID, Silindi ON AmazonUrunler BEGIN
+    UPDATE Eslestirmeler_Urunler SET id = NEW.EslestirmeID, urunid = NEW.UrunID, Silindi = NEW.Silindi WHERE id = OLD.EslestirmeID AND urunid = OLD.UrunID;
+END;
+CREATE TRIGGER IF NOT EXISTS AmazonUrunler_EslestirmeSil AFTER DELETE ON AmazonUrunler BEGIN
+    DELETE FROM Eslestirmeler_Urunler WHERE id = OLD.EslestirmeID AND urunid = OLD.UrunID;
+END;
+-- AmazonPaket_Upsert updates every package of the mapping under the type it is given once the
+-- mapping has one: each feed type keeps its own package, the update of another type's row adds
+-- the given type's package when the mapping lacks it.
+CREATE TRIGGER IF NOT EXISTS AmazonPaketler_TurEkle BEFORE UPDATE OF PaketTuru ON AmazonPaketler WHEN NEW.PaketTuru IS NOT OLD.PaketTuru BEGIN
+    INSERT INTO AmazonPaketler (EslestirmeID, PaketTuru, SonGuncelleme, PaketDurumu, SubmissionID, KontrolEdildi, Kategori)
+    SELECT NEW.EslestirmeID, NEW.PaketTuru, NEW.SonGuncelleme, NEW.PaketDurumu, NEW.SubmissionID, NEW.KontrolEdildi, NEW.Kategori
+    WHERE NOT EXISTS (SELECT 1 FROM AmazonPaketler WHERE EslestirmeID = NEW.EslestirmeID AND PaketTuru = NEW.PaketTuru);
+    SELECT RAISE(IGNORE);
+END;
 CREATE TABLE IF NOT EXISTS Announcement (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     Title TEXT DEFAULT '',
@@ -869,7 +892,7 @@ CREATE TABLE IF NOT EXISTS Eslestirmeler_Smart (
 );
 CREATE TABLE IF NOT EXISTS Eslestirmeler_Urunler (
     urunid INT DEFAULT 0,
-    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    id INT DEFAULT 0,
     Silindi INT DEFAULT 0,
     EslestirmeID INT DEFAULT 0,
     Barkod TEXT DEFAULT '',
@@ -1317,9 +1340,6 @@ CREATE TABLE IF NOT EXISTS UrunBenzerUrun (
     SeoLink TEXT DEFAULT '',
     Deleted BOOLEAN DEFAULT 0,
     LastUpdateDate DATETIME
-);
-CREATE TABLE IF NOT EXISTS Urunler (
-    id INTEGER PRIMARY KEY AUTOINCREMENT
 );
 CREATE TABLE IF NOT EXISTS urunozellikseslestirme (
     ozellikDeger TEXT DEFAULT '',
