@@ -48,13 +48,6 @@ CREATE TABLE IF NOT EXISTS AmazonSiparisler (
     DataOrderItem TEXT DEFAULT '',
     OrderStatus TEXT DEFAULT ''
 );
-CREATE TABLE IF NOT EXISTS AmazonUrun (
-    Pakette TEXT DEFAULT '',
-    EslestirmeID TEXT DEFAULT '',
-    AmazonStandardProductID TEXT DEFAULT '',
-    Amazonda TEXT DEFAULT '',
-    Eslestirme TEXT DEFAULT ''
-);
 CREATE TABLE IF NOT EXISTS AmazonUrunler (
     EslestirmeID INT DEFAULT 0,
     UrunID TEXT DEFAULT '',
@@ -99,6 +92,12 @@ CREATE TRIGGER IF NOT EXISTS AmazonUrunler_EslestirmeGuncelle AFTER UPDATE OF Es
 END;
 CREATE TRIGGER IF NOT EXISTS AmazonUrunler_EslestirmeSil AFTER DELETE ON AmazonUrunler BEGIN
     DELETE FROM Eslestirmeler_Urunler WHERE id = OLD.EslestirmeID AND urunid = OLD.UrunID;
+END;
+-- The transfer window's include/exclude buttons and the package check set the in-package mark of
+-- a mapping's products through AmazonUrun (the mapping also under Eslestirme).
+CREATE VIEW IF NOT EXISTS AmazonUrun AS SELECT Id, EslestirmeID, EslestirmeID AS Eslestirme, Pakette, AmazonStandardProductID, Amazonda FROM AmazonUrunler;
+CREATE TRIGGER IF NOT EXISTS AmazonUrun_Guncelle INSTEAD OF UPDATE ON AmazonUrun BEGIN
+    UPDATE AmazonUrunler SET Pakette = NEW.Pakette, Amazonda = NEW.Amazonda WHERE Id = OLD.Id;
 END;
 -- AmazonPaket_Upsert updates every package of the mapping under the type it is given once the
 -- mapping has one: each feed type keeps its own package, the update of another type's row adds
