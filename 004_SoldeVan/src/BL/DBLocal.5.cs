@@ -17,8 +17,9 @@ namespace SoldeVan.BL
             {
                 try
                 {
-                    // Existing packages are looked up by EslestirmeID alone, so the update and
-                    // insert choice ignores PaketTuru even though the delete below keys on both.
+                    // Existing packages are looked up by EslestirmeID alone; once the mapping has
+                    // one, the update below adds a package of another PaketTuru (the schema's
+                    // AmazonPaketler_TurEkle), so each feed type keeps its own package.
                     List<MarketPlace.Model.AmazonPaketler> AmazonPaketler = SelectAmazonPaketler(AmazonPaket.EslestirmeID);
 
                     using (SQLiteConnection sqlConnection = new SQLiteConnection(DBIslemleri.ConnectionString))
