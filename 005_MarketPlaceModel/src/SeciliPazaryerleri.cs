@@ -9,14 +9,16 @@ namespace MarketPlace.Model
     /// </summary>
     public class SeciliPazaryerleri
     {
-        public int ID { get; set; }
-        public EntegrasyonTipi EntegrasyonTipi { get; set; }
         public string AktarimTip { get; set; }
         public bool AktarimAktif { get; set; }
         public string PazaryeriDurum { get; set; }
-        public List<EntegrasyonTipi> Pazaryeri { get; set; }
+        /// <summary>
+        /// Never null: a selection saved without marketplaces (the Trendyol status job, a stop
+        /// button's entry) reads back as an empty list.
+        /// </summary>
+        public List<EntegrasyonTipi> Pazaryeri { get => pazaryeri; set => pazaryeri = value ?? new List<EntegrasyonTipi>(); }
+        List<EntegrasyonTipi> pazaryeri = new List<EntegrasyonTipi>();
         public List<int> WebSiparisDurumlari { get; set; }
-        public bool SiparisListele { get; set; }
 
         /// <summary>
         /// The automatic job of this selection, as the auto-update screen names it in AktarimTip;

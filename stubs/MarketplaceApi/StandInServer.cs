@@ -1,8 +1,10 @@
 // Stand-in for the sign-in and licence service (MarketplaceApi) that the program's login window calls
 // through SoldeVan.BL.MarketplaceNewWebApi. It answers over HTTP on this machine: it signs in any user
 // who gives a store domain, a user name and a password, and it grants no licence: no application codes,
-// no licensed package and no marketplace approval. It holds no news and no help topics.
+// no licensed package and no marketplace approval. It holds no news and no help topics. It keeps the
+// last "program is on/off" notice of each store domain, and mails no one when the notices stop.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
@@ -17,6 +19,12 @@ namespace MarketplaceApi.StandIn
     {
         readonly HttpListener listener = new HttpListener();
         readonly Thread thread;
+
+        /// <summary>
+        /// The last program on/off notice of each store domain (api/Program/Acik, api/Program/Kapat):
+        /// the notice as sent, with Acik (on or off) and Tarih (when it came).
+        /// </summary>
+        public readonly ConcurrentDictionary<string, JObject> Programlar = new ConcurrentDictionary<string, JObject>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>The address it answers on, ending with '/'.</summary>
         public string Address { get; }
@@ -79,6 +87,14 @@ namespace MarketplaceApi.StandIn
                 Write(context.Response, 200, new { Code = "NoLicence", Object = (object)null });
             else if (method == "POST" && path == "/api/licence/marketplacekontrol")
                 Write(context.Response, 200, new { IsError = true, Message = "Lisanslı paket bulunamadı." });
+            else if (method == "POST" && (path == "/api/program/acik" || path == "/api/program/kapat"))
+            {
+                var bildirim = string.IsNullOrEmpty(body) ? new JObject() : JObject.Parse(body);
+                bildirim["Acik"] = path == "/api/program/acik";
+                bildirim["Tarih"] = DateTime.Now;
+                Programlar[(string)bildirim["AlanAdi"] ?? ""] = bildirim;
+                Write(context.Response, 200, new { IsError = false, Message = "" });
+            }
             else
                 Write(context.Response, 404, new { IsError = true, Message = "Bilinmeyen istek: " + method + " " + path });
         }

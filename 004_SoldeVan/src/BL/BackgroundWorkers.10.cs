@@ -118,13 +118,13 @@ namespace SoldeVan.BL
             int basarisiz = 0;
             string Mesaj = "";
             // With no orders passed in, Trendyol orders are loaded from the configured lookback
-            // hours and the statuses set for that marketplace; if Trendyol is not among the
-            // marketplaces, the list stays null.
+            // hours and the statuses the Trendyol order status page saved; without that page's
+            // entry, the list stays null.
             if (model.SeciliSiparisler==null)
             {
-                if (StaticVariables.Pazaryerleri.Any(x=>x.EntegrasyonTipi==EntegrasyonTipi.Trendyol))
+                if (StaticVariables.Pazaryerleri.Any(x=>x.AktarimTip=="TySiparisDurumAktar"))
                 {
-                    SeciliPazaryerleri trendyol = StaticVariables.Pazaryerleri.FirstOrDefault(x => x.EntegrasyonTipi == EntegrasyonTipi.Trendyol);
+                    SeciliPazaryerleri trendyol = StaticVariables.Pazaryerleri.FirstOrDefault(x => x.AktarimTip == "TySiparisDurumAktar");
                     BLAyar Ayar = Statik.GetAyarlar();
                     model.SeciliSiparisler = CalderelServis.GetWebSiparis(new SiparisListeRequestModel { SiparisNo = "",Platformlar=new List<EntegrasyonTipi> { EntegrasyonTipi.Trendyol }, Saat = Ayar.TYSiparisDurumListeSuresi, Status = string.Join(",", trendyol.WebSiparisDurumlari) });
                 }

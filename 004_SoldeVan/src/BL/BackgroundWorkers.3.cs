@@ -48,7 +48,7 @@ namespace SoldeVan.BL
 					SiparisNo = "",
 					Platformlar = MarketPlace.Tools.StaticVariables.cargoTrackingNumberPlatforms.Distinct().ToList(),
 					Saat = ayarlar.KargoTakipNoListeSuresi,
-					Status = string.Join(",", MarketPlace.Tools.StaticVariables.Pazaryerleri.FirstOrDefault(x => x.ID == (int)EntegrasyonTipi.Hepsiburada_V2).WebSiparisDurumlari),
+					Status = string.Join(",", MarketPlace.Tools.StaticVariables.Pazaryerleri.FirstOrDefault(x => x.AktarimTip == "KargoTakipNoAktar").WebSiparisDurumlari),
 					DuzenlemeTarihineGoreFiltrele = true
 				});
 			}

@@ -165,9 +165,9 @@ namespace SoldeVan.BL
         private void SitedenSiparisMumkunseIptalEtWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             List<Package> orderList = new List<Package>();
-            // Only the first marketplace group with SiparisListele set is used, both for the
+            // Only the order cancel page's saved group ("SiparisIptal") is used, both for the
             // cancellation listing and for the platform names in the log.
-            var seciliPazaryerleri = StaticVariables.Pazaryerleri.Where(x => x.SiparisListele == true).FirstOrDefault();
+            var seciliPazaryerleri = StaticVariables.Pazaryerleri.Where(x => x.AktarimTip == "SiparisIptal").FirstOrDefault();
 
             // With no argument, canceled orders are fetched from the marketplaces. A caller can
             // instead pass a ready List<Package> to skip the fetch.

@@ -166,9 +166,12 @@ namespace SoldeVan.BL
             {
                 timerLcwSiparisPaketle.Start();
             }
-            // This timer gets a handler and interval but is never started in this constructor.
             timerRadiumSiparisAktar.Tick += new EventHandler(RadiSiparisAktar);
             timerRadiumSiparisAktar.Interval = new TimeSpan(0, 5, 0);
+            if (ayar.RAOtomatikSiparisAktar == true)
+            {
+                timerRadiumSiparisAktar.Start();
+            }
 
             timerRadiumStatuKargoBilgileriGuncelle.Tick += new EventHandler(RAStatuKargoBilgileriGuncelle);
             timerRadiumStatuKargoBilgileriGuncelle.Interval = new TimeSpan(0, 30, 0);
@@ -258,13 +261,13 @@ namespace SoldeVan.BL
 
             timerTrendyolIadeSiparisAktar.Tick += new EventHandler(TimerTrendyolIadeUrunleri);
             timerTrendyolIadeSiparisAktar.Interval = new TimeSpan(1, 0, 0);
-            if (StaticVariables.Pazaryerleri.Any(m => m.Pazaryeri.Contains(EntegrasyonTipi.Trendyol) && m.AktarimAktif == true && m.AktarimTip == "Iade"))
+            if (StaticVariables.Pazaryerleri.Any(m => m.Pazaryeri.Contains(EntegrasyonTipi.Trendyol) && m.AktarimAktif == true && m.AktarimTip == "Trendyol"))
             {
                 timerTrendyolIadeSiparisAktar.Start();
             }
             timerHBGPaketle.Tick += new EventHandler(HBGPaketle);
             timerHBGPaketle.Interval = new TimeSpan(0, 5, 0);
-            if (StaticVariables.Pazaryerleri.Any(m => m.Pazaryeri.Contains(EntegrasyonTipi.HepsiburadaMarket) && m.AktarimAktif == true && m.AktarimTip == "Siparis"))
+            if (StaticVariables.Pazaryerleri.Any(m => m.Pazaryeri.Contains(EntegrasyonTipi.HepsiGlobal) && m.AktarimAktif == true && m.AktarimTip == "OTOMATIK"))
             {
                 timerHBGPaketle.Start();
             }
@@ -275,11 +278,11 @@ namespace SoldeVan.BL
                 timerModanisaSiparisKontrol.Start();
             }
             timerUrunAktar.Tick += new EventHandler(UrunlerContextMenuItemListele_Click);
-            // Only the first active "Urun" selection supplies the platform list. Any later
+            // Only the first active "productTimerAPI" selection supplies the platform list. Any later
             // matching entries are ignored.
-            if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "Urun" && m.AktarimAktif == true))
+            if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "productTimerAPI" && m.AktarimAktif == true))
             {
-                StaticVariables.autoProductPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "Urun" && m.AktarimAktif == true).Pazaryeri;
+                StaticVariables.autoProductPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "productTimerAPI" && m.AktarimAktif == true).Pazaryeri;
                 StaticVariables.isEnableTimerUrunWorker = true;
                 // Minute values are capped at 32767 so the interval stays within what
                 // DispatcherTimer accepts. 32767 min = 1,966,020,000 ms (about 22.75 days), which
@@ -296,14 +299,14 @@ namespace SoldeVan.BL
             }
 
             timerMagazaUrunAktar.Tick += new EventHandler(MagazaurunListele_Click);
-            if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "Urun_PazaryeridenAktar" && m.AktarimAktif == true))
+            if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "storeProductTimerAPI" && m.AktarimAktif == true))
             {
-                // This assignment overwrites autoProductPlatforms set by the "Urun" block above.
+                // This assignment overwrites autoProductPlatforms set by the "productTimerAPI" block above.
                 // When both kinds are active, both timers use this selection's platforms.
-                StaticVariables.autoProductPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "Urun_PazaryeridenAktar" && m.AktarimAktif == true).Pazaryeri;
+                StaticVariables.autoProductPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "storeProductTimerAPI" && m.AktarimAktif == true).Pazaryeri;
                 StaticVariables.isEnableTimerMagazaUrunWorker = true;
 
-                // The range here is 3 to 32767 minutes. It uses the same setting as the "Urun"
+                // The range here is 3 to 32767 minutes. It uses the same setting as the "productTimerAPI"
                 // timer, so the lower bound also applies to that value from here on.
                 if (ayar.OtomatikUrunGuncellemeSuresi > 32767)
                 {
@@ -317,12 +320,12 @@ namespace SoldeVan.BL
                 timerMagazaUrunAktar.Start();
             }
             timer.Tick += new EventHandler(TimerSiparisContextMenuItemListele_Click);
-            // Only the first active "Siparis" selection supplies the order platforms that the
+            // Only the first active "orderTimerAPI" selection supplies the order platforms that the
             // order worker and the status label use.
-            if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "Siparis" && m.AktarimAktif == true))
+            if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "orderTimerAPI" && m.AktarimAktif == true))
             {
                 StaticVariables.isEnableTimerWorker = true;
-                StaticVariables.orderPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "Siparis" && m.AktarimAktif == true).Pazaryeri;
+                StaticVariables.orderPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "orderTimerAPI" && m.AktarimAktif == true).Pazaryeri;
                 if (ayar.OtomatikGuncellemeSuresi > 32767)
                 {
                     ayar.OtomatikGuncellemeSuresi = 32767;
@@ -332,10 +335,10 @@ namespace SoldeVan.BL
                 StaticVariables.dtAutoOrderStartDate = DateTime.Now;
             }
             timerSiparisIptalEt.Tick += new EventHandler(SiparisGuncelleme);
-            if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "Siparis_IptalEt" && m.AktarimAktif == true))
+            if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "SiparisIptal" && m.AktarimAktif == true))
             {
                 StaticVariables.isEnableTimerSiparisIptalEtWorker = true;
-                StaticVariables.orderCancelPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "Siparis_IptalEt" && m.AktarimAktif == true).Pazaryeri;
+                StaticVariables.orderCancelPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "SiparisIptal" && m.AktarimAktif == true).Pazaryeri;
                 if (ayar.OtomatikSiparisIptalGuncellemeSuresi > 32767)
                 {
                     ayar.OtomatikSiparisIptalGuncellemeSuresi = 32767;
@@ -360,17 +363,17 @@ namespace SoldeVan.BL
                 ayar.FaturaLinkGuncellemeSuresi = 10;
             }
             timerFaturaLinkGuncelle.Interval = new TimeSpan(0, ayar.FaturaLinkGuncellemeSuresi, 0);
-            if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "Siparis_FaturaLink" && m.AktarimAktif == true))
+            if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "otomatikFaturaLinkAktar" && m.AktarimAktif == true))
             {
                 StaticVariables.isEnableTimerFaturaLinkWorker = true;
-                StaticVariables.orderInvoiceLinkPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "Siparis_FaturaLink" && m.AktarimAktif == true).Pazaryeri;
+                StaticVariables.orderInvoiceLinkPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "otomatikFaturaLinkAktar" && m.AktarimAktif == true).Pazaryeri;
                 timerFaturaLinkGuncelle.Start();
             }
             timerKargoTakipNoGuncelle.Tick += new EventHandler(KargoTakipNoGuncelle);
-            if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "Siparis_KargoTakipNo" && m.AktarimAktif == true))
+            if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "KargoTakipNoAktar" && m.AktarimAktif == true))
             {
                 StaticVariables.isEnableTimerKargoTakipNoWorker = true;
-                StaticVariables.cargoTrackingNumberPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "Siparis_KargoTakipNo" && m.AktarimAktif == true).Pazaryeri;
+                StaticVariables.cargoTrackingNumberPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "KargoTakipNoAktar" && m.AktarimAktif == true).Pazaryeri;
                 if (ayar.KargoTakipNoGuncellemeSuresi > 32767)
                 {
                     ayar.KargoTakipNoGuncellemeSuresi = 32767;
@@ -384,7 +387,7 @@ namespace SoldeVan.BL
                 timerKargoTakipNoGuncelle.Start();
             }
             timerSiparisTyDurumGuncelle.Tick += new EventHandler(SiparisDurumTyGuncelleme);
-            if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "Siparis_TYDurumGuncelle" && m.AktarimAktif == true))
+            if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "TySiparisDurumAktar" && m.AktarimAktif == true))
             {
                 // No platform list is captured here. SiparisDurumTyGuncelleme reads the selection
                 // again on each tick.
@@ -1239,9 +1242,9 @@ namespace SoldeVan.BL
             {
                 if (!backgroundWorkers.tySiparisDurumWorker.IsBusy)
                 {
-                    if (StaticVariables.Pazaryerleri.Any(m => m.AktarimAktif == true && m.AktarimTip == "Siparis_TYDurumGuncelle"))
+                    if (StaticVariables.Pazaryerleri.Any(m => m.AktarimAktif == true && m.AktarimTip == "TySiparisDurumAktar"))
                     {
-                        var p = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimAktif == true && m.AktarimTip == "Siparis_TYDurumGuncelle");
+                        var p = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimAktif == true && m.AktarimTip == "TySiparisDurumAktar");
                         try
                         {
                             // Passing null for SeciliSiparisler leaves the worker to pick orders
@@ -1294,11 +1297,11 @@ namespace SoldeVan.BL
                 {
                     if (!backgroundWorkers.FaturaLinkGuncelleWorker.IsBusy)
                     {
-                        if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "Siparis_FaturaLink" && m.AktarimAktif == true))
+                        if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "otomatikFaturaLinkAktar" && m.AktarimAktif == true))
                         {
                             // The order query is built from this selection's WebSiparisDurumlari
                             // joined with commas. With no statuses selected, nothing is fetched.
-                            if (StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "Siparis_FaturaLink" && m.AktarimAktif == true).WebSiparisDurumlari.Count > 0)
+                            if (StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "otomatikFaturaLinkAktar" && m.AktarimAktif == true).WebSiparisDurumlari.Count > 0)
                             {
                                 try
                                 {
@@ -1317,7 +1320,7 @@ namespace SoldeVan.BL
                                             SiparisNo = "",
                                             Platformlar = StaticVariables.orderInvoiceLinkPlatforms,
                                             Saat = ayar.FaturaLinkListeSuresi,
-                                            Status = string.Join(",", StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "Siparis_FaturaLink" && m.AktarimAktif == true).WebSiparisDurumlari)
+                                            Status = string.Join(",", StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "otomatikFaturaLinkAktar" && m.AktarimAktif == true).WebSiparisDurumlari)
                                         });
                                         StaticVariables.FaturaLinkSiparislerAliniyor = false;
                                         // The count is shown before the worker starts, so the

@@ -214,7 +214,7 @@ namespace SoldeVan.Views.Shared
             try
             {
                 CurrentSession.BasariliFaturalaSendMpStatik();
-                DuyuruSayiGuncelle(false);
+                Dispatcher.Invoke(() => DuyuruSayiGuncelle(false));
             }
             catch { }
 
