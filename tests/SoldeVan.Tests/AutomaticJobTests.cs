@@ -1,0 +1,296 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Xml;
+using System.Xml.Linq;
+using MarketPlace.Calderel.CalderelSiparisServis;
+using MarketPlace.Model;
+using MarketPlace.Tools;
+using MarketplaceApi.StandIn;
+using SoldeVan.BL;
+using Xunit;
+
+namespace SoldeVan.Tests
+{
+    /// <summary>
+    /// The automatic jobs: each is saved as its page saves it (the entry in the automatic-transfer
+    /// list, or the setting), the main window's timer set-up (MarketplaceTimers' constructor) reads
+    /// it back, and the job runs through the worker that its timer's tick starts. The marketplaces
+    /// and the store answer from a listener of the test's own on 127.0.0.1, to which
+    /// WebRequest.RegisterPrefix hands their addresses.
+    /// </summary>
+    public class AutomaticJobTests : IDisposable
+    {
+        static readonly Yonlendirici yonlendirici = new Yonlendirici();
+
+        static AutomaticJobTests()
+        {
+            // Before DBIslemleri is first used, so its database is created in this folder.
+            Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanAutomaticJobTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            // The store (Statik.AlanAdi) and N11's SOAP services (the test assembly's App.config).
+            WebRequest.RegisterPrefix("https://otomatik.test/", yonlendirici);
+            WebRequest.RegisterPrefix("https://127.0.0.1/ws/OrderService/", yonlendirici);
+            WebRequest.RegisterPrefix("https://127.0.0.1/ws/ClaimCancelService/", yonlendirici);
+            MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
+        }
+
+        readonly string alanAdi = Statik.AlanAdi;
+
+        public AutomaticJobTests()
+        {
+            TestAyarlari.Sifirla();
+            StaticVariables.Pazaryerleri = new List<SeciliPazaryerleri>();
+            DBIslemleri.OtomatikAktarimlarKaydet(StaticVariables.Pazaryerleri);
+        }
+
+        public void Dispose()
+        {
+            StaticVariables.Pazaryerleri = new List<SeciliPazaryerleri>();
+            DBIslemleri.OtomatikAktarimlarKaydet(StaticVariables.Pazaryerleri);
+            Statik.Ayarlar = null;
+            Statik.AlanAdi = alanAdi;
+        }
+
+        static BackgroundWorkers Workers => BackgroundWorkers.GetInstense();
+
+        /// <summary>As a page saves its job: one entry per AktarimTip, then the whole list.</summary>
+        static void Kaydet(SeciliPazaryerleri aktarim)
+        {
+            int index = StaticVariables.Pazaryerleri.FindIndex(p => p.AktarimTip == aktarim.AktarimTip);
+            if (index > -1)
+                StaticVariables.Pazaryerleri[index] = aktarim;
+            else
+                StaticVariables.Pazaryerleri.Add(aktarim);
+            DBIslemleri.OtomatikAktarimlarKaydet(StaticVariables.Pazaryerleri);
+        }
+
+        /// <summary>As a marketplace's settings page marks its settings saved.</summary>
+        static void AyarlarKaydedildi(EntegrasyonTipi platform)
+        {
+            AyarDurumModel durum = DBIslemleri.AyarDurumGetir(platform);
+            durum.PlatformTipi = platform;
+            durum.Durum.AyarKayitEdildi = true;
+            DBIslemleri.AyarDurumKaydet(durum);
+        }
+
+        /// <summary>
+        /// The main window's timer set-up on the next start (the constructor that GetInstense runs
+        /// once), read from what was saved.
+        /// </summary>
+        static MarketplaceTimers Acilis()
+        {
+            Statik.Ayarlar = null;
+            StaticVariables.Pazaryerleri = new List<SeciliPazaryerleri>();
+            return (MarketplaceTimers)Activator.CreateInstance(typeof(MarketplaceTimers), true);
+        }
+
+        /// <summary>Whether the set-up left the named timer running (read without WPF's types).</summary>
+        static bool Calisiyor(MarketplaceTimers timers, string zamanlayici)
+        {
+            object timer = typeof(MarketplaceTimers).GetField(zamanlayici).GetValue(timers);
+            return (bool)timer.GetType().GetProperty("IsEnabled").GetValue(timer);
+        }
+
+        /// <summary>
+        /// Raises the worker's DoWork on this thread, as its timer's tick starts it, so no
+        /// completion handler (which would reach the main window) runs.
+        /// </summary>
+        static object DoWork(BackgroundWorker worker, object argument)
+        {
+            var e = new DoWorkEventArgs(argument);
+            typeof(BackgroundWorker).GetMethod("OnDoWork", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(worker, new object[] { e });
+            return e.Result;
+        }
+
+        /// <summary>
+        /// The marketplaces' and the store's side, on 127.0.0.1: each request is kept with its
+        /// path, query and body, and answered with what cevap(path, body) gives.
+        /// </summary>
+        sealed class Dinleyici : IDisposable
+        {
+            readonly HttpListener listener = new HttpListener();
+            public readonly List<(string Yol, string Govde)> Istekler = new List<(string, string)>();
+
+            public Dinleyici(Func<string, string, string> cevap)
+            {
+                string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
+                listener.Prefixes.Add(adres);
+                listener.Start();
+                yonlendirici.Hedef = adres;
+                Task.Run(async () =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext ctx;
+                        try { ctx = await listener.GetContextAsync(); } catch { return; }
+                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                        lock (Istekler) Istekler.Add((ctx.Request.Url.PathAndQuery, govde));
+                        byte[] bytes = Encoding.UTF8.GetBytes(cevap(ctx.Request.Url.AbsolutePath, govde));
+                        ctx.Response.ContentType = bytes.Length > 0 && bytes[0] == '<' ? "text/xml; charset=utf-8" : "application/json";
+                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        ctx.Response.Close();
+                    }
+                });
+            }
+
+            public List<(string Yol, string Govde)> Gelen(string yol)
+            {
+                lock (Istekler) return Istekler.Where(i => i.Yol.StartsWith(yol)).ToList();
+            }
+
+            public void Dispose() => listener.Close();
+        }
+
+        /// <summary>N11's refusal of any SOAP call: its response element, named and qualified as the
+        /// request's, with a failure result.</summary>
+        static string N11Basarisiz(string govde)
+        {
+            XElement istek = XDocument.Parse(govde).Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
+            var yanit = new XElement(istek.Name.Namespace + istek.Name.LocalName.Replace("Request", "Response"), new XElement("result", new XElement("status", "failure")));
+            return "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>" + yanit + "</s:Body></s:Envelope>";
+        }
+
+        /// <summary>The store's SOAP reply: the operation's result as its data contract writes it.</summary>
+        static string MagazaYaniti(string islem, Type tip, object sonuc)
+        {
+            var sb = new StringBuilder();
+            using (var w = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }))
+            {
+                w.WriteStartElement("s", "Envelope", "http://schemas.xmlsoap.org/soap/envelope/");
+                w.WriteStartElement("s", "Body", "http://schemas.xmlsoap.org/soap/envelope/");
+                w.WriteStartElement(islem + "Response", "http://tempuri.org/");
+                new DataContractSerializer(tip, islem + "Result", "http://tempuri.org/").WriteObject(w, sonuc);
+                w.WriteEndElement();
+                w.WriteEndElement();
+                w.WriteEndElement();
+            }
+            return sb.ToString();
+        }
+
+        static string Deger(string xml, string ad) => XDocument.Parse(xml).Descendants().First(e => e.Name.LocalName == ad).Value;
+
+        /// <summary>N11's keys, saved on its settings page with its settings marked saved.</summary>
+        static void N11Ayarlari()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.N11ApiKey = "anahtar";
+            ayar.N11SecretKey = "gizli";
+            DBIslemleri.AyarKaydet(ayar, true);
+            AyarlarKaydedildi(EntegrasyonTipi.N11);
+        }
+
+        [Fact]
+        public void MainWindowTimersStartAfterATrendyolStatusJobWasSaved()
+        {
+            // The Trendyol order status page saves its job with no marketplace list, and the
+            // Hepsiburada returns page's stop button saves an entry built without one.
+            Kaydet(new SeciliPazaryerleri { AktarimTip = "TySiparisDurumAktar", AktarimAktif = true, PazaryeriDurum = "Picking", WebSiparisDurumlari = new List<int> { 2 } });
+            var iade = new SeciliPazaryerleri { AktarimTip = "Iade", AktarimAktif = false };
+            iade.Pazaryeri.Add(EntegrasyonTipi.HepsiBurada);
+            Kaydet(iade);
+
+            MarketplaceTimers timers = Acilis();
+
+            Assert.True(Calisiyor(timers, "timerSiparisTyDurumGuncelle"));
+            Assert.False(Calisiyor(timers, "timerHBIadeSiparisAktar"));
+            Assert.Equal("Picking", StaticVariables.Pazaryerleri.Single(p => p.AktarimTip == "TySiparisDurumAktar").PazaryeriDurum);
+        }
+
+        [Fact]
+        public void ProgramOnNoticeIsSentUntilSwitchedOff()
+        {
+            // The shared settings page: shutdown notices on, with an address.
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.MailBilgilendirmeAyar.SendShutdownNotify = true;
+            ayar.MailBilgilendirmeAyar.MailAddress = "uyari@example.com";
+            DBIslemleri.AyarKaydet(ayar, false);
+            Statik.AlanAdi = "otomatik.test";
+
+            using (StandInServer servis = StandInServer.StartOnFreePort())
+            {
+                MarketplaceNewWebApi.Adres = servis.Address;
+                MarketplaceTimers timers = Acilis();
+
+                timers.TimerSendProgramIsOnStart();
+                for (int i = 0; i < 100 && !servis.Programlar.ContainsKey("otomatik.test"); i++)
+                    Thread.Sleep(100);
+                Assert.True((bool)servis.Programlar["otomatik.test"]["Acik"]);
+                Assert.Equal("uyari@example.com", (string)servis.Programlar["otomatik.test"]["MailAddress"]);
+                Assert.True(Calisiyor(timers, "TimerSendProgramIsOn"));
+
+                timers.TimerSendProgramIsOnStop(true);
+                Assert.False((bool)servis.Programlar["otomatik.test"]["Acik"]);
+            }
+        }
+
+        [Fact]
+        public void OrderJobFetchesFromTheMarketplacesSavedOnItsPage()
+        {
+            N11Ayarlari();
+            // The automatic update page's order switch.
+            Kaydet(new SeciliPazaryerleri { AktarimTip = "orderTimerAPI", AktarimAktif = true, Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.N11 } });
+
+            MarketplaceTimers timers = Acilis();
+            Assert.True(Calisiyor(timers, "timer"));
+
+            using (var n11 = new Dinleyici((yol, govde) => N11Basarisiz(govde)))
+            {
+                try { DoWork(Workers.timerWorker, null); }
+                finally { StaticVariables.isEnableTimerWorker = false; }
+
+                Assert.Equal("anahtar", Deger(n11.Gelen("/ws/OrderService/").First().Govde, "appKey"));
+            }
+        }
+
+        [Fact]
+        public void OrderCancelJobListsTheCancellationsOfTheMarketplacesSavedOnItsPage()
+        {
+            N11Ayarlari();
+            // The order cancel page's start button.
+            Kaydet(new SeciliPazaryerleri { AktarimTip = "SiparisIptal", AktarimAktif = true, Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.N11 } });
+
+            MarketplaceTimers timers = Acilis();
+            Assert.True(Calisiyor(timers, "timerSiparisIptalEt"));
+
+            using (var n11 = new Dinleyici((yol, govde) => N11Basarisiz(govde)))
+            {
+                DoWork(Workers.siparisIptalEtWorker, null);
+
+                var talepler = n11.Gelen("/ws/ClaimCancelService/");
+                Assert.Equal(new[] { "CARGO", "SELLER" }, talepler.Select(t => Deger(t.Govde, "executer")));
+                Assert.Equal("Cancelled", Deger(n11.Gelen("/ws/OrderService/").Single().Govde, "status"));
+            }
+        }
+
+        [Fact]
+        public void TrackingNumberJobSendsTheNumbersOfTheOrdersInTheSavedStatuses()
+        {
+            N11Ayarlari();
+            Statik.AlanAdi = "otomatik.test";
+            // The tracking number page's start button: the marketplaces and the store's order statuses.
+            Kaydet(new SeciliPazaryerleri { AktarimTip = "KargoTakipNoAktar", AktarimAktif = true, Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.N11 }, WebSiparisDurumlari = new List<int> { 3, 5 } });
+
+            MarketplaceTimers timers = Acilis();
+            Assert.True(Calisiyor(timers, "timerKargoTakipNoGuncelle"));
+
+            string siparisNo = "N" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var siparis = new WebSiparis { ID = 9, SiparisNo = siparisNo, SiparisKaynagi = "N11.COM", KargoTakipNo = "TAKIP-9", KargoFirmaTanim = "Aras Kargo" };
+            using (var taraflar = new Dinleyici((yol, govde) => yol.StartsWith("/ws/") ? N11Basarisiz(govde) : MagazaYaniti("SelectSiparis", typeof(List<WebSiparis>), new List<WebSiparis> { siparis })))
+            {
+                DoWork(Workers.kargoTakipnoGuncelleWorker, null);
+
+                Assert.Equal("3,5", Deger(taraflar.Gelen("/Servis/SiparisServis.svc").Single().Govde, "StrSiparisDurumu"));
+                // N11 is asked for the order first, to find the lines the number is sent for.
+                Assert.Equal(siparisNo, Deger(taraflar.Gelen("/ws/OrderService/").Single().Govde, "orderNumber"));
+            }
+        }
+    }
+}
