@@ -39,6 +39,8 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://otomatik.test/", yonlendirici);
             WebRequest.RegisterPrefix("https://127.0.0.1/ws/OrderService/", yonlendirici);
             WebRequest.RegisterPrefix("https://127.0.0.1/ws/ClaimCancelService/", yonlendirici);
+            // The address the Radium order transfer sends its sales to.
+            WebRequest.RegisterPrefix("https://marketplace-api.bilbenimdukkanim.com/", yonlendirici);
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
         }
 
@@ -290,6 +292,35 @@ namespace SoldeVan.Tests
                 Assert.Equal("3,5", Deger(taraflar.Gelen("/Servis/SiparisServis.svc").Single().Govde, "StrSiparisDurumu"));
                 // N11 is asked for the order first, to find the lines the number is sent for.
                 Assert.Equal(siparisNo, Deger(taraflar.Gelen("/ws/OrderService/").Single().Govde, "orderNumber"));
+            }
+        }
+
+        [Fact]
+        public void RadiumOrderTransferSendsTheStoresOrdersAsSales()
+        {
+            // The Radium settings page with automatic order transfer ticked.
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.RadiumUserName = "radium";
+            ayar.RadiumPassword = "sifre";
+            ayar.RadiumSiparisSaatAraligi = 24;
+            ayar.RAOrderSource = "";
+            ayar.RAOtomatikSiparisAktar = true;
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.AlanAdi = "otomatik.test";
+
+            MarketplaceTimers timers = Acilis();
+            Assert.True(Calisiyor(timers, "timerRadiumSiparisAktar"));
+
+            string siparisNo = "R" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var siparis = new WebSiparis { ID = 12, SiparisNo = siparisNo, SiparisKaynagi = "n11", SiparisToplamTutari = 150, Odemeler = new List<WebSiparisOdeme> { new WebSiparisOdeme { Tutar = 150 } } };
+            using (var taraflar = new Dinleyici((yol, govde) => yol == "/api/sale" ? "{\"status\":\"ok\"}" : MagazaYaniti("SelectSiparis", typeof(List<WebSiparis>), new List<WebSiparis> { siparis })))
+            {
+                DoWork(Workers.RASiparisWorker, null);
+
+                Assert.Single(taraflar.Gelen("/Servis/SiparisServis.svc"));
+                var satis = Newtonsoft.Json.Linq.JObject.Parse(taraflar.Gelen("/api/sale").Single().Govde)["sale"];
+                Assert.Equal(siparisNo, (string)satis["importCode"]);
+                Assert.Equal("n11", (string)satis["platform"]);
             }
         }
     }

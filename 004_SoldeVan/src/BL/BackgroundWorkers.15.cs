@@ -48,14 +48,14 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                // The error popup is opened with ShowDialog from the worker's DoWork handler,
-                // which runs on a background thread rather than the WPF dispatcher thread.
-                new Views.Shared.PopupWindow("Siparişleri kaydet DoWork", ex.Message, InfoStatus.Error).ShowDialog();
+                // The error popup is opened by the completed handler, on the window's thread.
+                e.Result = ex;
             }
         }
         internal void siparisWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-
+            if (e.Result is Exception ex)
+                new Views.Shared.PopupWindow("Siparişleri kaydet DoWork", ex.Message, InfoStatus.Error).ShowDialog();
         }
         private void siparisDurumWorker_DoWork(object sender, DoWorkEventArgs e)
         {
