@@ -55,6 +55,9 @@ namespace SoldeVan.Tests
 
         public void Dispose()
         {
+            // The jobs that the set-up switched on stay off for the other tests.
+            StaticVariables.isEnableTimerWorker = StaticVariables.isEnableTimerKargoTakipNoWorker = StaticVariables.isEnableTimerFaturaLinkWorker = false;
+            StaticVariables.isEnableTimerUrunWorker = StaticVariables.isEnableTimerMagazaUrunWorker = false;
             StaticVariables.Pazaryerleri = new List<SeciliPazaryerleri>();
             DBIslemleri.OtomatikAktarimlarKaydet(StaticVariables.Pazaryerleri);
             Statik.Ayarlar = null;
@@ -190,20 +193,53 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
-        public void MainWindowTimersStartAfterATrendyolStatusJobWasSaved()
+        public void MainWindowTimersStartTheJobsSavedOnTheirPagesAfterATrendyolStatusJob()
         {
+            foreach (EntegrasyonTipi platform in new[] { EntegrasyonTipi.Trendyol, EntegrasyonTipi.HepsiGlobal, EntegrasyonTipi.N11 })
+                AyarlarKaydedildi(platform);
             // The Trendyol order status page saves its job with no marketplace list, and the
             // Hepsiburada returns page's stop button saves an entry built without one.
             Kaydet(new SeciliPazaryerleri { AktarimTip = "TySiparisDurumAktar", AktarimAktif = true, PazaryeriDurum = "Picking", WebSiparisDurumlari = new List<int> { 2 } });
             var iade = new SeciliPazaryerleri { AktarimTip = "Iade", AktarimAktif = false };
             iade.Pazaryeri.Add(EntegrasyonTipi.HepsiBurada);
             Kaydet(iade);
+            // The Trendyol returns page, the HepsiGlobal settings page and the invoice link page.
+            Kaydet(new SeciliPazaryerleri { AktarimTip = "Trendyol", AktarimAktif = true, Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.Trendyol } });
+            Kaydet(new SeciliPazaryerleri { AktarimTip = "OTOMATIK", AktarimAktif = true, Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.HepsiGlobal } });
+            Kaydet(new SeciliPazaryerleri { AktarimTip = "otomatikFaturaLinkAktar", AktarimAktif = true, Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.N11 }, WebSiparisDurumlari = new List<int> { 4 } });
 
             MarketplaceTimers timers = Acilis();
 
             Assert.True(Calisiyor(timers, "timerSiparisTyDurumGuncelle"));
             Assert.False(Calisiyor(timers, "timerHBIadeSiparisAktar"));
-            Assert.Equal("Picking", StaticVariables.Pazaryerleri.Single(p => p.AktarimTip == "TySiparisDurumAktar").PazaryeriDurum);
+            Assert.True(Calisiyor(timers, "timerTrendyolIadeSiparisAktar"));
+            Assert.True(Calisiyor(timers, "timerHBGPaketle"));
+            Assert.True(Calisiyor(timers, "timerFaturaLinkGuncelle"));
+            Assert.Equal(EntegrasyonTipi.N11, Assert.Single(StaticVariables.orderInvoiceLinkPlatforms));
+        }
+
+        [Fact]
+        public void TrendyolStatusJobListsTheStoresTrendyolOrdersInTheSavedStatuses()
+        {
+            Statik.AlanAdi = "otomatik.test";
+            // The Trendyol order status page's start button: the status to set and the store's
+            // order statuses it is set for.
+            Kaydet(new SeciliPazaryerleri { AktarimTip = "TySiparisDurumAktar", AktarimAktif = true, PazaryeriDurum = "Picking", WebSiparisDurumlari = new List<int> { 2, 4 } });
+
+            MarketplaceTimers timers = Acilis();
+            Assert.True(Calisiyor(timers, "timerSiparisTyDurumGuncelle"));
+
+            // What the timer's tick hands its worker.
+            SeciliPazaryerleri secili = StaticVariables.Pazaryerleri.First(m => m.AktarimAktif && m.AktarimTip == "TySiparisDurumAktar");
+            using (var magaza = new Dinleyici((yol, govde) => MagazaYaniti("SelectSiparis", typeof(List<WebSiparis>), new List<WebSiparis>())))
+            {
+                var sonuc = (string)DoWork(Workers.tySiparisDurumWorker, new workerTrendyolSiparisDurum { SeciliSiparisler = null, TrendyolSiparisDurum = secili.PazaryeriDurum });
+
+                string istek = magaza.Gelen("/Servis/SiparisServis.svc").Single().Govde;
+                Assert.Equal("2,4", Deger(istek, "StrSiparisDurumu"));
+                Assert.Equal("Trendyol", Deger(istek, "SiparisKaynagi"));
+                Assert.StartsWith("Başarılı Sipariş Sayısı : 0", sonuc);
+            }
         }
 
         [Fact]
@@ -245,8 +281,7 @@ namespace SoldeVan.Tests
 
             using (var n11 = new Dinleyici((yol, govde) => N11Basarisiz(govde)))
             {
-                try { DoWork(Workers.timerWorker, null); }
-                finally { StaticVariables.isEnableTimerWorker = false; }
+                DoWork(Workers.timerWorker, null);
 
                 Assert.Equal("anahtar", Deger(n11.Gelen("/ws/OrderService/").First().Govde, "appKey"));
             }
