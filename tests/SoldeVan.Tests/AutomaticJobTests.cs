@@ -40,7 +40,7 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://127.0.0.1/ws/OrderService/", yonlendirici);
             WebRequest.RegisterPrefix("https://127.0.0.1/ws/ClaimCancelService/", yonlendirici);
             // The address the Radium order transfer sends its sales to.
-            WebRequest.RegisterPrefix("https://marketplace-api.bilbenimdukkanim.com/", yonlendirici);
+            WebRequest.RegisterPrefix("https://marketplace-api.bilbenimdukkanim.com/api/sale", yonlendirici);
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
         }
 
