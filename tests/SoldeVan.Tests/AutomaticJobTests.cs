@@ -207,6 +207,8 @@ namespace SoldeVan.Tests
             Kaydet(new SeciliPazaryerleri { AktarimTip = "Trendyol", AktarimAktif = true, Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.Trendyol } });
             Kaydet(new SeciliPazaryerleri { AktarimTip = "OTOMATIK", AktarimAktif = true, Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.HepsiGlobal } });
             Kaydet(new SeciliPazaryerleri { AktarimTip = "otomatikFaturaLinkAktar", AktarimAktif = true, Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.N11 }, WebSiparisDurumlari = new List<int> { 4 } });
+            // The automatic update page's store stock switch.
+            Kaydet(new SeciliPazaryerleri { AktarimTip = "storeProductTimerAPI", AktarimAktif = true, Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.N11 } });
 
             MarketplaceTimers timers = Acilis();
 
@@ -216,6 +218,7 @@ namespace SoldeVan.Tests
             Assert.True(Calisiyor(timers, "timerHBGPaketle"));
             Assert.True(Calisiyor(timers, "timerFaturaLinkGuncelle"));
             Assert.Equal(EntegrasyonTipi.N11, Assert.Single(StaticVariables.orderInvoiceLinkPlatforms));
+            Assert.True(Calisiyor(timers, "timerMagazaUrunAktar"));
         }
 
         [Fact]
@@ -357,6 +360,36 @@ namespace SoldeVan.Tests
                 Assert.Equal(siparisNo, (string)satis["importCode"]);
                 Assert.Equal("n11", (string)satis["platform"]);
             }
+        }
+
+        [Fact]
+        public void ProductJobListsTheStoresChangedProductsForTheSavedMarketplaces()
+        {
+            N11Ayarlari();
+            Statik.AlanAdi = "otomatik.test";
+            // The automatic update page's product switch.
+            Kaydet(new SeciliPazaryerleri { AktarimTip = "productTimerAPI", AktarimAktif = true, Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.N11 } });
+
+            MarketplaceTimers timers = Acilis();
+            Assert.True(Calisiyor(timers, "timerUrunAktar"));
+
+            // What the timer's tick hands the listing worker; its progress goes to a bare worker,
+            // which keeps the main window out of it.
+            var istek = new WorkerUrunListelemeRequestModel { TumUrunler = false, Platformlar = StaticVariables.autoProductPlatforms, OtomatikAktarim = true };
+            var e = new DoWorkEventArgs(istek);
+            int sayfa = 0;
+            using (var magaza = new Dinleyici((yol, govde) => MagazaYaniti("SelectVaryasyon", typeof(List<MarketPlace.Calderel.Urun.Varyasyon>),
+                sayfa++ == 0 ? new List<MarketPlace.Calderel.Urun.Varyasyon> { new MarketPlace.Calderel.Urun.Varyasyon { ID = 7, StokKodu = "SK-7" } } : new List<MarketPlace.Calderel.Urun.Varyasyon>())))
+            {
+                typeof(BackgroundWorkers).GetMethod("urunListelemeWorker_DoWork", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Workers, new object[] { new BackgroundWorker { WorkerReportsProgress = true }, e });
+
+                // Only the products changed since the marketplace's last run are asked for.
+                Assert.NotEmpty(Deger(magaza.Gelen("/Servis/UrunServis.svc").First().Govde, "FiyatStokGuncellemeTarihiBas"));
+            }
+            var sonuc = (UrunListelemeWorkerResult)e.Result;
+            Assert.Equal(EntegrasyonTipi.N11, Assert.Single(sonuc.Platformlar));
+            Assert.Equal("SK-7", Assert.Single(sonuc.Urunler).StokKodu);
         }
     }
 }
