@@ -377,9 +377,8 @@ namespace SoldeVan.Tests
             // which keeps the main window out of it.
             var istek = new WorkerUrunListelemeRequestModel { TumUrunler = false, Platformlar = StaticVariables.autoProductPlatforms, OtomatikAktarim = true };
             var e = new DoWorkEventArgs(istek);
-            int sayfa = 0;
-            using (var magaza = new Dinleyici((yol, govde) => MagazaYaniti("SelectVaryasyon", typeof(List<MarketPlace.Calderel.Urun.Varyasyon>),
-                sayfa++ == 0 ? new List<MarketPlace.Calderel.Urun.Varyasyon> { new MarketPlace.Calderel.Urun.Varyasyon { ID = 7, StokKodu = "SK-7" } } : new List<MarketPlace.Calderel.Urun.Varyasyon>())))
+            var urunler = new List<MarketPlace.Calderel.Urun.Varyasyon> { new MarketPlace.Calderel.Urun.Varyasyon { ID = 7, StokKodu = "SK-7" } };
+            using (var magaza = new Dinleyici((yol, govde) => MagazaYaniti("SelectVaryasyon", urunler.GetType(), urunler)))
             {
                 typeof(BackgroundWorkers).GetMethod("urunListelemeWorker_DoWork", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(Workers, new object[] { new BackgroundWorker { WorkerReportsProgress = true }, e });

@@ -278,8 +278,8 @@ namespace SoldeVan.BL
                 timerModanisaSiparisKontrol.Start();
             }
             timerUrunAktar.Tick += new EventHandler(UrunlerContextMenuItemListele_Click);
-            // Only the first active "productTimerAPI" selection supplies the platform list. Any later
-            // matching entries are ignored.
+            // Only the first active "productTimerAPI" selection supplies the platform list. Any
+            // later matching entries are ignored.
             if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "productTimerAPI" && m.AktarimAktif == true))
             {
                 StaticVariables.autoProductPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "productTimerAPI" && m.AktarimAktif == true).Pazaryeri;
@@ -301,13 +301,13 @@ namespace SoldeVan.BL
             timerMagazaUrunAktar.Tick += new EventHandler(MagazaurunListele_Click);
             if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "storeProductTimerAPI" && m.AktarimAktif == true))
             {
-                // This assignment overwrites autoProductPlatforms set by the "productTimerAPI" block above.
-                // When both kinds are active, both timers use this selection's platforms.
+                // This assignment overwrites autoProductPlatforms set by the "productTimerAPI" block
+                // above. When both kinds are active, both timers use this selection's platforms.
                 StaticVariables.autoProductPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "storeProductTimerAPI" && m.AktarimAktif == true).Pazaryeri;
                 StaticVariables.isEnableTimerMagazaUrunWorker = true;
 
-                // The range here is 3 to 32767 minutes. It uses the same setting as the "productTimerAPI"
-                // timer, so the lower bound also applies to that value from here on.
+                // The range here is 3 to 32767 minutes. It uses the same setting as the
+                // "productTimerAPI" timer, so the lower bound also applies to that value from here on.
                 if (ayar.OtomatikUrunGuncellemeSuresi > 32767)
                 {
                     ayar.OtomatikUrunGuncellemeSuresi = 32767;
@@ -320,8 +320,8 @@ namespace SoldeVan.BL
                 timerMagazaUrunAktar.Start();
             }
             timer.Tick += new EventHandler(TimerSiparisContextMenuItemListele_Click);
-            // Only the first active "orderTimerAPI" selection supplies the order platforms that the
-            // order worker and the status label use.
+            // Only the first active "orderTimerAPI" selection supplies the order platforms that
+            // the order worker and the status label use.
             if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "orderTimerAPI" && m.AktarimAktif == true))
             {
                 StaticVariables.isEnableTimerWorker = true;
