@@ -215,7 +215,7 @@ namespace SoldeVan.Views.Shared
             try
             {
                 CurrentSession.BasariliFaturalaSendMpStatik();
-                DuyuruSayiGuncelle(false);
+                Dispatcher.Invoke(() => DuyuruSayiGuncelle(false));
             }
             catch { }
 
