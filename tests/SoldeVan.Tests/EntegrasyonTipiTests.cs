@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using MarketPlace.Model;
 using SoldeVan.BL;
 using Xunit;
@@ -11,6 +12,12 @@ namespace SoldeVan.Tests
     /// </summary>
     public class EntegrasyonTipiTests
     {
+        static EntegrasyonTipiTests()
+        {
+            // Before DBIslemleri is first used, so its database is created in this folder.
+            Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanEntegrasyonTipiTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        }
+
         public EntegrasyonTipiTests() => TestAyarlari.Sifirla();
 
         [Theory]
