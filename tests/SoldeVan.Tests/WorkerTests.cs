@@ -177,6 +177,56 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void DordadorProductSendImportsTheMatchedCategorysProductsWithThePairedBrand()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            // The settings screen's "product barcode" choice.
+            ayar.DordadorAyar = new DordadorAyar { ApiKey = "api-key", UrunKodunuBuradanAktar = 4 };
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            var rastgele = new Random();
+            int kategoriID = rastgele.Next(100000, 900000), markaID = rastgele.Next(100000, 900000);
+            // The store's brand as the brand sync writes it, paired on the brand page with Dordador's brand.
+            DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = markaID, Tanim = "Lumen", Aktif = true } });
+            DBLocal.EslestirmeKaydetCalderelAlanli(EntegrasyonTipi.Dordador, new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { OmniID = "LMN-9", OmniTanim = "Lumen" } },
+                new List<CalderelTanim> { new CalderelTanim { ID = markaID, Tanim = "Lumen" } }, CalderelAlanTipleri.Marka, new List<Eslestirmeler_Deger>());
+            // The category paired as the category window saves it, listed as the Dordador page lists it.
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Dordador, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "LIGHTING" });
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(DBIslemleri.EslestirmeSec(EntegrasyonTipi.Dordador, kategoriID).Single());
+            string barkod = Barkod();
+            // An id and stock code of its own: the send keeps the product in the Dordador listing, which other tests read.
+            Varyasyon varyasyon = Urun(barkod);
+            varyasyon.ID = rastgele.Next(100000, 900000);
+            varyasyon.StokKodu = "SK-" + varyasyon.ID;
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon } };
+            Version surum = Extends.WebSiteVersiyon;
+            Extends.WebSiteVersiyon = new Version(8, 11, 359);
+            (object Sonuc, List<(string Islem, string Yol, string Govde)> Istekler) calisma;
+            try
+            {
+                calisma = Calistir((islem, yol, govde) =>
+                    islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                    islem == "GET" ? "{\"offers\":[],\"total_count\":0}" :
+                    islem == "POST" ? "{\"import_id\":\"I-1\"}" :
+                    Soap(islem), () => DoWork(Workers.dordadorWorker, filtre));
+            }
+            finally { Extends.WebSiteVersiyon = surum; }
+
+            // The category's products go as one product import, an XML file part of the body.
+            var gonderilen = calisma.Istekler.Single(i => i.Islem == "POST");
+            Assert.Equal("/api/v1/imports/products", gonderilen.Yol);
+            var urun = XDocument.Parse(System.Text.RegularExpressions.Regex.Match(gonderilen.Govde, @"<\?xml.*?</import>", System.Text.RegularExpressions.RegexOptions.Singleline).Value)
+                .Root.Element("products").Elements("product").Single().Elements("attribute").ToDictionary(a => (string)a.Element("code"), a => (string)a.Element("value"));
+            Assert.Equal(barkod, urun["SKU"]);
+            Assert.Equal("LMN-9", urun["brand"]);
+            Assert.Equal("LIGHTING", urun["INCONQUERABLE_CATEGORY"]);
+            var log = Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc);
+            Assert.True(log.Basarili, log.HataMesaj);
+            Assert.Equal("I-1", log.IzlemeID);
+        }
+
+        [Fact]
         public void StockPriceSendUpdatesTheListedProducts()
         {
             BLAyar ayar = Statik.GetAyarlar();
