@@ -235,8 +235,8 @@ namespace SoldeVan.Tests
             int kategoriID = new Random().Next(100000, 900000);
             DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.PttAVM, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "555" });
             string barkod = Barkod();
-            // The listing as the last sync left it; a run that reads it again from PttAVM gets the same.
-            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformUrunID = "321", PlatformUniqId = barkod, PlatformBarkod = barkod } });
+            // A listing that no recorded refresh left: the run reads it again from PttAVM, which now lists the product as 321.
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformUrunID = "320", PlatformUniqId = barkod, PlatformBarkod = barkod } });
             int kayitOnce = DBIslemleri.SelectErrorLogs(null, null, Boyner.PttAVMAktarimKodu, null, false).Count;
 
             var (sonuc, istekler) = Calistir((islem, yol, govde) =>
@@ -251,8 +251,9 @@ namespace SoldeVan.Tests
             Assert.Equal("321", Alan(urun, "UrunId"));
             Assert.Equal("5", Alan(urun, "Miktar"));
             Assert.Equal(110m, decimal.Parse(Alan(urun, "KDVli"), System.Globalization.CultureInfo.InvariantCulture));
-            // The run time is recorded.
+            // The run time is recorded, and the refresh where the next run looks for it.
             Assert.Equal(kayitOnce + 1, DBIslemleri.SelectErrorLogs(null, null, Boyner.PttAVMAktarimKodu, null, false).Count);
+            Assert.NotNull(DBLocal.SelectSync_Table(Statik.Value.PTTAVMUrunleri).SingleOrDefault());
         }
 
         /// <summary>A Dordador order list with one order of one line.</summary>

@@ -14,8 +14,8 @@ namespace SoldeVan.BL
 
 
         /// <summary>
-        /// Reads sync status rows. With the defaults it returns the whole Sync_Table; with isCalderel
-        /// it returns only the row for Kod that has IsCalderel=1.
+        /// Reads sync status rows. With the defaults it returns the whole Sync_Table; with a Kod only
+        /// that code's rows, and with isCalderel only the row for Kod that has IsCalderel=1.
         /// </summary>
         public static List<Sync_Table> SelectSync_Table(string Kod = "", bool isCalderel = false)
         {
@@ -31,11 +31,11 @@ namespace SoldeVan.BL
 
                 if (isCalderel)
                 {
-                    // The Kod filter is applied only together with isCalderel; when isCalderel is
-                    // false every row is returned and Kod is bound but not referenced by the SQL.
                     command.CommandText += " WHERE Kod=@Kod AND IsCalderel=1 ";
 
                 }
+                else if (!string.IsNullOrEmpty(Kod))
+                    command.CommandText += " WHERE Kod=@Kod ";
 
 
 

@@ -1072,7 +1072,7 @@ namespace SoldeVan.BL
 
                 }
             }
-            DBLocal.SyncTable_SetUpdateDate("Marketplace_PttAVM", "LocalDb_GuncellemeTarihi", false, 1);
+            DBLocal.SyncTable_SetUpdateDate(Statik.Value.PTTAVMUrunleri, "LocalDb_GuncellemeTarihi", false, 1);
         }
 
         /// <summary>
