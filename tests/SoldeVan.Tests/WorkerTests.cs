@@ -299,6 +299,14 @@ namespace SoldeVan.Tests
             List<EntegrasyonTipi> platformlar = StaticVariables.orderPlatforms;
             StaticVariables.isEnableTimerWorker = true;
             StaticVariables.orderPlatforms = new List<EntegrasyonTipi> { EntegrasyonTipi.Dordador };
+            // Dordador's carriers (code and name) mapped to the store's; the order names ARAS, mapped second.
+            int arasKargo = new Random().Next(100000, 900000);
+            var kargolar = new List<BLKargoEslestirme>
+            {
+                new BLKargoEslestirme { Platform = EntegrasyonTipi.Dordador, CalderelKargoFirmaID = arasKargo + 1, CalderelKargoFirmaTanim = "Yurtici", OmniKargoFirmaID = "yurtici", OmniKargoFrimaTanim = "YURTICI" },
+                new BLKargoEslestirme { Platform = EntegrasyonTipi.Dordador, CalderelKargoFirmaID = arasKargo, CalderelKargoFirmaTanim = "Aras", OmniKargoFirmaID = "aras", OmniKargoFrimaTanim = "ARAS" }
+            };
+            kargolar.ForEach(k => k.ID = DBIslemleri.KargorFirmaEslestirmeEkle(k));
             List<(string Islem, string Yol, string Govde)> istekler;
             try
             {
@@ -318,12 +326,15 @@ namespace SoldeVan.Tests
                 StaticVariables.isEnableTimerWorker = false;
                 StaticVariables.orderPlatforms = platformlar;
                 Statik.Ayarlar = null;
+                DBIslemleri.KargorFirmaEslestirmeSil(kargolar);
             }
 
-            // The chosen marketplace's orders of the set hours are listed and saved in the store.
+            // The chosen marketplace's orders of the set hours are listed and saved in the store
+            // with the store carrier mapped to the one the order names (by its code, else its name).
             Assert.StartsWith("/api/v1/orders?", istekler.First(i => i.Islem == "GET").Yol);
             Assert.Contains("order_creation_start_date=" + DateTime.Now.AddHours(-6).ToString("yyyy-MM-dd"), Uri.UnescapeDataString(istekler.First(i => i.Islem == "GET").Yol));
             Assert.EndsWith(siparisNo, Alan(istekler.Single(i => i.Islem == "SaveSiparis").Govde, "SiparisNo"));
+            Assert.Equal(arasKargo.ToString(), Alan(istekler.Single(i => i.Islem == "SaveSiparis").Govde, "KargoFirmaId"));
             Assert.Equal(1, DBIslemleri.SiparisLogListele(siparisNo).Single().Aktarildi);
             Assert.Equal(bitisOnce + 1, DBIslemleri.SelectErrorLogs(null, null, "TSA.surecsonu", null, false).Count);
         }
@@ -389,7 +400,7 @@ namespace SoldeVan.Tests
 
             object sonuc;
             List<(string Islem, string Yol, string Govde)> istekler;
-            // The mapping goes again after the run: the order transfer takes a platform's first mapping.
+            // The mapping goes again after the run, so other tests' orders keep the default carrier.
             try { (sonuc, istekler) = Calistir((islem, yol, govde) => "", () => DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler)); }
             finally { DBIslemleri.KargorFirmaEslestirmeSil(new List<BLKargoEslestirme> { eslestirme }); }
 

@@ -60,8 +60,8 @@ namespace SoldeVan.BL
 
         /// <summary>
         /// Returns cargo-firm links ordered by id. With no filter every row is returned; a filter
-        /// narrows by platform, by shop cargo firm id when above zero, and by the marketplace cargo
-        /// firm id using the match kind in FiltreTipi.
+        /// narrows by platform, by shop cargo firm id when above zero, by the marketplace cargo
+        /// firm id using the match kind in FiltreTipi, and by the marketplace cargo firm name.
         /// </summary>
         public static List<BLKargoEslestirme> KargoFirmaEslestirmeSec(BLKargoEslestirmeFiltre f = null)
         {
@@ -91,6 +91,9 @@ namespace SoldeVan.BL
                     {
                         switch (f.FiltreTipi)
                         {
+                            // The order transfer's desi and barcode lookups ask for the carrier the order names.
+                            case FiltreTipi.Desi:
+                            case FiltreTipi.Barcode:
                             case FiltreTipi.Esit:
                                 command.CommandText += " AND omni_kargofirma_id=@omni_kargofirma_id";
                                 command.Parameters.AddWithValue("@omni_kargofirma_id", (object)f.OmniKargoFirmaID);
@@ -112,6 +115,11 @@ namespace SoldeVan.BL
                                 SQLiteParameter omni_kargofirma_id3 = command.Parameters.AddWithValue("@omni_kargofirma_id", (object)("%" + f.OmniKargoFirmaID + "%"));
                                 break;
                         }
+                    }
+                    if (!string.IsNullOrEmpty(f.OmniKargoFirmaTanim))
+                    {
+                        command.CommandText += " AND omni_kargofirma_tanim=@omni_kargofirma_tanim";
+                        command.Parameters.AddWithValue("@omni_kargofirma_tanim", f.OmniKargoFirmaTanim);
                     }
                 }
 
