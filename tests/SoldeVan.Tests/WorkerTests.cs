@@ -177,6 +177,56 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void DordadorProductSendImportsTheMatchedCategorysProductsWithThePairedBrand()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            // The settings screen's "product barcode" choice.
+            ayar.DordadorAyar = new DordadorAyar { ApiKey = "api-key", UrunKodunuBuradanAktar = 4 };
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            var rastgele = new Random();
+            int kategoriID = rastgele.Next(100000, 900000), markaID = rastgele.Next(100000, 900000);
+            // The store's brand as the brand sync writes it, paired on the brand page with Dordador's brand.
+            DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = markaID, Tanim = "Lumen", Aktif = true } });
+            DBLocal.EslestirmeKaydetCalderelAlanli(EntegrasyonTipi.Dordador, new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { OmniID = "LMN-9", OmniTanim = "Lumen" } },
+                new List<CalderelTanim> { new CalderelTanim { ID = markaID, Tanim = "Lumen" } }, CalderelAlanTipleri.Marka, new List<Eslestirmeler_Deger>());
+            // The category paired as the category window saves it, listed as the Dordador page lists it.
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Dordador, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "LIGHTING" });
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(DBIslemleri.EslestirmeSec(EntegrasyonTipi.Dordador, kategoriID).Single());
+            string barkod = Barkod();
+            // An id and stock code of its own: the send keeps the product in the Dordador listing, which other tests read.
+            Varyasyon varyasyon = Urun(barkod);
+            varyasyon.ID = rastgele.Next(100000, 900000);
+            varyasyon.StokKodu = "SK-" + varyasyon.ID;
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon } };
+            Version surum = Extends.WebSiteVersiyon;
+            Extends.WebSiteVersiyon = new Version(8, 11, 359);
+            (object Sonuc, List<(string Islem, string Yol, string Govde)> Istekler) calisma;
+            try
+            {
+                calisma = Calistir((islem, yol, govde) =>
+                    islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                    islem == "GET" ? "{\"offers\":[],\"total_count\":0}" :
+                    islem == "POST" ? "{\"import_id\":\"I-1\"}" :
+                    Soap(islem), () => DoWork(Workers.dordadorWorker, filtre));
+            }
+            finally { Extends.WebSiteVersiyon = surum; }
+
+            // The category's products go as one product import, an XML file part of the body.
+            var gonderilen = calisma.Istekler.Single(i => i.Islem == "POST");
+            Assert.Equal("/api/v1/imports/products", gonderilen.Yol);
+            var urun = XDocument.Parse(System.Text.RegularExpressions.Regex.Match(gonderilen.Govde, @"<\?xml.*?</import>", System.Text.RegularExpressions.RegexOptions.Singleline).Value)
+                .Root.Element("products").Elements("product").Single().Elements("attribute").ToDictionary(a => (string)a.Element("code"), a => (string)a.Element("value"));
+            Assert.Equal(barkod, urun["SKU"]);
+            Assert.Equal("LMN-9", urun["brand"]);
+            Assert.Equal("LIGHTING", urun["INCONQUERABLE_CATEGORY"]);
+            var log = Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc);
+            Assert.True(log.Basarili, log.HataMesaj);
+            Assert.Equal("I-1", log.IzlemeID);
+        }
+
+        [Fact]
         public void StockPriceSendUpdatesTheListedProducts()
         {
             BLAyar ayar = Statik.GetAyarlar();
@@ -185,8 +235,8 @@ namespace SoldeVan.Tests
             int kategoriID = new Random().Next(100000, 900000);
             DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.PttAVM, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "555" });
             string barkod = Barkod();
-            // The listing as the last sync left it; a run that reads it again from PttAVM gets the same.
-            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformUrunID = "321", PlatformUniqId = barkod, PlatformBarkod = barkod } });
+            // A listing that no recorded refresh left: the run reads it again from PttAVM, which now lists the product as 321.
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformUrunID = "320", PlatformUniqId = barkod, PlatformBarkod = barkod } });
             int kayitOnce = DBIslemleri.SelectErrorLogs(null, null, Boyner.PttAVMAktarimKodu, null, false).Count;
 
             var (sonuc, istekler) = Calistir((islem, yol, govde) =>
@@ -201,8 +251,9 @@ namespace SoldeVan.Tests
             Assert.Equal("321", Alan(urun, "UrunId"));
             Assert.Equal("5", Alan(urun, "Miktar"));
             Assert.Equal(110m, decimal.Parse(Alan(urun, "KDVli"), System.Globalization.CultureInfo.InvariantCulture));
-            // The run time is recorded.
+            // The run time is recorded, and the refresh where the next run looks for it.
             Assert.Equal(kayitOnce + 1, DBIslemleri.SelectErrorLogs(null, null, Boyner.PttAVMAktarimKodu, null, false).Count);
+            Assert.NotNull(DBLocal.SelectSync_Table(Statik.Value.PTTAVMUrunleri).SingleOrDefault());
         }
 
         /// <summary>A Dordador order list with one order of one line.</summary>
@@ -248,6 +299,14 @@ namespace SoldeVan.Tests
             List<EntegrasyonTipi> platformlar = StaticVariables.orderPlatforms;
             StaticVariables.isEnableTimerWorker = true;
             StaticVariables.orderPlatforms = new List<EntegrasyonTipi> { EntegrasyonTipi.Dordador };
+            // Dordador's carriers (code and name) mapped to the store's; the order names ARAS, mapped second.
+            int arasKargo = new Random().Next(100000, 900000);
+            var kargolar = new List<BLKargoEslestirme>
+            {
+                new BLKargoEslestirme { Platform = EntegrasyonTipi.Dordador, CalderelKargoFirmaID = arasKargo + 1, CalderelKargoFirmaTanim = "Yurtici", OmniKargoFirmaID = "yurtici", OmniKargoFrimaTanim = "YURTICI" },
+                new BLKargoEslestirme { Platform = EntegrasyonTipi.Dordador, CalderelKargoFirmaID = arasKargo, CalderelKargoFirmaTanim = "Aras", OmniKargoFirmaID = "aras", OmniKargoFrimaTanim = "ARAS" }
+            };
+            kargolar.ForEach(k => k.ID = DBIslemleri.KargorFirmaEslestirmeEkle(k));
             List<(string Islem, string Yol, string Govde)> istekler;
             try
             {
@@ -267,12 +326,15 @@ namespace SoldeVan.Tests
                 StaticVariables.isEnableTimerWorker = false;
                 StaticVariables.orderPlatforms = platformlar;
                 Statik.Ayarlar = null;
+                DBIslemleri.KargorFirmaEslestirmeSil(kargolar);
             }
 
-            // The chosen marketplace's orders of the set hours are listed and saved in the store.
+            // The chosen marketplace's orders of the set hours are listed and saved in the store
+            // with the store carrier mapped to the one the order names (by its code, else its name).
             Assert.StartsWith("/api/v1/orders?", istekler.First(i => i.Islem == "GET").Yol);
             Assert.Contains("order_creation_start_date=" + DateTime.Now.AddHours(-6).ToString("yyyy-MM-dd"), Uri.UnescapeDataString(istekler.First(i => i.Islem == "GET").Yol));
             Assert.EndsWith(siparisNo, Alan(istekler.Single(i => i.Islem == "SaveSiparis").Govde, "SiparisNo"));
+            Assert.Equal(arasKargo.ToString(), Alan(istekler.Single(i => i.Islem == "SaveSiparis").Govde, "KargoFirmaId"));
             Assert.Equal(1, DBIslemleri.SiparisLogListele(siparisNo).Single().Aktarildi);
             Assert.Equal(bitisOnce + 1, DBIslemleri.SelectErrorLogs(null, null, "TSA.surecsonu", null, false).Count);
         }
@@ -338,7 +400,7 @@ namespace SoldeVan.Tests
 
             object sonuc;
             List<(string Islem, string Yol, string Govde)> istekler;
-            // The mapping goes again after the run: the order transfer takes a platform's first mapping.
+            // The mapping goes again after the run, so other tests' orders keep the default carrier.
             try { (sonuc, istekler) = Calistir((islem, yol, govde) => "", () => DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler)); }
             finally { DBIslemleri.KargorFirmaEslestirmeSil(new List<BLKargoEslestirme> { eslestirme }); }
 
