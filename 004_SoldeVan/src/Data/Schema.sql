@@ -1510,3 +1510,5 @@ WITH k(Kod, Aciklama) AS (VALUES
     ('ihracatTrendyol', 'Trendyol İhracat Merkezi Ürünleri'),
     ('idefix', 'Idefix Ürünleri'))
 INSERT INTO Sync_Table (Kod, Aciklama, SonGuncellemeTarihi) SELECT Kod, Aciklama, '2000-01-01 00:00:00' FROM k WHERE Kod NOT IN (SELECT Kod FROM Sync_Table);
+-- The N11 stock/price send reads its listing's date under this code unguarded: never refreshed yet.
+INSERT INTO Sync_Table (Kod, Aciklama, SonGuncellemeTarihi) SELECT 'N11Urunler', 'N11 Ürünleri', '2000-01-01 00:00:00' WHERE NOT EXISTS (SELECT 1 FROM Sync_Table WHERE Kod = 'N11Urunler');
