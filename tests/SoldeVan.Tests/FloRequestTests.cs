@@ -15,7 +15,7 @@ namespace SoldeVan.Tests
 {
     /// <summary>
     /// Flo's stock and price update, built from a store product and the Flo product kept in the
-    /// local database. Flo's address is fixed in the class, so requests to it are handed by
+    /// local database, and the category list that the pairing window loads. Flo's addresses are fixed in the class, so requests to it are handed by
     /// WebRequest.RegisterPrefix to a listener of the test's own on 127.0.0.1.
     /// </summary>
     public class FloRequestTests
@@ -27,6 +27,7 @@ namespace SoldeVan.Tests
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanFloTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             WebRequest.RegisterPrefix("https://mpop-sit.helloflo.com.tr/", yonlendirici);
+            WebRequest.RegisterPrefix("https://api.trendyol.com/", yonlendirici);
             // Flo makes a store SOAP client from the configuration when it is built.
             MonoWcfContracts.Register(typeof(Flo).Assembly);
         }
@@ -106,6 +107,54 @@ namespace SoldeVan.Tests
             var sonra = DBIslemleri.PlatformUrun.Sec(filtre).Single(p => p.PlatformUrunID == barkod);
             Assert.Equal(5, sonra.PlatformStokAdet);
             Assert.Equal(88d, sonra.PlatformSatisFiyat);
+        }
+
+        [Fact]
+        public async Task FloCategoriesComeWithTheirChildrenForThePairingWindow()
+        {
+            Statik.Ayarlar = null;
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.FLMerchantID = 42;
+            ayar.FLUsername = "u";
+            ayar.FLPassword = "p";
+            DBIslemleri.AyarKaydet(ayar, true);
+
+            var istekler = new List<(string Method, string Yol, string Yetki, string Ajan)>();
+            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
+            FLCategoryModel kategoriler;
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(adres);
+                listener.Start();
+                var sunucu = Task.Run(async () =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext ctx;
+                        try { ctx = await listener.GetContextAsync(); } catch { return; }
+                        lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, ctx.Request.Headers["Authorization"], ctx.Request.UserAgent));
+                        byte[] bytes = Encoding.UTF8.GetBytes("{\"categories\":[{\"id\":1,\"name\":\"Ayakkabı\",\"subCategories\":[{\"id\":11,\"name\":\"Spor Ayakkabı\",\"subCategories\":[]}]}]}");
+                        ctx.Response.ContentType = "application/json";
+                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        ctx.Response.Close();
+                    }
+                });
+                yonlendirici.Hedef = adres;
+
+                kategoriler = await Task.Run(() => new Flo().GetCategories());
+            }
+
+            var istek = istekler.Single();
+            Assert.Equal("GET", istek.Method);
+            Assert.Equal("/sapigw/product-categories", istek.Yol);
+            Assert.Equal("Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("u:p")), istek.Yetki);
+            Assert.StartsWith("42", istek.Ajan);
+            // The window lists the top level, then a selected item's subCategories as they came.
+            var ust = kategoriler.categories.Single();
+            Assert.Equal(1, ust.id);
+            var alt = ust.subCategories.Single();
+            Assert.Equal(11, alt.id);
+            Assert.Equal("Spor Ayakkabı", alt.name);
         }
     }
 }
