@@ -14,6 +14,7 @@ using MarketPlace.Calderel.Urun;
 using MarketPlace.Model;
 using SoldeVan.BL;
 using Xunit;
+using static SoldeVan.Tests.MagazaSoap;
 
 namespace SoldeVan.Tests
 {
@@ -103,21 +104,6 @@ namespace SoldeVan.Tests
         /// A SOAP 1.1 reply of the store's service: the operation's result under
         /// {operation}Result, written by the data contract serializer as the service writes it.
         /// </summary>
-        static string SoapYaniti(string islem, Type tip, object sonuc)
-        {
-            var sb = new StringBuilder();
-            using (var w = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }))
-            {
-                w.WriteStartElement("s", "Envelope", "http://schemas.xmlsoap.org/soap/envelope/");
-                w.WriteStartElement("s", "Body", "http://schemas.xmlsoap.org/soap/envelope/");
-                w.WriteStartElement(islem + "Response", "http://tempuri.org/");
-                new DataContractSerializer(tip, islem + "Result", "http://tempuri.org/").WriteObject(w, sonuc);
-                w.WriteEndElement();
-                w.WriteEndElement();
-                w.WriteEndElement();
-            }
-            return sb.ToString();
-        }
 
         static XElement Eleman(XContainer x, string ad) => x.Descendants().First(e => e.Name.LocalName == ad);
 

@@ -13,6 +13,7 @@ using MarketPlace.Model;
 using SoldeVan.BL;
 using SoldeVan.PttAVMServis;
 using Xunit;
+using static SoldeVan.Tests.MagazaSoap;
 
 namespace SoldeVan.Tests
 {
@@ -37,25 +38,6 @@ namespace SoldeVan.Tests
 
         public PttAVMRequestTests() => TestAyarlari.Sifirla();
 
-        /// <summary>A SOAP 1.1 reply: the operation's result under {operation}Result, as the data contract serializer writes it.</summary>
-        static string SoapYaniti(string islem, Type tip, object sonuc)
-        {
-            var sb = new StringBuilder();
-            using (var w = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }))
-            {
-                w.WriteStartElement("s", "Envelope", "http://schemas.xmlsoap.org/soap/envelope/");
-                w.WriteStartElement("s", "Body", "http://schemas.xmlsoap.org/soap/envelope/");
-                w.WriteStartElement(islem + "Response", "http://tempuri.org/");
-                if (tip == null)
-                    w.WriteElementString(islem + "Result", "http://tempuri.org/", "");
-                else
-                    new DataContractSerializer(tip, islem + "Result", "http://tempuri.org/").WriteObject(w, sonuc);
-                w.WriteEndElement();
-                w.WriteEndElement();
-                w.WriteEndElement();
-            }
-            return sb.ToString();
-        }
 
         [Fact]
         public async Task PttAVMStockPriceUpdateSendsBarcodeStockAndCommissionedPrice()

@@ -1,6 +1,9 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Xml;
 
 namespace SoldeVan.Tests
 {
@@ -28,5 +31,29 @@ namespace SoldeVan.Tests
         static string hedef;
         public string Hedef { get => hedef; set => hedef = value; }
         public WebRequest Create(Uri uri) => WebRequest.Create(Hedef + uri.PathAndQuery.TrimStart('/'));
+    }
+
+    /// <summary>The replies of the test listeners that stand in for a SOAP service.</summary>
+    internal static class MagazaSoap
+    {
+        /// <summary>A SOAP 1.1 reply of the store's service: the result under {operation}Result, as the data contract serializer writes it (empty when no type is given).</summary>
+        internal static string SoapYaniti(string islem, Type tip, object sonuc)
+        {
+            var sb = new StringBuilder();
+            using (var w = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }))
+            {
+                w.WriteStartElement("s", "Envelope", "http://schemas.xmlsoap.org/soap/envelope/");
+                w.WriteStartElement("s", "Body", "http://schemas.xmlsoap.org/soap/envelope/");
+                w.WriteStartElement(islem + "Response", "http://tempuri.org/");
+                if (tip == null)
+                    w.WriteElementString(islem + "Result", "http://tempuri.org/", "");
+                else
+                    new DataContractSerializer(tip, islem + "Result", "http://tempuri.org/").WriteObject(w, sonuc);
+                w.WriteEndElement();
+                w.WriteEndElement();
+                w.WriteEndElement();
+            }
+            return sb.ToString();
+        }
     }
 }
