@@ -65,7 +65,7 @@ namespace SoldeVan
             // The status mapping is checked before any approval is sent. Without a mapped target
             // status nothing is approved, and the early return still runs the completion handler,
             // which re-enables the buttons.
-            BL.DBIslemleri.UrunIadeEslestirmeleri esleme = BL.DBIslemleri.GetUrunIadeEslestirmesi("");
+            BL.DBIslemleri.UrunIadeEslestirmeleri esleme = BL.DBIslemleri.GetUrunIadeEslestirmesi(ETicaretCode.Modanisa);
 
             if (esleme == null || esleme.CalderelDurumId == 0)
             {

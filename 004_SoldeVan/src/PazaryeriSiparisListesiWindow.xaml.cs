@@ -47,6 +47,8 @@ namespace SoldeVan
             pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Modanisa", Deger = ((int)EntegrasyonTipi.Modanisa).ToString() });
             pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Boyner", Deger = ((int)EntegrasyonTipi.Boyner).ToString() });
             pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Hipiostore", Deger = ((int)EntegrasyonTipi.Hipiostore).ToString() });
+            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Flo", Deger = ((int)EntegrasyonTipi.Flo).ToString() });
+            pazaryeriList.Add(new BL.OzellikDeger { Ozellik = "Dordador", Deger = ((int)EntegrasyonTipi.Dordador).ToString() });
             cmbPlatform.SelectedValuePath = "Deger";
             cmbPlatform.DisplayMemberPath = "Ozellik";
             cmbPlatform.ItemsSource = pazaryeriList;

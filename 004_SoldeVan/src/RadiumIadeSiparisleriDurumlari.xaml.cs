@@ -60,7 +60,7 @@ namespace SoldeVan
                     {
                         #region HepsiBurada V2 İade Onaylama 
 
-                        if (iade.claimNumber.StartsWith("20"))
+                        if (iade.claimNumber.StartsWith("20") && !iade.claimNumber.StartsWith("20.TY."))
                         {
                             var _hepsiBuradaApi = new HepsiBuradaV2();
                             // The marketplace call takes the claim number without its "20.HB."

@@ -282,11 +282,10 @@ namespace SoldeVan.BL
                 {
                     var itm = trendyolSwagger.TrendyolGetShipmentPackagesClaimsOrderNumber(item.orderNumber);
 
-                    // The shop order number depends on the omni-channel setting. With it on, the
-                    // number is "T-" plus the marketplace order number. With it off, the id of the
-                    // first claim for that order is placed between them, as
-                    // "T-{claimId}-{orderNumber}".
-                    string orderNumber = "T-" + (ayarlar.TYOmniChannel ? item.orderNumber : itm.content.FirstOrDefault().id + "-" + item.orderNumber);
+                    // The shop order number is the one the order transfer gave it: "TY_" plus the
+                    // package number, which is the marketplace order number with the omni-channel
+                    // setting on and "{orderShipmentPackageId}-{orderNumber}" with it off.
+                    string orderNumber = Statik.MarketPlaceSiparisPrefix + (ayarlar.TYOmniChannel ? item.orderNumber : item.orderShipmentPackageId + "-" + item.orderNumber);
                     // Every other filter field is -1, so the lookup matches on order number alone.
                     // Cancelled items are included so that returned lines on already cancelled
                     // orders are still found.

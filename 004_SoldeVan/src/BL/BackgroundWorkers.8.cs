@@ -62,9 +62,10 @@ namespace SoldeVan.BL
                         if (iadeDurumDB.Where(x => x.IadeId == claim.id).FirstOrDefault() != null) continue;
 
                         //Sistemde kayıtlı iade talebi yok ise eşleşen siparişi buluyoruz
-                        SiparisDurum siparisDurum = siparisDurumDB.Where(x => x.PackageNumber == claim.orderShipmentPackageId.ToString()).FirstOrDefault();
-                        // Claims are matched on orderShipmentPackageId against the stored package
-                        // number, not on the order number.
+                        SiparisDurum siparisDurum = siparisDurumDB.Where(x => x.PackageNumber == (_BLAyar.TYOmniChannel ? claim.orderNumber : claim.orderShipmentPackageId + "-" + claim.orderNumber)).FirstOrDefault();
+                        // Claims are matched against the package number as the order transfer
+                        // stores it: "{orderShipmentPackageId}-{orderNumber}", or the order number
+                        // alone in omni-channel mode.
                         if (siparisDurum == null) continue;
 
                         //Trendyol iade talebini Calderela aktarmamız için ilgili siparişin Calderel'da kayıtlı olması lazı
@@ -107,14 +108,13 @@ namespace SoldeVan.BL
                             TedarikciID = -1,
                             UyeID = -1,
                             SiparisDurumu = -1,
-                            SiparisNo = EntegrasyonTipi.Trendyol.GetStringValue() + "-" + siparisDurum.PackageNumber,
+                            SiparisNo = Statik.MarketPlaceSiparisPrefix + siparisDurum.PackageNumber,
                             IptalEdilmisUrunler = true
                         });
 
                         // The shop order is looked up by id and by order number. The order number
-                        // is built as platform code, a hyphen, then the package number, for
-                        // example "TY-123" when the code is "TY". If nothing matches, the claim is
-                        // skipped without a log entry.
+                        // is the one the order transfer gave it, "TY_" then the package number.
+                        // If nothing matches, the claim is skipped without a log entry.
                         MarketPlace.Calderel.CalderelSiparisServis.WebSiparis webSiparis = webSiparisler.FirstOrDefault();
                         if (webSiparis == null) continue;
 

@@ -152,11 +152,11 @@ namespace SoldeVan.Views.Trendyol
                     foreach (var secilen in secilenler)
                     {
                         var siparisler = trendyol.Trendyol_GetOrdersWithOrderNo(secilen.orderNumber);
-                        // The reference is "HPENT" plus the marketplace order number. When
+                        // The reference is "TY_" plus the marketplace order number. When
                         // TYOmniChannel is off, the marketplace order id and a hyphen come before
                         // the number. It is used as the SiparisNo filter, so it has to match how
                         // the order was named when it was transferred.
-                        string entegrasyonRef = @"HPENT" + (ayar.TYOmniChannel ? secilen.orderNumber : siparisler.content.FirstOrDefault().id.ToString() + "-" + secilen.orderNumber);
+                        string entegrasyonRef = Statik.MarketPlaceSiparisPrefix + (ayar.TYOmniChannel ? secilen.orderNumber : siparisler.content.FirstOrDefault().id.ToString() + "-" + secilen.orderNumber);
                         if (!string.IsNullOrEmpty(entegrasyonRef))
                         {
                             // A value of -1 on each numeric filter leaves that criterion unused,
