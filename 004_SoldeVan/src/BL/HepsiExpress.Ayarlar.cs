@@ -2,7 +2,8 @@ using MarketPlace.Model;
 
 namespace SoldeVan.BL
 {
-    // The saved HepsiExpress settings and credentials, under the names these classes read them.
+    // The saved HepsiExpress settings, under the name these classes read them; the user name and
+    // password are the client's own (A.HepsiExpressApi).
     partial class BLHepsiExpress
     {
         private readonly BLAyar ayarlar = Statik.GetAyarlar();
@@ -10,18 +11,9 @@ namespace SoldeVan.BL
 
     internal partial class BLHepsiExpress
     {
-        private string UserName => Statik.GetAyarlar().HepsiExpressUsername;
-        private string Password => Statik.GetAyarlar().HepsiExpressPassword;
-
         // No file shows HepsiExpress's order address nor the address that changes a discount.
         private string c68dcb864b79f9682d0520ee5bcd8783d => throw DesteklenmeyenPazaryeri.Hata(nameof(BLHepsiExpress) + " order address");
 
         private void DeleteDiscount(string json, string discountId, string merchantId) => throw DesteklenmeyenPazaryeri.Hata(nameof(BLHepsiExpress) + "." + nameof(DeleteDiscount));
-    }
-
-    internal partial class BLHepsiExpressAktarim
-    {
-        private string UserName => Statik.GetAyarlar().HepsiExpressUsername;
-        private string Password => Statik.GetAyarlar().HepsiExpressPassword;
     }
 }

@@ -536,14 +536,7 @@ CREATE TABLE IF NOT EXISTS Ayarlar (
     N11SatisFiyati TEXT DEFAULT '',
     N11IndirimliFiyat TEXT DEFAULT '',
     N11FiyatAlanlariniGenelAyardanOku INT DEFAULT 0,
-    N11VaryasyonFiyatiGenelFiyatlardanOku INT DEFAULT 0,
-    HBStokMagaza INT DEFAULT 0,
-    HBStoguMagadanAktar TEXT DEFAULT '',
-    HBOmniChannel INT DEFAULT 0,
-    HBUpdatePrice INT DEFAULT 0,
-    TYStokMagaza INT DEFAULT 0,
-    TYStoguMagadanAktar TEXT DEFAULT '',
-    GSMNo TEXT DEFAULT ''
+    N11VaryasyonFiyatiGenelFiyatlardanOku INT DEFAULT 0
 );
 CREATE TABLE IF NOT EXISTS BLEslestirme (
     Aktif TEXT DEFAULT '',
@@ -1460,12 +1453,15 @@ CREATE TABLE IF NOT EXISTS YB_ModanisaMarkalar (
 );
 -- Rows that the program only ever updates.
 -- The settings row has no Platform; the per-platform rows of Ayarlar carry only dates.
--- The marketplace settings that AyarSec gives no empty instance of start as empty JSON, since
--- the clients and the start-up checks read them unguarded.
-INSERT INTO Ayarlar (Durum, EtsyAyar, BoynerAyar, LcwAyar, IdefixAyar, AmazonDEAyar, PttAVMAyar, EmagAyar, DalrolorAyar, BuyBoxAyar, TrendyolIhracatMerkeziAyar, UrunKampanyaAyar)
-SELECT '', '{}', '{}', '{}', '{}', '{}', '{}', '{}', '{}', '[]', '{}', '{}' WHERE NOT EXISTS (SELECT 1 FROM Ayarlar WHERE Platform IS NULL);
--- AyarKaydet writes Ayarlar and AyarSec reads BLAyar: the settings row under that name.
-CREATE VIEW IF NOT EXISTS BLAyar AS SELECT rowid AS BLAyarID, * FROM Ayarlar WHERE Platform IS NULL;
+-- The marketplace settings that AyarSec gives no empty instance of start as JSON, since the
+-- clients and the start-up checks read them unguarded; the texts that the settings pages read
+-- unguarded (price types, order statuses) start empty.
+INSERT INTO Ayarlar (Durum, EtsyAyar, BoynerAyar, LcwAyar, IdefixAyar, AmazonDEAyar, PttAVMAyar, EmagAyar, DalrolorAyar, BuyBoxAyar, TrendyolIhracatMerkeziAyar, UrunKampanyaAyar, BeymenAyar, GetirAyar)
+SELECT '', '{"SatisFiyatTuru":""}', '{"SatisFiyatTuru":"","IndirimliFiyatTur":"","OrderStatus":""}', '{"SatisFiyatTuru":"","IndirimliFiyatTur":"","OrderStatus":""}', '{"SatisFiyatTuru":"","IndirimliFiyatTur":"","OrderState":""}', '{"SatisFiyatTuru":"","IndirimliFiyatTur":""}', '{"SatisFiyatTuru":""}', '{"SatisFiyatTuru":"","IndirimliFiyatTur":""}', '{"SatisFiyatTuru":"","IndirimliFiyatTur":"","OrderStatus":""}', '[]', '{}', '{}', '{"SatisFiyatTuru":"","IndirimliFiyatTur":"","OrderStatus":""}', '{"FiyatTuru":"","IndirimliFiyat":""}' WHERE NOT EXISTS (SELECT 1 FROM Ayarlar WHERE Platform IS NULL);
+-- AyarKaydet writes Ayarlar and AyarSec reads BLAyar: the settings row under that name. AyarSec
+-- reads the store-stock, omni-channel and price-update values and the phone number under the
+-- names below, which AyarKaydet writes to the HBG/TYGO columns and TelefonNo.
+CREATE VIEW IF NOT EXISTS BLAyar AS SELECT rowid AS BLAyarID, *, HBGStokMagaza AS HBStokMagaza, HBGStoguMagadanAktar AS HBStoguMagadanAktar, HBGOmniChannel AS HBOmniChannel, HBGUpdatePrice AS HBUpdatePrice, TYGOStokMagaza AS TYStokMagaza, TYGOStoguMagadanAktar AS TYStoguMagadanAktar, TelefonNo AS GSMNo FROM Ayarlar WHERE Platform IS NULL;
 -- One settings-state row per EntegrasyonTipi value.
 WITH RECURSIVE n(i) AS (SELECT 0 UNION ALL SELECT i + 1 FROM n WHERE i < 320)
 INSERT OR IGNORE INTO Ayar_Durum (Entegrasyon) SELECT i FROM n;

@@ -114,8 +114,7 @@ namespace SoldeVan.Views.Aliexpress
 
             var lisansKeyBulundu = false;
             // A licence key from the application codes is used only when no AliExpress key is
-            // saved yet. Otherwise the box falls back to the TY key field, not ALLisansKey, so a
-            // saved AliExpress key is not what gets shown.
+            // saved yet. Otherwise the box shows the saved AliExpress key.
             if (string.IsNullOrEmpty(ayarlar.ALLisansKey))
             {
                 if (SoldeVan.BL.Statik.UygulamaKodlar != null)
@@ -130,7 +129,7 @@ namespace SoldeVan.Views.Aliexpress
 
             if (!lisansKeyBulundu)
             {
-                txt_LisansKey.Text = ayarlar.TYLisansKey;
+                txt_LisansKey.Text = ayarlar.ALLisansKey;
             }
 
             txt_ApiKey.Text = ayarlar.ALApiKey;

@@ -74,10 +74,9 @@ namespace SoldeVan.Views.Amazon
 
             List<OzellikDeger> debiKredi = new List<OzellikDeger>();
             debiKredi = new List<OzellikDeger>();
-            debiKredi.Add(new OzellikDeger { Ozellik = "Ürün Fiyatı", Deger = "UrunFiyati" });
-            debiKredi.Add(new OzellikDeger { Ozellik = "Liste Fiyatı", Deger = "ListeFiyati" });
-            debiKredi.Add(new OzellikDeger { Ozellik = "Perakende Satış Fiyatı", Deger = "PerakendeSatisFiyati" });
-            debiKredi.Add(new OzellikDeger { Ozellik = "Doviz 1 Satış Fiyatı", Deger = "Dotax1KartFiyati" });
+            debiKredi.Add(new OzellikDeger { Ozellik = "Barkod", Deger = "1" });
+            debiKredi.Add(new OzellikDeger { Ozellik = "Stok Kodu", Deger = "2" });
+            debiKredi.Add(new OzellikDeger { Ozellik = "Ürün Kartı ID - Varyasyon ID", Deger = "0" });
             cbBarkodEslestir.SelectedValuePath = "Deger";
             cbBarkodEslestir.DisplayMemberPath = "Ozellik";
             cbBarkodEslestir.ItemsSource = debiKredi;

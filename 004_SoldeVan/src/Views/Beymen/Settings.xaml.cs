@@ -66,10 +66,10 @@ namespace SoldeVan.Views.Beymen
             cb_SatisFiyatTur.ItemsSource = satisFiyatListesi;
 
             var indirimliFiyatListesi = new List<OzellikDeger>();
-            indirimliFiyatListesi.Add(new OzellikDeger { Ozellik = "INDIRIMLI", Deger = "m2" });
+            indirimliFiyatListesi.Add(new OzellikDeger { Ozellik = "Stok Kodu", Deger = "1" });
             // The stock-code combo is bound to this list; the discounted-price combo below shares
             // the full sales price list instead.
-            indirimliFiyatListesi.Add(new OzellikDeger { Ozellik = "PARABIRIMI2", Deger = "m4" });
+            indirimliFiyatListesi.Add(new OzellikDeger { Ozellik = "Varyasyon ID", Deger = "0" });
 
             cb_BeymenStokKodTuru.SelectedValuePath = "Deger";
             cb_BeymenStokKodTuru.DisplayMemberPath = "Ozellik";

@@ -188,6 +188,7 @@ namespace SoldeVan.Views.BradeNex
                     ayar.SFPrefix = values[1];
                 }
             }
+            lblPrefix.Content = ayar.SFPrefix;
 
             CalderelEslestirmeAlanlari.FillMarketPlaceAktifCombobox(cbMarketPlaceAktif, ayar.SFMarketPlaceAktif);
 

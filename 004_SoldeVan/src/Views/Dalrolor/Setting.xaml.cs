@@ -276,6 +276,7 @@ namespace SoldeVan.Views.Dalrolor
             // The order follows the list built in AyarYukle, for example
             // "Created,Approved,Cancelled". Nothing ticked gives an empty string.
             ayar.DalrolorAyar.OrderStatus = string.Join(",", list);
+            DBIslemleri.AyarKaydet(ayar, true);
 
             if (ayar.DalrolorAyar.OrderStatusUpdate)
             {

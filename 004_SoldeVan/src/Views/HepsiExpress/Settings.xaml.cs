@@ -135,6 +135,7 @@ namespace SoldeVan.Views.HepsiExpress
                 }
 
             }
+            lblHepsiExpressBarkodPrefix.Content = ayarlar.HepsiExpressBarkodPrefix;
             // The prefix labels are shown only when barcode transfer is off, and hidden when it is
             // on.
             if (!ayarlar.HepsiExpressBarkodaGoreAktar)

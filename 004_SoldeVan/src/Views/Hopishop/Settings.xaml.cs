@@ -239,6 +239,7 @@ namespace SoldeVan.Views.Hopishop
                 ayar.HopiKomisyonMarketPlaceGrupdanAktar = (bool)chbxKomisyonuMarketPlaceGrupAyarindanAktar.IsChecked;
                 ayar.HopiEksiStokAdediMarketPlaceGrupdanAktar = (bool)chbxDusulecekStokMarketPlaceGrupAyarindanAktar.IsChecked;
                 ayar.HopiBarkodAktar = (bool)chbxBarkodAktar.IsChecked;
+                ayar.HopiStokKoduOnEk = txtStockCodeOnek.Text.Trim();
 
                 if (!Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == "ProjectName" && x.AlanDeger == "StokKoduOnEk"))
                 {

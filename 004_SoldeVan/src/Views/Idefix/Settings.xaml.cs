@@ -85,17 +85,17 @@ namespace SoldeVan.Views.Idefix
             #endregion
 
             List<OzellikDeger> barkodTur = new List<OzellikDeger>();
-            barkodTur.Add(new OzellikDeger() { Ozellik = "Ürün Üzerindeki Barkod", Deger = "UrunBarkodu" });
-            barkodTur.Add(new OzellikDeger() { Ozellik = "Manuel Barkod", Deger = "ManuelBarkod" });
-            barkodTur.Add(new OzellikDeger() { Ozellik = "GTIN", Deger = "GTIN" });
-            barkodTur.Add(new OzellikDeger() { Ozellik = "GTIN Tip", Deger = "GTINTip" });
-            barkodTur.Add(new OzellikDeger() { Ozellik = "Alan2", Deger = "Alan2" });
-            barkodTur.Add(new OzellikDeger() { Ozellik = "Alan3", Deger = "Alan3" });
-            barkodTur.Add(new OzellikDeger() { Ozellik = "Alan4", Deger = "Alan4" });
-            barkodTur.Add(new OzellikDeger() { Ozellik = "Alan5", Deger = "Alan5" });
-            barkodTur.Add(new OzellikDeger() { Ozellik = "Alan6", Deger = "Alan6" });
-            barkodTur.Add(new OzellikDeger() { Ozellik = "Alan7", Deger = "Alan7" });
-            barkodTur.Add(new OzellikDeger() { Ozellik = "Alan8", Deger = "Alan8" });
+            barkodTur.Add(new OzellikDeger() { Ozellik = "Ürün Üzerindeki Barkod", Deger = "0" });
+            barkodTur.Add(new OzellikDeger() { Ozellik = "Manuel Barkod", Deger = "1" });
+            barkodTur.Add(new OzellikDeger() { Ozellik = "GTIN", Deger = "2" });
+            barkodTur.Add(new OzellikDeger() { Ozellik = "GTIN Tip", Deger = "3" });
+            barkodTur.Add(new OzellikDeger() { Ozellik = "Alan2", Deger = "4" });
+            barkodTur.Add(new OzellikDeger() { Ozellik = "Alan3", Deger = "5" });
+            barkodTur.Add(new OzellikDeger() { Ozellik = "Alan4", Deger = "6" });
+            barkodTur.Add(new OzellikDeger() { Ozellik = "Alan5", Deger = "7" });
+            barkodTur.Add(new OzellikDeger() { Ozellik = "Alan6", Deger = "8" });
+            barkodTur.Add(new OzellikDeger() { Ozellik = "Alan7", Deger = "9" });
+            barkodTur.Add(new OzellikDeger() { Ozellik = "Alan8", Deger = "10" });
             cboBarkodTuru.SelectedValuePath = "Deger";
             cboBarkodTuru.DisplayMemberPath = "Ozellik";
             cboBarkodTuru.ItemsSource = barkodTur;
@@ -119,9 +119,9 @@ namespace SoldeVan.Views.Idefix
             cbIadeAdresi.SelectedValuePath = "Deger";
 
             List<OzellikDeger> stokKodu = new List<OzellikDeger>();
-            stokKodu.Add(new OzellikDeger() { Ozellik = "Ürün ID", Deger = "UrunBarkodu" });
-            stokKodu.Add(new OzellikDeger() { Ozellik = "Varyasyon ID", Deger = "ManuelBarkod" });
-            stokKodu.Add(new OzellikDeger() { Ozellik = "Varyasyon Özel Alan 1", Deger = "GTIN" });
+            stokKodu.Add(new OzellikDeger() { Ozellik = "Stok Kodu", Deger = "0" });
+            stokKodu.Add(new OzellikDeger() { Ozellik = "Barkod", Deger = "1" });
+            stokKodu.Add(new OzellikDeger() { Ozellik = "Ürün Kartı ID - Varyasyon ID", Deger = "2" });
             cbStokKodu.SelectedValuePath = "Deger";
             cbStokKodu.DisplayMemberPath = "Ozellik";
             cbStokKodu.ItemsSource = stokKodu;

@@ -101,19 +101,20 @@ namespace SoldeVan.Views.LcWaikiki
             // product-name field is stored.
             cbUrun.SelectedIndex = 0;
 
+            // The save stores the number, which the barcode builder (CreateBarcodeV2) reads: 0 the
+            // variant's own barcode, any other the variant's barcode of that barcode group.
             var barkodBilgileri = new List<OzellikDeger>();
-            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Barkod Alanı", Deger = "Barcode" });
-            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Entegrasyon/Stok Kodu", Deger = "StockCode" });
-            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Stok Kodu", Deger = "ProductCode" });
-            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Tedarikci Stok Kodu", Deger = "SupplierStockCode" });
-            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Pazaryerine Gönderilen Barkod", Deger = "MarketPlaceStockCode" });
-            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Calderel Model Kodu", Deger = "AdditionalCode"});
-            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Üretici Kodu", Deger = "ManufacturerCode"});
-            // Combined entries store a comma-separated pair of field names as one value.
-            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Barkod,Entegrasyon/Stok Kodu", Deger = "Barcode,StockCode" });
-            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Barkod,Stok Kodu", Deger = "Barcode,ProductCode" });
-            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Barkod,Tedarikci Stok Kodu", Deger = "Barcode,SupplierStockCode" });
-            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Barkod,Pazaryerine Gönderilen Barkod", Deger = "Barcode,MarketPlaceStockCode" });
+            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Barkod Alanı", Deger = "0" });
+            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Entegrasyon/Stok Kodu", Deger = "1" });
+            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Stok Kodu", Deger = "2" });
+            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Tedarikci Stok Kodu", Deger = "3" });
+            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Pazaryerine Gönderilen Barkod", Deger = "4" });
+            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Calderel Model Kodu", Deger = "5"});
+            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Üretici Kodu", Deger = "6"});
+            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Barkod,Entegrasyon/Stok Kodu", Deger = "7" });
+            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Barkod,Stok Kodu", Deger = "8" });
+            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Barkod,Tedarikci Stok Kodu", Deger = "9" });
+            barkodBilgileri.Add(new OzellikDeger { Ozellik = "Barkod,Pazaryerine Gönderilen Barkod", Deger = "10" });
 
             cbBarkodIcerigi.SelectedValuePath = "Deger";
             cbBarkodIcerigi.DisplayMemberPath = "Ozellik";

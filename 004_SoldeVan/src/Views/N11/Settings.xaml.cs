@@ -115,7 +115,7 @@ namespace SoldeVan.Views.N11
             // it stays editable and unset.
             if (!string.IsNullOrEmpty(entegrasyonStokKodunaGoreAktar))
             {
-                chkN11StokKodunaGoreAktar.IsChecked = entegrasyonStokKodunaGoreAktar == "StokKodu" ? true : false;
+                chkN11StokKodunaGoreAktar.IsChecked = entegrasyonStokKodunaGoreAktar == "1" ? true : false;
                 chkN11StokKodunaGoreAktar.IsEnabled = false;
             }
 

@@ -104,13 +104,13 @@ namespace SoldeVan.Views.TrendyolGO
 
 			// When no licence key is stored, the key falls back to the licence code of the
 			// "entegrasyonid" application, if one is present.
-			if (string.IsNullOrEmpty(settings.TYLisansKey) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(a => a.ApplicationCode == "entegrasyonid"))
+			if (string.IsNullOrEmpty(settings.TYGOLisansKey) && SoldeVan.BL.Statik.UygulamaKodlar != null && SoldeVan.BL.Statik.UygulamaKodlar.Any(a => a.ApplicationCode == "entegrasyonid"))
 			{
 				txtTYGOSiparisAktarimAnahtar.Text = SoldeVan.BL.Statik.UygulamaKodlar.Where(a => a.ApplicationCode == "entegrasyonid").FirstOrDefault().LicenceCode;
 			}
 			else
 			{
-				txtTYGOSiparisAktarimAnahtar.Text = settings.TYLisansKey;
+				txtTYGOSiparisAktarimAnahtar.Text = settings.TYGOLisansKey;
 			}
 
 			if (settings.TYGOSupplierID != 0)

@@ -89,8 +89,8 @@ namespace SoldeVan.Views.Vodafone
 
             var comboVariantCodes = new List<OzellikDeger>()
             {
-                new OzellikDeger { Ozellik = "Ürünlerin Stok Kodu Calderel stok kodu olarak eşleştirilir.", Deger = Statik.Dil[tlKey.SATIS_FIYATI] },
-                new OzellikDeger { Ozellik = "Stok Kodu + varyasyon", Deger = Statik.Dil[tlKey.ALIS_FIYATI] }
+                new OzellikDeger { Ozellik = "1", Deger = "Ürünlerin Stok Kodu Calderel stok kodu olarak eşleştirilir." },
+                new OzellikDeger { Ozellik = "0", Deger = "Stok Kodu + varyasyon" }
             };
 
             cmbStokKoduAktarimTuru.SelectedValuePath = "Ozellik";
