@@ -20,7 +20,10 @@ namespace MarketPlace.Model
     /// </summary>
     public class OmniCategoryModel
     {
-        public string CatName { get; set; }
+        /// <summary>The name the category pairing window shows and sorts its lists by.</summary>
+        public string CatName => name;
+        /// <summary>The key the category pairing window selects by: the id, or the code where the marketplace gives no id (as it stores a pairing's category).</summary>
+        public string CatCode => id <= 0 ? code : id.ToString();
         public int Categoryid { get; set; }
         public string Categoryname { get; set; }
         public int Id { get; set; }

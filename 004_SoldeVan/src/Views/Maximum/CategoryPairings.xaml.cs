@@ -56,12 +56,12 @@ namespace SoldeVan.Views.Maximum
         void worker_DoWork(object sender, DoWorkEventArgs e)
         {
             MainWindow.main.SetStatus("Eşleştirilen kategoriler listeleniyor..");
-            var pazar = EntegrasyonTipi.OmniChannel;
+            var pazar = EntegrasyonTipi.Maximum;
             var sonId = 0;
             var arama = "";
             if (e.Argument != null)
                 arama = e.Argument.ToString();
-            // Always lists OmniChannel pairings from the start (last ID 0).
+            // Always lists Maximum pairings from the start (last ID 0).
             var eslestirilenlerListesi = DBIslemleri.EslestirmeSec(pazar, sonId, arama);
             e.Result = eslestirilenlerListesi;
         }
@@ -272,7 +272,7 @@ namespace SoldeVan.Views.Maximum
 
         private void btnOmniEslestirmeYap_Click(object sender, RoutedEventArgs e)
         {
-            var window = new KategoriEslestirWindow(EntegrasyonTipi.OmniChannel, null);
+            var window = new KategoriEslestirWindow(EntegrasyonTipi.Maximum, null);
             MainWindow.main.LoadContent(window);
         }
 

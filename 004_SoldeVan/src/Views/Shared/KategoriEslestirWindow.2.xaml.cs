@@ -59,7 +59,7 @@ namespace SoldeVan.Views.Shared
             } else  if (_entegrasyonTipi == EntegrasyonTipi.Modanisa) {
                 var window = new Views.Modanisa.CategoryPairings();
                 MainWindow.main.LoadContent(window);
-            } else  if (_entegrasyonTipi == EntegrasyonTipi.Hopishop) {
+            } else  if (_entegrasyonTipi == EntegrasyonTipi.Hopi) {
                 var window = new Views.Hopishop.CategoryPairings();
                 MainWindow.main.LoadContent(window);
             } else  if (_entegrasyonTipi == EntegrasyonTipi.HepsiExpress) {
@@ -246,12 +246,11 @@ namespace SoldeVan.Views.Shared
             if (!OmniKategoriWorker.IsBusy)
             {
                 ListBox listBox = (ListBox)sender;
-                // The list box name must be a six-character prefix followed by its level number.
-                // Any other name makes the conversion throw.
-                int lbIndex = Convert.ToInt32(listBox.Name.Substring(6));
+                // The list box name is "lbCategoryListOmni" followed by its level number.
+                int lbIndex = Convert.ToInt32(listBox.Name.Replace("lbCategoryListOmni", ""));
                 // Levels below the one clicked are removed so the panel shows only the path that
                 // leads to the new selection.
-                WrapPanelContainer.Children.RemoveRange(lbIndex + 1, 10);
+                gridContainer.Children.RemoveRange(lbIndex + 1, gridContainer.Children.Count - lbIndex - 1);
 
                 // UstKategori and OmniKategori both hold the selected value. OmniKategoriItem
                 // carries the whole item so the worker can read its other fields.

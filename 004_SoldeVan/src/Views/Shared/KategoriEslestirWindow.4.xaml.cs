@@ -87,7 +87,7 @@ namespace SoldeVan.Views.Shared
                         name = p.categoryName
                     }).ToList();
                 }
-                else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Amazon || param.Tip == MarketPlace.Model.EntegrasyonTipi.AmazonEU)
+                else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Amazon || param.Tip == MarketPlace.Model.EntegrasyonTipi.AmazonEU || param.Tip == MarketPlace.Model.EntegrasyonTipi.AmazonDE)
                 {
                     // Arguments (true, 0, -1) ask for the top level; the sub-category branch calls
                     // the same method with the selected id in place of 0.
@@ -253,7 +253,8 @@ namespace SoldeVan.Views.Shared
                             {
                                 id = p.categoryId,
                                 name = p.name,
-                                parentId = p.parentCategoryId
+                                parentId = p.parentCategoryId,
+                                omniOtherValue = p
                             }).ToList();
                         }
                 }
@@ -533,7 +534,7 @@ namespace SoldeVan.Views.Shared
                         var alt = omni.Where(p => p.parentId == omniCategory.id).ToList();
                         answer.Sonuc = alt;
                     }
-                    else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Amazon || param.Tip == MarketPlace.Model.EntegrasyonTipi.AmazonEU)
+                    else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Amazon || param.Tip == MarketPlace.Model.EntegrasyonTipi.AmazonEU || param.Tip == MarketPlace.Model.EntegrasyonTipi.AmazonDE)
                     {
                         var result = amazonApi.GetKategoriler(true, omniCategory.id, -1);
                         answer.Sonuc = result.Select(p => new MarketPlace.Model.OmniCategoryModel

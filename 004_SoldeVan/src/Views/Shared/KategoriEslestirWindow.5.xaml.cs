@@ -231,7 +231,7 @@ namespace SoldeVan.Views.Shared
 						// later steps that the current selection is a leaf.
 						_Sonkategoriwrklst = true;
 						OzellikleriDegistir(omniKategoriWorkerResult.Tip, omniKategoriWorkerResult.OmniKategoriItem);
-						if (omniKategoriWorkerResult.Tip == EntegrasyonTipi.Amazon || omniKategoriWorkerResult.Tip == EntegrasyonTipi.AmazonV2)
+						if (omniKategoriWorkerResult.Tip == EntegrasyonTipi.Amazon || omniKategoriWorkerResult.Tip == EntegrasyonTipi.AmazonV2 || omniKategoriWorkerResult.Tip == EntegrasyonTipi.AmazonDE)
 						{
 							if (omniKategoriWorkerResult.OmniKategori != null)
 							{

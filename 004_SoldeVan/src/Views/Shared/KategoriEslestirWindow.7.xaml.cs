@@ -30,10 +30,10 @@ namespace SoldeVan.Views.Shared
             int CalderelKategoriID = 0;
             // With no shop category selected, the name stays empty and the ID stays 0, and both
             // are still carried into the record.
-            if (lbCalderelKategori.SelectedValue != null)
+            if (lbCalderel.SelectedValue != null)
             {
-                CalderelKategoriAdi = lbCalderelKategori.Text;
-                CalderelKategoriID = Convert.ToInt32(lbCalderelKategori.SelectedValue);
+                CalderelKategoriAdi = lbCalderel.Text;
+                CalderelKategoriID = Convert.ToInt32(lbCalderel.SelectedValue);
             }
 
             // The permission check comes before any marketplace branch, so no marketplace block
@@ -50,7 +50,7 @@ namespace SoldeVan.Views.Shared
             // values, and writing each value to the local StokElementleri table. Defacto is also
             // listed in the Trendyol group further down. That group is reached only when this
             // block does not return, which happens when the inner condition below is false.
-            if (_entegrasyonTipi == EntegrasyonTipi.Hepsiburada || _entegrasyonTipi == EntegrasyonTipi.Magaza || _entegrasyonTipi == EntegrasyonTipi.CiceksepetiSatici || _entegrasyonTipi == EntegrasyonTipi.N11 || _entegrasyonTipi == EntegrasyonTipi.Defacto || _entegrasyonTipi == EntegrasyonTipi.Idefix || _entegrasyonTipi == EntegrasyonTipi.PttAVM || _entegrasyonTipi == EntegrasyonTipi.GittiGidiyor || _entegrasyonTipi == EntegrasyonTipi.HepsiExpress || _entegrasyonTipi == EntegrasyonTipi.Mediamarkt || _entegrasyonTipi == EntegrasyonTipi.HepsiGlobal || _entegrasyonTipi == EntegrasyonTipi.MediamarktTR || _entegrasyonTipi == EntegrasyonTipi.CiceksepetiLC || _entegrasyonTipi == EntegrasyonTipi.PazaramaLC || _entegrasyonTipi == EntegrasyonTipi.Pazarama || _entegrasyonTipi == EntegrasyonTipi.Allesgo || _entegrasyonTipi == EntegrasyonTipi.PepsiLC || _entegrasyonTipi == EntegrasyonTipi.Ideasoft || _entegrasyonTipi == EntegrasyonTipi.Zalando || _entegrasyonTipi == EntegrasyonTipi.Etsy) 
+            if (_entegrasyonTipi == EntegrasyonTipi.Hepsiburada || _entegrasyonTipi == EntegrasyonTipi.Magaza || _entegrasyonTipi == EntegrasyonTipi.CiceksepetiSatici || _entegrasyonTipi == EntegrasyonTipi.N11 || _entegrasyonTipi == EntegrasyonTipi.Defacto || _entegrasyonTipi == EntegrasyonTipi.Idefix || _entegrasyonTipi == EntegrasyonTipi.PttAVM || _entegrasyonTipi == EntegrasyonTipi.GittiGidiyor || _entegrasyonTipi == EntegrasyonTipi.HepsiExpress || _entegrasyonTipi == EntegrasyonTipi.Mediamarkt || _entegrasyonTipi == EntegrasyonTipi.HepsiGlobal || _entegrasyonTipi == EntegrasyonTipi.MediamarktTR || _entegrasyonTipi == EntegrasyonTipi.CiceksepetiLC || _entegrasyonTipi == EntegrasyonTipi.PazaramaLC || _entegrasyonTipi == EntegrasyonTipi.Pazarama || _entegrasyonTipi == EntegrasyonTipi.Allesgo || _entegrasyonTipi == EntegrasyonTipi.PepsiLC || _entegrasyonTipi == EntegrasyonTipi.Ideasoft || _entegrasyonTipi == EntegrasyonTipi.Zalando || _entegrasyonTipi == EntegrasyonTipi.Etsy || _entegrasyonTipi == EntegrasyonTipi.LCWaikiki || _entegrasyonTipi == EntegrasyonTipi.Dordador || _entegrasyonTipi == EntegrasyonTipi.Emag || _entegrasyonTipi == EntegrasyonTipi.Vodafone || _entegrasyonTipi == EntegrasyonTipi.Flo || _entegrasyonTipi == EntegrasyonTipi.Ciceksepeti || _entegrasyonTipi == EntegrasyonTipi.Boyner || _entegrasyonTipi == EntegrasyonTipi.TrendyolGo || _entegrasyonTipi == EntegrasyonTipi.Modanisa || _entegrasyonTipi == EntegrasyonTipi.AliExpress || _entegrasyonTipi == EntegrasyonTipi.Hopi || _entegrasyonTipi == EntegrasyonTipi.Beymen || _entegrasyonTipi == EntegrasyonTipi.Fruugo) 
             {
                 // An existing record in d can be edited without the new-window flag. A new record
                 // needs both the flag and the mapping permission.
@@ -88,7 +88,7 @@ namespace SoldeVan.Views.Shared
 
                         // Builds the full path from every category list box in the tree, one name
                         // per level. For example, "Giyim > Kadın > Elbise > ".
-                        foreach (var cbKat in Statik.FindChildByList<ListBox>(grdOmniKategoriTree, ""))
+                        foreach (var cbKat in Statik.FindChildByList<ListBox>(gridContainer, ""))
                         {
                             var kko = (OmniCategoryModel)cbKat.SelectedItem;
                             OmniKategoriAdi += kko.name + " > ";
@@ -117,13 +117,13 @@ namespace SoldeVan.Views.Shared
                         // save stops here until one is picked.
                         if (_entegrasyonTipi == EntegrasyonTipi.HepsiExpress)
                         {
-                            if(cbKategoriProductTypes.SelectedItem == null)
+                            if(cbSonKategori.SelectedItem == null)
                             {
                                 MessageBoxResult rslt = MessageBox.Show("Ürün Tipi Seçmelisiniz.", "Yetki Hatası");
                                 btnEslestir.IsEnabled= true;
                                 return;
                             }
-                            var productTypes = (HepsiExpressKategoriKategoriResponseProductTypes)cbKategoriProductTypes.SelectedItem;
+                            var productTypes = (HepsiExpressKategoriKategoriResponseProductTypes)cbSonKategori.SelectedItem;
                             dr.HepsiExpressproductTypeId = productTypes.productTypeId;
                             dr.HepsiExpressProductTypeName = productTypes.name;
                         }
@@ -136,7 +136,7 @@ namespace SoldeVan.Views.Shared
                     
                     // Each WrapPanel holds a Label at index 0 and the input control at index 1.
                     // The panel Name is kept as DegiskenAdi.
-                    foreach (WrapPanel grd in grdOzellikler.Children)
+                    foreach (WrapPanel grd in gbOzellik.Children)
                     {
                         // The attribute name is the label text with ":" and the required-field "*"
                         // removed. For example, "Renk*:" becomes "Renk".
@@ -387,14 +387,14 @@ namespace SoldeVan.Views.Shared
 
             // For Amazon, a new record is allowed only with both the new-window flag and the
             // mapping permission. Editing through d alone is not allowed here.
-            if (_entegrasyonTipi == EntegrasyonTipi.Amazon || _entegrasyonTipi == EntegrasyonTipi.AmazonTR)
+            if (_entegrasyonTipi == EntegrasyonTipi.Amazon || _entegrasyonTipi == EntegrasyonTipi.AmazonTR || _entegrasyonTipi == EntegrasyonTipi.AmazonDE)
             {
                 if (IsNewWindow == true && IsAuthorizeForCatMap)
                 {
                     var dr = (_eslestirme == null) ? new BLEslestirme() : _eslestirme;
                     if (_eslestirme == null)
                     {
-                        var lbList = Statik.FindChildByList<ListBox>(grdOmniKategoriTree, "");
+                        var lbList = Statik.FindChildByList<ListBox>(gridContainer, "");
                         int i = 0;
                         foreach (var cbKat in lbList)
                         {
@@ -423,15 +423,15 @@ namespace SoldeVan.Views.Shared
                     }
 
                     string amazonProductType = "";
-                    if (cbAmazonProductType.SelectedValue != null)
+                    if (cbxProductDefination.SelectedValue != null)
                     {
-                        amazonProductType = cbAmazonProductType.SelectedValue.ToString();
+                        amazonProductType = cbxProductDefination.SelectedValue.ToString();
                     }
                     // When no standard ID type is chosen, it defaults to ASIN.
                     string amazonStandardProductIDType = "ASIN";
-                    if (cbAmazonStandarkProductType.SelectedValue != null)
+                    if (cbxStandardProductType.SelectedValue != null)
                     {
-                        amazonStandardProductIDType = cbAmazonStandarkProductType.SelectedValue.ToString();
+                        amazonStandardProductIDType = cbxStandardProductType.SelectedValue.ToString();
                     }
                     dr.AmazonProductType = amazonProductType;
                     dr.AmazonStandardProductIDType = amazonStandardProductIDType;
@@ -441,7 +441,7 @@ namespace SoldeVan.Views.Shared
                     dr.AnaKategori = IsNewAnaKategori ? nSonSeciliKategori.ToString() : _eslestirme.AnaKategori;
 
                     dr.Ozellikler = new List<OzellikDeger>();
-                    foreach (WrapPanel grd in grdOzellikler.Children)
+                    foreach (WrapPanel grd in gbOzellik.Children)
                     {
                         var ozellik = ((Label)grd.Children[0]).Content.ToString().Replace(":", "").Replace("*", "").Trim();
                         string ozellikDeger = "";
@@ -482,9 +482,10 @@ namespace SoldeVan.Views.Shared
                 }
             }
 
-            // For this group, the marketplace category is not chosen from a tree. A new GUID
+            // For this group, the marketplace category is the one chosen in the tree where a tree
+            // was shown (Trendyol); Radium and TrendyolIhracatMerkezi show none, and a new GUID
             // stands in as a unique OmniKategori key.
-            if (_entegrasyonTipi == EntegrasyonTipi.Trendyol || _entegrasyonTipi == EntegrasyonTipi.Defacto || _entegrasyonTipi == EntegrasyonTipi.Kidsplaza || _entegrasyonTipi == EntegrasyonTipi.Babymall)
+            if (_entegrasyonTipi == EntegrasyonTipi.Trendyol || _entegrasyonTipi == EntegrasyonTipi.Defacto || _entegrasyonTipi == EntegrasyonTipi.Kidsplaza || _entegrasyonTipi == EntegrasyonTipi.Babymall || _entegrasyonTipi == EntegrasyonTipi.Radium || _entegrasyonTipi == EntegrasyonTipi.TrendyolIhracatMerkezi)
             {
                 if (!IsNewWindow)
                 {
@@ -498,8 +499,14 @@ namespace SoldeVan.Views.Shared
                         dr.Tip = _entegrasyonTipi;
                         dr.CalderelMarkaID = 0;
                         dr.CalderelKategoriID = CalderelKategoriID;
-                        // The GUID keeps every new record's category key distinct.
+                        // The GUID keeps every new record's category key distinct where no tree was
+                        // shown; otherwise the chosen category is stored as the first block stores it.
                         string OmniKategori = System.Guid.NewGuid().ToString();
+                        if (SonKategoriListBoxAdi != null)
+                        {
+                            var sonSecilenKategori = (OmniCategoryModel)Statik.FindChild<ListBox>(grdOmniKategoriTree, SonKategoriListBoxAdi).SelectedItem;
+                            OmniKategori = sonSecilenKategori.id <= 0 ? sonSecilenKategori.code : sonSecilenKategori.id.ToString();
+                        }
                         dr.OmniKategori = OmniKategori;
                         dr.Tanim = CalderelKategoriAdi;
                     }
@@ -559,7 +566,7 @@ namespace SoldeVan.Views.Shared
                     var dr = (_eslestirme == null) ? new BLEslestirme() : _eslestirme;
                     if (_eslestirme == null)
                     {
-                        var lbList = Statik.FindChildByList<ListBox>(grdOmniKategoriTree, "");
+                        var lbList = Statik.FindChildByList<ListBox>(gridContainer, "");
 
                         int i = 0;
                         foreach (var cbKat in lbList)
@@ -589,7 +596,7 @@ namespace SoldeVan.Views.Shared
                     }
 
                     dr.Ozellikler = new List<OzellikDeger>();
-                    foreach (WrapPanel grd in grdOzellikler.Children)
+                    foreach (WrapPanel grd in gbOzellik.Children)
                     {
                         var ozellik = ((Label)grd.Children[0]).Content.ToString().Replace(":", "").Replace("*", "").Trim();
                         string ozellikDeger = "";
@@ -638,7 +645,7 @@ namespace SoldeVan.Views.Shared
                     var dr = (_eslestirme == null) ? new BLEslestirme() : _eslestirme;
                     if (_eslestirme == null)
                     {
-                        var lbList = Statik.FindChildByList<ListBox>(grdOmniKategoriTree, "");
+                        var lbList = Statik.FindChildByList<ListBox>(gridContainer, "");
                         int i = 0;
                         foreach (var cbKat in lbList)
                         {
@@ -687,7 +694,7 @@ namespace SoldeVan.Views.Shared
                     var dr = (_eslestirme == null) ? new BLEslestirme() : _eslestirme;
                     if (_eslestirme == null)
                     {
-                        var lbList = Statik.FindChildByList<ListBox>(grdOmniKategoriTree, "");
+                        var lbList = Statik.FindChildByList<ListBox>(gridContainer, "");
                         int i = 0;
                         foreach (var cbKat in lbList)
                         {
@@ -714,7 +721,7 @@ namespace SoldeVan.Views.Shared
                     }
 
                     dr.Ozellikler = new List<OzellikDeger>();
-                    foreach (WrapPanel grd in grdOzellikler.Children)
+                    foreach (WrapPanel grd in gbOzellik.Children)
                     {
                         var ozellik = ((Label)grd.Children[0]).Content.ToString().Replace(":", "").Replace("*", "").Trim();
                         string ozellikDeger = "";
@@ -801,7 +808,7 @@ namespace SoldeVan.Views.Shared
                 var dr = (_eslestirme == null) ? new BLEslestirme() : _eslestirme;
                 if (_eslestirme == null)
                 {
-                    var lbList = Statik.FindChildByList<ListBox>(grdOmniKategoriTree, "");
+                    var lbList = Statik.FindChildByList<ListBox>(gridContainer, "");
                     int i = 0;
                     foreach (var cbKat in lbList)
                     {
@@ -826,7 +833,7 @@ namespace SoldeVan.Views.Shared
                 }
 
                 dr.Ozellikler = new List<OzellikDeger>();
-                foreach (WrapPanel grd in grdOzellikler.Children)
+                foreach (WrapPanel grd in gbOzellik.Children)
                 {
                     var ozellik = ((Label)grd.Children[0]).Content.ToString().Replace(":", "").Replace("*", "").Trim();
                     string ozellikDeger = "";

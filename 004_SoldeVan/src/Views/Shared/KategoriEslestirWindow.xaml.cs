@@ -91,7 +91,7 @@ namespace SoldeVan.Views.Shared
         /// </summary>
         bool IsNewAnaKategori => _eslestirme == null;
         bool IsHepsiGlobalCategoryMapping => _entegrasyonTipi == EntegrasyonTipi.HepsiGlobal;
-        string _cmbCalderelKategoriSelectedText => lbCalderelKategori.Text;
+        string _cmbCalderelKategoriSelectedText => lbCalderel.Text;
         /// <summary>
         /// Mapping is allowed only while the store's package check answers success; it is asked
         /// once per screen.
@@ -137,6 +137,7 @@ namespace SoldeVan.Views.Shared
                 _tip = EntegrasyonTipi.HepsiBurada;
             this._entegrasyonTipi = _tip;
             _eslestirme = p;
+            amazonApi = new AmazonApi(_tip);
 
             OmniKategoriWorker.DoWork += OmniKategoriWorker_DoWork;
             OmniKategoriWorker.RunWorkerCompleted += OmniKategoriWorker_RunWorkerCompleted;
@@ -331,7 +332,7 @@ namespace SoldeVan.Views.Shared
         BL.Idefix idefixApi = new BL.Idefix();
         BL.Etsy etsyBL = new BL.Etsy();
         BL.Boyner boynerBL = new BL.Boyner();
-        AmazonApi amazonApi = new AmazonApi(EntegrasyonTipi.Amazon);
+        AmazonApi amazonApi;
         SoldeVan.BL.Emag emagkat = new SoldeVan.BL.Emag();
         SoldeVan.BL.Dalrolor dalrolor = new SoldeVan.BL.Dalrolor();
 

@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
+using MarketPlace.Calderel.Urun;
+using MarketPlace.Model;
+using SoldeVan.BL;
+using Xunit;
+using static SoldeVan.Tests.MagazaSoap;
+
+namespace SoldeVan.Tests
+{
+    /// <summary>
+    /// Trendyol's per-category product send reading a pairing that the category pairing window's
+    /// Trendyol block saved. The block itself is WPF code-behind; the pairing is saved here as it
+    /// stores one (the id of the category chosen in the tree) with the writer EslestirmeKaydet calls,
+    /// then listed and sent by the program's own code. Trendyol's and the store's addresses are handed by WebRequest.RegisterPrefix to a
+    /// listener of the test's own on 127.0.0.1.
+    /// </summary>
+    public class TrendyolCategoryPairingTests
+    {
+        static readonly Yonlendirici yonlendirici = new Yonlendirici();
+
+        static TrendyolCategoryPairingTests()
+        {
+            // Before DBIslemleri is first used, so its database is created in this folder.
+            Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanTrendyolKategoriTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            WebRequest.RegisterPrefix("https://api.trendyol.com/", yonlendirici);
+            WebRequest.RegisterPrefix("https://magaza-trendyol-kategori.test/", yonlendirici);
+            MonoWcfContracts.Register(typeof(MarketPlace.Calderel.Custom.CustomServisClient).Assembly);
+            MonoWcfContracts.Register(typeof(Statik).Assembly);
+        }
+
+        public TrendyolCategoryPairingTests() => TestAyarlari.Sifirla();
+
+        [Fact]
+        public async Task PairingSavedWithTheChosenCategoryIsSentUnderThatCategory()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.TYSupplierID = 42;
+            ayar.TYUsername = "u";
+            ayar.TYPassword = "p";
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            // Trendyol's product list is already kept, so the send asks Trendyol only about the category.
+            string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Trendyol, PlatformUrunID = barkod, PlatformBarkod = barkod } });
+
+            int kategoriID = new Random().Next(100000, 900000);
+            // What EslestirmeKaydet writes for a new pairing (its answer is a WPF type, which Mono cannot load).
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Trendyol, CalderelKategoriID = kategoriID, OmniKategori = "411", Tanim = "Lamba" });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Trendyol, kategoriID).Single();
+
+            var istekler = new List<(string Islem, string Yol)>();
+            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
+            string alanAdi = Statik.AlanAdi;
+            Version surum = MarketPlace.Tools.Extends.WebSiteVersiyon;
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(adres);
+                listener.Start();
+                _ = Task.Run(async () =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext ctx;
+                        try { ctx = await listener.GetContextAsync(); } catch { return; }
+                        string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"');
+                        islem = islem == null ? ctx.Request.HttpMethod : islem.Substring(islem.LastIndexOf('/') + 1);
+                        lock (istekler) istekler.Add((islem, ctx.Request.Url.AbsolutePath));
+                        string cevap = islem == "SelectUrun" ? SoapYaniti(islem, typeof(List<UrunKarti>), new List<UrunKarti>())
+                            : ctx.Request.Headers["SOAPAction"] != null ? SoapYaniti(islem, null, null) : "{\"categoryAttributes\":[]}";
+                        byte[] bytes = Encoding.UTF8.GetBytes(cevap);
+                        ctx.Response.ContentType = ctx.Request.Headers["SOAPAction"] != null ? "text/xml; charset=utf-8" : "application/json";
+                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        ctx.Response.Close();
+                    }
+                });
+                yonlendirici.Hedef = adres;
+                Statik.AlanAdi = "magaza-trendyol-kategori.test";
+                MarketPlace.Tools.Extends.WebSiteVersiyon = new Version(8, 11, 359);
+                try
+                {
+                    // What the Trendyol pairing page's send button runs (tyV2Worker) for the pairing listed.
+                    var args = new DoWorkEventArgs(new EslestirmeUrunFiltreModel { EslesenKategori = new List<BLEslestirme> { eslestirme } });
+                    MethodInfo doWork = typeof(BackgroundWorkers).GetMethod("aktarilacaklarBWorker_DoWork", BindingFlags.Instance | BindingFlags.NonPublic);
+                    await Task.Run(() => doWork.Invoke(BackgroundWorkers.GetInstense(), new object[] { null, args }));
+                }
+                finally { Statik.AlanAdi = alanAdi; MarketPlace.Tools.Extends.WebSiteVersiyon = surum; }
+            }
+
+            // The store's products are read for the paired store category, and the category's
+            // attributes are asked of Trendyol under the category chosen in the window.
+            Assert.Contains(istekler, i => i.Islem == "SelectUrun");
+            Assert.Contains(istekler, i => i.Islem == "GET" && i.Yol == "/sapigw/product-categories/411/attributes");
+        }
+    }
+}
