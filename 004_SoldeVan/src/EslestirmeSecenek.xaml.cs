@@ -268,7 +268,11 @@ namespace SoldeVan
                     SQLiteParameter OmniTanimParameter = cmd.Parameters.AddWithValue("@OmniTanim", eslestirmeSecenek.OmniTanim);
                     SQLiteParameter tipParameter = cmd.Parameters.AddWithValue("@Tip", (int)currentTip);
                     // Field type and the default-assigned flag go back to 0, which is the unmapped
-                    // state the grid and the value editor check for.
+                    // state the grid and the value editor check for; the field and the default value
+                    // are cleared.
+                    cmd.Parameters.AddWithValue("@CalderelAlanID", "0");
+                    cmd.Parameters.AddWithValue("@CalderelAlanAdi", "");
+                    cmd.Parameters.AddWithValue("@DefaultDeger", "");
                     cmd.Parameters.AddWithValue("@CalderelAlanTipi", "0");
                     SQLiteParameter tipParameter3 = cmd.Parameters.AddWithValue("@DefaultDegerAtanmis", "0");
                     SQLiteParameter parameter = cmd.Parameters.AddWithValue("@EslestirmeID", currentSelectedCategory.ID);

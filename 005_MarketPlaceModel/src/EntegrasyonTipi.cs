@@ -137,7 +137,7 @@ namespace MarketPlace.Model
         Zara = 64,
         VodafonePayEPttAVM = 65,
         Teknosa = 66,
-        ShopfyMarketPlace = 67,
+        ShopfyMarketPlace = BradeNex,
         SaticiBaskenti = 68,
         OmniChannel = 69,
         FLIO = Flo,

@@ -79,8 +79,8 @@ namespace SoldeVan.BL
         public static List<Eslestirmeler_Secenek> SelectEslestirmeSecenek(EntegrasyonTipi tip, string OmniTanim = "", int CalderelKategoriID = 0, bool degerleri_ekle = false, int SecenekID = 0, string OmniID = "", int EslestirmeID = 0, bool calderelIds = true, CalderelAlanTipleri? calderelAlanTipi = null)
         {
             // Creates Eslestirmeler_Smart before the query runs so the LEFT JOIN below finds the
-            // table even on a database that never had it. Attributes with no Smart row still come
-            // back from the join.
+            // table even on a database that never had it; the schema makes it a view of the options
+            // themselves, so every option has its Smart row.
             var  exec = DBLocal.SqlExec("CREATE TABLE IF NOT EXISTS Eslestirmeler_Smart ( OmniFieldAttributeType INT NOT NULL DEFAULT ( 0 ), IsGroupAttribute BOOLEAN NOT NULL DEFAULT ( 0 ), EslestirmeID INT NOT NULL DEFAULT ( 0 ) );");
             List<Eslestirmeler_Secenek> sonuc = new List<Eslestirmeler_Secenek>();
             using (SQLiteConnection con = new SQLiteConnection(DBIslemleri.ConnectionString))
@@ -135,11 +135,13 @@ FROM     Eslestirmeler_Sistem_Ozellik LEFT JOIN
                 }
              
 
-                // For Pazarama this condition is appended whatever OmniTanim holds, and it reuses
-                // the @OmniTanim parameter that is bound only when OmniTanim was given.
+                // For Pazarama this condition is appended whatever OmniTanim holds; with no name
+                // given, @OmniTanim is bound here as the empty name.
                 if (tip == EntegrasyonTipi.Pazarama)
                 {
                     command.CommandText += " AND OmniTanim != @OmniTanim ";
+                    if (string.IsNullOrEmpty(OmniTanim))
+                        command.Parameters.AddWithValue("@OmniTanim", "");
                 }
 
                 if (!string.IsNullOrEmpty(OmniID))

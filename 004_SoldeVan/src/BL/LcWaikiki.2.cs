@@ -165,7 +165,7 @@ namespace SoldeVan.BL
 					}
 					List<ImageList> imageList = new List<ImageList>();
 					currentOption = new LcWaikiki.Option();
-					CalderelMarka calderelMarka = DBLocal.SelectCalderelMarka(0, 0, urun.MarkaID.ToString()).FirstOrDefault();
+					CalderelMarka calderelMarka = DBLocal.SelectCalderelMarka(urun.MarkaID).FirstOrDefault();
 					// Products whose brand has no marketplace mapping cannot be sent, because
 					// brandId comes from that mapping.
 					if (calderelMarka == null)

@@ -160,7 +160,7 @@ namespace SoldeVan.BL
                     }
 
                     PlatformUrunModel platformUrun = null;
-                    CalderelMarka marka = calderelMarkaList.FirstOrDefault(u => u.CalderelDegerID == urunKarti.MarkaID);
+                    CalderelMarka marka = calderelMarkaList.FirstOrDefault(u => u.ID == urunKarti.MarkaID);
                     // A brand counts as unmapped when it is missing, empty or holds the literal
                     // text "null". brand_id is required, so such cards are reported and skipped.
                     if (marka == null || string.IsNullOrEmpty(marka.ModanisaValue) || marka.ModanisaValue == "null")

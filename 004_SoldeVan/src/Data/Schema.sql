@@ -773,13 +773,6 @@ CREATE TABLE IF NOT EXISTS Eslestirme_Fiyat (
     PriceType TEXT DEFAULT '',
     PriceType2 TEXT DEFAULT ''
 );
-CREATE TABLE IF NOT EXISTS Eslestirme_Secenek (
-    OmniDeger TEXT DEFAULT '',
-    OmniTanim TEXT DEFAULT '',
-    CalderelKategoriID TEXT DEFAULT '',
-    Entegrasyon TEXT DEFAULT '',
-    OmniID TEXT DEFAULT ''
-);
 CREATE TABLE IF NOT EXISTS Eslestirmeler (
     EslestirmeID TEXT DEFAULT '',
     PlatformTipi TEXT DEFAULT ''
@@ -792,16 +785,8 @@ CREATE TABLE IF NOT EXISTS Eslestirmeler_Deger (
     OmniID TEXT DEFAULT '',
     OmniTanim TEXT DEFAULT '',
     CalderelDegerAdi TEXT DEFAULT '',
-    CalderelDegerID TEXT DEFAULT ''
-);
-CREATE TABLE IF NOT EXISTS Eslestirmeler_Deger_Ozellik (
-    SecenekID INT DEFAULT 0,
-    DegerID INT DEFAULT 0,
-    OmniTanim TEXT DEFAULT '',
-    OmniID TEXT DEFAULT '',
-    CalderelAlanTipi INT DEFAULT 0,
-    CalderelDegerAdi TEXT DEFAULT '',
-    CalderelID INT DEFAULT 0
+    CalderelDegerID TEXT DEFAULT '',
+    OmniTarafindanGonder INT DEFAULT 0
 );
 CREATE TABLE IF NOT EXISTS Eslestirmeler_Ozellik (
     CalderelKategoriID TEXT DEFAULT '',
@@ -811,65 +796,56 @@ CREATE TABLE IF NOT EXISTS Eslestirmeler_Ozellik (
     OmniTanim TEXT DEFAULT ''
 );
 CREATE TABLE IF NOT EXISTS Eslestirmeler_Secenek (
-    EslesmeDurumu TEXT DEFAULT '',
+    EslesmeDurumu INT DEFAULT 0,
     EslesmeDurumuAciklama TEXT DEFAULT '',
     isGroupAttribute INT DEFAULT 0,
-    SecenekID INT DEFAULT 0,
+    SecenekID INTEGER PRIMARY KEY AUTOINCREMENT,
     OmniID TEXT DEFAULT '',
     OmniTanim TEXT DEFAULT '',
     CalderelAlanTipi TEXT DEFAULT '',
-    Zorunlu TEXT DEFAULT '',
-    IsVariant TEXT DEFAULT '',
-    AllowCustom TEXT DEFAULT '',
-    CalderelID TEXT DEFAULT '',
-    CalderelKategoriID TEXT DEFAULT '',
-    CalderelAlanTipleri TEXT DEFAULT '',
-    PlatformTipi TEXT DEFAULT '',
-    ZorunluYaz TEXT DEFAULT '',
-    DefaultDeger TEXT DEFAULT '',
-    OmniFieldAttributeType TEXT DEFAULT '',
-    EslestirmeID TEXT DEFAULT '',
-    Tip TEXT DEFAULT '',
-    CalderelAlanID TEXT DEFAULT '',
-    CalderelAlanAdi TEXT DEFAULT '',
-    DefaultDegerAtanmis TEXT DEFAULT ''
-);
-CREATE TABLE IF NOT EXISTS Eslestirmeler_Secenek_Grid (
-    SecenekID TEXT DEFAULT ''
-);
-CREATE TABLE IF NOT EXISTS Eslestirmeler_Secenekler (
-    EslestirmeID TEXT DEFAULT '',
-    OmniSecenekTanim TEXT DEFAULT '',
-    EntegrasyonTipi TEXT DEFAULT '',
-    CalderelSecenekAdi TEXT DEFAULT '',
-    CalderelSecenekID TEXT DEFAULT '',
-    CalderelOzelVeri TEXT DEFAULT ''
-);
-CREATE TABLE IF NOT EXISTS Eslestirmeler_Sistem_Ozellik (
-    SecenekID INT DEFAULT 0,
-    DefaultDeger TEXT DEFAULT '',
-    DefaultDegerAtanmis INT DEFAULT 0,
-    OmniTanim TEXT DEFAULT '',
-    OmniTanimTur TEXT DEFAULT '',
-    OmniID TEXT DEFAULT '',
-    CalderelID INT DEFAULT 0,
-    CalderelKategoriID INT DEFAULT 0,
-    PlatformTipi INT DEFAULT 0,
-    CalderelAlanTipi INT DEFAULT 0,
-    CalderelAlanAdi TEXT DEFAULT '',
     Zorunlu INT DEFAULT 0,
     IsVariant INT DEFAULT 0,
     AllowCustom INT DEFAULT 0,
-    EslesmeDurumuIkon INT DEFAULT 0,
-    EslesmeDurumuAciklama TEXT DEFAULT '',
+    CalderelID INT DEFAULT 0,
+    CalderelKategoriID INT DEFAULT 0,
+    CalderelAlanTipleri INT DEFAULT 0,
+    PlatformTipi INT DEFAULT 0,
+    ZorunluYaz TEXT DEFAULT '',
+    DefaultDeger TEXT DEFAULT '',
     OmniFieldAttributeType INT DEFAULT 0,
-    IsGroupAttribute INT DEFAULT 0,
-    EslestirmeID INT DEFAULT 0
-);
-CREATE TABLE IF NOT EXISTS Eslestirmeler_Smart (
-    OmniFieldAttributeType INT DEFAULT 0,
-    IsGroupAttribute BOOLEAN DEFAULT 0,
     EslestirmeID INT DEFAULT 0,
+    Tip INT GENERATED ALWAYS AS (PlatformTipi),
+    CalderelAlanID INT DEFAULT 0,
+    CalderelAlanAdi TEXT DEFAULT '',
+    DefaultDegerAtanmis INT DEFAULT 0
+);
+-- A marketplace option of a category pairing, as the option window's fetch writes it to
+-- Eslestirmeler_Secenek (SecenekID is the row's key, which the fetch reads back for the option's
+-- values). The fetch writes the field type as CalderelAlanTipleri (CalderelAlanTipi holds its
+-- label of the marketplace attribute); the field pick, the reset and the automatic match write the
+-- chosen field as CalderelAlanID and CalderelAlanAdi; Tip is the platform that the reset and the
+-- automatic match select by. The grid and the sends read the option as Eslestirmeler_Sistem_Ozellik
+-- with Eslestirmeler_Smart.
+CREATE VIEW IF NOT EXISTS Eslestirmeler_Sistem_Ozellik AS SELECT SecenekID, DefaultDeger, DefaultDegerAtanmis, OmniTanim, CalderelAlanTipi AS OmniTanimTur, OmniID, CalderelAlanID AS CalderelID, CalderelKategoriID, PlatformTipi, CalderelAlanTipleri AS CalderelAlanTipi, CalderelAlanAdi,
+    Zorunlu, IsVariant, AllowCustom, EslesmeDurumu AS EslesmeDurumuIkon, EslesmeDurumuAciklama, OmniFieldAttributeType, isGroupAttribute AS IsGroupAttribute, EslestirmeID FROM Eslestirmeler_Secenek;
+CREATE VIEW IF NOT EXISTS Eslestirmeler_Smart AS SELECT SecenekID, OmniFieldAttributeType, isGroupAttribute AS IsGroupAttribute, EslestirmeID FROM Eslestirmeler_Secenek;
+-- The option window's field pick adds the chosen field as Eslestirmeler_Secenekler (EslestirmeID is
+-- the pairing's store category, CalderelSecenekAdi the field's value, CalderelSecenekID its group):
+-- it goes on the option of that category, platform and name.
+CREATE VIEW IF NOT EXISTS Eslestirmeler_Secenekler AS SELECT CalderelKategoriID AS EslestirmeID, OmniTanim AS OmniSecenekTanim, PlatformTipi AS EntegrasyonTipi, CalderelAlanAdi AS CalderelSecenekAdi, CalderelAlanID AS CalderelSecenekID, NULL AS CalderelOzelVeri FROM Eslestirmeler_Secenek;
+CREATE TRIGGER IF NOT EXISTS Eslestirmeler_Secenekler_Ekle INSTEAD OF INSERT ON Eslestirmeler_Secenekler BEGIN
+    UPDATE Eslestirmeler_Secenek SET CalderelAlanAdi = NEW.CalderelSecenekAdi, CalderelAlanID = NEW.CalderelSecenekID WHERE CalderelKategoriID = NEW.EslestirmeID AND PlatformTipi = NEW.EntegrasyonTipi AND OmniTanim = NEW.OmniSecenekTanim;
+END;
+-- The default value window writes an option's default value as Eslestirme_Secenek.OmniDeger.
+CREATE VIEW IF NOT EXISTS Eslestirme_Secenek AS SELECT SecenekID, DefaultDeger AS OmniDeger, OmniTanim, CalderelKategoriID, PlatformTipi AS Entegrasyon, OmniID FROM Eslestirmeler_Secenek;
+CREATE TRIGGER IF NOT EXISTS Eslestirme_Secenek_Guncelle INSTEAD OF UPDATE ON Eslestirme_Secenek BEGIN
+    UPDATE Eslestirmeler_Secenek SET DefaultDeger = NEW.OmniDeger, DefaultDegerAtanmis = 1, OmniTanim = NEW.OmniTanim WHERE SecenekID = OLD.SecenekID;
+END;
+-- An option's values, which the fetch writes to Eslestirmeler_Deger, are read as
+-- Eslestirmeler_Deger_Ozellik with their option's field type.
+CREATE VIEW IF NOT EXISTS Eslestirmeler_Deger_Ozellik AS SELECT d.SecenekID, d.DegerID, d.OmniTanim, d.OmniID, s.CalderelAlanTipleri AS CalderelAlanTipi, d.CalderelDegerAdi, d.CalderelID
+    FROM Eslestirmeler_Deger d JOIN Eslestirmeler_Secenek s ON s.SecenekID = d.SecenekID;
+CREATE TABLE IF NOT EXISTS Eslestirmeler_Secenek_Grid (
     SecenekID TEXT DEFAULT ''
 );
 CREATE TABLE IF NOT EXISTS Eslestirmeler_Urunler (

@@ -276,6 +276,10 @@ namespace SoldeVan.Views.Shared
                 {
                     omniDegerler = calderelmarkalar.Select(x => new Eslestirmeler_Deger { CalderelID = x.ID, CalderelDegerAdi = x.Tanim, OmniID = x.VodafoneValue, OmniTanim = x.VodafoneName }).ToList();
                 }
+                else if (EntegrasyonTipi == EntegrasyonTipi.Beymen)
+                {
+                    omniDegerler = calderelmarkalar.Select(x => new Eslestirmeler_Deger { CalderelID = x.ID, CalderelDegerAdi = x.Tanim, OmniID = x.BeymenValue, OmniTanim = x.BeymenName }).ToList();
+                }
                 else if (EntegrasyonTipi == EntegrasyonTipi.Dordador)
                 {
                     omniDegerler = calderelmarkalar.Select(x => new Eslestirmeler_Deger { CalderelID = x.ID, CalderelDegerAdi = x.Tanim, OmniID = x.DordadorValue, OmniTanim = x.DordadorName }).ToList();

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using MarketPlace.Model;
+using SoldeVan.BL;
+using Xunit;
+
+namespace SoldeVan.Tests
+{
+    /// <summary>
+    /// What the option and brand pairing screens write is what the sends read: each pairing made
+    /// through the business code its screen's handlers call, on the program's own schema in a
+    /// temporary folder.
+    /// </summary>
+    public class PairingTests
+    {
+        static PairingTests()
+        {
+            // Before DBIslemleri is first used, so its database is created in this folder.
+            Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanPairingTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        }
+
+        public PairingTests() => TestAyarlari.Sifirla();
+
+        [Fact]
+        public void OptionFetchedThenPairedInTheWindowIsReadByTheSend()
+        {
+            int kategoriID = new Random().Next(100000, 900000);
+            // The category paired as the category window saves it.
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Idefix, Tanim = "Elbise", CalderelKategoriID = kategoriID, OmniKategori = "812" });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Idefix, kategoriID).Single();
+
+            // The option window's fetch (BLOmniDegerGetir.omniOzellikleriGuncelle) stores Idefix's
+            // attribute of the category as it builds it, then the attribute's values under the key
+            // the option was stored with.
+            var secenek = new Eslestirmeler_Secenek
+            {
+                OmniTanim = "Renk", PlatformTipi = 37, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelID = 0, CalderelKategoriID = kategoriID,
+                Zorunlu = true, OmniID = "44", DefaultDeger = string.Empty, EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Value,
+                DegerlerList = new List<Eslestirmeler_Deger>
+                {
+                    new Eslestirmeler_Deger { CalderelDegerAdi = "", OmniTanim = "Mavi", OmniID = "901" },
+                    new Eslestirmeler_Deger { CalderelDegerAdi = "", OmniTanim = "Kirmizi", OmniID = "902" }
+                }
+            };
+            Assert.True(DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { secenek }));
+            DBLocal.EslestirmeSecenekDelete(EntegrasyonTipi.Idefix, kategoriID, new List<string> { "44" });
+            secenek.DegerlerList.ForEach(d => d.SecenekID = secenek.SecenekID);
+            Assert.True(DBLocal.EslestirmeDeger_Upsert(secenek.DegerlerList, true));
+
+            // The window lists the pairing's options.
+            Eslestirmeler_Secenek satir = Assert.Single(DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.Idefix, "", kategoriID, false, 0, "", eslestirme.ID, true));
+            Assert.Equal("44", satir.OmniID);
+
+            // The field pick (EslestirmeSecenekKaydetWindow.btnSecenekKaydet_Click) of a technical
+            // detail as the field list offers it.
+            var alan = new EslestirmeAlanlari { Name = "Renk (ID:12)", Category = "Teknik Detay Özelliği", CategoryNo = "4", Value = "12" };
+            using (SQLiteConnection connection = new SQLiteConnection(DBIslemleri.ConnectionString))
+            using (SQLiteCommand command = new SQLiteCommand(@"INSERT INTO Eslestirmeler_Secenekler(EslestirmeID, OmniSecenekTanim, EntegrasyonTipi, CalderelSecenekAdi, CalderelSecenekID, CalderelOzelVeri) VALUES(@esId,@omniSec, @entTip, @ticSec, @ticVar, null); 
+                               DELETE FROM Eslestirmeler_Secenek_Grid WHERE SecenekID = @secId; " + "DELETE FROM Entegrasyon_Queue WHERE EntegrasyonTipi = @entTip;", connection))
+            {
+                command.Parameters.AddWithValue("@esId", eslestirme.CalderelKategoriID);
+                command.Parameters.AddWithValue("@omniSec", satir.OmniTanim);
+                command.Parameters.AddWithValue("@entTip", (int)EntegrasyonTipi.Idefix);
+                command.Parameters.AddWithValue("@ticSec", alan.Value);
+                command.Parameters.AddWithValue("@ticVar", alan.CategoryNo);
+                command.Parameters.AddWithValue("@secId", satir.SecenekID);
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+
+            // The default value window lists the option's values and saves the picked one's ID.
+            Eslestirmeler_Deger deger = Assert.Single(DBLocal.SelectEslestirmeDeger(satir.SecenekID, "", "", false), d => d.OmniTanim == "Kirmizi");
+            DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle(deger.OmniID, eslestirme.CalderelKategoriID, satir.OmniTanim, EntegrasyonTipi.Idefix, satir.OmniID);
+
+            // The Idefix send reads the category's options with their values: the option carries
+            // the picked field (its value, and its group's number as the pick writes it) and the
+            // picked default value.
+            Eslestirmeler_Secenek gonderilen = Assert.Single(DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.Idefix, "", kategoriID, true, 0, "", 0, true, null));
+            Assert.Equal("12", gonderilen.CalderelAlanAdi);
+            Assert.Equal(4, gonderilen.CalderelID);
+            Assert.Equal("902", gonderilen.DefaultDeger);
+            Assert.Equal(new[] { "901", "902" }, gonderilen.DegerlerList.Select(d => d.OmniID).OrderBy(i => i));
+        }
+
+        [Fact]
+        public void BradeNexBrandPairedOnThePageIsReadByTheSend()
+        {
+            int markaID = new Random().Next(100000, 900000);
+            // The store's brand as the brand sync writes it.
+            DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = markaID, Tanim = "Lumen", Aktif = true } });
+
+            // BradeNex's navigation bar opens the brand page as BradeNex; the page's automatic
+            // match offers the store brands not yet paired with BradeNex's brands.
+            var bradeNexMarkalari = new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { OmniID = "55", OmniTanim = "LUMEN" } };
+            DBLocal.EslestirmeKaydetCalderelAlanli(EntegrasyonTipi.BradeNex, bradeNexMarkalari, new List<CalderelTanim> { new CalderelTanim { ID = markaID, Tanim = "Lumen" } }, CalderelAlanTipleri.Marka, new List<Eslestirmeler_Deger>());
+
+            // BradeNex's send reads the brand list and takes the product's brand ID from sfValue.
+            CalderelMarka marka = Assert.Single(DBLocal.SelectCalderelMarka(), m => m.ID == markaID);
+            Assert.Equal("55", marka.sfValue);
+            Assert.Equal("LUMEN", marka.sfName);
+        }
+    }
+}
