@@ -40,6 +40,8 @@ namespace SoldeVan
         {
             // Enum members with an empty display text are left out of the platform list.
             var liste = EnumHelper.GetAllCombobox<EntegrasyonTipi>().Where(x => !string.IsNullOrEmpty(x.Value)).ToList();
+            // Getir and Trendyol Go carry no application code, but their pages read store rows.
+            liste.AddRange(new[] { EntegrasyonTipi.Getir, EntegrasyonTipi.TrendyolGo }.Select(t => new KeyValuePair<int, string>((int)t, Statik.GetStringValue2(t))));
             cmbPlatform.SelectedValuePath = "Key";
             cmbPlatform.DisplayMemberPath = "Value";
             cmbPlatform.ItemsSource = liste;
@@ -134,7 +136,7 @@ namespace SoldeVan
                 cmbOzelEntegrasyon.DisplayMemberPath = "name";
 
             }
-            else if (platform == EntegrasyonTipi.BlimakCommerce || platform == EntegrasyonTipi.GittiGidiy)
+            else if (platform == EntegrasyonTipi.BlimakCommerce || platform == EntegrasyonTipi.GittiGidiy || platform == EntegrasyonTipi.HepsiExpress || platform == EntegrasyonTipi.TrendyolGo)
             {
                 txtOmniMagazaID.Visibility = Visibility.Visible;
                 lblOmniMagazaID.Visibility = Visibility.Visible;

@@ -29,7 +29,7 @@ namespace MarketPlace.Model
         public int ID { get; set; }
         public int Id { get; set; }
         public double? IndirimliFiyat { get; set; }
-        public bool IsError { get; set; }
+        public bool IsError => !Basarili;
         public string Islem { get; set; }
         public string IslemID { get; set; }
         public DateTime IslemTarih { get; set; }
@@ -40,7 +40,7 @@ namespace MarketPlace.Model
         public string Mesaj { get; set; }
         public string Platform { get; set; }
         public EntegrasyonTipi PlatformTip { get; set; }
-        public int ProductId { get; set; }
+        public int ProductId => EslestirmeID;
         public string SetID { get; set; }
         public double? StokAdet { get; set; }
         public string StokKod { get; set; }

@@ -291,6 +291,29 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void OrderJobFetchesFromBoynerAndLcWaikikiSavedOnItsPage()
+        {
+            AyarlarKaydedildi(EntegrasyonTipi.Boyner);
+            AyarlarKaydedildi(EntegrasyonTipi.LcWaikiki);
+            // LC Waikiki's token from an earlier sign-in, so no token is asked for.
+            DBIslemleri.PlatformToken.Kaydet(new BLPlatformToken { Platform = EntegrasyonTipi.LcWaikiki, Token = Newtonsoft.Json.JsonConvert.SerializeObject(new LcWaikiki.LcwTokenModel { access_token = "t", date = DateTime.Now.AddDays(1) }) });
+            // The automatic update page's order switch with "Pazaryeri 29" and "Pazaryeri 32"
+            // ticked: each entry's Value is the marketplace's number, read back as the type.
+            Kaydet(new SeciliPazaryerleri { AktarimTip = "orderTimerAPI", AktarimAktif = true, Pazaryeri = new[] { EntegrasyonTipi.Pazaryeri29, EntegrasyonTipi.Pazaryeri32 }.Select(t => (EntegrasyonTipi)Convert.ToInt32(Convert.ToInt32(t).ToString())).ToList() });
+            int boynerOnce = DBIslemleri.SelectErrorLogs(null, null, null, null, null).Count(l => l.Pazaryeri == "Boyner");
+            int lcwOnce = DBIslemleri.SelectErrorLogs(null, null, "2", null, null).Count;
+
+            MarketplaceTimers timers = Acilis();
+            Assert.True(Calisiyor(timers, "timer"));
+            DoWork(Workers.timerWorker, null);
+
+            // Boyner's order list was asked for (its address is empty in the code, so the request
+            // fails and is logged under Boyner), and LC Waikiki's order sync ran and logged its end.
+            Assert.True(DBIslemleri.SelectErrorLogs(null, null, null, null, null).Count(l => l.Pazaryeri == "Boyner") > boynerOnce);
+            Assert.Equal(lcwOnce + 1, DBIslemleri.SelectErrorLogs(null, null, "2", null, null).Count);
+        }
+
+        [Fact]
         public void OrderCancelJobListsTheCancellationsOfTheMarketplacesSavedOnItsPage()
         {
             N11Ayarlari();

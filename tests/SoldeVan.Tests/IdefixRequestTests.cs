@@ -7,8 +7,10 @@ using System.Text;
 using System.Threading.Tasks;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Model;
+using MarketPlace.Model.SqlLiteModel.TwoWaySync;
 using Newtonsoft.Json.Linq;
 using SoldeVan.BL;
+using SoldeVan.Views.Shared.UserControls.Repository;
 using Xunit;
 
 namespace SoldeVan.Tests
@@ -101,6 +103,10 @@ namespace SoldeVan.Tests
             // The batch's outcome is read back by its id.
             Assert.Contains(istekler, i => i.Method == "GET" && i.Yol == "/integration/seller/55/price-and-stock/b-1");
             Assert.True(log.Single().Basarili);
+            // The transfer log lists the send's row; its detail window (UrunAktarimLogDetayWindow)
+            // reads the row by ID and hands its batch id to the batch check (BatchKontrol).
+            int id = new PrTransferQuery().GetPrTransferLogsWithPagination(new PrPaginationUrunAktarimLog { SetID = log.Single().SetID }).Single().ID;
+            Assert.Equal("b-1", new Uygulama().GetirUrunAktarimLog(new FiltreUrunAktarimLog { ID = id }).Single().IzlemeID);
 
             // The values sent are kept on the stored Idefix product.
             var sonra = DBIslemleri.PlatformUrun.Sec(filtre).Single(p => p.PlatformUrunID == barkod);

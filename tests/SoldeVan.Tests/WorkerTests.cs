@@ -16,6 +16,7 @@ using MarketPlace.Model;
 using MarketPlace.Tools;
 using SoldeVan.BL;
 using SoldeVan.PttAVMServis;
+using SoldeVan.Views.Shared.UserControls.Repository;
 using Xunit;
 
 namespace SoldeVan.Tests
@@ -174,6 +175,45 @@ namespace SoldeVan.Tests
             var log = Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc);
             Assert.True(log.Basarili, log.HataMesaj);
             Assert.Equal("b-1", log.IzlemeID);
+        }
+
+        [Fact]
+        public void ProductSendCompletionCountsTheFailuresAndOffersTheLogOfTheirPairing()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.RadiumUserName = "u";
+            ayar.RadiumPassword = "p";
+            ayar.RadiumBarkodaGoreAktar = true;
+            ayar.RadiumSatisFiyatiTuru = "Fiyat1";
+            ayar.RadiumKomisyonTipi = (int)KomisyonTip.Yuzde;
+            ayar.RadiumKomisyonDegeri = "10";
+            DBIslemleri.AyarKaydet(ayar, true);
+            int kategoriID = new Random().Next(100000, 900000);
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { Urun(Barkod()) } };
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(new BLEslestirme { ID = 8, Tip = EntegrasyonTipi.Radium, Tanim = "Lamba", CalderelKategoriID = kategoriID });
+            Version surum = Extends.WebSiteVersiyon;
+            Extends.WebSiteVersiyon = new Version(8, 11, 359);
+            List<UrunAktarimLogModel> sonuc;
+            try
+            {
+                // Radium refuses the product it is sent.
+                sonuc = (List<UrunAktarimLogModel>)Calistir((islem, yol, govde) =>
+                    islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                    islem == "GET" ? "{\"totalElements\":0,\"content\":[]}" :
+                    islem == "POST" ? "{\"errors\":{\"errors\":\"barcode invalid\"}}" :
+                    Soap(islem), () => DoWork(Workers.RAWorker, filtre)).Sonuc;
+            }
+            finally { Extends.WebSiteVersiyon = surum; }
+
+            Assert.False(Assert.Single(sonuc).Basarili);
+            // What the send's completion (aktarilacaklarBWorker_RunWorkerCompleted) reads: the
+            // failures it counts, and the pairings whose transfer log (ProductTransferLogs) it offers.
+            Assert.Equal(1, sonuc.Count(a => a.IsError));
+            Assert.Equal(new[] { 8 }, sonuc.Select(a => a.ProductId));
+            // The log opened with them (its first query: the last ten minutes) lists the failure.
+            var liste = new PrTransferQuery().GetPrTransferLogsWithPagination(new PrPaginationUrunAktarimLog { EslestirmeIDList = sonuc.Select(a => a.ProductId).ToList(), baslangicTarih = DateTime.Now.AddMinutes(-10), bitisTarih = DateTime.Now.AddDays(1) });
+            Assert.Contains(liste, l => l.SetID == sonuc[0].SetID && !l.Basarili);
         }
 
         [Fact]

@@ -475,6 +475,10 @@ namespace SoldeVan.BL
                         {
                             lcwAutoProductWorker.RunWorkerAsync(urunler);
                         }
+                        if (workerResult.Platformlar.Contains(EntegrasyonTipi.Boyner))
+                        {
+                            boynerAutoProductWorker.RunWorkerAsync(urunler);
+                        }
                         if (workerResult.Platformlar.Contains(EntegrasyonTipi.TrendyolIhracat))
                         {
                             TrendyolIhracatMerkeziAutoProductWorker.RunWorkerAsync(urunler);

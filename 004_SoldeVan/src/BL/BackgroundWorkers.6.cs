@@ -218,7 +218,7 @@ namespace SoldeVan.BL
                         if (MessageBox.Show(string.Format("", basariliSayisi, hataliSayisi, Environment.NewLine) + "", "", MessageBoxButton.YesNo, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
                         {
                             // Only the mixed and all-failed branches offer the transfer log, and
-                            // they pass it every product id, not only the failed ones.
+                            // they pass it the pairing id of every result, not only the failed ones.
                             ProductTransferLogs productTransferLogs = new ProductTransferLogs(productList.Select(a => a.ProductId).ToList());
                             MainWindow.main.LoadContent(productTransferLogs);
                         }

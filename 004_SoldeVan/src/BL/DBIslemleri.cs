@@ -82,7 +82,7 @@ ON CONFLICT (EslestirmeID, UrunID) DO UPDATE SET Silindi = excluded.Silindi, Uru
             using (SQLiteConnection cnn = new SQLiteConnection(ConnectionString))
             {
                 cnn.Open();
-                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO UrunAktarimLog (SetID, Platform, PlatformTip, AktarimTip, UrunID, UrunKartiID, StokKod, Barkod, Basarili, HataMesaj, Mesaj, IslemTarih, EslestirmeID, EslestirmeAdi, EksiStokAdet, MagazaID) VALUES (@SetID, @Platform, @PlatformTip, @AktarimTip, @UrunID, @UrunKartiID, @StokKod, @Barkod, @Basarili, @HataMesaj, @Mesaj, @IslemTarih, @EslestirmeID, @EslestirmeAdi, @EksiStokAdet, @MagazaID)", cnn))
+                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO UrunAktarimLog (SetID, Platform, PlatformTip, AktarimTip, UrunID, UrunKartiID, StokKod, Barkod, Basarili, HataMesaj, Mesaj, IslemTarih, EslestirmeID, EslestirmeAdi, EksiStokAdet, MagazaID, IzlemeID) VALUES (@SetID, @Platform, @PlatformTip, @AktarimTip, @UrunID, @UrunKartiID, @StokKod, @Barkod, @Basarili, @HataMesaj, @Mesaj, @IslemTarih, @EslestirmeID, @EslestirmeAdi, @EksiStokAdet, @MagazaID, @IzlemeID)", cnn))
                 {
                     cmd.Parameters.Add("@SetID", DbType.String).Value = (object)log.SetID ?? DBNull.Value;
                     cmd.Parameters.Add("@Platform", DbType.String).Value = (object)log.Platform ?? DBNull.Value;
@@ -100,6 +100,7 @@ ON CONFLICT (EslestirmeID, UrunID) DO UPDATE SET Silindi = excluded.Silindi, Uru
                     cmd.Parameters.Add("@EslestirmeAdi", DbType.String).Value = (object)log.EslestirmeAdi ?? DBNull.Value;
                     cmd.Parameters.Add("@EksiStokAdet", DbType.Double).Value = log.EksiStokAdet;
                     cmd.Parameters.Add("@MagazaID", DbType.String).Value = (object)log.MagazaID ?? DBNull.Value;
+                    cmd.Parameters.Add("@IzlemeID", DbType.String).Value = (object)log.IzlemeID ?? DBNull.Value;
                     cmd.ExecuteNonQuery();
                 }
             }
@@ -157,7 +158,8 @@ ON CONFLICT (EslestirmeID, UrunID) DO UPDATE SET Silindi = excluded.Silindi, Uru
                             IslemTarih = dr["IslemTarih"] == DBNull.Value ? default(DateTime) : Convert.ToDateTime(dr["IslemTarih"]),
                             EslestirmeID = Convert.ToInt32(dr["EslestirmeID"]),
                             EslestirmeAdi = dr["EslestirmeAdi"].ToString(),
-                            EksiStokAdet = Convert.ToDouble(dr["EksiStokAdet"])
+                            EksiStokAdet = Convert.ToDouble(dr["EksiStokAdet"]),
+                            IzlemeID = dr["IzlemeID"].ToString()
                         });
                     }
                 }

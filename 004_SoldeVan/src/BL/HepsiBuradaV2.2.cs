@@ -30,7 +30,7 @@ namespace SoldeVan.BL
             var SetID = Extends.GetNewGuid();
             List<UrunAktarimLogModel> logModels = new List<UrunAktarimLogModel>();
             BLRaporlama uaLog = new BLRaporlama();
-            List<Eslestirmeler_Secenek> eslestirmeler = DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.HepsiBuradaApi, "", p.CalderelKategoriID);
+            List<Eslestirmeler_Secenek> eslestirmeler = DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.HepsiBurada, "", p.CalderelKategoriID);
             List<TeknikDetayOzellik> teknikDetayOzellik = new List<TeknikDetayOzellik>();
             List<TeknikDetayDeger> teknikDetayDeger = new List<TeknikDetayDeger>();
             // Sites at version 8.11.359 or later supply technical details per category from the

@@ -36,7 +36,7 @@ public partial class TrendyolGOV2 : BLUrunAktarim
         string SetID = Extends.GetNewGuid();
         Statik.SetDurumOtoUrunDurum(EntegrasyonTipi.TrendyolGOAPI, Helper.Lang(363529));
         List<UpdateStockAndPriceItem> postUrunler = new();
-        var eslestirmeler = DBIslemleri.MagazaEslestirmeSec(new BLMagazaEslestirmeFiltre { EntegrasyonTipi = EntegrasyonTipi.TrendyolGOAPI });
+        var eslestirmeler = DBIslemleri.MagazaEslestirmeSec(new BLMagazaEslestirmeFiltre { EntegrasyonTipi = EntegrasyonTipi.TrendyolGo });
 
         foreach (var urun in urunler)
         {

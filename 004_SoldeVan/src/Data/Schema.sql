@@ -1380,7 +1380,8 @@ CREATE TABLE IF NOT EXISTS UrunAktarimLog (
     EslestirmeID INT DEFAULT 0,
     EslestirmeAdi TEXT DEFAULT '',
     EksiStokAdet REAL DEFAULT 0,
-    MagazaID TEXT
+    MagazaID TEXT,
+    IzlemeID TEXT DEFAULT ''
 );
 CREATE TABLE IF NOT EXISTS UrunBenzerUrun (
     UrunBenzerUrunID INTEGER PRIMARY KEY AUTOINCREMENT,
