@@ -140,6 +140,14 @@ namespace SoldeVan.BL
                             if (paketler8 != null)
                                 packages.AddRange(paketler8);
                             break;
+                        // PttAVM reads orders by date only, so its list is filtered by the order
+                        // number, as the Hepsiburada branch filters its own.
+                        case "pttavm":
+                            packages.AddRange(pttAVMApi.SiparisGetir(new SiparisListeRequestModel { dtBaslangicTarih = eslesenSiparis.Tarih }).Where(x => x.packageNumber == eslesenSiparis.SiparisNo));
+                            break;
+                        case "pazarama":
+                            packages.AddRange(new Pazarama().SiparisGetir(new SiparisListeRequestModel { Status = "", SiparisNo = eslesenSiparis.SiparisNo, dtBaslangicTarih = eslesenSiparis.Tarih }));
+                            break;
                         // Idefix filters by the order state taken from the settings, as LC Waikiki
                         // does.
                         case "idefix":

@@ -383,7 +383,7 @@ namespace SoldeVan.BL
                         pck.OzelAlan2 = siparis.id.ToString();
                         pck.recipientName = cariAd;
                         pck.phoneNumber = !string.IsNullOrEmpty(siparis.invoiceAddress.phone) ? siparis.invoiceAddress.phone : "";
-                        pck.omniMame = "Quaneria Oneclick";
+                        pck.omniMame = Statik.GetStringValue2(EntegrasyonTipi.Boyner);
                         pck.omniPlatform = EntegrasyonTipi.Boyner;
                         pck.cargoCompany = siparis.cargoProviderName;
                         pck.OzelAlan1 = siparis.cargoTrackingNumber;

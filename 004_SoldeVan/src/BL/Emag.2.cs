@@ -143,7 +143,7 @@ namespace SoldeVan.BL
 
                                 package.packageNumber = result.id.ToString();
                                 package.orderNumber = result.id.ToString();
-                                package.omniMame = "Emag Entegratör";
+                                package.omniMame = Statik.GetStringValue2(this.platform);
                                 package.omniPlatform = this.platform;
                                 package.cargoCompany = "";
                                 package.orderDate = result.date;
@@ -184,7 +184,7 @@ namespace SoldeVan.BL
                                 {
                                     vatRate = (decimal)item.vat,
                                     quantity = item.quantity.GetValueOrDefault(),
-                                    stockCode = item.part_number_key ?? item.part_number,
+                                    merchantSku = item.part_number_key ?? item.part_number,
                                     barcode = item.ean,
                                     lineId = Convert.ToString(item.product_id), //iade işlemleri için sipariş içindeki ürünleri ayırt ettirici alan. 
                                     price = new SSPrice { amount = (double)(item.sale_price.GetValueOrDefault() * item.quantity.GetValueOrDefault() / (1 + (decimal)item.vat / 100)) },

@@ -172,7 +172,7 @@ namespace SoldeVan.BL
                             package.packageNumber = detay.orderNumber;
                             package.recipientName = detay.buyerInfo.fullName;
                             package.phoneNumber = detay.buyerInfo.phoneNumber;
-                            package.omniMame = _Magaza?.Magaza;
+                            package.omniMame = Statik.GetStringValue2(EntegrasyonTipi.N11);
                             package.omniPlatform = EntegrasyonTipi.N11;
                             package.status = detay.orderStatus;
                             package.companyName = detay.buyerInfo.fullName;

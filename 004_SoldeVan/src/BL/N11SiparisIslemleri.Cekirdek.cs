@@ -35,6 +35,7 @@ namespace SoldeVan.BL
                 ItemDiscount = (float)sirasip.sellerDiscount,
                 itemBarcode = sirasip.productSellerCode,
                 itemCode = sirasip.productSellerCode,
+                lineItemId = sirasip.productSellerCode,
                 quantity = sirasip.quantity,
                 price = new SSPrice { amount = (double)sirasip.unitPrice },
                 currencyCode = sirasip.currencyType.GetStringValue2(),

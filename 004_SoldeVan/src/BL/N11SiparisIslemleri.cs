@@ -203,7 +203,7 @@ namespace SoldeVan.BL
                             package.packageNumber = detay.orderNumber;
                             package.recipientName = detay.buyerInfo.fullName;
                             package.phoneNumber = detay.buyerInfo.phoneNumber;
-                            package.omniMame = _Magaza?.Magaza;
+                            package.omniMame = Statik.GetStringValue2(EntegrasyonTipi.N11);
                             package.omniPlatform = EntegrasyonTipi.N11;
                             package.status = detay.orderStatus;
                             package.companyName = detay.buyerInfo.fullName;
@@ -235,6 +235,7 @@ namespace SoldeVan.BL
                                         {
                                             itemBarcode = sirasip.productSellerCode,
                                             itemCode = sirasip.productSellerCode,
+                                            lineItemId = sirasip.productSellerCode,
                                             quantity = sirasip.quantity,
                                             price = new SSPrice { amount = (double)sirasip.unitPrice },
                                             currencyCode = Extends.ToApi(StaticValues.CurrencyEnum.TL),

@@ -98,7 +98,7 @@ namespace SoldeVan.BL
                                     // replaced below only when the shipment address has a name.
                                     kargo.recipientName = kargo.billingCompanyName;
                                     kargo.phoneNumber = item.shipmentAddress.phoneNumber;
-                                    kargo.omniMame = "P";
+                                    kargo.omniMame = "Pazarama";
                                     kargo.omniPlatform = EntegrasyonTipi.Pazarama;
                                     kargo.status = "";
                                     // Individual buyers have no company name, so the shipment

@@ -241,8 +241,8 @@ namespace SoldeVan.BL
                         urunAdi += " " + String.Join(" ", ticiVaryasyon.Ozellikler.Select(q => q.Deger.Trim()));
                     string uAltBaslik = Statik.GetAltBaslikAciklamasi(ticiUrun, ayar, -1);
                     string stokKodu;
-                    // Default stock code is "mh-" plus the variation ID. SiparisKalemiOlustur
-                    // relies on this prefix when reading orders.
+                    // Default stock code is "mh-" plus the variation ID. The order transfer's
+                    // PttAVM branch strips this prefix to read the variation ID back.
                     stokKodu = "mh-" + ticiVaryasyon.ID.ToString();
                     switch (ayar.PttAVMAyar.UrunKoduBuradanAktar)
                     {
@@ -933,7 +933,7 @@ namespace SoldeVan.BL
                             package.packageNumber = sip.SiparisNo;
                             package.orderNumber = sip.SiparisNo;
                             package.phoneNumber = sip.TelefonNo;
-                            package.omniMame = "franchisecommerce";
+                            package.omniMame = Statik.GetStringValue2(EntegrasyonTipi.PttAVM);
                             package.omniPlatform = EntegrasyonTipi.PttAVM;
                             package.cargoCompany = "";
                             package.orderDate = sip.IslemTarihi;
@@ -990,7 +990,7 @@ namespace SoldeVan.BL
                 lineItemId = item.UrunId.ToString(),
                 quantity = (double)item.ToplamIslemAdedi,
                 merchantSku = item.VariantBarkod,
-                urunKartIdyeGore = item.VariantBarkod.StartsWith("mh-") || (ayar.PttAVMAyar.UrunKoduBuradanAktar == "S" && item.VariantBarkod == item.UrunBarkod)
+                urunKartIdyeGore = ayar.PttAVMAyar.UrunKoduBuradanAktar == "S" && item.VariantBarkod == item.UrunBarkod
             };
             return ss;
         }

@@ -480,8 +480,7 @@ namespace SoldeVan.BL
                                                         // These platforms resolve the variation through
                                                         // UrundenVaryasyonBul instead of the settings-driven
                                                         // lookups below.
-                                                        if (siparis.omniPlatform == EntegrasyonTipi.Amazon ||
-                                                            siparis.omniPlatform == EntegrasyonTipi.Trendyol ||
+                                                        if (siparis.omniPlatform == EntegrasyonTipi.Trendyol ||
                                                             siparis.omniPlatform == EntegrasyonTipi.HBRetail ||
                                                             siparis.omniPlatform == EntegrasyonTipi.EUrun ||
                                                             siparis.omniPlatform == EntegrasyonTipi.Kidivar ||
@@ -495,7 +494,8 @@ namespace SoldeVan.BL
                                                             siparis.omniPlatform == EntegrasyonTipi.Bol ||
                                                             siparis.omniPlatform == EntegrasyonTipi.Ozon ||
                                                             siparis.omniPlatform == EntegrasyonTipi.Birex ||
-                                                            siparis.omniPlatform == EntegrasyonTipi.Teknosa)
+                                                            siparis.omniPlatform == EntegrasyonTipi.Teknosa ||
+                                                            siparis.omniPlatform == EntegrasyonTipi.EMAG)
                                                         {
                                                             var result = VaryasyonSec(urun, _Ayar, siparis.omniPlatform);
                                                             if (result.Hatali || result.Model == null)
@@ -634,11 +634,11 @@ namespace SoldeVan.BL
                                                                     vf.Barkod = urun.merchantSku;
                                                                     break;
                                                                 default:
-                                                                    // The default option strips the "PTT" prefix and
-                                                                    // reads the rest as a product id; for example
-                                                                    // "PTT1234" gives 1234, and a SKU that does not
-                                                                    // parse gives 0.
-                                                                    int.TryParse(urun.merchantSku.Replace("PTT", ""), out UrunID);
+                                                                    // The default option strips the "mh-" prefix the
+                                                                    // product send gives and reads the rest as a
+                                                                    // product id; for example "mh-1234" gives 1234, and
+                                                                    // a SKU that does not parse gives 0.
+                                                                    int.TryParse(urun.merchantSku.Replace("mh-", ""), out UrunID);
                                                                     vf.UrunID = UrunID;
                                                                     break;
                                                             }
@@ -1013,6 +1013,9 @@ namespace SoldeVan.BL
                                                             break;
                                                         case "trendyolgo":
                                                             siparisObj.SiparisNo = "TrGO_" + siparis.packageNumber;
+                                                            break;
+                                                        case "emag":
+                                                            siparisObj.SiparisNo = "EMG" + siparis.packageNumber;
                                                             break;
                                                         default:
                                                             // Unlisted platforms get the lower-cased platform

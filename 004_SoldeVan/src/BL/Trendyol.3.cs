@@ -306,6 +306,11 @@ namespace SoldeVan.BL
                                                 myPackage.items = fb.Select(c => new SSItem
                                                 {
                                                     itemCode = c.productCode.ToString(),
+                                                    lineItemId = c.barcode,
+                                                    merchantSku = c.merchantSku,
+                                                    quantity = c.quantity,
+                                                    price = new SSPrice { amount = c.lineUnitPrice },
+                                                    vat = c.vatBaseAmount,
                                                     locationCode = c.warehouseId.Value.ToString(),
                                                     orderItemCode = c.id.ToString(),
                                                     productCode = c.productCode.ToString(),
