@@ -208,7 +208,7 @@ namespace MarketPlace.Model
         Ozon = 118,
         Nadirkitap = 119,
         N11TorsaroArge = 120,
-        LCW = 121,
+        LCW = LcWaikiki,
         Lcw = LCW,
         IsBank = 122,
         IdeasoftMarketPlace = 123,

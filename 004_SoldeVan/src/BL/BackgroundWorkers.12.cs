@@ -40,9 +40,9 @@ namespace SoldeVan.BL
                 return;
             }
 
-            // Buy box rules are taken from the entry tied to the awaiting-approval status; without
-            // one the whole job stops.
-            var buyBox = Ayarlar.BuyBoxAyar.Where(f => (WebSiparisDurumlari)f.CalderelOrderStatus == WebSiparisDurumlari.OnayBekliyor).FirstOrDefault();
+            // Buy box rules are taken from the entry the HepsiBurada buy box page saves for its
+            // platform; without one the whole job stops.
+            var buyBox = Ayarlar.BuyBoxAyar.Where(f => f.Platform == EntegrasyonTipi.HepsiBurada.ToString()).FirstOrDefault();
 
             if (buyBox == null)
             {

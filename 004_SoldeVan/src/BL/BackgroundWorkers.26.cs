@@ -159,9 +159,9 @@ namespace SoldeVan.BL
             AmazonHelper helper = new AmazonHelper();
             var api = new SoldeVan.BL.AmazonApi.AmazonApi(EntegrasyonTipi.Amazon);
 
-            // Uses the first buy box setting flagged CalderelBuyBox; without one the job does
-            // nothing.
-            var buyboxAyar = ayar.BuyBoxAyar.Where(x => x.CalderelBuyBox).FirstOrDefault();
+            // Uses the buy box setting the Amazon buy box page saves for its platform; without one
+            // the job does nothing.
+            var buyboxAyar = ayar.BuyBoxAyar.Where(x => x.Platform == EntegrasyonTipi.Amazon.ToString()).FirstOrDefault();
             if (buyboxAyar == null)
                 return;
 

@@ -891,7 +891,7 @@ namespace SoldeVan.BL
             this.lcwWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.lcWaikiki_RaporOlustur);
             this.lcwWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.aktarilacaklarBWorker_RunWorkerCompleted);
             this.lcwWorker.WorkerReportsProgress = true;
-            this.lcwAutoProductWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.lcwAutoProductWorker_DoWork);
+            this.lcwAutoProductWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.lcwAutoProductWorker_DoWork_v2);
             this.lcwAutoProductWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.lcwAutoProductWorker_RunWorkerCompleted);
             this.lcwAutoProductWorker.WorkerReportsProgress = true;
             this.lcwAutoProductWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.autoProductWorker_ProgressChanged);
@@ -913,7 +913,7 @@ namespace SoldeVan.BL
             this.emagWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.emagWorker_DoWork);
             this.emagWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.aktarilacaklarBWorker_RunWorkerCompleted);
             this.emagWorker.WorkerReportsProgress = true;
-            this.emagAutoProductWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.emagAutoProductWorker_DoWork);
+            this.emagAutoProductWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.emagAutoProductWorker_DoWork_v2);
             this.emagAutoProductWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.emagAutoProductWorker_RunWorkerCompleted);
             this.emagAutoProductWorker.WorkerReportsProgress = true;
             this.emagAutoProductWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.autoProductWorker_ProgressChanged);

@@ -112,6 +112,11 @@ namespace SoldeVan.BL
             AktarimTamamlandi(EntegrasyonTipi.Allesgo, "bworker208");
         }
 
+        private void emagAutoProductWorker_DoWork_v2(object sender, DoWorkEventArgs e)
+        {
+            OtomatikAktar(sender, e, EntegrasyonTipi.Emag, "bworker219", urunler => Statik.UrunleriAktarV2(urunler, EntegrasyonTipi.Emag));
+        }
+
         private void emagAutoProductWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             AktarimTamamlandi(EntegrasyonTipi.Emag, "bworker209");

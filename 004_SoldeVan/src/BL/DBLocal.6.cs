@@ -149,8 +149,10 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
-        /// Returns the category rows whose ID equals the given ID. With the default ID of 0, only a
-        /// row stored with ID 0 is returned.
+        /// Returns the category rows whose ID equals the given ID, or for 0, which the callers pass
+        /// for the whole list, every store category (the rows the category sync writes as
+        /// CalderelKategori; the catalog's marketplace categories share the table under their
+        /// platform).
         /// </summary>
         public static List<Kategori> SelectCalderelKategori(int ID = 0, int PID = -1, int silindi = 0)
         {
@@ -159,6 +161,8 @@ namespace SoldeVan.BL
             {
               
                 SQLiteCommand Command = new SQLiteCommand("Select * From Kategori Where ID=@ID ", Connection);
+                if (ID == 0)
+                    Command.CommandText = Command.CommandText.Replace("ID=@ID", "@ID=0 AND PlatformTipi=0");
                 Connection.Open();
                 SQLiteParameter Parameter_ID = Command.Parameters.AddWithValue("@ID", ID);
                 SQLiteParameter Parameter_PID = Command.Parameters.AddWithValue("@PID", PID);

@@ -196,7 +196,7 @@ namespace SoldeVan.BL
                     }
                     else
                     {
-                        platformUrun = _platformUrunList.Where(k => k.PlatformStokKod.ToLower() == varyasyon.StokKodu.ToLower()).FirstOrDefault();
+                        platformUrun = _platformUrunList.Where(k => k.PlatformUrunID.ToLower() == varyasyon.StokKodu.ToLower()).FirstOrDefault();
                     }
                 }
                 catch (Exception ex)
@@ -598,7 +598,7 @@ namespace SoldeVan.BL
 
                     // The update path runs only when Hepsiburada returns the product for this
                     // stock code; otherwise nothing is sent or logged for the variant.
-                    var mevcutUrunDurumu = HBGetAllProduct(platformUrun.PlatformStokKod).data.FirstOrDefault();
+                    var mevcutUrunDurumu = HBGetAllProduct(platformUrun.PlatformUrunID).data.FirstOrDefault();
                     if (mevcutUrunDurumu != null)
                     {
 
@@ -607,9 +607,9 @@ namespace SoldeVan.BL
                         bool imagesOk = true;
                         JObject sku = new JObject();
 
-                        // merchantSku comes from the stored platform stock code, so the update
+                        // merchantSku comes from the stored listing's merchant code, so the update
                         // targets the listing that already exists.
-                        sku["merchantSku"] = platformUrun.PlatformStokKod;
+                        sku["merchantSku"] = platformUrun.PlatformUrunID;
 
                         var marketPlaceSkuCode = varyasyon.ID.ToString().Length != 1 ? varyasyon.ID.ToString() : "x" + varyasyon.ID.ToString();
 

@@ -18,14 +18,15 @@ namespace SoldeVan.BL
                 DBIslemleri.PlatformUrun.Ekle(urunler.Select(u => new PlatformUrunModel
                 {
                     PlatformTipi = EntegrasyonTipi.HepsiBurada,
-                    PlatformUrunID = u.hbSku,
-                    PlatformStokKod = u.merchantSku,
+                    PlatformUrunID = u.merchantSku,
+                    PlatformStokKod = u.hbSku,
+                    UrunID = int.TryParse(u.merchantSku, out int urunID) ? urunID : 0,
                     barcode = u.barcode,
                     PlatformBarkod = u.barcode,
                     urunname = u.productName,
                 }).ToList());
             }
-            DBLocal.SyncTable_SetUpdateDate("PlatformUrun", EntegrasyonTipi.HepsiBurada.ToString(), false, 1);
+            DBLocal.SyncTable_SetUpdateDate(Statik.Value.HepsiburadaUrunleri, EntegrasyonTipi.HepsiBurada.ToString(), false, 1);
         }
     }
 }

@@ -1115,7 +1115,7 @@ namespace SoldeVan.BL
             {
 
             }
-            DBLocal.SyncTable_SetUpdateDate("PlatformUrun", "LocalDbUrunGuncelle", false, 1);
+            DBLocal.SyncTable_SetUpdateDate(Statik.Value.IdefixUrunleri, "LocalDbUrunGuncelle", false, 1);
         }
 
         #endregion

@@ -526,7 +526,7 @@ namespace SoldeVan.BL
             }
             // The sync date is recorded even when the fetch or insert threw, because the catch
             // above swallows the error.
-            DBLocal.SyncTable_SetUpdateDate("UpdateInfo", "UrunSync32", false);
+            DBLocal.SyncTable_SetUpdateDate(Statik.Value.LcWaikikiUrunler, "UrunSync32", false);
         }
 
     }

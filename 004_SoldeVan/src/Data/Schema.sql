@@ -636,19 +636,6 @@ CREATE TABLE IF NOT EXISTS CalderelHepsiExpressUrunleri (
     VaryasyonId TEXT DEFAULT '',
     EslestirmeDurumu TEXT DEFAULT ''
 );
-CREATE TABLE IF NOT EXISTS CalderelKategori (
-    Sira TEXT DEFAULT '',
-    ID TEXT DEFAULT '',
-    PID TEXT DEFAULT '',
-    Tanim TEXT DEFAULT '',
-    Kod TEXT DEFAULT '',
-    Url TEXT DEFAULT '',
-    Icerik TEXT DEFAULT '',
-    Aktif TEXT DEFAULT '',
-    SeoSayfaBaslik TEXT DEFAULT '',
-    SeoAnahtarKelime TEXT DEFAULT '',
-    SeoSayfaAciklama TEXT DEFAULT ''
-);
 CREATE TABLE IF NOT EXISTS CalderelParaBirimi (
     ID TEXT DEFAULT '',
     Aktif TEXT DEFAULT '',
@@ -1042,6 +1029,20 @@ CREATE TRIGGER IF NOT EXISTS Katalog_KategoriEkle AFTER INSERT ON Katalog WHEN N
     WHERE NOT EXISTS (SELECT 1 FROM Kategori WHERE PlatformTipi = NEW.PlatformTipi AND PlatformKategoriID = NEW.PlatformKategoriID);
     UPDATE Katalog SET Kategori = (SELECT MIN(ID) FROM Kategori WHERE PlatformTipi = NEW.PlatformTipi AND PlatformKategoriID = NEW.PlatformKategoriID) WHERE ID = NEW.ID;
 END;
+-- The store's categories, which DBLocal.Kategori_Upsert syncs as CalderelKategori, are the rows of
+-- Kategori without a platform, where DBLocal.SelectCalderelKategori reads the category list: each
+-- sync writes them again by ID.
+CREATE VIEW IF NOT EXISTS CalderelKategori AS SELECT Sira, ID, PID, Tanim, Kod, Url, Icerik, Aktif, SeoSayfaBaslik, SeoAnahtarKelime, SeoSayfaAciklama FROM Kategori WHERE PlatformTipi = 0;
+CREATE TRIGGER IF NOT EXISTS CalderelKategori_Ekle INSTEAD OF INSERT ON CalderelKategori BEGIN
+    INSERT INTO Kategori (ID, PID, Tanim, Kod, Url, Icerik, Aktif, SeoSayfaBaslik, SeoAnahtarKelime, SeoSayfaAciklama, Sira)
+    VALUES (NEW.ID, NEW.PID, NEW.Tanim, NEW.Kod, NEW.Url, NEW.Icerik, NEW.Aktif, NEW.SeoSayfaBaslik, NEW.SeoAnahtarKelime, NEW.SeoSayfaAciklama, NEW.Sira)
+    ON CONFLICT (ID) DO UPDATE SET PID = excluded.PID, Tanim = excluded.Tanim, Kod = excluded.Kod, Url = excluded.Url, Icerik = excluded.Icerik, Aktif = excluded.Aktif,
+        SeoSayfaBaslik = excluded.SeoSayfaBaslik, SeoAnahtarKelime = excluded.SeoAnahtarKelime, SeoSayfaAciklama = excluded.SeoSayfaAciklama, Sira = excluded.Sira;
+END;
+CREATE TRIGGER IF NOT EXISTS CalderelKategori_Guncelle INSTEAD OF UPDATE ON CalderelKategori BEGIN
+    UPDATE Kategori SET Sira = NEW.Sira, PID = NEW.PID, Tanim = NEW.Tanim, Kod = NEW.Kod, Url = NEW.Url, Icerik = NEW.Icerik, Aktif = NEW.Aktif,
+        SeoSayfaBaslik = NEW.SeoSayfaBaslik, SeoAnahtarKelime = NEW.SeoAnahtarKelime, SeoSayfaAciklama = NEW.SeoSayfaAciklama WHERE ID = OLD.ID;
+END;
 CREATE TABLE IF NOT EXISTS KullaniciAyar (
     AlanAdi TEXT DEFAULT '',
     KullaniciAdi TEXT DEFAULT ''
@@ -1166,11 +1167,10 @@ CREATE TABLE IF NOT EXISTS OmniOzellik (
     OmniOzellikTipID TEXT DEFAULT '',
     OmniOzellikTipDeger TEXT DEFAULT ''
 );
-CREATE TABLE IF NOT EXISTS OranOtomatikGuncelleme (
-    UpdateDate DATETIME,
-    InsertDate DATETIME,
-    EntegrasyonTipi TEXT DEFAULT ''
-);
+-- The automatic product job reads its last run (DBLocal.GetEntegrasyonTarihi) as OranOtomatikGuncelleme:
+-- the platform rows of Ayarlar, where each send's completion (DBIslemleri.SonGuncellemeTarihiDuzenle)
+-- is the update date and the job's start (DBIslemleri.BaslangicTarihiGuncelleme) the insert date.
+CREATE VIEW IF NOT EXISTS OranOtomatikGuncelleme AS SELECT SonGuncellemeTarihi AS UpdateDate, BaslangicTarihi AS InsertDate, Platform AS EntegrasyonTipi FROM Ayarlar WHERE Platform IS NOT NULL;
 CREATE TABLE IF NOT EXISTS PaketKontrolTarih (
     Tarih DATETIME
 );
