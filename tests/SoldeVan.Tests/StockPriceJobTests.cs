@@ -56,22 +56,7 @@ namespace SoldeVan.Tests
 
         static BackgroundWorkers Workers => BackgroundWorkers.GetInstense();
 
-        /// <summary>
-        /// Raises the worker's DoWork on this thread, as the automatic job's dispatch or its timer
-        /// starts it, with the progress handler (which writes to the main window) taken off.
-        /// </summary>
-        static object DoWork(BackgroundWorker worker, object argument)
-        {
-            var ilerleme = (ProgressChangedEventHandler)Delegate.CreateDelegate(typeof(ProgressChangedEventHandler), Workers, "autoProductWorker_ProgressChanged");
-            worker.ProgressChanged -= ilerleme;
-            try
-            {
-                var e = new DoWorkEventArgs(argument);
-                typeof(BackgroundWorker).GetMethod("OnDoWork", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(worker, new object[] { e });
-                return e.Result;
-            }
-            finally { worker.ProgressChanged += ilerleme; }
-        }
+        static object DoWork(BackgroundWorker worker, object argument) => WorkerTests.DoWork(worker, argument);
 
         /// <summary>
         /// The store's and the marketplaces' side: each request is kept (SOAP operation or HTTP

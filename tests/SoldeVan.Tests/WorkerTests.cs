@@ -54,7 +54,7 @@ namespace SoldeVan.Tests
         /// completion handler (which would reach the main window) does. The progress handler, which
         /// writes to the main window, is taken off while it runs.
         /// </summary>
-        static object DoWork(BackgroundWorker worker, object argument)
+        internal static object DoWork(BackgroundWorker worker, object argument)
         {
             var ilerleme = (ProgressChangedEventHandler)Delegate.CreateDelegate(typeof(ProgressChangedEventHandler), Workers, "autoProductWorker_ProgressChanged");
             worker.ProgressChanged -= ilerleme;
