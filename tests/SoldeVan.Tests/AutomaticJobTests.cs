@@ -104,6 +104,13 @@ namespace SoldeVan.Tests
             return (bool)timer.GetType().GetProperty("IsEnabled").GetValue(timer);
         }
 
+        /// <summary>The minutes between the named timer's ticks.</summary>
+        static double Dakika(MarketplaceTimers timers, string zamanlayici)
+        {
+            object timer = typeof(MarketplaceTimers).GetField(zamanlayici).GetValue(timers);
+            return ((TimeSpan)timer.GetType().GetProperty("Interval").GetValue(timer)).TotalMinutes;
+        }
+
         /// <summary>
         /// Raises the worker's DoWork on this thread, as its timer's tick starts it, so no
         /// completion handler (which would reach the main window) runs.
@@ -281,6 +288,8 @@ namespace SoldeVan.Tests
 
             MarketplaceTimers timers = Acilis();
             Assert.True(Calisiyor(timers, "timer"));
+            // A new installation's order job runs every 10 minutes.
+            Assert.Equal(10, Dakika(timers, "timer"));
 
             using (var n11 = new Dinleyici((yol, govde) => N11Basarisiz(govde)))
             {
@@ -395,6 +404,8 @@ namespace SoldeVan.Tests
 
             MarketplaceTimers timers = Acilis();
             Assert.True(Calisiyor(timers, "timerUrunAktar"));
+            // A new installation's product job runs every 5 minutes.
+            Assert.Equal(5, Dakika(timers, "timerUrunAktar"));
 
             // What the timer's tick hands the listing worker; its progress goes to a bare worker,
             // which keeps the main window out of it.

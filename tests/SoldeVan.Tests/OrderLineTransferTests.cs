@@ -23,9 +23,9 @@ namespace SoldeVan.Tests
     /// Each marketplace's orders as its reader reads them, transferred to the store by
     /// Statik.SiparisleriAktar with the store variant found, and the re-send of orders that did not
     /// transfer (the worker the not-transferred orders page starts). Trendyol's, N11's, PttAVM's,
-    /// eMAG's and the store's addresses are fixed in the program or its client configuration, so
-    /// requests to them are handed by WebRequest.RegisterPrefix to one listener of the test's own
-    /// on 127.0.0.1. Amazon's reader goes through HttpClient to a fixed address, so its order is
+    /// eMAG's, Vodafone's and the store's addresses are fixed in the program or its client
+    /// configuration, so requests to them are handed by WebRequest.RegisterPrefix to one listener
+    /// of the test's own on 127.0.0.1. Amazon's reader goes through HttpClient to a fixed address, so its order is
     /// built as AmazonApi.SiparisGetir builds it.
     /// </summary>
     public class OrderLineTransferTests
@@ -36,7 +36,7 @@ namespace SoldeVan.Tests
         {
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanOrderLineTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            foreach (string onek in new[] { "https://api.trendyol.com/", "https://127.0.0.1/ws/", "https://127.0.0.1/service.svc", "https://marketplace-smg-api-eu.emag.bg/", "https://magaza-siparis.test/" })
+            foreach (string onek in new[] { "https://api.trendyol.com/", "https://127.0.0.1/ws/", "https://127.0.0.1/service.svc", "https://marketplace-smg-api-eu.emag.bg/", "https://apiecommerce.vodafone.com.tr/", "https://magaza-siparis.test/" })
                 WebRequest.RegisterPrefix(onek, yonlendirici);
             MonoWcfContracts.Register(typeof(Statik).Assembly);
             MonoWcfContracts.Register(typeof(SiparisServisClient).Assembly);
@@ -60,7 +60,9 @@ namespace SoldeVan.Tests
         static XElement Eleman(XContainer x, string ad) => x.Descendants().First(e => e.Name.LocalName == ad);
 
         // The orders the marketplace listener gives, one per marketplace.
-        string trendyolNo, n11No, pttNo;
+        string trendyolNo, n11No, pttNo, vodafoneNo;
+        // N11 lists its order under the order's status only (or under no status).
+        string n11Durum = "New";
         long emagId;
         // When set, the store finds no variant, so the transfer fails and logs the order.
         bool varyasyonYok;
@@ -77,10 +79,13 @@ namespace SoldeVan.Tests
             // N11's replies are unqualified, in the form Mono's client writes its requests.
             if (yol.StartsWith("/ws/"))
                 return "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>" + (govde.Contains("OrderDetailRequest")
-                    ? "<OrderDetailResponse><result><status>success</status><currencyType>TL</currencyType></result><id>9001</id><orderNumber>" + n11No + "</orderNumber><orderStatus>New</orderStatus>" +
+                    ? "<OrderDetailResponse><result><status>success</status><currencyType>TL</currencyType></result><id>9001</id><orderNumber>" + n11No + "</orderNumber><orderStatus>" + n11Durum + "</orderStatus>" +
                       "<buyerInfo><fullName>Ayse Yilmaz</fullName><email>ayse@example.com</email><phoneNumber>5321112233</phoneNumber></buyerInfo>" +
+                      "<invoiceAddress><address>Fatura Cad. 2</address><fullName>Ayse Yilmaz</fullName><city>Ankara</city><district>Cankaya</district><postalCode>06000</postalCode></invoiceAddress>" +
+                      "<shippingAddress><address>Cadde 1</address><fullName>Ayse Yilmaz</fullName><city>Istanbul</city><district>Kadikoy</district><postalCode>34000</postalCode></shippingAddress>" +
                       "<orderItemList><orderItem><id>1</id><productId>77</productId><productName>Lamba</productName><productSellerCode>8690000000007</productSellerCode><quantity>1</quantity><unitPrice>120</unitPrice></orderItem></orderItemList></OrderDetailResponse>"
-                    : "<OrderListResponse><result><status>success</status></result><pagingData><pageCount>1</pageCount></pagingData><orderList><order><id>9001</id></order></orderList></OrderListResponse>") +
+                    : "<OrderListResponse><result><status>success</status></result><pagingData><pageCount>1</pageCount></pagingData><orderList>" +
+                      (new[] { "", n11Durum }.Contains(XDocument.Parse(govde).Descendants().FirstOrDefault(e => e.Name.LocalName == "status")?.Value ?? "") ? "<order><id>9001</id></order>" : "") + "</orderList></OrderListResponse>") +
                     "</s:Body></s:Envelope>";
             if (yol.EndsWith("/order/read"))
             {
@@ -92,6 +97,13 @@ namespace SoldeVan.Tests
                       "\"shipping_contact\":\"Ayse Yilmaz\",\"shipping_phone\":\"5321112233\",\"shipping_country\":\"TR\",\"shipping_city\":\"Istanbul\",\"shipping_suburb\":\"Kadikoy\",\"shipping_street\":\"Cadde 1\"}," +
                       "\"products\":[{\"product_id\":70,\"name\":\"Lamba\",\"ean\":\"8690000000007\",\"part_number\":\"SK-7\",\"currency\":\"TRY\",\"quantity\":1,\"initial_quantity\":1,\"sale_price\":100,\"vat\":20}]}]}";
             }
+            if (yol.EndsWith("/deer/login"))
+                return "{\"token\":\"Bearer T-1\"}";
+            // Vodafone's sales orders: one row per line.
+            if (yol.EndsWith("/sales-orders"))
+                return "{\"result\":{\"result\":\"OK\"},\"listSalesOrders\":[{\"id\":\"1\",\"shoppingCartId\":\"" + vodafoneNo + "\",\"status\":\"Approved\",\"created\":{\"value\":\"2024-05-01T10:00:00\"}," +
+                    "\"customerContactInfoList\":[{\"contactType\":\"SHIPPING\",\"fullName\":\"Ayse Yilmaz\",\"address\":\"Cadde 1\",\"city\":\"Istanbul\",\"town\":\"Kadikoy\",\"email\":\"ayse@example.com\"}]," +
+                    "\"barcode\":\"8690000000007\",\"offeringId\":\"OF-9\",\"offeringName\":\"Lamba\",\"stockCode\":\"SK-7\",\"salePrice\":\"120\",\"totalPrice\":\"120\"}]}";
             // PttAVM's order list.
             return SoapYaniti("SiparisKontrolListesiV2", typeof(List<TedarikciSiparisKontrolV2>), new List<TedarikciSiparisKontrolV2>
             {
@@ -193,6 +205,31 @@ namespace SoldeVan.Tests
             Assert.Equal("8690000000007", Eleman(filtre, "Barkod").Value);
             Assert.Equal("N11_" + n11No, Eleman(siparis, "SiparisNo").Value);
             Assert.Equal("N11", Eleman(siparis, "SiparisKaynagi").Value);
+        }
+
+        [Fact]
+        public async Task N11OrderOfAStatusSavedOnTheSettingsPageIsSavedWithItsAddresses()
+        {
+            n11No = "N" + No();
+            n11Durum = "Approved";
+            // The N11 settings page joins the ticked statuses with a comma and a space.
+            Statik.GetAyarlar().N11OrderStatus = "Created, Approved";
+            var (_, siparis) = (await Aktar(() => Listele(EntegrasyonTipi.N11))).Single();
+
+            var alanlar = new[] { "Adres", "Il", "Ilce" };
+            Assert.Equal(new[] { "Fatura Cad. 2", "Ankara", "Cankaya" }, alanlar.Select(a => Eleman(Eleman(siparis, "FaturaAdres"), a).Value));
+            Assert.Equal(new[] { "Cadde 1", "Istanbul", "Kadikoy" }, alanlar.Select(a => Eleman(Eleman(siparis, "TeslimatAdres"), a).Value));
+        }
+
+        [Fact]
+        public async Task VodafoneOrderFindsItsProductByStockCodeInThePagesStockCodeMode()
+        {
+            vodafoneNo = "V" + No();
+            // The Vodafone settings page's stock code transfer type.
+            Statik.GetAyarlar().VodafoneStokKoduAktarimTuru = 1;
+            var (filtre, _) = (await Aktar(() => Listele(EntegrasyonTipi.Vodafone))).Single();
+
+            Assert.Equal("SK-7", Eleman(filtre, "StokKodu").Value);
         }
 
         [Fact]

@@ -330,7 +330,6 @@ namespace SoldeVan.Tests
         public void OrderFetchByTimerSavesTheListedOrdersInTheStore()
         {
             BLAyar ayar = Statik.GetAyarlar();
-            ayar.SiparisListelemeSuresi = 6;
             ayar.KargoFirmaID = 3;
             ayar.DordadorAyar.ApiKey = "api-key";
             Statik.YetkiKodu = "yetki-1";
@@ -369,10 +368,11 @@ namespace SoldeVan.Tests
                 DBIslemleri.KargorFirmaEslestirmeSil(kargolar);
             }
 
-            // The chosen marketplace's orders of the set hours are listed and saved in the store
-            // with the store carrier mapped to the one the order names (by its code, else its name).
+            // The chosen marketplace's orders of the hours a new installation looks back (24) are
+            // listed and saved in the store with the store carrier mapped to the one the order
+            // names (by its code, else its name).
             Assert.StartsWith("/api/v1/orders?", istekler.First(i => i.Islem == "GET").Yol);
-            Assert.Contains("order_creation_start_date=" + DateTime.Now.AddHours(-6).ToString("yyyy-MM-dd"), Uri.UnescapeDataString(istekler.First(i => i.Islem == "GET").Yol));
+            Assert.Contains("order_creation_start_date=" + DateTime.Now.AddHours(-24).ToString("yyyy-MM-dd"), Uri.UnescapeDataString(istekler.First(i => i.Islem == "GET").Yol));
             Assert.EndsWith(siparisNo, Alan(istekler.Single(i => i.Islem == "SaveSiparis").Govde, "SiparisNo"));
             Assert.Equal(arasKargo.ToString(), Alan(istekler.Single(i => i.Islem == "SaveSiparis").Govde, "KargoFirmaId"));
             Assert.Equal(1, DBIslemleri.SiparisLogListele(siparisNo).Single().Aktarildi);
@@ -430,18 +430,20 @@ namespace SoldeVan.Tests
         {
             string siparisNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 8);
             int kargoFirma = new Random().Next(100000, 900000);
-            var eslestirme = new BLKargoEslestirme { Platform = EntegrasyonTipi.Dordador, CalderelKargoFirmaID = kargoFirma, CalderelKargoFirmaTanim = "Yurtici", OmniKargoFirmaID = "YURTICI", OmniKargoFrimaTanim = "Yurtici Kargo" };
-            eslestirme.ID = DBIslemleri.KargorFirmaEslestirmeEkle(eslestirme);
             var siparisler = new List<WebSiparis>
             {
                 new WebSiparis { ID = 41, SiparisNo = siparisNo, SiparisKaynagi = "KOCTASCOM", KargoFirmaID = kargoFirma, KargoTakipNo = "TR123", KargoTakipLink = "https://takip.example/" },
                 new WebSiparis { ID = 42, SiparisNo = "N-42", SiparisKaynagi = "N11", KargoTakipNo = "" }
             };
+            // A run before the carrier is mapped records the failure, so the number is tried again.
+            DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler);
+            var eslestirme = new BLKargoEslestirme { Platform = EntegrasyonTipi.Dordador, CalderelKargoFirmaID = kargoFirma, CalderelKargoFirmaTanim = "Yurtici", OmniKargoFirmaID = "YURTICI", OmniKargoFrimaTanim = "Yurtici Kargo" };
+            eslestirme.ID = DBIslemleri.KargorFirmaEslestirmeEkle(eslestirme);
 
             object sonuc;
             List<(string Islem, string Yol, string Govde)> istekler;
-            // The mapping goes again after the run, so other tests' orders keep the default carrier.
-            try { (sonuc, istekler) = Calistir((islem, yol, govde) => "", () => DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler)); }
+            // The mapping goes again after the runs, so other tests' orders keep the default carrier.
+            try { (sonuc, istekler) = Calistir((islem, yol, govde) => "", () => { object ilk = DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler); DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler); return ilk; }); }
             finally { DBIslemleri.KargorFirmaEslestirmeSil(new List<BLKargoEslestirme> { eslestirme }); }
 
             // The tracking number goes with the carrier mapped to the store's, then the order is shipped.
@@ -450,7 +452,8 @@ namespace SoldeVan.Tests
             Assert.Contains("\"tracking_number\": \"TR123\"", istekler[0].Govde);
             Assert.Equal("/api/v1/orders/" + siparisNo + "/ship", istekler[1].Yol);
             Assert.Equal("TR123", DBIslemleri.SiparisDurumBilgisi(siparisNo, "KOCTASCOM").KargoTakipNo);
-            // The order without a number is reported and nothing is sent for it.
+            // The kept number is not sent again by the next run; the order without a number is
+            // reported and nothing is sent for it.
             Assert.Equal(2, istekler.Count);
             Assert.Contains("42 ID numaralı sipariş aktarılamadı", (string)sonuc);
         }

@@ -470,6 +470,7 @@ namespace SoldeVan.BL
                 SQLiteParameter takipNo = cmd.Parameters.AddWithValue("@KargoTakipNo", KargoTakipNo);
                 SQLiteParameter takipNoDurum = cmd.Parameters.AddWithValue("@KargoTakipNoDurum", KargoTakipNoDurum);
                 SQLiteParameter teslimed = cmd.Parameters.AddWithValue("@TeslimEdildi", teslimEdildi);
+                cmd.Parameters.AddWithValue("@PlatformDurum", durum.PlatformDurum);
 
                 try
                 {

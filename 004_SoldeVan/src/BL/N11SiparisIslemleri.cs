@@ -60,12 +60,11 @@ namespace SoldeVan.BL
             {
 
 
-                // Status is a comma-separated list, for example "New,Approved", which gives two
-                // query passes. Parts are not trimmed, so a space after a comma stays part of the
-                // next status.
+                // Status is a comma-separated list, for example "New, Approved" (as the settings
+                // page saves it), which gives two query passes of the trimmed statuses.
                 List<string> durumlar = new List<string>();
                 if (!string.IsNullOrEmpty(model.Status))
-                    durumlar = model.Status.Split(',').ToList();
+                    durumlar = model.Status.Split(',').Select(d => d.Trim()).ToList();
 
                 // An empty or missing Status still gives one pass, with an empty status filter.
                 if (durumlar.Count == 0)
@@ -203,6 +202,14 @@ namespace SoldeVan.BL
                             package.packageNumber = detay.orderNumber;
                             package.recipientName = detay.buyerInfo.fullName;
                             package.phoneNumber = detay.buyerInfo.phoneNumber;
+                            package.billingAddress = detay.invoiceAddress.address;
+                            package.billingCity = detay.invoiceAddress.city;
+                            package.billingDistrict = detay.invoiceAddress.district;
+                            package.billingPostalCode = detay.invoiceAddress.postalCode;
+                            package.shippingAddressDetail = detay.shippingAddress.address;
+                            package.shippingCity = detay.shippingAddress.city;
+                            package.shippingDistrict = detay.shippingAddress.district;
+                            package.shippingPostalCode = detay.shippingAddress.postalCode;
                             package.omniMame = Statik.GetStringValue2(EntegrasyonTipi.N11);
                             package.omniPlatform = EntegrasyonTipi.N11;
                             package.status = detay.orderStatus;

@@ -75,7 +75,7 @@ namespace SoldeVan.BL
                         if (service.listSalesOrders.Count > 0)
                         {
                             List<VodafoneOrdersList> AynaSiparis = service.listSalesOrders.ToList();
-                            BLMagazaEslestirme magazaEslestirme = BLUrunAktarim.MagazaSec(EntegrasyonTipi.VodafoneLinkbatch, "");
+                            BLMagazaEslestirme magazaEslestirme = BLUrunAktarim.MagazaSec(EntegrasyonTipi.Vodafone, "");
                             // The API returns one row per unit or line, so a cart can appear
                             // several times. Orders are collapsed to one package per
                             // shoppingCartId, and the lines are rebuilt from AynaSiparis.
@@ -130,7 +130,7 @@ namespace SoldeVan.BL
                                 cargoModel.orderDate = Convert.ToDateTime(order.created.value);
                                 cargoModel.packageNumber = order.shoppingCartId;
                                 cargoModel.omniMame = "Vodafone";
-                                cargoModel.omniPlatform = EntegrasyonTipi.VodafoneLinkbatch;
+                                cargoModel.omniPlatform = EntegrasyonTipi.Vodafone;
                                 cargoModel.recipientName = cargoModel.customerFirstLastName;
                                 cargoModel.status = order.status;
 
@@ -197,7 +197,7 @@ namespace SoldeVan.BL
                     Code = "Sipariş Getir",
                     Message = "",
                     ErrorException = ex,
-                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.VodafoneLinkbatch),
+                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Vodafone),
                 });
             }
             stopWatch.Stop();
@@ -269,7 +269,7 @@ namespace SoldeVan.BL
                     Code = "Sipariş Getir",
                     Message = "Hata Veren İstek : " + str + "::" + we.Message,
                     IsError = true,
-                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.VodafoneLinkbatch),
+                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Vodafone),
                 });
             }
 
@@ -308,7 +308,7 @@ namespace SoldeVan.BL
                     Code = "Batch Hatası",
                     Message = "Hata Veren İstek : " + str + "::" + we.Message,
                     IsError = true,
-                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.VodafoneLinkbatch),
+                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Vodafone),
                 });
             }
 

@@ -125,8 +125,8 @@ CREATE TABLE IF NOT EXISTS Ayarlar (
     AlanAdi TEXT DEFAULT '',
     KullaniciAdi TEXT DEFAULT '',
     Sifre TEXT DEFAULT '',
-    OtomatikGuncellemeSuresi INT DEFAULT 0,
-    SiparisListelemeSuresi INT DEFAULT 0,
+    OtomatikGuncellemeSuresi INT DEFAULT 10,
+    SiparisListelemeSuresi INT DEFAULT 24,
     KargoFirmaID INT DEFAULT 0,
     UrunAdiEslestir INT DEFAULT 0,
     UrunAciklamasiEslestir INT DEFAULT 0,
@@ -291,7 +291,7 @@ CREATE TABLE IF NOT EXISTS Ayarlar (
     AZBarkodaGoreAktar INT DEFAULT 0,
     AZFbaAdres TEXT DEFAULT '',
     VarsayilanDil TEXT DEFAULT '',
-    OtomatikUrunGuncellemeSuresi INT DEFAULT 0,
+    OtomatikUrunGuncellemeSuresi INT DEFAULT 5,
     HBOtomatikPaketle INT DEFAULT 0,
     N11OtomatikOnayla INT DEFAULT 0,
     N11OrderStatus TEXT DEFAULT '',
@@ -1432,7 +1432,8 @@ CREATE TABLE IF NOT EXISTS YB_ModanisaMarkalar (
 -- The settings row has no Platform; the per-platform rows of Ayarlar carry only dates.
 -- The marketplace settings that AyarSec gives no empty instance of start as JSON, since the
 -- clients and the start-up checks read them unguarded; the texts that the settings pages read
--- unguarded (price types, order statuses) start empty.
+-- unguarded (price types, order statuses) start empty. No page sets the order job's look-back
+-- hours or the order and product timers' minutes: they start at 24 hours, 10 and 5 minutes.
 INSERT INTO Ayarlar (Durum, EtsyAyar, BoynerAyar, LcwAyar, IdefixAyar, AmazonDEAyar, PttAVMAyar, EmagAyar, DalrolorAyar, BuyBoxAyar, TrendyolIhracatMerkeziAyar, UrunKampanyaAyar, BeymenAyar, GetirAyar)
 SELECT '', '{"SatisFiyatTuru":""}', '{"SatisFiyatTuru":"","IndirimliFiyatTur":"","OrderStatus":""}', '{"SatisFiyatTuru":"","IndirimliFiyatTur":"","OrderStatus":""}', '{"SatisFiyatTuru":"","IndirimliFiyatTur":"","OrderState":""}', '{"SatisFiyatTuru":"","IndirimliFiyatTur":""}', '{"SatisFiyatTuru":""}', '{"SatisFiyatTuru":"","IndirimliFiyatTur":""}', '{"SatisFiyatTuru":"","IndirimliFiyatTur":"","OrderStatus":""}', '[]', '{}', '{}', '{"SatisFiyatTuru":"","IndirimliFiyatTur":"","OrderStatus":""}', '{"FiyatTuru":"","IndirimliFiyat":""}' WHERE NOT EXISTS (SELECT 1 FROM Ayarlar WHERE Platform IS NULL);
 -- AyarKaydet writes Ayarlar and AyarSec reads BLAyar: the settings row under that name. AyarSec
