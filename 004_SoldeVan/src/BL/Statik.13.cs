@@ -268,7 +268,7 @@ namespace SoldeVan.BL
             MainWindow.main.UpdateStatuOtoUrunDurum(entegrasyon, mesaj);
         }
 
-        public static List<MarketPlace.Calderel.Custom.Entegrasyon> EntegrasyonParameters { get; set; }
+        public static List<MarketPlace.Calderel.Custom.Entegrasyon> EntegrasyonParameters { get; set; } = new List<MarketPlace.Calderel.Custom.Entegrasyon>();
 
         /// <summary>
         /// Depth-first search for the first T, named childName when that is given. A T whose name
@@ -444,7 +444,7 @@ namespace SoldeVan.BL
         }
 
         public static string varsayilanSiteDili { get; set; }
-        public static List<string> kullanilabilirDiller { get; set; }
+        public static List<string> kullanilabilirDiller { get; set; } = new List<string>();
         public static bool stoguMagazadanAktar { get; set; }
         public static bool cokluBarkodAktif { get; set; }
 

@@ -34,9 +34,10 @@ namespace SoldeVan.BL
 
         /// <summary>
         /// Signs the user in to the store's domain through the sign-in service and fills the
-        /// session: the user, the store's authorisation code and language, the licensed codes and
-        /// the service addresses. Then the licence gate (SetWebServisKodu, through SetServisAdres)
-        /// and the package check run; without a licensed package the stored package limit is 0.
+        /// session: the user, the store's authorisation code and language, the licensed codes, the
+        /// service addresses and the store's languages (LoadLanguageCodes). Then the licence gate
+        /// (SetWebServisKodu, through SetServisAdres) and the package check run; without a licensed
+        /// package the stored package limit is 0.
         /// </summary>
         public static GirisSonuc GirisYap(string alanAdi, string kullaniciAdi, string sifre)
         {
@@ -52,6 +53,7 @@ namespace SoldeVan.BL
             uygulamaKodlar = new UygulamaKodlariModel { UygulamaKodlar = giris.UygulamaKodlar ?? new List<UygulamaKodu>() };
             UygulamaVersion = Helper.GetVersion();
             SetServisAdres(alanAdi);
+            LoadLanguageCodes(alanAdi);
             // The marketplaces of the licensed codes are the active ones the screens list.
             var pazaryeriKodlari = EnumHelper.GetAllV2<EntegrasyonTipi>();
             MarketPlace.Tools.StaticVariables.activePlatforms = UygulamaKodlar
