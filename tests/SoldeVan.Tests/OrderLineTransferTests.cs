@@ -46,6 +46,8 @@ namespace SoldeVan.Tests
         {
             TestAyarlari.Sifirla();
             BLAyar ayar = Statik.GetAyarlar();
+            // N11's, eMAG's, PttAVM's and Amazon's orders name no carrier, so they take this default
+            // carrier: the carrier pairing window pairs only the carriers a marketplace lists.
             ayar.KargoFirmaID = 3;
             ayar.TYSupplierID = 42;
             ayar.N11ApiKey = "anahtar";
@@ -173,10 +175,13 @@ namespace SoldeVan.Tests
         public async Task TrendyolOrderLineCarriesBarcodeQuantityPriceAndVat()
         {
             trendyolNo = "T" + No();
+            // Trendyol's carrier (its id and name) paired with the store's as the carrier pairing window saves it.
+            DBIslemleri.KargorFirmaEslestirmeEkle(new BLKargoEslestirme { Platform = EntegrasyonTipi.Trendyol, OmniKargoFirmaID = "4", OmniKargoFrimaTanim = "Aras", CalderelKargoFirmaID = 5, CalderelKargoFirmaTanim = "Aras Kargo" });
             var (filtre, siparis) = (await Aktar(() => Listele(EntegrasyonTipi.Trendyol))).Single();
 
             Assert.Equal("8690000000007", Eleman(filtre, "Barkod").Value);
             Assert.Equal("TY_5001-" + trendyolNo, Eleman(siparis, "SiparisNo").Value);
+            Assert.Equal("5", Eleman(siparis, "KargoFirmaId").Value);
             var urun = Eleman(siparis, "Urunler").Elements().Single();
             // Two at the VAT-inclusive unit price 120 and the line's 20 percent: 100 net, 20 VAT.
             Assert.Equal(2, Sayi(urun, "Adet"));

@@ -111,7 +111,8 @@ namespace SoldeVan.Tests
         public async Task DordadorOrderIsSavedInTheStoreAndRecordedLocally()
         {
             BLAyar ayar = Statik.GetAyarlar();
-            ayar.KargoFirmaID = 3;
+            // The order's carrier paired with the store's as the carrier pairing window saves it.
+            DBIslemleri.KargorFirmaEslestirmeEkle(new BLKargoEslestirme { Platform = EntegrasyonTipi.Dordador, OmniKargoFirmaID = "aras", OmniKargoFrimaTanim = "ARAS", CalderelKargoFirmaID = 3, CalderelKargoFirmaTanim = "Aras" });
             ayar.MailGonderilsin = true;
             ayar.LocalDBSiparisKontrolEt = true;
             ayar.DordadorAyar.ApiKey = "api-key";

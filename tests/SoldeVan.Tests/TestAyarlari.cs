@@ -6,9 +6,9 @@ namespace SoldeVan.Tests
 {
     /// <summary>
     /// The test classes share one database (DBIslemleri keeps the first folder it is given). Each
-    /// test starts from the settings a new installation has: the settings row is dropped and the
-    /// program's own schema script (which also creates a database that has no tables yet) puts
-    /// its first row back, and no settings stay cached.
+    /// test starts from the settings a new installation has: the settings row and the carrier
+    /// pairings are dropped and the program's own schema script (which also creates a database
+    /// that has no tables yet) puts its first row back, and no settings stay cached.
     /// </summary>
     internal static class TestAyarlari
     {
@@ -19,7 +19,7 @@ namespace SoldeVan.Tests
             {
                 cn.Open();
                 string sema = schema.ReadToEnd();
-                using (SQLiteCommand cm = new SQLiteCommand(sema + "DELETE FROM Ayarlar WHERE Platform IS NULL;" + sema, cn))
+                using (SQLiteCommand cm = new SQLiteCommand(sema + "DELETE FROM Ayarlar WHERE Platform IS NULL; DELETE FROM kargoeslestirme;" + sema, cn))
                     cm.ExecuteNonQuery();
             }
             Statik.Ayarlar = null;

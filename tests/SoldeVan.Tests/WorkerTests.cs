@@ -331,7 +331,6 @@ namespace SoldeVan.Tests
         {
             BLAyar ayar = Statik.GetAyarlar();
             ayar.SiparisListelemeSuresi = 6;
-            ayar.KargoFirmaID = 3;
             ayar.DordadorAyar.ApiKey = "api-key";
             Statik.YetkiKodu = "yetki-1";
             string siparisNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 8);

@@ -90,6 +90,15 @@ namespace SoldeVan.Views.Shared
         }
 
         /// <summary>
+        /// Opens the carrier pairing window, where each marketplace's carrier is paired with the
+        /// store's for the order transfer.
+        /// </summary>
+        private void btnKargoFirmaEslestirme_Click(object sender, RoutedEventArgs e)
+        {
+            new KargoFirmaEslestirmeWindow().Show();
+        }
+
+        /// <summary>
         /// Precondition: mi is non-null and its Header is a WrapPanel. The cast below is unchecked,
         /// so any other header type throws InvalidCastException.
         /// </summary>
