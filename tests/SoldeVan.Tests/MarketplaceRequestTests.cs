@@ -169,7 +169,10 @@ namespace SoldeVan.Tests
                 ParaBirimi = "TRY",
                 UrunBarkodlar = new List<UrunBarkod>()
             };
-            var kayitli = new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Fruugo, StokKodu = "SK-7", Barkod = barkod } };
+            // Fruugo's listing as its refresh (Fruugo.Urunlist) records it and the job reads it back:
+            // the SKU id under the product id, the store's card id.
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Fruugo, UrunKartiID = 3, PlatformUrunID = "SK-7" } });
+            var kayitli = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Fruugo });
             var doviz = new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", DovizKodu = "TRY", Kur = 1 } };
 
             using (var dinleyici = new Dinleyici((method, path) => ""))
@@ -204,7 +207,8 @@ namespace SoldeVan.Tests
             Statik.Ayarlar = new BLAyar { FRUsername = "u", FRPassword = "p", FRUrunKodunuBuradanAktar = 6, FRFiyatTuru = "Fiyat1", FRIndirimliFiyat = "IndirimliFiyat", FRKomisyonDegeri = "0" };
             string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
             var urun = new Varyasyon { ID = 8, UrunKartiID = 4, StokKodu = "SK-8", Barkod = barkod, StokAdedi = 3, SatisFiyati = 100, IndirimliFiyati = 80, KdvOrani = 20, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimi = "USD", UrunBarkodlar = new List<UrunBarkod>() };
-            var kayitli = new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Fruugo, StokKodu = "SK-8", Barkod = barkod } };
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Fruugo, UrunKartiID = 4, PlatformUrunID = "SK-8" } });
+            var kayitli = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Fruugo });
             // The product's currency is not in the list: its prices go out at rate 1, as lira.
             var doviz = new List<ParaBirimi> { new ParaBirimi { Tanim = "EUR", DovizKodu = "EUR", Kur = 40 } };
 

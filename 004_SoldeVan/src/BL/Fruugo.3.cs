@@ -28,9 +28,10 @@ namespace SoldeVan.BL
                 };
                 foreach (Varyasyon urun in urunler)
                 {
-                    // Only variants that already exist on the platform list, matched on both stock
-                    // code and barcode, are updated. Others are silently left out and get no log.
-                    if (frUrunler.FirstOrDefault((x) => x.StokKodu == urun.StokKodu && x.Barkod == urun.Barkod) != null)
+                    // Only variants that already exist on the platform list, as the listing refresh
+                    // records them (the SKU under the product's card id), are updated. Others are
+                    // silently left out and get no log.
+                    if (frUrunler.FirstOrDefault((x) => x.UrunKartiID == urun.UrunKartiID && x.PlatformUrunID == (AyarlarTablosuCEK.FRUrunKodunuBuradanAktar == 6 ? urun.StokKodu.Trim() : urun.ID.ToString()).ReplaceTrChar()) != null)
                     {
                         if (campaignProducts.Count > 0)
                         {
