@@ -330,7 +330,6 @@ namespace SoldeVan.Tests
         public void OrderFetchByTimerSavesTheListedOrdersInTheStore()
         {
             BLAyar ayar = Statik.GetAyarlar();
-            ayar.KargoFirmaID = 3;
             ayar.DordadorAyar.ApiKey = "api-key";
             Statik.YetkiKodu = "yetki-1";
             string siparisNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 8);
