@@ -143,23 +143,20 @@ namespace SoldeVan.Tests
             DBIslemleri.AyarKaydet(ayar, true);
             int kategoriID = new Random().Next(100000, 900000);
             string barkod = Barkod();
-            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string> { "https://magaza-worker.test/r/3.jpg" }, Varyasyonlar = new List<Varyasyon> { Urun(barkod) } };
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string> { "https://magaza-worker.test/r/3.jpg" }, Varyasyonlar = new List<Varyasyon> { Urun(barkod) },
+                TeknikDetaylar = new List<UrunKartiTeknikDetay> { new UrunKartiTeknikDetay { OzellikID = 5, DegerID = 9 } } };
             var filtre = new EslestirmeUrunFiltreModel();
             filtre.EslesenKategori.Add(new BLEslestirme { ID = 1, Tip = EntegrasyonTipi.Radium, Tanim = "Lamba", CalderelKategoriID = kategoriID });
-            // A store of today's version: the category's technical details are asked of the store.
-            Version surum = Extends.WebSiteVersiyon;
-            Extends.WebSiteVersiyon = new Version(8, 11, 359);
-            (object Sonuc, List<(string Islem, string Yol, string Govde)> Istekler) calisma;
-            try
-            {
-                calisma = Calistir((islem, yol, govde) =>
-                    islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
-                    // Radium does not list the card yet.
-                    islem == "GET" ? "{\"totalElements\":0,\"content\":[]}" :
-                    islem == "POST" ? "{\"data\":\"b-1\"}" :
-                    Soap(islem), () => DoWork(Workers.RAWorker, filtre));
-            }
-            finally { Extends.WebSiteVersiyon = surum; }
+            // The site version stays unset, as the program leaves it: the send reads the store's
+            // technical details from its cache, which the store's lists fill.
+            var calisma = Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                islem == "SelectTeknikDetayOzellik" ? Soap(islem, new List<TeknikDetayOzellik> { new TeknikDetayOzellik { ID = 5, Tanim = "Renk" } }) :
+                islem == "SelectTeknikDetayDeger" ? Soap(islem, new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = 9, OzellikID = 5, Tanim = "Kirmizi" } }) :
+                // Radium does not list the card yet.
+                islem == "GET" ? "{\"totalElements\":0,\"content\":[]}" :
+                islem == "POST" ? "{\"data\":\"b-1\"}" :
+                Soap(islem), () => DoWork(Workers.RAWorker, filtre));
 
             // The category's products are read from the store; the card Radium lacks is created.
             Assert.Equal(kategoriID.ToString(), Alan(calisma.Istekler.First(i => i.Islem == "SelectUrun").Govde, "KategoriID"));
@@ -170,6 +167,9 @@ namespace SoldeVan.Tests
             Assert.Equal(barkod, (string)item["barcode"]);
             Assert.Equal("3", (string)item["productMainId"]);
             Assert.Equal("Masa Lambasi", (string)item["title"]);
+            var ozellik = item["attributes"].Single();
+            Assert.Equal("Renk", (string)ozellik["attributeName"]);
+            Assert.Equal("Kirmizi", (string)ozellik["attributeValue"]);
             // The price 100 with the 10 percent commission.
             Assert.Equal(110d, (double)item["listPrice"], 6);
             var log = Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc);

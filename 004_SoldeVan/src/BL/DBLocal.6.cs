@@ -201,8 +201,9 @@ namespace SoldeVan.BL
             return kategoriler;
         }
         /// <summary>
-        /// Returns technical-detail attributes with the given ID. When silinenlergelsin is false,
-        /// the query also adds a condition on Silindi.
+        /// Returns technical-detail attributes with the given ID, or every attribute for 0, which the
+        /// callers pass for the whole list. When silinenlergelsin is false, only live rows
+        /// (Silindi 0) are read.
         /// </summary>
         public static List<TeknikDetayOzellik> SelectCalderelTeknikDetayOzellik(int tdID,bool silinenlergelsin=true)
         {
@@ -210,15 +211,18 @@ namespace SoldeVan.BL
             using (SQLiteConnection conn = new SQLiteConnection(DBIslemleri.ConnectionString))
             {
                 SQLiteCommand Command = new SQLiteCommand("Select * From TeknikDetayOzellik ", conn);
-                // The WHERE keyword is added only in this branch, so the text built below depends
-                // on which branch runs.
                 if (!silinenlergelsin)
                 {
                     Command.CommandText += "Where  Silindi=@Silindi ";
                 }
+                else
+                    Command.CommandText += "Where 1=1 ";
                 Command.CommandText += " AND ID=@ID ";
+                if (tdID == 0)
+                    Command.CommandText = Command.CommandText.Replace("ID=@ID", "@ID=0");
                 conn.Open();
                 SQLiteParameter Parameter_ToplamSayfa = Command.Parameters.AddWithValue("@ID", tdID);
+                Command.Parameters.AddWithValue("@Silindi", 0);
 
                 SQLiteDataReader dr = Command.ExecuteReader();
                 while (dr.Read())
@@ -236,8 +240,8 @@ namespace SoldeVan.BL
             return teknikDetayOzellik;
         }
         /// <summary>
-        /// Returns technical-detail values with the given ID. Each value carries the OzellikID of
-        /// the attribute it belongs to.
+        /// Returns technical-detail values with the given ID, or every value for 0. Each value carries
+        /// the OzellikID of the attribute it belongs to.
         /// </summary>
         public static List<TeknikDetayDeger> SelectCalderelTeknikDetayDeger(int degerID=0, int OzellikID=0, bool silinenlergelsin=true)
         {
@@ -249,10 +253,15 @@ namespace SoldeVan.BL
                 {
                     Command.CommandText += "Where  Silindi=@Silindi ";
                 }
+                else
+                    Command.CommandText += "Where 1=1 ";
                 Command.CommandText += " AND ID=@ID ";
+                if (degerID == 0)
+                    Command.CommandText = Command.CommandText.Replace("ID=@ID", "@ID=0");
                 conn.Open();
                 SQLiteParameter Parameter_ToplamSayfa = Command.Parameters.AddWithValue("@OzellikID", OzellikID);
                 Command.Parameters.AddWithValue("@ID", degerID);
+                Command.Parameters.AddWithValue("@Silindi", 0);
                 SQLiteDataReader dr = Command.ExecuteReader();
                 while (dr.Read())
                 {
@@ -273,7 +282,8 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
-        /// Returns option types with the given ID, read from the EkSecenekID table.
+        /// Returns option types with the given ID, or every type for 0, read from the EkSecenekID
+        /// table.
         /// </summary>
         public static List<EkSecenekTipi> SelectCalderelEksecenekTipi(int eksecenekid,bool silinenlergelsin=true)
         {
@@ -287,8 +297,13 @@ namespace SoldeVan.BL
                 {
                     Command.CommandText += "Where  Silindi=@Silindi ";
                 }
+                else
+                    Command.CommandText += "Where 1=1 ";
                 Command.CommandText += " AND ID=@ID ";
+                if (eksecenekid == 0)
+                    Command.CommandText = Command.CommandText.Replace("ID=@ID", "@ID=0");
                 SQLiteParameter Parameter_ToplamSayfa = Command.Parameters.AddWithValue("@ID", eksecenekid);
+                Command.Parameters.AddWithValue("@Silindi", 0);
                 conn.Open();
 
                 SQLiteDataReader dr = Command.ExecuteReader();
@@ -309,8 +324,8 @@ namespace SoldeVan.BL
             return ekSecenekTipi;
         }
         /// <summary>
-        /// Returns option values that match both TipID and the value ID. With both left at 0, only
-        /// rows stored with 0 in both columns are returned.
+        /// Returns option values that match both TipID and the value ID; a value ID of 0 reads every
+        /// value of the TipID.
         /// </summary>
         public static List<EkSecenek> SelectCalderelEksecenekDeger(int degerID = 0, int TipID = 0, bool silinenlergelsin=true)
         {
@@ -322,10 +337,15 @@ namespace SoldeVan.BL
                 {
                     Command.CommandText += "Where  Silindi=@Silindi ";
                 }
+                else
+                    Command.CommandText += "Where 1=1 ";
                 Command.CommandText += "AND TipID=@TipID AND ID=@ID ";
+                if (degerID == 0)
+                    Command.CommandText = Command.CommandText.Replace("ID=@ID", "@ID=0");
                 conn.Open();
                 Command.Parameters.AddWithValue("@TipID", TipID);
                 SQLiteParameter Parameter_ToplamSayfa = Command.Parameters.AddWithValue("@ID", degerID);
+                Command.Parameters.AddWithValue("@Silindi", 0);
 
                 SQLiteDataReader dr = Command.ExecuteReader();
                 while (dr.Read())

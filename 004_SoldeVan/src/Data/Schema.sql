@@ -572,19 +572,6 @@ CREATE TABLE IF NOT EXISTS Calderel_Category (
     ParentID INT DEFAULT 0,
     Name TEXT DEFAULT ''
 );
-CREATE TABLE IF NOT EXISTS calderel_teknik_detay_ozellik (
-    ID TEXT DEFAULT '',
-    Tanim TEXT DEFAULT ''
-);
-CREATE TABLE IF NOT EXISTS CalderelEkSecenekDeger (
-    ID TEXT DEFAULT '',
-    Tanim TEXT DEFAULT '',
-    GrupID TEXT DEFAULT ''
-);
-CREATE TABLE IF NOT EXISTS CalderelEkSecenekTipi (
-    ID TEXT DEFAULT '',
-    Tanim TEXT DEFAULT ''
-);
 CREATE TABLE IF NOT EXISTS CalderelFiyatTipleri (
     Degeri1 TEXT DEFAULT '',
     CalderelFiyatTipleriID INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -629,23 +616,10 @@ CREATE TABLE IF NOT EXISTS CalderelHepsiExpressUrunleri (
     VaryasyonId TEXT DEFAULT '',
     EslestirmeDurumu TEXT DEFAULT ''
 );
-CREATE TABLE IF NOT EXISTS CalderelParaBirimi (
-    ID TEXT DEFAULT '',
-    Aktif TEXT DEFAULT '',
-    DovizKodu TEXT DEFAULT '',
-    GuncellemeTarihi TEXT DEFAULT '',
-    Kur TEXT DEFAULT '',
-    Tanim TEXT DEFAULT ''
-);
 CREATE TABLE IF NOT EXISTS CalderelPazaramaListingUrunleri (
     VaryasyonId INT DEFAULT 0,
     CalderelKategoriId INT DEFAULT 0,
     PlatformProductId TEXT DEFAULT ''
-);
-CREATE TABLE IF NOT EXISTS CalderelTedarikci (
-    ID TEXT DEFAULT '',
-    Tanim TEXT DEFAULT '',
-    Aktif TEXT DEFAULT ''
 );
 CREATE TABLE IF NOT EXISTS CalderelTeknikDetayDeger (
     CalderelTeknikDetayDegerID INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -671,11 +645,6 @@ CREATE TABLE IF NOT EXISTS CalderelTeknikDetayOzellik (
     DurumKodu TEXT DEFAULT '',
     DurumID INT DEFAULT 0
 );
-CREATE TABLE IF NOT EXISTS CalderelTeknikTanimDegerleri (
-    ID TEXT DEFAULT '',
-    Tanim TEXT DEFAULT '',
-    OzellikID TEXT DEFAULT ''
-);
 CREATE TABLE IF NOT EXISTS CalderelVaryasyonUrun (
     CalderelVaryasyonUrunID INTEGER PRIMARY KEY AUTOINCREMENT,
     UrunKartiID INT DEFAULT 0,
@@ -700,13 +669,37 @@ CREATE TABLE IF NOT EXISTS EkSecenek (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     Tanim TEXT DEFAULT '',
     TipID INT DEFAULT 0,
-    Silindi TEXT DEFAULT ''
+    Silindi INT DEFAULT 0
 );
 CREATE TABLE IF NOT EXISTS EkSecenekID (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     Tanim TEXT DEFAULT '',
-    Silindi TEXT DEFAULT ''
+    Silindi INT DEFAULT 0
 );
+-- The store's option types and values, which DBLocal.EkSecenekTipi_Upsert and EkSecenekDeger_Upsert
+-- sync as CalderelEkSecenekTipi and CalderelEkSecenekDeger (a value's type as GrupID), are the rows of
+-- EkSecenekID and EkSecenek (TipID), where DBLocal.SelectCalderelEksecenekTipi and
+-- SelectCalderelEksecenekDeger read them: each sync empties them and writes them again by ID.
+CREATE VIEW IF NOT EXISTS CalderelEkSecenekTipi AS SELECT ID, Tanim FROM EkSecenekID;
+CREATE TRIGGER IF NOT EXISTS CalderelEkSecenekTipi_Ekle INSTEAD OF INSERT ON CalderelEkSecenekTipi BEGIN
+    INSERT INTO EkSecenekID (ID, Tanim) VALUES (NEW.ID, NEW.Tanim) ON CONFLICT (ID) DO UPDATE SET Tanim = excluded.Tanim;
+END;
+CREATE TRIGGER IF NOT EXISTS CalderelEkSecenekTipi_Guncelle INSTEAD OF UPDATE ON CalderelEkSecenekTipi BEGIN
+    UPDATE EkSecenekID SET Tanim = NEW.Tanim WHERE ID = OLD.ID;
+END;
+CREATE TRIGGER IF NOT EXISTS CalderelEkSecenekTipi_Sil INSTEAD OF DELETE ON CalderelEkSecenekTipi BEGIN
+    DELETE FROM EkSecenekID WHERE ID = OLD.ID;
+END;
+CREATE VIEW IF NOT EXISTS CalderelEkSecenekDeger AS SELECT ID, Tanim, TipID AS GrupID FROM EkSecenek;
+CREATE TRIGGER IF NOT EXISTS CalderelEkSecenekDeger_Ekle INSTEAD OF INSERT ON CalderelEkSecenekDeger BEGIN
+    INSERT INTO EkSecenek (ID, Tanim, TipID) VALUES (NEW.ID, NEW.Tanim, NEW.GrupID) ON CONFLICT (ID) DO UPDATE SET Tanim = excluded.Tanim, TipID = excluded.TipID;
+END;
+CREATE TRIGGER IF NOT EXISTS CalderelEkSecenekDeger_Guncelle INSTEAD OF UPDATE ON CalderelEkSecenekDeger BEGIN
+    UPDATE EkSecenek SET Tanim = NEW.Tanim, TipID = NEW.GrupID WHERE ID = OLD.ID;
+END;
+CREATE TRIGGER IF NOT EXISTS CalderelEkSecenekDeger_Sil INSTEAD OF DELETE ON CalderelEkSecenekDeger BEGIN
+    DELETE FROM EkSecenek WHERE ID = OLD.ID;
+END;
 CREATE TABLE IF NOT EXISTS Entegrasyon_Queue (
     EntegrasyonTipi TEXT DEFAULT ''
 );
@@ -1151,6 +1144,16 @@ CREATE TABLE IF NOT EXISTS ParaBirimi (
     GuncellemeTarihi DATETIME,
     Kur DOUBLE DEFAULT 0
 );
+-- The store's currencies, which DBLocal.ParaBirimi_Upsert syncs as CalderelParaBirimi, are the rows of
+-- ParaBirimi, where DBLocal.SelectCalderelParaBirimi reads them.
+CREATE VIEW IF NOT EXISTS CalderelParaBirimi AS SELECT ID, Aktif, DovizKodu, GuncellemeTarihi, Kur, Tanim FROM ParaBirimi;
+CREATE TRIGGER IF NOT EXISTS CalderelParaBirimi_Ekle INSTEAD OF INSERT ON CalderelParaBirimi BEGIN
+    INSERT INTO ParaBirimi (ID, Aktif, DovizKodu, GuncellemeTarihi, Kur, Tanim) VALUES (NEW.ID, NEW.Aktif, NEW.DovizKodu, NEW.GuncellemeTarihi, NEW.Kur, NEW.Tanim)
+    ON CONFLICT (ID) DO UPDATE SET Aktif = excluded.Aktif, DovizKodu = excluded.DovizKodu, GuncellemeTarihi = excluded.GuncellemeTarihi, Kur = excluded.Kur, Tanim = excluded.Tanim;
+END;
+CREATE TRIGGER IF NOT EXISTS CalderelParaBirimi_Guncelle INSTEAD OF UPDATE ON CalderelParaBirimi BEGIN
+    UPDATE ParaBirimi SET Aktif = NEW.Aktif, DovizKodu = NEW.DovizKodu, GuncellemeTarihi = NEW.GuncellemeTarihi, Kur = NEW.Kur, Tanim = NEW.Tanim WHERE ID = OLD.ID;
+END;
 CREATE TABLE IF NOT EXISTS PazaryeriAyarDurum (
     Durum TEXT DEFAULT '{}',
     OrtakAyarKayitEdildi INT DEFAULT 0,
@@ -1309,19 +1312,57 @@ CREATE TABLE IF NOT EXISTS Sync_Table (
 );
 CREATE TABLE IF NOT EXISTS Tedarikci (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    Tanim TEXT DEFAULT ''
+    Tanim TEXT DEFAULT '',
+    Aktif INT DEFAULT 0
 );
+-- The store's suppliers, which DBLocal.Tedarikci_Upsert syncs as CalderelTedarikci, are the rows of
+-- Tedarikci, where DBLocal.SelectCalderelTedarikci reads them: each sync empties them first.
+CREATE VIEW IF NOT EXISTS CalderelTedarikci AS SELECT ID, Tanim, Aktif FROM Tedarikci;
+CREATE TRIGGER IF NOT EXISTS CalderelTedarikci_Ekle INSTEAD OF INSERT ON CalderelTedarikci BEGIN
+    INSERT INTO Tedarikci (ID, Tanim, Aktif) VALUES (NEW.ID, NEW.Tanim, NEW.Aktif) ON CONFLICT (ID) DO UPDATE SET Tanim = excluded.Tanim, Aktif = excluded.Aktif;
+END;
+CREATE TRIGGER IF NOT EXISTS CalderelTedarikci_Guncelle INSTEAD OF UPDATE ON CalderelTedarikci BEGIN
+    UPDATE Tedarikci SET Tanim = NEW.Tanim, Aktif = NEW.Aktif WHERE ID = OLD.ID;
+END;
+CREATE TRIGGER IF NOT EXISTS CalderelTedarikci_Sil INSTEAD OF DELETE ON CalderelTedarikci BEGIN
+    DELETE FROM Tedarikci WHERE ID = OLD.ID;
+END;
 CREATE TABLE IF NOT EXISTS TeknikDetayDeger (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     Tanim TEXT DEFAULT '',
     OzellikID INT DEFAULT 0,
-    Silindi TEXT DEFAULT ''
+    Silindi INT DEFAULT 0
 );
 CREATE TABLE IF NOT EXISTS TeknikDetayOzellik (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     Tanim TEXT DEFAULT '',
-    Silindi TEXT DEFAULT ''
+    Silindi INT DEFAULT 0
 );
+-- The store's technical details, which DBLocal.TeknikDetayOzellik_Upsert and TeknikDetayDeger_Upsert
+-- sync as calderel_teknik_detay_ozellik and CalderelTeknikTanimDegerleri, are the rows of
+-- TeknikDetayOzellik and TeknikDetayDeger, where DBLocal.SelectCalderelTeknikDetayOzellik and
+-- SelectCalderelTeknikDetayDeger read them: each sync empties them and writes them again by ID (an
+-- update of one detail, which names no row, reaches the row of its ID).
+CREATE VIEW IF NOT EXISTS calderel_teknik_detay_ozellik AS SELECT ID, Tanim FROM TeknikDetayOzellik;
+CREATE TRIGGER IF NOT EXISTS calderel_teknik_detay_ozellik_Ekle INSTEAD OF INSERT ON calderel_teknik_detay_ozellik BEGIN
+    INSERT INTO TeknikDetayOzellik (ID, Tanim) VALUES (NEW.ID, NEW.Tanim) ON CONFLICT (ID) DO UPDATE SET Tanim = excluded.Tanim;
+END;
+CREATE TRIGGER IF NOT EXISTS calderel_teknik_detay_ozellik_Guncelle INSTEAD OF UPDATE ON calderel_teknik_detay_ozellik WHEN OLD.ID = NEW.ID BEGIN
+    UPDATE TeknikDetayOzellik SET Tanim = NEW.Tanim WHERE ID = OLD.ID;
+END;
+CREATE TRIGGER IF NOT EXISTS calderel_teknik_detay_ozellik_Sil INSTEAD OF DELETE ON calderel_teknik_detay_ozellik BEGIN
+    DELETE FROM TeknikDetayOzellik WHERE ID = OLD.ID;
+END;
+CREATE VIEW IF NOT EXISTS CalderelTeknikTanimDegerleri AS SELECT ID, Tanim, OzellikID FROM TeknikDetayDeger;
+CREATE TRIGGER IF NOT EXISTS CalderelTeknikTanimDegerleri_Ekle INSTEAD OF INSERT ON CalderelTeknikTanimDegerleri BEGIN
+    INSERT INTO TeknikDetayDeger (ID, Tanim, OzellikID) VALUES (NEW.ID, NEW.Tanim, NEW.OzellikID) ON CONFLICT (ID) DO UPDATE SET Tanim = excluded.Tanim, OzellikID = excluded.OzellikID;
+END;
+CREATE TRIGGER IF NOT EXISTS CalderelTeknikTanimDegerleri_Guncelle INSTEAD OF UPDATE ON CalderelTeknikTanimDegerleri BEGIN
+    UPDATE TeknikDetayDeger SET Tanim = NEW.Tanim, OzellikID = NEW.OzellikID WHERE ID = OLD.ID;
+END;
+CREATE TRIGGER IF NOT EXISTS CalderelTeknikTanimDegerleri_Sil INSTEAD OF DELETE ON CalderelTeknikTanimDegerleri BEGIN
+    DELETE FROM TeknikDetayDeger WHERE ID = OLD.ID;
+END;
 CREATE TABLE IF NOT EXISTS TrendyolMarkalar (
     id TEXT DEFAULT '',
     name TEXT DEFAULT ''
