@@ -100,17 +100,13 @@ namespace SoldeVan.Tests
                 });
                 yonlendirici.Hedef = adres;
                 Statik.AlanAdi = "magaza-radium.test";
-                // A store of today's version: the category's technical details are asked of the store.
-                Version surum = MarketPlace.Tools.Extends.WebSiteVersiyon;
-                MarketPlace.Tools.Extends.WebSiteVersiyon = new Version(8, 11, 359);
-
                 try
                 {
                     object radium = Activator.CreateInstance(typeof(Statik).Assembly.GetType("A.BLRadium"), true);
                     var eslestirme = new BLEslestirme { ID = 1, Tip = EntegrasyonTipi.Radium, Tanim = "Lamba", CalderelKategoriID = kategoriID };
                     await Task.Run(() => radium.GetType().GetMethod("UrunAktar").Invoke(radium, new object[] { eslestirme, new EslestirmeFiltreModel() }));
                 }
-                finally { Statik.AlanAdi = alanAdi; MarketPlace.Tools.Extends.WebSiteVersiyon = surum; }
+                finally { Statik.AlanAdi = alanAdi; }
             }
 
             // The mapped category's products are read from the store, and the card is looked up on Radium.

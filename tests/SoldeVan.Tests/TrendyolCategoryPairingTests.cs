@@ -59,7 +59,6 @@ namespace SoldeVan.Tests
             var istekler = new List<(string Islem, string Yol)>();
             string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             string alanAdi = Statik.AlanAdi;
-            Version surum = MarketPlace.Tools.Extends.WebSiteVersiyon;
             using (var listener = new HttpListener())
             {
                 listener.Prefixes.Add(adres);
@@ -83,7 +82,6 @@ namespace SoldeVan.Tests
                 });
                 yonlendirici.Hedef = adres;
                 Statik.AlanAdi = "magaza-trendyol-kategori.test";
-                MarketPlace.Tools.Extends.WebSiteVersiyon = new Version(8, 11, 359);
                 try
                 {
                     // What the Trendyol pairing page's send button runs (tyV2Worker) for the pairing listed.
@@ -91,7 +89,7 @@ namespace SoldeVan.Tests
                     MethodInfo doWork = typeof(BackgroundWorkers).GetMethod("aktarilacaklarBWorker_DoWork", BindingFlags.Instance | BindingFlags.NonPublic);
                     await Task.Run(() => doWork.Invoke(BackgroundWorkers.GetInstense(), new object[] { null, args }));
                 }
-                finally { Statik.AlanAdi = alanAdi; MarketPlace.Tools.Extends.WebSiteVersiyon = surum; }
+                finally { Statik.AlanAdi = alanAdi; }
             }
 
             // The store's products are read for the paired store category, and the category's

@@ -192,19 +192,12 @@ namespace SoldeVan.Tests
             var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { Urun(Barkod()) } };
             var filtre = new EslestirmeUrunFiltreModel();
             filtre.EslesenKategori.Add(new BLEslestirme { ID = 8, Tip = EntegrasyonTipi.Radium, Tanim = "Lamba", CalderelKategoriID = kategoriID });
-            Version surum = Extends.WebSiteVersiyon;
-            Extends.WebSiteVersiyon = new Version(8, 11, 359);
-            List<UrunAktarimLogModel> sonuc;
-            try
-            {
-                // Radium refuses the product it is sent.
-                sonuc = (List<UrunAktarimLogModel>)Calistir((islem, yol, govde) =>
-                    islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
-                    islem == "GET" ? "{\"totalElements\":0,\"content\":[]}" :
-                    islem == "POST" ? "{\"errors\":{\"errors\":\"barcode invalid\"}}" :
-                    Soap(islem), () => DoWork(Workers.RAWorker, filtre)).Sonuc;
-            }
-            finally { Extends.WebSiteVersiyon = surum; }
+            // Radium refuses the product it is sent.
+            var sonuc = (List<UrunAktarimLogModel>)Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                islem == "GET" ? "{\"totalElements\":0,\"content\":[]}" :
+                islem == "POST" ? "{\"errors\":{\"errors\":\"barcode invalid\"}}" :
+                Soap(islem), () => DoWork(Workers.RAWorker, filtre)).Sonuc;
 
             Assert.False(Assert.Single(sonuc).Basarili);
             // What the send's completion (aktarilacaklarBWorker_RunWorkerCompleted) reads: the
@@ -240,18 +233,11 @@ namespace SoldeVan.Tests
             varyasyon.ID = rastgele.Next(100000, 900000);
             varyasyon.StokKodu = "SK-" + varyasyon.ID;
             var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon } };
-            Version surum = Extends.WebSiteVersiyon;
-            Extends.WebSiteVersiyon = new Version(8, 11, 359);
-            (object Sonuc, List<(string Islem, string Yol, string Govde)> Istekler) calisma;
-            try
-            {
-                calisma = Calistir((islem, yol, govde) =>
-                    islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
-                    islem == "GET" ? "{\"offers\":[],\"total_count\":0}" :
-                    islem == "POST" ? "{\"import_id\":\"I-1\"}" :
-                    Soap(islem), () => DoWork(Workers.dordadorWorker, filtre));
-            }
-            finally { Extends.WebSiteVersiyon = surum; }
+            var calisma = Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                islem == "GET" ? "{\"offers\":[],\"total_count\":0}" :
+                islem == "POST" ? "{\"import_id\":\"I-1\"}" :
+                Soap(islem), () => DoWork(Workers.dordadorWorker, filtre));
 
             // The category's products go as one product import, an XML file part of the body.
             var gonderilen = calisma.Istekler.Single(i => i.Islem == "POST");
