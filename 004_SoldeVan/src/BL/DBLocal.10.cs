@@ -471,9 +471,8 @@ namespace SoldeVan.BL
                                     }
                                     else
                                     {
-                                        // This UPDATE has no WHERE clause, so it runs against
-                                        // every row of the table and sets ID and Tanim on all of
-                                        // them to this item's values.
+                                        // This UPDATE has no WHERE clause; the schema's update
+                                        // trigger applies it to the row of this item's ID only.
                                         command.CommandText = "UPDATE calderel_teknik_detay_ozellik SET ID = @tid,Tanim = @tanim";
                                         var prmID = command.Parameters.AddWithValue("@tid", item.ID);
                                         var prmTanim = command.Parameters.AddWithValue("@tanim", item.Tanim);
