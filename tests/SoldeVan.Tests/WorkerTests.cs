@@ -143,23 +143,20 @@ namespace SoldeVan.Tests
             DBIslemleri.AyarKaydet(ayar, true);
             int kategoriID = new Random().Next(100000, 900000);
             string barkod = Barkod();
-            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string> { "https://magaza-worker.test/r/3.jpg" }, Varyasyonlar = new List<Varyasyon> { Urun(barkod) } };
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string> { "https://magaza-worker.test/r/3.jpg" }, Varyasyonlar = new List<Varyasyon> { Urun(barkod) },
+                TeknikDetaylar = new List<UrunKartiTeknikDetay> { new UrunKartiTeknikDetay { OzellikID = 5, DegerID = 9 } } };
             var filtre = new EslestirmeUrunFiltreModel();
             filtre.EslesenKategori.Add(new BLEslestirme { ID = 1, Tip = EntegrasyonTipi.Radium, Tanim = "Lamba", CalderelKategoriID = kategoriID });
-            // A store of today's version: the category's technical details are asked of the store.
-            Version surum = Extends.WebSiteVersiyon;
-            Extends.WebSiteVersiyon = new Version(8, 11, 359);
-            (object Sonuc, List<(string Islem, string Yol, string Govde)> Istekler) calisma;
-            try
-            {
-                calisma = Calistir((islem, yol, govde) =>
-                    islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
-                    // Radium does not list the card yet.
-                    islem == "GET" ? "{\"totalElements\":0,\"content\":[]}" :
-                    islem == "POST" ? "{\"data\":\"b-1\"}" :
-                    Soap(islem), () => DoWork(Workers.RAWorker, filtre));
-            }
-            finally { Extends.WebSiteVersiyon = surum; }
+            // The site version stays unset, as the program leaves it: the send reads the store's
+            // technical details from its cache, which the store's lists fill.
+            var calisma = Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                islem == "SelectTeknikDetayOzellik" ? Soap(islem, new List<TeknikDetayOzellik> { new TeknikDetayOzellik { ID = 5, Tanim = "Renk" } }) :
+                islem == "SelectTeknikDetayDeger" ? Soap(islem, new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = 9, OzellikID = 5, Tanim = "Kirmizi" } }) :
+                // Radium does not list the card yet.
+                islem == "GET" ? "{\"totalElements\":0,\"content\":[]}" :
+                islem == "POST" ? "{\"data\":\"b-1\"}" :
+                Soap(islem), () => DoWork(Workers.RAWorker, filtre));
 
             // The category's products are read from the store; the card Radium lacks is created.
             Assert.Equal(kategoriID.ToString(), Alan(calisma.Istekler.First(i => i.Islem == "SelectUrun").Govde, "KategoriID"));
@@ -170,6 +167,9 @@ namespace SoldeVan.Tests
             Assert.Equal(barkod, (string)item["barcode"]);
             Assert.Equal("3", (string)item["productMainId"]);
             Assert.Equal("Masa Lambasi", (string)item["title"]);
+            var ozellik = item["attributes"].Single();
+            Assert.Equal("Renk", (string)ozellik["attributeName"]);
+            Assert.Equal("Kirmizi", (string)ozellik["attributeValue"]);
             // The price 100 with the 10 percent commission.
             Assert.Equal(110d, (double)item["listPrice"], 6);
             var log = Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc);
@@ -192,19 +192,12 @@ namespace SoldeVan.Tests
             var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { Urun(Barkod()) } };
             var filtre = new EslestirmeUrunFiltreModel();
             filtre.EslesenKategori.Add(new BLEslestirme { ID = 8, Tip = EntegrasyonTipi.Radium, Tanim = "Lamba", CalderelKategoriID = kategoriID });
-            Version surum = Extends.WebSiteVersiyon;
-            Extends.WebSiteVersiyon = new Version(8, 11, 359);
-            List<UrunAktarimLogModel> sonuc;
-            try
-            {
-                // Radium refuses the product it is sent.
-                sonuc = (List<UrunAktarimLogModel>)Calistir((islem, yol, govde) =>
-                    islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
-                    islem == "GET" ? "{\"totalElements\":0,\"content\":[]}" :
-                    islem == "POST" ? "{\"errors\":{\"errors\":\"barcode invalid\"}}" :
-                    Soap(islem), () => DoWork(Workers.RAWorker, filtre)).Sonuc;
-            }
-            finally { Extends.WebSiteVersiyon = surum; }
+            // Radium refuses the product it is sent.
+            var sonuc = (List<UrunAktarimLogModel>)Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                islem == "GET" ? "{\"totalElements\":0,\"content\":[]}" :
+                islem == "POST" ? "{\"errors\":{\"errors\":\"barcode invalid\"}}" :
+                Soap(islem), () => DoWork(Workers.RAWorker, filtre)).Sonuc;
 
             Assert.False(Assert.Single(sonuc).Basarili);
             // What the send's completion (aktarilacaklarBWorker_RunWorkerCompleted) reads: the
@@ -240,18 +233,11 @@ namespace SoldeVan.Tests
             varyasyon.ID = rastgele.Next(100000, 900000);
             varyasyon.StokKodu = "SK-" + varyasyon.ID;
             var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon } };
-            Version surum = Extends.WebSiteVersiyon;
-            Extends.WebSiteVersiyon = new Version(8, 11, 359);
-            (object Sonuc, List<(string Islem, string Yol, string Govde)> Istekler) calisma;
-            try
-            {
-                calisma = Calistir((islem, yol, govde) =>
-                    islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
-                    islem == "GET" ? "{\"offers\":[],\"total_count\":0}" :
-                    islem == "POST" ? "{\"import_id\":\"I-1\"}" :
-                    Soap(islem), () => DoWork(Workers.dordadorWorker, filtre));
-            }
-            finally { Extends.WebSiteVersiyon = surum; }
+            var calisma = Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                islem == "GET" ? "{\"offers\":[],\"total_count\":0}" :
+                islem == "POST" ? "{\"import_id\":\"I-1\"}" :
+                Soap(islem), () => DoWork(Workers.dordadorWorker, filtre));
 
             // The category's products go as one product import, an XML file part of the body.
             var gonderilen = calisma.Istekler.Single(i => i.Islem == "POST");
