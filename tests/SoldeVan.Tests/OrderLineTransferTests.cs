@@ -12,6 +12,7 @@ using MarketPlace.Calderel.CalderelSiparisServis;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Model;
 using Newtonsoft.Json.Linq;
+using RabbitMQ.Client;
 using SoldeVan.BL;
 using SoldeVan.PttAVMServis;
 using Xunit;
@@ -22,11 +23,12 @@ namespace SoldeVan.Tests
     /// <summary>
     /// Each marketplace's orders as its reader reads them, transferred to the store by
     /// Statik.SiparisleriAktar with the store variant found, and the re-send of orders that did not
-    /// transfer (the worker the not-transferred orders page starts). Trendyol's, N11's, PttAVM's,
-    /// eMAG's and the store's addresses are fixed in the program or its client configuration, so
-    /// requests to them are handed by WebRequest.RegisterPrefix to one listener of the test's own
-    /// on 127.0.0.1. Amazon's reader goes through HttpClient to a fixed address, so its order is
-    /// built as AmazonApi.SiparisGetir builds it.
+    /// transfer (the worker the not-transferred orders page starts); HepsiExpress's orders come
+    /// from the store's queue on this machine's RabbitMQ broker. Trendyol's, N11's, PttAVM's,
+    /// eMAG's, Flo's and the store's addresses are fixed in the program or its client
+    /// configuration, so requests to them are handed by WebRequest.RegisterPrefix to one listener
+    /// of the test's own on 127.0.0.1. Amazon's reader goes through HttpClient to a fixed address,
+    /// so its order is built as AmazonApi.SiparisGetir builds it.
     /// </summary>
     public class OrderLineTransferTests
     {
@@ -36,7 +38,7 @@ namespace SoldeVan.Tests
         {
             // Before DBIslemleri is first used, so its database is created in this folder.
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanOrderLineTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            foreach (string onek in new[] { "https://api.trendyol.com/", "https://127.0.0.1/ws/", "https://127.0.0.1/service.svc", "https://marketplace-smg-api-eu.emag.bg/", "https://magaza-siparis.test/" })
+            foreach (string onek in new[] { "https://api.trendyol.com/", "https://127.0.0.1/ws/", "https://127.0.0.1/service.svc", "https://marketplace-smg-api-eu.emag.bg/", "https://mpop-sit.helloflo.com.tr/", "https://magaza-siparis.test/" })
                 WebRequest.RegisterPrefix(onek, yonlendirici);
             MonoWcfContracts.Register(typeof(Statik).Assembly);
             MonoWcfContracts.Register(typeof(SiparisServisClient).Assembly);
@@ -53,6 +55,10 @@ namespace SoldeVan.Tests
             ayar.N11OrderStatus = "New";
             ayar.EmagAyar.UserName = ayar.PttAVMAyar.Username = "u";
             ayar.EmagAyar.Password = ayar.PttAVMAyar.Password = "p";
+            ayar.FLMerchantID = 42;
+            ayar.FLUsername = "u";
+            ayar.FLPassword = "p";
+            ayar.FLPrefix = "FL";
         }
 
         static string No() => Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -60,7 +66,7 @@ namespace SoldeVan.Tests
         static XElement Eleman(XContainer x, string ad) => x.Descendants().First(e => e.Name.LocalName == ad);
 
         // The orders the marketplace listener gives, one per marketplace.
-        string trendyolNo, n11No, pttNo;
+        string trendyolNo, n11No, pttNo, floNo;
         long emagId;
         // When set, the store finds no variant, so the transfer fails and logs the order.
         bool varyasyonYok;
@@ -74,6 +80,14 @@ namespace SoldeVan.Tests
                     "\"shipmentAddress\":{\"fullName\":\"Ayse Yilmaz\",\"fullAddress\":\"Cadde 1\",\"city\":\"Istanbul\",\"district\":\"Kadikoy\",\"countryCode\":\"TR\"}," +
                     "\"invoiceAddress\":{\"fullName\":\"Ayse Yilmaz\",\"fullAddress\":\"Cadde 1\",\"city\":\"Istanbul\",\"district\":\"Kadikoy\",\"countryCode\":\"TR\",\"phone\":\"5321112233\"}," +
                     "\"lines\":[{\"id\":1,\"barcode\":\"8690000000007\",\"merchantSku\":\"SK-7\",\"productName\":\"Lamba\",\"productCode\":123,\"productSize\":\"STD\",\"warehouseId\":1,\"quantity\":2,\"price\":120,\"lineUnitPrice\":120,\"vatBaseAmount\":20}],\"packageHistories\":[]}]}";
+            // Flo's address is a hidden string, so its requests come to this one path.
+            if (yol == "/mpop-infragistics/")
+                return "{\"totalPages\":1,\"content\":[{\"id\":6001,\"orderNumber\":\"" + floNo + "\",\"orderDate\":1714557600,\"shipmentPackageStatus\":\"Created\",\"customerId\":9," +
+                    "\"customerFirstName\":\"Ayse\",\"customerLastName\":\"Yilmaz\",\"customerEmail\":\"ayse@example.com\",\"cargoProviderName\":\"Aras\"," +
+                    "\"shipmentAddress\":{\"fullName\":\"Ayse Yilmaz\",\"fullAddress\":\"Cadde 1\",\"city\":\"Istanbul\",\"district\":\"Kadikoy\"}," +
+                    "\"invoiceAddress\":{\"fullAddress\":\"Cadde 1\",\"city\":\"Istanbul\",\"district\":\"Kadikoy\",\"phone\":\"5321112233\"}," +
+                    // The code Flo's product send gives a variant: the prefix and its ID.
+                    "\"lines\":[{\"id\":1,\"barcode\":\"FL7\",\"merchantSku\":\"FL7\",\"productName\":\"Lamba\",\"quantity\":\"1\",\"price\":\"120.00\",\"vatBaseAmount\":\"20\",\"orderLineItemStatusName\":\"Created\"}],\"packageHistories\":[]}]}";
             // N11's replies are unqualified, in the form Mono's client writes its requests.
             if (yol.StartsWith("/ws/"))
                 return "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>" + (govde.Contains("OrderDetailRequest")
@@ -105,10 +119,16 @@ namespace SoldeVan.Tests
             });
         }
 
-        string Magaza(string islem)
+        string Magaza(string islem, string govde)
         {
             switch (islem)
             {
+                case "SelectSiparis":
+                    // The store finds an order under the number it was saved with.
+                    string no = Eleman(XDocument.Parse(govde), "SiparisNo").Value;
+                    bool kayitli;
+                    lock (istekler) kayitli = istekler.Any(i => i.Islem == "SaveSiparis" && Eleman(XDocument.Parse(i.Govde), "SiparisNo").Value == no);
+                    return SoapYaniti(islem, typeof(List<WebSiparis>), kayitli ? new List<WebSiparis> { new WebSiparis { ID = 555 } } : new List<WebSiparis>());
                 case "SelectVaryasyon":
                     return SoapYaniti(islem, typeof(List<Varyasyon>), varyasyonYok ? new List<Varyasyon>() : new List<Varyasyon> { new Varyasyon { ID = 7, KdvOrani = 20, AlisFiyati = 50 } });
                 case "SaveSiparis":
@@ -137,7 +157,7 @@ namespace SoldeVan.Tests
                         islem = islem.Substring(islem.LastIndexOf('/') + 1);
                         string yol = ctx.Request.Url.AbsolutePath;
                         lock (istekler) istekler.Add((islem, yol, govde));
-                        byte[] bytes = Encoding.UTF8.GetBytes(yol.StartsWith("/Servis/") ? Magaza(islem) : Pazaryeri(yol, govde));
+                        byte[] bytes = Encoding.UTF8.GetBytes(yol.StartsWith("/Servis/") ? Magaza(islem, govde) : Pazaryeri(yol, govde));
                         ctx.Response.ContentType = yol.StartsWith("/Servis/") || yol.StartsWith("/ws/") || yol == "/service.svc" ? "text/xml; charset=utf-8" : "application/json";
                         ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
                         ctx.Response.Close();
@@ -218,6 +238,59 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public async Task FloOrderIsNamedForFloAndItsPrefixedStockCodeFindsTheVariant()
+        {
+            floNo = "F" + No();
+            var (filtre, siparis) = (await Aktar(() => Listele(EntegrasyonTipi.Flo))).Single();
+
+            Assert.Equal("7", Eleman(filtre, "UrunID").Value);
+            Assert.Equal("Flo", Eleman(siparis, "SiparisKaynagi").Value);
+            Assert.Equal("flo6001-" + floNo, Eleman(siparis, "SiparisNo").Value);
+        }
+
+        [Fact]
+        public async Task HepsiExpressOrderFromTheQueueIsFoundByItsDeliveredEvent()
+        {
+            string no = "HX" + No();
+            Statik.GetAyarlar().RabbitAyar = new BLRabbitAyar { HostName = "127.0.0.1", UserName = "guest", Password = "guest", VirtualHost = "/" };
+            // The SKU as HepsiExpress's product send gives variant 7.
+            string siparis = "{\"items\":[{\"id\":\"L1\",\"orderNumber\":\"" + no + "\",\"quantity\":1,\"merchantSKU\":\"07\",\"sku\":\"HBV1\",\"merchantId\":\"M1\",\"cargoCompany\":\"Aras\",\"orderDate\":\"2026-01-02T03:04:05\","
+                + "\"unitPrice\":{\"amount\":120,\"currency\":\"TRY\"},\"invoice\":{\"taxNumber\":\"12345678901\",\"taxOffice\":\"Merkez\",\"address\":{\"address\":\"Cadde 1\",\"city\":\"Istanbul\",\"district\":\"Kadikoy\",\"name\":\"Ayse Yilmaz\",\"email\":\"ayse@example.com\",\"phoneNumber\":\"5321112233\"}},"
+                + "\"shippingAddress\":{\"address\":\"Cadde 1\",\"city\":\"Istanbul\",\"district\":\"Kadikoy\",\"name\":\"Ayse Yilmaz\",\"phoneNumber\":\"5321112233\"}}]}";
+            string teslim = "{\"EventType\":\"orderDelivered\",\"EventData\":\"{\\\"orderNumber\\\":\\\"" + no + "\\\"}\"}";
+
+            Assert.True(await Dinle(() =>
+            {
+                // As the main window does at start-up: connect and listen; then HepsiExpress's
+                // order, and once it is recorded, its delivery.
+                new SiparisKuyrukDinleyici().BindRabbitAyar(Statik.GetAyarlar().RabbitAyar);
+                using (var con = new ConnectionFactory { HostName = "127.0.0.1", UserName = "guest", Password = "guest", VirtualHost = "/" }.CreateConnection())
+                using (var kanal = con.CreateModel())
+                {
+                    bool Kaydedildi(string islemTipi)
+                    {
+                        for (int i = 0; i < 150; i++, System.Threading.Thread.Sleep(100))
+                            if (DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler { SiparisNo = no, IslemTipi = islemTipi, PlatformTipi = EntegrasyonTipi.Hepsiexpress }).Any())
+                                return true;
+                        return false;
+                    }
+                    try
+                    {
+                        kanal.BasicPublish("", Statik.AlanAdi + "_HepsiCreateOrder", null, Encoding.UTF8.GetBytes(siparis));
+                        Assert.True(Kaydedildi("SiparisAktar"));
+                        kanal.BasicPublish("", Statik.AlanAdi + "_HepsiStatus", null, Encoding.UTF8.GetBytes(teslim));
+                        return Kaydedildi("DurumAktar-orderDelivered");
+                    }
+                    finally
+                    {
+                        foreach (string ek in new[] { "_HepsiCreateOrder", "_HepsiStatus", "_WmsDeliver", "_WmsReturn" })
+                            kanal.QueueDelete(Statik.AlanAdi + ek);
+                    }
+                }
+            }));
+        }
+
+        [Fact]
         public async Task AmazonOrderReachesTheTransfersAmazonLookupBySellerSku()
         {
             // As AmazonApi.SiparisGetir builds an order: SellerSKU "AZ_7" is kept as "7", the
@@ -242,14 +315,15 @@ namespace SoldeVan.Tests
             n11No = "N" + No();
             emagId = Id();
             pttNo = "P" + No();
+            floNo = "F" + No();
             varyasyonYok = true;
-            await Dinle(() => Statik.SiparisleriAktar(Statik.SiparisleriListele(new List<EntegrasyonTipi> { EntegrasyonTipi.N11, EntegrasyonTipi.Emag, EntegrasyonTipi.PttAVM }, 24)));
-            var numaralar = new[] { n11No, emagId.ToString(), pttNo };
+            await Dinle(() => Statik.SiparisleriAktar(Statik.SiparisleriListele(new List<EntegrasyonTipi> { EntegrasyonTipi.N11, EntegrasyonTipi.Emag, EntegrasyonTipi.PttAVM, EntegrasyonTipi.Flo }, 24)));
+            var numaralar = new[] { n11No, emagId.ToString(), pttNo, "6001-" + floNo };
             // The not-transferred orders page lists the log, one row per order, and hands the
             // chosen rows to its worker.
             List<SiparisLog> secilen = DBIslemleri.SiparisLogListele("", 2).Where(l => numaralar.Contains(l.SiparisNo))
                 .GroupBy(l => l.SiparisNo).Select(g => g.First()).ToList();
-            Assert.Equal(3, secilen.Count);
+            Assert.Equal(4, secilen.Count);
             istekler.Clear();
 
             var e = new DoWorkEventArgs(secilen);
@@ -259,6 +333,7 @@ namespace SoldeVan.Tests
             Assert.Contains(istekler, i => i.Yol.StartsWith("/ws/") && i.Govde.Contains(n11No));
             Assert.Contains(istekler, i => i.Yol.EndsWith("/order/read") && (long?)JObject.Parse(i.Govde)["id"] == emagId);
             Assert.Contains(istekler, i => i.Islem == "SiparisKontrolListesiV2");
+            Assert.Contains(istekler, i => i.Yol == "/mpop-infragistics/");
         }
     }
 }

@@ -188,7 +188,7 @@ namespace SoldeVan.BL
                                                 package.orderNumber = itemContent.orderNumber.ToString();
                                                 package.recipientName = recipient;
                                                 package.phoneNumber = string.IsNullOrEmpty(itemContent.invoiceAddress.phone) == false ? itemContent.invoiceAddress.phone : "";
-                                                package.omniMame = "Omni";
+                                                package.omniMame = Statik.GetStringValue2(EntegrasyonTipi.Flo);
                                                 package.omniPlatform = EntegrasyonTipi.Flo;
                                                 package.cargoCompany = itemContent.cargoProviderName;
                                                 package.OzelAlan1 = itemContent.cargoTrackingNumber;

@@ -168,7 +168,7 @@ namespace SoldeVan.BL
                 package.phoneNumber = item.invoice.address.phoneNumber;
 
 
-                package.omniMame = "";
+                package.omniMame = Statik.GetStringValue2(EntegrasyonTipi.Hepsiexpress);
 
                 package.omniPlatform = EntegrasyonTipi.Hepsiexpress;
                 package.status = "";

@@ -737,7 +737,8 @@ namespace SoldeVan.BL
                                                             // searched.
                                                             if (siparis.omniMame != EntegrasyonKodlari.N11 || _Ayar.N11StokKodunaGoreAktar != 1)
                                                             {
-                                                                int.TryParse(urun.merchantSku, out UrunID);
+                                                                // Flo's product send gives the prefix and the id.
+                                                                int.TryParse(siparis.omniPlatform == EntegrasyonTipi.Flo && urun.merchantSku.StartsWith(_Ayar.FLPrefix) ? urun.merchantSku.Substring(_Ayar.FLPrefix.Length) : urun.merchantSku, out UrunID);
 
                                                                 // A SKU that does not parse is logged as an error
                                                                 // but the loop goes on; the search below is skipped
@@ -1016,6 +1017,9 @@ namespace SoldeVan.BL
                                                             break;
                                                         case "emag":
                                                             siparisObj.SiparisNo = "EMG" + siparis.packageNumber;
+                                                            break;
+                                                        case "hepsiexpress":
+                                                            siparisObj.SiparisNo = "HEX_" + siparis.packageNumber;
                                                             break;
                                                         default:
                                                             // Unlisted platforms get the lower-cased platform
