@@ -35,6 +35,7 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://magaza-stok.test/", yonlendirici);
             WebRequest.RegisterPrefix("https://entegrasyon.idefix.com/", yonlendirici);
             WebRequest.RegisterPrefix("https://marketplace-smg-api-eu.emag.bg/", yonlendirici);
+            WebRequest.RegisterPrefix("https://product-stores-b2b.brws.dev.intmem.net/", yonlendirici);
             // The store's and N11's SOAP clients take their endpoints from the test assembly's App.config.
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
             MonoWcfContracts.Register(typeof(UrunServisClient).Assembly);
@@ -212,6 +213,32 @@ namespace SoldeVan.Tests
                 // The next run reads that listing and keeps on it the stock it sends (7 less 2)
                 // before its send, which stops at the hidden address.
                 Assert.Equal(5d, DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.LcWaikiki }).Single(p => p.PlatformStokKod == barkod).PlatformStokAdet);
+            }
+        }
+
+        [Fact]
+        public void BoynerStockJobFindsTheVariantItsListingRefreshRecordedAndRefreshesOnce()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.BoynerAyar = new BoynerAyar { SupplierId = "12", SatisFiyatTuru = "Fiyat1", IndirimliFiyatTur = "IndirimliFiyat", EksiStokAdedi = 2 };
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            DBIslemleri.PlatformUrun.DeletByPlatformID(EntegrasyonTipi.Boyner);
+            string barkod = Barkod();
+            var dovizler = new List<ParaBirimi> { new ParaBirimi { ID = 1, Tanim = "TL", DovizKodu = "TL", Kur = 1, Aktif = true } };
+            // Boyner lists the variant under the stock code its product send gives: card id, "-", variant id.
+            using (var taraflar = new Dinleyici((islem, yol, govde) =>
+                islem == "SelectParaBirimi" ? MagazaSoap.SoapYaniti(islem, dovizler.GetType(), dovizler) :
+                yol.StartsWith("/list-api/filter") ? "{\"totalPages\":1,\"content\":[{\"barcode\":\"" + barkod + "\",\"title\":\"Lamba\",\"productMainId\":\"3\",\"productContentId\":9001,\"stockCode\":\"3-7\",\"listPrice\":1,\"salePrice\":1,\"quantity\":1}]}" : null))
+            {
+                for (int i = 0; i < 2; i++)
+                    DoWork(Workers.boynerAutoProductWorker, new List<Varyasyon> { Urun(7, "SK-7", barkod) });
+
+                // The second run reads the date the first run's refresh recorded.
+                Assert.Single(taraflar.Gelen("GET"), r => r.Yol.StartsWith("/list-api/filter"));
+                // The listed variant keeps the stock it is sent (7 less 2) before the send, which
+                // stops at Boyner's address (empty in the code).
+                Assert.Equal(5d, DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Boyner }).Single(p => p.PlatformBarkod == barkod).PlatformStokAdet);
             }
         }
 

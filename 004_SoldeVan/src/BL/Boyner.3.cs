@@ -43,7 +43,7 @@ namespace SoldeVan.BL
                     DoPercent = Convert.ToInt32((100 * (sayici + 1)) / urunler.Count)
                 });
                 // A variant is matched to the local copy of the marketplace list by
-                // the stored UrunID (the listing's content id) against the shop variant ID. Run LocalDbUrunGuncelle first,
+                // the stored UrunID (the variant ID its stock code carries) against the shop variant ID. Run LocalDbUrunGuncelle first,
                 // or every product ends up in the not-found branch.
                 var pUrun = LocalDbUrunler.FirstOrDefault(x => x.UrunID == Urun.ID);
                 if (pUrun == null)
@@ -101,7 +101,7 @@ namespace SoldeVan.BL
                     }
                     // The configured currency is matched by name, ignoring case and surrounding
                     // spaces.
-                    var durum = doviz.FirstOrDefault(x => x.Tanim.Trim().ToLower() == Ayar.BoynerAyar.DovizTipi.Trim().ToLower());
+                    var durum = doviz.FirstOrDefault(x => x.Tanim.Trim().ToLower() == Ayar.BoynerAyar.DovizTipi?.Trim().ToLower());
                     if (durum == null)
                     {
                         // If no currency matches, prices are sent unconverted with a rate of 1.
@@ -293,7 +293,7 @@ namespace SoldeVan.BL
             DBIslemleri.PlatformUrun.Ekle(sonUrunler.Select(item => new PlatformUrunModel
             {
                 Barkod = item.barcode,
-                PlatformTipi = EntegrasyonTipi.Boyner, PlatformBarkod = item.barcode, PlatformStokKod = item.stockCode, UrunID = item.productContentId,
+                PlatformTipi = EntegrasyonTipi.Boyner, PlatformBarkod = item.barcode, PlatformStokKod = item.stockCode, UrunID = int.TryParse(item.stockCode?.Split('-').ElementAtOrDefault(1), out int urunID) ? urunID : 0,
                 HataMesaj = "",
                 PlatformAciklama = "",
                 PlatformDurum = !string.IsNullOrEmpty(item.productMainId),
@@ -314,7 +314,7 @@ namespace SoldeVan.BL
                 PlatformVaryasyonID = item.productContentId
             }).Distinct().ToList());
             // Records when the Boyner product list was last synced.
-            DBLocal.SyncTable_SetUpdateDate("Boyner_Bilgi", "Key", false, 1);
+            DBLocal.SyncTable_SetUpdateDate(Statik.Value.BoynerUrunler, "Key", false, 1);
         }
 
         /// <summary>
