@@ -1131,12 +1131,13 @@ namespace SoldeVan.BL
                             {
                                 // The card-level match only proves the listing exists. The
                                 // variant-level row, matched by product ID and card and falling
-                                // back to product ID alone, holds the stock that is compared.
+                                // back to the seller stock code the stock send gives, holds the
+                                // stock that is compared.
                                 var n11Urun = n11.FirstOrDefault(s =>
                                     s.UrunID == urun.ID && s.UrunKartiID == urun.UrunKartiID);
                                 if (n11Urun == null)
                                 {
-                                    n11Urun = n11.FirstOrDefault(s => s.UrunID == urun.ID);
+                                    n11Urun = n11.FirstOrDefault(s => s.PlatformStokKod == (ayar.N11StokKodunaGoreAktar == 1 ? urun.StokKodu.Trim() : urun.ID.ToString()));
                                 }
 
                                 if (n11Urun != null)
