@@ -15,7 +15,7 @@ public partial class AmazonHelper
 
 	private AmazonApi.AmazonApi c496f80334d1514081453564c0d2592a5;
 
-	public string ConnectionString = "Data Source=" + Statik.MarketPlaceKlasorYolu + "MarketPlace.db;Version=3";
+	public string ConnectionString = DBIslemleri.KatalogConnectionString;
 
 	public AmazonHelper()
 	{

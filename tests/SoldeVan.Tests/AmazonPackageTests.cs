@@ -44,15 +44,6 @@ namespace SoldeVan.Tests
             ayar.AZMerchantID = "M-42";
             DBIslemleri.AyarKaydet(ayar, true);
             Statik.Ayarlar = null;
-            // The Amazon catalogue database (downloaded by the program) with its tables, empty.
-            Directory.CreateDirectory(Statik.MarketPlaceKlasorYolu);
-            using (var cn = new SQLiteConnection(new AmazonHelper().ConnectionString))
-            using (var schema = new StreamReader(typeof(DBIslemleri).Assembly.GetManifestResourceStream("SoldeVan.Data.Schema.sql")))
-            {
-                cn.Open();
-                using (var cm = new SQLiteCommand(schema.ReadToEnd(), cn))
-                    cm.ExecuteNonQuery();
-            }
             var eslestirme = new BLEslestirme { ID = new Random().Next(1000, 100000), CalderelKategoriID = 5, OmniKategori = 0, AmazonProductType = "" };
             var urunler = new List<UrunKarti>
             {
@@ -127,6 +118,25 @@ namespace SoldeVan.Tests
                 MarketPlace.Tools.Extends.WebSiteVersiyon = surum;
                 feeds.ForEach(f => File.Delete(AmazonMetot.GetFeedPath(f, eslestirme.ID)[0]));
             }
+        }
+
+        [Fact]
+        public void PairingWindowListsTheCataloguesTopCategories()
+        {
+            long id = new Random().Next(1000, 100000);
+            // A row of Amazon's category tree, which the catalogue database holds and no file of the program has.
+            using (var cn = new SQLiteConnection(new AmazonHelper().ConnectionString))
+            using (var cm = new SQLiteCommand("INSERT INTO Node (BrowseNodeId, BrowseParentNodeId, BrowsePathByName, HasChildren) VALUES (@id, 0, 'Mutfak', 1)", cn))
+            {
+                cm.Parameters.AddWithValue("@id", id);
+                cn.Open();
+                cm.ExecuteNonQuery();
+            }
+
+            // The category pairing window's worker lists Amazon's top level so.
+            var kategoriler = new AmazonApi(EntegrasyonTipi.Amazon).GetKategoriler(true, 0, -1);
+
+            Assert.Equal("Mutfak", Assert.Single(kategoriler, k => k.BrowseNodeId == id).BrowsePathByName);
         }
     }
 }

@@ -22,6 +22,10 @@ namespace SoldeVan.BL
         /// user's locale.
         /// </summary>
         public static string ConnectionString = "Data Source=" + Path + ";Version=3;Pooling=True;Synchronous=Off;Journal Mode=WAL;Max Pool Size=100;DateTimeFormat=InvariantCulture";
+        /// <summary>
+        /// The Amazon catalogue database (category tree, refinements, product types) beside it, read through AmazonHelper.ConnectionString.
+        /// </summary>
+        public static string KatalogConnectionString = "Data Source=" + Statik.MarketPlaceKlasorYolu + "MarketPlace.db;Version=3";
 
         /// <summary>
         /// The Amazon feed packages of one mapping; EslestirmeID 0 lists every package.
@@ -54,7 +58,7 @@ ON CONFLICT (EslestirmeID, UrunID) DO UPDATE SET Silindi = excluded.Silindi, Uru
 
         /// <summary>
         /// Hooks the Tools log event (web call outcomes) to the program's log. Before the first query, the schema embedded with the program (Data/Schema.sql) creates
-        /// the database file, its tables and the rows the program only updates. Every statement in
+        /// the database file, its tables and the rows the program only updates, and the catalogue database's tables. Every statement in
         /// it is idempotent, so an existing database only gains what it lacks.
         /// </summary>
         static DBIslemleri()
@@ -62,11 +66,12 @@ ON CONFLICT (EslestirmeID, UrunID) DO UPDATE SET Silindi = excluded.Silindi, Uru
             MarketPlace.Tools.Extends.LogOperationAdded += r => Statik.LogKaydet(new Log { Code = r.Code.ToString(), Message = r.Message ?? r.Mesaj, IsError = r.IsError || r.Hatali, LogDate = DateTime.Now, Pazaryeri = r.Pazaryeri, ErrorException = r.ErrorException });
             Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Path));
             Assembly assembly = Assembly.GetExecutingAssembly();
-            using (StreamReader schema = new StreamReader(assembly.GetManifestResourceStream(assembly.GetName().Name + ".Data.Schema.sql")))
-            using (SQLiteConnection cn = new SQLiteConnection(ConnectionString))
+            string sema = new StreamReader(assembly.GetManifestResourceStream(assembly.GetName().Name + ".Data.Schema.sql")).ReadToEnd();
+            foreach (string baglanti in new[] { ConnectionString, KatalogConnectionString })
+            using (SQLiteConnection cn = new SQLiteConnection(baglanti))
             {
                 cn.Open();
-                using (SQLiteCommand cm = new SQLiteCommand(schema.ReadToEnd(), cn))
+                using (SQLiteCommand cm = new SQLiteCommand(sema, cn))
                 {
                     cm.ExecuteNonQuery();
                 }
