@@ -86,6 +86,20 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void N11CatalogueWindowListsItsPairingsProducts()
+        {
+            int kategoriID = new Random().Next(100000, 900000);
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.N11, Tanim = "Kupa", CalderelKategoriID = kategoriID, OmniKategori = "1001" });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.N11, kategoriID).Single();
+            // The window's product fetch (TiciUrunWorker) stores the pairing's store variants so.
+            DBIslemleri.KatalogEslestirme.Ekle(new List<BLKatalogEslestirme> { new BLKatalogEslestirme { PlatformTipi = EntegrasyonTipi.N11, EslestirmeID = eslestirme.ID, UrunKartiID = 3, UrunID = 7, UrunAdi = "Kupa", Barkod = "8690000000007", PlatformKategoriID = "1001" } });
+
+            // The window's first load and its list refresh (ListeYenileWorker).
+            Assert.Equal(7, Assert.Single(DBIslemleri.KatalogEslestirme.Sec(new KatalogEslestirmeFiltreModel { EslestirmeID = eslestirme.ID })).UrunID);
+            Assert.Equal(7, Assert.Single(DBIslemleri.KatalogEslestirme.Sec(new KatalogEslestirmeFiltreModel { EslestirmeID = eslestirme.ID, PlatformTipi = EntegrasyonTipi.N11 })).UrunID);
+        }
+
+        [Fact]
         public void BradeNexBrandPairedOnThePageIsReadByTheSend()
         {
             int markaID = new Random().Next(100000, 900000);

@@ -24,13 +24,12 @@ namespace SoldeVan.BL
             Marka.ID AS MarkaID, Marka.Marka AS MarkaAdi, Marka.PlatformMarkaID 
             FROM Katalog 
             INNER JOIN Kategori ON Kategori.ID=Katalog.Kategori 
-            LEFT JOIN Marka ON Marka.ID=Katalog.Marka ";
+            LEFT JOIN Marka ON Marka.ID=Katalog.Marka WHERE 1=1 ";
 
-                    // Only this branch adds WHERE; every later condition starts with AND, so they
-                    // form valid SQL only when PlatformTipi is set.
+                    // Every condition starts with AND after the WHERE above.
                     if (f.PlatformTipi != null)
                     {
-                        cmd.CommandText += " WHERE Kategori.PlatformTipi=@PlatformTipi ";
+                        cmd.CommandText += " AND Kategori.PlatformTipi=@PlatformTipi ";
                         SQLiteParameter _PlatformTipi = cmd.Parameters.AddWithValue("PlatformTipi", (int)f.PlatformTipi);
                     }
 
@@ -39,7 +38,7 @@ namespace SoldeVan.BL
                     // fields.
                     if (f.EslestirmeID > 0)
                     {
-                        cmd.CommandText += " AND Urun.ID=@ID ";
+                        cmd.CommandText += " AND Katalog.EslestirmeID=@ID ";
                         SQLiteParameter _ID = cmd.Parameters.AddWithValue("ID", f.EslestirmeID);
                     }
 
