@@ -364,7 +364,7 @@ WHERE 1=1 ";
                     using (var cmd = new SQLiteCommand(conn)
                     {
                         CommandText =
-                        "SELECT AmazonStandardProductIDType, ID FROM Eslestirmeler_Urunler ur LEFT JOIN Urunler u ON u.id = ur.urunid WHERE ur.id =@EslestirmeID"
+                        "SELECT u.AmazonStandardProductIDType, u.ID FROM Eslestirmeler_Urunler ur LEFT JOIN Urunler u ON u.id = ur.urunid WHERE ur.id =@EslestirmeID"
                     })
                     {
                         cmd.Parameters.Add("EslestirmeID", DbType.Int32).Value = EslestirmeID;
