@@ -301,5 +301,24 @@ namespace SoldeVan.Tests
                 Assert.InRange(baslangic, bitis.AddMinutes(-10).AddSeconds(-2), bitis.AddMinutes(-10).AddSeconds(2));
             }
         }
+
+        [Fact]
+        public void AutomaticProductJobStartsFromAnUnfinishedRunsStart()
+        {
+            Statik.EntegrasyonTarihiniKullan = false;
+            var istek = new WorkerUrunListelemeRequestModel { TumUrunler = false, Platformlar = new List<EntegrasyonTipi> { EntegrasyonTipi.SaticiBaskenti }, OtomatikAktarim = true };
+            // A run three hours ago recorded its start, as the automatic listing does, and its send never ended.
+            DateTime onceki = DateTime.Now.AddHours(-3);
+            DBIslemleri.BaslangicTarihiGuncelleme(onceki, EntegrasyonTipi.SaticiBaskenti);
+            using (var magaza = new Dinleyici((islem, yol, govde) => null))
+            {
+                typeof(BackgroundWorkers).GetMethod("urunListelemeWorker_DoWork", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Workers, new object[] { new BackgroundWorker { WorkerReportsProgress = true }, new DoWorkEventArgs(istek) });
+
+                // The run lists the products changed since an hour and ten minutes before that start.
+                DateTime baslangic = DateTime.Parse(Deger(magaza.Gelen("SelectVaryasyon").Last().Govde, "FiyatStokGuncellemeTarihiBas"));
+                Assert.InRange(baslangic, onceki.AddMinutes(-70).AddSeconds(-2), onceki.AddMinutes(-70).AddSeconds(2));
+            }
+        }
     }
 }

@@ -269,6 +269,7 @@ namespace SoldeVan.BL
                     SQLiteCommand cmd = new SQLiteCommand(conn);
                     cmd.CommandText = "SELECT * FROM Ayarlar WHERE SonGuncellemeTarihi BETWEEN datetime(@sonGuncellemeTarihi, '-4 hour') and datetime(@sonGuncellemeTarihi, '+4 hour') AND Platform = @platform";
                     cmd.Parameters.Add("@baslangicTarihi", System.Data.DbType.DateTime).Value = baslangicTarihi;
+                    cmd.Parameters.AddWithValue("@sonGuncellemeTarihi", baslangicTarihi);
                     cmd.Parameters.Add("@platform", System.Data.DbType.Int32).Value = (int)platform;
 
                     using (SQLiteDataReader kullanici = cmd.ExecuteReader())
