@@ -71,6 +71,8 @@ namespace SoldeVan.Tests
                 command.ExecuteNonQuery();
             }
 
+            // The default value window opens the option's value list for the type it reads back.
+            Assert.Equal(OmniFieldAttributeType.List, DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.Idefix, "", kategoriID, false, satir.SecenekID).Single().OmniFieldAttributeType);
             // The default value window lists the option's values and saves the picked one's ID.
             Eslestirmeler_Deger deger = Assert.Single(DBLocal.SelectEslestirmeDeger(satir.SecenekID, "", "", false), d => d.OmniTanim == "Kirmizi");
             DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle(deger.OmniID, eslestirme.CalderelKategoriID, satir.OmniTanim, EntegrasyonTipi.Idefix, satir.OmniID);
