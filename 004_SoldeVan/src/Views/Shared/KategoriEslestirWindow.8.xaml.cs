@@ -78,7 +78,14 @@ namespace SoldeVan.Views.Shared
             TextBox tb = sender as TextBox;
             // An empty search text skips filtering entirely, so the list keeps showing the items
             // from the last non-empty search.
-            if (tb.Text != "")
+            if (tb.Text != "" && tb.Name.StartsWith("txtOmniKategorileArama"))
+            {
+                // A column of the category tree: txtOmniKategorileArama<n> filters the list box
+                // lbCategoryListOmni<n> in gridContainer from a clone of OmniCategoryList[n].
+                int n = Convert.ToInt32(tb.Name.Replace("txtOmniKategorileArama", ""));
+                Statik.FindChild<ListBox>(gridContainer, "lbCategoryListOmni" + n).ItemsSource = Extends.JsonConvertClone(OmniCategoryList[n]).Where(x => x.CatName.ToLower().Contains(tb.Text.ToLower())).OrderBy(x => x.CatName);
+            }
+            else if (tb.Text != "")
             {
                 // The list index comes from the search box's name suffix, so "txtListboxSearch0"
                 // gives 0. This index must match both the position of the ListBox under
