@@ -71,6 +71,8 @@ namespace SoldeVan.Tests
                 command.ExecuteNonQuery();
             }
 
+            // The default value window opens the option's value list for the type it reads back.
+            Assert.Equal(OmniFieldAttributeType.List, DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.Idefix, "", kategoriID, false, satir.SecenekID).Single().OmniFieldAttributeType);
             // The default value window lists the option's values and saves the picked one's ID.
             Eslestirmeler_Deger deger = Assert.Single(DBLocal.SelectEslestirmeDeger(satir.SecenekID, "", "", false), d => d.OmniTanim == "Kirmizi");
             DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle(deger.OmniID, eslestirme.CalderelKategoriID, satir.OmniTanim, EntegrasyonTipi.Idefix, satir.OmniID);
@@ -83,6 +85,20 @@ namespace SoldeVan.Tests
             Assert.Equal(4, gonderilen.CalderelID);
             Assert.Equal("902", gonderilen.DefaultDeger);
             Assert.Equal(new[] { "901", "902" }, gonderilen.DegerlerList.Select(d => d.OmniID).OrderBy(i => i));
+        }
+
+        [Fact]
+        public void N11CatalogueWindowListsItsPairingsProducts()
+        {
+            int kategoriID = new Random().Next(100000, 900000);
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.N11, Tanim = "Kupa", CalderelKategoriID = kategoriID, OmniKategori = "1001" });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.N11, kategoriID).Single();
+            // The window's product fetch (TiciUrunWorker) stores the pairing's store variants so.
+            DBIslemleri.KatalogEslestirme.Ekle(new List<BLKatalogEslestirme> { new BLKatalogEslestirme { PlatformTipi = EntegrasyonTipi.N11, EslestirmeID = eslestirme.ID, UrunKartiID = 3, UrunID = 7, UrunAdi = "Kupa", Barkod = "8690000000007", PlatformKategoriID = "1001" } });
+
+            // The window's first load and its list refresh (ListeYenileWorker).
+            Assert.Equal(7, Assert.Single(DBIslemleri.KatalogEslestirme.Sec(new KatalogEslestirmeFiltreModel { EslestirmeID = eslestirme.ID })).UrunID);
+            Assert.Equal(7, Assert.Single(DBIslemleri.KatalogEslestirme.Sec(new KatalogEslestirmeFiltreModel { EslestirmeID = eslestirme.ID, PlatformTipi = EntegrasyonTipi.N11 })).UrunID);
         }
 
         [Fact]
