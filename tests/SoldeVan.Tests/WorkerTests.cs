@@ -253,6 +253,40 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void LcWaikikiProductSendKeepsAVariantWhoseRequiredAttributeHasAValue()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.LcwAyar = new LcwAyar { SupplierId = "12", SatisFiyatTuru = "Fiyat1", IndirimliFiyatTur = "IndirimliFiyat" };
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            // The token as the client keeps it (its token address is a hidden string).
+            DBIslemleri.PlatformToken.Kaydet(new BLPlatformToken { Platform = EntegrasyonTipi.LcWaikiki, Token = Newtonsoft.Json.JsonConvert.SerializeObject(new LcWaikiki.LcwTokenModel { access_token = "t", date = DateTime.Now.AddDays(1) }) });
+            var rastgele = new Random();
+            int kategoriID = rastgele.Next(100000, 900000), markaID = rastgele.Next(100000, 900000);
+            DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = markaID, Tanim = "Lumen", Aktif = true } });
+            DBLocal.EslestirmeKaydetCalderelAlanli(EntegrasyonTipi.LcWaikiki, new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { OmniID = "301", OmniTanim = "Lumen" } },
+                new List<CalderelTanim> { new CalderelTanim { ID = markaID, Tanim = "Lumen" } }, CalderelAlanTipleri.Marka, new List<Eslestirmeler_Deger>());
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.LcWaikiki, Tanim = "Elbise", CalderelKategoriID = kategoriID, OmniKategori = "812" });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.LcWaikiki, kategoriID).Single();
+            // The option fetch stores the category's required attribute with the value picked for it
+            // on the category window.
+            Assert.True(DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { new Eslestirmeler_Secenek { OmniTanim = "Kumas", PlatformTipi = 32, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan,
+                CalderelKategoriID = kategoriID, Zorunlu = true, OmniID = "44", DefaultDeger = "901", EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Value } }));
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(eslestirme);
+            Varyasyon varyasyon = Urun("869" + rastgele.Next(100000000, 999999999));
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Elbise", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon } };
+            int hataOnce = DBIslemleri.SelectErrorLogs(null, null, "LCW-RAPOR", null, true).Count;
+
+            var sonuc = (List<UrunAktarimLogModel>)Calistir((islem, yol, govde) => islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) : Soap(islem), () => DoWork(Workers.lcwWorker, filtre)).Sonuc;
+
+            // The variant is not refused for the attribute; the send goes on to LC Waikiki's product
+            // request, whose address is a hidden string, so the category's run stops there.
+            Assert.DoesNotContain(sonuc, l => l.UrunID == varyasyon.ID && !l.Basarili);
+            Assert.Contains(DBIslemleri.SelectErrorLogs(null, null, "LCW-RAPOR", null, true).Skip(hataOnce), l => l.Message.Contains("URI"));
+        }
+
+        [Fact]
         public void StockPriceSendUpdatesTheListedProducts()
         {
             BLAyar ayar = Statik.GetAyarlar();

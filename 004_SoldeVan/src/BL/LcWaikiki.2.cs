@@ -644,7 +644,7 @@ namespace SoldeVan.BL
 								{
 									product.sizeId = attribute.attributeValueId;
 								}
-								else if (opsiyon.Zorunlu)
+								else if (opsiyon.Zorunlu && attribute.attributeValueId == 0)
 								{
 									eksikOzellikler.Add(opsiyon.OmniTanim);
 								}
