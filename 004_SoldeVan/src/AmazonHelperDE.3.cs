@@ -295,12 +295,12 @@ public partial class AmazonHelperDE
         string[] strArray = eslestirmeDegeri.Split(new char[] { ',' });
         Eslestirmeler_Secenek eslestirmeler_ = new Eslestirmeler_Secenek();
         eslestirmeler_ = (from m in eslestirmeAraclari.Eslestirmeler
-                          where m.AmazonAlan.Equals(eslestirmeDegeri)
+                          where m.OmniTanim.Equals(eslestirmeDegeri)
                           select m).FirstOrDefault<Eslestirmeler_Secenek>();
         if (eslestirmeler_ == null && !string.IsNullOrEmpty(eslestirmeDegeri))
         {
             eslestirmeler_ = (from m in eslestirmeAraclari.Eslestirmeler
-                              where m.AmazonAlan.Equals(new string((from @char in eslestirmeDegeri
+                              where m.OmniTanim.Equals(new string((from @char in eslestirmeDegeri
                                                                     where !char.IsNumber(@char)
                                                                     select @char).ToArray()))
                               select m).FirstOrDefault<Eslestirmeler_Secenek>();

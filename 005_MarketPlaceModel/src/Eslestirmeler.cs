@@ -12,7 +12,6 @@ namespace MarketPlace.Model
         public bool Aktif { get; set; }
         public string Alan_Degeri { get; set; }
         public bool AllowCustom { get; set; }
-        public string AmazonAlan { get; set; }
         public string CalderelAlanAdi { get; set; }
         public string CalderelAlanDeger { get; set; }
         public int CalderelAlanId { get; set; }

@@ -67,6 +67,11 @@ namespace SoldeVan.Tests
             var liste = DBLocal.SelectAmazonUrunler(eslestirme.ID).Where(a => a.EslestirmeID == eslestirme.ID).ToList();
             liste.ForEach(a => a.Pakette = "Evet");
             Assert.True(DBLocal.AmazonUrun_Upsert(eslestirme.ID, liste));
+            // The pairing's option as the Amazon option fetch stores a refinement of the category,
+            // with the value the default value window picks for it.
+            Assert.True(DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { new Eslestirmeler_Secenek { OmniTanim = "Color", PlatformTipi = (int)EntegrasyonTipi.Amazon, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan,
+                CalderelKategoriID = 5, OmniID = "color_map_0", DefaultDeger = "", EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Value } }));
+            DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle("Red", 5, "Color", EntegrasyonTipi.Amazon, "color_map_0");
             var feeds = new List<AmazonFeedType> { AmazonFeedType.POST_PRODUCT_DATA, AmazonFeedType.POST_PRODUCT_PRICING_DATA };
             string dosya = AmazonMetot.GetFeedPath(AmazonFeedType.POST_PRODUCT_DATA, eslestirme.ID)[0];
             var istekler = new List<string>();
