@@ -287,6 +287,38 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void HepsiExpressSendFindsTheStoreMappingOfTheProductsStore()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.HepsiExpressSatisFiyatiTuru = "Fiyat1";
+            ayar.HepsiExpressIndirimliFiyatTuru = "Hiçbiri";
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            int magazaID = new Random().Next(100000, 900000);
+            // The store mapping window's save: the store, HepsiExpress and its merchant ID.
+            DBIslemleri.MagazaEslestirmeEkle(new BLMagazaEslestirme { CalderelMagazaID = magazaID, CalderelMagazaTanim = "Merkez", Platform = EntegrasyonTipi.HepsiExpress, OmniMagazaID = "M-" + magazaID });
+            Varyasyon varyasyon = Urun(Barkod());
+            varyasyon.ID = magazaID;
+            varyasyon.UyeId = magazaID;
+            // The variant's listing as the listing refresh stores it, under the variant's ID.
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformID = EntegrasyonTipi.HepsiExpress, PlatformTipi = EntegrasyonTipi.HepsiExpress, PlatformStokKod = magazaID.ToString(), PlatformUrunID = "HBV" + magazaID } });
+            // What the store product listing (Statik.MagazaUrunleriListele) hands the send.
+            var urunler = new List<MagazaProductModel> { new MagazaProductModel { MagazaId = magazaID, stokadeti = 4, urunler = varyasyon } };
+            object gonderim = Activator.CreateInstance(typeof(Statik).Assembly.GetType("SoldeVan.BL.BLHepsiExpress"));
+            // The stock address is a hidden string: pointed at the listener.
+            typeof(Statik).Assembly.GetType("A.HepsiExpressApi").GetField("listingUrl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gonderim, "https://magaza-worker.test/listings/");
+
+            var istekler = Calistir((islem, yol, govde) => "{}", () => gonderim.GetType().GetMethod("AktarimListesineEkimi").Invoke(gonderim, new object[] { urunler, new List<ParaBirimi>(),
+                DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.HepsiExpress }) })).Istekler;
+
+            // The variant goes, with its stock, to the merchant its store is paired with.
+            var istek = Assert.Single(istekler);
+            Assert.Equal("/listings/M-" + magazaID, istek.Yol);
+            Assert.Contains("Barkod : HBV" + magazaID, istek.Govde);
+            Assert.Contains("Stok : 4", istek.Govde);
+        }
+
+        [Fact]
         public void StockPriceSendUpdatesTheListedProducts()
         {
             BLAyar ayar = Statik.GetAyarlar();

@@ -40,7 +40,7 @@ namespace SoldeVan.BL
                 // unconverted.
                 if (para == null)
                     para = new ParaBirimi() { Tanim = "TL", Kur = 1 };
-                var websiteEslestirmesi = websiteEslmestirmeleri.Where(p => p.MagazaId == magazaProduct.urunler.UyeId.ToString()).FirstOrDefault();
+                var websiteEslestirmesi = websiteEslmestirmeleri.Where(p => p.CalderelMagazaID.ToString() == magazaProduct.urunler.UyeId.ToString()).FirstOrDefault();
                 // Products whose store has no HepsiExpress mapping are skipped without a log
                 // entry.
                 if (websiteEslestirmesi != null)
