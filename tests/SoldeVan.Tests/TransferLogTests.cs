@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using MarketPlace.Model;
+using MarketPlace.Model.SqlLiteModel.TwoWaySync;
 using SoldeVan.BL;
 using Xunit;
 
@@ -29,7 +30,7 @@ namespace SoldeVan.Tests
             new BLRaporlama().UrunStokFiyatAktarimLog(new List<UrunAktarimLogModel>
             {
                 new UrunAktarimLogModel { SetID = setId, Platform = "Trendyol", PlatformTip = EntegrasyonTipi.Trendyol, AktarimTip = AktarimTip.StokSatisFiyat, StokKod = "A1", Basarili = true, Mesaj = "tamam" },
-                new UrunAktarimLogModel { SetID = setId, Platform = "Trendyol", PlatformTip = EntegrasyonTipi.Trendyol, AktarimTip = AktarimTip.StokSatisFiyat, StokKod = "A2", Basarili = false, HataMesaj = "stok yok" }
+                new UrunAktarimLogModel { SetID = setId, Platform = "Trendyol", PlatformTip = EntegrasyonTipi.Trendyol, AktarimTip = AktarimTip.StokSatisFiyat, StokKod = "A2", Basarili = false, HataMesaj = "stok yok", ListeFiyat = 120, IndirimliFiyat = 99.5, StokAdet = 3, HataKodu = "E-42" }
             });
             new BLRaporlama().UrunStokFiyatAktarimLog(new UrunAktarimLogModel { SetID = Guid.NewGuid().ToString(), StokKod = "B1", Basarili = true });
 
@@ -43,6 +44,9 @@ namespace SoldeVan.Tests
             Assert.Equal(EntegrasyonTipi.Trendyol, hatali.PlatformTip);
             Assert.Equal(AktarimTip.StokSatisFiyat, hatali.AktarimTip);
             Assert.True(hatali.IslemTarih > DateTime.Now.AddMinutes(-5));
+            // The read of the result's detail window (UrunAktarimLogDetayWindow).
+            UrunAktarimLogModel detay = new Uygulama().GetirUrunAktarimLog(new FiltreUrunAktarimLog { ID = hatali.ID }).Single();
+            Assert.Equal<(double?, double?, double?, string)>((120, 99.5, 3, "E-42"), (detay.ListeFiyat, detay.IndirimliFiyat, detay.StokAdet, detay.HataKodu));
         }
     }
 }

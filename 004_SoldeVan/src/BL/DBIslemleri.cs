@@ -82,7 +82,7 @@ ON CONFLICT (EslestirmeID, UrunID) DO UPDATE SET Silindi = excluded.Silindi, Uru
             using (SQLiteConnection cnn = new SQLiteConnection(ConnectionString))
             {
                 cnn.Open();
-                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO UrunAktarimLog (SetID, Platform, PlatformTip, AktarimTip, UrunID, UrunKartiID, StokKod, Barkod, Basarili, HataMesaj, Mesaj, IslemTarih, EslestirmeID, EslestirmeAdi, EksiStokAdet, MagazaID, IzlemeID) VALUES (@SetID, @Platform, @PlatformTip, @AktarimTip, @UrunID, @UrunKartiID, @StokKod, @Barkod, @Basarili, @HataMesaj, @Mesaj, @IslemTarih, @EslestirmeID, @EslestirmeAdi, @EksiStokAdet, @MagazaID, @IzlemeID)", cnn))
+                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO UrunAktarimLog (SetID, Platform, PlatformTip, AktarimTip, UrunID, UrunKartiID, StokKod, Barkod, Basarili, HataMesaj, Mesaj, IslemTarih, EslestirmeID, EslestirmeAdi, EksiStokAdet, MagazaID, IzlemeID, ListeFiyat, IndirimliFiyat, StokAdet, HataKodu) VALUES (@SetID, @Platform, @PlatformTip, @AktarimTip, @UrunID, @UrunKartiID, @StokKod, @Barkod, @Basarili, @HataMesaj, @Mesaj, @IslemTarih, @EslestirmeID, @EslestirmeAdi, @EksiStokAdet, @MagazaID, @IzlemeID, @ListeFiyat, @IndirimliFiyat, @StokAdet, @HataKodu)", cnn))
                 {
                     cmd.Parameters.Add("@SetID", DbType.String).Value = (object)log.SetID ?? DBNull.Value;
                     cmd.Parameters.Add("@Platform", DbType.String).Value = (object)log.Platform ?? DBNull.Value;
@@ -101,6 +101,10 @@ ON CONFLICT (EslestirmeID, UrunID) DO UPDATE SET Silindi = excluded.Silindi, Uru
                     cmd.Parameters.Add("@EksiStokAdet", DbType.Double).Value = log.EksiStokAdet;
                     cmd.Parameters.Add("@MagazaID", DbType.String).Value = (object)log.MagazaID ?? DBNull.Value;
                     cmd.Parameters.Add("@IzlemeID", DbType.String).Value = (object)log.IzlemeID ?? DBNull.Value;
+                    cmd.Parameters.Add("@ListeFiyat", DbType.Double).Value = (object)log.ListeFiyat ?? DBNull.Value;
+                    cmd.Parameters.Add("@IndirimliFiyat", DbType.Double).Value = (object)log.IndirimliFiyat ?? DBNull.Value;
+                    cmd.Parameters.Add("@StokAdet", DbType.Double).Value = (object)log.StokAdet ?? DBNull.Value;
+                    cmd.Parameters.Add("@HataKodu", DbType.String).Value = (object)log.HataKodu ?? DBNull.Value;
                     cmd.ExecuteNonQuery();
                 }
             }
@@ -159,7 +163,11 @@ ON CONFLICT (EslestirmeID, UrunID) DO UPDATE SET Silindi = excluded.Silindi, Uru
                             EslestirmeID = Convert.ToInt32(dr["EslestirmeID"]),
                             EslestirmeAdi = dr["EslestirmeAdi"].ToString(),
                             EksiStokAdet = Convert.ToDouble(dr["EksiStokAdet"]),
-                            IzlemeID = dr["IzlemeID"].ToString()
+                            IzlemeID = dr["IzlemeID"].ToString(),
+                            ListeFiyat = dr["ListeFiyat"] as double?,
+                            IndirimliFiyat = dr["IndirimliFiyat"] as double?,
+                            StokAdet = dr["StokAdet"] as double?,
+                            HataKodu = dr["HataKodu"].ToString()
                         });
                     }
                 }

@@ -1391,7 +1391,11 @@ CREATE TABLE IF NOT EXISTS UrunAktarimLog (
     EslestirmeAdi TEXT DEFAULT '',
     EksiStokAdet REAL DEFAULT 0,
     MagazaID TEXT,
-    IzlemeID TEXT DEFAULT ''
+    IzlemeID TEXT DEFAULT '',
+    ListeFiyat REAL,
+    IndirimliFiyat REAL,
+    StokAdet REAL,
+    HataKodu TEXT DEFAULT ''
 );
 CREATE TABLE IF NOT EXISTS UrunBenzerUrun (
     UrunBenzerUrunID INTEGER PRIMARY KEY AUTOINCREMENT,
