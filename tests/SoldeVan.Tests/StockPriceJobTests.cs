@@ -64,7 +64,7 @@ namespace SoldeVan.Tests
         /// method, path and query, body) and answered with what cevap gives, or an empty SOAP
         /// result.
         /// </summary>
-        sealed class Dinleyici : IDisposable
+        internal sealed class Dinleyici : IDisposable
         {
             readonly HttpListener listener = new HttpListener();
             public readonly List<(string Islem, string Yol, string Govde)> Istekler = new List<(string, string, string)>();
@@ -107,7 +107,7 @@ namespace SoldeVan.Tests
 
         static string Deger(string xml, string ad) => XDocument.Parse(xml).Descendants().First(e => e.Name.LocalName == ad).Value;
 
-        static Varyasyon Urun(int id, string stokKodu, string barkod) => new Varyasyon { ID = id, UrunKartiID = 3, StokKodu = stokKodu, Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimi = "TL", Resimler = new List<string>(), Ozellikler = new List<VaryasyonOzellik>(), UrunBarkodlar = new List<UrunBarkod>() };
+        internal static Varyasyon Urun(int id, string stokKodu, string barkod) => new Varyasyon { ID = id, UrunKartiID = 3, StokKodu = stokKodu, Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimi = "TL", Resimler = new List<string>(), Ozellikler = new List<VaryasyonOzellik>(), UrunBarkodlar = new List<UrunBarkod>() };
 
         static string Barkod() => "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
 
