@@ -52,11 +52,18 @@ namespace SoldeVan.Tests
             DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Trendyol, PlatformUrunID = barkod, PlatformBarkod = barkod } });
 
             int kategoriID = new Random().Next(100000, 900000);
-            // What EslestirmeKaydet writes for a new pairing (its answer is a WPF type, which Mono cannot load).
-            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Trendyol, CalderelKategoriID = kategoriID, OmniKategori = "411", Tanim = "Lamba" });
+            DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = new Random().Next(100000, 900000), Tanim = "Lumen", Aktif = true } });
+            // What EslestirmeKaydet writes for a new pairing (its answer is a WPF type, which Mono
+            // cannot load), with the panels the block shows: the chosen carrier, no order prefix.
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Trendyol, CalderelKategoriID = kategoriID, OmniKategori = "411", Tanim = "Lamba",
+                Ozellikler = new List<OzellikDeger> { new OzellikDeger { Ozellik = "Trendyol Teslimatı", Deger = "10", DegiskenAdi = "wpComboEntegrasyonBilgileri" } } });
             BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Trendyol, kategoriID).Single();
+            // A product of the category, of a recorded brand, that Trendyol does not list yet.
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Marka = "Lumen", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(),
+                Varyasyonlar = new List<Varyasyon> { new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = barkod + "1", StokAdedi = 7, SatisFiyati = 100, KdvDahil = true, KdvOrani = 20, Aktif = true, UrunKartiAktif = true, Resimler = new List<string>(), Ozellikler = new List<VaryasyonOzellik>(), UrunBarkodlar = new List<UrunBarkod>() } } };
 
             var istekler = new List<(string Islem, string Yol)>();
+            DoWorkEventArgs args = null;
             string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             string alanAdi = Statik.AlanAdi;
             using (var listener = new HttpListener())
@@ -72,7 +79,7 @@ namespace SoldeVan.Tests
                         string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"');
                         islem = islem == null ? ctx.Request.HttpMethod : islem.Substring(islem.LastIndexOf('/') + 1);
                         lock (istekler) istekler.Add((islem, ctx.Request.Url.AbsolutePath));
-                        string cevap = islem == "SelectUrun" ? SoapYaniti(islem, typeof(List<UrunKarti>), new List<UrunKarti>())
+                        string cevap = islem == "SelectUrun" ? SoapYaniti(islem, typeof(List<UrunKarti>), new List<UrunKarti> { kart })
                             : ctx.Request.Headers["SOAPAction"] != null ? SoapYaniti(islem, null, null) : "{\"categoryAttributes\":[]}";
                         byte[] bytes = Encoding.UTF8.GetBytes(cevap);
                         ctx.Response.ContentType = ctx.Request.Headers["SOAPAction"] != null ? "text/xml; charset=utf-8" : "application/json";
@@ -85,7 +92,7 @@ namespace SoldeVan.Tests
                 try
                 {
                     // What the Trendyol pairing page's send button runs (tyV2Worker) for the pairing listed.
-                    var args = new DoWorkEventArgs(new EslestirmeUrunFiltreModel { EslesenKategori = new List<BLEslestirme> { eslestirme } });
+                    args = new DoWorkEventArgs(new EslestirmeUrunFiltreModel { EslesenKategori = new List<BLEslestirme> { eslestirme } });
                     MethodInfo doWork = typeof(BackgroundWorkers).GetMethod("aktarilacaklarBWorker_DoWork", BindingFlags.Instance | BindingFlags.NonPublic);
                     await Task.Run(() => doWork.Invoke(BackgroundWorkers.GetInstense(), new object[] { null, args }));
                 }
@@ -96,6 +103,10 @@ namespace SoldeVan.Tests
             // attributes are asked of Trendyol under the category chosen in the window.
             Assert.Contains(istekler, i => i.Islem == "SelectUrun");
             Assert.Contains(istekler, i => i.Islem == "GET" && i.Yol == "/sapigw/product-categories/411/attributes");
+            // The send reads the pairing's variables and goes on to the product, which it checks up
+            // to the images it lacks (Trendyol's create call goes by a hidden method name).
+            UrunAktarimLogModel log = Assert.Single((List<UrunAktarimLogModel>)args.Result);
+            Assert.Equal(7, log.UrunID);
         }
     }
 }

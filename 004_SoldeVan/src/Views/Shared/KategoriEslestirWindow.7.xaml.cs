@@ -511,6 +511,15 @@ namespace SoldeVan.Views.Shared
                         dr.Tanim = CalderelKategoriAdi;
                     }
 
+                    // The panels shown are saved as the first block saves them, under the panel's name.
+                    dr.Ozellikler = new List<OzellikDeger>();
+                    foreach (WrapPanel grd in gbOzellik.Children)
+                    {
+                        string ozellikDeger = grd.Children[1] is TextBox ? ((TextBox)grd.Children[1]).Text : (grd.Children[1] as ComboBox)?.SelectedValue?.ToString();
+                        if (!string.IsNullOrEmpty(ozellikDeger))
+                            dr.Ozellikler.Add(new OzellikDeger() { Ozellik = ((Label)grd.Children[0]).Content.ToString().Replace(":", "").Replace("*", "").Trim(), Deger = ozellikDeger, DegiskenAdi = grd.Name });
+                    }
+
                     var opml = DBIslemleri.EslestirmeKaydet(dr);
                     // Any result other than OK goes on to copy the option mappings, including the
                     // already-exists case.
