@@ -15,7 +15,8 @@ namespace MarketPlace.Model
         public string BoynerName { get; set; }
         public string BoynerValue { get; set; }
         public int CalderelDegerID { get; set; }
-        public int CalderelID { get; set; }
+        /// <summary>The store brand's ID (ID), under the name Hopi's send looks it up by.</summary>
+        public int CalderelID { get => ID; set => ID = value; }
         public string DalrolorName { get; set; }
         public string DalrolorValue { get; set; }
         public string DordadorName { get; set; }
@@ -29,7 +30,8 @@ namespace MarketPlace.Model
         public string IdfxValue { get; set; }
         public string LcwName { get; set; }
         public string LcwValue { get; set; }
-        public int MarkaID { get; set; }
+        /// <summary>The store brand's ID (ID), under the name Pazarama's send looks it up by.</summary>
+        public int MarkaID { get => ID; set => ID = value; }
         public string MaximumName { get; set; }
         public string MaximumValue { get; set; }
         public string ModanisaName { get; set; }

@@ -102,5 +102,20 @@ namespace SoldeVan.Tests
             Assert.Equal("55", marka.sfValue);
             Assert.Equal("LUMEN", marka.sfName);
         }
+
+        [Fact]
+        public void PazaramaBrandPairedOnThePageIsFoundByTheSendsLookup()
+        {
+            int markaID = new Random().Next(100000, 900000);
+            DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = markaID, Tanim = "Lumen", Aktif = true } });
+            // The brand page opened as Pazarama matches the store brand with Pazarama's brand.
+            DBLocal.EslestirmeKaydetCalderelAlanli(EntegrasyonTipi.Pazarama, new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { OmniID = "P-55", OmniTanim = "LUMEN" } }, new List<CalderelTanim> { new CalderelTanim { ID = markaID, Tanim = "Lumen" } }, CalderelAlanTipleri.Marka, new List<Eslestirmeler_Deger>());
+
+            // Pazarama's send finds the product's brand in the brand list by MarkaID and sends its
+            // MaximumValue; Hopi's finds it by CalderelID.
+            List<CalderelMarka> markalar = DBLocal.SelectCalderelMarka();
+            Assert.Equal("P-55", Assert.Single(markalar, x => x.MarkaID == markaID).MaximumValue);
+            Assert.Equal("Lumen", Assert.Single(markalar, s => s.CalderelID == markaID).Tanim);
+        }
     }
 }
