@@ -3,22 +3,24 @@ namespace MarketPlace.Model
     /// <summary>
     /// Which store field a marketplace option is matched to (Eslestirmeler_Secenek.CalderelAlanTipi).
     /// Stored as a number in the SQLite option tables: 0 is the free-text field and also the "any"
-    /// default of the lookups, 1 the variant group, 99 the attribute value (AmazonHelperDE casts these).
+    /// default of the lookups, 99 the attribute value (AmazonHelperDE casts these). A field picked in
+    /// the option window is stored with its group's number from the field list
+    /// (CalderelEslestirmeAlanlari: 4 technical detail, 5 option), which these members share.
     /// </summary>
     public enum CalderelAlanTipleri
     {
         Text = 0,
         Varsayilan = Text,
         Yok = Text,
-        Varyant = 1,
+        Varyant = 5,
         Varyasyon = Varyant,
         Varyasyonlar = Varyant,
-        TeknikDetay = 2,
-        TeknikOzellik = 3,
-        DigerTeknikOzellik = 4,
-        Ozellik = 5,
-        EkSecenek = 6,
-        Marka = 7,
+        TeknikDetay = 4,
+        TeknikOzellik = TeknikDetay,
+        DigerTeknikOzellik = 2,
+        Ozellik = Varyant,
+        EkSecenek = Varyant,
+        Marka = 6,
         GercekDeger = 8,
         SabitDeger = 9,
         OzellikAl = 99,
@@ -30,12 +32,12 @@ namespace MarketPlace.Model
         YokSayilacak = 15,
         TeknikOzellikSeciniz = 16,
         VaryantOzellikSeciniz = 17,
-        Teknik = 18,
+        Teknik = TeknikDetay,
         Sistem = 19,
         Urun_Marka = 20,
         Tedarikci = 21,
         String = 22,
-        VaryantOzellik = 23,
+        VaryantOzellik = Varyant,
         MarkaDeger = 24,
         Bulunamadi = 25,
         KategoriOzelAlanTanim = 26,

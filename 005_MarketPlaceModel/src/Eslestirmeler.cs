@@ -43,7 +43,8 @@ namespace MarketPlace.Model
         public string OmniTanim { get; set; }
         public string OmniTanimTur { get; set; }
         public string OmnitEmsalID { get; set; }
-        public int PlatformAlanTipi { get; set; }
+        /// <summary>The marketplace field's id, as the option fetch stores it in OmniID (eMAG's characteristic id).</summary>
+        public int PlatformAlanTipi => int.TryParse(OmniID, out int id) ? id : 0;
         public int PlatformTipi { get; set; }
         public int SecenekID { get; set; }
         public string Tanim { get; set; }

@@ -24,6 +24,27 @@ namespace SoldeVan.Tests
 
         public PairingTests() => TestAyarlari.Sifirla();
 
+        /// <summary>
+        /// The option window's field pick (EslestirmeSecenekKaydetWindow.btnSecenekKaydet_Click) of a
+        /// field that is not custom, run as its handler runs it for the option of that name.
+        /// </summary>
+        internal static void AlanSec(BLEslestirme eslestirme, EntegrasyonTipi tip, string omniTanim, int secenekID, EslestirmeAlanlari alan)
+        {
+            using (SQLiteConnection connection = new SQLiteConnection(DBIslemleri.ConnectionString))
+            using (SQLiteCommand command = new SQLiteCommand(@"INSERT INTO Eslestirmeler_Secenekler(EslestirmeID, OmniSecenekTanim, EntegrasyonTipi, CalderelSecenekAdi, CalderelSecenekID, CalderelOzelVeri) VALUES(@esId,@omniSec, @entTip, @ticSec, @ticVar, null); 
+                               DELETE FROM Eslestirmeler_Secenek_Grid WHERE SecenekID = @secId; " + "DELETE FROM Entegrasyon_Queue WHERE EntegrasyonTipi = @entTip;", connection))
+            {
+                command.Parameters.AddWithValue("@esId", eslestirme.CalderelKategoriID);
+                command.Parameters.AddWithValue("@omniSec", omniTanim);
+                command.Parameters.AddWithValue("@entTip", (int)tip);
+                command.Parameters.AddWithValue("@ticSec", alan.Value);
+                command.Parameters.AddWithValue("@ticVar", alan.CategoryNo);
+                command.Parameters.AddWithValue("@secId", secenekID);
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
         [Fact]
         public void OptionFetchedThenPairedInTheWindowIsReadByTheSend()
         {
@@ -54,33 +75,22 @@ namespace SoldeVan.Tests
             Eslestirmeler_Secenek satir = Assert.Single(DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.Idefix, "", kategoriID, false, 0, "", eslestirme.ID, true));
             Assert.Equal("44", satir.OmniID);
 
-            // The field pick (EslestirmeSecenekKaydetWindow.btnSecenekKaydet_Click) of a technical
-            // detail as the field list offers it.
-            var alan = new EslestirmeAlanlari { Name = "Renk (ID:12)", Category = "Teknik Detay Özelliği", CategoryNo = "4", Value = "12" };
-            using (SQLiteConnection connection = new SQLiteConnection(DBIslemleri.ConnectionString))
-            using (SQLiteCommand command = new SQLiteCommand(@"INSERT INTO Eslestirmeler_Secenekler(EslestirmeID, OmniSecenekTanim, EntegrasyonTipi, CalderelSecenekAdi, CalderelSecenekID, CalderelOzelVeri) VALUES(@esId,@omniSec, @entTip, @ticSec, @ticVar, null); 
-                               DELETE FROM Eslestirmeler_Secenek_Grid WHERE SecenekID = @secId; " + "DELETE FROM Entegrasyon_Queue WHERE EntegrasyonTipi = @entTip;", connection))
-            {
-                command.Parameters.AddWithValue("@esId", eslestirme.CalderelKategoriID);
-                command.Parameters.AddWithValue("@omniSec", satir.OmniTanim);
-                command.Parameters.AddWithValue("@entTip", (int)EntegrasyonTipi.Idefix);
-                command.Parameters.AddWithValue("@ticSec", alan.Value);
-                command.Parameters.AddWithValue("@ticVar", alan.CategoryNo);
-                command.Parameters.AddWithValue("@secId", satir.SecenekID);
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
+            // The field pick of a technical detail of the store's lists (as the store sync keeps them)
+            // as the field list offers it.
+            DBLocal.TeknikDetayOzellik_Upsert(new List<MarketPlace.Calderel.Urun.TeknikDetayOzellik> { new MarketPlace.Calderel.Urun.TeknikDetayOzellik { ID = 5, Tanim = "Renk" } }, true);
+            AlanSec(eslestirme, EntegrasyonTipi.Idefix, satir.OmniTanim, satir.SecenekID, new EslestirmeAlanlari { Name = "Renk (ID:5)", Category = "Teknik Detay Özelliği", CategoryNo = "4", Value = "5" });
 
             // The default value window lists the option's values and saves the picked one's ID.
             Eslestirmeler_Deger deger = Assert.Single(DBLocal.SelectEslestirmeDeger(satir.SecenekID, "", "", false), d => d.OmniTanim == "Kirmizi");
             DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle(deger.OmniID, eslestirme.CalderelKategoriID, satir.OmniTanim, EntegrasyonTipi.Idefix, satir.OmniID);
 
             // The Idefix send reads the category's options with their values: the option carries
-            // the picked field (its value, and its group's number as the pick writes it) and the
-            // picked default value.
+            // the picked field as the sends read it (a technical detail, its ID and its name) and
+            // the picked default value.
             Eslestirmeler_Secenek gonderilen = Assert.Single(DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.Idefix, "", kategoriID, true, 0, "", 0, true, null));
-            Assert.Equal("12", gonderilen.CalderelAlanAdi);
-            Assert.Equal(4, gonderilen.CalderelID);
+            Assert.Equal(CalderelAlanTipleri.TeknikDetay, gonderilen.CalderelAlanTipi);
+            Assert.Equal(5, gonderilen.CalderelID);
+            Assert.Equal("Renk", gonderilen.CalderelAlanAdi);
             Assert.Equal("902", gonderilen.DefaultDeger);
             Assert.Equal(new[] { "901", "902" }, gonderilen.DegerlerList.Select(d => d.OmniID).OrderBy(i => i));
         }

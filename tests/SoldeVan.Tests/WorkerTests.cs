@@ -40,6 +40,7 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://mp-external-api.radium.com.tr/", yonlendirici);
             WebRequest.RegisterPrefix("https://127.0.0.1/service.svc", yonlendirici);
             WebRequest.RegisterPrefix("https://magaza-worker.test/", yonlendirici);
+            WebRequest.RegisterPrefix("https://marketplace-smg-api-eu.emag.bg/", yonlendirici);
             // The marketplaces' and the store's SOAP clients take their endpoints from the test assembly's App.config.
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
             MonoWcfContracts.Register(typeof(SiparisServisClient).Assembly);
@@ -210,7 +211,7 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
-        public void DordadorProductSendImportsTheMatchedCategorysProductsWithThePairedBrand()
+        public void DordadorProductSendImportsTheMatchedCategorysProductsWithThePairedBrandAndField()
         {
             BLAyar ayar = Statik.GetAyarlar();
             // The settings screen's "product barcode" choice.
@@ -226,15 +227,24 @@ namespace SoldeVan.Tests
             // The category paired as the category window saves it, listed as the Dordador page lists it.
             DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Dordador, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "LIGHTING" });
             var filtre = new EslestirmeUrunFiltreModel();
-            filtre.EslesenKategori.Add(DBIslemleri.EslestirmeSec(EntegrasyonTipi.Dordador, kategoriID).Single());
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Dordador, kategoriID).Single();
+            filtre.EslesenKategori.Add(eslestirme);
+            // Dordador's free-text attribute "renk" as the option window's fetch stores it, with the
+            // store's colour detail picked for it in the window.
+            var secenek = new Eslestirmeler_Secenek { OmniTanim = "Renk", PlatformTipi = 27, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = kategoriID, AllowCustom = true, OmniID = "renk|", DefaultDeger = "", EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Text };
+            DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { secenek });
+            PairingTests.AlanSec(eslestirme, EntegrasyonTipi.Dordador, secenek.OmniTanim, secenek.SecenekID, new EslestirmeAlanlari { Name = "Renk (ID:5)", Category = "Teknik Detay Özelliği", CategoryNo = "4", Value = "5" });
             string barkod = Barkod();
             // An id and stock code of its own: the send keeps the product in the Dordador listing, which other tests read.
             Varyasyon varyasyon = Urun(barkod);
             varyasyon.ID = rastgele.Next(100000, 900000);
             varyasyon.StokKodu = "SK-" + varyasyon.ID;
-            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon } };
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon },
+                TeknikDetaylar = new List<UrunKartiTeknikDetay> { new UrunKartiTeknikDetay { OzellikID = 5, DegerID = 9 } } };
             var calisma = Calistir((islem, yol, govde) =>
                 islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                islem == "SelectTeknikDetayOzellik" ? Soap(islem, new List<TeknikDetayOzellik> { new TeknikDetayOzellik { ID = 5, Tanim = "Renk" } }) :
+                islem == "SelectTeknikDetayDeger" ? Soap(islem, new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = 9, OzellikID = 5, Tanim = "Kirmizi" } }) :
                 islem == "GET" ? "{\"offers\":[],\"total_count\":0}" :
                 islem == "POST" ? "{\"import_id\":\"I-1\"}" :
                 Soap(islem), () => DoWork(Workers.dordadorWorker, filtre));
@@ -247,9 +257,91 @@ namespace SoldeVan.Tests
             Assert.Equal(barkod, urun["SKU"]);
             Assert.Equal("LMN-9", urun["brand"]);
             Assert.Equal("LIGHTING", urun["INCONQUERABLE_CATEGORY"]);
+            // The card's colour detail goes under the attribute it was picked for.
+            Assert.Equal("Kirmizi", urun["renk"]);
             var log = Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc);
             Assert.True(log.Basarili, log.HataMesaj);
             Assert.Equal("I-1", log.IzlemeID);
+        }
+
+        [Fact]
+        public void EmagProductSendGivesAMandatoryCharacteristicItsPairedDefault()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.EmagAyar = new EmagAyar { UserName = "u", Password = "p", Dil = "ro", SatisFiyatTuru = "Fiyat1", IndirimliFiyatTur = "Fiyat1" };
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            int kategoriID = new Random().Next(100000, 900000);
+            // The category paired as the category window saves it, with eMAG's mandatory "Culoare"
+            // as the option window's fetch stores it, the store's colour detail and a default value
+            // picked for it in the window.
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Emag, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "411", Ozellikler = new List<OzellikDeger>() });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Emag, kategoriID).Single();
+            var secenek = new Eslestirmeler_Secenek { OmniTanim = "Culoare", PlatformTipi = 31, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = kategoriID, Zorunlu = true, OmniID = "77", DefaultDeger = "", EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Value };
+            DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { secenek });
+            DBLocal.EslestirmeDeger_Upsert(new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, CalderelDegerAdi = "", OmniTanim = "Rosu", OmniID = "Rosu" } }, true);
+            PairingTests.AlanSec(eslestirme, EntegrasyonTipi.Emag, secenek.OmniTanim, secenek.SecenekID, new EslestirmeAlanlari { Name = "Renk (ID:5)", Category = "Teknik Detay Özelliği", CategoryNo = "4", Value = "5" });
+            DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle("Rosu", kategoriID, "Culoare", EntegrasyonTipi.Emag, "77");
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(eslestirme);
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { Urun(Barkod()) },
+                TeknikDetaylar = new List<UrunKartiTeknikDetay> { new UrunKartiTeknikDetay { OzellikID = 5, DegerID = 9 } } };
+            var calisma = Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                islem == "SelectTeknikDetayOzellik" ? Soap(islem, new List<TeknikDetayOzellik> { new TeknikDetayOzellik { ID = 5, Tanim = "Renk" } }) :
+                islem == "SelectTeknikDetayDeger" ? Soap(islem, new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = 9, OzellikID = 5, Tanim = "Kirmizi" } }) :
+                islem == "SelectParaBirimi" ? Soap(islem, new List<ParaBirimi> { new ParaBirimi { ID = 1, Tanim = "TL", DovizKodu = "TL", Kur = 1 } }) :
+                yol.StartsWith("/vat/read") ? "{\"results\":[{\"vat_id\":5,\"vat_rate\":0.2,\"is_default\":true}]}" :
+                yol.StartsWith("/category/read") ? "{\"results\":[{\"id\":411,\"characteristics\":[{\"id\":77,\"name\":\"Culoare\",\"type_id\":2,\"is_mandatory\":true,\"values\":[\"Rosu\"]}]}]}" :
+                islem == "POST" ? "{\"isError\":false,\"messages\":[],\"results\":[]}" :
+                Soap(islem), () => DoWork(Workers.emagWorker, filtre));
+
+            // The variant goes to product_offer/save with the characteristic's default value, taken
+            // for the card's colour detail, whose value is not paired.
+            var urun = Newtonsoft.Json.Linq.JArray.Parse(calisma.Istekler.Single(i => i.Yol == "/product_offer/save").Govde).Single();
+            var ozellik = urun["characteristics"].Single();
+            Assert.Equal(77, (int)ozellik["id"]);
+            Assert.Equal("Rosu", (string)ozellik["value"]);
+            Assert.True(Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc).Basarili);
+        }
+
+        [Fact]
+        public void BoynerProductSendTakesTheDefaultValueOfAMandatoryAttribute()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.BoynerAyar = new BoynerAyar { SupplierId = "S-1", SatisFiyatTuru = "Fiyat1", IndirimliFiyatTur = "Fiyat1" };
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            var rastgele = new Random();
+            int kategoriID = rastgele.Next(100000, 900000), markaID = rastgele.Next(100000, 900000);
+            DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = markaID, Tanim = "Lumen", Aktif = true } });
+            DBLocal.EslestirmeKaydetCalderelAlanli(EntegrasyonTipi.Boyner, new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { OmniID = "88", OmniTanim = "Lumen" } },
+                new List<CalderelTanim> { new CalderelTanim { ID = markaID, Tanim = "Lumen" } }, CalderelAlanTipleri.Marka, new List<Eslestirmeler_Deger>());
+            // Boyner's listing (of another product) is already kept, so the send asks Boyner nothing before the product.
+            string listelenen = Barkod();
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Boyner, PlatformUrunID = listelenen, PlatformBarkod = listelenen } });
+            // The category paired as the category window saves it, with Boyner's mandatory "Renk"
+            // and its value as the option window's fetch stores them, the value picked as its default.
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Boyner, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "411", Ozellikler = new List<OzellikDeger>() });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Boyner, kategoriID).Single();
+            var secenek = new Eslestirmeler_Secenek { OmniTanim = "Renk", PlatformTipi = 29, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = kategoriID, Zorunlu = true, OmniID = "44", DefaultDeger = "", EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Value };
+            DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { secenek });
+            DBLocal.EslestirmeDeger_Upsert(new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, CalderelDegerAdi = "", OmniTanim = "Kirmizi", OmniID = "902" } }, true);
+            DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle("902", kategoriID, "Renk", EntegrasyonTipi.Boyner, "44");
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(eslestirme);
+            Varyasyon varyasyon = Urun(Barkod());
+            // The code the send gives the variant, under which it finds the variant again for the log.
+            varyasyon.StokKodu = "3-7";
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon } };
+            var sonuc = (List<UrunAktarimLogModel>)Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) : Soap(islem), () => DoWork(Workers.boynerWorker, filtre)).Sonuc;
+
+            // The variant, given the attribute's default, goes on to Boyner's product upsert, which
+            // fails as the program holds no Boyner address, and is logged with that outcome.
+            var log = Assert.Single(sonuc);
+            Assert.Equal(7, log.UrunID);
+            Assert.StartsWith("Ürün gönderilemedi", log.HataMesaj);
         }
 
         [Fact]

@@ -140,7 +140,7 @@ namespace SoldeVan.BL
             {
                 PlatformUrunModel platformUrun = null;
                 List<CalderelMarka> markalar = DBLocal.SelectCalderelMarka();
-                List<Eslestirmeler_Secenek> nitelikler = DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.Boyner, "", p.CalderelKategoriID);
+                List<Eslestirmeler_Secenek> nitelikler = DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.Boyner, "", p.CalderelKategoriID, true);
                 foreach (var k in urunler)
                 {
                     fix = false;

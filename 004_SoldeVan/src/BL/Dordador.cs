@@ -169,7 +169,7 @@ namespace SoldeVan.BL
             }
             List<UrunKarti> vUrunler = CalderelServis.SelectUrun(urunFiltre);
             List<CalderelMarka> CalderelMarkalar = DBLocal.SelectCalderelMarka();
-            List<Eslestirmeler_Secenek> SeceneklerDordador = DBLocal.SelectEslestirmeSecenek(Entegrasyon, "", eslestirme.CalderelKategoriID);
+            List<Eslestirmeler_Secenek> SeceneklerDordador = DBLocal.SelectEslestirmeSecenek(Entegrasyon, "", eslestirme.CalderelKategoriID, true);
             var L_PlatformUrunLocal = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel()
             {
                 PlatformTipi = EntegrasyonTipi.DordadorMarketPlace

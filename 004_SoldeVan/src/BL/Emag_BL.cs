@@ -24,7 +24,7 @@ namespace SoldeVan.BL
             // One set ID groups every log row written by this run.
             string buAktarimSetID = Extends.GetNewGuid();
 
-            var secenekler = DBLocal.SelectEslestirmeSecenek(Enums.PlatformTipi.Emag, "", eslestirme.CalderelKategoriID);
+            var secenekler = DBLocal.SelectEslestirmeSecenek(Enums.PlatformTipi.Emag, "", eslestirme.CalderelKategoriID, true);
             List<TeknikDetayOzellik> teknikDetayOzellik = new List<TeknikDetayOzellik>();
             List<TeknikDetayDeger> teknikDetayDeger = new List<TeknikDetayDeger>();
 

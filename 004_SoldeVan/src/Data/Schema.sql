@@ -794,9 +794,9 @@ CREATE TABLE IF NOT EXISTS Eslestirmeler_Secenek (
 );
 -- A marketplace option of a category pairing, as the option window's fetch writes it to
 -- Eslestirmeler_Secenek (SecenekID is the row's key, which the fetch reads back for the option's
--- values). The fetch writes the field type as CalderelAlanTipleri (CalderelAlanTipi holds its
--- label of the marketplace attribute); the field pick, the reset and the automatic match write the
--- chosen field as CalderelAlanID and CalderelAlanAdi; Tip is the platform that the reset and the
+-- values). The fetch and the field pick write the field type as CalderelAlanTipleri (CalderelAlanTipi
+-- holds its label of the marketplace attribute); the field pick, the reset and the automatic match
+-- write the chosen field as CalderelAlanID and CalderelAlanAdi; Tip is the platform that the reset and the
 -- automatic match select by. The grid and the sends read the option as Eslestirmeler_Sistem_Ozellik
 -- with Eslestirmeler_Smart.
 CREATE VIEW IF NOT EXISTS Eslestirmeler_Sistem_Ozellik AS SELECT SecenekID, DefaultDeger, DefaultDegerAtanmis, OmniTanim, CalderelAlanTipi AS OmniTanimTur, OmniID, CalderelAlanID AS CalderelID, CalderelKategoriID, PlatformTipi, CalderelAlanTipleri AS CalderelAlanTipi, CalderelAlanAdi,
@@ -804,10 +804,14 @@ CREATE VIEW IF NOT EXISTS Eslestirmeler_Sistem_Ozellik AS SELECT SecenekID, Defa
 CREATE VIEW IF NOT EXISTS Eslestirmeler_Smart AS SELECT SecenekID, OmniFieldAttributeType, isGroupAttribute AS IsGroupAttribute, EslestirmeID FROM Eslestirmeler_Secenek;
 -- The option window's field pick adds the chosen field as Eslestirmeler_Secenekler (EslestirmeID is
 -- the pairing's store category, CalderelSecenekAdi the field's value, CalderelSecenekID its group):
--- it goes on the option of that category, platform and name.
-CREATE VIEW IF NOT EXISTS Eslestirmeler_Secenekler AS SELECT CalderelKategoriID AS EslestirmeID, OmniTanim AS OmniSecenekTanim, PlatformTipi AS EntegrasyonTipi, CalderelAlanAdi AS CalderelSecenekAdi, CalderelAlanID AS CalderelSecenekID, NULL AS CalderelOzelVeri FROM Eslestirmeler_Secenek;
+-- it goes on the option of that category, platform and name as the sends read it, the group as the
+-- field type, the value as the field's ID and the field's name (a technical detail's or option's,
+-- from the store's lists, else the value) as its name.
+CREATE VIEW IF NOT EXISTS Eslestirmeler_Secenekler AS SELECT CalderelKategoriID AS EslestirmeID, OmniTanim AS OmniSecenekTanim, PlatformTipi AS EntegrasyonTipi, CalderelAlanAdi AS CalderelSecenekAdi, CalderelAlanTipleri AS CalderelSecenekID, NULL AS CalderelOzelVeri FROM Eslestirmeler_Secenek;
 CREATE TRIGGER IF NOT EXISTS Eslestirmeler_Secenekler_Ekle INSTEAD OF INSERT ON Eslestirmeler_Secenekler BEGIN
-    UPDATE Eslestirmeler_Secenek SET CalderelAlanAdi = NEW.CalderelSecenekAdi, CalderelAlanID = NEW.CalderelSecenekID WHERE CalderelKategoriID = NEW.EslestirmeID AND PlatformTipi = NEW.EntegrasyonTipi AND OmniTanim = NEW.OmniSecenekTanim;
+    UPDATE Eslestirmeler_Secenek SET CalderelAlanTipleri = NEW.CalderelSecenekID, CalderelAlanID = CAST(NEW.CalderelSecenekAdi AS INT),
+        CalderelAlanAdi = COALESCE(CASE CAST(NEW.CalderelSecenekID AS INT) WHEN 4 THEN (SELECT Tanim FROM TeknikDetayOzellik WHERE ID = NEW.CalderelSecenekAdi) WHEN 5 THEN (SELECT Tanim FROM EkSecenekID WHERE ID = NEW.CalderelSecenekAdi) END, NEW.CalderelSecenekAdi)
+        WHERE CalderelKategoriID = NEW.EslestirmeID AND PlatformTipi = NEW.EntegrasyonTipi AND OmniTanim = NEW.OmniSecenekTanim;
 END;
 -- The default value window writes an option's default value as Eslestirme_Secenek.OmniDeger.
 CREATE VIEW IF NOT EXISTS Eslestirme_Secenek AS SELECT SecenekID, DefaultDeger AS OmniDeger, OmniTanim, CalderelKategoriID, PlatformTipi AS Entegrasyon, OmniID FROM Eslestirmeler_Secenek;

@@ -35,8 +35,8 @@ namespace MarketPlace.Model.EmagModels
         public bool allow_new_value { get; set; }
         public List<string> values { get; set; }
 
-        /// <summary>The characteristic's eMAG type id, matched against an option's PlatformAlanTipi.</summary>
-        public int GetPlatformType() => type_id;
+        /// <summary>The characteristic's id, matched against an option's PlatformAlanTipi.</summary>
+        public long GetPlatformType() => id;
     }
 
     public class VatModel
