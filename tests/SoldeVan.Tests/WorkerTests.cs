@@ -41,6 +41,7 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://127.0.0.1/service.svc", yonlendirici);
             WebRequest.RegisterPrefix("https://magaza-worker.test/", yonlendirici);
             WebRequest.RegisterPrefix("https://marketplace-smg-api-eu.emag.bg/", yonlendirici);
+            WebRequest.RegisterPrefix("https://apiecommerce.vodafone.com.tr/", yonlendirici);
             // The marketplaces' and the store's SOAP clients take their endpoints from the test assembly's App.config.
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
             MonoWcfContracts.Register(typeof(SiparisServisClient).Assembly);
@@ -408,6 +409,49 @@ namespace SoldeVan.Tests
             var log = Assert.Single(sonuc);
             Assert.Equal(7, log.UrunID);
             Assert.StartsWith("Ürün gönderilemedi", log.HataMesaj);
+        }
+
+        [Fact]
+        public void VodafoneProductSendSendsTheVariantsValueOfAPickedOption()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.VodafoneUsername = "satici";
+            ayar.VodafonePassword = "sifre";
+            ayar.VodafoneSatisFiyatiTuru = ayar.VodafoneIndirimliFiyatTuru = "Fiyat1";
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            var rastgele = new Random();
+            int kategoriID = rastgele.Next(100000, 900000), markaID = rastgele.Next(100000, 900000);
+            DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = markaID, Tanim = "Lumen", Aktif = true } });
+            // The category paired as the category window saves it, with Vodafone's "Renk" and its
+            // value as the option window's fetch stores them, the store's colour option picked for
+            // it and the value picked as its default.
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Vodafone, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "411", Ozellikler = new List<OzellikDeger>() });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Vodafone, kategoriID).Single();
+            var secenek = new Eslestirmeler_Secenek { OmniTanim = "Renk", PlatformTipi = 24, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = kategoriID, OmniID = "12|renk", DefaultDeger = "", EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Value };
+            DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { secenek });
+            DBLocal.EslestirmeDeger_Upsert(new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, OmniTanim = "Kirmizi", OmniID = "12" } }, true);
+            PairingTests.AlanSec(eslestirme, EntegrasyonTipi.Vodafone, secenek.OmniTanim, secenek.SecenekID, new EslestirmeAlanlari { Name = "Renk (ID:3)", Category = "Ek Seçenek", CategoryNo = "5", Value = "3" });
+            DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle("12", kategoriID, "Renk", EntegrasyonTipi.Vodafone, "12|renk");
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(eslestirme);
+            string barkod = Barkod();
+            Varyasyon varyasyon = Urun(barkod);
+            varyasyon.Ozellikler.Add(new VaryasyonOzellik { Tanim = "Renk", Deger = "Mavi", CalderelTipi = 3, SecenekTipi = URUN_OZELLIK_SECENEK_TIPI.SECENEK_DEGERI });
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon } };
+            var calisma = Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                yol == "/deer/login" ? "{\"token\":\"Bearer T-1\"}" :
+                yol.StartsWith("/channel/offerings?") ? "{\"offerings\":[{\"offeringId\":\"OF-9\",\"barcode\":\"" + barkod + "\"}]}" :
+                yol == "/channel/offerings" ? "{\"result\":{\"result\":\"SUCCESS\"},\"offeringId\":\"OF-9\"}" :
+                islem == "GET" ? "{}" : Soap(islem), () => DoWork(Workers.VodafoneWorker, filtre));
+
+            // The listed variant's update carries the option with the variant's colour.
+            var parametre = Newtonsoft.Json.Linq.JObject.Parse(calisma.Istekler.Single(i => i.Yol == "/channel/offerings").Govde)["parameters"].Single();
+            Assert.Equal("12", (string)parametre["id"]);
+            Assert.Equal("renk", (string)parametre["code"]);
+            Assert.Equal("Mavi", (string)parametre["value"].Single());
+            Assert.True(Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc).Basarili);
         }
 
         [Fact]

@@ -142,7 +142,7 @@ namespace SoldeVan.BL
                     #region Eslestirmeler
                     Vodafone BL2 = new Vodafone();
 
-                    List<Eslestirmeler_Secenek> Eslestirmeler = DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.Vodafone, "", p.CalderelKategoriID);
+                    List<Eslestirmeler_Secenek> Eslestirmeler = DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.Vodafone, "", p.CalderelKategoriID, true);
                     EslestirmeSonuc Eslestirme_Sonuc;
                     EslestirmeAraclari Eslestirme_Araclari = new EslestirmeAraclari
                     {
