@@ -1,4 +1,4 @@
-using MarketPlace.Model;
+﻿using MarketPlace.Model;
 using MarketPlace.Tools;
 using System.Windows;
 using System.Windows.Controls;
@@ -110,6 +110,12 @@ namespace SoldeVan
             {
                 OmniKargoFirmaID = "-1",
                 OmniKargoFrimaTanim = "Seçiniz"
+            });
+            // The order transfer's catch-all key, for the marketplace's orders that name no carrier.
+            itemsSource.Insert(1, new BLKargoEslestirme()
+            {
+                OmniKargoFirmaID = "default",
+                OmniKargoFrimaTanim = "Varsayılan"
             });
             cmbPazaryeriKargoFirma.SelectedValuePath = "OmniKargoFirmaID";
             cmbPazaryeriKargoFirma.DisplayMemberPath = "OmniKargoFrimaTanim";

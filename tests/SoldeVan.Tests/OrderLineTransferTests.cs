@@ -48,9 +48,10 @@ namespace SoldeVan.Tests
         {
             TestAyarlari.Sifirla();
             BLAyar ayar = Statik.GetAyarlar();
-            // N11's, eMAG's, PttAVM's and Amazon's orders name no carrier, so they take this default
-            // carrier: the carrier pairing window pairs only the carriers a marketplace lists.
-            ayar.KargoFirmaID = 3;
+            // Where an order names no carrier, or one its marketplace doesn't list in the pairing
+            // window, the window pairs the marketplace's catch-all entry with the store's carrier.
+            foreach (EntegrasyonTipi pazaryeri in new[] { EntegrasyonTipi.N11, EntegrasyonTipi.Emag, EntegrasyonTipi.PttAVM, EntegrasyonTipi.Amazon, EntegrasyonTipi.Vodafone, EntegrasyonTipi.Flo, EntegrasyonTipi.Hepsiexpress })
+                DBIslemleri.KargorFirmaEslestirmeEkle(new BLKargoEslestirme { Platform = pazaryeri, OmniKargoFirmaID = "default", OmniKargoFrimaTanim = "Varsayılan", CalderelKargoFirmaID = 3, CalderelKargoFirmaTanim = "Aras" });
             ayar.TYSupplierID = 42;
             ayar.N11ApiKey = "anahtar";
             ayar.N11SecretKey = "gizli";
