@@ -72,6 +72,7 @@ namespace SoldeVan
                     var del = DBLocal.SqlExec($"delete from Eslestirme_Deger where DegerID={secilenDeger.DegerID} and CalderelID={secilenDeger.CalderelID}");
                     SQLiteCommand cmd = new SQLiteCommand("Update Eslestirme_Deger set OmniID=@ovrID ,OmniTanim= null where DegerID=@dgrID and CalderelID = @tcmxID", conn);
                     SQLiteParameter prm1 = cmd.Parameters.AddWithValue("@ovrID", ovrOzellkCalderelDeger.DegerID);
+                    SQLiteParameter prm3 = cmd.Parameters.AddWithValue("@dgrID", ovrOzellkCalderelDeger.DegerID);
                     SQLiteParameter prm2 = cmd.Parameters.AddWithValue("@tcmxID", secilenDeger.CalderelID);
                     conn.Open();
                     int result = cmd.ExecuteNonQuery();

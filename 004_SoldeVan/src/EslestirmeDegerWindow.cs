@@ -9,10 +9,11 @@ using SoldeVan.BL;
 namespace SoldeVan
 {
     /// <summary>
-    /// The value matching of one option: lists the option's values (Eslestirmeler_Deger_Ozellik)
-    /// with their marketplace match. A double-click on a value opens EslestirmeDegerKaydetWindow
-    /// for it; the button opens EslestirmeOtomatikDegerAta. Both hand the list back through
-    /// BindEslestirmeListesi.
+    /// The value matching of one option: lists the store's values of the option's field
+    /// (CalderelEslestirmeAlanlari.GetCalderelEslestirmeDegerleri) with the option's value each is
+    /// paired with (Eslestirmeler_Deger_Ozellik). A double-click on a value opens
+    /// EslestirmeDegerKaydetWindow for it with the option's values; the button opens
+    /// EslestirmeOtomatikDegerAta. Both hand the option's values back through BindEslestirmeListesi.
     /// </summary>
     public class EslestirmeDegerWindow : Window
     {
@@ -49,12 +50,18 @@ namespace SoldeVan
         }
 
         /// <summary>
-        /// Shows the given list; null reads the option's values again from the local database.
+        /// Shows the store's values with the given option's values; null reads the option's values
+        /// again from the local database.
         /// </summary>
         public void BindEslestirmeListesi(List<Eslestirmeler_Deger> liste)
         {
             degerler = liste ?? DBLocal.SelectEslestirmeDeger(secenek.SecenekID);
-            grdDegerler.ItemsSource = degerler.Where(x => x.CalderelID > 0).OrderBy(x => x.CalderelDegerAdi).ToList();
+            int.TryParse(secenek.CalderelAlanID, out int ozellikID);
+            grdDegerler.ItemsSource = CalderelEslestirmeAlanlari.GetCalderelEslestirmeDegerleri((CalderelAlanTipleri)secenek.CalderelAlanTipiID, ozellikID).Select(a =>
+            {
+                var eslesen = degerler.FirstOrDefault(x => x.CalderelID.ToString() == a.Value);
+                return new Eslestirmeler_Deger { CalderelID = int.Parse(a.Value), CalderelDegerAdi = a.Name, DegerID = eslesen?.DegerID ?? 0, OmniTanim = eslesen?.OmniTanim };
+            }).OrderBy(x => x.CalderelDegerAdi).ToList();
         }
 
         private void GrdDegerler_MouseDoubleClick(object sender, MouseButtonEventArgs e)

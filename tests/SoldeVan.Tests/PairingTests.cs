@@ -45,6 +45,24 @@ namespace SoldeVan.Tests
             }
         }
 
+        /// <summary>
+        /// The value window's save (EslestirmeDegerKaydetWindow.btnSecenekKaydet_Click): the store's
+        /// value of the window's list paired with the option's value picked for it.
+        /// </summary>
+        internal static void DegerKaydet(Eslestirmeler_Deger secilenDeger, Eslestirmeler_Deger ovrOzellkCalderelDeger)
+        {
+            DBLocal.SqlExec($"delete from Eslestirme_Deger where DegerID={secilenDeger.DegerID} and CalderelID={secilenDeger.CalderelID}");
+            using (SQLiteConnection conn = new SQLiteConnection(DBIslemleri.ConnectionString))
+            using (SQLiteCommand cmd = new SQLiteCommand("Update Eslestirme_Deger set OmniID=@ovrID ,OmniTanim= null where DegerID=@dgrID and CalderelID = @tcmxID", conn))
+            {
+                cmd.Parameters.AddWithValue("@ovrID", ovrOzellkCalderelDeger.DegerID);
+                cmd.Parameters.AddWithValue("@dgrID", ovrOzellkCalderelDeger.DegerID);
+                cmd.Parameters.AddWithValue("@tcmxID", secilenDeger.CalderelID);
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         [Fact]
         public void OptionFetchedThenPairedInTheWindowIsReadByTheSend()
         {

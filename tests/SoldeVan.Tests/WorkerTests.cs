@@ -212,7 +212,7 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
-        public void DordadorProductSendImportsTheMatchedCategorysProductsWithThePairedBrandAndField()
+        public void DordadorProductSendImportsTheMatchedCategorysProductsWithThePairedBrandFieldAndValue()
         {
             BLAyar ayar = Statik.GetAyarlar();
             // The settings screen's "product barcode" choice.
@@ -230,11 +230,16 @@ namespace SoldeVan.Tests
             var filtre = new EslestirmeUrunFiltreModel();
             BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Dordador, kategoriID).Single();
             filtre.EslesenKategori.Add(eslestirme);
-            // Dordador's free-text attribute "renk" as the option window's fetch stores it, with the
-            // store's colour detail picked for it in the window.
-            var secenek = new Eslestirmeler_Secenek { OmniTanim = "Renk", PlatformTipi = 27, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = kategoriID, AllowCustom = true, OmniID = "renk|", DefaultDeger = "", EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Text };
+            // Dordador's value-list attribute "renk" and its values as the option window's fetch
+            // stores them, with the store's colour detail picked for it in the window.
+            var secenek = new Eslestirmeler_Secenek { OmniTanim = "Renk", PlatformTipi = 27, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = kategoriID, OmniID = "renk|40", DefaultDeger = "", EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Value };
             DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { secenek });
+            DBLocal.EslestirmeDeger_Upsert(new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, OmniID = "MAV", OmniTanim = "Mavi" }, new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, OmniID = "KRM", OmniTanim = "Kırmızı" } });
             PairingTests.AlanSec(eslestirme, EntegrasyonTipi.Dordador, secenek.OmniTanim, secenek.SecenekID, new EslestirmeAlanlari { Name = "Renk (ID:5)", Category = "Teknik Detay Özelliği", CategoryNo = "4", Value = "5" });
+            // The value window lists the store's values of the detail (as the store sync keeps them),
+            // and its save pairs the store's red, not yet paired, with Dordador's.
+            DBLocal.TeknikDetayDeger_Upsert(new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = 9, OzellikID = 5, Tanim = "Kirmizi" } }, true);
+            PairingTests.DegerKaydet(new Eslestirmeler_Deger { CalderelID = 9, CalderelDegerAdi = "Kirmizi" }, DBLocal.SelectEslestirmeDeger(secenek.SecenekID).Single(d => d.OmniID == "KRM"));
             string barkod = Barkod();
             // An id and stock code of its own: the send keeps the product in the Dordador listing, which other tests read.
             Varyasyon varyasyon = Urun(barkod);
@@ -258,8 +263,8 @@ namespace SoldeVan.Tests
             Assert.Equal(barkod, urun["SKU"]);
             Assert.Equal("LMN-9", urun["brand"]);
             Assert.Equal("LIGHTING", urun["INCONQUERABLE_CATEGORY"]);
-            // The card's colour detail goes under the attribute it was picked for.
-            Assert.Equal("Kirmizi", urun["renk"]);
+            // The card's colour detail goes under the attribute it was picked for, as the value paired with it.
+            Assert.Equal("KRM", urun["renk"]);
             var log = Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc);
             Assert.True(log.Basarili, log.HataMesaj);
             Assert.Equal("I-1", log.IzlemeID);

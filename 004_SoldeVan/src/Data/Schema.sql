@@ -734,12 +734,6 @@ CREATE TABLE IF NOT EXISTS eslestirme (
     Eslendi TEXT DEFAULT '',
     EslestirmeTipi TEXT DEFAULT ''
 );
-CREATE TABLE IF NOT EXISTS Eslestirme_Deger (
-    DegerID TEXT DEFAULT '',
-    CalderelID TEXT DEFAULT '',
-    OmniID TEXT DEFAULT '',
-    OmniTanim TEXT DEFAULT ''
-);
 CREATE TABLE IF NOT EXISTS Eslestirme_Fiyat (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     WebSitesCountry TEXT DEFAULT '',
@@ -754,7 +748,7 @@ CREATE TABLE IF NOT EXISTS Eslestirmeler_Deger (
     CalderelID INT DEFAULT 0,
     SecenekID INT DEFAULT 0,
     MyCount INT DEFAULT 0,
-    DegerID INT DEFAULT 0,
+    DegerID INTEGER PRIMARY KEY AUTOINCREMENT,
     OmniID TEXT DEFAULT '',
     OmniTanim TEXT DEFAULT '',
     CalderelDegerAdi TEXT DEFAULT '',
@@ -818,10 +812,22 @@ CREATE VIEW IF NOT EXISTS Eslestirme_Secenek AS SELECT SecenekID, DefaultDeger A
 CREATE TRIGGER IF NOT EXISTS Eslestirme_Secenek_Guncelle INSTEAD OF UPDATE ON Eslestirme_Secenek BEGIN
     UPDATE Eslestirmeler_Secenek SET DefaultDeger = NEW.OmniDeger, DefaultDegerAtanmis = 1, OmniTanim = NEW.OmniTanim WHERE SecenekID = OLD.SecenekID;
 END;
--- An option's values, which the fetch writes to Eslestirmeler_Deger, are read as
--- Eslestirmeler_Deger_Ozellik with their option's field type.
+-- An option's values, which the fetch writes to Eslestirmeler_Deger (DegerID is the value's key, by
+-- which the value windows pick it), are read as Eslestirmeler_Deger_Ozellik with their option's field type.
 CREATE VIEW IF NOT EXISTS Eslestirmeler_Deger_Ozellik AS SELECT d.SecenekID, d.DegerID, d.OmniTanim, d.OmniID, s.CalderelAlanTipleri AS CalderelAlanTipi, d.CalderelDegerAdi, d.CalderelID
     FROM Eslestirmeler_Deger d JOIN Eslestirmeler_Secenek s ON s.SecenekID = d.SecenekID;
+-- The value window's save pairs a value of the store's list of the option's field (a technical
+-- detail's or option's value, CalderelID) with the option's value (DegerID, its key) through
+-- Eslestirme_Deger, whose rows are those possible pairs: its delete takes the store's value off the
+-- option's value, its update puts it, with its name, on the option's value picked as OmniID.
+CREATE VIEW IF NOT EXISTS Eslestirme_Deger AS SELECT d.DegerID, v.ID AS CalderelID, d.OmniID, d.OmniTanim, v.Tanim AS CalderelDegerAdi FROM Eslestirmeler_Deger d
+    JOIN Eslestirmeler_Secenek s ON s.SecenekID = d.SecenekID JOIN (SELECT ID, Tanim, 4 AS Tip FROM TeknikDetayDeger UNION ALL SELECT ID, Tanim, 5 FROM EkSecenek) v ON v.Tip = s.CalderelAlanTipleri;
+CREATE TRIGGER IF NOT EXISTS Eslestirme_Deger_Sil INSTEAD OF DELETE ON Eslestirme_Deger BEGIN
+    UPDATE Eslestirmeler_Deger SET CalderelID = 0, CalderelDegerID = 0, CalderelDegerAdi = '' WHERE DegerID = OLD.DegerID AND CalderelID = OLD.CalderelID;
+END;
+CREATE TRIGGER IF NOT EXISTS Eslestirme_Deger_Guncelle INSTEAD OF UPDATE ON Eslestirme_Deger BEGIN
+    UPDATE Eslestirmeler_Deger SET CalderelID = OLD.CalderelID, CalderelDegerID = OLD.CalderelID, CalderelDegerAdi = OLD.CalderelDegerAdi WHERE DegerID = NEW.OmniID;
+END;
 CREATE TABLE IF NOT EXISTS Eslestirmeler_Secenek_Grid (
     SecenekID TEXT DEFAULT ''
 );
