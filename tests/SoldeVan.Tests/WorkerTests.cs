@@ -132,8 +132,8 @@ namespace SoldeVan.Tests
 
         static Varyasyon Urun(string barkod) => new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, KdvDahil = true, KdvOrani = 20, ParaBirimiID = 1, Aktif = true, UrunKartiAktif = true, Resimler = new List<string> { "https://magaza-worker.test/r/7.jpg" }, Ozellikler = new List<VaryasyonOzellik>(), UrunBarkodlar = new List<UrunBarkod>() };
 
-        [Fact]
-        public void ProductSendCreatesTheMatchedCategorysProductsTheMarketplaceLacks()
+        /// <summary>Radium's settings as its page saves them: by barcode, price 1 with a 10 percent commission.</summary>
+        static void RadiumAyarla()
         {
             BLAyar ayar = Statik.GetAyarlar();
             ayar.RadiumUserName = "u";
@@ -143,6 +143,12 @@ namespace SoldeVan.Tests
             ayar.RadiumKomisyonTipi = (int)KomisyonTip.Yuzde;
             ayar.RadiumKomisyonDegeri = "10";
             DBIslemleri.AyarKaydet(ayar, true);
+        }
+
+        [Fact]
+        public void ProductSendCreatesTheMatchedCategorysProductsTheMarketplaceLacks()
+        {
+            RadiumAyarla();
             int kategoriID = new Random().Next(100000, 900000);
             string barkod = Barkod();
             var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string> { "https://magaza-worker.test/r/3.jpg" }, Varyasyonlar = new List<Varyasyon> { Urun(barkod) },
@@ -182,14 +188,7 @@ namespace SoldeVan.Tests
         [Fact]
         public void ProductSendCompletionCountsTheFailuresAndOffersTheLogOfTheirPairing()
         {
-            BLAyar ayar = Statik.GetAyarlar();
-            ayar.RadiumUserName = "u";
-            ayar.RadiumPassword = "p";
-            ayar.RadiumBarkodaGoreAktar = true;
-            ayar.RadiumSatisFiyatiTuru = "Fiyat1";
-            ayar.RadiumKomisyonTipi = (int)KomisyonTip.Yuzde;
-            ayar.RadiumKomisyonDegeri = "10";
-            DBIslemleri.AyarKaydet(ayar, true);
+            RadiumAyarla();
             int kategoriID = new Random().Next(100000, 900000);
             var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { Urun(Barkod()) } };
             var filtre = new EslestirmeUrunFiltreModel();
