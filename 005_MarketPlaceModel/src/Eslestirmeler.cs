@@ -16,7 +16,7 @@ namespace MarketPlace.Model
         public string CalderelAlanDeger { get; set; }
         public int CalderelAlanId { get; set; }
         public CalderelAlanTipleri CalderelAlanTipi { get; set; }
-        public int CalderelDegerID { get; set; }
+        public int CalderelDegerID { get => CalderelID; set => CalderelID = value; }
         public string CalderelEslestirmeTanim { get; set; }
         public int CalderelID { get; set; }
         public int CalderelKategoriID { get; set; }
@@ -71,9 +71,9 @@ namespace MarketPlace.Model
         public string OmniTanim { get; set; }
         public int SecenekID { get; set; }
         public string CalderelBuyukKucuk { get; set; }
-        public int CalderelDegerID { get; set; }
-        public string CalderelName { get; set; }
-        public string CalderelOmniID { get; set; }
+        public int CalderelDegerID { get => CalderelID; set => CalderelID = value; }
+        public string CalderelName { get => CalderelDegerAdi; set => CalderelDegerAdi = value; }
+        public string CalderelOmniID => CalderelID.ToString();
         public int CalderelOzellikDegerID { get; set; }
         public string CalderelTanim { get; set; }
         public string Deger { get; set; }

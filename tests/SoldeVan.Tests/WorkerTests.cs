@@ -416,7 +416,7 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
-        public void VodafoneProductSendSendsTheVariantsValueOfAPickedOption()
+        public void VodafoneProductSendSendsTheValuePairedWithTheVariantsValueOfAPickedOption()
         {
             BLAyar ayar = Statik.GetAyarlar();
             ayar.VodafoneUsername = "satici";
@@ -428,15 +428,19 @@ namespace SoldeVan.Tests
             int kategoriID = rastgele.Next(100000, 900000), markaID = rastgele.Next(100000, 900000);
             DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = markaID, Tanim = "Lumen", Aktif = true } });
             // The category paired as the category window saves it, with Vodafone's "Renk" and its
-            // value as the option window's fetch stores them, the store's colour option picked for
-            // it and the value picked as its default.
+            // values as the option window's fetch stores them, the store's colour option picked for
+            // it and a value picked as its default.
             DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Vodafone, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "411", Ozellikler = new List<OzellikDeger>() });
             BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Vodafone, kategoriID).Single();
             var secenek = new Eslestirmeler_Secenek { OmniTanim = "Renk", PlatformTipi = 24, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = kategoriID, OmniID = "12|renk", DefaultDeger = "", EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Value };
             DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { secenek });
-            DBLocal.EslestirmeDeger_Upsert(new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, OmniTanim = "Kirmizi", OmniID = "12" } }, true);
+            DBLocal.EslestirmeDeger_Upsert(new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, OmniTanim = "Kirmizi", OmniID = "12" }, new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, OmniTanim = "Lacivert", OmniID = "13" } }, true);
             PairingTests.AlanSec(eslestirme, EntegrasyonTipi.Vodafone, secenek.OmniTanim, secenek.SecenekID, new EslestirmeAlanlari { Name = "Renk (ID:3)", Category = "Ek Seçenek", CategoryNo = "5", Value = "3" });
             DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle("12", kategoriID, "Renk", EntegrasyonTipi.Vodafone, "12|renk");
+            // The value window lists the store's values of the option (as the store sync keeps them),
+            // and its save pairs the store's blue with Vodafone's "Lacivert".
+            DBLocal.EkSecenekDeger_Upsert(new List<EkSecenekDeger> { new EkSecenekDeger { ID = 21, GrupID = 3, Tanim = "Mavi" } });
+            PairingTests.DegerKaydet(new Eslestirmeler_Deger { CalderelID = 21, CalderelDegerAdi = "Mavi" }, DBLocal.SelectEslestirmeDeger(secenek.SecenekID).Single(d => d.OmniID == "13"));
             var filtre = new EslestirmeUrunFiltreModel();
             filtre.EslesenKategori.Add(eslestirme);
             string barkod = Barkod();
@@ -450,11 +454,11 @@ namespace SoldeVan.Tests
                 yol == "/channel/offerings" ? "{\"result\":{\"result\":\"SUCCESS\"},\"offeringId\":\"OF-9\"}" :
                 islem == "GET" ? "{}" : Soap(islem), () => DoWork(Workers.VodafoneWorker, filtre));
 
-            // The listed variant's update carries the option with the variant's colour.
+            // The listed variant's update carries the option with the value paired with the variant's colour.
             var parametre = Newtonsoft.Json.Linq.JObject.Parse(calisma.Istekler.Single(i => i.Yol == "/channel/offerings").Govde)["parameters"].Single();
             Assert.Equal("12", (string)parametre["id"]);
             Assert.Equal("renk", (string)parametre["code"]);
-            Assert.Equal("Mavi", (string)parametre["value"].Single());
+            Assert.Equal("Lacivert", (string)parametre["value"].Single());
             Assert.True(Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc).Basarili);
         }
 
@@ -647,6 +651,22 @@ namespace SoldeVan.Tests
             // reported and nothing is sent for it.
             Assert.Equal(2, istekler.Count);
             Assert.Contains("42 ID numaralı sipariş aktarılamadı", (string)sonuc);
+        }
+
+        [Fact]
+        public void VodafoneTrackingNumberAcceptedIsKeptAndNotSentAgain()
+        {
+            string siparisNo = "V" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var siparisler = new List<WebSiparis> { new WebSiparis { ID = 43, SiparisNo = siparisNo, SiparisKaynagi = "VODAFONE", KargoTakipNo = "TR456" } };
+
+            // Vodafone accepts the number (200); the next run finds it kept.
+            var (sonuc, istekler) = Calistir((islem, yol, govde) => "", () => { object ilk = DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler); DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler); return ilk; });
+
+            var istek = Assert.Single(istekler);
+            Assert.Equal("/sales-orders/shipment-tracking", istek.Yol);
+            Assert.Contains("\"trackingNumber\": \"TR456\"", istek.Govde);
+            Assert.Equal("TR456", DBIslemleri.SiparisDurumBilgisi(siparisNo, "VODAFONE").KargoTakipNo);
+            Assert.Contains("takip numarası aktarımı tamamlandı", (string)sonuc);
         }
     }
 }

@@ -248,7 +248,7 @@ namespace SoldeVan.BL
                             if (teknikDetay != null)
                             {
                                 var teknikOzellik = EA.CalderelTeknikDetayOzellik.Where(p => p.ID == teknikDetay.OzellikID).FirstOrDefault();
-                                // Values are first looked up by the marketplace's own value ID. A
+                                // Values are first looked up by the store value paired with them. A
                                 // free-text value is sent only when no listed value matches and
                                 // the attribute allows custom values.
                                 var ozellikDegeri = ozellik.DegerlerList.Where(p => p.CalderelOmniID == teknikDetay.DegerID.ToString()).FirstOrDefault();

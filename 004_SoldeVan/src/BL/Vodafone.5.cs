@@ -337,9 +337,9 @@ namespace SoldeVan.BL
             request.AddParameter("application/json", parameter, ParameterType.RequestBody);
             IRestResponse response = client.Execute(request);
             webResponse.Status = response.StatusCode;
-            // Hatali is true when the status is 200 or 204. Any other status, including a failed
-            // connection, leaves it false.
-            webResponse.Hatali = (response.StatusCode == System.Net.HttpStatusCode.OK || response.StatusCode == System.Net.HttpStatusCode.NoContent);
+            // Only 200 or 204 count as success. Any other status, including a failed connection,
+            // sets Hatali.
+            webResponse.Hatali = !(response.StatusCode == System.Net.HttpStatusCode.OK || response.StatusCode == System.Net.HttpStatusCode.NoContent);
             webResponse.Mesaj = response.Content;
             webResponse.Model = response.Content;
             return webResponse;
