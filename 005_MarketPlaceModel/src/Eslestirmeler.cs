@@ -17,13 +17,13 @@ namespace MarketPlace.Model
         public int CalderelAlanId { get; set; }
         public CalderelAlanTipleri CalderelAlanTipi { get; set; }
         public int CalderelDegerID { get; set; }
-        public string CalderelEslestirmeTanim { get; set; }
+        public string CalderelEslestirmeTanim { get => CalderelAlanAdi; set => CalderelAlanAdi = value; }
         public int CalderelID { get; set; }
         public int CalderelKategoriID { get; set; }
         public string DefaultDeger { get; set; }
         public bool DefaultDegerAtanmis { get; set; }
         public List<Eslestirmeler_Deger> DegerlerList { get; set; }
-        public int EslesenID { get; set; }
+        public int EslesenID { get => CalderelID; set => CalderelID = value; }
         public string EslesmeDurumuAciklama { get; set; }
         public string EslesmeDurumuIkon { get; set; }
         public int EslestirmeID { get; set; }
@@ -34,11 +34,11 @@ namespace MarketPlace.Model
         public bool IsVariant { get; set; }
         public string Klasor { get; set; }
         public string OmniAlanTipi { get; set; }
-        public int OmniAttributeID { get; set; }
+        public int OmniAttributeID => PlatformAlanTipi;
         public OmniFieldAttributeType OmniFieldAttributeType { get; set; }
         public string OmniFieldAttributeTypeAdi { get; set; }
         public string OmniID { get; set; }
-        public int OmniID1 { get; set; }
+        public int OmniID1 => PlatformAlanTipi;
         public string OmniTanim { get; set; }
         public string OmniTanimTur { get; set; }
         public string OmnitEmsalID { get; set; }
@@ -47,7 +47,7 @@ namespace MarketPlace.Model
         public int PlatformTipi { get; set; }
         public int SecenekID { get; set; }
         public string Tanim { get; set; }
-        public int TeknikDetayID { get; set; }
+        public int TeknikDetayID => CalderelAlanTipi == CalderelAlanTipleri.TeknikDetay ? CalderelID : 0;
         public bool Zorunlu { get; set; }
         public string ZorunluAlanAdi { get; set; }
         public string ZorunluAlan_Tanim { get; set; }
@@ -64,7 +64,7 @@ namespace MarketPlace.Model
         public string CalderelDegerAdi { get; set; }
         public int CalderelID { get; set; }
         public List<int> CalderelIDs { get; set; }
-        public string CalderelValue { get; set; }
+        public string CalderelValue { get => CalderelDegerAdi; set => CalderelDegerAdi = value; }
         public int DegerID { get; set; }
         public string Durum { get; set; }
         public string OmniID { get; set; }
@@ -75,7 +75,7 @@ namespace MarketPlace.Model
         public string CalderelName { get; set; }
         public string CalderelOmniID { get; set; }
         public int CalderelOzellikDegerID { get; set; }
-        public string CalderelTanim { get; set; }
+        public string CalderelTanim { get => CalderelDegerAdi; set => CalderelDegerAdi = value; }
         public string Deger { get; set; }
         public string FirmaDeger { get; set; }
         public int TeknikDetayDegerID { get; set; }

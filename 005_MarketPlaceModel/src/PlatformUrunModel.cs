@@ -82,7 +82,7 @@ namespace MarketPlace.Model
         public int UrunKartiID { get; set; }
         public string UrunKodu { get; set; }
         public string UyariMesaji { get; set; }
-        public string VaryasyonStokKod { get; set; }
+        public string VaryasyonStokKod { get => PlatformStokKod; set => PlatformStokKod = value; }
         public double VatRate { get; set; }
         public string barcode { get; set; }
         public int id { get; set; }

@@ -42,6 +42,7 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://magaza-worker.test/", yonlendirici);
             WebRequest.RegisterPrefix("https://marketplace-smg-api-eu.emag.bg/", yonlendirici);
             WebRequest.RegisterPrefix("https://apiecommerce.vodafone.com.tr/", yonlendirici);
+            WebRequest.RegisterPrefix("https://api.n11.com/ws/", yonlendirici);
             // The marketplaces' and the store's SOAP clients take their endpoints from the test assembly's App.config.
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
             MonoWcfContracts.Register(typeof(SiparisServisClient).Assembly);
@@ -267,6 +268,46 @@ namespace SoldeVan.Tests
             var log = Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc);
             Assert.True(log.Basarili, log.HataMesaj);
             Assert.Equal("I-1", log.IzlemeID);
+        }
+
+        [Fact]
+        public void N11ProductSendSendsThePairedValueOfTheTechnicalDetailPickedForAnAttribute()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.N11ApiKey = "anahtar";
+            ayar.N11SecretKey = "gizli";
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            int kategoriID = new Random().Next(100000, 900000);
+            // N11's listing (of another product) is already kept as its refresh writes it, so the send
+            // does not run the refresh, which Mono can't load (it names WPF's MessageBox).
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.N11, PlatformUrunID = "1", PlatformStokKod = "1", KatalogID = "0" } });
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.N11, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "1001", Ozellikler = new List<OzellikDeger>() });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.N11, kategoriID).Single();
+            // N11's attribute "Renk" and its values as the option window's fetch stores them, with the
+            // store's colour detail picked for it and the store's red paired with N11's in the value window.
+            var secenek = new Eslestirmeler_Secenek { OmniTanim = "Renk", PlatformTipi = 1, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = kategoriID, OmniID = "61", DefaultDeger = "", EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Value };
+            DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { secenek });
+            DBLocal.EslestirmeDeger_Upsert(new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, CalderelDegerAdi = "", OmniTanim = "Mavi", OmniID = "611" }, new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, CalderelDegerAdi = "", OmniTanim = "Kırmızı", OmniID = "612" } }, true);
+            PairingTests.AlanSec(eslestirme, EntegrasyonTipi.N11, secenek.OmniTanim, secenek.SecenekID, new EslestirmeAlanlari { Name = "Renk (ID:5)", Category = "Teknik Detay Özelliği", CategoryNo = "4", Value = "5" });
+            DBLocal.TeknikDetayDeger_Upsert(new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = 9, OzellikID = 5, Tanim = "Kirmizi" } }, true);
+            PairingTests.DegerKaydet(new Eslestirmeler_Deger { CalderelID = 9, CalderelDegerAdi = "Kirmizi" }, DBLocal.SelectEslestirmeDeger(secenek.SecenekID).Single(d => d.OmniID == "612"));
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(eslestirme);
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { Urun(Barkod()) },
+                TeknikDetaylar = new List<UrunKartiTeknikDetay> { new UrunKartiTeknikDetay { OzellikID = 5, DegerID = 9 } } };
+            var calisma = Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                islem == "SelectTeknikDetayOzellik" ? Soap(islem, new List<TeknikDetayOzellik> { new TeknikDetayOzellik { ID = 5, Tanim = "Renk" } }) :
+                islem == "SelectTeknikDetayDeger" ? Soap(islem, new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = 9, OzellikID = 5, Tanim = "Kirmizi" } }) :
+                yol == "/ws/ProductService/" ? "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><ns:SaveProductResponse xmlns:ns=\"http://www.n11.com/ws/schemas\"><result><status>failure</status><errorCode>E1</errorCode><errorMessage>refused</errorMessage></result></ns:SaveProductResponse></s:Body></s:Envelope>" :
+                Soap(islem), () => DoWork(Workers.n11Worker, filtre));
+
+            // The card's colour detail goes under the attribute it was picked for, as N11's value paired with it.
+            XElement urun = XDocument.Parse(calisma.Istekler.Single(i => i.Yol == "/ws/ProductService/").Govde).Descendants().Single(e => e.Name.LocalName == "product");
+            XElement ozellik = urun.Element("attributes").Elements("attribute").Single();
+            Assert.Equal("Renk", (string)ozellik.Element("name"));
+            Assert.Equal("Kırmızı", (string)ozellik.Element("value"));
         }
 
         [Fact]
