@@ -10,11 +10,11 @@ namespace MarketPlace.Model
     public class Eslestirmeler_Secenek
     {
         public bool Aktif { get; set; }
-        public string Alan_Degeri { get; set; }
+        public string Alan_Degeri { get => CalderelAlanAdi; set => CalderelAlanAdi = value; }
         public bool AllowCustom { get; set; }
         public string CalderelAlanAdi { get; set; }
         public string CalderelAlanDeger { get; set; }
-        public int CalderelAlanId { get; set; }
+        public int CalderelAlanId { get => CalderelID; set => CalderelID = value; }
         public CalderelAlanTipleri CalderelAlanTipi { get; set; }
         public int CalderelDegerID { get; set; }
         public string CalderelEslestirmeTanim { get; set; }
@@ -27,13 +27,13 @@ namespace MarketPlace.Model
         public string EslesmeDurumuAciklama { get; set; }
         public string EslesmeDurumuIkon { get; set; }
         public int EslestirmeID { get; set; }
-        public CalderelAlanTipleri ExpressAlanTipi { get; set; }
-        public int FilterOzellikId { get; set; }
-        public int FilterOzellikTipiId { get; set; }
+        public CalderelAlanTipleri ExpressAlanTipi { get => CalderelAlanTipi; set => CalderelAlanTipi = value; }
+        public int FilterOzellikId { get => CalderelID; set => CalderelID = value; }
+        public int FilterOzellikTipiId { get => (int)CalderelAlanTipi; set => CalderelAlanTipi = (CalderelAlanTipleri)value; }
         public bool IsGroupAttribute { get; set; }
         public bool IsVariant { get; set; }
         public string Klasor { get; set; }
-        public string OmniAlanTipi { get; set; }
+        public string OmniAlanTipi { get => CalderelAlanAdi; set => CalderelAlanAdi = value; }
         public int OmniAttributeID { get; set; }
         public OmniFieldAttributeType OmniFieldAttributeType { get; set; }
         public string OmniFieldAttributeTypeAdi { get; set; }
@@ -41,7 +41,7 @@ namespace MarketPlace.Model
         public int OmniID1 { get; set; }
         public string OmniTanim { get; set; }
         public string OmniTanimTur { get; set; }
-        public string OmnitEmsalID { get; set; }
+        public string OmnitEmsalID { get => OmniID; set => OmniID = value; }
         /// <summary>The marketplace field's id, as the option fetch stores it in OmniID (eMAG's characteristic id).</summary>
         public int PlatformAlanTipi => int.TryParse(OmniID, out int id) ? id : 0;
         public int PlatformTipi { get; set; }
@@ -50,7 +50,7 @@ namespace MarketPlace.Model
         public int TeknikDetayID { get; set; }
         public bool Zorunlu { get; set; }
         public string ZorunluAlanAdi { get; set; }
-        public string ZorunluAlan_Tanim { get; set; }
+        public string ZorunluAlan_Tanim { get => OmniTanim; set => OmniTanim = value; }
         public bool ozelDurum { get; set; }
         public string type { get; set; }
     }
@@ -70,7 +70,7 @@ namespace MarketPlace.Model
         public string OmniID { get; set; }
         public string OmniTanim { get; set; }
         public int SecenekID { get; set; }
-        public string CalderelBuyukKucuk { get; set; }
+        public string CalderelBuyukKucuk { get => CalderelDegerAdi; set => CalderelDegerAdi = value; }
         public int CalderelDegerID { get; set; }
         public string CalderelName { get; set; }
         public string CalderelOmniID { get; set; }
@@ -78,8 +78,8 @@ namespace MarketPlace.Model
         public string CalderelTanim { get; set; }
         public string Deger { get; set; }
         public string FirmaDeger { get; set; }
-        public int TeknikDetayDegerID { get; set; }
-        public List<int> ids { get; set; }
+        public int TeknikDetayDegerID { get => CalderelID; set => CalderelID = value; }
+        public List<int> ids { get => CalderelIDs; set => CalderelIDs = value; }
     }
 
     /// <summary>

@@ -482,7 +482,7 @@ namespace A
 
 			internal bool c36ba18bc06511a08044f93a1cf4c6ed1(VaryasyonOzellik ozellik)
 			{
-				return ozellik.VaryasyonOzellikTipID == this.cd0e18b8307afb05532e7541d43e900d6.EslesenID;
+				return ozellik.VaryasyonOzellikTipID == this.cd0e18b8307afb05532e7541d43e900d6.CalderelID;
 			}
 		}
 
