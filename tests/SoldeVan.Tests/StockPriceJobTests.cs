@@ -308,6 +308,24 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void SupplierFieldListsTheSuppliersTheSyncStoredWithoutAskingTheStoreAgain()
+        {
+            int id = new Random().Next(100000, 900000);
+            var tedarikciler = new List<Tedarikci> { new Tedarikci { ID = id, Tanim = "Toptanci", Aktif = true } };
+            using (var magaza = new Dinleyici((islem, yol, govde) => islem == "SelectTedarikci" ? MagazaSoap.SoapYaniti(islem, tedarikciler.GetType(), tedarikciler) : null))
+            {
+                // The table sync page's supplier row.
+                DBLocal.CaldereltanAl_Tedarikciler(true);
+
+                // The value window's store values for a field of the supplier group.
+                var degerler = CalderelEslestirmeAlanlari.GetCalderelEslestirmeDegerleri(CalderelAlanTipleri.Tedarikci, 0);
+
+                Assert.Equal("Toptanci", Assert.Single(degerler, d => d.Value == id.ToString()).Name);
+                Assert.Single(magaza.Gelen("SelectTedarikci"));
+            }
+        }
+
+        [Fact]
         public void AutomaticProductJobStartsFromItsLastRun()
         {
             Statik.EntegrasyonTarihiniKullan = false;

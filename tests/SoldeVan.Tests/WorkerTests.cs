@@ -336,6 +336,33 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void HepsiExpressProductSendRefreshesItsListingsUnderThePairedStoresMerchantId()
+        {
+            int no = new Random().Next(100000, 900000);
+            // The store mapping window's save, and the category pairing window's.
+            DBIslemleri.MagazaEslestirmeEkle(new BLMagazaEslestirme { CalderelMagazaID = no, CalderelMagazaTanim = "Merkez", Platform = EntegrasyonTipi.HepsiExpress, OmniMagazaID = "M-" + no });
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.HepsiExpress, Tanim = "Lamba", CalderelKategoriID = no, OmniKategori = "411", HepsiExpressproductTypeId = 5 });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.HepsiExpress, no).Single();
+            // No HepsiExpress listing stored, as after a listing refresh that found none.
+            DBIslemleri.PlatformUrun.DeletByPlatformID(EntegrasyonTipi.HepsiExpress);
+            object aktarim = Activator.CreateInstance(typeof(Statik).Assembly.GetType("SoldeVan.BL.BLHepsiExpressAktarim"));
+            // The listing and attribute addresses are hidden strings: pointed at the listener.
+            Type api = typeof(Statik).Assembly.GetType("A.HepsiExpressApi");
+            api.GetField("listingUrl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(aktarim, "https://magaza-worker.test/listings/");
+            api.GetField("apiUrl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(aktarim, "https://magaza-worker.test/api/");
+            bool verildi = false;
+
+            // The worker's call for the category; the merchant's first page holds one listing.
+            Calistir((islem, yol, govde) => islem != "GET" ? Soap(islem, islem == "SelectUrun" ? new List<UrunKarti>() : null)
+                : yol == "/listings/M-" + no && !verildi && (verildi = true) ? "{\"listings\":[{\"hbSku\":\"HBV" + no + "\",\"merchantSku\":\"7\",\"barcode\":\"869\",\"price\":{\"amount\":120},\"availableStock\":3}]}"
+                : "{\"listings\":[]}",
+                () => aktarim.GetType().GetMethod("UrunAktar").Invoke(aktarim, new object[] { eslestirme, new List<ParaBirimi>(), new EslestirmeFiltreModel() }));
+
+            // The listing read under the paired store's merchant ID is stored.
+            Assert.Equal(3, Assert.Single(DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.HepsiExpress }), u => u.PlatformUrunID == "HBV" + no).PlatformStokAdet);
+        }
+
+        [Fact]
         public void EmagProductSendGivesAMandatoryCharacteristicItsPairedDefault()
         {
             BLAyar ayar = Statik.GetAyarlar();

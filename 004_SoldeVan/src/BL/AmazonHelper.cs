@@ -16,7 +16,7 @@ namespace SoldeVan.BL
         /// <summary>
         /// Builds a Product delete feed for the given Amazon items that belong to active products
         /// with variants in the given category. Items are matched to a product card by URUNSUBEID
-        /// and to a variant by URUNKARTIID. If nothing matches, the envelope is returned with an
+        /// and to a variant by UrunID. If nothing matches, the envelope is returned with an
         /// empty message array.
         /// </summary>
         public AmazonEnvelope CreateEnvelopeForDeleteProducts(List<AmazonUrunler> AmazonUrunler, int kategoriNo)
@@ -38,7 +38,7 @@ namespace SoldeVan.BL
                     UrunKarti item = urunler.Where(u => u.ID == amazonUrun.URUNSUBEID).FirstOrDefault();
                     if(item != null)
                     {
-                        Varyasyon variant = item.Varyasyonlar.Where(v => v.ID == amazonUrun.URUNKARTIID).FirstOrDefault();
+                        Varyasyon variant = item.Varyasyonlar.Where(v => v.ID == amazonUrun.UrunID).FirstOrDefault();
                         AmazonEnvelopeMessage productImage = new AmazonEnvelopeMessage();
                         // MessageIDs run from 1 upward, counting only the items added.
                         productImage.MessageID = (i + 1).ToString();

@@ -84,7 +84,7 @@ namespace SoldeVan.BL
                 {
                     EntegrasyonTipi = EntegrasyonTipi.HepsiExpress
                 });
-                var mgzEslList = magazaEslestirmeler.Select(m => m.MagazaId).ToList();
+                var mgzEslList = magazaEslestirmeler.Select(m => m.OmniMagazaID).ToList();
                 HepsiExpressPlatformUrunleriGetir(mgzEslList);
                 List<PlatformUrunModel> platformUrunList = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel()
                 {

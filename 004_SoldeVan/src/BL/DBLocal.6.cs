@@ -100,8 +100,8 @@ namespace SoldeVan.BL
 
         }
         /// <summary>
-        /// Returns the currency rows whose ID equals ParaBirimiID, together with their rate and the
-        /// time the rate was last updated.
+        /// Returns the currency rows whose ID equals ParaBirimiID, or every currency for 0, together
+        /// with their rate and the time the rate was last updated.
         /// </summary>
         public static List<ParaBirimi> SelectCalderelParaBirimi(int ParaBirimiID)
         {
@@ -111,6 +111,8 @@ namespace SoldeVan.BL
             {
 
                 SQLiteCommand Command = new SQLiteCommand("Select * From ParaBirimi Where ID=@ID", conn);
+                if (ParaBirimiID == 0)
+                    Command.CommandText = Command.CommandText.Replace("ID=@ID", "@ID=0");
                 conn.Open();
 
                 Command.Parameters.AddWithValue("@ID", ParaBirimiID);
@@ -367,7 +369,8 @@ namespace SoldeVan.BL
             return ekSecenekDeger;
         }
         /// <summary>
-        /// Returns the supplier rows whose ID equals TedarikciID, with only ID and Tanim filled.
+        /// Returns the supplier rows whose ID equals TedarikciID, or every supplier for 0, with only
+        /// ID and Tanim filled.
         /// </summary>
         public static List<Tedarikci> SelectCalderelTedarikci(int TedarikciID, int silindi = 0)
         {
@@ -376,6 +379,8 @@ namespace SoldeVan.BL
             using (SQLiteConnection conn = new SQLiteConnection(DBIslemleri.ConnectionString))
             {
                 SQLiteCommand Command = new SQLiteCommand("Select * From Tedarikci Where ID=@ID ", conn);
+                if (TedarikciID == 0)
+                    Command.CommandText = Command.CommandText.Replace("ID=@ID", "@ID=0");
                 conn.Open();
 
                 SQLiteParameter p_ID = Command.Parameters.AddWithValue("@ID", TedarikciID);

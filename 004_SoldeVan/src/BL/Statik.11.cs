@@ -259,7 +259,7 @@ namespace SoldeVan.BL
                             // Loads every Pttavm platform product and matches the stock code in
                             // memory, so the cost grows with the catalogue size.
                             List<PlatformUrunModel> platformUrun = PlatformUrun.Sec(new PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Pttavm });
-                            var platformUrun2 = platformUrun.Where(x => x.MarketPlaceStokKodu == SipUrun.merchantSku).FirstOrDefault();
+                            var platformUrun2 = platformUrun.Where(x => x.PlatformStokKod == SipUrun.merchantSku).FirstOrDefault();
                             if (platformUrun2 != null)
                             {
                                 int urunId = platformUrun2.UrunID;

@@ -143,7 +143,7 @@ namespace SoldeVan.BL
                         });
                         // N11 records are loaded for every N11 store ID found in the store
                         // mappings.
-                        N11.N11DeNeVarNeYok(magazalar.Select(x => x.N11MagazaID).ToList());
+                        N11.N11DeNeVarNeYok(magazalar.Select(x => x.OmniMagazaID).ToList());
                     }
                     platformUrunler = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel
                     {
