@@ -13,7 +13,8 @@ namespace MarketPlace.Model
         public string Alan_Degeri { get; set; }
         public bool AllowCustom { get; set; }
         public string CalderelAlanAdi { get; set; }
-        public string CalderelAlanDeger { get; set; }
+        /// <summary>The picked field's value, which the option window's pick saves as the field's ID.</summary>
+        public string CalderelAlanDeger => CalderelID.ToString();
         public int CalderelAlanId { get; set; }
         public CalderelAlanTipleri CalderelAlanTipi { get; set; }
         public int CalderelDegerID { get; set; }
@@ -49,7 +50,8 @@ namespace MarketPlace.Model
         public string Tanim { get; set; }
         public int TeknikDetayID { get; set; }
         public bool Zorunlu { get; set; }
-        public string ZorunluAlanAdi { get; set; }
+        /// <summary>The picked field's name (a technical detail's or option's), as Flo and Trendyol read it.</summary>
+        public string ZorunluAlanAdi { get => CalderelAlanAdi; set => CalderelAlanAdi = value; }
         public string ZorunluAlan_Tanim { get; set; }
         public bool ozelDurum { get; set; }
         public string type { get; set; }
@@ -77,7 +79,8 @@ namespace MarketPlace.Model
         public int CalderelOzellikDegerID { get; set; }
         public string CalderelTanim { get; set; }
         public string Deger { get; set; }
-        public string FirmaDeger { get; set; }
+        /// <summary>The store value paired with this value, by its ID, as Flo and Trendyol read it.</summary>
+        public string FirmaDeger => CalderelID.ToString();
         public int TeknikDetayDegerID { get; set; }
         public List<int> ids { get; set; }
     }

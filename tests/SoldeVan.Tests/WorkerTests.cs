@@ -42,6 +42,8 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://magaza-worker.test/", yonlendirici);
             WebRequest.RegisterPrefix("https://marketplace-smg-api-eu.emag.bg/", yonlendirici);
             WebRequest.RegisterPrefix("https://apiecommerce.vodafone.com.tr/", yonlendirici);
+            WebRequest.RegisterPrefix("https://mpop-sit.helloflo.com.tr/", yonlendirici);
+            WebRequest.RegisterPrefix("https://api.trendyol.com/", yonlendirici);
             // The marketplaces' and the store's SOAP clients take their endpoints from the test assembly's App.config.
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
             MonoWcfContracts.Register(typeof(SiparisServisClient).Assembly);
@@ -456,6 +458,58 @@ namespace SoldeVan.Tests
             Assert.Equal("renk", (string)parametre["code"]);
             Assert.Equal("Mavi", (string)parametre["value"].Single());
             Assert.True(Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc).Basarili);
+        }
+
+        [Fact]
+        public void FloProductSendSendsTheValuePairedForAPickedOption()
+        {
+            // Flo's settings as its page saves them: by barcode, stock codes with the prefix "FL".
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.FLMerchantID = 42;
+            ayar.FLUsername = "u";
+            ayar.FLPassword = "p";
+            ayar.FLFiyatTuru = ayar.FLIndirimliFiyat = "Fiyat1";
+            ayar.FLPrefix = "FL";
+            ayar.FLBarkodaGoreAktar = true;
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            var rastgele = new Random();
+            int kategoriID = rastgele.Next(100000, 900000), markaID = rastgele.Next(100000, 900000);
+            DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = markaID, Tanim = "Lumen", Aktif = true } });
+            // A product of Flo's listing as its listing refresh writes it (the send refreshes an empty
+            // listing from an address the files hide).
+            string listelenen = Barkod();
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Flo, PlatformUrunID = listelenen, PlatformBarkod = listelenen } });
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Flo, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "411" });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Flo, kategoriID).Single();
+            // Flo's attribute "Renk" and its values as the option window's fetch stores them; the
+            // store's colour option (as the store sync keeps its options) picked for it, and the
+            // value window's save pairs the store's red with Flo's.
+            var secenek = new Eslestirmeler_Secenek { OmniTanim = "Renk", PlatformTipi = 13, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = kategoriID, OmniID = "47", DefaultDeger = "", EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Value };
+            DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { secenek });
+            DBLocal.EslestirmeDeger_Upsert(new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, OmniID = "701", OmniTanim = "Mavi" }, new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, OmniID = "702", OmniTanim = "Kırmızı" } });
+            DBLocal.EkSecenekTipi_Upsert(new List<EkSecenekGrup> { new EkSecenekGrup { ID = 3, Tanim = "Renk" } });
+            DBLocal.EkSecenekDeger_Upsert(new List<EkSecenekDeger> { new EkSecenekDeger { ID = 9, GrupID = 3, Tanim = "Kirmizi" } });
+            PairingTests.AlanSec(eslestirme, EntegrasyonTipi.Flo, secenek.OmniTanim, secenek.SecenekID, new EslestirmeAlanlari { Name = "Renk (ID:3)", Category = "Ek Seçenek", CategoryNo = "5", Value = "3" });
+            PairingTests.DegerKaydet(new Eslestirmeler_Deger { CalderelID = 9, CalderelDegerAdi = "Kirmizi" }, DBLocal.SelectEslestirmeDeger(secenek.SecenekID).Single(d => d.OmniID == "702"));
+            Varyasyon varyasyon = Urun(Barkod());
+            // The variant's option as Flo's read takes it: Deger names the picked option, Tanim the store's value.
+            varyasyon.Ozellikler.Add(new VaryasyonOzellik { Deger = "Renk", Tanim = "9", CalderelTipi = 3, SecenekTipi = URUN_OZELLIK_SECENEK_TIPI.SECENEK_DEGERI });
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon }, TeknikDetaylar = new List<UrunKartiTeknikDetay>() };
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(eslestirme);
+            var calisma = Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                yol.EndsWith("/attributes") ? "{\"categoryAttributes\":[]}" :
+                islem == "POST" ? "{\"batchRequestId\":\"b-1\"}" :
+                islem == "GET" ? "{\"status\":\"BASARILI\",\"itemCount\":0,\"items\":[]}" : Soap(islem), () => DoWork(Workers.flWorker, filtre));
+
+            // The new product goes with Flo's attribute and the value paired with the variant's option.
+            var gonderilen = calisma.Istekler.Single(i => i.Islem == "POST");
+            Assert.Equal("/mpop-infragistics/items/inventory-upload", gonderilen.Yol);
+            var ozellik = Newtonsoft.Json.Linq.JObject.Parse(gonderilen.Govde)["items"].Single()["attributes"].Single();
+            Assert.Equal(47, (int)ozellik["attributeId"]);
+            Assert.Equal(702, (int)ozellik["attributeValueId"]);
         }
 
         [Fact]

@@ -29,7 +29,7 @@ namespace SoldeVan.BL
             string aktarimID = Extends.GetNewGuid();
             List<UrunAktarimLogModel> result = new List<UrunAktarimLogModel>();
             BLRaporlama DbLog = new BLRaporlama();
-            List<Eslestirmeler_Secenek> slist = DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.Flo, "", p.CalderelKategoriID);
+            List<Eslestirmeler_Secenek> slist = DBLocal.SelectEslestirmeSecenek(EntegrasyonTipi.Flo, "", p.CalderelKategoriID, true);
             List<MarketPlace.Calderel.Urun.TeknikDetayOzellik> CalderelTeknikDetayOzellik = new List<MarketPlace.Calderel.Urun.TeknikDetayOzellik>();
             List<MarketPlace.Calderel.Urun.TeknikDetayDeger> CalderelTeknikDetayDeger = new List<MarketPlace.Calderel.Urun.TeknikDetayDeger>();
             // From shop version 8.11.359, technical detail properties and values come from the

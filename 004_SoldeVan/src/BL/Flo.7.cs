@@ -173,7 +173,7 @@ namespace SoldeVan.BL
                             }
                             else if (string.IsNullOrEmpty(eslestirme.DefaultDeger))
                             {
-                                FLCategoryAttribute flAttributeIsAllowedCustomValue = eslestirmeAraclari.FloKategoriOzellikler.categoryAttributes.Where(w => w.id.ToString() == eslestirme.ZorunluAlanAdi).FirstOrDefault();
+                                FLCategoryAttribute flAttributeIsAllowedCustomValue = eslestirmeAraclari.FloKategoriOzellikler.categoryAttributes.Where(w => w.id.ToString() == eslestirme.OmniID).FirstOrDefault();
                                 if (flAttributeIsAllowedCustomValue != null)
                                 {
                                     // Custom permission follows the category attribute, but a name
@@ -199,7 +199,7 @@ namespace SoldeVan.BL
                         // verbatim by the final fallback below.
                         if (string.IsNullOrEmpty(result.Sonuc) && !string.IsNullOrEmpty(eslestirme.DefaultDeger) && eslestirme.DefaultDeger != "Seçilmedi")
                         {
-                            FLCategoryAttribute flAttributeIsAllowedCustomValue = eslestirmeAraclari.FloKategoriOzellikler.categoryAttributes.Where(w => w.id.ToString() == eslestirme.ZorunluAlanAdi).FirstOrDefault();
+                            FLCategoryAttribute flAttributeIsAllowedCustomValue = eslestirmeAraclari.FloKategoriOzellikler.categoryAttributes.Where(w => w.id.ToString() == eslestirme.OmniID).FirstOrDefault();
                             if (flAttributeIsAllowedCustomValue != null)
                             {
                                 result.IsCustomValue = flAttributeIsAllowedCustomValue.allowCustom;

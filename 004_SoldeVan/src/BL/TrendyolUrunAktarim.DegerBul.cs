@@ -92,7 +92,7 @@ namespace SoldeVan.BL
                                 result.Sonuc = enumTranslationDeger.OmniID;
                             else if (string.IsNullOrEmpty(eslestirme.DefaultDeger))
                             {
-                                TYCategoryAttribute markaOzellik = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.Where(w => w.attribute.id.ToString() == eslestirme.ZorunluAlanAdi).FirstOrDefault();
+                                TYCategoryAttribute markaOzellik = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.Where(w => w.attribute.id.ToString() == eslestirme.OmniID).FirstOrDefault();
                                 if (markaOzellik != null)
                                 {
                                     result.IsCustomValue = markaOzellik.allowCustom;
@@ -110,7 +110,7 @@ namespace SoldeVan.BL
 
                         if (string.IsNullOrEmpty(result.Sonuc) && !string.IsNullOrEmpty(eslestirme.DefaultDeger) && eslestirme.DefaultDeger != "Seçilmedi")
                         {
-                            TYCategoryAttribute varsayilanOzellik = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.Where(w => w.attribute.id.ToString() == eslestirme.ZorunluAlanAdi).FirstOrDefault();
+                            TYCategoryAttribute varsayilanOzellik = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.Where(w => w.attribute.id.ToString() == eslestirme.OmniID).FirstOrDefault();
                             if (varsayilanOzellik != null)
                             {
                                 result.IsCustomValue = varsayilanOzellik.allowCustom;

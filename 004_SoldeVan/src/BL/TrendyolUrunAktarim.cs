@@ -28,7 +28,7 @@ namespace SoldeVan.BL
             // One id is shared by every log row of this run, so a run can be read back as a set.
             var setid = Extends.GetNewGuid();
             List<UrunAktarimLogModel> sonuc = new List<UrunAktarimLogModel>();
-            var eslestirmeSecenek = DBLocal.SelectEslestirmeSecenek(MarketPlace.Model.EntegrasyonTipi.Trendyol, "", _eslestirme.CalderelKategoriID, false);
+            var eslestirmeSecenek = DBLocal.SelectEslestirmeSecenek(MarketPlace.Model.EntegrasyonTipi.Trendyol, "", _eslestirme.CalderelKategoriID, true);
             List<TeknikDetayOzellik> teknikDetayOzellik = new List<TeknikDetayOzellik>();
             List<TeknikDetayDeger> teknikDetayDeger = new List<TeknikDetayDeger>();
             // From this site version on, technical details are read per category from the service.
