@@ -13,7 +13,7 @@ namespace MarketPlace.Model
         public string Alan_Degeri { get => CalderelAlanAdi; set => CalderelAlanAdi = value; }
         public bool AllowCustom { get; set; }
         public string CalderelAlanAdi { get; set; }
-        public string CalderelAlanDeger { get; set; }
+        public string CalderelAlanDeger => CalderelID.ToString();
         public int CalderelAlanId { get => CalderelID; set => CalderelID = value; }
         public CalderelAlanTipleri CalderelAlanTipi { get; set; }
         public int CalderelDegerID { get => CalderelID; set => CalderelID = value; }
@@ -49,7 +49,7 @@ namespace MarketPlace.Model
         public string Tanim { get; set; }
         public int TeknikDetayID => CalderelAlanTipi == CalderelAlanTipleri.TeknikDetay ? CalderelID : 0;
         public bool Zorunlu { get; set; }
-        public string ZorunluAlanAdi { get; set; }
+        public string ZorunluAlanAdi { get => CalderelAlanAdi; set => CalderelAlanAdi = value; }
         public string ZorunluAlan_Tanim { get => OmniTanim; set => OmniTanim = value; }
         public bool ozelDurum { get; set; }
         public string type { get; set; }
@@ -77,7 +77,7 @@ namespace MarketPlace.Model
         public int CalderelOzellikDegerID { get; set; }
         public string CalderelTanim { get => CalderelDegerAdi; set => CalderelDegerAdi = value; }
         public string Deger { get; set; }
-        public string FirmaDeger { get; set; }
+        public string FirmaDeger => CalderelID.ToString();
         public int TeknikDetayDegerID { get => CalderelID; set => CalderelID = value; }
         public List<int> ids { get => CalderelIDs; set => CalderelIDs = value; }
     }
