@@ -18,6 +18,7 @@ using SoldeVan.BL;
 using SoldeVan.PttAVMServis;
 using SoldeVan.Views.Shared.UserControls.Repository;
 using Xunit;
+using static SoldeVan.Tests.MagazaSoap;
 
 namespace SoldeVan.Tests
 {
@@ -80,29 +81,16 @@ namespace SoldeVan.Tests
         static (object Sonuc, List<(string Islem, string Yol, string Govde)> Istekler) Calistir(Func<string, string, string, string> cevap, Func<object> is_)
         {
             var istekler = new List<(string Islem, string Yol, string Govde)>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             string alanAdi = Statik.AlanAdi;
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                _ = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                        string soap = ctx.Request.Headers["SOAPAction"]?.Trim('"');
-                        string islem = soap == null ? ctx.Request.HttpMethod : soap.Substring(soap.LastIndexOf('/') + 1);
-                        lock (istekler) istekler.Add((islem, ctx.Request.Url.PathAndQuery, govde));
-                        byte[] bytes = Encoding.UTF8.GetBytes(cevap(islem, ctx.Request.Url.PathAndQuery, govde) ?? "");
-                        ctx.Response.ContentType = soap == null ? "application/json" : "text/xml; charset=utf-8";
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                yonlendirici.Hedef = adres;
+                string soap = ctx.Request.Headers["SOAPAction"]?.Trim('"');
+                string islem = soap == null ? ctx.Request.HttpMethod : soap.Substring(soap.LastIndexOf('/') + 1);
+                lock (istekler) istekler.Add((islem, ctx.Request.Url.PathAndQuery, govde));
+                return cevap(islem, ctx.Request.Url.PathAndQuery, govde);
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
                 Statik.AlanAdi = "magaza-worker.test";
                 try { return (Task.Run(is_).Result, istekler); }
                 finally { Statik.AlanAdi = alanAdi; }
@@ -110,24 +98,7 @@ namespace SoldeVan.Tests
         }
 
         /// <summary>A SOAP 1.1 reply: the operation's result under {operation}Result (empty when no result is given).</summary>
-        static string Soap(string islem, object sonuc = null)
-        {
-            var sb = new StringBuilder();
-            using (var w = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }))
-            {
-                w.WriteStartElement("s", "Envelope", "http://schemas.xmlsoap.org/soap/envelope/");
-                w.WriteStartElement("s", "Body", "http://schemas.xmlsoap.org/soap/envelope/");
-                w.WriteStartElement(islem + "Response", "http://tempuri.org/");
-                if (sonuc == null)
-                    w.WriteElementString(islem + "Result", "http://tempuri.org/", "");
-                else
-                    new DataContractSerializer(sonuc.GetType(), islem + "Result", "http://tempuri.org/").WriteObject(w, sonuc);
-                w.WriteEndElement();
-                w.WriteEndElement();
-                w.WriteEndElement();
-            }
-            return sb.ToString();
-        }
+        static string Soap(string islem, object sonuc = null) => SoapYaniti(islem, sonuc?.GetType(), sonuc);
 
         static string Alan(string xml, string ad) => XDocument.Parse(xml).Descendants().First(e => e.Name.LocalName == ad).Value;
 

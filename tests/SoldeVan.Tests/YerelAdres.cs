@@ -1,8 +1,10 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Serialization;
 using System.Text;
+using System.Threading.Tasks;
 using System.Xml;
 
 namespace SoldeVan.Tests
@@ -18,6 +20,39 @@ namespace SoldeVan.Tests
             tcp.Stop();
             return port;
         }
+    }
+
+    /// <summary>
+    /// A listener of the test's own on 127.0.0.1, at Adres until it is disposed. Each request is
+    /// handed to cevap with its body; what cevap returns is the reply, sent as XML when the request
+    /// names a SOAPAction and as JSON otherwise, unless cevap set the reply's status or type itself.
+    /// </summary>
+    internal sealed class YerelDinleyici : IDisposable
+    {
+        readonly HttpListener listener = new HttpListener();
+        internal string Adres { get; } = $"http://127.0.0.1:{YerelPort.Bos()}/";
+
+        internal YerelDinleyici(Func<HttpListenerContext, string, string> cevap)
+        {
+            listener.Prefixes.Add(Adres);
+            listener.Start();
+            _ = Task.Run(async () =>
+            {
+                while (listener.IsListening)
+                {
+                    HttpListenerContext ctx;
+                    try { ctx = await listener.GetContextAsync(); } catch { return; }
+                    string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                    byte[] bytes = Encoding.UTF8.GetBytes(cevap(ctx, govde) ?? "");
+                    if (ctx.Response.ContentType == null)
+                        ctx.Response.ContentType = ctx.Request.Headers["SOAPAction"] != null ? "text/xml; charset=utf-8" : "application/json";
+                    ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    ctx.Response.Close();
+                }
+            });
+        }
+
+        public void Dispose() => ((IDisposable)listener).Dispose();
     }
 
     /// <summary>
