@@ -12,6 +12,7 @@ using MarketPlace.Model;
 using SoldeVan.BL;
 using SoldeVan.BL.AmazonApi;
 using Xunit;
+using static SoldeVan.Tests.MagazaSoap;
 
 namespace SoldeVan.Tests
 {
@@ -66,31 +67,19 @@ namespace SoldeVan.Tests
             var feeds = new List<AmazonFeedType> { AmazonFeedType.POST_PRODUCT_DATA, AmazonFeedType.POST_PRODUCT_PRICING_DATA };
             string dosya = AmazonMetot.GetFeedPath(AmazonFeedType.POST_PRODUCT_DATA, eslestirme.ID)[0];
             var istekler = new List<string>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             string alanAdi = Statik.AlanAdi;
             Version surum = MarketPlace.Tools.Extends.WebSiteVersiyon;
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                string islem = ctx.Request.Headers["SOAPAction"].Trim('"');
+                islem = islem.Substring(islem.LastIndexOf('/') + 1);
+                lock (istekler) istekler.Add(islem);
+                // The store holds no technical details for the category: an empty list.
+                return SoapYaniti(islem, null, null);
+            }))
             try
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                var sunucu = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string islem = ctx.Request.Headers["SOAPAction"].Trim('"');
-                        islem = islem.Substring(islem.LastIndexOf('/') + 1);
-                        lock (istekler) istekler.Add(islem);
-                        // The store holds no technical details for the category: an empty list.
-                        byte[] bytes = System.Text.Encoding.UTF8.GetBytes($"<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><{islem}Response xmlns=\"http://tempuri.org/\"><{islem}Result/></{islem}Response></s:Body></s:Envelope>");
-                        ctx.Response.ContentType = "text/xml; charset=utf-8";
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                yonlendirici.Hedef = adres;
+                yonlendirici.Hedef = dinleyici.Adres;
                 Statik.AlanAdi = "magaza-amazon.test";
                 // A store of today's version: the category's technical details are asked of the store.
                 MarketPlace.Tools.Extends.WebSiteVersiyon = new Version(8, 11, 359);

@@ -17,6 +17,7 @@ using MarketPlace.Tools;
 using MarketplaceApi.StandIn;
 using SoldeVan.BL;
 using Xunit;
+using static SoldeVan.Tests.MagazaSoap;
 
 namespace SoldeVan.Tests
 {
@@ -128,29 +129,19 @@ namespace SoldeVan.Tests
         /// </summary>
         sealed class Dinleyici : IDisposable
         {
-            readonly HttpListener listener = new HttpListener();
+            readonly YerelDinleyici dinleyici;
             public readonly List<(string Yol, string Govde)> Istekler = new List<(string, string)>();
 
             public Dinleyici(Func<string, string, string> cevap)
             {
-                string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                yonlendirici.Hedef = adres;
-                Task.Run(async () =>
+                dinleyici = new YerelDinleyici((ctx, govde) =>
                 {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                        lock (Istekler) Istekler.Add((ctx.Request.Url.PathAndQuery, govde));
-                        byte[] bytes = Encoding.UTF8.GetBytes(cevap(ctx.Request.Url.AbsolutePath, govde));
-                        ctx.Response.ContentType = bytes.Length > 0 && bytes[0] == '<' ? "text/xml; charset=utf-8" : "application/json";
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
+                    lock (Istekler) Istekler.Add((ctx.Request.Url.PathAndQuery, govde));
+                    string yanit = cevap(ctx.Request.Url.AbsolutePath, govde);
+                    ctx.Response.ContentType = yanit.Length > 0 && yanit[0] == '<' ? "text/xml; charset=utf-8" : "application/json";
+                    return yanit;
                 });
+                yonlendirici.Hedef = dinleyici.Adres;
             }
 
             public List<(string Yol, string Govde)> Gelen(string yol)
@@ -158,7 +149,7 @@ namespace SoldeVan.Tests
                 lock (Istekler) return Istekler.Where(i => i.Yol.StartsWith(yol)).ToList();
             }
 
-            public void Dispose() => listener.Close();
+            public void Dispose() => dinleyici.Dispose();
         }
 
         /// <summary>N11's refusal of any SOAP call: its response element, named and qualified as the
@@ -168,23 +159,6 @@ namespace SoldeVan.Tests
             XElement istek = XDocument.Parse(govde).Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
             var yanit = new XElement(istek.Name.Namespace + istek.Name.LocalName.Replace("Request", "Response"), new XElement("result", new XElement("status", "failure")));
             return "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>" + yanit + "</s:Body></s:Envelope>";
-        }
-
-        /// <summary>The store's SOAP reply: the operation's result as its data contract writes it.</summary>
-        static string MagazaYaniti(string islem, Type tip, object sonuc)
-        {
-            var sb = new StringBuilder();
-            using (var w = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }))
-            {
-                w.WriteStartElement("s", "Envelope", "http://schemas.xmlsoap.org/soap/envelope/");
-                w.WriteStartElement("s", "Body", "http://schemas.xmlsoap.org/soap/envelope/");
-                w.WriteStartElement(islem + "Response", "http://tempuri.org/");
-                new DataContractSerializer(tip, islem + "Result", "http://tempuri.org/").WriteObject(w, sonuc);
-                w.WriteEndElement();
-                w.WriteEndElement();
-                w.WriteEndElement();
-            }
-            return sb.ToString();
         }
 
         static string Deger(string xml, string ad) => XDocument.Parse(xml).Descendants().First(e => e.Name.LocalName == ad).Value;
@@ -241,7 +215,7 @@ namespace SoldeVan.Tests
 
             // What the timer's tick hands its worker.
             SeciliPazaryerleri secili = StaticVariables.Pazaryerleri.First(m => m.AktarimAktif && m.AktarimTip == "TySiparisDurumAktar");
-            using (var magaza = new Dinleyici((yol, govde) => MagazaYaniti("SelectSiparis", typeof(List<WebSiparis>), new List<WebSiparis>())))
+            using (var magaza = new Dinleyici((yol, govde) => SoapYaniti("SelectSiparis", typeof(List<WebSiparis>), new List<WebSiparis>())))
             {
                 var sonuc = (string)DoWork(Workers.tySiparisDurumWorker, new workerTrendyolSiparisDurum { SeciliSiparisler = null, TrendyolSiparisDurum = secili.PazaryeriDurum });
 
@@ -355,7 +329,7 @@ namespace SoldeVan.Tests
 
             string siparisNo = "N" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var siparis = new WebSiparis { ID = 9, SiparisNo = siparisNo, SiparisKaynagi = "N11.COM", KargoTakipNo = "TAKIP-9", KargoFirmaTanim = "Aras Kargo" };
-            using (var taraflar = new Dinleyici((yol, govde) => yol.StartsWith("/ws/") ? N11Basarisiz(govde) : MagazaYaniti("SelectSiparis", typeof(List<WebSiparis>), new List<WebSiparis> { siparis })))
+            using (var taraflar = new Dinleyici((yol, govde) => yol.StartsWith("/ws/") ? N11Basarisiz(govde) : SoapYaniti("SelectSiparis", typeof(List<WebSiparis>), new List<WebSiparis> { siparis })))
             {
                 DoWork(Workers.kargoTakipnoGuncelleWorker, null);
 
@@ -383,7 +357,7 @@ namespace SoldeVan.Tests
 
             string siparisNo = "R" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var siparis = new WebSiparis { ID = 12, SiparisNo = siparisNo, SiparisKaynagi = "n11", SiparisToplamTutari = 150, Odemeler = new List<WebSiparisOdeme> { new WebSiparisOdeme { Tutar = 150 } } };
-            using (var taraflar = new Dinleyici((yol, govde) => yol == "/api/sale" ? "{\"status\":\"ok\"}" : MagazaYaniti("SelectSiparis", typeof(List<WebSiparis>), new List<WebSiparis> { siparis })))
+            using (var taraflar = new Dinleyici((yol, govde) => yol == "/api/sale" ? "{\"status\":\"ok\"}" : SoapYaniti("SelectSiparis", typeof(List<WebSiparis>), new List<WebSiparis> { siparis })))
             {
                 DoWork(Workers.RASiparisWorker, null);
 
@@ -412,7 +386,7 @@ namespace SoldeVan.Tests
             var istek = new WorkerUrunListelemeRequestModel { TumUrunler = false, Platformlar = StaticVariables.autoProductPlatforms, OtomatikAktarim = true };
             var e = new DoWorkEventArgs(istek);
             var urunler = new List<MarketPlace.Calderel.Urun.Varyasyon> { new MarketPlace.Calderel.Urun.Varyasyon { ID = 7, StokKodu = "SK-7" } };
-            using (var magaza = new Dinleyici((yol, govde) => MagazaYaniti("SelectVaryasyon", urunler.GetType(), urunler)))
+            using (var magaza = new Dinleyici((yol, govde) => SoapYaniti("SelectVaryasyon", urunler.GetType(), urunler)))
             {
                 typeof(BackgroundWorkers).GetMethod("urunListelemeWorker_DoWork", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(Workers, new object[] { new BackgroundWorker { WorkerReportsProgress = true }, e });

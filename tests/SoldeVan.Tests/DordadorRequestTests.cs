@@ -55,27 +55,18 @@ namespace SoldeVan.Tests
             var urun = new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, IndirimliFiyati = 80, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimiID = 1, UrunBarkodlar = new List<UrunBarkod>() };
             var doviz = new List<ParaBirimi> { new ParaBirimi { ID = 1, Tanim = "TRY", Kur = 1 } };
 
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             string yontem = null, yetki = null, govde = null;
-            using (var listener = new HttpListener())
+            // Answers the one request; the client's call returns only after the answer.
+            using (var dinleyici = new YerelDinleyici((ctx, istekGovde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                // Answers the one request; the client's call returns only after the answer.
-                _ = Task.Run(async () =>
-                {
-                    var ctx = await listener.GetContextAsync();
-                    yontem = ctx.Request.HttpMethod;
-                    yetki = ctx.Request.Headers["Authorization"];
-                    govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                    byte[] cevap = Encoding.UTF8.GetBytes("{\"import_id\":\"I-1\"}");
-                    ctx.Response.StatusCode = 201;
-                    ctx.Response.ContentType = "application/json";
-                    ctx.Response.OutputStream.Write(cevap, 0, cevap.Length);
-                    ctx.Response.Close();
-                });
-
-                var dordador = new Dordador { RequestAdress = adres + "api" };
+                yontem = ctx.Request.HttpMethod;
+                yetki = ctx.Request.Headers["Authorization"];
+                govde = istekGovde;
+                ctx.Response.StatusCode = 201;
+                return "{\"import_id\":\"I-1\"}";
+            }))
+            {
+                var dordador = new Dordador { RequestAdress = dinleyici.Adres + "api" };
                 await Task.Run(() => dordador.StokFiyatGuncelle(new List<Varyasyon> { urun }, DBIslemleri.PlatformUrun.Sec(filtre), doviz));
             }
 

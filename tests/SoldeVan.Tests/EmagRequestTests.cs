@@ -11,6 +11,7 @@ using MarketPlace.Model;
 using Newtonsoft.Json.Linq;
 using SoldeVan.BL;
 using Xunit;
+using static SoldeVan.Tests.MagazaSoap;
 
 namespace SoldeVan.Tests
 {
@@ -52,31 +53,17 @@ namespace SoldeVan.Tests
             };
             string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
             var istekler = new List<(string Yol, string Govde)>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                _ = Task.Run(async () =>
-                {
-                    while (true)
-                    {
-                        var ctx = await listener.GetContextAsync();
-                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                        istekler.Add((ctx.Request.Url.AbsolutePath, govde));
-                        bool kaydet = ctx.Request.Url.AbsolutePath.EndsWith("/product_offer/save");
-                        string cevap = kaydet ? "{\"isError\":false,\"messages\":[]}"
-                            : (int)JObject.Parse(govde)["currentPage"] == 1
-                                ? "{\"results\":[{\"id\":501,\"name\":\"n\",\"part_number\":\"SK-7\",\"ean\":[\"" + barkod + "\"],\"sale_price\":50,\"vat\":20,\"stock\":[{\"warehouse_id\":1,\"value\":1}],\"commission\":[{\"value\":5}]}]}"
-                                : "{\"results\":[]}";
-                        byte[] b = Encoding.UTF8.GetBytes(cevap);
-                        ctx.Response.ContentType = "application/json";
-                        ctx.Response.OutputStream.Write(b, 0, b.Length);
-                        ctx.Response.Close();
-                    }
-                });
-
-                var emag = new Emag { RequestAdress = adres + "api-3" };
+                istekler.Add((ctx.Request.Url.AbsolutePath, govde));
+                bool kaydet = ctx.Request.Url.AbsolutePath.EndsWith("/product_offer/save");
+                return kaydet ? "{\"isError\":false,\"messages\":[]}"
+                    : (int)JObject.Parse(govde)["currentPage"] == 1
+                        ? "{\"results\":[{\"id\":501,\"name\":\"n\",\"part_number\":\"SK-7\",\"ean\":[\"" + barkod + "\"],\"sale_price\":50,\"vat\":20,\"stock\":[{\"warehouse_id\":1,\"value\":1}],\"commission\":[{\"value\":5}]}]}"
+                        : "{\"results\":[]}";
+            }))
+            {
+                var emag = new Emag { RequestAdress = dinleyici.Adres + "api-3" };
                 List<UrunAktarimLogModel> log = await Task.Run(() =>
                 {
                     emag.LocalDbUrunGuncelle();
@@ -116,43 +103,25 @@ namespace SoldeVan.Tests
                 }
             };
             var istekler = new List<(string Yol, string Islem, string Govde)>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             string alanAdi = Statik.AlanAdi;
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"');
+                lock (istekler) istekler.Add((ctx.Request.Url.AbsolutePath, islem, govde));
+                if (islem == null)
+                    return "{\"isError\":false,\"messages\":[]}";
+                // Store 4 holds 12 of variant 7 of card 3, and 30 of another card's variant 7.
+                return SoapYaniti("SelectMagazaStok", typeof(SelectMagazaStokResponse), new SelectMagazaStokResponse
+                {
+                    MagazaStokList = new List<WebMagazaStok> { new WebMagazaStok { MagazaID = 4, UrunKartiID = 9, UrunID = 7, StokAdedi = 30 }, new WebMagazaStok { MagazaID = 4, UrunKartiID = 3, UrunID = 7, StokAdedi = 12 } }
+                });
+            }))
             try
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                _ = Task.Run(async () =>
-                {
-                    while (true)
-                    {
-                        var ctx = await listener.GetContextAsync();
-                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                        string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"');
-                        lock (istekler) istekler.Add((ctx.Request.Url.AbsolutePath, islem, govde));
-                        string cevap = "{\"isError\":false,\"messages\":[]}";
-                        if (islem != null)
-                        {
-                            // Store 4 holds 12 of variant 7 of card 3, and 30 of another card's variant 7.
-                            var sb = new StringBuilder("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><SelectMagazaStokResponse xmlns=\"http://tempuri.org/\">");
-                            using (var w = System.Xml.XmlWriter.Create(sb, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true, ConformanceLevel = System.Xml.ConformanceLevel.Fragment }))
-                                new DataContractSerializer(typeof(SelectMagazaStokResponse), "SelectMagazaStokResult", "http://tempuri.org/").WriteObject(w, new SelectMagazaStokResponse
-                                {
-                                    MagazaStokList = new List<WebMagazaStok> { new WebMagazaStok { MagazaID = 4, UrunKartiID = 9, UrunID = 7, StokAdedi = 30 }, new WebMagazaStok { MagazaID = 4, UrunKartiID = 3, UrunID = 7, StokAdedi = 12 } }
-                                });
-                            cevap = sb.Append("</SelectMagazaStokResponse></s:Body></s:Envelope>").ToString();
-                        }
-                        byte[] b = Encoding.UTF8.GetBytes(cevap);
-                        ctx.Response.ContentType = islem != null ? "text/xml; charset=utf-8" : "application/json";
-                        ctx.Response.OutputStream.Write(b, 0, b.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                yonlendirici.Hedef = adres;
+                yonlendirici.Hedef = dinleyici.Adres;
                 Statik.AlanAdi = "magaza-emag.test";
 
-                var emag = new Emag { RequestAdress = adres + "api-3" };
+                var emag = new Emag { RequestAdress = dinleyici.Adres + "api-3" };
                 var urun = new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = "8690000000007", StokAdedi = 7, SatisFiyati = 100, IndirimliFiyati = 80, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimi = "TL", UrunBarkodlar = new List<UrunBarkod>() };
                 var kayitli = new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Emag, PlatformUrunID = "501", PlatformStokKod = "SK-7" } };
                 await Task.Run(() => emag.StokFiyatGuncelle(new List<Varyasyon> { urun }, kayitli, new List<ParaBirimi> { new ParaBirimi { Tanim = "TL", DovizKodu = "TL", Kur = 1 } }));

@@ -61,30 +61,16 @@ namespace SoldeVan.Tests
             var doviz = new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", Kur = 1 } };
 
             var istekler = new List<(string Method, string Yol, string Sorgu, string Yetki, string Govde)>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             List<UrunAktarimLogModel> log;
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                var sunucu = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                        lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, ctx.Request.Url.Query, ctx.Request.Headers["Authorization"], govde));
-                        string cevap = ctx.Request.HttpMethod == "POST"
-                            ? "{\"batchRequestId\":\"b-1\"}"
-                            : "{\"status\":\"COMPLETED\",\"itemCount\":1,\"items\":[{\"requestItem\":{\"product\":{\"barcode\":\"" + barkod + "\"}},\"status\":\"SUCCESS\"}]}";
-                        byte[] bytes = Encoding.UTF8.GetBytes(cevap);
-                        ctx.Response.ContentType = "application/json";
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                yonlendirici.Hedef = adres;
+                lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, ctx.Request.Url.Query, ctx.Request.Headers["Authorization"], govde));
+                return ctx.Request.HttpMethod == "POST"
+                    ? "{\"batchRequestId\":\"b-1\"}"
+                    : "{\"status\":\"COMPLETED\",\"itemCount\":1,\"items\":[{\"requestItem\":{\"product\":{\"barcode\":\"" + barkod + "\"}},\"status\":\"SUCCESS\"}]}";
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
 
                 log = await Task.Run(() => new Flo().StokGuncelle(new List<Varyasyon> { urun }, kayitli, doviz));
             }
@@ -120,26 +106,14 @@ namespace SoldeVan.Tests
             DBIslemleri.AyarKaydet(ayar, true);
 
             var istekler = new List<(string Method, string Yol, string Yetki, string Ajan)>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             FLCategoryModel kategoriler;
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                var sunucu = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, ctx.Request.Headers["Authorization"], ctx.Request.UserAgent));
-                        byte[] bytes = Encoding.UTF8.GetBytes("{\"categories\":[{\"id\":1,\"name\":\"Ayakkabı\",\"subCategories\":[{\"id\":11,\"name\":\"Spor Ayakkabı\",\"subCategories\":[]}]}]}");
-                        ctx.Response.ContentType = "application/json";
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                yonlendirici.Hedef = adres;
+                lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, ctx.Request.Headers["Authorization"], ctx.Request.UserAgent));
+                return "{\"categories\":[{\"id\":1,\"name\":\"Ayakkabı\",\"subCategories\":[{\"id\":11,\"name\":\"Spor Ayakkabı\",\"subCategories\":[]}]}]}";
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
 
                 kategoriler = await Task.Run(() => new Flo().GetCategories());
             }
