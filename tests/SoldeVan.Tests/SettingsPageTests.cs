@@ -92,29 +92,19 @@ namespace SoldeVan.Tests
             // The send first writes its request to a file in the program's folder.
             Defines.KLASORYOLU = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "SoldeVanHepsiExpress" + Guid.NewGuid().ToString("N"))).FullName + Path.DirectorySeparatorChar;
 
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             string yetki = null;
             object sonuc;
             Type api = typeof(Statik).Assembly.GetType("A.HepsiExpressApi");
             object aktarim = Activator.CreateInstance(typeof(Statik).Assembly.GetType("SoldeVan.BL.BLHepsiExpressAktarim"));
-            using (var listener = new HttpListener())
+            // The client's call returns only after the answer.
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                // Answers the one request; the client's call returns only after the answer.
-                _ = Task.Run(async () =>
-                {
-                    var ctx = await listener.GetContextAsync();
-                    yetki = ctx.Request.Headers["Authorization"];
-                    new StreamReader(ctx.Request.InputStream).ReadToEnd();
-                    byte[] cevap = Encoding.UTF8.GetBytes("{\"data\":{\"trackingId\":\"T-1\"}}");
-                    ctx.Response.ContentType = "application/json";
-                    ctx.Response.OutputStream.Write(cevap, 0, cevap.Length);
-                    ctx.Response.Close();
-                });
-
+                yetki = ctx.Request.Headers["Authorization"];
+                return "{\"data\":{\"trackingId\":\"T-1\"}}";
+            }))
+            {
                 // The product send's address is a constant of the client: pointed at the listener.
-                api.GetField("apiUrl3", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(aktarim, adres);
+                api.GetField("apiUrl3", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(aktarim, dinleyici.Adres);
                 sonuc = await Task.Run(() => aktarim.GetType().GetMethod("HepsiExpressCreateProducts").Invoke(aktarim, new object[] { "[]" }));
             }
 

@@ -66,33 +66,20 @@ namespace SoldeVan.Tests
         /// </summary>
         internal sealed class Dinleyici : IDisposable
         {
-            readonly HttpListener listener = new HttpListener();
+            readonly YerelDinleyici dinleyici;
             public readonly List<(string Islem, string Yol, string Govde)> Istekler = new List<(string, string, string)>();
 
             public Dinleyici(Func<string, string, string, string> cevap)
             {
-                string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
-                Adres = adres;
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                yonlendirici.Hedef = adres;
-                Task.Run(async () =>
+                dinleyici = new YerelDinleyici((ctx, govde) =>
                 {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                        string soap = ctx.Request.Headers["SOAPAction"]?.Trim('"');
-                        string islem = soap == null ? ctx.Request.HttpMethod : soap.Substring(soap.LastIndexOf('/') + 1);
-                        lock (Istekler) Istekler.Add((islem, ctx.Request.Url.PathAndQuery, govde));
-                        string yanit = cevap(islem, ctx.Request.Url.PathAndQuery, govde) ?? (soap != null ? MagazaSoap.SoapYaniti(islem, null, null) : "{}");
-                        byte[] bytes = Encoding.UTF8.GetBytes(yanit);
-                        ctx.Response.ContentType = soap == null ? "application/json" : "text/xml; charset=utf-8";
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
+                    string soap = ctx.Request.Headers["SOAPAction"]?.Trim('"');
+                    string islem = soap == null ? ctx.Request.HttpMethod : soap.Substring(soap.LastIndexOf('/') + 1);
+                    lock (Istekler) Istekler.Add((islem, ctx.Request.Url.PathAndQuery, govde));
+                    return cevap(islem, ctx.Request.Url.PathAndQuery, govde) ?? (soap != null ? MagazaSoap.SoapYaniti(islem, null, null) : "{}");
                 });
+                Adres = dinleyici.Adres;
+                yonlendirici.Hedef = Adres;
             }
 
             public string Adres { get; }
@@ -102,7 +89,7 @@ namespace SoldeVan.Tests
                 lock (Istekler) return Istekler.Where(i => i.Islem == islem).ToList();
             }
 
-            public void Dispose() => listener.Close();
+            public void Dispose() => dinleyici.Dispose();
         }
 
         static string Deger(string xml, string ad) => XDocument.Parse(xml).Descendants().First(e => e.Name.LocalName == ad).Value;

@@ -64,30 +64,17 @@ namespace SoldeVan.Tests
 
             var istekler = new List<(string Islem, string Yol)>();
             DoWorkEventArgs args = null;
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             string alanAdi = Statik.AlanAdi;
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                _ = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"');
-                        islem = islem == null ? ctx.Request.HttpMethod : islem.Substring(islem.LastIndexOf('/') + 1);
-                        lock (istekler) istekler.Add((islem, ctx.Request.Url.AbsolutePath));
-                        string cevap = islem == "SelectUrun" ? SoapYaniti(islem, typeof(List<UrunKarti>), new List<UrunKarti> { kart })
-                            : ctx.Request.Headers["SOAPAction"] != null ? SoapYaniti(islem, null, null) : "{\"categoryAttributes\":[]}";
-                        byte[] bytes = Encoding.UTF8.GetBytes(cevap);
-                        ctx.Response.ContentType = ctx.Request.Headers["SOAPAction"] != null ? "text/xml; charset=utf-8" : "application/json";
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                yonlendirici.Hedef = adres;
+                string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"');
+                islem = islem == null ? ctx.Request.HttpMethod : islem.Substring(islem.LastIndexOf('/') + 1);
+                lock (istekler) istekler.Add((islem, ctx.Request.Url.AbsolutePath));
+                return islem == "SelectUrun" ? SoapYaniti(islem, typeof(List<UrunKarti>), new List<UrunKarti> { kart })
+                    : ctx.Request.Headers["SOAPAction"] != null ? SoapYaniti(islem, null, null) : "{\"categoryAttributes\":[]}";
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
                 Statik.AlanAdi = "magaza-trendyol-kategori.test";
                 try
                 {

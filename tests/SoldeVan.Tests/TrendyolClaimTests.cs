@@ -58,35 +58,23 @@ namespace SoldeVan.Tests
             string magazaAdi = "TY_" + paketId + "-" + siparisNo;
 
             var magaza = new List<(string Islem, string Govde)>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             string alanAdi = Statik.AlanAdi;
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                _ = Task.Run(async () =>
+                string soap = ctx.Request.Headers["SOAPAction"]?.Trim('"');
+                string cevap = talep;
+                if (soap != null)
                 {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string soap = ctx.Request.Headers["SOAPAction"]?.Trim('"');
-                        string cevap = talep;
-                        if (soap != null)
-                        {
-                            string islem = soap.Substring(soap.LastIndexOf('/') + 1), govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                            lock (magaza) magaza.Add((islem, govde));
-                            cevap = islem == "SelectSiparis"
-                                ? SoapYaniti(islem, typeof(List<WebSiparis>), Alan(govde, "SiparisNo") == magazaAdi ? new List<WebSiparis> { new WebSiparis { ID = 555, Urunler = new List<WebSiparisUrun>() } } : new List<WebSiparis>())
-                                : SoapYaniti(islem, typeof(SetSiparisDurumResponse), new SetSiparisDurumResponse { IsError = false });
-                        }
-                        byte[] bytes = Encoding.UTF8.GetBytes(cevap);
-                        ctx.Response.ContentType = soap == null ? "application/json" : "text/xml; charset=utf-8";
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                yonlendirici.Hedef = adres;
+                    string islem = soap.Substring(soap.LastIndexOf('/') + 1);
+                    lock (magaza) magaza.Add((islem, govde));
+                    cevap = islem == "SelectSiparis"
+                        ? SoapYaniti(islem, typeof(List<WebSiparis>), Alan(govde, "SiparisNo") == magazaAdi ? new List<WebSiparis> { new WebSiparis { ID = 555, Urunler = new List<WebSiparisUrun>() } } : new List<WebSiparis>())
+                        : SoapYaniti(islem, typeof(SetSiparisDurumResponse), new SetSiparisDurumResponse { IsError = false });
+                }
+                return cevap;
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
                 Statik.AlanAdi = "magaza-iade.test";
                 try { Task.Run(() => BackgroundWorkers.GetInstense().TrendyolSiparisUrunIadeDoWork(null, new DoWorkEventArgs(null))).Wait(); }
                 finally { Statik.AlanAdi = alanAdi; }

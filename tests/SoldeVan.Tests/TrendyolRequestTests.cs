@@ -45,25 +45,13 @@ namespace SoldeVan.Tests
         static async Task<List<(string Yontem, string Yol, string Sorgu, string Yetki)>> Dinle(Func<string, string> cevap, Action is_)
         {
             var istekler = new List<(string, string, string, string)>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                _ = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, Uri.UnescapeDataString(ctx.Request.Url.Query), ctx.Request.Headers["Authorization"]));
-                        byte[] bytes = Encoding.UTF8.GetBytes(cevap(ctx.Request.Url.PathAndQuery));
-                        ctx.Response.ContentType = "application/json";
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                yonlendirici.Hedef = adres;
+                lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, Uri.UnescapeDataString(ctx.Request.Url.Query), ctx.Request.Headers["Authorization"]));
+                return cevap(ctx.Request.Url.PathAndQuery);
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
                 await Task.Run(is_);
             }
             return istekler;

@@ -43,30 +43,17 @@ namespace SoldeVan.Tests
             };
             string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
             var istekler = new List<(string Yol, string Sorgu, string Yetki, string Govde)>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                _ = Task.Run(async () =>
-                {
-                    while (true)
-                    {
-                        var ctx = await listener.GetContextAsync();
-                        string yol = ctx.Request.Url.AbsolutePath;
-                        istekler.Add((yol, ctx.Request.Url.Query, ctx.Request.Headers["Authorization"], new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd()));
-                        bool toplu = yol.EndsWith("/stock-and-price/batches");
-                        string cevap = yol.EndsWith("/login") ? "{\"token\":\"Bearer T-1\"}"
-                            : toplu ? "{\"result\":{\"result\":\"SUCCESS\"},\"batchRequestId\":\"b-1\"}"
-                            : "{\"offerings\":[{\"offeringId\":\"OF-9\",\"barcode\":\"" + barkod + "\"}]}";
-                        byte[] b = Encoding.UTF8.GetBytes(cevap);
-                        ctx.Response.ContentType = "application/json";
-                        ctx.Response.OutputStream.Write(b, 0, b.Length);
-                        ctx.Response.Close();
-                    }
-                });
-
-                var vodafone = new Vodafone { ApiLink = adres };
+                string yol = ctx.Request.Url.AbsolutePath;
+                istekler.Add((yol, ctx.Request.Url.Query, ctx.Request.Headers["Authorization"], govde));
+                bool toplu = yol.EndsWith("/stock-and-price/batches");
+                return yol.EndsWith("/login") ? "{\"token\":\"Bearer T-1\"}"
+                    : toplu ? "{\"result\":{\"result\":\"SUCCESS\"},\"batchRequestId\":\"b-1\"}"
+                    : "{\"offerings\":[{\"offeringId\":\"OF-9\",\"barcode\":\"" + barkod + "\"}]}";
+            }))
+            {
+                var vodafone = new Vodafone { ApiLink = dinleyici.Adres };
                 var urun = new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, IndirimliFiyati = 80, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimi = "TL", UrunBarkodlar = new List<UrunBarkod>() };
                 List<UrunAktarimLogModel> log = await Task.Run(() => vodafone.StokGuncelle(new List<Varyasyon> { urun }, new List<ParaBirimi> { new ParaBirimi { Tanim = "TL", Kur = 1 } }));
 
