@@ -100,11 +100,6 @@ namespace SoldeVan.Tests
             public void Dispose() => listener.Close();
         }
 
-        /// <summary>
-        /// A SOAP 1.1 reply of the store's service: the operation's result under
-        /// {operation}Result, written by the data contract serializer as the service writes it.
-        /// </summary>
-
         static XElement Eleman(XContainer x, string ad) => x.Descendants().First(e => e.Name.LocalName == ad);
 
         [Fact]

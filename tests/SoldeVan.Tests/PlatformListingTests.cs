@@ -31,28 +31,12 @@ namespace SoldeVan.Tests
         {
             Statik.Ayarlar = new BLAyar { TYSupplierID = 42, TYUsername = "u", TYPassword = "p" };
             string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+                ctx.Request.Url.AbsolutePath == "/sapigw/suppliers/42/products" && ctx.Request.QueryString["page"] == "0"
+                    ? "{\"totalPages\":1,\"content\":[{\"barcode\":\"" + barkod + "\",\"listPrice\":120,\"salePrice\":99.5,\"quantity\":4}]}"
+                    : "{}"))
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                _ = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string cevap = ctx.Request.Url.AbsolutePath == "/sapigw/suppliers/42/products" && ctx.Request.QueryString["page"] == "0"
-                            ? "{\"totalPages\":1,\"content\":[{\"barcode\":\"" + barkod + "\",\"listPrice\":120,\"salePrice\":99.5,\"quantity\":4}]}"
-                            : "{}";
-                        byte[] b = Encoding.UTF8.GetBytes(cevap);
-                        ctx.Response.ContentType = "application/json";
-                        ctx.Response.OutputStream.Write(b, 0, b.Length);
-                        ctx.Response.Close();
-                    }
-                });
-
-                var trendyol = new Trendyol { RequestAdress = adres + "sapigw/suppliers/42" };
+                var trendyol = new Trendyol { RequestAdress = dinleyici.Adres + "sapigw/suppliers/42" };
                 await Task.Run(() => trendyol.LocalDbUrunGuncelle());
             }
 

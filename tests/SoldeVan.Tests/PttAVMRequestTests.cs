@@ -54,37 +54,22 @@ namespace SoldeVan.Tests
             var yerel = new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformUrunID = "321", PlatformUniqId = barkod, PlatformBarkod = barkod } };
 
             var istekler = new List<(string Islem, string Govde)>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             List<UrunAktarimLogModel> log;
             string alanAdi = Statik.AlanAdi;
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                var sunucu = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                        string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"') ?? "";
-                        islem = islem.Substring(islem.LastIndexOf('/') + 1);
-                        lock (istekler) istekler.Add((islem, govde));
-                        string cevap;
-                        if (islem == "StokGuncelleV2")
-                            cevap = SoapYaniti(islem, typeof(StokResult), new StokResult { Success = true, UrunId = 321 });
-                        else if (islem == "SelectUrun")
-                            cevap = SoapYaniti(islem, typeof(List<UrunKarti>), new List<UrunKarti> { kart });
-                        else
-                            cevap = SoapYaniti(islem, null, null);
-                        byte[] bytes = Encoding.UTF8.GetBytes(cevap);
-                        ctx.Response.ContentType = "text/xml; charset=utf-8";
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                yonlendirici.Hedef = adres;
+                string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"') ?? "";
+                islem = islem.Substring(islem.LastIndexOf('/') + 1);
+                lock (istekler) istekler.Add((islem, govde));
+                ctx.Response.ContentType = "text/xml; charset=utf-8";
+                if (islem == "StokGuncelleV2")
+                    return SoapYaniti(islem, typeof(StokResult), new StokResult { Success = true, UrunId = 321 });
+                if (islem == "SelectUrun")
+                    return SoapYaniti(islem, typeof(List<UrunKarti>), new List<UrunKarti> { kart });
+                return SoapYaniti(islem, null, null);
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
                 Statik.AlanAdi = "magaza-ptt.test";
 
                 try { log = await Task.Run(() => new PttAVM().StokFiyatGuncelle(new List<Varyasyon> { urun }, yerel, new List<ParaBirimi> { new ParaBirimi { ID = 1, Tanim = "TRY", Kur = 1 } })); }

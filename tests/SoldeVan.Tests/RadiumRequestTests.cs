@@ -65,40 +65,21 @@ namespace SoldeVan.Tests
             };
 
             var istekler = new List<(string Islem, string Yol, string Yetki, string Govde)>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             string alanAdi = Statik.AlanAdi;
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                var sunucu = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                        string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"');
-                        islem = islem == null ? ctx.Request.HttpMethod : islem.Substring(islem.LastIndexOf('/') + 1);
-                        lock (istekler) istekler.Add((islem, ctx.Request.Url.AbsolutePath, ctx.Request.Headers["Authorization"], govde));
-                        string cevap, tur = "text/xml; charset=utf-8";
-                        if (islem == "SelectUrun")
-                            cevap = SoapYaniti(islem, typeof(List<UrunKarti>), new List<UrunKarti> { kart });
-                        else if (ctx.Request.Headers["SOAPAction"] != null)
-                            cevap = SoapYaniti(islem, null, null);
-                        else
-                        {
-                            // Radium already lists the card, so its variations go the stock/price way.
-                            tur = "application/json";
-                            cevap = islem == "GET" ? "{\"totalElements\":1,\"content\":[]}" : "{\"data\":\"b-1\"}";
-                        }
-                        byte[] bytes = Encoding.UTF8.GetBytes(cevap);
-                        ctx.Response.ContentType = tur;
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                yonlendirici.Hedef = adres;
+                string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"');
+                islem = islem == null ? ctx.Request.HttpMethod : islem.Substring(islem.LastIndexOf('/') + 1);
+                lock (istekler) istekler.Add((islem, ctx.Request.Url.AbsolutePath, ctx.Request.Headers["Authorization"], govde));
+                if (islem == "SelectUrun")
+                    return SoapYaniti(islem, typeof(List<UrunKarti>), new List<UrunKarti> { kart });
+                if (ctx.Request.Headers["SOAPAction"] != null)
+                    return SoapYaniti(islem, null, null);
+                // Radium already lists the card, so its variations go the stock/price way.
+                return islem == "GET" ? "{\"totalElements\":1,\"content\":[]}" : "{\"data\":\"b-1\"}";
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
                 Statik.AlanAdi = "magaza-radium.test";
                 try
                 {
@@ -143,30 +124,16 @@ namespace SoldeVan.Tests
             };
 
             var istekler = new List<(string Islem, string Yol, string Govde)>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             string alanAdi = Statik.AlanAdi;
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                _ = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                        string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"');
-                        lock (istekler) istekler.Add((islem ?? ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, govde));
-                        // The store's exchange rates come back empty; Radium takes the batch.
-                        bool soap = islem != null;
-                        byte[] bytes = Encoding.UTF8.GetBytes(soap ? SoapYaniti(islem.Substring(islem.LastIndexOf('/') + 1), null, null) : "{\"data\":\"b-2\"}");
-                        ctx.Response.ContentType = soap ? "text/xml; charset=utf-8" : "application/json";
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                yonlendirici.Hedef = adres;
+                string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"');
+                lock (istekler) istekler.Add((islem ?? ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, govde));
+                // The store's exchange rates come back empty; Radium takes the batch.
+                return islem != null ? SoapYaniti(islem.Substring(islem.LastIndexOf('/') + 1), null, null) : "{\"data\":\"b-2\"}";
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
                 Statik.AlanAdi = "magaza-radium.test";
                 try { await Task.Run(() => Statik.UrunleriAktarV2(urunler, EntegrasyonTipi.Radium)); }
                 finally { Statik.AlanAdi = alanAdi; }

@@ -54,29 +54,15 @@ namespace SoldeVan.Tests
             };
 
             var istekler = new List<(string Yontem, string Yol, string Yetki, string Govde)>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                var sunucu = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                        lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.PathAndQuery, ctx.Request.Headers["Authorization"], govde));
-                        string cevap = ctx.Request.Url.AbsolutePath == "/packages"
-                            ? "{\"totalElements\":" + (ctx.Request.Url.Query.EndsWith("S-1") ? 1 : 0) + "}"
-                            : "{\"status\":\"ok\"}";
-                        byte[] bytes = Encoding.UTF8.GetBytes(cevap);
-                        ctx.Response.ContentType = "application/json";
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                yonlendirici.Hedef = adres;
+                lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.PathAndQuery, ctx.Request.Headers["Authorization"], govde));
+                return ctx.Request.Url.AbsolutePath == "/packages"
+                    ? "{\"totalElements\":" + (ctx.Request.Url.Query.EndsWith("S-1") ? 1 : 0) + "}"
+                    : "{\"status\":\"ok\"}";
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
 
                 object radium = Activator.CreateInstance(typeof(Statik).Assembly.GetType("A.RadiumEntegrasyon"), true);
                 await Task.Run(() => radium.GetType().GetMethod("IadeleriGonder").Invoke(radium, new object[] { siparisler }));
