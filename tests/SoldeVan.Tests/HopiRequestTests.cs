@@ -58,29 +58,20 @@ namespace SoldeVan.Tests
             };
             var doviz = new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", Kur = 1 } };
 
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             string yontem = null, yetki = null, govde = null;
             List<UrunAktarimLogModel> log;
-            using (var listener = new HttpListener())
+            // Answers the request; the client's call returns only after the answer.
+            using (var dinleyici = new YerelDinleyici((ctx, istekGovde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                // Answers the one request; the client's call returns only after the answer.
-                _ = Task.Run(async () =>
-                {
-                    var ctx = await listener.GetContextAsync();
-                    yontem = ctx.Request.HttpMethod;
-                    yetki = ctx.Request.Headers["Authorization"];
-                    govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                    byte[] cevap = Encoding.UTF8.GetBytes("{\"batch_id\":\"B-1\"}");
-                    ctx.Response.ContentType = "application/json";
-                    ctx.Response.OutputStream.Write(cevap, 0, cevap.Length);
-                    ctx.Response.Close();
-                });
-
+                yontem = ctx.Request.HttpMethod;
+                yetki = ctx.Request.Headers["Authorization"];
+                govde = istekGovde;
+                return "{\"batch_id\":\"B-1\"}";
+            }))
+            {
                 Type tip = typeof(Statik).Assembly.GetType("A.HopiHelpers");
                 object hopi = Activator.CreateInstance(tip);
-                tip.GetProperty("ApiLink").SetValue(hopi, adres + "hopi/");
+                tip.GetProperty("ApiLink").SetValue(hopi, dinleyici.Adres + "hopi/");
                 log = await Task.Run(() => (List<UrunAktarimLogModel>)tip.GetMethod("UpdateStockAndPrice").Invoke(hopi, new object[] { urunler, doviz, false }));
             }
 

@@ -62,30 +62,16 @@ namespace SoldeVan.Tests
             var doviz = new List<ParaBirimi> { new ParaBirimi { ID = 1, Tanim = "TRY", Kur = 1 } };
 
             var istekler = new List<(string Method, string Yol, string Yetki, string Govde)>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
             List<UrunAktarimLogModel> log;
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                var sunucu = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                        lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, ctx.Request.Headers["Authorization"], govde));
-                        string cevap = ctx.Request.HttpMethod == "POST"
-                            ? "{\"batchId\":\"b-1\"}"
-                            : "{\"batchRequestId\":\"b-1\",\"items\":[{\"barcode\":\"" + barkod + "\",\"status\":\"SUCCESS\"}]}";
-                        byte[] bytes = Encoding.UTF8.GetBytes(cevap);
-                        ctx.Response.ContentType = "application/json";
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                yonlendirici.Hedef = adres;
+                lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, ctx.Request.Headers["Authorization"], govde));
+                return ctx.Request.HttpMethod == "POST"
+                    ? "{\"batchId\":\"b-1\"}"
+                    : "{\"batchRequestId\":\"b-1\",\"items\":[{\"barcode\":\"" + barkod + "\",\"status\":\"SUCCESS\"}]}";
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
 
                 log = await Task.Run(() => new Idefix().StokFiyatGuncelle(new List<Varyasyon> { urun }, kayitli, doviz));
             }

@@ -38,33 +38,20 @@ namespace SoldeVan.Tests
         /// </summary>
         sealed class Dinleyici : IDisposable
         {
-            readonly HttpListener listener = new HttpListener();
+            readonly YerelDinleyici dinleyici;
             public readonly List<(string Method, string Path, string Body)> Istekler = new List<(string, string, string)>();
-            public string Adres { get; }
+            public string Adres => dinleyici.Adres;
 
             public Dinleyici(Func<string, string, string> answer)
             {
-                int port = YerelPort.Bos();
-                Adres = $"http://127.0.0.1:{port}/";
-                listener.Prefixes.Add(Adres);
-                listener.Start();
-                Task.Run(async () =>
+                dinleyici = new YerelDinleyici((ctx, body) =>
                 {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                        lock (Istekler) Istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, body));
-                        byte[] cevap = Encoding.UTF8.GetBytes(answer(ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath));
-                        ctx.Response.ContentType = "application/json";
-                        ctx.Response.OutputStream.Write(cevap, 0, cevap.Length);
-                        ctx.Response.Close();
-                    }
+                    lock (Istekler) Istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, body));
+                    return answer(ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath);
                 });
             }
 
-            public void Dispose() => listener.Close();
+            public void Dispose() => dinleyici.Dispose();
         }
 
         [Fact]
@@ -272,24 +259,14 @@ namespace SoldeVan.Tests
         {
             Statik.Ayarlar = new BLAyar { ModanisaUserName = "satici", ModanisaPassword = "sifre" };
             var istekler = new List<(string Yol, string Sorgu, string Yetki)>();
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                var sunucu = Task.Run(async () =>
-                {
-                    var ctx = await listener.GetContextAsync();
-                    istekler.Add((ctx.Request.Url.AbsolutePath, ctx.Request.Url.Query, ctx.Request.Headers["Authorization"]));
-                    byte[] cevap = Encoding.UTF8.GetBytes("{\"data\":{\"products\":[{\"product_id\":\"3\",\"mdns_product_id\":\"M3\",\"variants\":[{\"variant_id\":\"7\",\"mdns_variant_id\":\"MV7\",\"barcode\":\"B7\",\"quantity\":5}]}],\"pagination\":{\"total_page\":1}}}");
-                    ctx.Response.ContentType = "application/json";
-                    ctx.Response.OutputStream.Write(cevap, 0, cevap.Length);
-                    ctx.Response.Close();
-                });
-
-                var modanisa = new Modanisa { ApiLink = adres + "api/" };
+                istekler.Add((ctx.Request.Url.AbsolutePath, ctx.Request.Url.Query, ctx.Request.Headers["Authorization"]));
+                return "{\"data\":{\"products\":[{\"product_id\":\"3\",\"mdns_product_id\":\"M3\",\"variants\":[{\"variant_id\":\"7\",\"mdns_variant_id\":\"MV7\",\"barcode\":\"B7\",\"quantity\":5}]}],\"pagination\":{\"total_page\":1}}}";
+            }))
+            {
+                var modanisa = new Modanisa { ApiLink = dinleyici.Adres + "api/" };
                 await Task.Run(() => modanisa.LocalDbUrunGuncelle());
-                await sunucu;
             }
 
             var istek = istekler.Single();

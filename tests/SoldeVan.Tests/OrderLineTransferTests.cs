@@ -156,29 +156,17 @@ namespace SoldeVan.Tests
         /// <summary>Runs the job while one listener answers the marketplaces and the store.</summary>
         async Task<T> Dinle<T>(Func<T> is_)
         {
-            string adres = $"http://127.0.0.1:{YerelPort.Bos()}/";
-            using (var listener = new HttpListener())
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
             {
-                listener.Prefixes.Add(adres);
-                listener.Start();
-                _ = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext ctx;
-                        try { ctx = await listener.GetContextAsync(); } catch { return; }
-                        string govde = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                        string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"') ?? "";
-                        islem = islem.Substring(islem.LastIndexOf('/') + 1);
-                        string yol = ctx.Request.Url.AbsolutePath;
-                        lock (istekler) istekler.Add((islem, yol, govde));
-                        byte[] bytes = Encoding.UTF8.GetBytes(yol.StartsWith("/Servis/") ? Magaza(islem, govde) : Pazaryeri(yol, govde));
-                        ctx.Response.ContentType = yol.StartsWith("/Servis/") || yol.StartsWith("/ws/") || yol == "/service.svc" ? "text/xml; charset=utf-8" : "application/json";
-                        ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        ctx.Response.Close();
-                    }
-                });
-                yonlendirici.Hedef = adres;
+                string islem = ctx.Request.Headers["SOAPAction"]?.Trim('"') ?? "";
+                islem = islem.Substring(islem.LastIndexOf('/') + 1);
+                string yol = ctx.Request.Url.AbsolutePath;
+                lock (istekler) istekler.Add((islem, yol, govde));
+                ctx.Response.ContentType = yol.StartsWith("/Servis/") || yol.StartsWith("/ws/") || yol == "/service.svc" ? "text/xml; charset=utf-8" : "application/json";
+                return yol.StartsWith("/Servis/") ? Magaza(islem, govde) : Pazaryeri(yol, govde);
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
                 // The store is reached by the shop domain, which is put back for the other tests.
                 string alanAdi = Statik.AlanAdi;
                 Statik.AlanAdi = "magaza-siparis.test";
