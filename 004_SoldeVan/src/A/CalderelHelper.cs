@@ -471,9 +471,8 @@ namespace A
                     }
                     else
                     {
-                        // The predicate is always true, so every stock log, including those from
-                        // batches that already succeeded, is marked failed with the POST error.
-                        stokLoglari.Where(d => d.UrunID == d.UrunID).ToList().ForEach(m =>
+                        // Only the stock logs of this batch are marked failed with the POST error.
+                        stokLoglari.Skip(i * paketBoyutu).Take(paketUrunSayisi).ToList().ForEach(m =>
                         {
                             m.HataMesaj = postSonuc.errorMessage + " - " + postSonuc.detailMessages;
                             m.Basarili = false;
@@ -593,9 +592,8 @@ namespace A
                     }
                     else
                     {
-                        // The predicate is always true, so every price log, including those from
-                        // earlier batches, is marked failed.
-                        fiyatLoglari.Where(d => d.UrunID == d.UrunID).ToList().ForEach((m) =>
+                        // Only the price logs of this batch are marked failed.
+                        fiyatLoglari.Skip(i * paketBoyutu).Take(paketUrunSayisi).ToList().ForEach((m) =>
                         {
                             m.HataMesaj = postSonuc.errorMessage + " - " + postSonuc.detailMessages;
                             m.Basarili = false;
