@@ -90,10 +90,10 @@ namespace A
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(303149));
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309908), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80747) + ( Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80760) + Password)) ));
-                    // A body that does not deserialize leaves result null, and the next line then
-                    // throws a NullReferenceException that the WebException handler does not
-                    // catch.
-                    result = JsonConvert.DeserializeObject<HepsiExpressKategoriResponse>(client.Execute(request).Content);
+                    // A body that deserializes to null ends paging, keeping the pages read so far.
+                    var page = JsonConvert.DeserializeObject<HepsiExpressKategoriResponse>(client.Execute(request).Content);
+                    if (page == null) break;
+                    result = page;
 
                     // A single-page result is added unchecked and ends the loop; with several
                     // pages, empty pages are skipped but still advance the index.
@@ -123,6 +123,16 @@ namespace A
                 {
                     Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310027),
                     Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310106) + ( responseText ) + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + ( ex.Message ),
+                    IsError = true,
+                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HepsiExpress)
+                });
+            }
+            catch (JsonException ex)
+            {
+                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27()
+                {
+                    Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310027),
+                    Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310106) + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + ( ex.Message ),
                     IsError = true,
                     Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HepsiExpress)
                 });
