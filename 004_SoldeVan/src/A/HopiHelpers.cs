@@ -188,8 +188,8 @@ namespace A
                 cevap = JsonConvert.DeserializeObject<HopiShopUrunGuncellemeResponse>(response.Content);
                 // ErrorMessage is overwritten with the raw response body on every completed call,
                 // including successful ones. Callers can therefore read the marketplace's own text
-                // whatever the status.
-                cevap.ErrorMessage = response.Content;
+                // whatever the status. An empty body returns null, which the caller marks failed.
+                if (cevap != null) cevap.ErrorMessage = response.Content;
             }
             catch (System.Net.WebException webex)
             {
@@ -229,8 +229,8 @@ namespace A
                 IRestResponse response = client.Execute(request);
                 cevap = JsonConvert.DeserializeObject<HopiShopUrunGuncellemeResponse>(response.Content);
                 // As in UpdateUrun, the raw response body is kept in ErrorMessage regardless of
-                // outcome.
-                cevap.ErrorMessage = response.Content;
+                // outcome, and an empty body returns null.
+                if (cevap != null) cevap.ErrorMessage = response.Content;
             }
             catch (System.Net.WebException webex)
             {
@@ -330,8 +330,24 @@ namespace A
                 request.AddHeader("accept", "application/json");
                 request.AddHeader("Authorization", "Bearer " + Token);
                 // The API result replaces the whole response object, so a forced or stale fetch
-                // never mixes in rows from the local table.
-                cevap = JsonConvert.DeserializeObject<HopiShopMarkalar>(client.Execute(request).Content);
+                // never mixes in rows from the local table; an empty answer keeps the local rows.
+                var apiCevap = JsonConvert.DeserializeObject<HopiShopMarkalar>(client.Execute(request).Content);
+                if (apiCevap != null)
+                {
+                    cevap = apiCevap;
+                }
+                else
+                {
+                    if (markalarDB != null)
+                        cevap.options.AddRange(markalarDB);
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
+                    {
+                        Code = "S7157",
+                        Message = "Hata markalar ApiToken: boş yanıt",
+                        IsError = true,
+                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
+                    });
+                }
             }
             catch (System.Net.WebException webex)
             {
