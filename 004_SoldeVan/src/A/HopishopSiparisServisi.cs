@@ -51,7 +51,8 @@ namespace A
                     c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294741) + Token);
                 // Only the body is used; the HTTP status code is not checked.
                 var content = restClient.Execute(request).Content;
-                hopishopSiparisResponse = JsonConvert.DeserializeObject<HopishopSiparisResponse>(content);
+                hopishopSiparisResponse = JsonConvert.DeserializeObject<HopishopSiparisResponse>(content) ??
+                                          hopishopSiparisResponse;
                 // With one page or less, the first response is returned as it is.
                 if (hopishopSiparisResponse.count_of_pages > 1)
                 {
@@ -92,7 +93,7 @@ namespace A
                             c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294741) + Token);
                         var restResponse = restClient2.Execute(restRequest);
                         list =
-                            JsonConvert.DeserializeObject<HopishopSiparisResponse>(restResponse.Content).result;
+                            JsonConvert.DeserializeObject<HopishopSiparisResponse>(restResponse.Content)?.result ?? list;
                         // Pages are appended in the order they are fetched.
                         hopishopSiparisResponse.result.AddRange(list);
                         sayfa++;
