@@ -894,10 +894,10 @@ namespace A
                 {
                     WebSiparis se = siparisler[i];
                     // An empty RAOrderSource disables the filter. Otherwise the order is sent only
-                    // when its source is a substring of the setting. For example, with the setting
+                    // when its source is one of the comma-separated names in the setting. For example, with the setting
                     // "trendyol,n11", a source of "n11" passes and "amazon" is reported and
                     // skipped.
-                    if (this.ayarlar.RAOrderSource != "" && ((!(this.ayarlar.RAOrderSource.Contains(se.SiparisKaynagi)))))
+                    if (this.ayarlar.RAOrderSource != "" && ((!(this.ayarlar.RAOrderSource.Split(',').Select(k => k.Trim()).Contains(se.SiparisKaynagi)))))
                     {
                         e += se.SiparisNo + "   Siparişi kendi kaynagı olmadıgı için gönderilmedi. \r\n";
                         continue;
@@ -906,8 +906,9 @@ namespace A
                     RadiumEntegrasyon.Satis ff = new RadiumEntegrasyon.Satis();
                     ff.importCode = se.SiparisNo.ToString();
                     // Uses only the first payment. For an order paid in two parts, subtotal holds
-                    // the first part only, while grand_total holds the full order total.
-                    ff.subtotal = se.Odemeler.FirstOrDefault().Tutar;
+                    // the first part only, while grand_total holds the full order total. An order
+                    // without payments gets 0.
+                    ff.subtotal = se.Odemeler.FirstOrDefault()?.Tutar ?? 0;
                     ff.cargo_fee = se.KargoTutari;
                     ff.grand_total = se.SiparisToplamTutari;
                     // When the campaign code setting is on, the campaign code travels in the
@@ -1211,7 +1212,11 @@ namespace A
                 httpWebRequest.Headers["Authorization"] = "Basic " + fromBase64String;
                 // A missing totalElements field deserializes to 0. Any exception other than
                 // WebException, such as a JSON parse error, leaves the method.
-                sonuc = Newtonsoft.Json.JsonConvert.DeserializeObject<RadiumEntegrasyon.PaketSorgu>(new StreamReader(((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream()).ReadToEnd());
+                using (HttpWebResponse yanit = (HttpWebResponse)httpWebRequest.GetResponse())
+                using (StreamReader okuyucu = new StreamReader(yanit.GetResponseStream()))
+                {
+                    sonuc = Newtonsoft.Json.JsonConvert.DeserializeObject<RadiumEntegrasyon.PaketSorgu>(okuyucu.ReadToEnd());
+                }
             }
             catch (WebException ex)
             {
@@ -1292,7 +1297,6 @@ namespace A
             // Same Basic credentials and Encoding.Default encoding as the other calls.
             string fromBase64String = Convert.ToBase64String(System.Text.Encoding.Default.GetBytes(Username + ":" + Password));
             List<RadiumEntegrasyon.PaketDurum> ListSiparis = new List<RadiumEntegrasyon.PaketDurum>();
-            int page = 1;
             try
             {
                 while (true)
@@ -1305,9 +1309,9 @@ namespace A
                     // The window is 30 days back from the local date, computed again on every
                     // page. A run that passes midnight can shift it by a day.
                     request.AddParameter("beginDate", DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd"));
-                    // offset starts at 1 and grows by 1 per request, so it counts pages rather
-                    // than records.
-                    request.AddParameter("offset", page);
+                    // offset is the number of records collected so far, so it counts records
+                    // rather than pages.
+                    request.AddParameter("offset", ListSiparis.Count);
                     request.AddHeader("Authorization", "Basic " + fromBase64String);
                     IRestResponse response = client.Execute(request);
                     if (response.StatusCode == HttpStatusCode.OK)
@@ -1316,14 +1320,19 @@ namespace A
                         if (jObject["data"] != null)
                         {
                             List<RadiumEntegrasyon.PaketDurum> answer = Newtonsoft.Json.JsonConvert.DeserializeObject<List<RadiumEntegrasyon.PaketDurum>>(jObject["data"].ToString());
-                            // An empty data array is the normal end of paging. A response without
-                            // a data key adds nothing and moves on to the next page.
+                            // An empty data array is the normal end of paging.
                             if (answer.Count == 0)
                             {
                                 break;
                             }
 
                             ListSiparis.AddRange(answer);
+                        }
+                        else
+                        {
+                            // A response without a data key ends paging too, as the same offset
+                            // would be requested again.
+                            break;
                         }
                     }
                     else
@@ -1351,8 +1360,6 @@ namespace A
                         );
                         break;
                     }
-
-                    page++;
                 }
             }
             catch (Exception ex)
@@ -1396,7 +1403,11 @@ namespace A
                 streamWriter.Write(json);
                 streamWriter.Flush();
                 streamWriter.Close();
-                objRes = JObject.Parse(new StreamReader(((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream()).ReadToEnd());
+                using (HttpWebResponse yanit = (HttpWebResponse)httpWebRequest.GetResponse())
+                using (StreamReader okuyucu = new StreamReader(yanit.GetResponseStream()))
+                {
+                    objRes = JObject.Parse(okuyucu.ReadToEnd());
+                }
                 // A reply without "status" throws here. It is reported as not sent, even though
                 // the POST already reached the service.
                 result = new Result(false, 1, "bil", "Bil siparis gönderildi.", objRes["status"].ToString());
@@ -1429,7 +1440,11 @@ namespace A
                 streamWriter.Write(json);
                 streamWriter.Flush();
                 streamWriter.Close();
-                objRes = JObject.Parse(new StreamReader(((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream()).ReadToEnd());
+                using (HttpWebResponse yanit = (HttpWebResponse)httpWebRequest.GetResponse())
+                using (StreamReader okuyucu = new StreamReader(yanit.GetResponseStream()))
+                {
+                    objRes = JObject.Parse(okuyucu.ReadToEnd());
+                }
                 // Like the sale call, a missing "status" in the reply is reported as a failure
                 // after the POST has already been made.
                 result = new Result(false, 1, "bil", "Bil siparis gönderildi.", objRes["status"].ToString());
