@@ -73,10 +73,11 @@ namespace A
 							updateMarketPlaceAreasRequest.VadeTarihiGuncelle = new bool?(false);
 							updateMarketPlaceAreasRequest.MarketPlaceOdemeAlindiGuncelle = new bool?(false);
 						}
-						// Worked example: commission rows 12.50 + 3.20 and return rows 3.20 give
-						// 12.50. Both sums use the tax-included amount.
+						// Worked example: commission rows 12.50 + 3.20 and return commission rows
+						// 3.20 give 12.50; other return rows are not subtracted. Both sums use the
+						// tax-included amount.
 						double komisyonToplami = detaylar.Where((SiparisMarketplaceAktarim.OdemeDetayResponse.OdemeDetay st) => string.Compare(st.orderAreasValueName, "KOMISYON", StringComparison.OrdinalIgnoreCase) == 0).Sum((SiparisMarketplaceAktarim.OdemeDetayResponse.OdemeDetay st) => st.orderAreasValueTaxIncluded);
-						double iadeToplami = detaylar.Where((SiparisMarketplaceAktarim.OdemeDetayResponse.OdemeDetay st) => string.Compare(st.orderTransactionType, "RETURN", StringComparison.OrdinalIgnoreCase) == 0).Sum((SiparisMarketplaceAktarim.OdemeDetayResponse.OdemeDetay st) => st.orderAreasValueTaxIncluded);
+						double iadeToplami = detaylar.Where((SiparisMarketplaceAktarim.OdemeDetayResponse.OdemeDetay st) => string.Compare(st.orderTransactionType, "RETURN", StringComparison.OrdinalIgnoreCase) == 0 && string.Compare(st.orderAreasValueName, "KOMISYON", StringComparison.OrdinalIgnoreCase) == 0).Sum((SiparisMarketplaceAktarim.OdemeDetayResponse.OdemeDetay st) => st.orderAreasValueTaxIncluded);
 						double komisyonTutari = Math.Round(komisyonToplami - iadeToplami, 2);
 						// A stored zero always counts as changed, so a zero result is written
 						// again on every run.
