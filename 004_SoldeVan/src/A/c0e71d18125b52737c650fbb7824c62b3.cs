@@ -60,10 +60,10 @@ namespace SoldeVan.BL
                         JArray rs = JArray.Parse(token[c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(712977)].ToString());
                         for (int i = 0; i < rs.Count; i++)
                             results.Add(rs[i]);
-                        // Paging stops only when the collected count equals the server's total
-                        // exactly; with more or fewer items than that total, the loop keeps
-                        // requesting further pages until a non-OK response arrives.
-                        if (results.Count == totalCount)
+                        // Paging stops once the collected count reaches the server's total or a
+                        // page comes back empty; otherwise the loop keeps requesting further pages
+                        // until a non-OK response arrives.
+                        if (results.Count >= totalCount || rs.Count == 0)
                             break;
                     }
                     catch (Exception exc)
@@ -185,6 +185,9 @@ namespace SoldeVan.BL
                     });
 
 
+                    // A listing without a price is neither sent nor logged.
+                    if (pp.Price == null)
+                        continue;
                     decimal price = Convert.ToDecimal(pp.Price, formatter);
                     string price1 = price.ToString(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(312036), formatter);
                     JObject tt = new JObject();
