@@ -38,10 +38,10 @@ namespace A
                         {
                             if (eslesme.CalderelAlanTipi == CalderelAlanTipleri.Varyasyon)
                             {
-                                // Every property of every variant is checked, and each one
-                                // overwrites attributeValueId. The value from the last property
-                                // checked is the one kept, and a default set for a later
-                                // non-matching property replaces an earlier match.
+                                // Every property of every variant is checked, and each match
+                                // overwrites attributeValueId. The value from the last matching
+                                // property is the one kept, and the default is used only while
+                                // nothing has matched.
                                 foreach (var tv in item.Varyasyonlar)
                                 {
                                     foreach (var varyasyon in tv.Ozellikler)
@@ -59,10 +59,10 @@ namespace A
                                         }
                                         else
                                         {
-                                            if (!string.IsNullOrEmpty(eslesme.DefaultDeger))
+                                            if (!string.IsNullOrEmpty(eslesme.DefaultDeger) && attribute.attributeValueId == 0)
                                             {
-                                                // The default is used only when this property has no
-                                                // saved value.
+                                                // The default is used only when no saved value has
+                                                // matched.
                                                 attribute.attributeValueId = Convert.ToInt32(eslesme.DefaultDeger);
                                             }  
                                         }
@@ -101,7 +101,7 @@ namespace A
                                 // A default that contains "ozelalan" in any letter case names one
                                 // of the five custom fields rather than a value id. Any other such
                                 // name leaves deger_ empty, so no value is set.
-                                if (eslesme.DefaultDeger.ToLower().Contains("ozelalan"))
+                                if (!string.IsNullOrEmpty(eslesme.DefaultDeger) && eslesme.DefaultDeger.ToLower().Contains("ozelalan"))
                                 {
                                     string deger_ = "";
                                     switch (eslesme.DefaultDeger.ToLower())
@@ -243,8 +243,9 @@ namespace A
                                 if (eslesme.CalderelAlanTipi == CalderelAlanTipleri.Varyasyon)
                                 {
                                     // Only the current variant's own properties are checked here,
-                                    // unlike attributes, which scan all variants. The last
-                                    // property checked decides optionValueId.
+                                    // unlike attributes, which scan all variants. The last matching
+                                    // property decides optionValueId; the default is used only while
+                                    // nothing has matched.
                                     foreach (var varyasyon in v.Ozellikler)
                                     {
                                         // Options match on the property's Deger, while attributes
@@ -256,7 +257,7 @@ namespace A
                                         }
                                         else
                                         {
-                                            if (!string.IsNullOrEmpty(eslesme.DefaultDeger))
+                                            if (!string.IsNullOrEmpty(eslesme.DefaultDeger) && option.optionValueId == 0)
                                             {
                                                 option.optionValueId = Convert.ToInt32(eslesme.DefaultDeger);
                                             }
@@ -291,10 +292,9 @@ namespace A
                                 }
                                 else
                                 {
-                                    // Unlike the attribute version, this check is case-sensitive,
-                                    // so "OzelAlan1" takes the else branch and goes to
-                                    // Convert.ToInt32.
-                                    if (eslesme.DefaultDeger.Contains("ozelalan"))
+                                    // As in the attribute version, this check ignores letter
+                                    // case, so "OzelAlan1" names a custom field too.
+                                    if (!string.IsNullOrEmpty(eslesme.DefaultDeger) && eslesme.DefaultDeger.ToLower().Contains("ozelalan"))
                                     {
 
                                         string deger_ = "";
