@@ -122,14 +122,20 @@ namespace A
 			return webResponse;
 		}
 
+		private bool productFetchIncomplete;
+
 		/// <summary>
-		/// Platform products are deleted before the fetch. If GetAllProducts returns few or no
-		/// items, the stored set shrinks to match.
+		/// Platform products are deleted after the fetch, and only when every page was read. If
+		/// GetAllProducts returns few or no items, the stored set shrinks to match.
 		/// </summary>
 		public void SyncPlatformProducts()
 		{
-			DBIslemleri.PlatformUrun.DeletByPlatformID(EntegrasyonTipi.BradeNex, false, false);
 			List<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e> source = this.GetAllProducts();
+			if (this.productFetchIncomplete)
+			{
+				return;
+			}
+			DBIslemleri.PlatformUrun.DeletByPlatformID(EntegrasyonTipi.BradeNex, false, false);
 			Func<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e, PlatformUrunModel> selector;
 			// The selector delegate is created once and cached in a static field for reuse.
 			if ((selector = c158835e6c412c1986d6c2670e59342b4.gs.c39993536828adfeff7c83b3576f12e3b) == null)
@@ -149,6 +155,7 @@ namespace A
 		public List<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e> GetAllProducts()
 		{
 			int num = 0;
+			this.productFetchIncomplete = false;
 			List<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e> list = new List<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e>();
 			int num2 = 1;
 			WebResponse webResponse;
@@ -184,6 +191,7 @@ namespace A
 			// Reached only after the retries run out. The pages gathered so far are still
 			// returned, so callers may get a partial list. The message of the last failed response
 			// is logged.
+			this.productFetchIncomplete = true;
 			c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27
 			{
 				Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363296),
@@ -235,23 +243,23 @@ namespace A
 				httpWebRequest.ContentLength = (long)bytes.Length;
 			}
 			httpWebRequest.Timeout = timeout;
-			if (method == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294334))
-			{
-				using (Stream requestStream = httpWebRequest.GetRequestStream())
-				{
-					requestStream.Write(bytes, 0, bytes.Length);
-				}
-			}
-			// This method writes the body through a StreamWriter and sets no explicit length.
-			if (method == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294343))
-			{
-				using (StreamWriter streamWriter = new StreamWriter(httpWebRequest.GetRequestStream()))
-				{
-					streamWriter.Write(body);
-				}
-			}
 			try
 			{
+				if (method == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294334))
+				{
+					using (Stream requestStream = httpWebRequest.GetRequestStream())
+					{
+						requestStream.Write(bytes, 0, bytes.Length);
+					}
+				}
+				// This method writes the body through a StreamWriter and sets no explicit length.
+				if (method == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294343))
+				{
+					using (StreamWriter streamWriter = new StreamWriter(httpWebRequest.GetRequestStream()))
+					{
+						streamWriter.Write(body);
+					}
+				}
 				using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
 				{
 					if (httpWebResponse.StatusCode != HttpStatusCode.OK && httpWebResponse.StatusCode != HttpStatusCode.Created)
@@ -364,13 +372,13 @@ namespace A
 		}
 
 		/// <summary>
-		/// The subtraction ignores DateTimeKind, so a local date is treated as if it were UTC.
+		/// A local date is converted to UTC first; an unspecified date is treated as UTC.
 		/// Fractional milliseconds are truncated toward zero.
 		/// </summary>
 		public static long ToUnixMilliseconds(DateTime date)
 		{
 			DateTime value = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-			return (long)(date - value).TotalMilliseconds;
+			return (long)(((date.Kind == DateTimeKind.Local) ? date.ToUniversalTime() : date) - value).TotalMilliseconds;
 		}
 
 		/// <summary>
