@@ -157,9 +157,11 @@ namespace A
                                 // Session-type failures are retried only while attempt is 3 or
                                 // less, with a 10 second wait each time. After that the batch is
                                 // logged as failed.
-                                if (attempt > 3) break;
-                                System.Threading.Thread.Sleep(5 * 1000 * 2);
-                                continue;
+                                if (attempt <= 3)
+                                {
+                                    System.Threading.Thread.Sleep(5 * 1000 * 2);
+                                    continue;
+                                }
                             }
                             else if (failure.ccdff1d28f716fd86fd1d8b2fe1a23280.Message.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720148)) && attempt <= 3)
                             {
