@@ -28,7 +28,7 @@ namespace A {
                 //Urun Kartına Göre ürünler grouplandı.
                 List<int> urunKartList = (
                     from p in varyasyonlar
-                    select p.ID into urunKartiId
+                    select p.UrunKartiID into urunKartiId
                     select urunKartiId
                 ).Distinct().ToList();
 
@@ -48,9 +48,9 @@ namespace A {
                     SoldeVan.BL.Statik.SetProductTransferStatus(laststatuse);
 
 
-                    // Grouping uses ID both to build urunKartList and here, so each group holds
-                    // the variants that share one ID value.
-                    var urunGrup = varyasyonlar.Where(x => x.ID == urunKartList[setIndex]).ToList();
+                    // Grouping uses UrunKartiID both to build urunKartList and here, so each group holds
+                    // the variants that share one product card.
+                    var urunGrup = varyasyonlar.Where(x => x.UrunKartiID == urunKartList[setIndex]).ToList();
 
                     string varsayilanStokKodu = urunKartList[setIndex].ToString();
 
@@ -251,6 +251,7 @@ namespace A {
                                 // same auth and the single product-level discount chosen above.
                                 tekliIstek.productDiscount = guncellemeIstegi.productDiscount;
                                 tekliIstek.auth = guncellemeIstegi.auth;
+                                Func<UrunAktarimLogModel, bool> kalemLogu = log => gonderilecekKalem.sellerStockCode == (ayarlar.N11StokKodunaGoreAktar != 1 ? log.UrunID.ToString() : log.StokKod.Trim());
 
                                 int denemeSayisi = 0;
                                 while (true)
@@ -279,13 +280,11 @@ namespace A {
                                             Thread.Sleep(1000);
                                             string sonucMesaji = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721064);
 
-                                            // Logs are matched to sent items by stock code. Logs
-                                            // whose StokKod is the raw StokKodu rather than the ID
-                                            // never match when sellerStockCode is the ID, so those
-                                            // logs stay unmarked. The null check is needed because
-                                            // stockItems is an array sized before it is filled.
+                                            // Logs are matched to the sent item by its seller code:
+                                            // the variant ID in the default mode, the trimmed
+                                            // StokKodu otherwise.
                                             urunAktarimLogModelList
-                                                .Where(log => guncellemeIstegi.stockItems.Any(s => s != null && s.sellerStockCode == log.StokKod))
+                                                .Where(kalemLogu)
                                                 .ToList()
                                                 .ForEach(log =>
                                                 {
@@ -345,7 +344,7 @@ namespace A {
                                             Thread.Sleep(1000);
 
                                             urunAktarimLogModelList
-                                                .Where(log => guncellemeIstegi.stockItems.Any(s => s != null && s.sellerStockCode == log.StokKod))
+                                                .Where(kalemLogu)
                                                 .ToList()
                                                 .ForEach(log =>
                                                 {
@@ -383,11 +382,9 @@ namespace A {
                                             continue;
                                         }
 
-                                        // This marks every log collected so far, including
-                                        // variants of earlier product cards that already
-                                        // succeeded. One unhandled exception overwrites their
-                                        // status with this message.
-                                        urunAktarimLogModelList.ForEach(log =>
+                                        // This marks the log of the item being sent with this
+                                        // message.
+                                        urunAktarimLogModelList.Where(kalemLogu).ToList().ForEach(log =>
                                         {
                                             log.Durum = 0;
                                             log.Hata = ex.Message;
