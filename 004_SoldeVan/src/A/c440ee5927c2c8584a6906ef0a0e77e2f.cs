@@ -89,7 +89,7 @@ namespace A
         /// <summary>
         /// Pages are requested in turn, starting from zero, until the page index reaches totalPages
         /// reported by the service. The returned object is the response of the last page requested,
-        /// not a merge of all pages.
+        /// with its data replaced by the entries gathered from all pages.
         /// </summary>
         public HepsiExpressEslesenUrunler BekleyeneEslesenUrunleriGetir()
         {
@@ -135,6 +135,8 @@ namespace A
                     page++;
                 }
                 while (page != result.totalPages);
+
+                result.data = allData;
             }
             catch (WebException exc)
             {
