@@ -118,7 +118,8 @@ namespace A
             }
             catch (WebException webex)
             {
-                var responseText = "";
+                var responseText = webex.Response == null ? webex.Message : "";
+                if (webex.Response != null)
                 using (Stream stream = webex.Response.GetResponseStream())
                 {
                     responseText = new StreamReader(stream, System.Text.Encoding.UTF8).ReadToEnd();
@@ -159,6 +160,7 @@ namespace A
             catch (WebException webex)
             {
                 var responseText = "";
+                if (webex.Response != null)
                 using (Stream stream = webex.Response.GetResponseStream())
                 {
                     responseText = new StreamReader(stream, System.Text.Encoding.UTF8).ReadToEnd();
