@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Top.Api;
@@ -38,14 +39,14 @@ namespace A
                     // DateTime.Now is read again for each end date, so the start and end values
                     // come from slightly different instants, all in local time rather than UTC.
                     DateTime dtStart = DateTime.Now.AddHours(-1 * siparisListeRequestModel.Saat);
-                    param0.CreateDateStart = dtStart.ToString();
-                    param0.ModifiedDateStart = dtStart.ToString();
-                    param0.CreateDateEnd = DateTime.Now.ToString();
+                    param0.CreateDateStart = dtStart.ToString(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(254972), CultureInfo.InvariantCulture);
+                    param0.ModifiedDateStart = dtStart.ToString(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(254972), CultureInfo.InvariantCulture);
+                    param0.CreateDateEnd = DateTime.Now.ToString(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(254972), CultureInfo.InvariantCulture);
                 }
                 else
                 {
                     DateTime dtStart = DateTime.Now.AddDays(-5);
-                    // Only this start date uses an explicit format string. The other dates use the
+                    // In this branch, only this start date uses an explicit format string. The other dates use the
                     // current culture's default ToString, so their text depends on the machine's
                     // regional settings.
                     param0.CreateDateStart = dtStart.ToString(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(254972));
@@ -70,7 +71,7 @@ namespace A
                 param0.OrderStatusList = OrderStatusList;
                 param0.BuyerLoginId = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(255781);
                 param0.PageSize = 200;
-                param0.ModifiedDateEnd = DateTime.Now.ToString();
+                param0.ModifiedDateEnd = DateTime.Now.ToString(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(254972), CultureInfo.InvariantCulture);
                 param0.OrderStatus = siparisdurum;
                 long TotalPageSize = 1;
                 // TotalPageSize starts at 1 so the first page is always requested; after each
