@@ -106,11 +106,11 @@ namespace A {
                                         }
                                     }
                                     else if ((varyantDeger != null)) {
-                                        // For a mapped variant value, Sonuc takes the mapping's
-                                        // OmniID rather than the value's own OmniID. Deger carries
+                                        // For a mapped variant value, Sonuc takes the value's own
+                                        // OmniID. Deger carries
                                         // the value's label.
                                         varyantKapsam.c6131aeeb1f842b779725b6daf6f87f4d.c5b86ace0e17360c83b063b2cbb0ecc49.c52b12284a4cff64f6dd5c89734996df2.Deger = varyantDeger.OmniTanim;
-                                        varyantKapsam.c6131aeeb1f842b779725b6daf6f87f4d.c5b86ace0e17360c83b063b2cbb0ecc49.c52b12284a4cff64f6dd5c89734996df2.Sonuc = varyantKapsam.c6131aeeb1f842b779725b6daf6f87f4d.cd0e18b8307afb05532e7541d43e900d6.OmniID;
+                                        varyantKapsam.c6131aeeb1f842b779725b6daf6f87f4d.c5b86ace0e17360c83b063b2cbb0ecc49.c52b12284a4cff64f6dd5c89734996df2.Sonuc = varyantDeger.OmniID;
                                         varyantKapsam.c6131aeeb1f842b779725b6daf6f87f4d.c5b86ace0e17360c83b063b2cbb0ecc49.c52b12284a4cff64f6dd5c89734996df2.Tanim = varyantKapsam.c6131aeeb1f842b779725b6daf6f87f4d.cd0e18b8307afb05532e7541d43e900d6.OmniTanim;
                                         if ((varyantOzellik.Values.Where(new System.Func<Top.Api.Response.AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttrValueDtoDomain, bool>(varyantKapsam.c6131aeeb1f842b779725b6daf6f87f4d.c5b86ace0e17360c83b063b2cbb0ecc49.c88be2d6fe0d0a93f1ab66c846627dac5)).FirstOrDefault() != null)) {
                                             varyantKapsam.c6131aeeb1f842b779725b6daf6f87f4d.c5b86ace0e17360c83b063b2cbb0ecc49.c52b12284a4cff64f6dd5c89734996df2.IsCustomValue = false;
