@@ -58,7 +58,7 @@ namespace A
                 }
                 ParaBirimi para = new ParaBirimi();
                 para = paraBirimleri.FirstOrDefault((ParaBirimi p) => p.ID == paraBirimiId);
-                if (para.Tanim.ToUpper() != "TRY")
+                if (para != null && para.Tanim.ToUpper() != "TRY")
                 {
                     if (cbe48ce44ca2b95adfacd04ec46fc7c88.fm.cb1e0e22cdcb90e3a07ac53a54ded489e == null)
                     {
@@ -111,7 +111,11 @@ namespace A
                     indirimliFiyat = Math.Round(indirimliFiyat * paraBirimi.Kur, 2);
                     fiyat = Math.Round(fiyat * paraBirimi.Kur, 2);
                 }
-                ParaBirimi paraBirimi2 = new ParaBirimi();
+                ParaBirimi paraBirimi2 = new ParaBirimi
+                {
+                    Tanim = "TRY",
+                    Kur = 1.0
+                };
                 if (!string.IsNullOrEmpty(varyasyon.ParaBirimi))
                 {
                     if (cbe48ce44ca2b95adfacd04ec46fc7c88.fm.c9ededd7d5705e36fb8dc6aaffd18887b == null)
