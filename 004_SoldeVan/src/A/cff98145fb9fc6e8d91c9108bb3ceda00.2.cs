@@ -76,8 +76,10 @@ namespace A
                                 result.content.AddRange(pageResult.content);
                         }
 
-                        // This runs even when pageResult is null, so an empty or unparsable
-                        // response body throws here instead of ending the loop.
+                        // An empty response body ends the loop for this status.
+                        if (pageResult == null)
+                            break;
+
                         if (pageResult.totalPages == page)
                             break;
 
