@@ -41,6 +41,10 @@ namespace A
 						// service that keeps timing out holds this loop here.
 						continue;
 					}
+					if (restResponse.ResponseStatus != ResponseStatus.Completed || (int)restResponse.StatusCode < 200 || (int)restResponse.StatusCode > 299)
+					{
+						throw new InvalidOperationException("Order page request failed: " + restResponse.ResponseStatus + " " + restResponse.StatusCode, restResponse.ErrorException);
+					}
 					c928b94f091aa62d6bb1a1dfeb51294a3 orderPage = JsonConvert.DeserializeObject<c928b94f091aa62d6bb1a1dfeb51294a3>(restResponse.Content);
 					if (orderPage != null && orderPage.content != null)
 					{
