@@ -33,10 +33,11 @@ namespace SoldeVan
                 txtCozum.Text = CozumGetir(urun.AmazonErrorCode);
                 wrapIcon.Kind = MaterialDesignThemes.Wpf.PackIconKind.WarningCircleOutline;
                 wrapIcon.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#c93b3b"); ;
-                // Window size is taken from the dialog host before it is opened.
-                this.Width = uyari.ActualWidth;
-                this.Height = uyari.ActualHeight;
                 uyari.IsOpen = true;
+                // Window size is taken from the open dialog host's measured size.
+                uyari.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+                this.Width = uyari.DesiredSize.Width;
+                this.Height = uyari.DesiredSize.Height;
             }
 
 
