@@ -59,8 +59,7 @@ namespace SoldeVan
         {
             StandardProductIDType standardProductIDType = StandardProductIDType.EAN;
             // If the stored type text does not parse, TryParse sets the out value to
-            // default(StandardProductIDType), not EAN. The initializer above does not survive a
-            // failed parse.
+            // default(StandardProductIDType), which is EAN, the enum's first member.
             bool parse = Enum.TryParse(Eslestirme.AmazonStandardProductIDType, out standardProductIDType);
             List<UrunKarti> Islenecekurunler = TicUrunleriAl(Eslestirme.ID, Eslestirme.Tanim, EntegrasyonTipi, standardProductIDType);
             if (Islenecekurunler.Count == 0)
@@ -72,13 +71,15 @@ namespace SoldeVan
                 MainGroupVisibilityChanged = true;
                 return;
             }
-            List<SoldeVan.BL.BLSonuc> sonuc = CalderelUrunleriniAmazonaGonder(Eslestirme, ObtetorUrunWorkerArguments, EntegrasyonTipi, Islenecekurunler);
-            SonucGoster(sonuc);
+            List<SoldeVan.BL.BLSonuc> sonuc = CalderelUrunleriniAmazonaGonder(Eslestirme, (List<SoldeVan.BL.AmazonApi.AmazonFeedType>)e.Argument, EntegrasyonTipi, Islenecekurunler);
+            Dispatcher.Invoke(new Action(() => SonucGoster(sonuc)));
         }
         void ObtetorUrunWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnPaketiGuncelle.Content = "Ürün/Paket Bilgisini Güncelle";
             btnPaketiGuncelle.IsEnabled = true;
+            if (e.Error != null)
+                new PopupWindow("Uyarı", "Gönderilecek ürünler hazırlanamadı!", InfoStatus.Error).ShowDialog();
             BindUrunListesi(Eslestirme);
             BindPaketListesi(Eslestirme);
         }
@@ -214,8 +215,8 @@ namespace SoldeVan
         {
             if (!ObtetorUrunWorker.IsBusy)
             {
-                // The list is replaced rather than cleared, because the worker thread reads this
-                // field while it runs.
+                // The list is replaced rather than cleared, because the worker thread reads the
+                // list it was given while it runs.
                 ObtetorUrunWorkerArguments = new List<BL.AmazonApi.AmazonFeedType>();
                 ObtetorUrunWorkerArguments.Add(BL.AmazonApi.AmazonFeedType.POST_PRODUCT_DATA);
                 ObtetorUrunWorkerArguments.Add(BL.AmazonApi.AmazonFeedType.POST_PRODUCT_IMAGE_DATA);
@@ -224,7 +225,7 @@ namespace SoldeVan
                 ObtetorUrunWorkerArguments.Add(BL.AmazonApi.AmazonFeedType.POST_PRODUCT_RELATIONSHIP_DATA);
                 // The UI changes follow RunWorkerAsync and sit inside the IsBusy check, so a
                 // second click during a run does nothing.
-                ObtetorUrunWorker.RunWorkerAsync();
+                ObtetorUrunWorker.RunWorkerAsync(ObtetorUrunWorkerArguments);
 
                 btnPaketiGuncelle.Content = "Gönderilecek ürünler hazırlanıyor...";
                 btnPaketiGuncelle.IsEnabled = false;
@@ -377,7 +378,7 @@ namespace SoldeVan
                     ObtetorUrunWorkerArguments = new List<BL.AmazonApi.AmazonFeedType>();
                     ObtetorUrunWorkerArguments.Add(AmazonApi.GetFeedTypeWithName(urun.PaketTuru));
 
-                    ObtetorUrunWorker.RunWorkerAsync();
+                    ObtetorUrunWorker.RunWorkerAsync(ObtetorUrunWorkerArguments);
 
                     btnPaketiGuncelle.Content = "Gönderilecek ürünler hazırlanıyor...";
                     btnPaketiGuncelle.IsEnabled = false;
