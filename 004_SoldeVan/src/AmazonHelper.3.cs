@@ -779,8 +779,7 @@ public partial class AmazonHelper
                     {
                         misc.Item = new A.AudioVideoAccessory();
                     }
-                    // Item is set only when a colour exists. A PortableElectronicDeviceStand with
-                    // no colour leaves Item null.
+                    // VariationData is set only when a colour exists; Item is set either way.
                     if (productDefinitions.SubCategoryName.Equals("PortableElectronicDeviceStand"))
                     {
                         A.PortableElectronicDeviceStand beautyMisc = new A.PortableElectronicDeviceStand();
@@ -790,8 +789,8 @@ public partial class AmazonHelper
                             beautyMisc.VariationData.VariationTheme = A.PortableElectronicDeviceStandVariationDataVariationTheme.COLOR;
                             beautyMisc.VariationData.VariationThemeSpecified = hasRenk;
                             beautyMisc.VariationData.Parentage = eslestirmeAraclari.Varyant.ID == 0 ? A.PortableElectronicDeviceStandVariationDataParentage.parent : A.PortableElectronicDeviceStandVariationDataParentage.child;
-                            misc.Item = beautyMisc;
                         }
+                        misc.Item = beautyMisc;
                     }
                     productTypeData = arac;
                 }
@@ -1404,11 +1403,8 @@ public partial class AmazonHelper
 
                         arac.ProductType.Item = plumbingFixtures;
                     }
-                    // This else pairs only with the SecurityElectronics check. Every sub-category
-                    // except SecurityElectronics therefore ends with Item replaced by a new
-                    // Hardware, including BuildingMaterials, OrganizersAndStorage,
-                    // PlumbingFixtures, HomeImprovement and any unknown name. The Item built
-                    // earlier in those branches is overwritten.
+                    // The else below sets a new Hardware only when no earlier branch set Item, so
+                    // an unknown sub-category name falls back to Hardware.
                     if (productDefinitions.SubCategoryName.Equals("SecurityElectronics"))
                     {
                         A.SecurityElectronics securityElectronics = new A.SecurityElectronics();
@@ -1439,7 +1435,7 @@ public partial class AmazonHelper
 
                         arac.ProductType.Item = securityElectronics;
                     }
-                    else
+                    else if (arac.ProductType.Item == null)
                     {
                         A.Hardware hardware = new A.Hardware();
 
@@ -2126,9 +2122,9 @@ public partial class AmazonHelper
                     val = NullSafeGetStringValue(eslestirmeAraclari, "7355", CalderelAlanTipleri.Text, VaryantGruplari.Bos);
                     if (!string.IsNullOrEmpty(val))
                     {
-                        // This creates a new VariationData and drops any Size set in the size step
-                        // above. Only the theme keeps track that a size existed.
-                        food.VariationData = new A.FoodVariationData();
+                        // This keeps the VariationData from the size step when one exists, so its
+                        // Size is kept alongside the flavour.
+                        food.VariationData = food.VariationData ?? new A.FoodVariationData();
                         if (eslestirmeAraclari.Varyant.ID > 0)
                         {
                             food.VariationData.Flavor = val;
