@@ -151,9 +151,8 @@ namespace SoldeVan
 
                         if (!string.IsNullOrEmpty(uretimYeri))
                         {
-                            // uretimYeri is reassigned with its country code. This branch is the
-                            // first to run for the call, so later reads of uretimYeri inside the
-                            // same call see the converted value.
+                            // uretimYeri is reassigned with its country code. Only one
+                            // category branch runs per call.
                             uretimYeri = GetCountryCode(uretimYeri);
                             clothing.ClassificationData.CountryOfOrigin = uretimYeri;
                         }
@@ -774,9 +773,9 @@ namespace SoldeVan
                         camera.ProductType = new CameraPhotoProductType();
                         if (!string.IsNullOrEmpty(uretimYeri))
                         {
-                            // CameraPhoto and the branches that follow pass uretimYeri through
-                            // without converting it. It arrives converted only if an earlier
-                            // branch in the same call already called GetCountryCode on it.
+                            // CameraPhoto and the branches that follow send uretimYeri as the
+                            // caller gives it: the chosen custom field or the product's origin
+                            // country code (Alpha2Code).
                             camera.CountryOfOrigin = uretimYeri;
                         }
 
@@ -1506,9 +1505,8 @@ namespace SoldeVan
                             largeAppliances.ProductType.Item = new LaundryAppliance();
                         }
 
-                        // "LaundryAppliance" is matched twice. The second match runs last and
-                        // replaces the laundry item with a MicrowaveOven.
-                        if (productDefinitions.SubCategoryName.Equals("LaundryAppliance"))
+                        // "MicrowaveOven" maps to a MicrowaveOven object.
+                        if (productDefinitions.SubCategoryName.Equals("MicrowaveOven"))
                         {
                             largeAppliances.ProductType.Item = new MicrowaveOven();
                         }
@@ -2059,10 +2057,10 @@ namespace SoldeVan
                         scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_FoodFlavour], (CalderelAlanTipleri)0, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData))
                         {
-                            // A flavour replaces the size variation data with a fresh object. A
-                            // child that has both therefore loses its Size value while the theme
-                            // becomes FlavorSize.
-                            foodItem.VariationData = new FoodVariationData();
+                            // A flavour reuses the size variation data when it exists, so a
+                            // child that has both keeps its Size value and the theme becomes
+                            // FlavorSize.
+                            if (foodItem.VariationData == null) foodItem.VariationData = new FoodVariationData();
                             if (eslestirmeAraclari.Varyant.ID > 0)
                             {
                                 foodItem.VariationData.Flavor = scriptData;
