@@ -130,7 +130,7 @@ public partial class AmazonHelperDE
 
                                 }
 
-                                foreach (string tVarResim in tVarSearch.Resimler)
+                                foreach (string tVarResim in tVarSearch.Resimler ?? Enumerable.Empty<string>())
                                 {
                                     if (!ResimURL.Contains(tVarResim))
                                     {
