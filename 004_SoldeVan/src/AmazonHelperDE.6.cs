@@ -99,7 +99,7 @@ namespace SoldeVan
                     MarkaVar = muaf.Markalar.Any(s => s.SelectedValue == ticiUrun.Marka || s.SelectedValue == ticiUrun.Marka.ToLower() || s.SelectedValue.ToLower() == ticiUrun.Marka.ToLower());
                 }
 
-                if (muaf.Turler != null && muaf.Turler.Count() > 0)
+                if (muaf.Turler != null && muaf.Turler.Count() > 0 && kategori != null && !string.IsNullOrEmpty(kategori.Path))
                 {
                     // The category path has its last character dropped before splitting on commas.
                     // For example, "12,34,56," becomes the ids 12, 34 and 56.
@@ -310,6 +310,7 @@ namespace SoldeVan
                                 else if (DefVal == "5")
                                     CCC = ticiUrun.OzelAlan5;
 
+                                CCC = CCC ?? "";
                                 var menseiOzellik = varyasyon.Ozellikler.Where(k => k.Tanim == "").FirstOrDefault();
                                 // An existing property is overwritten and a missing one is added,
                                 // but only when the chosen field is not blank after trimming.
