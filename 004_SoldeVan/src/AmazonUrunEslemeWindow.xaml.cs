@@ -81,7 +81,10 @@ namespace SoldeVan
                     new PopupWindow("Ürün eşleme", "Ürün Asın numarası güncellenirken hata oluştu.", MarketPlace.Model.InfoStatus.Error).ShowDialog();
                 }
              }
-            catch { }
+            catch
+            {
+                new PopupWindow("Ürün eşleme", "Ürün Asın numarası güncellenirken hata oluştu.", MarketPlace.Model.InfoStatus.Error).ShowDialog();
+            }
         }
 
         private void btnUruneGit_Click(object sender, RoutedEventArgs e)
