@@ -150,11 +150,11 @@ namespace SoldeVan.BL.AmazonApi
                 });
                 return;
             }
-            // tokenTime holds the moment the access token expires, so a refresh is requested only
-            // once that moment lies more than five minutes in the past. Passing required forces a
+            // tokenTime holds the moment the access token expires, so a refresh is requested once
+            // that moment is less than five minutes away or already past. Passing required forces a
             // refresh regardless of the time. A refreshed token is saved at once, so other
             // instances for the same type load the new one.
-            if ((token.tokenTime < DateTime.Now.AddMinutes(-5)) || required)
+            if ((token.tokenTime < DateTime.Now.AddMinutes(5)) || required)
             {
                 var newToken = YeniToken(token.refresh_token);
                 if (newToken != null)
@@ -326,7 +326,7 @@ namespace SoldeVan.BL.AmazonApi
                 // Saat wins over dtBaslangicTarih: Saat 24 asks for orders created in the last 24
                 // hours. With neither set, no CreatedAfter filter is sent.
                 if (siparisListeRequest.Saat > 0)
-                    endPoint += "&CreatedAfter=" + DateTime.Now.AddHours(siparisListeRequest.Saat * -1).ToString("yyyy-MM-ddTHH:mm:ssZ");
+                    endPoint += "&CreatedAfter=" + DateTime.UtcNow.AddHours(siparisListeRequest.Saat * -1).ToString("yyyy-MM-ddTHH:mm:ssZ");
                 else if (siparisListeRequest.dtBaslangicTarih.HasValue)
                     endPoint += "&CreatedAfter=" + siparisListeRequest.dtBaslangicTarih.Value.ToString("yyyy-MM-ddTHH:mm:ssZ");
 
@@ -672,7 +672,7 @@ namespace SoldeVan.BL.AmazonApi
                 string endPoint = AmazonBaseURL + "/orders/v0/orders?MarketplaceIds=" + marketplaceId;
                 
                 if (siparisListeRequest.Saat > 0)
-                    endPoint += "&CreatedAfter=" + DateTime.Now.AddHours(siparisListeRequest.Saat * -1).ToString("yyyy-MM-ddTHH:mm:ssZ");
+                    endPoint += "&CreatedAfter=" + DateTime.UtcNow.AddHours(siparisListeRequest.Saat * -1).ToString("yyyy-MM-ddTHH:mm:ssZ");
                 else if (siparisListeRequest.dtBaslangicTarih.HasValue)
                     endPoint += "&CreatedAfter=" + siparisListeRequest.dtBaslangicTarih.Value.ToString("yyyy-MM-ddTHH:mm:ssZ");
 
@@ -758,9 +758,9 @@ namespace SoldeVan.BL.AmazonApi
             while (true)
             {
 
-                // tokenTime is the expiry moment, so this refresh runs only once the token has
-                // been expired for five minutes.
-                if (token.tokenTime < DateTime.Now.AddMinutes(-5)) BindToken();
+                // tokenTime is the expiry moment, so this refresh runs once the token expires in
+                // less than five minutes or already has.
+                if (token.tokenTime < DateTime.Now.AddMinutes(5)) BindToken();
 
                 itemsResponse = null;
 
@@ -848,22 +848,22 @@ namespace SoldeVan.BL.AmazonApi
             }
             if (!string.IsNullOrEmpty(getCatalogItemsRequest.ISBN))
             {
-                endPoint += "&includedData=" + getCatalogItemsRequest.ISBN;
+                endPoint += "&identifiers=" + getCatalogItemsRequest.ISBN + "&identifiersType=ISBN";
                 ean = getCatalogItemsRequest.ISBN;
             }
             if (!string.IsNullOrEmpty(getCatalogItemsRequest.UPC))
             {
-                endPoint += "&includedData=" + getCatalogItemsRequest.UPC;
+                endPoint += "&identifiers=" + getCatalogItemsRequest.UPC + "&identifiersType=UPC";
                 ean = getCatalogItemsRequest.UPC;
             }
             if (!string.IsNullOrEmpty(getCatalogItemsRequest.EAN))
             {
-                endPoint += "&includedData=" + getCatalogItemsRequest.EAN;
+                endPoint += "&identifiers=" + getCatalogItemsRequest.EAN + "&identifiersType=EAN";
                 ean = getCatalogItemsRequest.EAN;
             }
             if (!string.IsNullOrEmpty(getCatalogItemsRequest.JAN))
             {
-                endPoint += "&includedData=" + getCatalogItemsRequest.JAN;
+                endPoint += "&identifiers=" + getCatalogItemsRequest.JAN + "&identifiersType=JAN";
                 ean = getCatalogItemsRequest.JAN;
             }
 
@@ -1062,7 +1062,7 @@ namespace SoldeVan.BL.AmazonApi
             // Stock, price and other feeds depend on the product feed. When the product feed is
             // among those to send, the others go out only if its stored package status already
             // contains "_DONE_", which PaketKontrolEt sets.
-            bool productTamamlandi = productGonderilecek && paketler.FirstOrDefault(c => c.PaketTuru.Contains(Statik.GetStringValue(AmazonFeedType.POST_PRODUCT_DATA))).PaketDurumu.Contains("_DONE_");
+            bool productTamamlandi = productGonderilecek && paketler.FirstOrDefault(c => c.PaketTuru.Contains(Statik.GetStringValue(AmazonFeedType.POST_PRODUCT_DATA)))?.PaketDurumu.Contains("_DONE_") == true;
             foreach (AmazonFeedType type in Gonderilecekler)
             {
                 // The loop stops at the first dependent feed while the product feed is not done,
@@ -1144,7 +1144,7 @@ namespace SoldeVan.BL.AmazonApi
                             if (createDocumentResponse != null && !string.IsNullOrEmpty(createDocumentResponse.url))
                             {
                                 // Copy of the report, for mapping 15 and package type T:
-                                // "<CommonApplicationData>\WELNODEX_Sftp_Files\AmzFile_T_15_Response.log".
+                                // "<CommonApplicationData>\ERAK_Sftp_Files\AmzFile_T_15_Response.log".
                                 // Placeholder {2} is the type and {1} the mapping id.
                                 string recordFilePath = String.Format(@"{0}\ERAK_Sftp_Files\AmzFile_{2}_{1}_Response.log", Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), p.ID, Paket.PaketTuru);
                                 try
@@ -1171,6 +1171,7 @@ namespace SoldeVan.BL.AmazonApi
                                     }
                                     else
                                     {
+                                        Directory.CreateDirectory(Path.GetDirectoryName(recordFilePath));
                                         File.WriteAllText(recordFilePath, xml);
                                         xml = xml.Replace("<AmazonEnvelope xsi:noNamespaceSchemaLocation=\"amzn-envelope.xsd\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">", "").Replace("<AmazonEnvelope>", "");
                                         XDocument responseDoc = XDocument.Parse(xml);
@@ -1273,8 +1274,9 @@ namespace SoldeVan.BL.AmazonApi
                                         }
                                     }
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    sonuclar.Add(new BLSonuc { Basarili = false, Tarih = DateTime.Now, HataKodu = "", HataMesaji = ex.Message + " - Paket sonucu okunamadı." });
                                 }
                             }
                         }
@@ -1788,7 +1790,7 @@ namespace SoldeVan.BL.AmazonApi
                 "<ShippingDescription>RM</ShippingDescription>" +
                 "<ShipMethod>STANDARD</ShipMethod>" + "<ShipperTrackingNumber>" + kargola.KargoTakipNo + "</ShipperTrackingNumber>" +
                 "</FulfillmentData>" + "</OrderFulfillment>" + "</Message>" + "</AmazonEnvelope>";
-            byte[] xmlData = Encoding.ASCII.GetBytes(orderFeedMessagesMarketPlace);
+            byte[] xmlData = Encoding.UTF8.GetBytes(orderFeedMessagesMarketPlace);
             var res = PaketGonderByByte(AmazonFeedType.POST_ORDER_FULFILLMENT_DATA, xmlData);
 
             if (!res.Hatali)
@@ -1937,6 +1939,27 @@ namespace SoldeVan.BL.AmazonApi
                 }
             }
             return "";
+        }
+
+        private string GetReportStatus(string ReportId)
+        {
+            BindToken();
+            var request = new HttpRequestMessage
+            {
+                Method = HttpMethod.Get,
+                RequestUri = new Uri(AmazonBaseURL + "/reports/2021-06-30/reports/" + ReportId)
+            };
+            request.Headers.Add("x-amz-access-token", token.access_token);
+            request = signer.Sign(request, "execute-api", "us-east-1", null).Result;
+            var client = new HttpClient();
+            var response = client.SendAsync(request).ConfigureAwait(false).GetAwaiter().GetResult();
+            if (response.StatusCode != System.Net.HttpStatusCode.OK)
+                return "";
+            var result2 = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+            if (string.IsNullOrEmpty(result2))
+                return "";
+            var jsonObj = JObject.Parse(result2);
+            return jsonObj["processingStatus"] != null ? jsonObj["processingStatus"].ToString() : "";
         }
 
         public ReportRespons.Root GetReportDocument(string reportDocumentId)
@@ -2275,12 +2298,18 @@ namespace SoldeVan.BL.AmazonApi
             string reportId = CreateReport(AmazonReportType.GET_XML_BROWSE_TREE_DATA);
             string reportDocumentId;
 
-            // Polls every five seconds until the report has a document id.
+            // Polls every five seconds until the report has a document id. A report that could
+            // not be created, or that ends cancelled or fatal, gives false.
+            if (reportId == "")
+                return false;
             while (true)
             {
                 reportDocumentId = GetReports(reportId);
                 if (reportDocumentId != "")
                     break;
+                string reportStatus = GetReportStatus(reportId);
+                if (reportStatus == "CANCELLED" || reportStatus == "FATAL")
+                    return false;
 
                 System.Threading.Thread.Sleep(5000);
             }
@@ -2383,11 +2412,16 @@ namespace SoldeVan.BL.AmazonApi
             string reportId = CreateReport(AmazonReportType.GET_MERCHANT_LISTINGS_ALL_DATA);
             string reportDocumentId;
 
+            if (reportId == "")
+                return;
             while (true)
             {
                 reportDocumentId = GetReports(reportId);
                 if (reportDocumentId != "")
                     break;
+                string reportStatus = GetReportStatus(reportId);
+                if (reportStatus == "CANCELLED" || reportStatus == "FATAL")
+                    return;
 
                 System.Threading.Thread.Sleep(5000);
             }
@@ -2578,9 +2612,9 @@ namespace SoldeVan.BL.AmazonApi
             InboundRequest.InboundShipmentHeader.LabelPrepPreference = "SELLER_LABEL";
             InboundRequest.InboundShipmentHeader.IntendedBoxContentsSource = "NONE";
             InboundRequest.InboundShipmentItems = new List<CreateInboundRequest.InboundShipmentItem>();
-            CreateInboundRequest.InboundShipmentItem _items = new CreateInboundRequest.InboundShipmentItem();
             foreach (CreateInboundPlanRespons.Item item in plan.payload.InboundShipmentPlans.First().Items)
             {
+                CreateInboundRequest.InboundShipmentItem _items = new CreateInboundRequest.InboundShipmentItem();
                 _items.SellerSKU = item.SellerSKU;
                 _items.QuantityShipped = item.Quantity;
                 InboundRequest.InboundShipmentItems.Add(_items);
