@@ -383,7 +383,15 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
+                try
+                {
+                    Statik.CalderelLog(Statik.Dil[tlKey.Amazon], Statik.Dil[tlKey.AmazonItemTransfer], ex.ToString());
+                    SoldeVan.BL.Statik.SetProductTransferStatus(new ProductStatusReport { Platform = platform, DoProccess = Statik.Dil[tlKey.AmazonTransferEnded] + DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss"), DoPercent = 100 });
+                }
+                catch
+                {
 
+                }
             }
 
             return Aktarimlar;
