@@ -46,14 +46,14 @@ namespace SoldeVan.BL
                     bool degerogren = false;
                     // A default containing the custom-field marker means the value comes from one
                     // of the product card's custom fields, not from the default text itself.
-                    if (eslestirme.DefaultDeger.ToLower().Contains("#ozel"))
+                    if (eslestirme.DefaultDeger.ToLower().Contains("#özel"))
                     {
                         degerogren = true;
                         ExpressDegeri = eslestirme.DefaultDeger;
                     }
                     else if (!string.IsNullOrEmpty(donecek.Sonuc))
                     {
-                        if (donecek.Sonuc.ToLower().Contains("#ozel"))
+                        if (donecek.Sonuc.ToLower().Contains("#özel"))
                         {
                             degerogren = true;
                             ExpressDegeri = donecek.Sonuc;
@@ -113,7 +113,7 @@ namespace SoldeVan.BL
                             {
                                 // A default that is itself a custom-field marker is never sent as
                                 // literal text.
-                                if (!eslestirme.DefaultDeger.ToLower().StartsWith("#ozel"))
+                                if (!eslestirme.DefaultDeger.ToLower().StartsWith("#özel"))
                                 {
                                     donecek.Sonuc = eslestirme.DefaultDeger;
                                     donecek.IsDefaultValue = true;
@@ -303,7 +303,7 @@ namespace SoldeVan.BL
                         {
                             if (eslestirme.DefaultDeger != "[YOKSAY]")
                             {
-                                if (!eslestirme.DefaultDeger.ToLower().StartsWith("#ozel"))
+                                if (!eslestirme.DefaultDeger.ToLower().StartsWith("#özel"))
                                 {
                                     donecek.Sonuc = eslestirme.DefaultDeger;
                                     donecek.IsDefaultValue = true;
@@ -417,15 +417,15 @@ namespace SoldeVan.BL
                 if (productData.totalPages > 1)
                 {
                     int i = 1;
+                    url = url.Contains("&page=") ? url.Substring(0, url.IndexOf("&page=")) : url;
 
                     while (i <= productData.totalPages)
                     {
-                        // The page parameter is appended here and removed again only after a page
-                        // returns items. A page that returns nothing leaves its parameter in the
-                        // url for the next iteration.
-                        url = url + "&page=" + i;
+                        // Each page's url is built from the base url, which carries no page
+                        // parameter, so every iteration requests exactly one page.
+                        string sayfaUrl = url + "&page=" + i;
 
-                        HttpWebRequest request2 = (HttpWebRequest)WebRequest.Create(url);
+                        HttpWebRequest request2 = (HttpWebRequest)WebRequest.Create(sayfaUrl);
                         request2.Method = "GET";
                         request2.Accept = "application/json";
                         request2.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(Username + ":" + Password)));
@@ -448,7 +448,6 @@ namespace SoldeVan.BL
                                     // If it is null, the exception raised here is not caught by
                                     // the WebException handler.
                                     productData.content.AddRange(receiveData2.content);
-                                    url = url.Replace("&page=" + i, "");
                                 }
                             }
                         }
