@@ -27,7 +27,17 @@ namespace SoldeVan.BL
                 request.AddParameter("application/json", body, ParameterType.RequestBody);
                 // RestSharp's Execute reports HTTP and transport failures in the returned response
                 // rather than throwing, so this catch handles only exceptions raised directly.
-                client.Execute(request);
+                IRestResponse response = client.Execute(request);
+                if ((int)response.StatusCode < 200 || (int)response.StatusCode >= 300)
+                {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
+                    {
+                        Code = "HepsiExpressListingUpdate",
+                        Message = "HepsiExpress listeleme güncelleme hatası: " + response.Content + " - " + response.ErrorMessage,
+                        IsError = true,
+                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HepsiExpress)
+                    });
+                }
             }
             catch (WebException ex)
             {
@@ -207,7 +217,7 @@ namespace SoldeVan.BL
                         webResponse.Status = response.Status;
                         if (response.Status == HttpStatusCode.OK)
                         {
-                            webResponse.Hatali = false;
+                            // Hatali keeps any error already flagged for an earlier product.
                         }
                         else
                         {
