@@ -156,19 +156,19 @@ namespace SoldeVan.BL
                             UrunStokKodu = varyasyon.StokKodu.Trim();
                             break;
                         case 1:
-                            UrunStokKodu = kart.OzelAlan1.Trim();
+                            UrunStokKodu = kart.OzelAlan1?.Trim();
                             break;
                         case 2:
-                            UrunStokKodu = kart.OzelAlan2.Trim();
+                            UrunStokKodu = kart.OzelAlan2?.Trim();
                             break;
                         case 3:
-                            UrunStokKodu = kart.OzelAlan3.Trim();
+                            UrunStokKodu = kart.OzelAlan3?.Trim();
                             break;
                         case 4:
-                            UrunStokKodu = kart.OzelAlan4.Trim();
+                            UrunStokKodu = kart.OzelAlan4?.Trim();
                             break;
                         case 5:
-                            UrunStokKodu = kart.OzelAlan5.Trim();
+                            UrunStokKodu = kart.OzelAlan5?.Trim();
                             break;
                         default:
                             UrunStokKodu = varyasyon.UrunKartiID.ToString();
