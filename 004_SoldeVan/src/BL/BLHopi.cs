@@ -546,7 +546,7 @@ namespace SoldeVan.BL
                                             {
                                                 if (!string.IsNullOrEmpty(donenDeger.Sonuc))
                                                 {
-                                                    hopishopupdaterequestitem.attribute_mapping = new List<HopiShopUrunAttributes>();
+                                                    hopishopupdaterequestitem.attribute_mapping = hopishopupdaterequestitem.attribute_mapping ?? new List<HopiShopUrunAttributes>();
                                                     HopiShopUrunAttributes hopiShopUrunAttributes = new HopiShopUrunAttributes();
                                                     hopiShopUrunAttributes.key = esler.OmniID;
                                                     hopiShopUrunAttributes.value = Convert.ToInt32(donenDeger.Sonuc);
@@ -799,7 +799,7 @@ namespace SoldeVan.BL
                                             {
                                                 if (!string.IsNullOrEmpty(donenDeger.Sonuc))
                                                 {
-                                                    hopishopupdaterequestitem.attribute_mapping = new List<HopiShopUrunAttributes>();
+                                                    hopishopupdaterequestitem.attribute_mapping = hopishopupdaterequestitem.attribute_mapping ?? new List<HopiShopUrunAttributes>();
                                                     HopiShopUrunAttributes hopiShopUrunAttributes = new HopiShopUrunAttributes();
                                                     hopiShopUrunAttributes.key = esler.OmniID;
                                                     hopiShopUrunAttributes.value = Convert.ToInt32(donenDeger.Sonuc);
@@ -942,9 +942,7 @@ namespace SoldeVan.BL
                         }
                         else
                         {
-                            var resultLogs = JsonConvert.DeserializeObject<HopiShopUrunEklemeErrorResponse>(apim_cevap.ErrorMessage);
-                            resultLog.ForEach(e => e.IslemID = resultLogs.errors.batch_id);
-                            resultLog.ForEach(e => e.Mesaj = resultLogs.errors.message);
+                            resultLog.ForEach(e => e.Basarili = false);
                         }
 
                         // Logs are written after each request, so rows for requests already sent
@@ -1039,9 +1037,7 @@ namespace SoldeVan.BL
                         }
                         else
                         {
-                            var resultLogs = JsonConvert.DeserializeObject<HopiShopUrunEklemeErrorResponse>(apim_cevap.ErrorMessage);
-                            resultLog.ForEach(e => e.IslemID = resultLogs.errors.batch_id);
-                            resultLog.ForEach(e => e.Mesaj = resultLogs.errors.message);
+                            resultLog.ForEach(e => e.Basarili = false);
                         }
 
                         urunAktarimLog.Yaz(resultLog);
