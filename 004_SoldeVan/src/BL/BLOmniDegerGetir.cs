@@ -495,7 +495,7 @@ namespace SoldeVan.BL
                 // "12|abc" gives 12.
                 int item = Convert.ToInt32(SecilenSecenek.OmniID.Split(new char[] { '|' })[0]);
                 HepsiGlobalAttributeData attributeValues = (new HepsiGlobalAPI()).GetAttributeValues(prms.HepsiGlobalMarketplaceID, item, Convert.ToInt32(prms.OmniKategori));
-                if (attributeValues != null && attributeValues.data.data.Count > 0)
+                if (attributeValues != null && attributeValues.data != null && attributeValues.data.data != null && attributeValues.data.data.Count > 0)
                 {
                     foreach (HepsiGlobalAttributeDataList datum in attributeValues.data.data)
                     {
@@ -1244,7 +1244,7 @@ namespace SoldeVan.BL
                 }
                 // Options are built only when the response status matches. Otherwise a warning
                 // dialog is shown and no option is collected, so the database is left unchanged.
-                if (categoryAttributesId.result.status.ToLower().Contains("N0_0_8_0_Sistem_Basarili"))
+                if (categoryAttributesId.result.status.ToLower().Contains("n0_0_8_0_sistem_basarili"))
                 {
                     foreach (CategoryAttributeData categoryAttributeDatum1 in categoryAttributeDatas)
                     {
@@ -1353,7 +1353,7 @@ namespace SoldeVan.BL
                         eslestirmeler_Secenek3.EslestirmeID = prms.ID;
                         // An attribute with no listed values is treated as free text. An attribute
                         // with values is treated as a value list.
-                        eslestirmeler_Secenek3.OmniFieldAttributeType = (categoryAttribute.attributeValues.Count != 0 ? OmniFieldAttributeType.Value : OmniFieldAttributeType.Text);
+                        eslestirmeler_Secenek3.OmniFieldAttributeType = (categoryAttribute.attributeValues != null && categoryAttribute.attributeValues.Count != 0 ? OmniFieldAttributeType.Value : OmniFieldAttributeType.Text);
                         Eslestirmeler_Secenek eslestirmeler_Secenek4 = eslestirmeler_Secenek3;
                         // The values are attached to the option so they can be saved with it once
                         // the option has a stored SecenekID (see the end of this method).
@@ -1405,7 +1405,7 @@ namespace SoldeVan.BL
                         omniID = categoryAttribute1.attribute.id.ToString();
                         eslestirmeler_Secenek5.OmniID = omniID;
                         eslestirmeler_Secenek5.EslestirmeID = prms.ID;
-                        eslestirmeler_Secenek5.OmniFieldAttributeType = (categoryAttribute1.attributeValues.Count != 0 ? OmniFieldAttributeType.Value : OmniFieldAttributeType.Text);
+                        eslestirmeler_Secenek5.OmniFieldAttributeType = (categoryAttribute1.attributeValues != null && categoryAttribute1.attributeValues.Count != 0 ? OmniFieldAttributeType.Value : OmniFieldAttributeType.Text);
                         Eslestirmeler_Secenek eslestirmeler_Secenek6 = eslestirmeler_Secenek5;
                         eslestirmeler_Seceneks.Add(eslestirmeler_Secenek6);
                         list.Add(eslestirmeler_Secenek6.OmniID);
@@ -1474,7 +1474,7 @@ namespace SoldeVan.BL
                         eslestirmeler_Secenek8.OmniID = omniID;
                         eslestirmeler_Secenek8.DefaultDeger = item1;
                         eslestirmeler_Secenek8.EslestirmeID = prms.ID;
-                        eslestirmeler_Secenek8.OmniFieldAttributeType = (categoryAttribute2.attributeValues.Count != 0 ? OmniFieldAttributeType.Value : OmniFieldAttributeType.Text);
+                        eslestirmeler_Secenek8.OmniFieldAttributeType = (categoryAttribute2.attributeValues != null && categoryAttribute2.attributeValues.Count != 0 ? OmniFieldAttributeType.Value : OmniFieldAttributeType.Text);
                         Eslestirmeler_Secenek eslestirmeler_Secenek9 = eslestirmeler_Secenek8;
                         list.Add(eslestirmeler_Secenek9.OmniID);
                         eslestirmeler_Seceneks.Add(eslestirmeler_Secenek9);
@@ -1685,7 +1685,7 @@ namespace SoldeVan.BL
                             OmniID = aeopAttributeDtoDomain.Id.ToString(),
                             DefaultDeger = item4,
                             EslestirmeID = prms.ID,
-                            OmniFieldAttributeType = (aeopAttributeDtoDomain.Values.Count != 0 ? OmniFieldAttributeType.Value : OmniFieldAttributeType.Text)
+                            OmniFieldAttributeType = (aeopAttributeDtoDomain.Values != null && aeopAttributeDtoDomain.Values.Count != 0 ? OmniFieldAttributeType.Value : OmniFieldAttributeType.Text)
                         };
                         eslestirmeler_Seceneks.Add(eslestirmeler_Secenek17);
                         list.Add(eslestirmeler_Secenek17.OmniID);
@@ -1768,9 +1768,9 @@ namespace SoldeVan.BL
                             eslestirmeler_Secenek19.CalderelKategoriID = prms.CalderelKategoriID;
                             // The flags come from the config entry whose marketplace_attribute_id
                             // equals the attribute's own ID.
-                            eslestirmeler_Secenek19.Zorunlu = datum.marketplace_attribute_configs.FirstOrDefault<HepsiGlobalAttributeConfigs>((HepsiGlobalAttributeConfigs x) => x.marketplace_attribute_id == datum.id).is_required;
-                            eslestirmeler_Secenek19.IsVariant = datum.marketplace_attribute_configs.FirstOrDefault<HepsiGlobalAttributeConfigs>((HepsiGlobalAttributeConfigs x) => x.marketplace_attribute_id == datum.id).is_variant;
-                            eslestirmeler_Secenek19.AllowCustom = datum.marketplace_attribute_configs.FirstOrDefault<HepsiGlobalAttributeConfigs>((HepsiGlobalAttributeConfigs x) => x.marketplace_attribute_id == datum.id).is_custom;
+                            eslestirmeler_Secenek19.Zorunlu = datum.marketplace_attribute_configs.FirstOrDefault<HepsiGlobalAttributeConfigs>((HepsiGlobalAttributeConfigs x) => x.marketplace_attribute_id == datum.id)?.is_required ?? false;
+                            eslestirmeler_Secenek19.IsVariant = datum.marketplace_attribute_configs.FirstOrDefault<HepsiGlobalAttributeConfigs>((HepsiGlobalAttributeConfigs x) => x.marketplace_attribute_id == datum.id)?.is_variant ?? false;
+                            eslestirmeler_Secenek19.AllowCustom = datum.marketplace_attribute_configs.FirstOrDefault<HepsiGlobalAttributeConfigs>((HepsiGlobalAttributeConfigs x) => x.marketplace_attribute_id == datum.id)?.is_custom ?? false;
                             // Stored as "id|remote_id". omniDegerleriGuncelle splits on '|' and
                             // sends only the id part.
                             omniID = string.Concat(datum.id, "|", datum.remote_id);
@@ -2528,6 +2528,11 @@ namespace SoldeVan.BL
                             // The option name comes from the first localized value of the matching
                             // attribute-values entry, not from the category attribute itself.
                             LcWaikiki.AttributeValues attributeValue1 = categoryAttributeValues.Where<LcWaikiki.AttributeValues>((LcWaikiki.AttributeValues x) => x.attributeId == categoryAttribute6.attributeId).FirstOrDefault<LcWaikiki.AttributeValues>();
+                            // Attributes with no matching attribute-values entry are skipped.
+                            if (attributeValue1 == null)
+                            {
+                                continue;
+                            }
                             string item10 = "";
                             if (prms.Ozellikler != null)
                             {
