@@ -103,8 +103,8 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                // This popup is opened from the worker thread, not the UI thread.
-                bool? reslutMesaj = new PopupWindow("Ürün Aktarımları Kontrol Et", ex.Message, InfoStatus.Danger).ShowDialog();
+                // This popup is raised from the worker thread and shown on the UI thread.
+                bool? reslutMesaj = System.Windows.Application.Current.Dispatcher.Invoke(() => new PopupWindow("Ürün Aktarımları Kontrol Et", ex.Message, InfoStatus.Danger).ShowDialog());
             }
         } 
         private void wrk_CariHesapSMSGonder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
