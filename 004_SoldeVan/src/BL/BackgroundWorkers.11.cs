@@ -162,12 +162,17 @@ namespace SoldeVan.BL
             e.Result = packages;
         }
         /// <summary>
-        /// Completed handler. It reads e.Result without checking e.Error. If DoWork threw, reading
-        /// Result rethrows that exception here. Every package found is handed to SiparisleriAktar
+        /// Completed handler. If DoWork threw, the error is logged and Result is not read.
+        /// Every package found is handed to SiparisleriAktar
         /// in a single call.
         /// </summary>
         private void SiparisEslesenleriSipirisIcinGetirTamamlandi(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ErrorLogger.CreateErrorLog(new ErrorModel { Code = "Eşleşen Siparişleri Getir", ErrorException = e.Error, LogDate = DateTime.Now, IsError = true, Message = e.Error.Message });
+                return;
+            }
             var result = (List<Package>)e.Result;
             if (result.Count > 0)
             {
@@ -286,14 +291,16 @@ namespace SoldeVan.BL
                     siparisDurumGuncelleRequest.SiparisID = mpGuncellenecekSiparis.SiparisID;
 
 
-                    // Only N11 statuses 3, 5 and 6 are mapped. For any other status, Durum keeps
-                    // its default value, but the request is still added to the update list.
+                    // Only N11 statuses 3, 5 and 6 are mapped. For any other status, the order
+                    // is skipped and not added to the update list.
                     if (n11GuncellenecekSiparis.status == 3)
                         siparisDurumGuncelleRequest.Durum = MarketPlace.Calderel.CalderelSiparisServis.WebSiparisDurumlari.Hazirlaniyor;
                     else if (n11GuncellenecekSiparis.status == 5)
                         siparisDurumGuncelleRequest.Durum = MarketPlace.Calderel.CalderelSiparisServis.WebSiparisDurumlari.KargoyaVerildi;
                     else if (n11GuncellenecekSiparis.status == 6)
                         siparisDurumGuncelleRequest.Durum = MarketPlace.Calderel.CalderelSiparisServis.WebSiparisDurumlari.TeslimEdildi;
+                    else
+                        continue;
 
                     calderelGuncellenenSiparisler.Add(siparisDurumGuncelleRequest);
                 }
