@@ -143,9 +143,9 @@ namespace SoldeVan.BL
                                         var minPrice = urunFiyat - (urunFiyat * buyBox.CalderelMaxDiscountRate);
                                         // The floor is the shop price less the allowed maximum
                                         // discount rate, e.g. 100 with rate 0.1 gives 90; a
-                                        // cheaper competitor at or below 90 is left alone rather
-                                        // than undercut.
-                                        if (minPrice > lastListing.finalPriceOnSale)
+                                        // competitor whose undercut price would fall below 90 is
+                                        // left alone rather than undercut.
+                                        if (lastListing.finalPriceOnSale - buyBox.DiscountRate >= minPrice)
                                         {
                                             Listing listing = new Listing();
                                             // When matching by stock code is off, the shop product
