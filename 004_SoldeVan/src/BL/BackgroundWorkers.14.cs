@@ -376,10 +376,9 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                // The popup is opened from inside DoWork, on the worker thread, whenever the
-                // transfer throws.
-                new PopupWindow("Bilgilendirme", ex.Message,
-             MarketPlace.Model.InfoStatus.Error).ShowDialog();
+                // The popup is opened on the UI thread whenever the transfer throws.
+                System.Windows.Application.Current.Dispatcher.Invoke(() => new PopupWindow("Bilgilendirme", ex.Message,
+             MarketPlace.Model.InfoStatus.Error).ShowDialog());
             }
         }
         /// <summary>
@@ -418,12 +417,13 @@ namespace SoldeVan.BL
             }
             try
             {
-                // A failure while listing leaves Urunler unset; the error is swallowed, so the
+                // A failure while listing leaves Urunler empty; the error is swallowed, so the
                 // completion handler receives a result without products.
                 urunler.Urunler = Statik.MagazaUrunleriListele(sender as BackgroundWorker, workerArguments.Platformlar, workerArguments.OtomatikAktarim, Statik.EntegrasyonTarihi, null, workerArguments.TumUrunler);
             }
             catch
             {
+                urunler.Urunler = new List<MagazaProductModel>();
             }
             e.Result = urunler;
 
