@@ -161,9 +161,10 @@ namespace SoldeVan.BL
             try
             {
                 List<MarketPlace.Calderel.Urun.Varyasyon> lstAktarilacaklar = (List<MarketPlace.Calderel.Urun.Varyasyon>)e.Argument;
-                // Progress is reported through alAutoProductWorker even though this is the
-                // HepsiGlobal job.
-                alAutoProductWorker.ReportProgress(lstAktarilacaklar.Count, new UrunAktarimDurum { Platform = EntegrasyonTipi.HepsiGlobal, Durum = "Ürünler aktarılıyor" });
+                // Progress is reported through the worker running this HepsiGlobal job.
+                BackgroundWorker worker = sender as BackgroundWorker;
+                if (worker != null && worker.WorkerReportsProgress)
+                    worker.ReportProgress(lstAktarilacaklar.Count, new UrunAktarimDurum { Platform = EntegrasyonTipi.HepsiGlobal, Durum = "Ürünler aktarılıyor" });
                 e.Result = lstAktarilacaklar.Count;
                 Stopwatch timer = new Stopwatch();
                 timer.Start();
