@@ -298,9 +298,9 @@ namespace SoldeVan.BL
                                                     iReq.SiparisDurumuGuncelle = false;
                                                     iReq.Talep = uppp;
                                                     iReq.UrunleriGuncelle = true;
-                                                    // The total sums unitPrice over every item in the
-                                                    // package, not only the claimed lines.
-                                                    iReq.Talep.Tutar = pct.items.Sum(p => p.unitPrice);
+                                                    // The total sums unitPrice times the claimed quantity
+                                                    // over the claimed lines only.
+                                                    iReq.Talep.Tutar = item.shipmentLines.Sum(c => pct.items.Where(p => p.supplierSku == c.supplierSku).Select(p => p.unitPrice * c.quantity).FirstOrDefault());
                                                     iReq.Talep.OlusturmaTarihi = item.claimDate;
                                                     iReq.Talep.KargoCagriKodu = item.shipmentTrackingNumber;
                                                     iReq.IadeKoduOlustur = true;
