@@ -104,11 +104,12 @@ namespace SoldeVan.BL
                                         };
 
                                         // An empty id means no integration record links this order
-                                        // to a return yet. A non-empty id means the order already
-                                        // has one, so the else branch only writes a local status
+                                        // to a return yet. An id equal to this claim means it was
+                                        // already created, so the else branch only writes a local status
                                         // row with a zero shop return id and creates nothing in
                                         // the shop.
-                                        if (string.IsNullOrEmpty(CalderelServis.SelectEntegrasyonId(entegrasyonH)))
+                                        var mevcutIadeId = CalderelServis.SelectEntegrasyonId(entegrasyonH);
+                                        if (string.IsNullOrEmpty(mevcutIadeId) || mevcutIadeId != boynerTalebi.id)
                                         {
                                             var ticiSiparis = CalderelServis.SelectSiparis(new MarketPlace.Calderel.CalderelSiparisServis.WebSiparisFiltre
                                             {
