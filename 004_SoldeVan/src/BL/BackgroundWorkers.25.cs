@@ -288,7 +288,7 @@ namespace SoldeVan.BL
                     #endregion
                     if (!string.IsNullOrEmpty(siparisDurum))
                     {
-                        var idfx = idefixSiparisleri.Where(x => x.status == "Created" && x.orderNumber == siparis.SiparisNo).FirstOrDefault();
+                        var idfx = idefixSiparisleri.Where(x => x.orderNumber == siparis.SiparisNo).FirstOrDefault();
                         if (idfx != null)
                         {
                             if (idfx.status != "Created")
@@ -459,7 +459,7 @@ namespace SoldeVan.BL
                         // first remaining underscore is kept.
                         string siparisNo = siparis.SiparisNo.Replace("MD_", "");
                         siparisNo = siparisNo.Split('_').Length > 1 ? siparisNo.Split('_')[1] : siparisNo;
-                        var siparisData = dalrolorSiparisleri.Where(x => x.packageStatusCode == "Created" && x.orderNumber == siparisNo).FirstOrDefault();
+                        var siparisData = dalrolorSiparisleri.Where(x => x.orderNumber == siparisNo).FirstOrDefault();
                         if (siparisData != null)
                         {
                             if (siparisData.packageStatusCode != "Created")
