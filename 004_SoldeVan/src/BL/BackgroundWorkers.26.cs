@@ -193,11 +193,11 @@ namespace SoldeVan.BL
                 // unchanged.
                 if (buyboxMinFiyat.SellerSKU != item.AmazonSKU)
                 {
-                    // Reprices only when the price after the maximum discount still exceeds the
-                    // cheapest offer. With a price of 100, CalderelMaxDiscountRate 0.1 and a
-                    // cheapest offer of 85: 100 - 10 = 90, which is above 85, so the price becomes
-                    // 85 - DiscountRate, which is 84 when DiscountRate is 1.
-                    if (varyasyon.SatisFiyati - (varyasyon.SatisFiyati * buyboxAyar.CalderelMaxDiscountRate) > buyboxMinFiyat.RegularPrice.Amount)
+                    // Reprices only when the price after the maximum discount does not exceed the
+                    // cheapest offer minus DiscountRate. With a price of 100, CalderelMaxDiscountRate 0.1 and a
+                    // cheapest offer of 95: 100 - 10 = 90, which is not above 94, so the price becomes
+                    // 95 - DiscountRate, which is 94 when DiscountRate is 1.
+                    if (varyasyon.SatisFiyati - (varyasyon.SatisFiyati * buyboxAyar.CalderelMaxDiscountRate) <= buyboxMinFiyat.RegularPrice.Amount - buyboxAyar.DiscountRate)
                     {
                         varyasyon.SatisFiyati = buyboxMinFiyat.RegularPrice.Amount - buyboxAyar.DiscountRate;
                         varyasyonList.Add(varyasyon);
