@@ -72,8 +72,8 @@ namespace SoldeVan.BL
 									List<WebKargoPaket> webPaketListesi = CalderelServis.SelectSiparisKargoPaket(new WebSiparisKargoPaketFiltre() { SiparisID = siparis.ID, KargoTakipNoDurum = -1, SiparisKargoPaketID = -1 });
 									List<WebKargoPaket> kargoPaketler = webPaketListesi;
 									// Omni-channel sends one call per product group, using that
-									// group's package number. webResp keeps only the last call's
-									// response, so earlier failures in the loop are not recorded.
+									// group's package number. webResp keeps the first failed
+									// response, so a failure in any group is recorded.
 									foreach (var product in siparis.Urunler.GroupBy(s => s.ID).ToList())
 									{
 										// The package whose product id list holds this order
@@ -81,7 +81,11 @@ namespace SoldeVan.BL
 										var Pakets = kargoPaketler.Where(x => x.Urunler.Contains(product.FirstOrDefault().UrunSiparisID));
 										var paket = Pakets.FirstOrDefault();
 										OmniChannelOrderProduct model = JsonConvert.DeserializeObject<OmniChannelOrderProduct>(product.FirstOrDefault().MarketplaceParams);
-										webResp = tyApi.SetKargoTakipNo(model.PackageNumber, paket.KargoTakipNumarasi);
+										var grupSonuc = tyApi.SetKargoTakipNo(model.PackageNumber, paket.KargoTakipNumarasi);
+										if (webResp == null || !webResp.Hatali)
+										{
+											webResp = grupSonuc;
+										}
 									}
 								}
 								else
@@ -106,10 +110,10 @@ namespace SoldeVan.BL
                             {
                                 webResp = pttApi.SetKargoTakipNo(siparis, 5);
                             }
-                            // A delivered order (Durum 7) sends a second call with status 7. Its
-                            // response replaces the first one, even when both calls run in the
-                            // same pass.
-                            if (siparis.Durum == 7)
+                            // A delivered order (Durum 7) sends a second call with status 7. It
+                            // runs only when the first call, if made in the same pass, did not
+                            // fail.
+                            if (siparis.Durum == 7 && (webResp == null || !webResp.Hatali))
                             {
                                 webResp = pttApi.SetKargoTakipNo(siparis, 7);
                             }
@@ -395,7 +399,7 @@ namespace SoldeVan.BL
 						});
 						// If no mapping has that name, webResp stays null and the order is
 						// silently skipped.
-						var eslestirilmisKargoFirma = eslestirmeSonuclari.Where(x => x.OmniKargoFrimaTanim.ToUpper() == "MNG KARGO").FirstOrDefault();
+						var eslestirilmisKargoFirma = eslestirmeSonuclari?.Where(x => x != null && x.OmniKargoFrimaTanim?.ToUpper() == "MNG KARGO").FirstOrDefault();
 						if (eslestirilmisKargoFirma != null)
 						{
 							webResp = o.SetTrackingNumberV2(pazarYeriSiparisNo, eslestirilmisKargoFirma.OmniKargoFirmaID, eslestirilmisKargoFirma.OmniKargoFrimaTanim, "", pazarYeriSiparisNo);
