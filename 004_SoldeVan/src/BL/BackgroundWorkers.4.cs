@@ -371,9 +371,13 @@ namespace SoldeVan.BL
                         {
 
                             AutoUpdate.autoUpdate.autoProductAciklamaRadio.IsChecked = false;
-                            // .Value throws if GetEntegrasyonTarihi returns null, which would stop
-                            // every platform job below from starting.
-                            AutoUpdate.autoUpdate.autoProductStartDate.Text = DBLocal.GetEntegrasyonTarihi(workerResult.Platformlar, false).Value.ToString("dd.MM.yyyy");
+                            // The start date is shown only when GetEntegrasyonTarihi returns one;
+                            // otherwise the field is left as it is.
+                            var entegrasyonTarihi = DBLocal.GetEntegrasyonTarihi(workerResult.Platformlar, false);
+                            if (entegrasyonTarihi != null)
+                            {
+                                AutoUpdate.autoUpdate.autoProductStartDate.Text = entegrasyonTarihi.Value.ToString("dd.MM.yyyy");
+                            }
                         }
 
                         MainWindow.main.WriteConsole(string.Join(", ", workerResult.Platformlar.Select(x => x.ToString())) + " platform/lar için ürün aktarımı başlıyor. " + DateTime.Now.ToString("HH:mm:ss.fff"));
