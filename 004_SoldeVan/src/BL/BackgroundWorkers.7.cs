@@ -204,11 +204,10 @@ namespace SoldeVan.BL
                                                             }
                                                             else
                                                             {
-                                                                // Success only updates the in-memory copies of every
-                                                                // sent line, not the stored ones. Later iterations
-                                                                // of this loop then read them as packaged, and the
-                                                                // second pass at the end skips them.
-                                                                siparis.Urunler.Where(x => items.Contains(x.UrunID)).ToList().ForEach(x => { OmniChannelOrderProduct itm = JsonConvert.DeserializeObject<OmniChannelOrderProduct>(x.MarketplaceParams); itm.isMarketplacePackaged = true; x.MarketplaceParams = JsonConvert.SerializeObject(itm); });
+                                                                // Success updates the in-memory copy of this line to
+                                                                // match what was stored, so the second pass at the
+                                                                // end skips it once it is flagged packaged.
+                                                                urun.MarketplaceParams = JsonConvert.SerializeObject(mpp2);
                                                             }
 
                                                             // The shipping package record is written only when
@@ -304,6 +303,10 @@ namespace SoldeVan.BL
                                                             Islem = 2,
                                                             MarketPlaceParams = JsonConvert.SerializeObject(mp)
                                                         });
+                                                        if (!response.StartsWith("Not:"))
+                                                        {
+                                                            urun.MarketplaceParams = JsonConvert.SerializeObject(mp);
+                                                        }
                                                         // Each line takes the first Created package that
                                                         // holds its barcode; later packages are not checked.
                                                         break;
@@ -317,9 +320,7 @@ namespace SoldeVan.BL
                                         }
 
                                         // The shipping package copies the values of the first TYBP
-                                        // line as already stored, not the ones just written in the
-                                        // loop. On the first run it can therefore get an empty or
-                                        // older package number.
+                                        // line, including any just written in the loop above.
                                         var ilkurun = urunlisansli.First();
                                         OmniChannelOrderProduct mp2 = JsonConvert.DeserializeObject<OmniChannelOrderProduct>(ilkurun.MarketplaceParams);
                                         OmniChannelOrderCalderelCargo mp3 = new OmniChannelOrderCalderelCargo();
