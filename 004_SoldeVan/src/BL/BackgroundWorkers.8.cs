@@ -72,15 +72,15 @@ namespace SoldeVan.BL
                         if (siparisDurum.CalderelSiparisId <= 0) continue;
 
                         //Entegrasyon kaydı mevcutsa iade daha önce aktarılmış, veritabanına kaydedip geçiyoruz.
-                        if (!string.IsNullOrEmpty(CalderelServis.SelectEntegrasyonId(new MarketPlace.Calderel.Custom.Entegrasyon
+                        if (CalderelServis.SelectEntegrasyonId(new MarketPlace.Calderel.Custom.Entegrasyon
                         {
                             EntegrasyonKodu = EntegrasyonTipi.Trendyol.GetStringValue(),
                             TabloAlan = "SIPARIS_ID",
                             AlanDeger = siparisDurum.CalderelSiparisId.ToString(),
                             Tanim = "ORDER_ID"
-                        })))
+                        }) == claim.id)
                         {
-                            // An integration record already exists for this shop order, so the
+                            // An integration record already exists for this claim, so the
                             // claim is only recorded locally with a zero shop return id. It is not
                             // sent to the shop again.
                             bool kayitResult = DBIslemleri.IadeDurumGuncelle(new IadeDurum()
