@@ -1442,9 +1442,8 @@ namespace SoldeVan.BL
                     {
                         invoices.items.AddRange(data.items);
                     }
-                    // Reads data.items without a null check, so a 200 with no body or no items
-                    // throws here.
-                    if (data.pageCount == page || data.total == data.items.Count)
+                    // A 200 with no body or no items ends the loop.
+                    if (data == null || data.items == null || data.pageCount == page || data.total == data.items.Count)
                         break;
                     page++;
                 }
