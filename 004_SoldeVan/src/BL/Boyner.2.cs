@@ -642,9 +642,9 @@ namespace SoldeVan.BL
                             gonderilenAdet++;
                             ilerleme += ilerlemeDeger;
                             gid.Add(items[index]);
-                            // The log row takes its IDs from the variation whose stock code equals
-                            // the sent item's stock code.
-                            Varyasyon vr = kontroleTakilanlar.Where((Varyasyon _v) => _v.StokKodu == items[index].stockCode).FirstOrDefault();
+                            // The log row takes its IDs from the variation whose card ID and ID
+                            // make up the sent item's stock code.
+                            Varyasyon vr = kontroleTakilanlar.Where((Varyasyon _v) => _v.UrunKartiID + "-" + _v.ID == items[index].stockCode).FirstOrDefault();
                             urunAktarimLogs.Add(new UrunAktarimLogModel
                             {
                                 UrunKartiID = vr.UrunKartiID,
@@ -664,9 +664,9 @@ namespace SoldeVan.BL
                                 SetID = setId
                             });
                         }
-                        // One flag for the whole batch, taken from the last value assigned to
-                        // platformUrun in the product loop, not from each item.
-                        HttpResponse response = UpsertProducts(request, platformUrun == null);
+                        // Items in this list have no local mapping row, so they are always sent
+                        // as creates.
+                        HttpResponse response = UpsertProducts(request, true);
                         if (response.StatusCode == HttpStatusCode.OK)
                         {
                             JObject json = JObject.Parse(response.Content);
@@ -677,6 +677,7 @@ namespace SoldeVan.BL
                                 {
                                     string batchRequestId = data.ToString();
                                     int hataSayisi = 0;
+                                    int logAdet = list.Count;
                                     while (true)
                                     {
                                         GetProductBatchResponse gpbr = GetProductBatch(batchRequestId);
@@ -769,9 +770,18 @@ namespace SoldeVan.BL
                                         // batch ends.
                                         break;
                                     }
-                                    // Skips the shared logging below, because every branch above
-                                    // has already written this batch's logs or given up after the
-                                    // retries.
+                                    // A batch whose logs no branch above wrote (still pending,
+                                    // another status, or unreadable) is logged here as failed;
+                                    // the shared logging below is skipped.
+                                    if (list.Count == logAdet)
+                                    {
+                                        urunAktarimLogs.ForEach(delegate (UrunAktarimLogModel ual)
+                                        {
+                                            ual.HataMesaj = "Ürün gönderimi alınamadı. API İstek referansı: " + batchRequestId;
+                                        });
+                                        self.UrunStokFiyatAktarimLog(urunAktarimLogs);
+                                        list.AddRange(urunAktarimLogs);
+                                    }
                                     continue;
                                 }
                             }
@@ -825,7 +835,7 @@ namespace SoldeVan.BL
                             gonderilenAdet2++;
                             ilerleme2 += ilerlemeDeger2;
                             gid2.Add(items2[index2]);
-                            Varyasyon vr2 = kontroleTakilanlar.Where((Varyasyon _v) => _v.StokKodu == items2[index2].stockCode).FirstOrDefault();
+                            Varyasyon vr2 = kontroleTakilanlar.Where((Varyasyon _v) => _v.UrunKartiID + "-" + _v.ID == items2[index2].stockCode).FirstOrDefault();
                             urunAktarimLogs2.Add(new UrunAktarimLogModel
                             {
                                 UrunKartiID = vr2.UrunKartiID,
