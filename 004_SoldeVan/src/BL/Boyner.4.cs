@@ -22,7 +22,7 @@ namespace SoldeVan.BL
             Int64 eDate = ToUnixTime(endDate);
             while (true)
             {
-                var client = new RestClient(string.Format("https://claim-stores.brws.dev.intmem.net/claim/get-claims?status=created&supplierId={0}&storeName={1}&beginDate={2}&endDate={3}&page={4}", this.BaseURL, this.SellerId, stDate, eDate, page));
+                var client = new RestClient(string.Format("https://claim-stores.brws.dev.intmem.net/claim/get-claims?status=created&supplierId={0}&storeName={1}&beginDate={2}&endDate={3}&page={4}", this.SellerId, this.SellerId, stDate, eDate, page));
                 // A timeout of -1 means RestSharp waits without limit, so a hung server blocks the
                 // caller; the same setting is used on every request in this class.
                 client.Timeout = -1;
@@ -173,7 +173,7 @@ namespace SoldeVan.BL
 
             for (int i = 0; i < pages; i++)
             {
-                var client = new RestClient(string.Format("https://product-stores-b2b.brws.dev.intmem.net/list-api/filter?supplierId={0}&storeName={1}&page={2}", this.BaseURL, this.SellerId, i));
+                var client = new RestClient(string.Format("https://product-stores-b2b.brws.dev.intmem.net/list-api/filter?supplierId={0}&storeName={1}&page={2}", this.SellerId, this.SellerId, i));
                 client.Timeout = -1;
                 client.UserAgent = UserAgent;
                 var request = new RestRequest(Method.GET);
