@@ -519,6 +519,8 @@ namespace SoldeVan.BL
         {
             // The caller's list is shown as is, with no placeholder and no grouping. Entries are
             // matched on their integer Value.
+            if (ekstraAlan == null)
+                ekstraAlan = new List<UrunAdiEslestir>();
             var collection = new ListCollectionView(ekstraAlan);
             cbb.ItemsSource = collection;
             cbb.SelectedValuePath = "Value";
