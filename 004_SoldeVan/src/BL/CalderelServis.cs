@@ -536,8 +536,8 @@ namespace SoldeVan.BL
             result = CalderelServis.SelectSiparis(webSiparisFiltre);
 
             // With more than one platform the service returns every source, and the orders are
-            // filtered here instead. Sources not listed in this switch are dropped, even when
-            // their platform is in the selection. With no platforms, nothing is filtered.
+            // filtered here instead, on the same source names as the switch above. Sources not
+            // listed in this switch are dropped. With no platforms, nothing is filtered.
             if (Request.Platformlar.Count > 1)
             {
                 if (result.Count > 0)
@@ -584,6 +584,18 @@ namespace SoldeVan.BL
                                 break;
                             case "BrivoTra":
                                 if (p.Contains(EntegrasyonTipi.BrivoTraWoopra)) siparisList.Add(item);
+                                break;
+                            case "GittiGidiyor":
+                                if (p.Contains(EntegrasyonTipi.GittiGidiyor)) siparisList.Add(item);
+                                break;
+                            case "PazaramaTR":
+                                if (p.Contains(EntegrasyonTipi.PazaramaTR)) siparisList.Add(item);
+                                break;
+                            case "CDiscountTR":
+                                if (p.Contains(EntegrasyonTipi.CDiscountTR)) siparisList.Add(item);
+                                break;
+                            case "Pazaryeri":
+                                if (p.Contains(EntegrasyonTipi.CalderelPazaryeri)) siparisList.Add(item);
                                 break;
                         }
                     }
@@ -1108,7 +1120,7 @@ namespace SoldeVan.BL
                         SiparisTarihBas = baslangicTarih,
                         SiparisTarihBit = bitisTarih,
                     });
-                    result.Hatali = !resp.IsError;
+                    result.Hatali = resp.IsError;
                     result.Mesaj = resp.ErrorMessage;
                     result.Kod = resp.ErrorCode;
                 }
@@ -1223,21 +1235,33 @@ namespace SoldeVan.BL
         {
             MarketPlace.Calderel.Custom.WebServisResponse result = new MarketPlace.Calderel.Custom.WebServisResponse();
             CustomServisClient clientcustom = CalderelClientHeaderHelper.AddCustomServisHeader(Statik.AlanAdi, Helper.GetVersion());
+            int hataDonguSayisi = 0;
             while (true)
             {
                 try
                 {
                     result = clientcustom.SaveEntegrasyonId(Statik.YetkiKodu, ent);
                 }
-                catch
+                catch (Exception ex)
                 {
-                    Thread.Sleep(TimeSpan.FromSeconds(20));
-                    continue;
+                    if (ex.Message.Contains("ERR_ServiceSecurity_0005|"))
+                    {
+                        Thread.Sleep(TimeSpan.FromSeconds(20));
+                        continue;
+                    }
+                    if (hataDonguSayisi <= 4)
+                    {
+                        Thread.Sleep(TimeSpan.FromSeconds(20));
+                        hataDonguSayisi++;
+                        continue;
+                    }
+                    result.IsError = true;
+                    result.ErrorMessage = ex.Message;
                 }
                 break;
             }
-            // The client is closed only after the loop, which is reached only once a call
-            // succeeds.
+            // The client is closed only after the loop, which is reached once a call succeeds
+            // or when retries run out.
             clientcustom.Close();
             return result;
         }
@@ -1551,7 +1575,7 @@ namespace SoldeVan.BL
 
         /// <summary>
         /// Sets the status of one order line. Both order-level return methods above use this. After
-        /// 5 failed attempts it returns a new response whose IsError is left at its default.
+        /// 5 failed attempts it returns a response marked as an error with the last message.
         /// </summary>
         public static SetSiparisUrunDurumResponse SetSiparisUrunDurum(SetSiparisUrunDurumRequest request)
         {
@@ -1577,6 +1601,8 @@ namespace SoldeVan.BL
                         Thread.Sleep(TimeSpan.FromSeconds(20));
                         continue;
                     }
+                    result.IsError = true;
+                    result.ErrorMessage = ex.Message;
                 }
                 break;
             }
