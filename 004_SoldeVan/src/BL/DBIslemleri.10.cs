@@ -322,12 +322,12 @@ Where Entegrasyon=@Entegrasyon
             using (SQLiteConnection con = new SQLiteConnection(ConnectionString))
             {
                 SQLiteCommand cmd = new SQLiteCommand("", con);
-                cmd.CommandText = (@"Select * from Eslestirme_Fiyat");
+                cmd.CommandText = (@"Select * from Eslestirme_Fiyat Where 1=1");
                 if (f != null)
                 {
                     if (f.Country != null)
                     {
-                        cmd.CommandText += " Where WebSitesCountry=@WebSitesCountry";
+                        cmd.CommandText += " and WebSitesCountry=@WebSitesCountry";
                         cmd.Parameters.AddWithValue("@WebSitesCountry", f.Country);
                     }
                     if (f.PriceType != null)
