@@ -224,10 +224,10 @@ namespace SoldeVan.BL
                             SQLiteCommand cmd = new SQLiteCommand(string.Empty, con);
                             // The left join keeps listings that have no UrunPlatform match, joined
                             // through PlatformUniqId.
-                            cmd.CommandText = "select pu.*, up.UrunID, up.UrunKartiID from PlatformUrun pu left join UrunPlatform up on pu.PlatformUniqId = up.PlatformUrunUniqID";
+                            cmd.CommandText = "select pu.*, up.UrunID, up.UrunKartiID from PlatformUrun pu left join UrunPlatform up on pu.PlatformUniqId = up.PlatformUrunUniqID where 1=1";
                             if (f.PlatformTipi != null)
                             {
-                                cmd.CommandText += " where pu.PlatformTipi = @PlatformTipi";
+                                cmd.CommandText += " and pu.PlatformTipi = @PlatformTipi";
                                 // The enum is bound as its integer value, matching how Ekle stores
                                 // PlatformTipi.
                                 var P = cmd.Parameters.AddWithValue("@PlatformTipi", (int)f.PlatformTipi.Value);
@@ -320,10 +320,10 @@ namespace SoldeVan.BL
                 using (SQLiteConnection con = new SQLiteConnection(ConnectionString))
                 {
                     SQLiteCommand cmd = new SQLiteCommand(string.Empty, con);
-                    cmd.CommandText = "select Count(*) from PlatformUrun";
+                    cmd.CommandText = "select Count(*) from PlatformUrun where 1=1";
                     if (f.PlatformTipi != null)
                     {
-                        cmd.CommandText += " where PlatformTipi = @PlatformTipi";
+                        cmd.CommandText += " and PlatformTipi = @PlatformTipi";
                         var P = cmd.Parameters.AddWithValue("@PlatformTipi", (int)f.PlatformTipi.Value);
                     }
                     if (f.IsBuyBox != null)
