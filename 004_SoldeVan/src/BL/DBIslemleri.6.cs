@@ -34,7 +34,8 @@ namespace SoldeVan.BL
                     if (ids.Count > 0)
                     {
                         string idss = string.Join(",", ids);
-                        unitCmd.CommandText += @" and BLEslestirme.Tanim like '%ID:%' and Replace(Tanim, '  ', ' ')  Like (@Tanim + '%') and CAST(Replace(TRIM(substr(BLEslestirme.Tanim,instr(BLEslestirme.Tanim,'ID:')+3)),'ID:', '') as INTEGER) in (" + idss + ")";
+                        unitCmd.CommandText += @" and BLEslestirme.Tanim like '%ID:%' and Replace(Tanim, '  ', ' ')  Like (@Tanim || '%') and CAST(Replace(TRIM(substr(BLEslestirme.Tanim,instr(BLEslestirme.Tanim,'ID:')+3)),'ID:', '') as INTEGER) in (" + idss + ")";
+                        unitCmd.Parameters.Add("@Tanim", DbType.String).Value = string.Empty;
                     }
                 }
 
@@ -166,11 +167,10 @@ namespace SoldeVan.BL
                 unitCmd.Parameters.Add("@CalderelKategoriID", DbType.Int32).Value = p.CalderelKategoriID;
                 unitCmd.Parameters.Add("@OmniKategori", DbType.String).Value = p.OmniKategori;
                 unitCmd.Parameters.Add("@ID", DbType.String).Value = p.ID;
-                // After the pairing is removed, the stock row of every product in that category is
+                // Before the pairing is removed, the stock row of every product in that category is
                 // set to 1, stamped with the local time. This applies only on Pazarama, N11 and
                 // CiceksepetiAPI, and only where the query finds a pairing of the same type for
                 // the category. The update runs through DBLocal, not through this connection.
-                unitCmd.ExecuteNonQuery();
                 //İlgili kategorinin stoğunu 1 olarak işaretle.
 
                 bool X = DBLocal.SqlExec(string.Format(@"
@@ -179,12 +179,13 @@ inner join UrunKartiID p on e.CalderelKategoriID = p.KategoriID
 WHERE e.ID = {0}) and Platform in (
 select r.Platform from
 (
-select 'Pazarama' as Platform from BLEslestirme e where Tip = {3} and CalderelKategoriID = (Select CalderelKategoriID from BLEslestirme where ID= {0}) limit 1
+select * from (select 'Pazarama' as Platform from BLEslestirme e where Tip = {3} and CalderelKategoriID = (Select CalderelKategoriID from BLEslestirme where ID= {0}) limit 1)
 union 
-select 'N11' as Platform from BLEslestirme e where Tip = {5} and CalderelKategoriID = (Select CalderelKategoriID from BLEslestirme where ID= {0}) limit 1
+select * from (select 'N11' as Platform from BLEslestirme e where Tip = {5} and CalderelKategoriID = (Select CalderelKategoriID from BLEslestirme where ID= {0}) limit 1)
 union 
-select 'CiceksepetiAPI' as Platform from BLEslestirme e where Tip = {6} and CalderelKategoriID = (Select CalderelKategoriID from BLEslestirme where ID= {0}) limit 1
+select * from (select 'CiceksepetiAPI' as Platform from BLEslestirme e where Tip = {6} and CalderelKategoriID = (Select CalderelKategoriID from BLEslestirme where ID= {0}) limit 1)
 )r where r.Platform is not NULL)", p.ID, p.ID, p.CalderelKategoriID, (int)tip, p.CalderelKategoriID, (int)tip, (int)tip, p.CalderelKategoriID));
+                unitCmd.ExecuteNonQuery();
             }
             finally
             {
@@ -364,7 +365,7 @@ select 'CiceksepetiAPI' as Platform from BLEslestirme e where Tip = {6} and Cald
                         // -3, so each repeated log for the same order counts down: 0 becomes -1,
                         // -1 becomes -2, and -3 stays -3.
                         int uyar = loger.Aktarildi - 1;
-                        unitCmd.CommandText = @"update SiparisLog set Message=@Message,Tarih=@Tarih where Siparisno = @Siparisno and IsSuccess = @IsSuccess;";
+                        unitCmd.CommandText = @"update SiparisLog set Message=@Message,Tarih=@Tarih,IsSuccess=CASE WHEN IsSuccess = 1 THEN 1 ELSE @IsSuccess END where Siparisno = @Siparisno;";
                         unitCmd.Parameters["@Message"].Value = item.HataMesaji;
                         unitCmd.Parameters["@Tarih"].Value = item.Tarih;
                         unitCmd.Parameters["@Siparisno"].Value = item.SiparisNo;
