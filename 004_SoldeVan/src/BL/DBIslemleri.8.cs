@@ -74,9 +74,9 @@ namespace SoldeVan.BL
                         }
                     }
 
-                    // This statement has no Platform filter. It sets SiparisAktarildi to 0 on
-                    // every row with this PackageNumber, across all platforms, including the row
-                    // just written with 1.
+                    // This statement skips the row for this Platform. It sets SiparisAktarildi to 0
+                    // on every other row with this PackageNumber, across the other platforms, so
+                    // the row just written keeps its 1.
                     if (siparisDurum.SiparisAktarildi == 1)
                     {
                         // With a null or empty PackageNumber the reset is skipped, so a blank key
@@ -84,8 +84,9 @@ namespace SoldeVan.BL
                         if (!string.IsNullOrEmpty(siparisDurum.PackageNumber))
                         {
                             cmd.Parameters.Clear();
-                            cmd.CommandText = "UPDATE SiparisDurum SET SiparisAktarildi = 0 WHERE PackageNumber = @PackageNumber";
+                            cmd.CommandText = "UPDATE SiparisDurum SET SiparisAktarildi = 0 WHERE PackageNumber = @PackageNumber AND Platform <> @Platform";
                             cmd.Parameters.Add("PackageNumber", DbType.String).Value = siparisDurum.PackageNumber;
+                            cmd.Parameters.Add("Platform", DbType.String).Value = siparisDurum.Platform;
                             var sonuc = cmd.ExecuteNonQuery();
                         }
                     }
@@ -98,8 +99,9 @@ namespace SoldeVan.BL
                     if (!string.IsNullOrEmpty(siparisDurum.PackageNumber))
                     {
                         cmd.Parameters.Clear();
-                        cmd.CommandText = "UPDATE SiparisDurum SET SiparisAktarildi = 0 WHERE PackageNumber = @PackageNumber";
+                        cmd.CommandText = "UPDATE SiparisDurum SET SiparisAktarildi = 0 WHERE PackageNumber = @PackageNumber AND Platform <> @Platform";
                         cmd.Parameters.Add("PackageNumber", DbType.String).Value = siparisDurum.PackageNumber;
+                        cmd.Parameters.Add("Platform", DbType.String).Value = siparisDurum.Platform;
                         var sonuc = cmd.ExecuteNonQuery();
                     }
                 }
