@@ -69,15 +69,14 @@ namespace SoldeVan.BL
             using (var clientSqlite = new SQLiteConnection(DBIslemleri.ConnectionString))
             {
                 SQLiteCommand command = new SQLiteCommand(string.Empty, clientSqlite);
-                command.CommandText = "SELECT * FROM kargoeslestirme ";
+                command.CommandText = "SELECT * FROM kargoeslestirme WHERE 1=1 ";
                 if (f != null)
                 {
                     if (f.EntegrasyonTipi.HasValue)
                     {
-                        // The clauses below append " AND ...", so they count on this WHERE having
-                        // been added first; the platform filter is the one that opens the
-                        // condition list.
-                        command.CommandText += " WHERE platform_id=@platform_id";
+                        // The base query already opens the condition list with WHERE 1=1, so this
+                        // clause and the ones below each append " AND ...".
+                        command.CommandText += " AND platform_id=@platform_id";
                         SQLiteParameter platform_id = command.Parameters.AddWithValue("@platform_id", (int)f.EntegrasyonTipi);
                     }
                     // Zero or a negative id means "any shop cargo firm".
@@ -287,12 +286,12 @@ namespace SoldeVan.BL
             using (var clientSqlite = new SQLiteConnection(DBIslemleri.ConnectionString))
             {
                 SQLiteCommand command = new SQLiteCommand(String.Empty, clientSqlite);
-                command.CommandText = "SELECT * FROM omnimagazaeslestirme ";
+                command.CommandText = "SELECT * FROM omnimagazaeslestirme WHERE 1=1 ";
                 if (f != null)
                 {
                     if (f.EntegrasyonTipi.HasValue)
                     {
-                        command.CommandText += " WHERE platform_id=@platform_id";
+                        command.CommandText += " AND platform_id=@platform_id";
                         var Platform_id = command.Parameters.AddWithValue("@platform_id", (object)(int)f.EntegrasyonTipi.Value);
                     }
                     // Zero or a negative id means "any shop store".
