@@ -315,9 +315,8 @@ WHERE ID=@ID ";
                 string IsBuyBoxKontol = "";
                 if (IsBuyBox == true)
                 {
-                    // There is no leading space here, so the text relies on urunIdKontrol ending
-                    // without one and on the space left after @PlatformTipi.
-                    IsBuyBoxKontol = "AND IsBuyBox= 1";
+                    // The leading space keeps this apart from urunIdKontrol or @PlatformTipi.
+                    IsBuyBoxKontol = " AND IsBuyBox= 1";
                 }
 
                 using (SQLiteConnection cnn = new SQLiteConnection(ConnectionString))
@@ -342,9 +341,9 @@ WHERE ID=@ID ";
                         cnn.Dispose();
                         if (ex.Message.ToLower().Contains("locked"))
                         {
-                            // The retry passes false for both flags, so after a lock it deletes
-                            // every listing of the platform, not just the narrowed set.
-                            DeletByPlatformID(PlatformID, false, false);
+                            // The retry passes the same flags, so after a lock it deletes only
+                            // the same narrowed set.
+                            DeletByPlatformID(PlatformID, urunIdKontrolBool, IsBuyBox);
                         }
                     }
 
