@@ -480,9 +480,9 @@ namespace SoldeVan.BL
         #endregion SqlExec
         /// <summary>
         /// Backs up the database file once per weekday-and-week name. If a zip with that name
-        /// already exists, nothing is copied, so running this many times on the same day produces
-        /// one archive. Any failure is only logged and never thrown, so callers cannot tell whether
-        /// a backup was made.
+        /// was already written today, nothing is copied, so running this many times on the same
+        /// day produces one archive; a zip left from an earlier year is replaced. Any failure is
+        /// only logged and never thrown, so callers cannot tell whether a backup was made.
         /// </summary>
         public static void DBYedekle()
         {
@@ -508,12 +508,13 @@ DateTime.Now, CalendarWeekRule.FirstDay, DayOfWeek.Monday);
                 }
                 // The existence check looks for the zip, not the raw copy. The raw copy is deleted
                 // right after compressing, so only the zip marks that this slot is done.
-                if (!System.IO.File.Exists(_altdosya + DosyalarIDR.dizinDBkopyaZip)) //hafta yoksa
+                if (!System.IO.File.Exists(_altdosya + DosyalarIDR.dizinDBkopyaZip) || System.IO.File.GetLastWriteTime(_altdosya + DosyalarIDR.dizinDBkopyaZip).Date != DateTime.Now.Date) //hafta yoksa
                 {
                     // The live database is copied before compressing so the archive is built from
                     // a fixed snapshot. The copy overwrites any leftover raw file from an earlier
                     // attempt that failed before its delete.
                     System.IO.File.Copy(DBIslemleri.Path, _altdosya, true);
+                    System.IO.File.Delete(_altdosya + DosyalarIDR.dizinDBkopyaZip);
                     Compress(new FileInfo(_altdosya));
                     // Runs only after Compress returns. If compression throws, the raw copy stays
                     // on disk and the next run overwrites it.
