@@ -357,14 +357,14 @@ namespace SoldeVan.BL
                     try
                     {
                         System.Threading.Thread.Sleep(TimeSpan.FromSeconds(Convert.ToInt32(xx[1])));//CALDEREL FRENLEDİ
-                        // The recursive call runs with the default forced flag, so only the
-                        // one-hour sync check ends the retry loop.
-                        var list = CaldereltanAl_ParaBirimi();
+                        // The recursive call passes false for the forced flag, so it retries
+                        // again only on security-gate errors.
+                        var list = CaldereltanAl_ParaBirimi(false);
                     }
                     catch
                     {
                         System.Threading.Thread.Sleep(TimeSpan.FromMinutes(2));//CALDEREL FRENLEDİ
-                        var list = CaldereltanAl_ParaBirimi();
+                        var list = CaldereltanAl_ParaBirimi(false);
                     }
                 }
                 else
