@@ -225,8 +225,8 @@ namespace SoldeVan.BL
                 using (SQLiteConnection con = new SQLiteConnection(DBIslemleri.ConnectionString))
                 {
                     // The data adapter opens and closes the connection itself, so no explicit Open
-                    // is needed here.
-                    SQLiteDataAdapter SqlAdap = new SQLiteDataAdapter("Select * from CalderelHepsiExpressUrunleri where CalderelKategoriId=@CalderelKategoriId", con);
+                    // is needed here. The table has no ID column, so its rowid is read as ID.
+                    SQLiteDataAdapter SqlAdap = new SQLiteDataAdapter("Select rowid AS ID, * from CalderelHepsiExpressTahtaUrunleri where CalderelKategoriId=@CalderelKategoriId", con);
                     SqlAdap.SelectCommand.Parameters.AddWithValue("@CalderelKategoriId", CalderelKategoriId);
                     DataTable table = new DataTable();
                     SqlAdap.Fill(table);
