@@ -69,7 +69,8 @@ namespace SoldeVan.BL
                     // This lookup runs once, before the loop. Rows inserted during the loop are
                     // not added to it, so a pair that appears twice in the list takes the insert
                     // branch both times.
-                    List<Eslestirmeler_Urunler> eslestirmeUrunler = SelectEslestirmeUrunler();
+                    List<Eslestirmeler_Urunler> eslestirmeUrunler = list.Select(r => new { r.EslestirmeID, r.UrunID }).Distinct()
+                        .SelectMany(p => SelectEslestirmeUrunler(p.EslestirmeID, p.UrunID)).ToList();
                     SQLiteConnection ccn = new SQLiteConnection(DBIslemleri.ConnectionString);
                     ccn.Open();
 
