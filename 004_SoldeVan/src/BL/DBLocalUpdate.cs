@@ -234,9 +234,10 @@ namespace SoldeVan.BL
                     //Calderel Fiyat Tipleri
                     try
                     {
-                        cmd.CommandText = "SELECT * FROM CalderelFiyatTipleri";
+                        cmd.CommandText = "PRAGMA table_info(CalderelFiyatTipleri)";
                         bool flag = false;
-                        var dr = cmd.ExecuteReader();
+                        using (var dr = cmd.ExecuteReader())
+                        {
                         while (dr.Read())
                         {
                             // The loop looks for a Degeri1 column reported as bigint. When found,
@@ -254,6 +255,7 @@ namespace SoldeVan.BL
 
                         // The reader must be closed before the same command runs ALTER statements.
                         dr.Close();
+                        }
 
                         if (flag)
                         {
@@ -277,7 +279,7 @@ namespace SoldeVan.BL
 
                     try
                     {
-                        cmd.CommandText = "SELECT * FROM UrunResim";
+                        cmd.CommandText = "PRAGMA table_info(UrunResim)";
                         bool flag = false;
                         var dr = cmd.ExecuteReader();
                         while (dr.Read())
