@@ -69,7 +69,7 @@ namespace SoldeVan.BL
 
         public IRestResponse CreateOffer(string offer)
         {
-            var client = new RestClient(RequestAdress + "/v1/imports/products");
+            var client = new RestClient(RequestAdress + "/v1/imports/offers");
             client.Timeout = -1;
             var request = new RestRequest(Method.POST);
             request.AddHeader("Authorization", ApiKey);
@@ -670,10 +670,10 @@ namespace SoldeVan.BL
                                 // variations share a stock code, both batch items point to the
                                 // same log entry. The item adds null if nothing matches, and the
                                 // `ForEach` updates below would then fail on it.
-                                _urlNew.Add(UrunAktarimLogList.LastOrDefault(a => a.StokKod == stokKod));
+                                _urlNew.Add(UrunAktarimLogList.LastOrDefault(a => a.StokKod != null && Statik.HtmlElementTemizle(a.StokKod) == stokKod));
                                 break;
                             case (int)Eslestirmeler_UrunEslestirme.SH_Barkod:
-                                _urlNew.Add(UrunAktarimLogList.LastOrDefault(a => a.Barkod == stokKod));
+                                _urlNew.Add(UrunAktarimLogList.LastOrDefault(a => a.Barkod != null && Statik.HtmlElementTemizle(a.Barkod) == stokKod));
                                 break;
                             default:
                                 _urlNew.Add(UrunAktarimLogList.LastOrDefault(a => a.UrunID.ToString() == stokKod));
@@ -1136,12 +1136,20 @@ namespace SoldeVan.BL
 
                                 OmniPaketler.Add(omni);
                             }
-                            catch { }
+                            catch (Exception ex)
+                            {
+                                AmazonExceptionManager.setException(new AmazonExceptionManager.AmazonException()
+                                {
+                                    IsError = true,
+                                    Code = "Sipariş Okuma Hatası",
+                                    Message = item?.order_id + " " + ex.Message,
+                                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.DordadorMarketPlace)
+                                });
+                            }
                         }
-                        // Paging stops once the collected packages reach the reported total.
-                        // Orders dropped by the empty catch below lower the count, and then paging
-                        // goes on until a page comes back empty.
-                        if (OmniPaketler.Count >= dordadorOrderRespons.total_count)
+                        // Paging stops once the orders read so far reach the reported total.
+                        // Orders that fail to convert are logged above and still count as read.
+                        if (offset + dordadorOrderRespons.orders.Count >= dordadorOrderRespons.total_count)
                             break;
 
                         offset += 100;
