@@ -274,8 +274,8 @@ namespace SoldeVan.BL
             if (webResponse != null)
             {
                 // A JSON failure from GetAWBPdf can also put a non-null, non-byte value in Model;
-                // the byte[] cast below then throws.
-                if (webResponse.Model != null)
+                // only a byte array is uploaded.
+                if (webResponse.Model is byte[])
                 {
                     CalderelV8Api api = new CalderelV8Api();
                     var response = api.UploadFile($"Emag_{emagId}", (byte[])webResponse.Model);
