@@ -419,8 +419,8 @@ namespace SoldeVan.BL
                                         if (secenek != null)
                                         {
                                             // For variation attributes, the first attribute whose
-                                            // value is mapped supplies the characteristic. An
-                                            // unmapped attribute falls back to DefaultDeger.
+                                            // value is mapped supplies the characteristic.
+                                            // DefaultDeger is used only when no attribute is mapped.
                                             if (secenek.CalderelAlanTipi == CalderelAlanTipleri.Ozellik)
                                             {
                                                 foreach (var ozellik in varyasyon.Ozellikler)
@@ -440,7 +440,7 @@ namespace SoldeVan.BL
                                                     }
                                                     else
                                                     {
-                                                        if (!String.IsNullOrEmpty(secenek.DefaultDeger))
+                                                        if (!String.IsNullOrEmpty(secenek.DefaultDeger) && !varyasyon.Ozellikler.Any(o => secenek.DegerlerList.Any(d => d.CalderelID == o.Deger1ID)))
                                                         {
                                                             if (!product.characteristics.Any(p => p.id == emagCharacteristic.id))
                                                             {
@@ -484,7 +484,7 @@ namespace SoldeVan.BL
                                                         }
                                                         else
                                                         {
-                                                            if (!String.IsNullOrEmpty(secenek.DefaultDeger))
+                                                            if (!String.IsNullOrEmpty(secenek.DefaultDeger) && !urun.TeknikDetaylar.Any(o => teknikDetayOzellik.Any(f => f.ID == o.OzellikID) && teknikDetayDeger.Where(t => t.ID == o.DegerID).Any(t => secenek.DegerlerList.Any(d => d.CalderelID.ToString() == t.ID.ToString()))))
                                                             {
                                                                 if (!product.characteristics.Any(p => p.id == emagCharacteristic.id))
                                                                 {
