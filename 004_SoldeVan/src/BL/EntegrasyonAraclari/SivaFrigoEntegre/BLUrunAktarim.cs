@@ -240,10 +240,8 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                     foreach (var varyasyon in urun.Varyasyonlar)
                     {
                         Varyasyon varyasyonKarti = varyasyon;
-                        // The card is looked up as a single-variation product whose Barkod equals
-                        // this variation's stock code. If no such product exists, urunKarti is
-                        // null and the Marka access below throws.
-                        UrunKarti urunKarti = urunler.Where(o => o.Varyasyonlar.Count == 1 && o.Barkod == varyasyonKarti.StokKodu).FirstOrDefault();
+                        // The card is the product that owns this variation.
+                        UrunKarti urunKarti = urun;
 
                         eslestirmeAraclari.Kart = urunKarti;
                         eslestirmeAraclari.Varyant = varyasyonKarti;
@@ -1215,13 +1213,13 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                                             platformUrunModel.PlatformStokAdet = itemvalue.quantity;
                                             DBIslemleri.PlatformUrun.Ekle(platformUrunModel);
                                         }
-                                        // logmessages is created per batch but filled for each
-                                        // item, so earlier items of the batch are written and
-                                        // added to the result again on every later item.
+                                        // logmessages is created per batch and emptied before each
+                                        // item, so only this item's entries are written, once, and
+                                        // added to the result.
+                                        logmessages.Clear();
                                         MesajKaydet(batchitem, itemvalue,logmessages, isCreated, review, message, setId);
 
                                         logmessages.ForEach(x => { dBAktarim.UrunStokFiyatAktarimLog(x); });
-                                        dBAktarim.UrunStokFiyatAktarimLog(logmessages);
 
                                         sonuc.AddRange(logmessages);
                                     }
