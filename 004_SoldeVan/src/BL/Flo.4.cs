@@ -241,7 +241,7 @@ namespace SoldeVan.BL
                                                             itemSS.quantity = Convert.ToInt32(dbl);
                                                             itemSS.merchantSku = string.IsNullOrEmpty(itemX.merchantSku) == false ? itemX.merchantSku : "";
                                                             itemSS.productName = string.IsNullOrEmpty(itemX.productName) == false ? itemX.productName : "";
-                                                            itemSS.vat = Convert.ToDouble(itemX.vatBaseAmount);
+                                                            itemSS.vat = Convert.ToDouble(itemX.vatBaseAmount.Replace(".", ","), ci);
                                                             itemSS.barkodaGore = ayarlar.FLBarkodaGoreAktar;
                                                             itemSS.omnLineId = itemX.id.ToString();
                                                             itemSS.storeId = eslestirme != null ? eslestirme.CalderelMagazaID : 0;
