@@ -25,12 +25,12 @@ namespace SoldeVan.BL
                 {
                     string value = string.Empty;
                     bool flag = false;
-                    if (eslestirme.DefaultDeger.ToLower().Contains("select_field"))
+                    if (eslestirme.DefaultDeger.ToLower().Contains("selection_field"))
                     {
                         flag = true;
                         value = eslestirme.DefaultDeger;
                     }
-                    else if (!string.IsNullOrEmpty(result.Sonuc) && result.Sonuc.ToLower().Contains("select_field"))
+                    else if (!string.IsNullOrEmpty(result.Sonuc) && result.Sonuc.ToLower().Contains("selection_field"))
                     {
                         flag = true;
                         value = result.Sonuc;
@@ -40,7 +40,7 @@ namespace SoldeVan.BL
                     {
                         string productAttributeValue = "";
                         // Only these five keys read a custom field, and they are compared in lower
-                        // case. Any other value containing "select_field" leaves
+                        // case. Any other value containing "selection_field" leaves
                         // productAttributeValue empty, so the final fallback below stores
                         // DefaultDeger itself as a default value.
                         switch (value.ToLower())
@@ -66,9 +66,9 @@ namespace SoldeVan.BL
                         {
                             result.Sonuc = productAttributeValue;
                             // The category attribute is found by comparing its numeric id as a
-                            // string with DefaultDeger. If no attribute or value matches, Sonuc
-                            // keeps the raw custom field text rather than an id.
-                            FLCategoryAttribute categoryAttribute = eslestirmeAraclari.FloKategoriOzellikler.categoryAttributes.Where(w => w.id.ToString() == eslestirme.DefaultDeger).FirstOrDefault();
+                            // string with the mapping's OmniID. If no attribute or value matches,
+                            // Sonuc keeps the raw custom field text rather than an id.
+                            FLCategoryAttribute categoryAttribute = eslestirmeAraclari.FloKategoriOzellikler.categoryAttributes.Where(w => w.id.ToString() == eslestirme.OmniID).FirstOrDefault();
                             if (categoryAttribute != null)
                             {
                                 // The fully qualified name is needed because the nested
@@ -195,8 +195,8 @@ namespace SoldeVan.BL
                         }
 
                         // "Seçilmedi" is treated as no default here, so it is never resolved
-                        // against the marketplace's attribute values. It can still be copied
-                        // verbatim by the final fallback below.
+                        // against the marketplace's attribute values. The final fallback below
+                        // skips it as well.
                         if (string.IsNullOrEmpty(result.Sonuc) && !string.IsNullOrEmpty(eslestirme.DefaultDeger) && eslestirme.DefaultDeger != "Seçilmedi")
                         {
                             FLCategoryAttribute flAttributeIsAllowedCustomValue = eslestirmeAraclari.FloKategoriOzellikler.categoryAttributes.Where(w => w.id.ToString() == eslestirme.OmniID).FirstOrDefault();
@@ -222,10 +222,11 @@ namespace SoldeVan.BL
                     }
 
                     // This is the last resort for every path. Whenever nothing else produced a
-                    // value, a non-empty DefaultDeger is returned as a default, non-custom value.
+                    // value, a non-empty DefaultDeger other than "Seçilmedi" is returned as a
+                    // default, non-custom value.
                     if (string.IsNullOrEmpty(result.Sonuc))
                     {
-                        if (!string.IsNullOrEmpty(eslestirme.DefaultDeger))
+                        if (!string.IsNullOrEmpty(eslestirme.DefaultDeger) && eslestirme.DefaultDeger != "Seçilmedi")
                         {
                             result.Sonuc = eslestirme.DefaultDeger;
                             result.IsCustomValue = false;
