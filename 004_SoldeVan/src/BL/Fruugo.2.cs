@@ -101,13 +101,13 @@ namespace SoldeVan.BL
                 var codeType = DegiskenBul("GTIN", entegrasyonAyar);
                 foreach (UrunKarti urun in urunler)
                 {
-                    // A null variant rejects the whole card. The log row still reads
-                    // Varyasyonlar[0], so this relies on the list having at least one element.
+                    // A null variant rejects the whole card. The log row takes the first
+                    // variant's ID when that entry is not null.
                     if (urun.Varyasyonlar.Any(u => u == default))
                     {
                         UrunAktarimLogModel varyasyonLogContext = new UrunAktarimLogModel
                         {
-                            UrunID = urun.Varyasyonlar[0].ID,
+                            UrunID = urun.Varyasyonlar[0] != null ? urun.Varyasyonlar[0].ID : default,
                             UrunKartiID = urun.ID,
                             StokKod = "",
                             Barkod = "",
@@ -195,9 +195,7 @@ namespace SoldeVan.BL
                                 break;
                         }
                         // The sku ID sent to the marketplace is the character-replaced form.
-                        // Response matching below compares returned sku IDs against StokKod, so
-                        // the two only line up when mode 6 is used and the replacement changes
-                        // nothing.
+                        // Response matching below rebuilds the same form from each log row.
                         sku.skuId = Statik.ReplaceTrChar(skuId);
                         sku.gtins = new List<FruugoProducts.Gtin>() { new FruugoProducts.Gtin() { code = varyasyon.Barkod, codeType = codeType } };
 
@@ -464,7 +462,7 @@ namespace SoldeVan.BL
                         data.products = exportList;
 
                         // These are the sku IDs in this batch. Rows are marked failed by matching
-                        // them against StokKod.
+                        // them against each row's sku ID.
                         var joinString = exportList.SelectMany(x => x.skus.Select(s => s.skuId)).ToList();
                         var fruugoAktarim = CreateProducts(data);
                         // Only 204 and 202 count as an accepted upload. Any other status marks
@@ -493,20 +491,20 @@ namespace SoldeVan.BL
                                         //New Product
                                         foreach (FruugoWebhookProduct.CreatedSku item in response.payload.createdSkus)
                                         {
-                                            // Only two or more validation errors count as a
-                                            // failure, and only the first two messages are stored.
-                                            // Zero or one error is treated as success.
-                                            if (item.validationErrors.Count > 1)
+                                            // Any validation error counts as a failure, and only
+                                            // the first two messages are stored. No error is
+                                            // treated as success.
+                                            if (item.validationErrors.Count > 0)
                                             {
-                                                contextResponseList.Where(u => u.StokKod == item.skuId).ToList().ForEach(u =>
+                                                contextResponseList.Where(u => LogSkuId(u) == item.skuId).ToList().ForEach(u =>
                                                 {
                                                     u.Basarili = false;
-                                                    u.HataMesaj = item.validationErrors[0].message + "-" + item.validationErrors[1].message;
+                                                    u.HataMesaj = string.Join("-", item.validationErrors.Take(2).Select(e => e.message));
                                                 });
                                             }
                                             else
                                             {
-                                                contextResponseList.Where(u => u.StokKod == item.skuId).ToList().ForEach(u =>
+                                                contextResponseList.Where(u => LogSkuId(u) == item.skuId).ToList().ForEach(u =>
                                                 {
                                                     u.Basarili = true;
                                                     u.HataMesaj = "";
@@ -516,17 +514,17 @@ namespace SoldeVan.BL
                                         //Updated
                                         foreach (FruugoWebhookProduct.UpdatedSku item in response.payload.updatedSkus)
                                         {
-                                            if (item.validationErrors.Count > 1)
+                                            if (item.validationErrors.Count > 0)
                                             {
-                                                contextResponseList.Where(u => u.StokKod == item.skuId).ToList().ForEach(u =>
+                                                contextResponseList.Where(u => LogSkuId(u) == item.skuId).ToList().ForEach(u =>
                                                 {
                                                     u.Basarili = false;
-                                                    u.HataMesaj = item.validationErrors[0].message + "-" + item.validationErrors[1].message;
+                                                    u.HataMesaj = string.Join("-", item.validationErrors.Take(2).Select(e => e.message));
                                                 });
                                             }
                                             else
                                             {
-                                                contextResponseList.Where(u => u.StokKod == item.skuId).ToList().ForEach(u =>
+                                                contextResponseList.Where(u => LogSkuId(u) == item.skuId).ToList().ForEach(u =>
                                                 {
                                                     u.Basarili = true;
                                                     u.HataMesaj = "";
@@ -547,7 +545,7 @@ namespace SoldeVan.BL
                                     }
                                     else
                                     {
-                                        contextResponseList.Where(x => joinString.Contains(x.StokKod)).ToList().ForEach(u =>
+                                        contextResponseList.Where(x => joinString.Contains(LogSkuId(x))).ToList().ForEach(u =>
                                         {
                                             u.Basarili = false;
                                             u.HataMesaj = createdSkusList.Value.ToString();
@@ -556,7 +554,7 @@ namespace SoldeVan.BL
                                 }
                                 else
                                 {
-                                    contextResponseList.Where(x => joinString.Contains(x.StokKod)).ToList().ForEach(u =>
+                                    contextResponseList.Where(x => joinString.Contains(LogSkuId(x))).ToList().ForEach(u =>
                                     {
                                         u.Basarili = false;
                                         u.HataMesaj = "Queue bağlantı hatası!";
@@ -565,7 +563,7 @@ namespace SoldeVan.BL
                             }
                             else
                             {
-                                contextResponseList.Where(x => joinString.Contains(x.StokKod)).ToList().ForEach(u =>
+                                contextResponseList.Where(x => joinString.Contains(LogSkuId(x))).ToList().ForEach(u =>
                                 {
                                     u.Basarili = false;
                                     u.HataMesaj = fruugoAktarim.Content;
@@ -575,7 +573,7 @@ namespace SoldeVan.BL
                         }
                         else
                         {
-                            contextResponseList.Where(x => joinString.Contains(x.StokKod)).ToList().ForEach(u =>
+                            contextResponseList.Where(x => joinString.Contains(LogSkuId(x))).ToList().ForEach(u =>
                             {
                                 u.Basarili = false;
                                 u.HataMesaj = fruugoAktarim.Content;
@@ -598,6 +596,11 @@ namespace SoldeVan.BL
                 }
             }
             return UrunLogContextList;
+        }
+
+        private string LogSkuId(UrunAktarimLogModel u)
+        {
+            return Statik.ReplaceTrChar(FR.FRUrunKodunuBuradanAktar == 6 ? u.StokKod.Trim() : u.UrunID.ToString());
         }
         #endregion
     }
