@@ -231,32 +231,30 @@ namespace SoldeVan.BL
                                         {
                                             if (createSku.validationErrors.Count > 0)
                                             {
-                                                aktarimLogs.Where((a) => a.StokKod == createSku.skuId).ToList().ForEach((aktarimLogChild) =>
+                                                aktarimLogs.Where((a) => LogSkuId(a) == createSku.skuId).ToList().ForEach((aktarimLogChild) =>
                                                 {
                                                     aktarimLogChild.Basarili = false;
                                                     aktarimLogChild.HataMesaj = string.Format("Mesaj : {0}, Hata kodu: {1} ", createSku.validationErrors[0].message, createSku.validationErrors[0].errorCode);
                                                 });
                                                 continue;
                                             }
-                                            // Logs are matched on StokKod against the returned
-                                            // skuId. They only line up when the sku id was built
-                                            // from the stock code (setting 6) and ReplaceTrChar
-                                            // left it unchanged. With the numeric ID setting, no
-                                            // log matches here.
-                                            aktarimLogs.Where((a) => a.StokKod == createSku.skuId).ToList().ForEach(x => x.Basarili = true);
+                                            // Logs are matched against the returned skuId using
+                                            // the sku id their variant was sent with, so both the
+                                            // stock code and the numeric ID settings line up.
+                                            aktarimLogs.Where((a) => LogSkuId(a) == createSku.skuId).ToList().ForEach(x => x.Basarili = true);
                                         }
                                         foreach (var updateSku in resQueueStatus.payload.updatedSkus)
                                         {
                                             if (updateSku.validationErrors.Count > 0)
                                             {
-                                                aktarimLogs.Where((a) => a.StokKod == updateSku.skuId).ToList().ForEach((aktarimLogChild) =>
+                                                aktarimLogs.Where((a) => LogSkuId(a) == updateSku.skuId).ToList().ForEach((aktarimLogChild) =>
                                                 {
                                                     aktarimLogChild.Basarili = false;
                                                     aktarimLogChild.HataMesaj = string.Format("Mesaj : {0}, Hata kodu: {1} ", updateSku.validationErrors[0].message, updateSku.validationErrors[0].errorCode);
                                                 });
                                                 continue;
                                             }
-                                            aktarimLogs.Where((a) => a.StokKod == updateSku.skuId).ToList().ForEach(x => x.Basarili = true);
+                                            aktarimLogs.Where((a) => LogSkuId(a) == updateSku.skuId).ToList().ForEach(x => x.Basarili = true);
                                         }
                                         // Skus listed in created or updated count as returned even
                                         // when they had validation errors. Those keep the error
@@ -265,7 +263,7 @@ namespace SoldeVan.BL
                                         successfulStatusSkus.AddRange(resQueueStatus.payload.updatedSkus.Select(x => x.skuId).ToList());
                                         successfulStatusSkus.AddRange(resQueueStatus.payload.createdSkus.Select(x => x.skuId).ToList());
                                         //Diğer aktarılamayanlar
-                                        aktarimLogs.Where((a) => !successfulStatusSkus.Contains(a.StokKod)).ToList().ForEach((aktarimLog) =>
+                                        aktarimLogs.Where((a) => skus.Contains(LogSkuId(a)) && !successfulStatusSkus.Contains(LogSkuId(a))).ToList().ForEach((aktarimLog) =>
                                         {
                                             aktarimLog.Basarili = false;
                                             aktarimLog.HataMesaj = "Aktarmadı, Tekrar Aktarmayı Deneyin";
@@ -273,7 +271,7 @@ namespace SoldeVan.BL
                                     }
                                     else
                                     {
-                                        aktarimLogs.Where((a) => skus.Contains(a.StokKod)).ToList().ForEach((aktarimLog) =>
+                                        aktarimLogs.Where((a) => skus.Contains(LogSkuId(a))).ToList().ForEach((aktarimLog) =>
                                         {
                                             aktarimLog.Basarili = false;
                                             aktarimLog.HataMesaj = "Aktarmadı, Tekrar Aktarmayı Deneyin";
@@ -282,7 +280,7 @@ namespace SoldeVan.BL
                                 }
                                 else
                                 {
-                                    aktarimLogs.Where((a) => skus.Contains(a.StokKod)).ToList().ForEach((aktarimLog) =>
+                                    aktarimLogs.Where((a) => skus.Contains(LogSkuId(a))).ToList().ForEach((aktarimLog) =>
                                     {
                                         aktarimLog.Basarili = false;
                                         aktarimLog.HataMesaj = "Sorgu başarısız kuyruk geç yanıt dönebilir. Artık fruugoya ürün aktarıldıktan sonra detay gözükür. Ürünü kontrol etmenizi tavsiye ederim";
@@ -291,7 +289,7 @@ namespace SoldeVan.BL
                             }
                             else
                             {
-                                aktarimLogs.Where((a) => skus.Contains(a.StokKod)).ToList().ForEach((aktarimLog) =>
+                                aktarimLogs.Where((a) => skus.Contains(LogSkuId(a))).ToList().ForEach((aktarimLog) =>
                                 {
                                     aktarimLog.Basarili = false;
                                     aktarimLog.HataMesaj = "Sorgu başarısız kuyruk geç yanıt dönebilir. Artık fruugoya ürün aktarıldıktan sonra detay gözükür. Ürünü kontrol etmenizi tavsiye ederim";
@@ -300,7 +298,7 @@ namespace SoldeVan.BL
                         }
                         else
                         {
-                            aktarimLogs.Where((a) => skus.Contains(a.StokKod)).ToList().ForEach((aktarimLog) =>
+                            aktarimLogs.Where((a) => skus.Contains(LogSkuId(a))).ToList().ForEach((aktarimLog) =>
                             {
                                 aktarimLog.Basarili = false;
                                 aktarimLog.HataMesaj = "Detaylar entegrasyonunuzu kontrol edin. Aktarımda bir sorun cevabı dönüyor!";
