@@ -79,7 +79,8 @@ namespace SoldeVan.BL
             if (response.IsSuccessful)
             {
                 var correlationId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-msg-correlation-id").Value.ToString();
-                var response2 = JsonConvert.DeserializeObject<OrderRespons>(OrderQueueConnect(correlationId));
+                var queueContent = OrderQueueConnect(correlationId);
+                var response2 = string.IsNullOrEmpty(queueContent) ? null : JsonConvert.DeserializeObject<OrderRespons>(queueContent);
 
                 if (response2 != null)
                 {
