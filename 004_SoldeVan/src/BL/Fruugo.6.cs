@@ -88,11 +88,11 @@ namespace SoldeVan.BL
             {
                 // The correlation id comes from the X-Correlation-ID response header and is the
                 // only key used to poll for the processing result; if the header is absent,
-                // FirstOrDefault yields a default entry and reading its Value fails.
-                var correlationId = response.Headers.FirstOrDefault(x => x.Name== "X-Correlation-ID").Value.ToString();
+                // there is nothing to poll and no messages are produced.
+                var correlationId = response.Headers.FirstOrDefault(x => x.Name== "X-Correlation-ID")?.Value?.ToString();
 
                 List<FruugoWebhookResponse<OrderProccessResponse>> fruugoWebhook =
-                    GetOrderProccessWebhook(correlationId);
+                    correlationId == null ? null : GetOrderProccessWebhook(correlationId);
 
                 // When polling gives up (null) or returns an empty list, an accepted request still
                 // produces no messages, so an empty result does not mean failure.
