@@ -234,16 +234,15 @@ namespace SoldeVan.BL
                     }
                     else
                     {
-                        // A reply that completed with a non-OK status, such as a 4xx, is not
-                        // marked as an error. The items gathered so far are kept and treated as a
-                        // success.
-                        if (response.ResponseStatus != ResponseStatus.Completed)
+                        // Any reply other than OK, including a completed 4xx or 5xx, is marked as
+                        // an error.
+                        if (response.StatusCode != HttpStatusCode.OK)
                         {
                             finance.Hatali = true;
                             finance.Mesaj = response.Content;
                         }
                         // Model is set here as well, so pages read before the stopping reply are
-                        // still converted.
+                        // kept.
                         finance.Model = respons;
                         break;
                     }
