@@ -37,10 +37,10 @@ namespace SoldeVan.BL
                     if (itemOdemeTarihi.Count > 0)
                     {
                         var lastOdemeTarihi = itemOdemeTarihi.Where(s => s.transactionType == FinanceRespons.FinanceTransactionType.DELIVERED_ORDER.ToString()).OrderByDescending(s => s.transactionDate).FirstOrDefault();
-                        // True only when none of the dated rows is DELIVERED_ORDER, so the
-                        // payment-received flag is raised when there is a dated row of another
-                        // type and no delivery row.
-                        var hasDelivere = itemOdemeTarihi.Where(s => s.transactionType == FinanceRespons.FinanceTransactionType.DELIVERED_ORDER.ToString()).Count() <= 0;
+                        // True when at least one of the dated rows is DELIVERED_ORDER, so the
+                        // payment-received flag is raised only when a dated delivery row
+                        // exists.
+                        var hasDelivere = itemOdemeTarihi.Where(s => s.transactionType == FinanceRespons.FinanceTransactionType.DELIVERED_ORDER.ToString()).Count() > 0;
                         if (lastOdemeTarihi != null)
                         {
 
