@@ -253,6 +253,13 @@ namespace SoldeVan.BL
             catch (WebException ex)
             {
                 string json = "";
+                if (ex.Response == null)
+                {
+                    resp.Model = string.Empty;
+                    resp.Hatali = true;
+                    resp.Mesaj = ex.Message;
+                    return resp;
+                }
                 using (Stream stream = ex.Response.GetResponseStream())
                 {
                     json = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
