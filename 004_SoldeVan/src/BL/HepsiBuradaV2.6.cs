@@ -146,9 +146,10 @@ namespace SoldeVan.BL
 
 
                 // Resets the offset and walks the same date range again, this time with an
-                // explicit limit of 100. Every page from this pass is appended to the same list as
-                // the first pass.
+                // explicit limit of 100. The list is cleared first, so only pages from this pass
+                // are returned.
                 siralama = 0;
+                orderReturn.Clear();
                 while (true)
                 {
                     string url = string.Empty;
