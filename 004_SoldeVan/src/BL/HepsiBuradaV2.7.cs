@@ -172,7 +172,8 @@ namespace SoldeVan.BL
             RestRequest request = new RestRequest(Method.POST);
             // Any start date up to 24 hours ahead of the local clock is replaced with now plus one
             // day. For example, at 10:00 a requested start of tomorrow 09:00 is sent as tomorrow
-            // 10:00. Later starts are sent unchanged, and the end date is never adjusted.
+            // 10:00. Later starts are sent unchanged, and the end date is never adjusted. Both
+            // dates are local times, sent converted to UTC.
             JObject body_ = new JObject
             {
                 {
@@ -181,11 +182,11 @@ namespace SoldeVan.BL
                 },
                 {
                     "startDate",
-                    (Campainrequest.StartDate <= DateTime.Now.AddDays(1.0)) ? DateTime.Now.AddDays(1.0).ToString("yyyy-MM-ddTHH:mm:ssZ") : Campainrequest.StartDate.ToString("yyyy-MM-ddTHH:mm:ssZ")
+                    (Campainrequest.StartDate <= DateTime.Now.AddDays(1.0)) ? DateTime.Now.AddDays(1.0).ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ") : Campainrequest.StartDate.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ")
                 },
                 {
                     "endDate",
-                    Campainrequest.EndDate.ToString("yyyy-MM-ddTHH:mm:ssZ")
+                    Campainrequest.EndDate.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ")
                 },
                 {
                     "oneTimeUsage",
