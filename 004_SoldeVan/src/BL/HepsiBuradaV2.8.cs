@@ -177,11 +177,13 @@ public partial class HepsiBuradaV2
 
         public void AddHeader(string aKeyName, string aValue)
         {
-            // Headers collected here are not applied to outgoing requests by GetWebRequest below.
+            // Headers collected here are applied to outgoing requests by GetWebRequest below.
             this.headers.Add(aKeyName, aValue);
         }
         protected override System.Net.WebRequest GetWebRequest(System.Uri uri)
         {
+            foreach (string key in this.headers.AllKeys)
+                this.Headers[key] = this.headers[key];
             var result = base.GetWebRequest(uri);
             // 1200000 ms is 20 minutes, for long-running status updates.
             result.Timeout = 1200000;
