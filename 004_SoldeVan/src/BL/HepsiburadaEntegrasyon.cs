@@ -350,36 +350,33 @@ namespace SoldeVan.BL
                                             if (updatePriceresponse.errors.Count == 0)
                                             {
                                                 PlatformUrun.Update(productList);
-                                                // This branch marks Stok rows, not Fiyat rows, while
-                                                // the null-errors branch below marks Fiyat rows.
-                                                tlogs.Where(x => x.AktarimTip == AktarimTip.Stok).ToList().ForEach(x => x.Basarili = true);
+                                                // This branch, like the null-errors branch below,
+                                                // marks Fiyat rows.
+                                                tlogs.Where(x => x.AktarimTip == AktarimTip.Fiyat).ToList().ForEach(x => x.Basarili = true);
                                             }
                                             else
                                             {
-                                                tlogs.Where(x => x.AktarimTip == AktarimTip.Stok).ToList().ForEach(x => { x.Basarili = false; x.HataMesaj = hb_updatePricestatus; });
+                                                tlogs.Where(x => x.AktarimTip == AktarimTip.Fiyat).ToList().ForEach(x => { x.Basarili = false; x.HataMesaj = hb_updatePricestatus; });
                                                 foreach (var error in updatePriceresponse.errors)
                                                 {
                                                     var stokId = 0;
                                                     // The SKU is parsed to an id only in numeric-SKU
-                                                    // mode. Otherwise stokId stays 0 and matches only
-                                                    // rows whose UrunID is 0.
+                                                    // mode. Otherwise the row is matched by its stock
+                                                    // code.
                                                     if (ayar.HBStokKodunaGoreAktar == 0)
                                                     {
                                                         var isParse = int.TryParse(error.merchantSku, out stokId);
                                                     }
-                                                    // This takes the first row for that id, whatever its
-                                                    // AktarimTip, so it may update the dispatch or stock
-                                                    // row instead of the price row.
-                                                    var log = tlogs.Where(x => x.UrunID == stokId).FirstOrDefault();
+                                                    // This takes the price row for that item.
+                                                    var log = tlogs.Where(x => x.AktarimTip == AktarimTip.Fiyat && (ayar.HBStokKodunaGoreAktar == 0 ? x.UrunID == stokId : x.StokKod == error.merchantSku)).FirstOrDefault();
                                                     if (log != null)
                                                     {
                                                         log.Basarili = false;
                                                         log.HataMesaj = string.Join(",", error.errors);
                                                         log.IslemTarih = DateTime.Now;
-                                                        // productList is matched by UrunKartiID against the
-                                                        // SKU text. When they differ, Remove gets null and
-                                                        // removes nothing.
-                                                        var platformUpdateitem = productList.FirstOrDefault(x => x.UrunKartiID.ToString() == error.merchantSku);
+                                                        // productList is matched by the log row's
+                                                        // UrunKartiID.
+                                                        var platformUpdateitem = productList.FirstOrDefault(x => x.UrunKartiID == log.UrunKartiID);
                                                         productList.Remove(platformUpdateitem);
                                                     }
                                                     // A price error that mentions "fiyat" empties that
@@ -471,16 +468,15 @@ namespace SoldeVan.BL
                                                 {
                                                     var isParse = int.TryParse(error.merchantSku, out stokId);
                                                 }
-                                                // The same first-row-by-id lookup as the price step,
-                                                // so for an item the error can land on a non-stock
-                                                // row.
-                                                var log = tlogs.Where(x => x.UrunID == stokId).FirstOrDefault();
+                                                // The same lookup as the price step, limited to the
+                                                // stock row of the item.
+                                                var log = tlogs.Where(x => x.AktarimTip == AktarimTip.Stok && (ayar.HBStokKodunaGoreAktar == 0 ? x.UrunID == stokId : x.StokKod == error.merchantSku)).FirstOrDefault();
                                                 if (log != null)
                                                 {
                                                     log.Basarili = false;
                                                     log.HataMesaj = string.Join(",", error.errors);
                                                     log.IslemTarih = DateTime.Now;
-                                                    var platformUpdateitem = productList.FirstOrDefault(x => x.UrunKartiID.ToString() == error.merchantSku);
+                                                    var platformUpdateitem = productList.FirstOrDefault(x => x.UrunKartiID == log.UrunKartiID);
                                                     var isRemoved = productList.Remove(platformUpdateitem);
                                                 }
                                             }
