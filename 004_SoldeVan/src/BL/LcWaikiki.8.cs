@@ -49,11 +49,11 @@ namespace SoldeVan.BL
                 // Son sayfa
                 if (currentPage == totalPages - 1)
                 {
-                    // The last page asks only for the remainder. Example: 250 - 2 * 100 = 50.
+                    // The last page holds only the remainder. Example: 250 - 2 * 100 = 50.
                     fetchCount = totalProduct - (currentPage * pageSize);
                 }
 
-                string response = GetData(fetchCount, currentPage);
+                string response = GetData(pageSize, currentPage);
 
                 // Pages are deserialized but not mapped until every request has finished.
                 GetProducts responseData = JsonConvert.DeserializeObject<GetProducts>(response);
@@ -64,9 +64,10 @@ namespace SoldeVan.BL
      
             foreach (var item in allData)
             {
-                // Each record takes its prices from the TRY entry. PlatformUniqId comes from the
-                // page-level productMainId, so every product on the same page shares it.
-                productModels.AddRange(item.products.Select(x => new PlatformUrunModel
+                // Each record takes its prices from the TRY entry; a product without one is left
+                // out. PlatformUniqId comes from the page-level productMainId, so every product on
+                // the same page shares it.
+                productModels.AddRange(item.products.Where(x => x.prices.Any(p => p.currencyCode == "TRY")).Select(x => new PlatformUrunModel
                 {
                     PlatformUrunID = x.productId.ToString(),
                     PlatformListeFiyat = x.prices.Where(p => p.currencyCode == "TRY").FirstOrDefault().listPrice,
