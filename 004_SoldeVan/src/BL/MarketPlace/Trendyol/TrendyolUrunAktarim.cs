@@ -625,10 +625,13 @@ namespace SoldeVan.BL
                                         JObject ozellik = new JObject();
 
                                         ozellik["attributeId"] = Convert.ToInt32(value.OmniID);
-                                        ozellik["customAttributeValue"] = deger1.IsCustomValue ? deger1.Sonuc : null;
+                                        if (deger1.IsCustomValue)
+                                        {
+                                            ozellik["customAttributeValue"] = deger1.Sonuc;
+                                        }
 
-                                        // A predefined value that parses as an integer replaces
-                                        // the null set above. Otherwise it stays null and the
+                                        // A predefined value that parses as an integer is sent
+                                        // as the value id. Otherwise it has no value and the
                                         // attribute is dropped by the check below.
                                         if (!deger1.IsCustomValue)
                                         {
@@ -636,7 +639,7 @@ namespace SoldeVan.BL
 
                                             if (int.TryParse(deger1.Sonuc, out attributeValue))
                                             {
-                                                ozellik["customAttributeValue"] = attributeValue;
+                                                ozellik["attributeValueId"] = attributeValue;
                                             }
                                         }
 
@@ -651,7 +654,7 @@ namespace SoldeVan.BL
                                             ozellik["productAttributeTextLength"] = 0;
                                         }
 
-                                        if (ozellik["customAttributeValue"] != null || deger1.IsCustomValue)
+                                        if (ozellik["attributeValueId"] != null || deger1.IsCustomValue)
                                         {
                                             attributes.Add(ozellik);
                                         }
