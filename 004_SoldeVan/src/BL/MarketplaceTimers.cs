@@ -286,11 +286,16 @@ namespace SoldeVan.BL
                 StaticVariables.isEnableTimerUrunWorker = true;
                 // Minute values are capped at 32767 so the interval stays within what
                 // DispatcherTimer accepts. 32767 min = 1,966,020,000 ms (about 22.75 days), which
-                // is below Int32.MaxValue ms (about 24.8 days). The cap is written back into the
+                // is below Int32.MaxValue ms (about 24.8 days). A value below 1 becomes 1, so the
+                // timer never ticks without a pause. Both bounds are written back into the
                 // settings object.
                 if (ayar.OtomatikUrunGuncellemeSuresi > 32767)
                 {
                     ayar.OtomatikUrunGuncellemeSuresi = 32767;
+                }
+                if (ayar.OtomatikUrunGuncellemeSuresi < 1)
+                {
+                    ayar.OtomatikUrunGuncellemeSuresi = 1;
                 }
                 timerUrunAktar.Interval = new TimeSpan(0, ayar.OtomatikUrunGuncellemeSuresi, 0);
                 timerUrunAktar.Start();
@@ -329,6 +334,10 @@ namespace SoldeVan.BL
                 if (ayar.OtomatikGuncellemeSuresi > 32767)
                 {
                     ayar.OtomatikGuncellemeSuresi = 32767;
+                }
+                if (ayar.OtomatikGuncellemeSuresi < 1)
+                {
+                    ayar.OtomatikGuncellemeSuresi = 1;
                 }
                 timer.Interval = new TimeSpan(0, ayar.OtomatikGuncellemeSuresi, 0);
                 timer.Start();
@@ -1306,8 +1315,8 @@ namespace SoldeVan.BL
                                 try
                                 {
                                     // The flag guards against starting a second fetch while one is
-                                    // marked as running. If GetWebSiparis throws, the flag is not
-                                    // reset and later ticks skip the fetch.
+                                    // marked as running. If GetWebSiparis throws, the flag is
+                                    // reset in the catch so later ticks can fetch again.
                                     if (StaticVariables.FaturaLinkSiparislerAliniyor == false)
                                     {
                                         MainWindow.main.SetDurumLabel("Fatura linkleri güncelleniyor");
@@ -1332,6 +1341,7 @@ namespace SoldeVan.BL
                                 }
                                 catch (Exception)
                                 {
+                                    StaticVariables.FaturaLinkSiparislerAliniyor = false;
 
                                 }
 
