@@ -533,7 +533,8 @@ namespace SoldeVan.BL
                                 // field, such as "ozelalan3", means that field's content is read
                                 // and matched against CalderelDegerID as text. Any other non-empty
                                 // default is used directly as the marketplace value id.
-                                // DefaultDeger is dereferenced here without a null check.
+                                // An unset DefaultDeger is read as empty text, not null, and adds
+                                // nothing.
                                 if (modanisaSecenek.DefaultDeger.ToLower().Contains("ozelalan"))
                                 {
                                     var ozelAlan = "";
@@ -611,7 +612,7 @@ namespace SoldeVan.BL
                         productModel.variants.Add(variants);
                         // Each variant is first recorded as successful with its prices. The
                         // response handling below fills in Mesaj with the request id, or HataMesaj
-                        // with the error text.
+                        // with the error text and marks the entry failed.
                         _sonuclar.Add(new UrunAktarimLogModel
                         {
                             UrunID = varyasyon.ID,
@@ -660,9 +661,10 @@ namespace SoldeVan.BL
                                         int percentage = 100;
                                         // The fabric percentage is the first run of digits in the
                                         // mapped value's name, so "Pamuk %95" gives 95. With no
-                                        // digits, TryParse fails and the out value becomes 0, not
-                                        // the initial 100.
+                                        // digits, the percentage stays 100.
                                         bool success = int.TryParse(Regex.Match(deger.CalderelDegerAdi, @"\d+").Value, out percentage);
+                                        if (!success)
+                                            percentage = 100;
                                         productModel.fabrics.Add(new ModanisaCreateProductFabrics
                                         {
                                             fabric_id = Convert.ToInt32(deger.OmniID),
@@ -740,6 +742,8 @@ namespace SoldeVan.BL
                                                 {
                                                     int percentage = 100;
                                                     bool success = int.TryParse(Regex.Match(deger.CalderelDegerAdi, @"\d+").Value, out percentage);
+                                                    if (!success)
+                                                        percentage = 100;
                                                     productModel.fabrics.Add(new ModanisaCreateProductFabrics
                                                     {
                                                         fabric_id = Convert.ToInt32(deger.OmniID),
@@ -971,7 +975,8 @@ namespace SoldeVan.BL
                                 {
                                     foreach (Varyasyon varyasyon in varyasyonList)
                                     {
-                                        productModelCustom.images.AddRange(varyasyon.Resimler.Select(x => new ModanisaCreateProductImages { image_id = x }).ToList());
+                                        if (varyasyon.Resimler != null)
+                                            productModelCustom.images.AddRange(varyasyon.Resimler.Select(x => new ModanisaCreateProductImages { image_id = x }).ToList());
                                     }
                                 }
                             }
@@ -1007,13 +1012,13 @@ namespace SoldeVan.BL
                             request.AddParameter("application/json", jSonMode, ParameterType.RequestBody);
                             var response = client.Execute(request);
                             // A create is expected to return 201 Created. The returned request_id
-                            // is stored in Mesaj for every variant that was sent.
+                            // is stored in Mesaj for every variant of this listing.
                             if (response.StatusCode == System.Net.HttpStatusCode.Created)
                             {
                                 var sonuc = JsonConvert.DeserializeObject<ProductCreateReponse>(response.Content);
                                 if (sonuc.success && sonuc.data != null && sonuc.data.request_id > 0)
                                 {
-                                    foreach (ModanisaCreateProduct productCreatedModel in models)
+                                    foreach (ModanisaCreateProduct productCreatedModel in new List<ModanisaCreateProduct> { models[i] })
                                     {
                                         foreach (ModanisaCreateProductVariants createProductVariant in productCreatedModel.variants)
                                         {
@@ -1023,22 +1028,22 @@ namespace SoldeVan.BL
                                 }
                                 else
                                 {
-                                    foreach (ModanisaCreateProduct productCreatedModel in models)
+                                    foreach (ModanisaCreateProduct productCreatedModel in new List<ModanisaCreateProduct> { models[i] })
                                     {
                                         foreach (ModanisaCreateProductVariants createProductVariant in productCreatedModel.variants)
                                         {
-                                            _sonuclar.Where(e => e.UrunID == Convert.ToInt32(createProductVariant.variant_id)).ToList().ForEach(e => e.HataMesaj = response.Content);
+                                            _sonuclar.Where(e => e.UrunID == Convert.ToInt32(createProductVariant.variant_id)).ToList().ForEach(e => { e.HataMesaj = response.Content; e.Basarili = false; });
                                         }
                                     }
                                 }
                             }
                             else if (response.Content.Contains("{\"marketplaceList\":"))
                             {
-                                foreach (ModanisaCreateProduct productCreatedModel in models)
+                                foreach (ModanisaCreateProduct productCreatedModel in new List<ModanisaCreateProduct> { models[i] })
                                 {
                                     foreach (ModanisaCreateProductVariants createProductVariant in productCreatedModel.variants)
                                     {
-                                        _sonuclar.Where(e => e.UrunID == Convert.ToInt32(createProductVariant.variant_id)).ToList().ForEach(e => e.HataMesaj = "Urun Modanisa'da bulunuyor!");
+                                        _sonuclar.Where(e => e.UrunID == Convert.ToInt32(createProductVariant.variant_id)).ToList().ForEach(e => { e.HataMesaj = "Urun Modanisa'da bulunuyor!"; e.Basarili = false; });
                                     }
                                 }
 
@@ -1059,18 +1064,25 @@ namespace SoldeVan.BL
                                 // For other errors, the "message" field of the JSON body replaces
                                 // the raw content. "results[*].", semicolons and line breaks are
                                 // stripped so the text reads shorter in the log.
-                                JObject hata = JObject.Parse(response.Content);
-                                if (hata["message"] != null)
+                                JObject hata = null;
+                                try
+                                {
+                                    hata = JObject.Parse(response.Content);
+                                }
+                                catch (JsonReaderException)
+                                {
+                                }
+                                if (hata != null && hata["message"] != null)
                                 {
                                     response.Content = hata["message"].ToString();
                                     response.Content = response.Content.Replace("results[*].", "").Replace(";", "").Replace("\r\n", "");
                                 }
 
-                                foreach (ModanisaCreateProduct productCreatedModel in models)
+                                foreach (ModanisaCreateProduct productCreatedModel in new List<ModanisaCreateProduct> { models[i] })
                                 {
                                     foreach (ModanisaCreateProductVariants createProductVariant in productCreatedModel.variants)
                                     {
-                                        _sonuclar.Where(e => e.UrunID == Convert.ToInt32(createProductVariant.variant_id)).ToList().ForEach(e => e.HataMesaj = response.Content);
+                                        _sonuclar.Where(e => e.UrunID == Convert.ToInt32(createProductVariant.variant_id)).ToList().ForEach(e => { e.HataMesaj = response.Content; e.Basarili = false; });
                                     }
                                 }
                             }
@@ -1108,7 +1120,7 @@ namespace SoldeVan.BL
                                 var sonuc = JsonConvert.DeserializeObject<ProductCreateReponse>(response.Content);
                                 if (sonuc.success && sonuc.data != null && sonuc.data.request_id > 0)
                                 {
-                                    foreach (ModanisaCreateProduct productCreatedModel in models)
+                                    foreach (ModanisaCreateProduct productCreatedModel in new List<ModanisaCreateProduct> { models[i] })
                                     {
                                         foreach (ModanisaCreateProductVariants createProductVariant in productCreatedModel.variants)
                                         {
@@ -1118,11 +1130,11 @@ namespace SoldeVan.BL
                                 }
                                 else
                                 {
-                                    foreach (ModanisaCreateProduct productCreatedModel in models)
+                                    foreach (ModanisaCreateProduct productCreatedModel in new List<ModanisaCreateProduct> { models[i] })
                                     {
                                         foreach (ModanisaCreateProductVariants createProductVariant in productCreatedModel.variants)
                                         {
-                                            _sonuclar.Where(e => e.UrunID == Convert.ToInt32(createProductVariant.variant_id)).ToList().ForEach(e => e.HataMesaj = "Modanisa HataKodu:100" + response.Content);
+                                            _sonuclar.Where(e => e.UrunID == Convert.ToInt32(createProductVariant.variant_id)).ToList().ForEach(e => { e.HataMesaj = "Modanisa HataKodu:100" + response.Content; e.Basarili = false; });
                                         }
                                     }
                                 }
@@ -1147,11 +1159,11 @@ namespace SoldeVan.BL
                                         response.Content = response.ErrorException.Message;
                                 }
 
-                                foreach (ModanisaCreateProduct productCreatedModel in models)
+                                foreach (ModanisaCreateProduct productCreatedModel in new List<ModanisaCreateProduct> { models[i] })
                                 {
                                     foreach (ModanisaCreateProductVariants createProductVariant in productCreatedModel.variants)
                                     {
-                                        _sonuclar.Where(e => e.UrunID == Convert.ToInt32(createProductVariant.variant_id)).ToList().ForEach(e => e.HataMesaj = response.Content);
+                                        _sonuclar.Where(e => e.UrunID == Convert.ToInt32(createProductVariant.variant_id)).ToList().ForEach(e => { e.HataMesaj = response.Content; e.Basarili = false; });
                                     }
                                 }
                             }
