@@ -170,8 +170,9 @@ namespace SoldeVan.BL
                         var varyasyon = urunler.FirstOrDefault(x => x.ID.ToString() == StokFiyatGuncelleRequestDatas[orderNo].variant_id);
                         var requestData = StokFiyatGuncelleRequestDatas[orderNo];
                         // When supplier prices are on, the supplier entry is added before the
-                        // stock/price entry. Both carry the same UrunID, so the FindIndex lookups
-                        // below land on this first entry.
+                        // stock/price entry. Both carry the same UrunID, so the stock/price lookup
+                        // below also matches on AktarimTip, and the supplier lookup lands on this
+                        // first entry.
                         if (_ayarlar.ModanisaFiyatGuncelle)
                         {
                             productsLogLimit.Add(new UrunAktarimLogModel
@@ -245,7 +246,7 @@ namespace SoldeVan.BL
                                         // log entry is left unchanged.
                                         var hatalaaaar = json["details"][req.variant_id];
 
-                                        var logIndex = productsLogLimit.FindIndex(z => z.UrunID.ToString() == req.variant_id);
+                                        var logIndex = productsLogLimit.FindIndex(z => z.UrunID.ToString() == req.variant_id && z.AktarimTip == AktarimTip.FiyatStok);
                                         if (hatalaaaar != null)
                                         {
                                             if (hatalaaaar["status"].ToString() == "VARIANT_UPDATED" && logIndex > -1)
