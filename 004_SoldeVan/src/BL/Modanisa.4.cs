@@ -326,17 +326,16 @@ namespace SoldeVan.BL
                     IRestResponse response = client.Execute(request);
 
                     // The body is parsed without checking the status code; a body that does not
-                    // parse to an object leaves brands null and the next line throws a
-                    // NullReferenceException, which the WebException catch does not handle.
+                    // parse to an object leaves brands null, which ends the loop.
                     ModanisaBrands brands = Newtonsoft.Json.JsonConvert.DeserializeObject<ModanisaBrands>(response.Content);
-                    if (brands.data != null)
+                    if (brands != null && brands.data != null)
                     {
                         if (brands.data.brands != null)
                         {
                             modanisaMarkalar.AddRange(brands.data.brands);
                         }
                     }
-                    if(brands.data != null)
+                    if(brands != null && brands.data != null)
                     {
                         if (brands.data.pagination != null)
                         {
