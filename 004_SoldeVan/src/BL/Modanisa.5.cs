@@ -40,9 +40,11 @@ namespace SoldeVan.BL
                     // rebuilt on every page request.
                     request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
                     IRestResponse response = client.Execute(request);
-                    // A body that deserializes to null makes the following data.data access throw
-                    // a NullReferenceException, which this WebException handler does not catch.
+                    // A body that deserializes to null ends the loop, keeping the pages already
+                    // collected.
                     var data = JsonConvert.DeserializeObject<ModanisaOriginCountries>(response.Content);
+                    if (data == null)
+                        break;
                     if (data.data != null)
                     {
                         if (data.data.originCountries != null)
@@ -117,6 +119,8 @@ namespace SoldeVan.BL
                     request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
                     IRestResponse response = client.Execute(request);
                     var data = JsonConvert.DeserializeObject<ModanisaFabrics>(response.Content);
+                    if (data == null)
+                        break;
                     if (data.data != null)
                     {
                         if (data.data.fabrics != null)
@@ -178,6 +182,8 @@ namespace SoldeVan.BL
                     request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_ayarlar.ModanisaUserName + ":" + _ayarlar.ModanisaPassword)));
                     IRestResponse response = client.Execute(request);
                     var data = JsonConvert.DeserializeObject<ModanisaSeasons>(response.Content);
+                    if (data == null)
+                        break;
                     if (data.data != null)
                     {
                         if (data.data.seasons != null)
