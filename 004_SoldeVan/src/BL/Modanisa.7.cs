@@ -461,7 +461,7 @@ namespace SoldeVan.BL
                         // empty or does not contain the order's status. The check is a substring
                         // Contains on the setting's text, not a match against a parsed list.
                         if (string.IsNullOrEmpty(_ayarlar.ModanisaIptalEdilmeyecekSiparisDurumlari) || !_ayarlar.ModanisaIptalEdilmeyecekSiparisDurumlari.Contains(siparis.Durum.ToString()))
-                            foreach (var siparisUrunuGrid in seciliSiparisler.Where(s => s.CalderelSiparisId == siparisId).ToList())
+                            foreach (var siparisUrunuGrid in seciliSiparisler.Where(s => s.CalderelSiparisId == siparisId && s.SiteSiparisleriGetir == true && s.SiteIptalEdilsinMi == true).ToList())
                             {
                                 // The local record is matched on ModanisaProductId against the
                                 // grid's CalderelVaryantId, and the store line on SiteVaryantID
