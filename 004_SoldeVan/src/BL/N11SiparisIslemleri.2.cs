@@ -45,11 +45,12 @@ namespace SoldeVan.BL
                 watch.Start();
 
 
-                // This list is declared outside the status loop. Each pass therefore fetches
-                // details for every id gathered in all passes so far.
+                // This list is declared outside the status loop and cleared at the start of each
+                // pass, so each pass fetches details only for the ids it gathered itself.
                 List<long> idler = new List<long>();
                 foreach (var durum in durumlar)
                 {
+                    idler.Clear();
                     N11SiparisServis.OrderListRequest siparisSuraKayit = new N11SiparisServis.OrderListRequest
                     {
                         auth = new N11SiparisServis.Authentication
@@ -169,6 +170,8 @@ namespace SoldeVan.BL
                             package.billingCompanyName = detay.buyerInfo.fullName;
                             if (ayarlar.MailGonderilsin == false)
                                 package.email = detay.buyerInfo.email.Replace("@", "+XX") + "@elmeno.com";
+                            else
+                                package.email = detay.buyerInfo.email;
                             package.packageNumber = detay.orderNumber;
                             package.recipientName = detay.buyerInfo.fullName;
                             package.phoneNumber = detay.buyerInfo.phoneNumber;
@@ -312,6 +315,7 @@ namespace SoldeVan.BL
                     siparisSuraKayit.searchData.status = durum;
                     siparisSuraKayit.pagingData = new N11SiparisServis.RequestPagingData { pageSize = 100 };
 
+                    idler.Clear();
                     // Only later pages go through the rate-limit retry. This first call does not.
                     N11SiparisServis.OrderListResponse sdngkO = service.OrderList(siparisSuraKayit);
                     if (sdngkO.result.status.ToString().Equals("success"))
@@ -572,8 +576,15 @@ namespace SoldeVan.BL
                     SureSaniye = (long)watch.Elapsed.TotalSeconds
                 });
             }
-            catch 
+            catch (Exception ex)
             {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                    Code = "n11_siparisleri_ikinci_al",
+                    IsError = true,
+                    ErrorException = ex,
+                    Message = "Sipariş alınırken hata oluştu" + ex.Message,
+                    Pazaryeri = EntegrasyonTipi.N11.GetStringValue2()
+                });
             }
             return siparisler;
 
@@ -693,10 +704,10 @@ namespace SoldeVan.BL
                             }
                             continue;
                         }
-                        // A null response is retried on the same page with no limit.
+                        // A null response ends the loop for this pair.
                         if (iadelers2 == null)
                         {
-                            continue;
+                            break;
                         }
                         // A non-success result is logged, and the loop ends for this pair.
                         SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
@@ -766,10 +777,12 @@ namespace SoldeVan.BL
 
 
         /// <summary>
-        /// Appends ids without removing duplicates. A null array throws.
+        /// Appends ids without removing duplicates. A null array adds nothing.
         /// </summary>
         void TopluEkle(ref List<long> idler, N11SiparisServis.OrderData[] _idler)
         {
+            if (_idler == null)
+                return;
             foreach (var yeni in _idler)
             {
                 idler.Add(yeni.id);
