@@ -42,12 +42,12 @@ namespace SoldeVan.BL
                 {
                     var item = "";
                     // For i = 0 this gives 0, for i = 1 it gives 10 and for i = 2 it gives 20. The
-                    // format call puts index into page-size and the fixed 10 into page, so the
-                    // first request sends page-size=0&page=10.
+                    // format call puts the fixed 10 into page-size and index into page, so the
+                    // first request sends page-size=10&page=0.
                     var index = (i != 0) ? (i * 10) : i;
 
                     var page = 10;
-                    var url = string.Format("{0}{1}?order-by=OrderCreationDateDescending&estimated-delivery-min-date=&estimated-delivery-max-date=&shipping-type=&packaging-type=&product-range=&products-barcode=&shipping-area-code=&delivery-box-barcode=&sender-barcode-value=&cargo-company-id=&package-numbers=&page-size={2}&sender-barcode-value-length=&page={3}", PackageLink, lokalID, index, page);
+                    var url = string.Format("{0}{1}?order-by=OrderCreationDateDescending&estimated-delivery-min-date=&estimated-delivery-max-date=&shipping-type=&packaging-type=&product-range=&products-barcode=&shipping-area-code=&delivery-box-barcode=&sender-barcode-value=&cargo-company-id=&package-numbers=&page-size={2}&sender-barcode-value-length=&page={3}", PackageLink, lokalID, page, index);
 
                     var response = MakeResponse(url, item, Method.GET, "application/json", ref pageStart, ref totalCount);
                     var retValue = response?.Model?.ToString();
