@@ -1848,7 +1848,11 @@ namespace A
                     request.UserAgent = "CalderelToRadiyum|1.1";
                     request.ContentType = "application/json";
                     request.Headers["Authorization"] = "Basic " + svcCredentials;
-                    model = JsonConvert.DeserializeObject<BLRadium.ProductPageResponse>(new StreamReader(((HttpWebResponse)request.GetResponse()).GetResponseStream()).ReadToEnd());
+                    using (HttpWebResponse yanit = (HttpWebResponse)request.GetResponse())
+                    using (StreamReader okuyucu = new StreamReader(yanit.GetResponseStream()))
+                    {
+                        model = JsonConvert.DeserializeObject<BLRadium.ProductPageResponse>(okuyucu.ReadToEnd());
+                    }
                     // The content of each page is appended in order. A page with null content
                     // would throw here, and that exception is not a WebException.
                     returnmodel.content.AddRange(model.content);
