@@ -369,6 +369,36 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void RadiumOrderTransferSendsOnlyTheOrdersOfTheListedSource()
+        {
+            // The Radium settings page with one order source named.
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.RadiumUserName = "radium";
+            ayar.RadiumPassword = "sifre";
+            ayar.RadiumSiparisSaatAraligi = 24;
+            ayar.RAOrderSource = "hepsiburadaultra";
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.AlanAdi = "otomatik.test";
+
+            string siparisNo = "R" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // A Hepsiburada order, whose source is part of the listed one's name, and an order of
+            // the listed source without payment lines.
+            var siparisler = new List<WebSiparis>
+            {
+                new WebSiparis { ID = 12, SiparisNo = "H" + siparisNo, SiparisKaynagi = "hepsiburada", SiparisToplamTutari = 150, Odemeler = new List<WebSiparisOdeme> { new WebSiparisOdeme { Tutar = 150 } } },
+                new WebSiparis { ID = 13, SiparisNo = siparisNo, SiparisKaynagi = "hepsiburadaultra", SiparisToplamTutari = 90, Odemeler = new List<WebSiparisOdeme>() }
+            };
+            using (var taraflar = new Dinleyici((yol, govde) => yol == "/api/sale" ? "{\"status\":\"ok\"}" : SoapYaniti("SelectSiparis", typeof(List<WebSiparis>), siparisler)))
+            {
+                DoWork(Workers.RASiparisWorker, null);
+
+                var satis = Newtonsoft.Json.Linq.JObject.Parse(taraflar.Gelen("/api/sale").Single().Govde)["sale"];
+                Assert.Equal(siparisNo, (string)satis["importCode"]);
+                Assert.Equal(0d, (double)satis["subtotal"]);
+            }
+        }
+
+        [Fact]
         public void ProductJobListsTheStoresChangedProductsForTheSavedMarketplaces()
         {
             N11Ayarlari();
