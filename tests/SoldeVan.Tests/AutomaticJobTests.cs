@@ -42,6 +42,8 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://127.0.0.1/ws/ClaimCancelService/", yonlendirici);
             // The address the Radium order transfer sends its sales to.
             WebRequest.RegisterPrefix("https://marketplace-api.bilbenimdukkanim.com/api/sale", yonlendirici);
+            // The address the Radium order status job reads the in-transit packages from.
+            WebRequest.RegisterPrefix("https://oms-external.hepsiburada.com/", yonlendirici);
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
         }
 
@@ -396,6 +398,36 @@ namespace SoldeVan.Tests
                 Assert.Equal(siparisNo, (string)satis["importCode"]);
                 Assert.Equal(0d, (double)satis["subtotal"]);
             }
+        }
+
+        [Fact]
+        public void RadiumOrderStatusJobReadsEveryInTransitPackageOnce()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.RadiumUserName = "radium";
+            ayar.RadiumPassword = "sifre";
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.AlanAdi = "otomatik.test";
+
+            // Three packages, served two to a page from the record offset asked for.
+            var paketler = new[] { "P1", "P2", "P3" };
+            var sorulan = new List<string>();
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                if (ctx.Request.Headers["SOAPAction"] == null)
+                    return "{\"data\":[" + string.Join(",", paketler.Skip(int.Parse(ctx.Request.QueryString["offset"])).Take(2).Select(p => "{\"orderNumber\":\"" + p + "\",\"status\":\"SHIPPED\"}")) + "]}";
+                lock (sorulan) sorulan.Add(Deger(govde, "SiparisNo"));
+                return SoapYaniti("SelectSiparisDurum", typeof(SelectSiparisDurumResponse), new SelectSiparisDurumResponse { IsError = true });
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
+                // What the job's worker runs (its handler's error popup needs WPF).
+                Type tip = typeof(Statik).Assembly.GetType("A.RadiumEntegrasyon");
+                tip.GetMethod("SiparisDurumlariniGuncelle").Invoke(Activator.CreateInstance(tip), null);
+            }
+
+            // The store is asked for each package's order once.
+            Assert.Equal(paketler, sorulan);
         }
 
         [Fact]
