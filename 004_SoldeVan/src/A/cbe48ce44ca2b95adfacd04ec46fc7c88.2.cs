@@ -46,12 +46,9 @@ namespace A
                 else
                 {
                     DateTime dtStart = DateTime.Now.AddDays(-5);
-                    // In this branch, only this start date uses an explicit format string. The other dates use the
-                    // current culture's default ToString, so their text depends on the machine's
-                    // regional settings.
-                    param0.CreateDateStart = dtStart.ToString(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(254972));
-                    param0.ModifiedDateStart = dtStart.ToString();
-                    param0.CreateDateEnd = DateTime.Now.ToString();
+                    param0.CreateDateStart = dtStart.ToString(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(254972), CultureInfo.InvariantCulture);
+                    param0.ModifiedDateStart = dtStart.ToString(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(254972), CultureInfo.InvariantCulture);
+                    param0.CreateDateEnd = DateTime.Now.ToString(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(254972), CultureInfo.InvariantCulture);
                 }
                 
                 // OrderStatusList is declared outside the status loop, so every pass appends the
