@@ -535,9 +535,9 @@ namespace SoldeVan
         {
             var envelope = CreateEnvelopeForDeleteProducts(Liste, Eslestirme.CalderelKategoriID, EntegrasyonTipi);
             var result = _AmazonApi.GetXmlRequestString(envelope);
-            // The delete envelope is sent as a product-data feed, and its XML is encoded as ASCII,
-            // so any non-ASCII character in it becomes '?'.
-            var cevap = _AmazonApi.PaketGonderByByte(BL.AmazonApi.AmazonFeedType.POST_PRODUCT_DATA, Encoding.ASCII.GetBytes(result));
+            // The delete envelope is sent as a product-data feed, and its XML is encoded as UTF-8,
+            // so non-ASCII characters are kept.
+            var cevap = _AmazonApi.PaketGonderByByte(BL.AmazonApi.AmazonFeedType.POST_PRODUCT_DATA, Encoding.UTF8.GetBytes(result));
             // This returns true only when the API reply is not flagged as failed. It says nothing
             // about whether Amazon later processes the deletion.
             return !cevap.Hatali;
