@@ -366,11 +366,9 @@ namespace A {
                                         {
                                             // For these four message fragments the count is
                                             // checked after the increment, so the call runs at
-                                            // most four times. After that the loop stops without
-                                            // marking the logs, and they keep whatever Durum and
-                                            // Hata they already had.
-                                            if (denemeSayisi > 3) break;
-                                            continue;
+                                            // most four times. After that the item's log is
+                                            // marked with the error below.
+                                            if (denemeSayisi <= 3) continue;
                                         }
 
                                         // This branch adds a second count on top of the increment
