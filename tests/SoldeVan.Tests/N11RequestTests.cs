@@ -13,9 +13,10 @@ namespace SoldeVan.Tests
 {
     /// <summary>
     /// N11's automatic stock job as the timer's worker runs it: the stock-only comparison with the
-    /// listing N11's refresh records, and N11's stock update. N11's SOAP address comes from the
-    /// client configuration and the store's from the shop domain, so requests to both are handed
-    /// by WebRequest.RegisterPrefix to a listener of the test's own on 127.0.0.1.
+    /// listing N11's refresh records, and N11's stock update; and N11's price send as the campaign
+    /// page calls it. N11's SOAP addresses come from the client configuration and the client, and
+    /// the store's from the shop domain, so requests to them are handed by
+    /// WebRequest.RegisterPrefix to a listener of the test's own on 127.0.0.1.
     /// </summary>
     public class N11RequestTests
     {
@@ -27,6 +28,7 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanN11Tests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             WebRequest.RegisterPrefix("https://127.0.0.1/ws/", yonlendirici);
             WebRequest.RegisterPrefix("https://magaza.test/", yonlendirici);
+            WebRequest.RegisterPrefix("https://api.n11.com/ws/", yonlendirici);
             MonoWcfContracts.Register(typeof(Statik).Assembly);
         }
 
@@ -62,6 +64,41 @@ namespace SoldeVan.Tests
                 XElement kalem = istek.Descendants().Single(e => e.Name.LocalName == "stockItem");
                 Assert.Equal("7", (string)kalem.Elements().Single(e => e.Name.LocalName == "sellerStockCode"));
                 Assert.Equal("5", (string)kalem.Elements().Single(e => e.Name.LocalName == "quantity"));
+            }
+        }
+
+        [Fact]
+        public void N11PriceSendSendsACardsVariantsOneByOneAndLogsEachWithItsOwnAnswer()
+        {
+            // The N11 settings page's save: keys, by variant id (its default).
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.N11ApiKey = "anahtar";
+            ayar.N11SecretKey = "gizli";
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            // The category page's pairing of the store category with one of N11's.
+            int kategoriID = new Random().Next(100000, 900000);
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.N11, Tanim = "Kupa", CalderelKategoriID = kategoriID, OmniKategori = "1001", Ozellikler = new List<OzellikDeger>() });
+            // N11 lists card 3 under its variant 7, as its refresh writes it.
+            DBIslemleri.PlatformUrun.DeletByPlatformID(EntegrasyonTipi.N11, false, false);
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.N11, PlatformListeFiyat = 1, PlatformSatisFiyat = 1,
+                PlatformStokAdet = 1, PlatformUrunID = "3", PlatformStokKod = "7", PlatformVaryasyonFiyat = 1, PlatformBarkod = "8690000000007", KatalogID = "0" } });
+            var urunler = new List<Varyasyon> { StockPriceJobTests.Urun(7, "SK-7", "8690000000007"), StockPriceJobTests.Urun(8, "SK-8", "8690000000008") };
+            urunler.ForEach(u => u.Kategoriler = new List<int> { kategoriID });
+            // N11 refuses each item, naming it.
+            using (var taraflar = new StockPriceJobTests.Dinleyici((islem, yol, govde) => yol == "/ws/ProductService/" ?
+                "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><ns:UpdateProductBasicResponse xmlns:ns=\"http://www.n11.com/ws/schemas\"><result><status>failure</status><errorCode>E1</errorCode><errorMessage>red " +
+                (string)XDocument.Parse(govde).Descendants().Single(e => e.Name.LocalName == "sellerStockCode") + "</errorMessage></result></ns:UpdateProductBasicResponse></s:Body></s:Envelope>" : null))
+            {
+                // The campaign page's N11 send, with the listing as the page reads it.
+                object n11 = Activator.CreateInstance(typeof(Statik).Assembly.GetType("SoldeVan.BL.N11"), true);
+                var loglar = (List<UrunAktarimLogModel>)n11.GetType().GetMethod("SatisAktar").Invoke(n11, new object[] { urunler, new List<ParaBirimi> { new ParaBirimi { Tanim = "TL", Kur = 1 } },
+                    DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.N11 }), false });
+
+                // Both variants of the listed card go out, one request each, and each log carries its own answer.
+                Assert.Equal(new[] { "7", "8" }, taraflar.Istekler.Where(i => i.Yol == "/ws/ProductService/")
+                    .Select(i => (string)XDocument.Parse(i.Govde).Descendants().Single(e => e.Name.LocalName == "sellerStockCode")).OrderBy(k => k));
+                Assert.Equal(new[] { "red 7", "red 8" }, loglar.OrderBy(l => l.UrunID).Select(l => l.Hata));
             }
         }
     }
