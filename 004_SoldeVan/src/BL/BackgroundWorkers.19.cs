@@ -184,16 +184,17 @@ namespace SoldeVan.BL
 
                                 if (talep != null)
                                 {
-                                    // This is true when SelectEntegrasyonId returns null or empty,
-                                    // which means no integration id is stored yet for this store
-                                    // order. Only then is a return request created.
-                                    bool entegrasyonExist = string.IsNullOrEmpty(CalderelServis.SelectEntegrasyonId(new MarketPlace.Calderel.Custom.Entegrasyon
+                                    // This is true when SelectEntegrasyonId returns anything but
+                                    // this claim's id: no integration id is stored yet for this
+                                    // store order, or it holds an earlier claim. Only then is a
+                                    // return request created.
+                                    bool entegrasyonExist = CalderelServis.SelectEntegrasyonId(new MarketPlace.Calderel.Custom.Entegrasyon
                                     {
                                         EntegrasyonKodu = Statik.GetStringValue2(EntegrasyonTipi.Beymen),
                                         TabloAlan = "SiparisID",
                                         AlanDeger = talep.SiparisID.ToString(),
                                         Tanim = "SiparisID"
-                                    }));
+                                    }) != item.id;
                                     if (entegrasyonExist)
                                     {
                                         var kayit = CalderelServis.SelectSiparis(new MarketPlace.Calderel.CalderelSiparisServis.WebSiparisFiltre
@@ -365,7 +366,7 @@ namespace SoldeVan.BL
                                     }
                                     else
                                     {
-                                        // An integration id already exists for this order. The
+                                        // The integration id already holds this claim. The
                                         // claim is recorded locally with store id 0, so later runs
                                         // skip it without creating a request.
                                         bool kayitSonucu = DBIslemleri.IadeDurumGuncelle(new IadeDurum
