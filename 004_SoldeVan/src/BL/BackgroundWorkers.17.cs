@@ -389,7 +389,10 @@ namespace SoldeVan.BL
             {
                 List<MarketPlace.Calderel.Urun.Varyasyon> lstAktarilacaklar = (List<MarketPlace.Calderel.Urun.Varyasyon>)e.Argument;
                 e.Result = lstAktarilacaklar.Count;
-                sfAutoProductWorker.ReportProgress(lstAktarilacaklar.Count, new UrunAktarimDurum { Platform = EntegrasyonTipi.Modanisa, Durum = "Ürünler aktarılıyor" });
+                // Progress is reported through the worker running this Modanisa job.
+                BackgroundWorker worker = sender as BackgroundWorker;
+                if (worker != null && worker.WorkerReportsProgress)
+                    worker.ReportProgress(lstAktarilacaklar.Count, new UrunAktarimDurum { Platform = EntegrasyonTipi.Modanisa, Durum = "Ürünler aktarılıyor" });
                 Stopwatch timer = new Stopwatch();
                 timer.Start();
                 try
