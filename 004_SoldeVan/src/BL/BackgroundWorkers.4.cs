@@ -284,10 +284,14 @@ namespace SoldeVan.BL
                         SetSiparisDurumRequest durumRequest = new SetSiparisDurumRequest();
                         durumRequest.SiparisID = bilgi.SiparisID;
                         // Only shipped, partially shipped or delivered map to TeslimEdildi. Any
-                        // other status still adds a request, with Durum left at its default value.
+                        // other status skips the order, so no request is added for it.
                         if (orderStatus.status.ToLower() == "shipped" || orderStatus.status.ToLower() == "partiallyshipped" || orderStatus.status.ToLower() == "delivered")
                         {
                             durumRequest.Durum = WebSiparisDurumlari.TeslimEdildi;
+                        }
+                        else
+                        {
+                            continue;
                         }
                         durumRequests.Add(durumRequest);
                         count++;
