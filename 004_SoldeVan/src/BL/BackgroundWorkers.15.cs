@@ -66,12 +66,14 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                new Views.Shared.PopupWindow("Siparişleri kaydet DoWork", ex.Message, InfoStatus.Error).ShowDialog();
+                // The error popup is opened by the completed handler, on the window's thread.
+                e.Result = ex;
             }
         }
         private void siparisDurumWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-
+            if (e.Result is Exception ex)
+                new Views.Shared.PopupWindow("Siparişleri kaydet DoWork", ex.Message, InfoStatus.Error).ShowDialog();
         }
         #endregion
 
