@@ -25,7 +25,7 @@ namespace SoldeVan.Tests
     /// <summary>
     /// One background job of each kind, run through the worker that BackgroundWorkers.Designer.cs
     /// wires, against a database that the program's own schema creates in a temporary data folder.
-    /// Dordador's and Radium's addresses are fixed in their classes, PttAVM's in the endpoint
+    /// Dordador's, Radium's and Idefix's addresses are fixed in their classes, PttAVM's in the endpoint
     /// configuration and the store's comes from the shop domain, so requests to all of them go by
     /// WebRequest.RegisterPrefix to a listener of the test's own on 127.0.0.1.
     /// </summary>
@@ -46,6 +46,7 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://api.n11.com/ws/", yonlendirici);
             WebRequest.RegisterPrefix("https://mpop-sit.helloflo.com.tr/", yonlendirici);
             WebRequest.RegisterPrefix("https://api.trendyol.com/", yonlendirici);
+            WebRequest.RegisterPrefix("https://sandbox-integration-mpop.dsmcdn.com/", yonlendirici);
             // The marketplaces' and the store's SOAP clients take their endpoints from the test assembly's App.config.
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
             MonoWcfContracts.Register(typeof(SiparisServisClient).Assembly);
@@ -760,6 +761,27 @@ namespace SoldeVan.Tests
             Assert.Contains("\"trackingNumber\": \"TR456\"", istek.Govde);
             Assert.Equal("TR456", DBIslemleri.SiparisDurumBilgisi(siparisNo, "VODAFONE").KargoTakipNo);
             Assert.Contains("takip numarası aktarımı tamamlandı", (string)sonuc);
+        }
+
+        [Fact]
+        public void IdefixStatusSyncSendsTheStoreTheStatusIdefixMovedTheOrderTo()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.IdefixAyar = new IdefixAyar { SatıcıID = "55", ApiKey = "k", SecretKey = "s" };
+            DBIslemleri.AyarKaydet(ayar, true);
+            string siparisNo = "I" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // The store's Idefix order is shipped; Idefix lists it (on its first page) as delivered.
+            var bilgi = new MarketPlace.Calderel.Custom.SelectMarketPlaceBilgiRespone { MarketPlaceBilgiList = new List<MarketPlace.Calderel.Custom.SiparisMarketplaceBilgi> { new MarketPlace.Calderel.Custom.SiparisMarketplaceBilgi { SiparisID = 31, SiparisNo = siparisNo, SiparisDurum = 4 } } };
+            var (_, istekler) = Calistir((islem, yol, govde) =>
+                islem == "SelectSiparisMarketplaceBilgi" ? Soap(islem, bilgi) :
+                islem == "SetSiparisDurumListe" ? Soap(islem, new SetSiparisDurumListeResponse()) :
+                yol.Contains("/orders/items?page=1&") ? "{\"items\":[{\"orderNumber\":\"" + siparisNo + "\",\"status\":\"Delivered\"}]}" : "{\"items\":[]}",
+                () => DoWork(Workers.idfxCalderelOrderStatusWorker, null));
+
+            // The store order is set delivered.
+            string guncelleme = istekler.Single(i => i.Islem == "SetSiparisDurumListe").Govde;
+            Assert.Equal("31", Alan(guncelleme, "SiparisID"));
+            Assert.Equal(WebSiparisDurumlari.Teslim_Edildi.ToString(), Alan(guncelleme, "Durum"));
         }
     }
 }
