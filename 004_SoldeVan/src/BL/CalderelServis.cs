@@ -1438,8 +1438,8 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
-        /// Updates a return request. When retries run out it returns an empty response object, so
-        /// callers cannot tell a failure from an empty success.
+        /// Updates a return request. When retries run out it returns a response marked as an error
+        /// with the last message.
         /// </summary>
         public static WebIadeTalepUpdateResponse UpdateIadeTalebi(WebIadeTalepGuncelleRequest request)
         {
@@ -1465,6 +1465,8 @@ namespace SoldeVan.BL
                         Thread.Sleep(TimeSpan.FromSeconds(20));
                         continue;
                     }
+                    result.IsError = true;
+                    result.ErrorMessage = ex.Message;
                 }
                 break;
             }
@@ -1540,8 +1542,8 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
-        /// Updates marketplace fields on orders, using the same retry rules. It returns an empty
-        /// response when retries run out.
+        /// Updates marketplace fields on orders, using the same retry rules. When retries run out
+        /// it returns a response marked as an error with the last message.
         /// </summary>
         public static UpdateMarketPlaceAreasResponse UpdateMarketplaceAreas(UpdateMarketPlaceAreasRequest request)
         {
@@ -1567,6 +1569,8 @@ namespace SoldeVan.BL
                         Thread.Sleep(TimeSpan.FromSeconds(20));
                         continue;
                     }
+                    result.IsError = true;
+                    result.ErrorMessage = ex.Message;
                 }
                 break;
             }
