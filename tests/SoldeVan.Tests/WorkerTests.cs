@@ -458,6 +458,40 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void BoynerProductSendLogsANewAndAListedVariantUnderTheirOwnStockCodes()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.BoynerAyar = new BoynerAyar { SupplierId = "S-1", SatisFiyatTuru = "Fiyat1", IndirimliFiyatTur = "Fiyat1" };
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            var rastgele = new Random();
+            int kategoriID = rastgele.Next(100000, 900000), markaID = rastgele.Next(100000, 900000), kartID = rastgele.Next(100000, 900000);
+            DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = markaID, Tanim = "Lumen", Aktif = true } });
+            DBLocal.EslestirmeKaydetCalderelAlanli(EntegrasyonTipi.Boyner, new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { OmniID = "88", OmniTanim = "Lumen" } },
+                new List<CalderelTanim> { new CalderelTanim { ID = markaID, Tanim = "Lumen" } }, CalderelAlanTipleri.Marka, new List<Eslestirmeler_Deger>());
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Boyner, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "411", Ozellikler = new List<OzellikDeger>() });
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(DBIslemleri.EslestirmeSec(EntegrasyonTipi.Boyner, kategoriID).Single());
+            // Two variants with the store's own stock codes; the second is already listed on Boyner,
+            // kept as a create batch's result keeps it.
+            Varyasyon yeni = Urun(Barkod()), listelenen = Urun(Barkod());
+            yeni.ID = kartID + 1;
+            listelenen.ID = kartID + 2;
+            listelenen.StokKodu = "SK-8";
+            yeni.UrunKartiID = listelenen.UrunKartiID = kartID;
+            DBIslemleri.PlatformUrun.Ekle(new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Boyner, UrunKartiID = kartID, UrunID = listelenen.ID, PlatformUrunID = listelenen.Barkod });
+            var kart = new UrunKarti { ID = kartID, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { yeni, listelenen } };
+            var sonuc = (List<UrunAktarimLogModel>)Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) : Soap(islem), () => DoWork(Workers.boynerWorker, filtre)).Sonuc;
+
+            // The new variant goes to the create batch and the listed one to the update batch; both
+            // sends fail as the program holds no Boyner address, and each is logged under its own
+            // IDs and stock code.
+            Assert.Equal(new[] { (yeni.ID, "SK-7"), (listelenen.ID, "SK-8") }, sonuc.Select(l => (l.UrunID, l.StokKod)));
+            Assert.All(sonuc, l => Assert.StartsWith("Ürün gönderilemedi", l.HataMesaj));
+        }
+
+        [Fact]
         public void VodafoneProductSendSendsTheValuePairedWithTheVariantsValueOfAPickedOption()
         {
             BLAyar ayar = Statik.GetAyarlar();
