@@ -5,11 +5,14 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
+using System.Xml.Linq;
 using MarketPlace.Calderel.CalderelSiparisServis;
 using MarketPlace.Model;
+using MarketPlace.Tools;
 using Newtonsoft.Json.Linq;
 using SoldeVan.BL;
 using Xunit;
+using static SoldeVan.Tests.MagazaSoap;
 
 namespace SoldeVan.Tests
 {
@@ -17,7 +20,9 @@ namespace SoldeVan.Tests
     /// The returns job of Radium's order screen (RadiumEntegrasyon.IadeleriGonder): each store
     /// order whose packages the order service lists is sent as a return, one request per returned
     /// line. Both addresses are fixed in the class, so requests to them are handed by
-    /// WebRequest.RegisterPrefix to a listener of the test's own on 127.0.0.1.
+    /// WebRequest.RegisterPrefix to a listener of the test's own on 127.0.0.1. Also the store-side
+    /// record of a HepsiBurada return line (CalderelServis.SetSiparisUrunDurum, which HepsiBurada's
+    /// return screens call), whose store comes from the shop domain in the same way.
     /// </summary>
     public class ReturnTests
     {
@@ -29,6 +34,8 @@ namespace SoldeVan.Tests
             Defines.MarketPlaceKLASORYOLU = Path.Combine(Path.GetTempPath(), "SoldeVanReturnTests" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             WebRequest.RegisterPrefix("https://oms-external.hepsiburada.com/", yonlendirici);
             WebRequest.RegisterPrefix("https://marketplace-api.bilbenimdukkanim.com/", yonlendirici);
+            WebRequest.RegisterPrefix("https://magaza-hbiade.test/", yonlendirici);
+            MonoWcfContracts.Register(typeof(SiparisServisClient).Assembly);
         }
 
         public ReturnTests() => TestAyarlari.Sifirla();
@@ -78,6 +85,45 @@ namespace SoldeVan.Tests
             Assert.Equal(new[] { "S-1", "S-1" }, govdeler.Select(g => (string)g["saleCode"]));
             Assert.Equal(new[] { 12, 13 }, govdeler.Select(g => (int)g["importCode"]));
             Assert.Equal(new[] { 2.0, 3.0 }, govdeler.Select(g => (double)g["quantity"]));
+        }
+
+        [Fact]
+        public void HepsiBuradaReturnIsRecordedOnTheStoreLineOfTheListingsStockCode()
+        {
+            // The claim type paired with the store's return status, as the return pairing page saves it.
+            DBIslemleri.UrunIadeEslestirmeleriKaydet(new[] { new DBIslemleri.UrunIadeEslestirmeleri { PlatformTipi = (int)EntegrasyonTipi.HepsiBurada, OmniStatus = "Ücretsiz İade", CalderelDurumId = 5, CalderelUrunIadeNedenId = 2, CalderelUrunIslemId = 3 } });
+            // HepsiBurada's listings of the store's variants 12 and 11, the second under the stock
+            // code the claim names.
+            string sku = "HB-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DBIslemleri.PlatformUrun.Ekle(new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.HepsiBurada, PlatformUrunID = sku + "-2", PlatformStokKod = sku + "-2", UrunID = 12 });
+            DBIslemleri.PlatformUrun.Ekle(new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.HepsiBurada, PlatformUrunID = sku, PlatformStokKod = sku, UrunID = 11 });
+
+            var magaza = new List<(string Islem, string Govde)>();
+            string alanAdi = Statik.AlanAdi;
+            Result sonuc;
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                string soap = ctx.Request.Headers["SOAPAction"].Trim('"');
+                string islem = soap.Substring(soap.LastIndexOf('/') + 1);
+                lock (magaza) magaza.Add((islem, govde));
+                // The store keeps the order as 555, with the variant on line 901 beside another line.
+                return islem == "SelectEntegrasyonId" ? SoapYaniti(islem, typeof(string), "555")
+                    : islem == "SelectSiparis" ? SoapYaniti(islem, typeof(List<WebSiparis>), new List<WebSiparis> { new WebSiparis { ID = 555, Urunler = new List<WebSiparisUrun> { new WebSiparisUrun { ID = 901, UrunID = 11 }, new WebSiparisUrun { ID = 902, UrunID = 12 } } } })
+                    : islem == "SetSiparisUrunDurum" ? SoapYaniti(islem, typeof(SetSiparisUrunDurumResponse), new SetSiparisUrunDurumResponse())
+                    : SoapYaniti(islem, typeof(SetSiparisDurumResponse), new SetSiparisDurumResponse());
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
+                Statik.AlanAdi = "magaza-hbiade.test";
+                try { sonuc = Task.Run(() => CalderelServis.SetSiparisUrunDurum("HB-S-1", EntegrasyonTipi.HepsiBurada, sku, 1, "Ücretsiz İade")).Result; }
+                finally { Statik.AlanAdi = alanAdi; }
+            }
+
+            // The listing's variant leads to its line, whose return is recorded with the paired status.
+            Assert.False(sonuc.Hatali, sonuc.Mesaj);
+            XElement satir = XDocument.Parse(magaza.Single(i => i.Islem == "SetSiparisUrunDurum").Govde).Descendants().Single(e => e.Name.LocalName == "request");
+            Assert.Equal("901", satir.Elements().Single(e => e.Name.LocalName == "SiparisUrunID").Value);
+            Assert.Equal("5", satir.Elements().Single(e => e.Name.LocalName == "DurumID").Value);
         }
     }
 }
