@@ -36,6 +36,21 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void ANotTransferredOrderFailingAgainShowsItsLatestErrorAndCountsDownToTheLostOrders()
+        {
+            // The order transfer logs the same order's failure on each of four runs.
+            string siparisNo = "S" + Guid.NewGuid().ToString("N");
+            foreach (string hata in new[] { "stok yok", "kargo yok", "adres yok", "fiyat yok" })
+                DBIslemleri.SiparisLogKaydet(new List<SiparisLog> { new SiparisLog { SiparisNo = siparisNo, Platform = "Trendyol", HataMesaji = hata, Tarih = DateTime.Now } });
+
+            // The list shows the latest error, and the row has counted down to -3, where the
+            // lost-orders job reads it.
+            SiparisLog log = Assert.Single(DBIslemleri.SiparisLogListele(siparisNo, 2));
+            Assert.Equal("fiyat yok", log.HataMesaji);
+            Assert.Contains(DBIslemleri.SiparisLogListele("", -3), l => l.SiparisNo == siparisNo);
+        }
+
+        [Fact]
         public void StorePairingUpdateAndDeleteAreSeenByTheList()
         {
             var magaza = new BLMagazaEslestirme { CalderelMagazaID = 3, CalderelMagazaTanim = "Depo", Platform = EntegrasyonTipi.BlimakCommerce, OmniMagazaID = "M1" };
