@@ -19,7 +19,7 @@ namespace SoldeVan.BL
                 var eslestirme = eslestirmeTip ?? eslestirmeAraclari.Eslestirmeler.Where(w => w.CalderelAlanTipi == calderelAlanTipi && w.CalderelAlanDeger == calderelAlanDeger).FirstOrDefault();
                 if (eslestirme != null)
                 {
-                    if (eslestirme.DefaultDeger.ToLower().Contains("select_field"))
+                    if (eslestirme.DefaultDeger.ToLower().Contains("selection_field"))
                     {
                         string productAttributeValue = "";
                         switch (eslestirme.DefaultDeger.ToLower())
@@ -33,7 +33,7 @@ namespace SoldeVan.BL
                         if (!string.IsNullOrEmpty(productAttributeValue))
                         {
                             result.Sonuc = productAttributeValue;
-                            TYCategoryAttribute categoryAttribute = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.Where(w => w.attribute.id.ToString() == eslestirme.DefaultDeger).FirstOrDefault();
+                            TYCategoryAttribute categoryAttribute = eslestirmeAraclari.TrendyolKategoriOzellikler.categoryAttributes.Where(w => w.attribute.id.ToString() == eslestirme.OmniID).FirstOrDefault();
                             if (categoryAttribute != null)
                             {
                                 TYAttribute tyAttribute = categoryAttribute.attributeValues.Where(w => w.name.ToLower() == productAttributeValue.ToLower()).FirstOrDefault();
@@ -123,7 +123,7 @@ namespace SoldeVan.BL
                         }
                     }
 
-                    if (string.IsNullOrEmpty(result.Sonuc) && !string.IsNullOrEmpty(eslestirme.DefaultDeger))
+                    if (string.IsNullOrEmpty(result.Sonuc) && !string.IsNullOrEmpty(eslestirme.DefaultDeger) && eslestirme.DefaultDeger != "Seçilmedi")
                     {
                         result.Sonuc = eslestirme.DefaultDeger;
                         result.IsCustomValue = false;
