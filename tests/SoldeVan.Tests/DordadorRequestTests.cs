@@ -55,11 +55,12 @@ namespace SoldeVan.Tests
             var urun = new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, IndirimliFiyati = 80, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimiID = 1, UrunBarkodlar = new List<UrunBarkod>() };
             var doviz = new List<ParaBirimi> { new ParaBirimi { ID = 1, Tanim = "TRY", Kur = 1 } };
 
-            string yontem = null, yetki = null, govde = null;
+            string yontem = null, yol = null, yetki = null, govde = null;
             // Answers the one request; the client's call returns only after the answer.
             using (var dinleyici = new YerelDinleyici((ctx, istekGovde) =>
             {
                 yontem = ctx.Request.HttpMethod;
+                yol = ctx.Request.Url.AbsolutePath;
                 yetki = ctx.Request.Headers["Authorization"];
                 govde = istekGovde;
                 ctx.Response.StatusCode = 201;
@@ -71,6 +72,8 @@ namespace SoldeVan.Tests
             }
 
             Assert.Equal("POST", yontem);
+            // Stock and price go as an offer import, not a product import.
+            Assert.Equal("/api/v1/imports/offers", yol);
             Assert.Equal("anahtar", yetki);
             // The offers go as an XML file part of the multipart body.
             var offer = XDocument.Parse(Regex.Match(govde, @"<\?xml.*?</import>", RegexOptions.Singleline).Value).Root.Element("offers").Elements("offer").Single();

@@ -170,6 +170,8 @@ namespace SoldeVan.Tests
             // and payment jobs (one per package and platform), and the order log.
             SiparisDurum durum = DBIslemleri.PlatformSiparisDurum("DORDADOR", DateTime.Now).Single(d => d.PackageNumber == siparisNo);
             Assert.Equal(555, durum.CalderelSiparisId);
+            // It stays marked transferred, which the next order run's duplicate check reads.
+            Assert.Equal(1, DBIslemleri.SiparisDurumBilgisi(siparisNo, "DORDADOR").SiparisAktarildi);
             Assert.Equal(1, DBIslemleri.SiparisLogListele(siparisNo).Single().Aktarildi);
         }
     }
