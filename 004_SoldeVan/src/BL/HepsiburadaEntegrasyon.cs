@@ -551,13 +551,13 @@ namespace SoldeVan.BL
                                                     {
                                                         var isParse = int.TryParse(error.merchantSku, out stokId);
                                                     }
-                                                    var log = tlogs.Where(x => x.UrunID == stokId).FirstOrDefault();
+                                                    var log = tlogs.Where(x => x.AktarimTip == AktarimTip.TeslimatSuresi && (ayar.HBStokKodunaGoreAktar == 0 ? x.UrunID == stokId : x.StokKod == error.merchantSku)).FirstOrDefault();
                                                     if (log != null)
                                                     {
                                                         log.Basarili = false;
                                                         log.HataMesaj = string.Join(",", error.errors);
                                                         log.IslemTarih = DateTime.Now;
-                                                        var platformUpdateitem = productList.FirstOrDefault(x => x.UrunKartiID.ToString() == error.merchantSku);
+                                                        var platformUpdateitem = productList.FirstOrDefault(x => x.UrunKartiID == log.UrunKartiID);
                                                         productList.Remove(platformUpdateitem);
                                                     }
                                                 }
