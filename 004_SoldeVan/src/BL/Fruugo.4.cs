@@ -60,13 +60,13 @@ namespace SoldeVan.BL
             // with that id. Any other status ends the method with an empty list.
             if (response.StatusCode == System.Net.HttpStatusCode.Accepted || response.StatusCode == System.Net.HttpStatusCode.NoContent)
             {
-                // This relies on the x-fruugo-api-quote-id header being present. If the header is
-                // absent, FirstOrDefault gives null and reading Value throws.
-                string orderId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-api-quote-id").Value.ToString();
+                // Without the x-fruugo-api-quote-id header there is nothing to read from the
+                // queue, so no packages are built.
+                string orderId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-api-quote-id")?.Value?.ToString();
 
                 string jsonResponse = "";
 
-                jsonResponse = OrderQueueConnect(orderId);
+                jsonResponse = orderId == null ? null : OrderQueueConnect(orderId);
                 if (!string.IsNullOrEmpty(jsonResponse))
                 {
                     OrderRespons respons = new OrderRespons();
@@ -225,11 +225,11 @@ namespace SoldeVan.BL
                     {
                         // The process call also answers with a quote id header, and the actual
                         // outcome is read through GetOrderProccessWebhook.
-                        string orderProccessId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-api-quote-id").Value.ToString();
+                        string orderProccessId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-api-quote-id")?.Value?.ToString();
 
 
 
-                        var responses = GetOrderProccessWebhook(orderProccessId);
+                        var responses = orderProccessId == null ? null : GetOrderProccessWebhook(orderProccessId);
                         if (responses != null)
                         {
                             if (responses.Count > 0)
@@ -314,11 +314,11 @@ namespace SoldeVan.BL
 
                     if (response.IsSuccessful)
                     {
-                        string orderProccessId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-api-quote-id").Value.ToString();
+                        string orderProccessId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-api-quote-id")?.Value?.ToString();
 
 
 
-                        var responses = GetOrderProccessWebhook(orderProccessId);
+                        var responses = orderProccessId == null ? null : GetOrderProccessWebhook(orderProccessId);
                         if (responses != null)
                         {
                             if (responses.Count > 0)
@@ -404,13 +404,13 @@ namespace SoldeVan.BL
 
                     if (response.IsSuccessful)
                     {
-                        string orderProccessId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-api-quote-id").Value.ToString();
+                        string orderProccessId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-api-quote-id")?.Value?.ToString();
 
 
 
                         // The outcome is read from the webhook as in the other calls, and the last
                         // response decides the result.
-                        var responses = GetOrderProccessWebhook(orderProccessId);
+                        var responses = orderProccessId == null ? null : GetOrderProccessWebhook(orderProccessId);
                         if (responses != null)
                         {
                             if (responses.Count > 0)
