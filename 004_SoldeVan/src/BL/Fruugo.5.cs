@@ -38,8 +38,8 @@ namespace SoldeVan.BL
             {
                 // The marketplace answers asynchronously; this header holds the id used to pick
                 // the real reply up from the queue.
-                var correlationId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-msg-correlation-id").Value.ToString();
-                var webHooks = GetOrderProccessWebhook(correlationId);
+                var correlationId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-msg-correlation-id")?.Value?.ToString();
+                var webHooks = correlationId == null ? null : GetOrderProccessWebhook(correlationId);
 
                 if (webHooks != null)
                 {
@@ -78,8 +78,8 @@ namespace SoldeVan.BL
             var response = client.Execute(request);
             if (response.IsSuccessful)
             {
-                var correlationId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-msg-correlation-id").Value.ToString();
-                var queueContent = OrderQueueConnect(correlationId);
+                var correlationId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-msg-correlation-id")?.Value?.ToString();
+                var queueContent = correlationId == null ? null : OrderQueueConnect(correlationId);
                 var response2 = string.IsNullOrEmpty(queueContent) ? null : JsonConvert.DeserializeObject<OrderRespons>(queueContent);
 
                 if (response2 != null)
@@ -220,8 +220,8 @@ namespace SoldeVan.BL
             var response = client.Execute(request);
             if (response.StatusCode == HttpStatusCode.Accepted || response.StatusCode == HttpStatusCode.NoContent)
             {
-                var correlationId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-msg-correlation-id").Value.ToString();
-                var webHook = GetAllProductWebhook(correlationId);
+                var correlationId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-msg-correlation-id")?.Value?.ToString();
+                var webHook = correlationId == null ? null : GetAllProductWebhook(correlationId);
 
                 if (!string.IsNullOrEmpty(webHook))
                 {
@@ -392,8 +392,8 @@ namespace SoldeVan.BL
             var response = client.Execute(request);
             if (response.StatusCode == HttpStatusCode.Accepted || response.StatusCode == HttpStatusCode.NoContent)
             {
-                var correlationId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-msg-correlation-id").Value.ToString();
-                var orders = OrderQueueConnect(correlationId);
+                var correlationId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-msg-correlation-id")?.Value?.ToString();
+                var orders = correlationId == null ? null : OrderQueueConnect(correlationId);
                 if (!string.IsNullOrEmpty(orders))
                 {
                     try
