@@ -213,6 +213,28 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public async Task FruugoStockPriceUpdateWithVariantIdSkusLogsUnconfirmedBatchAsFailed()
+        {
+            // The default setting sends the variant ID as the sku id.
+            Statik.Ayarlar = new BLAyar { FRUsername = "u", FRPassword = "p", FRUrunKodunuBuradanAktar = 0, FRFiyatTuru = "Fiyat1", FRIndirimliFiyat = "IndirimliFiyat", FRKomisyonDegeri = "0" };
+            var urun = new Varyasyon { ID = 9, UrunKartiID = 5, StokKodu = "SK-9", Barkod = "8690000000009", StokAdedi = 3, SatisFiyati = 100, IndirimliFiyati = 80, KdvOrani = 20, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimi = "TRY", UrunBarkodlar = new List<UrunBarkod>() };
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Fruugo, UrunKartiID = 5, PlatformUrunID = "9" } });
+            var kayitli = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Fruugo });
+
+            // The update is accepted, but the reply names no queue to read the result from.
+            using (var dinleyici = new YerelDinleyici((ctx, govde) => { ctx.Response.StatusCode = 202; return ""; }))
+            {
+                var fruugo = new Fruugo();
+                fruugo.ProductRequestAdress = dinleyici.Adres;
+
+                List<UrunAktarimLogModel> log = await Task.Run(() => fruugo.StokFiyatGuncelle(new List<Varyasyon> { urun }, kayitli, null));
+
+                Assert.False(log.Single().Basarili);
+                Assert.StartsWith("Sorgu başarısız", log.Single().HataMesaj);
+            }
+        }
+
+        [Fact]
         public async Task FruugoProductStatusAsksForTheProductsOfTheTransferLog()
         {
             Statik.Ayarlar = new BLAyar { FRUsername = "u", FRPassword = "p" };
