@@ -125,5 +125,21 @@ namespace SoldeVan.Tests
             Assert.Equal("901", satir.Elements().Single(e => e.Name.LocalName == "SiparisUrunID").Value);
             Assert.Equal("5", satir.Elements().Single(e => e.Name.LocalName == "DurumID").Value);
         }
+
+        [Fact]
+        public void HepsiburadaReturnListHoldsEachReturnOnce()
+        {
+            // One return in the range: the first page holds it, the next one is empty.
+            using (var dinleyici = new YerelDinleyici((ctx, govde) => ctx.Request.QueryString["offset"] == "0"
+                ? "[{\"orderNumber\":\"HB-1\",\"sku\":\"SKU-1\",\"quantity\":1,\"claimType\":\"RETURN\"}]"
+                : "[]"))
+            {
+                var hb = new HepsiBuradaV2 { OrderReturnLink = dinleyici.Adres + "returns/", UserName = "magaza", Password = "sifre" };
+
+                var iadeler = hb.HBOrderReturnList("2026-01-01 00:00", "2026-01-02 00:00", "");
+
+                Assert.Equal("HB-1", Assert.Single(iadeler).orderNumber);
+            }
+        }
     }
 }
