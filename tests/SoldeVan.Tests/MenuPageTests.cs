@@ -148,6 +148,27 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void FruugoOrderCompletionAcceptedWithoutCorrelationIdReportsNoErrors()
+        {
+            using (var sunucu = new YerelSunucu((204, "")))
+            {
+                var fruugo = new BL.Fruugo { OrderRequestAdress = sunucu.Adres.TrimEnd('/') };
+                var siparisler = new BL.Fruugo.OrderRespons.Payload
+                {
+                    orders = new List<BL.Fruugo.OrderRespons.Order>
+                    {
+                        new BL.Fruugo.OrderRespons.Order { orderId = "o-1", orderLines = new List<BL.Fruugo.OrderRespons.OrderLine> { new BL.Fruugo.OrderRespons.OrderLine { skuId = "7", totalNumberOfItems = 1 } } }
+                    }
+                };
+
+                var sonuc = fruugo.OrdersProccess(siparisler, 1, null);
+
+                Assert.Empty(sonuc);
+                Assert.StartsWith("POST /complete", sunucu.Istekler[0]);
+            }
+        }
+
+        [Fact]
         public void AccountingReportTakesCommissionOfTheOrdersOwnPackageOnly()
         {
             var finance = new HepsiBuradaV2.FinanceRespons
