@@ -189,5 +189,31 @@ namespace SoldeVan.Tests
             Assert.Equal("K1", satir.KomisyonFaturaNo);
             Assert.True(satir.PazaryeriKomisyonTutariGuncelle);
         }
+
+        [Fact]
+        public void AccountingReportMarksPaymentReceivedOnlyForDeliveredOrders()
+        {
+            var vade = new DateTime(2026, 2, 1);
+            var finance = new HepsiBuradaV2.FinanceRespons
+            {
+                items = new List<HepsiBuradaV2.FinanceRespons.Item>
+                {
+                    new HepsiBuradaV2.FinanceRespons.Item { packageNumber = "123", transactionType = "DELIVERED_ORDER", netSellerPort = 150, invoiceNumber = "K1", dueDate = vade },
+                    new HepsiBuradaV2.FinanceRespons.Item { packageNumber = "124", transactionType = "FEE", netSellerPort = -3, invoiceNumber = "K2", dueDate = vade }
+                }
+            };
+            var siparisler = new List<SiparisMarketplaceBilgi>
+            {
+                new SiparisMarketplaceBilgi { SiparisNo = "HB-123-456", SiparisID = 7 },
+                new SiparisMarketplaceBilgi { SiparisNo = "HB-124-457", SiparisID = 8 }
+            };
+
+            var rapor = new HepsiBuradaV2().GetAccountingReportModels(finance, siparisler);
+
+            var teslim = rapor.Single(r => r.SiparisId == 7);
+            Assert.True(teslim.MarketPlaceOdemeAlindiGuncelle);
+            Assert.True(teslim.MarketPlaceOdemeAlindi);
+            Assert.False(rapor.Single(r => r.SiparisId == 8).MarketPlaceOdemeAlindiGuncelle);
+        }
     }
 }
