@@ -1143,8 +1143,15 @@ namespace SoldeVan.BL
                             {
                                 if (!string.IsNullOrEmpty(response.Content))
                                 {
-                                    JObject hata = JObject.Parse(response.Content);
-                                    if (hata["message"] != null)
+                                    JObject hata = null;
+                                    try
+                                    {
+                                        hata = JObject.Parse(response.Content);
+                                    }
+                                    catch (JsonReaderException)
+                                    {
+                                    }
+                                    if (hata != null && hata["message"] != null)
                                     {
                                         response.Content = hata["message"].ToString();
                                         response.Content = response.Content.Replace("results[*].", "").Replace(";", "").Replace("\r\n", "");
