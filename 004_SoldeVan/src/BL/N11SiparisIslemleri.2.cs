@@ -20,8 +20,8 @@ namespace SoldeVan.BL
         private MarketPlace.Model.BLAyar ayarlar = SoldeVan.BL.Statik.GetAyarlar();
         /// <summary>
         /// Collects orders for each requested status and returns one Package per order whose detail
-        /// call succeeded. Any exception thrown directly in this method ends collection, and the
-        /// method returns whatever was gathered up to then.
+        /// call succeeded. Any exception thrown directly in this method is logged and ends
+        /// collection, and the method returns whatever was gathered up to then.
         /// </summary>
         public List<Package> n11_siparisleri_al(SiparisListeRequestModel model)
         {
@@ -245,8 +245,16 @@ namespace SoldeVan.BL
                 });
 
             }
-            catch 
-            {}
+            catch (Exception ex)
+            {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                    Code = "n11_siparisleri_al",
+                    IsError = true,
+                    ErrorException = ex,
+                    Message = "Sipariş alınırken hata oluştu" + ex.Message,
+                    Pazaryeri = EntegrasyonTipi.N11.GetStringValue2()
+                });
+            }
 
             return IlkAlinanlar;
         }
