@@ -49,8 +49,8 @@ namespace SoldeVan.BL
 
         /// <summary>
         /// Collects orders for each requested status and returns one Package per order whose detail
-        /// call succeeded. Any exception thrown directly in this method ends collection, and the
-        /// method returns whatever was gathered up to then.
+        /// call succeeded. Any exception thrown directly in this method is logged and ends
+        /// collection, and the method returns whatever was gathered up to then.
         /// </summary>
         public List<Package> n11_siparisleri_al(SiparisListeRequestModel model)
         {
@@ -74,11 +74,12 @@ namespace SoldeVan.BL
                 watch.Start();
 
 
-                // This list is declared outside the status loop. Each pass therefore fetches
-                // details for every id gathered in all passes so far, not only the current one.
+                // This list is declared outside the status loop and cleared at the start of each
+                // pass, so each pass fetches details only for the ids it gathered itself.
                 List<long> idler = new List<long>();
                 foreach (var durum in durumlar)
                 {
+                    idler.Clear();
                     N11SiparisServis.OrderListRequest siparisSuraKayit = new N11SiparisServis.OrderListRequest
                     {
                         auth = new N11SiparisServis.Authentication
@@ -199,6 +200,8 @@ namespace SoldeVan.BL
                             package.billingCompanyName = detay.buyerInfo.fullName;
                             if (ayarlar.MailGonderilsin == false)
                                 package.email = detay.buyerInfo.email.Replace("@", "+XX") + "@elmeno.com";
+                            else
+                                package.email = detay.buyerInfo.email;
                             package.packageNumber = detay.orderNumber;
                             package.recipientName = detay.buyerInfo.fullName;
                             package.phoneNumber = detay.buyerInfo.phoneNumber;
@@ -281,8 +284,16 @@ namespace SoldeVan.BL
                 });
 
             }
-            catch 
-            {}
+            catch (Exception ex)
+            {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                    Code = "n11_siparisleri_al",
+                    IsError = true,
+                    ErrorException = ex,
+                    Message = "Sipariş alınırken hata oluştu" + ex.Message,
+                    Pazaryeri = EntegrasyonTipi.N11.GetStringValue2()
+                });
+            }
 
             return IlkAlinanlar;
         }
@@ -297,7 +308,7 @@ namespace SoldeVan.BL
             try
             {
 
-                // The id list is shared across status passes, as in n11_siparisleri_al.
+                // The id list is cleared at the start of each status pass, as in n11_siparisleri_al.
                 List<long> idler = new List<long>();
                 List<string> durumlar = new List<string>();
                 if (!string.IsNullOrEmpty(model.Status))
@@ -352,6 +363,7 @@ namespace SoldeVan.BL
                     siparisSuraKayit.searchData.status = durum;
                     siparisSuraKayit.pagingData = new N11SiparisServis.RequestPagingData { pageSize = 100 };
 
+                    idler.Clear();
                     // Only later pages go through the rate-limit retry. This first call does not.
                     N11SiparisServis.OrderListResponse sdngkO = service.OrderList(siparisSuraKayit);
                     if (sdngkO.result.status.ToString().Equals("success"))
@@ -616,8 +628,15 @@ namespace SoldeVan.BL
                     SureSaniye = (long)watch.Elapsed.TotalSeconds
                 });
             }
-            catch 
+            catch (Exception ex)
             {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                    Code = "n11_siparisleri_ikinci_al",
+                    IsError = true,
+                    ErrorException = ex,
+                    Message = "Sipariş alınırken hata oluştu" + ex.Message,
+                    Pazaryeri = EntegrasyonTipi.N11.GetStringValue2()
+                });
             }
             return siparisler;
 
@@ -738,10 +757,10 @@ namespace SoldeVan.BL
                             }
                             continue;
                         }
-                        // A null response is retried on the same page with no limit.
+                        // A null response ends the loop for this executer and status pair.
                         if (iadelers2 == null)
                         {
-                            continue;
+                            break;
                         }
                         // A non-success result is logged, and the loop ends for this executer and
                         // status pair.
@@ -812,10 +831,12 @@ namespace SoldeVan.BL
 
 
         /// <summary>
-        /// Appends ids without removing duplicates. A null array throws.
+        /// Appends ids without removing duplicates. A null array adds nothing.
         /// </summary>
         void TopluEkle(ref List<long> idler, N11SiparisServis.OrderData[] _idler)
         {
+            if (_idler == null)
+                return;
             foreach (var yeni in _idler)
             {
                 idler.Add(yeni.id);
