@@ -141,14 +141,14 @@ namespace SoldeVan.Views.Shared.UserControls
 
         /// <summary>
         /// Puts the product timer in step with isEnableTimerUrunWorker: on, it ticks every
-        /// OtomatikUrunGuncellemeSuresi minutes (at most 32767, as MarketplaceTimers caps it); off,
+        /// OtomatikUrunGuncellemeSuresi minutes (1 to 32767, as MarketplaceTimers bounds it); off,
         /// it stops once the listing worker is idle, as the timer's own tick does.
         /// </summary>
         void SetTimerAutoProduct()
         {
             if (StaticVariables.isEnableTimerUrunWorker)
             {
-                timers.timerUrunAktar.Interval = new TimeSpan(0, Math.Min(gelenAyarlar.OtomatikUrunGuncellemeSuresi, 32767), 0);
+                timers.timerUrunAktar.Interval = new TimeSpan(0, Math.Max(1, Math.Min(gelenAyarlar.OtomatikUrunGuncellemeSuresi, 32767)), 0);
                 timers.timerUrunAktar.Start();
             }
             else if (!backgroundWorkers.urunListelemeWorker.IsBusy)
@@ -288,14 +288,14 @@ namespace SoldeVan.Views.Shared.UserControls
                 StaticVariables.isEnableTimerWorker = true;
                 lbOrderAuto.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF5484A2");
                 lbOrderAuto.Content = "Devam Ediyor";
-                timers.timer.Interval = new TimeSpan(0, gelenAyarlar.OtomatikGuncellemeSuresi, 0);
+                timers.timer.Interval = new TimeSpan(0, Math.Max(1, gelenAyarlar.OtomatikGuncellemeSuresi), 0);
                 timers.timer.Start();
                 // The start date is set only on the first start after a stop. The shown first-run
                 // time is counted from that date, so a later start without a stop still reports
                 // the earlier time.
                 if (StaticVariables.dtAutoOrderStartDate == null)
                 {
-                    timers.timer.Interval = new TimeSpan(0, gelenAyarlar.OtomatikGuncellemeSuresi, 0);
+                    timers.timer.Interval = new TimeSpan(0, Math.Max(1, gelenAyarlar.OtomatikGuncellemeSuresi), 0);
                     timers.timer.Start();
                     StaticVariables.dtAutoOrderStartDate = DateTime.Now;
                 }
