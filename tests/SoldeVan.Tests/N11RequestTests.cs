@@ -13,10 +13,10 @@ namespace SoldeVan.Tests
 {
     /// <summary>
     /// N11's automatic stock job as the timer's worker runs it: the stock-only comparison with the
-    /// listing N11's refresh records, and N11's stock update; and N11's price send as the campaign
-    /// page calls it. N11's SOAP addresses come from the client configuration and the client, and
-    /// the store's from the shop domain, so requests to them are handed by
-    /// WebRequest.RegisterPrefix to a listener of the test's own on 127.0.0.1.
+    /// listing N11's refresh records, and N11's stock update; N11's price send as the campaign
+    /// page calls it; and the order job's read of N11's orders. N11's SOAP addresses come from the
+    /// client configuration and the client, and the store's from the shop domain, so requests to
+    /// them are handed by WebRequest.RegisterPrefix to a listener of the test's own on 127.0.0.1.
     /// </summary>
     public class N11RequestTests
     {
@@ -99,6 +99,47 @@ namespace SoldeVan.Tests
                 Assert.Equal(new[] { "7", "8" }, taraflar.Istekler.Where(i => i.Yol == "/ws/ProductService/")
                     .Select(i => (string)XDocument.Parse(i.Govde).Descendants().Single(e => e.Name.LocalName == "sellerStockCode")).OrderBy(k => k));
                 Assert.Equal(new[] { "red 7", "red 8" }, loglar.OrderBy(l => l.UrunID).Select(l => l.Hata));
+            }
+        }
+
+        /// <summary>N11's successful answer to a call: its response element, named and qualified as the request's, holding icerik.</summary>
+        static string N11Yanit(XElement istek, string icerik)
+        {
+            var yanit = XElement.Parse("<yanit><result><status>success</status><currencyType>TL</currencyType></result>" + icerik + "</yanit>");
+            yanit.Name = istek.Name.Namespace + istek.Name.LocalName.Replace("Request", "Response");
+            return "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>" + yanit + "</s:Body></s:Envelope>";
+        }
+
+        [Fact]
+        public void N11OrderFetchGivesEachOrderOfTheSavedStatusesOnceWithTheBuyersEmail()
+        {
+            // The N11 settings page's save with three order statuses ticked, and the shared
+            // settings page's mail sending on.
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.N11ApiKey = "anahtar";
+            ayar.N11SecretKey = "gizli";
+            ayar.N11OrderStatus = string.Join(", ", new[] { "Created", "Approved", "Shipped" });
+            ayar.MailGonderilsin = true;
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            // New orders are 101 and, after the approved status that has none, shipped order 102.
+            var siparisler = new Dictionary<string, string> { ["Created"] = "<order><id>101</id></order>", ["Approved"] = null, ["Shipped"] = "<order><id>102</id></order>" };
+            using (new StockPriceJobTests.Dinleyici((islem, yol, govde) =>
+            {
+                XElement istek = XDocument.Parse(govde).Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
+                string durum = istek.Descendants().FirstOrDefault(e => e.Name.LocalName == "status")?.Value;
+                string id = istek.Descendants().FirstOrDefault(e => e.Name.LocalName == "id")?.Value;
+                return istek.Name.LocalName == "OrderListRequest"
+                    ? N11Yanit(istek, "<pagingData><pageCount>1</pageCount></pagingData>" + (siparisler[durum] == null ? "" : "<orderList>" + siparisler[durum] + "</orderList>"))
+                    : N11Yanit(istek, "<orderNumber>N-" + id + "</orderNumber><orderStatus>1</orderStatus><createDate>01/12/2024 10:00</createDate><buyerInfo><fullName>Ayse Kaya</fullName><email>alici" + id + "@example.com</email></buyerInfo>" +
+                        "<invoiceAddress><address>Adres</address></invoiceAddress><shippingAddress><address>Adres</address></shippingAddress><orderItemList><orderItem><productSellerCode>SK-7</productSellerCode><quantity>1</quantity><unitPrice>100</unitPrice></orderItem></orderItemList>");
+            }))
+            {
+                // The order job's read of N11: each order once, after the status with none.
+                var paketler = Statik.SiparisleriListele(new List<EntegrasyonTipi> { EntegrasyonTipi.N11 }, 0);
+
+                Assert.Equal(new[] { "N-101", "N-102" }, paketler.Select(p => p.packageNumber).OrderBy(n => n));
+                Assert.Equal(new[] { "alici101@example.com", "alici102@example.com" }, paketler.Select(p => p.email).OrderBy(m => m));
             }
         }
     }
