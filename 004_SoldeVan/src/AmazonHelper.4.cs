@@ -122,7 +122,7 @@ public partial class AmazonHelper
                                 {
                                 }
 
-                                foreach (var resim_url in ur.Resimler)
+                                foreach (var resim_url in ur.Resimler ?? Enumerable.Empty<string>())
                                 {
                                     if (!resim_urls.Contains(resim_url))
                                     {
