@@ -378,6 +378,32 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void HepsiExpressProductSendLogsACardWithoutTheCustomFieldOfItsGroupId()
+        {
+            // The settings page's group ID from custom field 1, which the card leaves unset.
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.HepsiExpressVaryantGrupIDBuradanAktar = 1;
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            int no = new Random().Next(100000, 900000);
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.HepsiExpress, Tanim = "Lamba", CalderelKategoriID = no, OmniKategori = "411", HepsiExpressproductTypeId = 5 });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.HepsiExpress, no).Single();
+            DBIslemleri.PlatformUrun.DeletByPlatformID(EntegrasyonTipi.HepsiExpress);
+            Varyasyon varyasyon = Urun(Barkod());
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Lamba", Aktif = true, Kategoriler = new List<int> { no }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon } };
+            object aktarim = Activator.CreateInstance(typeof(Statik).Assembly.GetType("SoldeVan.BL.BLHepsiExpressAktarim"));
+            Type api = typeof(Statik).Assembly.GetType("A.HepsiExpressApi");
+            api.GetField("listingUrl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(aktarim, "https://magaza-worker.test/listings/");
+            api.GetField("apiUrl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(aktarim, "https://magaza-worker.test/api/");
+
+            var sonuc = (List<UrunAktarimLogModel>)Calistir((islem, yol, govde) => islem != "GET" ? Soap(islem, islem == "SelectUrun" ? new List<UrunKarti> { kart } : null) : "{\"listings\":[]}",
+                () => aktarim.GetType().GetMethod("UrunAktar").Invoke(aktarim, new object[] { eslestirme, new List<ParaBirimi>(), new EslestirmeFiltreModel() })).Sonuc;
+
+            // The variant is refused with a log of its own, and the run goes on.
+            Assert.False(Assert.Single(sonuc, l => l.UrunID == varyasyon.ID).Basarili);
+        }
+
+        [Fact]
         public void EmagProductSendGivesAMandatoryCharacteristicItsPairedDefault()
         {
             BLAyar ayar = Statik.GetAyarlar();
