@@ -115,6 +115,52 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public async Task ImageFeedSkipsAVariantWithoutImagesAndKeepsTheOthers()
+        {
+            var eslestirme = new BLEslestirme { ID = new Random().Next(1000, 100000), CalderelKategoriID = 5, OmniKategori = 0, AmazonProductType = "" };
+            // Variant 8 comes from the store without an image list.
+            var urunler = new List<UrunKarti>
+            {
+                new UrunKarti
+                {
+                    ID = 3, UrunAdi = "Kupa", Marka = "B", ParaBirimi = "TRY",
+                    Varyasyonlar = new List<Varyasyon>
+                    {
+                        new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = "8690000000007", StokAdedi = 7, Aktif = true, Resimler = new List<string> { "http://magaza-amazon.test/r/7.jpg" }, Ozellikler = new List<VaryasyonOzellik>() },
+                        new Varyasyon { ID = 8, UrunKartiID = 3, StokKodu = "SK-8", Barkod = "8690000000008", StokAdedi = 8, Aktif = true, Ozellikler = new List<VaryasyonOzellik>() }
+                    }
+                }
+            };
+            // Both stored and marked from the transfer window's list.
+            DBLocal.AmazonUrun_Upsert(eslestirme.ID, urunler[0].Varyasyonlar.Select(v => new AmazonUrunler { EslestirmeID = eslestirme.ID, UrunID = v.ID, UrunBarkod = v.Barkod, UrunAdi = "Kupa", AmazonSKU = v.ID.ToString(), AmazonErrorCode = "", AmazonErrorDesc = "", DurumKodu = "", DurumAciklama = "", Pakette = "0", AmazonStandardProductID = v.Barkod, AmazonStandardProductIDType = (int)StandardProductIDType.EAN, UrunStokKodu = v.StokKodu }).ToList(), true);
+            var liste = DBLocal.SelectAmazonUrunler(eslestirme.ID).Where(a => a.EslestirmeID == eslestirme.ID).ToList();
+            liste.ForEach(a => a.Pakette = "Evet");
+            Assert.True(DBLocal.AmazonUrun_Upsert(eslestirme.ID, liste));
+            var feeds = new List<AmazonFeedType> { AmazonFeedType.POST_PRODUCT_IMAGE_DATA };
+            string dosya = AmazonMetot.GetFeedPath(AmazonFeedType.POST_PRODUCT_IMAGE_DATA, eslestirme.ID)[0];
+            string alanAdi = Statik.AlanAdi;
+            using (var dinleyici = new YerelDinleyici((ctx, govde) => { string islem = ctx.Request.Headers["SOAPAction"].Trim('"'); return SoapYaniti(islem.Substring(islem.LastIndexOf('/') + 1), null, null); }))
+            try
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
+                Statik.AlanAdi = "magaza-amazon.test";
+
+                List<BLSonuc> sonuc = await Task.Run(() => new AmazonHelper().PaketleriGuncelle(eslestirme, feeds, urunler, new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", Kur = 1 } }));
+
+                Assert.True(Assert.Single(sonuc).Basarili);
+                // Variant 7's image alone, under its card-variant SKU, sent over https.
+                var resim = Assert.Single(XDocument.Parse(File.ReadAllText(dosya)).Root.Elements("Message")).Element("ProductImage");
+                Assert.Equal("3-7", (string)resim.Element("SKU"));
+                Assert.Equal("https://magaza-amazon.test/r/7.jpg", (string)resim.Element("ImageLocation"));
+            }
+            finally
+            {
+                Statik.AlanAdi = alanAdi;
+                File.Delete(dosya);
+            }
+        }
+
+        [Fact]
         public void PairingWindowListsTheCataloguesTopCategories()
         {
             long id = new Random().Next(1000, 100000);
