@@ -114,50 +114,91 @@ namespace SoldeVan.Tests
             }
         }
 
-        [Fact]
-        public async Task ImageFeedSkipsAVariantWithoutImagesAndKeepsTheOthers()
+        /// <summary>
+        /// The card's variants stored and marked as the transfer window does it, then the package
+        /// refresh of one feed while the store answers from the test's listener; the feed file read back.
+        /// </summary>
+        static async Task<XElement> PaketGuncelle(BLEslestirme eslestirme, UrunKarti kart, AmazonFeedType feed)
         {
-            var eslestirme = new BLEslestirme { ID = new Random().Next(1000, 100000), CalderelKategoriID = 5, OmniKategori = 0, AmazonProductType = "" };
-            // Variant 8 comes from the store without an image list.
-            var urunler = new List<UrunKarti>
-            {
-                new UrunKarti
-                {
-                    ID = 3, UrunAdi = "Kupa", Marka = "B", ParaBirimi = "TRY",
-                    Varyasyonlar = new List<Varyasyon>
-                    {
-                        new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = "8690000000007", StokAdedi = 7, Aktif = true, Resimler = new List<string> { "http://magaza-amazon.test/r/7.jpg" }, Ozellikler = new List<VaryasyonOzellik>() },
-                        new Varyasyon { ID = 8, UrunKartiID = 3, StokKodu = "SK-8", Barkod = "8690000000008", StokAdedi = 8, Aktif = true, Ozellikler = new List<VaryasyonOzellik>() }
-                    }
-                }
-            };
-            // Both stored and marked from the transfer window's list.
-            DBLocal.AmazonUrun_Upsert(eslestirme.ID, urunler[0].Varyasyonlar.Select(v => new AmazonUrunler { EslestirmeID = eslestirme.ID, UrunID = v.ID, UrunBarkod = v.Barkod, UrunAdi = "Kupa", AmazonSKU = v.ID.ToString(), AmazonErrorCode = "", AmazonErrorDesc = "", DurumKodu = "", DurumAciklama = "", Pakette = "0", AmazonStandardProductID = v.Barkod, AmazonStandardProductIDType = (int)StandardProductIDType.EAN, UrunStokKodu = v.StokKodu }).ToList(), true);
+            DBLocal.AmazonUrun_Upsert(eslestirme.ID, kart.Varyasyonlar.Select(v => new AmazonUrunler { EslestirmeID = eslestirme.ID, UrunID = v.ID, UrunBarkod = v.Barkod, UrunAdi = kart.UrunAdi, AmazonSKU = v.ID.ToString(), AmazonErrorCode = "", AmazonErrorDesc = "", DurumKodu = "", DurumAciklama = "", Pakette = "0", AmazonStandardProductID = v.Barkod, AmazonStandardProductIDType = (int)StandardProductIDType.EAN, UrunStokKodu = v.StokKodu }).ToList(), true);
             var liste = DBLocal.SelectAmazonUrunler(eslestirme.ID).Where(a => a.EslestirmeID == eslestirme.ID).ToList();
             liste.ForEach(a => a.Pakette = "Evet");
             Assert.True(DBLocal.AmazonUrun_Upsert(eslestirme.ID, liste));
-            var feeds = new List<AmazonFeedType> { AmazonFeedType.POST_PRODUCT_IMAGE_DATA };
-            string dosya = AmazonMetot.GetFeedPath(AmazonFeedType.POST_PRODUCT_IMAGE_DATA, eslestirme.ID)[0];
+            string dosya = AmazonMetot.GetFeedPath(feed, eslestirme.ID)[0];
             string alanAdi = Statik.AlanAdi;
             using (var dinleyici = new YerelDinleyici((ctx, govde) => { string islem = ctx.Request.Headers["SOAPAction"].Trim('"'); return SoapYaniti(islem.Substring(islem.LastIndexOf('/') + 1), null, null); }))
             try
             {
                 yonlendirici.Hedef = dinleyici.Adres;
                 Statik.AlanAdi = "magaza-amazon.test";
-
-                List<BLSonuc> sonuc = await Task.Run(() => new AmazonHelper().PaketleriGuncelle(eslestirme, feeds, urunler, new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", Kur = 1 } }));
-
+                List<BLSonuc> sonuc = await Task.Run(() => new AmazonHelper().PaketleriGuncelle(eslestirme, new List<AmazonFeedType> { feed }, new List<UrunKarti> { kart }, new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", Kur = 1 } }));
                 Assert.True(Assert.Single(sonuc).Basarili);
-                // Variant 7's image alone, under its card-variant SKU, sent over https.
-                var resim = Assert.Single(XDocument.Parse(File.ReadAllText(dosya)).Root.Elements("Message")).Element("ProductImage");
-                Assert.Equal("3-7", (string)resim.Element("SKU"));
-                Assert.Equal("https://magaza-amazon.test/r/7.jpg", (string)resim.Element("ImageLocation"));
+                return XDocument.Parse(File.ReadAllText(dosya)).Root;
             }
             finally
             {
                 Statik.AlanAdi = alanAdi;
                 File.Delete(dosya);
             }
+        }
+
+        [Fact]
+        public async Task ImageFeedSkipsAVariantWithoutImagesAndKeepsTheOthers()
+        {
+            var eslestirme = new BLEslestirme { ID = new Random().Next(1000, 100000), CalderelKategoriID = 5, OmniKategori = 0, AmazonProductType = "" };
+            // Variant 8 comes from the store without an image list.
+            var kart = new UrunKarti
+            {
+                ID = 3, UrunAdi = "Kupa", Marka = "B", ParaBirimi = "TRY",
+                Varyasyonlar = new List<Varyasyon>
+                {
+                    new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = "8690000000007", StokAdedi = 7, Aktif = true, Resimler = new List<string> { "http://magaza-amazon.test/r/7.jpg" }, Ozellikler = new List<VaryasyonOzellik>() },
+                    new Varyasyon { ID = 8, UrunKartiID = 3, StokKodu = "SK-8", Barkod = "8690000000008", StokAdedi = 8, Aktif = true, Ozellikler = new List<VaryasyonOzellik>() }
+                }
+            };
+
+            var zarf = await PaketGuncelle(eslestirme, kart, AmazonFeedType.POST_PRODUCT_IMAGE_DATA);
+
+            // Variant 7's image alone, under its card-variant SKU, sent over https.
+            var resim = Assert.Single(zarf.Elements("Message")).Element("ProductImage");
+            Assert.Equal("3-7", (string)resim.Element("SKU"));
+            Assert.Equal("https://magaza-amazon.test/r/7.jpg", (string)resim.Element("ImageLocation"));
+        }
+
+        [Fact]
+        public async Task FoodChildKeepsItsSizeBesideItsFlavour()
+        {
+            int no = new Random().Next(1000, 100000);
+            // A food product type of Amazon's catalogue, which the catalogue database holds and no file of the program has.
+            using (var cn = new SQLiteConnection(new AmazonHelper().ConnectionString))
+            using (var cm = new SQLiteCommand("INSERT INTO ProductDefinitions (DefinitionName, MainCategoryName, SubCategoryName, IsMainCategory) VALUES (@ad, 'FoodAndBeverages', 'Food', '1')", cn))
+            {
+                cm.Parameters.AddWithValue("@ad", "FOOD_" + no);
+                cn.Open();
+                cm.ExecuteNonQuery();
+            }
+            var eslestirme = new BLEslestirme { ID = no, CalderelKategoriID = no, OmniKategori = 0, AmazonProductType = "FOOD_" + no };
+            // The size and flavour options as the option fetch stores them, with the values the
+            // default value window picks for them.
+            Assert.True(DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek>
+            {
+                new Eslestirmeler_Secenek { OmniTanim = "FoodSize", PlatformTipi = (int)EntegrasyonTipi.Amazon, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = no, OmniID = "size_" + no, DefaultDeger = "", EslestirmeID = no, OmniFieldAttributeType = OmniFieldAttributeType.Value },
+                new Eslestirmeler_Secenek { OmniTanim = "FoodFlavour", PlatformTipi = (int)EntegrasyonTipi.Amazon, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = no, OmniID = "flavour_" + no, DefaultDeger = "", EslestirmeID = no, OmniFieldAttributeType = OmniFieldAttributeType.Value }
+            }));
+            DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle("500 g", no, "FoodSize", EntegrasyonTipi.Amazon, "size_" + no);
+            DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle("Vanilla", no, "FoodFlavour", EntegrasyonTipi.Amazon, "flavour_" + no);
+            var kart = new UrunKarti
+            {
+                ID = 3, UrunAdi = "Kek", Marka = "B", ParaBirimi = "TRY",
+                Varyasyonlar = new List<Varyasyon> { new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = "8690000000007", StokAdedi = 7, Aktif = true, Resimler = new List<string>(), Ozellikler = new List<VaryasyonOzellik>() } }
+            };
+
+            var zarf = await PaketGuncelle(eslestirme, kart, AmazonFeedType.POST_PRODUCT_DATA);
+
+            var varyasyon = zarf.Descendants("VariationData").Single(v => (string)v.Element("Parentage") == "child");
+            Assert.Equal("500 g", (string)varyasyon.Element("Size"));
+            Assert.Equal("Vanilla", (string)varyasyon.Element("Flavor"));
+            Assert.Equal("FlavorSize", (string)varyasyon.Element("VariationTheme"));
         }
 
         [Fact]
