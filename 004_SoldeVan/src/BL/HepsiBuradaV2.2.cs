@@ -231,19 +231,19 @@ namespace SoldeVan.BL
                             merchantSku = varyasyon.StokKodu.Trim();
                             break;
                         case 1:
-                            merchantSku = uruunGetir.OzelAlan1.Trim();
+                            merchantSku = uruunGetir.OzelAlan1?.Trim();
                             break;
                         case 2:
-                            merchantSku = uruunGetir.OzelAlan2.Trim();
+                            merchantSku = uruunGetir.OzelAlan2?.Trim();
                             break;
                         case 3:
-                            merchantSku = uruunGetir.OzelAlan3.Trim();
+                            merchantSku = uruunGetir.OzelAlan3?.Trim();
                             break;
                         case 4:
-                            merchantSku = uruunGetir.OzelAlan4.Trim();
+                            merchantSku = uruunGetir.OzelAlan4?.Trim();
                             break;
                         case 5:
-                            merchantSku = uruunGetir.OzelAlan5.Trim();
+                            merchantSku = uruunGetir.OzelAlan5?.Trim();
                             break;
                         default:
                             merchantSku = varyasyon.UrunKartiID.ToString();
