@@ -403,37 +403,54 @@ namespace SoldeVan.Tests
             Assert.False(Assert.Single(sonuc, l => l.UrunID == varyasyon.ID).Basarili);
         }
 
-        [Fact]
-        public void EmagProductSendGivesAMandatoryCharacteristicItsPairedDefault()
+        /// <summary>
+        /// eMAG's product send of card 3 with the given technical details (colour 5 = red 9, material
+        /// 6 = metal 10), in a category paired as the category window saves it with eMAG's 411, whose
+        /// mandatory "Culoare" (with the given values) is stored as the option window's fetch stores
+        /// it, with the store's colour detail picked, the given default and, where asked, the store's
+        /// red paired with "Rosu" in the value window.
+        /// </summary>
+        static (object Sonuc, List<(string Islem, string Yol, string Govde)> Istekler) EmagRenkGonder(string[] degerler, string varsayilan, bool kirmiziEslesik, params UrunKartiTeknikDetay[] detaylar)
         {
             BLAyar ayar = Statik.GetAyarlar();
             ayar.EmagAyar = new EmagAyar { UserName = "u", Password = "p", Dil = "ro", SatisFiyatTuru = "Fiyat1", IndirimliFiyatTur = "Fiyat1" };
             DBIslemleri.AyarKaydet(ayar, true);
             Statik.Ayarlar = null;
             int kategoriID = new Random().Next(100000, 900000);
-            // The category paired as the category window saves it, with eMAG's mandatory "Culoare"
-            // as the option window's fetch stores it, the store's colour detail and a default value
-            // picked for it in the window.
             DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Emag, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "411", Ozellikler = new List<OzellikDeger>() });
             BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Emag, kategoriID).Single();
             var secenek = new Eslestirmeler_Secenek { OmniTanim = "Culoare", PlatformTipi = 31, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = kategoriID, Zorunlu = true, OmniID = "77", DefaultDeger = "", EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Value };
             DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { secenek });
-            DBLocal.EslestirmeDeger_Upsert(new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, CalderelDegerAdi = "", OmniTanim = "Rosu", OmniID = "Rosu" } }, true);
+            DBLocal.EslestirmeDeger_Upsert(degerler.Select(d => new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, CalderelDegerAdi = "", OmniTanim = d, OmniID = d }).ToList(), true);
             PairingTests.AlanSec(eslestirme, EntegrasyonTipi.Emag, secenek.OmniTanim, secenek.SecenekID, new EslestirmeAlanlari { Name = "Renk (ID:5)", Category = "Teknik Detay Özelliği", CategoryNo = "4", Value = "5" });
-            DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle("Rosu", kategoriID, "Culoare", EntegrasyonTipi.Emag, "77");
+            var teknikDegerler = new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = 9, OzellikID = 5, Tanim = "Kirmizi" }, new TeknikDetayDeger { ID = 10, OzellikID = 6, Tanim = "Metal" } };
+            if (kirmiziEslesik)
+            {
+                // The store's technical detail values as its sync keeps them.
+                DBLocal.TeknikDetayDeger_Upsert(teknikDegerler, true);
+                PairingTests.DegerKaydet(new Eslestirmeler_Deger { CalderelID = 9, CalderelDegerAdi = "Kirmizi" }, DBLocal.SelectEslestirmeDeger(secenek.SecenekID).Single(d => d.OmniID == "Rosu"));
+            }
+            DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle(varsayilan, kategoriID, "Culoare", EntegrasyonTipi.Emag, "77");
             var filtre = new EslestirmeUrunFiltreModel();
             filtre.EslesenKategori.Add(eslestirme);
-            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { Urun(Barkod()) },
-                TeknikDetaylar = new List<UrunKartiTeknikDetay> { new UrunKartiTeknikDetay { OzellikID = 5, DegerID = 9 } } };
-            var calisma = Calistir((islem, yol, govde) =>
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { Urun(Barkod()) }, TeknikDetaylar = detaylar.ToList() };
+            string kategori = "{\"results\":[{\"id\":411,\"characteristics\":[{\"id\":77,\"name\":\"Culoare\",\"type_id\":2,\"is_mandatory\":true,\"values\":" + Newtonsoft.Json.JsonConvert.SerializeObject(degerler) + "}]}]}";
+            return Calistir((islem, yol, govde) =>
                 islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
-                islem == "SelectTeknikDetayOzellik" ? Soap(islem, new List<TeknikDetayOzellik> { new TeknikDetayOzellik { ID = 5, Tanim = "Renk" } }) :
-                islem == "SelectTeknikDetayDeger" ? Soap(islem, new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = 9, OzellikID = 5, Tanim = "Kirmizi" } }) :
+                islem == "SelectTeknikDetayOzellik" ? Soap(islem, new List<TeknikDetayOzellik> { new TeknikDetayOzellik { ID = 5, Tanim = "Renk" }, new TeknikDetayOzellik { ID = 6, Tanim = "Malzeme" } }) :
+                islem == "SelectTeknikDetayDeger" ? Soap(islem, teknikDegerler) :
                 islem == "SelectParaBirimi" ? Soap(islem, new List<ParaBirimi> { new ParaBirimi { ID = 1, Tanim = "TL", DovizKodu = "TL", Kur = 1 } }) :
                 yol.StartsWith("/vat/read") ? "{\"results\":[{\"vat_id\":5,\"vat_rate\":0.2,\"is_default\":true}]}" :
-                yol.StartsWith("/category/read") ? "{\"results\":[{\"id\":411,\"characteristics\":[{\"id\":77,\"name\":\"Culoare\",\"type_id\":2,\"is_mandatory\":true,\"values\":[\"Rosu\"]}]}]}" :
+                yol.StartsWith("/category/read") ? kategori :
                 islem == "POST" ? "{\"isError\":false,\"messages\":[],\"results\":[]}" :
                 Soap(islem), () => DoWork(Workers.emagWorker, filtre));
+        }
+
+        [Fact]
+        public void EmagProductSendGivesAMandatoryCharacteristicItsPairedDefault()
+        {
+            // The card's colour detail, whose value is not paired; "Rosu" is the default.
+            var calisma = EmagRenkGonder(new[] { "Rosu" }, "Rosu", false, new UrunKartiTeknikDetay { OzellikID = 5, DegerID = 9 });
 
             // The variant goes to product_offer/save with the characteristic's default value, taken
             // for the card's colour detail, whose value is not paired.
@@ -447,37 +464,9 @@ namespace SoldeVan.Tests
         [Fact]
         public void EmagProductSendGivesACharacteristicItsPairedValueOverTheDefault()
         {
-            BLAyar ayar = Statik.GetAyarlar();
-            ayar.EmagAyar = new EmagAyar { UserName = "u", Password = "p", Dil = "ro", SatisFiyatTuru = "Fiyat1", IndirimliFiyatTur = "Fiyat1" };
-            DBIslemleri.AyarKaydet(ayar, true);
-            Statik.Ayarlar = null;
-            int kategoriID = new Random().Next(100000, 900000);
-            // As above, but the store's red is paired with eMAG's "Rosu" in the value window and
-            // "Albastru" is the default.
-            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Emag, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "411", Ozellikler = new List<OzellikDeger>() });
-            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Emag, kategoriID).Single();
-            var secenek = new Eslestirmeler_Secenek { OmniTanim = "Culoare", PlatformTipi = 31, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = kategoriID, Zorunlu = true, OmniID = "77", DefaultDeger = "", EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Value };
-            DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { secenek });
-            DBLocal.EslestirmeDeger_Upsert(new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, CalderelDegerAdi = "", OmniTanim = "Rosu", OmniID = "Rosu" }, new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, CalderelDegerAdi = "", OmniTanim = "Albastru", OmniID = "Albastru" } }, true);
-            PairingTests.AlanSec(eslestirme, EntegrasyonTipi.Emag, secenek.OmniTanim, secenek.SecenekID, new EslestirmeAlanlari { Name = "Renk (ID:5)", Category = "Teknik Detay Özelliği", CategoryNo = "4", Value = "5" });
-            // The store's technical detail values as its sync keeps them.
-            DBLocal.TeknikDetayDeger_Upsert(new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = 9, OzellikID = 5, Tanim = "Kirmizi" }, new TeknikDetayDeger { ID = 10, OzellikID = 6, Tanim = "Metal" } }, true);
-            PairingTests.DegerKaydet(new Eslestirmeler_Deger { CalderelID = 9, CalderelDegerAdi = "Kirmizi" }, DBLocal.SelectEslestirmeDeger(secenek.SecenekID).Single(d => d.OmniID == "Rosu"));
-            DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle("Albastru", kategoriID, "Culoare", EntegrasyonTipi.Emag, "77");
-            var filtre = new EslestirmeUrunFiltreModel();
-            filtre.EslesenKategori.Add(eslestirme);
-            // The card's material detail comes before its colour detail.
-            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { Urun(Barkod()) },
-                TeknikDetaylar = new List<UrunKartiTeknikDetay> { new UrunKartiTeknikDetay { OzellikID = 6, DegerID = 10 }, new UrunKartiTeknikDetay { OzellikID = 5, DegerID = 9 } } };
-            var calisma = Calistir((islem, yol, govde) =>
-                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
-                islem == "SelectTeknikDetayOzellik" ? Soap(islem, new List<TeknikDetayOzellik> { new TeknikDetayOzellik { ID = 5, Tanim = "Renk" }, new TeknikDetayOzellik { ID = 6, Tanim = "Malzeme" } }) :
-                islem == "SelectTeknikDetayDeger" ? Soap(islem, new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = 9, OzellikID = 5, Tanim = "Kirmizi" }, new TeknikDetayDeger { ID = 10, OzellikID = 6, Tanim = "Metal" } }) :
-                islem == "SelectParaBirimi" ? Soap(islem, new List<ParaBirimi> { new ParaBirimi { ID = 1, Tanim = "TL", DovizKodu = "TL", Kur = 1 } }) :
-                yol.StartsWith("/vat/read") ? "{\"results\":[{\"vat_id\":5,\"vat_rate\":0.2,\"is_default\":true}]}" :
-                yol.StartsWith("/category/read") ? "{\"results\":[{\"id\":411,\"characteristics\":[{\"id\":77,\"name\":\"Culoare\",\"type_id\":2,\"is_mandatory\":true,\"values\":[\"Rosu\",\"Albastru\"]}]}]}" :
-                islem == "POST" ? "{\"isError\":false,\"messages\":[],\"results\":[]}" :
-                Soap(islem), () => DoWork(Workers.emagWorker, filtre));
+            // The store's red is paired with "Rosu", "Albastru" is the default, and the card's
+            // material detail comes before its colour detail.
+            var calisma = EmagRenkGonder(new[] { "Rosu", "Albastru" }, "Albastru", true, new UrunKartiTeknikDetay { OzellikID = 6, DegerID = 10 }, new UrunKartiTeknikDetay { OzellikID = 5, DegerID = 9 });
 
             // The paired colour is sent, not the default the unpaired material detail would give.
             var urun = Newtonsoft.Json.Linq.JArray.Parse(calisma.Istekler.Single(i => i.Yol == "/product_offer/save").Govde).Single();
