@@ -42,6 +42,8 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://127.0.0.1/ws/ClaimCancelService/", yonlendirici);
             // The address the Radium order transfer sends its sales to.
             WebRequest.RegisterPrefix("https://marketplace-api.bilbenimdukkanim.com/api/sale", yonlendirici);
+            // The address the Radium order status job reads the in-transit packages from.
+            WebRequest.RegisterPrefix("https://oms-external.hepsiburada.com/", yonlendirici);
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
         }
 
@@ -366,6 +368,66 @@ namespace SoldeVan.Tests
                 Assert.Equal(siparisNo, (string)satis["importCode"]);
                 Assert.Equal("n11", (string)satis["platform"]);
             }
+        }
+
+        [Fact]
+        public void RadiumOrderTransferSendsOnlyTheOrdersOfTheListedSource()
+        {
+            // The Radium settings page with one order source named.
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.RadiumUserName = "radium";
+            ayar.RadiumPassword = "sifre";
+            ayar.RadiumSiparisSaatAraligi = 24;
+            ayar.RAOrderSource = "hepsiburadaultra";
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.AlanAdi = "otomatik.test";
+
+            string siparisNo = "R" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // A Hepsiburada order, whose source is part of the listed one's name, and an order of
+            // the listed source without payment lines.
+            var siparisler = new List<WebSiparis>
+            {
+                new WebSiparis { ID = 12, SiparisNo = "H" + siparisNo, SiparisKaynagi = "hepsiburada", SiparisToplamTutari = 150, Odemeler = new List<WebSiparisOdeme> { new WebSiparisOdeme { Tutar = 150 } } },
+                new WebSiparis { ID = 13, SiparisNo = siparisNo, SiparisKaynagi = "hepsiburadaultra", SiparisToplamTutari = 90, Odemeler = new List<WebSiparisOdeme>() }
+            };
+            using (var taraflar = new Dinleyici((yol, govde) => yol == "/api/sale" ? "{\"status\":\"ok\"}" : SoapYaniti("SelectSiparis", typeof(List<WebSiparis>), siparisler)))
+            {
+                DoWork(Workers.RASiparisWorker, null);
+
+                var satis = Newtonsoft.Json.Linq.JObject.Parse(taraflar.Gelen("/api/sale").Single().Govde)["sale"];
+                Assert.Equal(siparisNo, (string)satis["importCode"]);
+                Assert.Equal(0d, (double)satis["subtotal"]);
+            }
+        }
+
+        [Fact]
+        public void RadiumOrderStatusJobReadsEveryInTransitPackageOnce()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.RadiumUserName = "radium";
+            ayar.RadiumPassword = "sifre";
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.AlanAdi = "otomatik.test";
+
+            // Three packages, served two to a page from the record offset asked for.
+            var paketler = new[] { "P1", "P2", "P3" };
+            var sorulan = new List<string>();
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                if (ctx.Request.Headers["SOAPAction"] == null)
+                    return "{\"data\":[" + string.Join(",", paketler.Skip(int.Parse(ctx.Request.QueryString["offset"])).Take(2).Select(p => "{\"orderNumber\":\"" + p + "\",\"status\":\"SHIPPED\"}")) + "]}";
+                lock (sorulan) sorulan.Add(Deger(govde, "SiparisNo"));
+                return SoapYaniti("SelectSiparisDurum", typeof(SelectSiparisDurumResponse), new SelectSiparisDurumResponse { IsError = true });
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
+                // What the job's worker runs (its handler's error popup needs WPF).
+                Type tip = typeof(Statik).Assembly.GetType("A.RadiumEntegrasyon");
+                tip.GetMethod("SiparisDurumlariniGuncelle").Invoke(Activator.CreateInstance(tip), null);
+            }
+
+            // The store is asked for each package's order once.
+            Assert.Equal(paketler, sorulan);
         }
 
         [Fact]

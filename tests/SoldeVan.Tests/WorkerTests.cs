@@ -25,7 +25,7 @@ namespace SoldeVan.Tests
     /// <summary>
     /// One background job of each kind, run through the worker that BackgroundWorkers.Designer.cs
     /// wires, against a database that the program's own schema creates in a temporary data folder.
-    /// Dordador's and Radium's addresses are fixed in their classes, PttAVM's in the endpoint
+    /// Dordador's, Radium's and Idefix's addresses are fixed in their classes, PttAVM's in the endpoint
     /// configuration and the store's comes from the shop domain, so requests to all of them go by
     /// WebRequest.RegisterPrefix to a listener of the test's own on 127.0.0.1.
     /// </summary>
@@ -46,6 +46,7 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://api.n11.com/ws/", yonlendirici);
             WebRequest.RegisterPrefix("https://mpop-sit.helloflo.com.tr/", yonlendirici);
             WebRequest.RegisterPrefix("https://api.trendyol.com/", yonlendirici);
+            WebRequest.RegisterPrefix("https://sandbox-integration-mpop.dsmcdn.com/", yonlendirici);
             // The marketplaces' and the store's SOAP clients take their endpoints from the test assembly's App.config.
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
             MonoWcfContracts.Register(typeof(SiparisServisClient).Assembly);
@@ -377,36 +378,79 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
-        public void EmagProductSendGivesAMandatoryCharacteristicItsPairedDefault()
+        public void HepsiExpressProductSendLogsACardWithoutTheCustomFieldOfItsGroupId()
+        {
+            // The settings page's group ID from custom field 1, which the card leaves unset.
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.HepsiExpressVaryantGrupIDBuradanAktar = 1;
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            int no = new Random().Next(100000, 900000);
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.HepsiExpress, Tanim = "Lamba", CalderelKategoriID = no, OmniKategori = "411", HepsiExpressproductTypeId = 5 });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.HepsiExpress, no).Single();
+            DBIslemleri.PlatformUrun.DeletByPlatformID(EntegrasyonTipi.HepsiExpress);
+            Varyasyon varyasyon = Urun(Barkod());
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Lamba", Aktif = true, Kategoriler = new List<int> { no }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon } };
+            object aktarim = Activator.CreateInstance(typeof(Statik).Assembly.GetType("SoldeVan.BL.BLHepsiExpressAktarim"));
+            Type api = typeof(Statik).Assembly.GetType("A.HepsiExpressApi");
+            api.GetField("listingUrl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(aktarim, "https://magaza-worker.test/listings/");
+            api.GetField("apiUrl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(aktarim, "https://magaza-worker.test/api/");
+
+            var sonuc = (List<UrunAktarimLogModel>)Calistir((islem, yol, govde) => islem != "GET" ? Soap(islem, islem == "SelectUrun" ? new List<UrunKarti> { kart } : null) : "{\"listings\":[]}",
+                () => aktarim.GetType().GetMethod("UrunAktar").Invoke(aktarim, new object[] { eslestirme, new List<ParaBirimi>(), new EslestirmeFiltreModel() })).Sonuc;
+
+            // The variant is refused with a log of its own, and the run goes on.
+            Assert.False(Assert.Single(sonuc, l => l.UrunID == varyasyon.ID).Basarili);
+        }
+
+        /// <summary>
+        /// eMAG's product send of card 3 with the given technical details (colour 5 = red 9, material
+        /// 6 = metal 10), in a category paired as the category window saves it with eMAG's 411, whose
+        /// mandatory "Culoare" (with the given values) is stored as the option window's fetch stores
+        /// it, with the store's colour detail picked, the given default and, where asked, the store's
+        /// red paired with "Rosu" in the value window.
+        /// </summary>
+        static (object Sonuc, List<(string Islem, string Yol, string Govde)> Istekler) EmagRenkGonder(string[] degerler, string varsayilan, bool kirmiziEslesik, params UrunKartiTeknikDetay[] detaylar)
         {
             BLAyar ayar = Statik.GetAyarlar();
             ayar.EmagAyar = new EmagAyar { UserName = "u", Password = "p", Dil = "ro", SatisFiyatTuru = "Fiyat1", IndirimliFiyatTur = "Fiyat1" };
             DBIslemleri.AyarKaydet(ayar, true);
             Statik.Ayarlar = null;
             int kategoriID = new Random().Next(100000, 900000);
-            // The category paired as the category window saves it, with eMAG's mandatory "Culoare"
-            // as the option window's fetch stores it, the store's colour detail and a default value
-            // picked for it in the window.
             DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Emag, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "411", Ozellikler = new List<OzellikDeger>() });
             BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Emag, kategoriID).Single();
             var secenek = new Eslestirmeler_Secenek { OmniTanim = "Culoare", PlatformTipi = 31, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = kategoriID, Zorunlu = true, OmniID = "77", DefaultDeger = "", EslestirmeID = eslestirme.ID, OmniFieldAttributeType = OmniFieldAttributeType.Value };
             DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { secenek });
-            DBLocal.EslestirmeDeger_Upsert(new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, CalderelDegerAdi = "", OmniTanim = "Rosu", OmniID = "Rosu" } }, true);
+            DBLocal.EslestirmeDeger_Upsert(degerler.Select(d => new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, CalderelDegerAdi = "", OmniTanim = d, OmniID = d }).ToList(), true);
             PairingTests.AlanSec(eslestirme, EntegrasyonTipi.Emag, secenek.OmniTanim, secenek.SecenekID, new EslestirmeAlanlari { Name = "Renk (ID:5)", Category = "Teknik Detay Özelliği", CategoryNo = "4", Value = "5" });
-            DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle("Rosu", kategoriID, "Culoare", EntegrasyonTipi.Emag, "77");
+            var teknikDegerler = new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = 9, OzellikID = 5, Tanim = "Kirmizi" }, new TeknikDetayDeger { ID = 10, OzellikID = 6, Tanim = "Metal" } };
+            if (kirmiziEslesik)
+            {
+                // The store's technical detail values as its sync keeps them.
+                DBLocal.TeknikDetayDeger_Upsert(teknikDegerler, true);
+                PairingTests.DegerKaydet(new Eslestirmeler_Deger { CalderelID = 9, CalderelDegerAdi = "Kirmizi" }, DBLocal.SelectEslestirmeDeger(secenek.SecenekID).Single(d => d.OmniID == "Rosu"));
+            }
+            DBIslemleri.EslestirmeSecenekVarsayilanDegerGuncelle(varsayilan, kategoriID, "Culoare", EntegrasyonTipi.Emag, "77");
             var filtre = new EslestirmeUrunFiltreModel();
             filtre.EslesenKategori.Add(eslestirme);
-            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { Urun(Barkod()) },
-                TeknikDetaylar = new List<UrunKartiTeknikDetay> { new UrunKartiTeknikDetay { OzellikID = 5, DegerID = 9 } } };
-            var calisma = Calistir((islem, yol, govde) =>
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { Urun(Barkod()) }, TeknikDetaylar = detaylar.ToList() };
+            string kategori = "{\"results\":[{\"id\":411,\"characteristics\":[{\"id\":77,\"name\":\"Culoare\",\"type_id\":2,\"is_mandatory\":true,\"values\":" + Newtonsoft.Json.JsonConvert.SerializeObject(degerler) + "}]}]}";
+            return Calistir((islem, yol, govde) =>
                 islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
-                islem == "SelectTeknikDetayOzellik" ? Soap(islem, new List<TeknikDetayOzellik> { new TeknikDetayOzellik { ID = 5, Tanim = "Renk" } }) :
-                islem == "SelectTeknikDetayDeger" ? Soap(islem, new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = 9, OzellikID = 5, Tanim = "Kirmizi" } }) :
+                islem == "SelectTeknikDetayOzellik" ? Soap(islem, new List<TeknikDetayOzellik> { new TeknikDetayOzellik { ID = 5, Tanim = "Renk" }, new TeknikDetayOzellik { ID = 6, Tanim = "Malzeme" } }) :
+                islem == "SelectTeknikDetayDeger" ? Soap(islem, teknikDegerler) :
                 islem == "SelectParaBirimi" ? Soap(islem, new List<ParaBirimi> { new ParaBirimi { ID = 1, Tanim = "TL", DovizKodu = "TL", Kur = 1 } }) :
                 yol.StartsWith("/vat/read") ? "{\"results\":[{\"vat_id\":5,\"vat_rate\":0.2,\"is_default\":true}]}" :
-                yol.StartsWith("/category/read") ? "{\"results\":[{\"id\":411,\"characteristics\":[{\"id\":77,\"name\":\"Culoare\",\"type_id\":2,\"is_mandatory\":true,\"values\":[\"Rosu\"]}]}]}" :
+                yol.StartsWith("/category/read") ? kategori :
                 islem == "POST" ? "{\"isError\":false,\"messages\":[],\"results\":[]}" :
                 Soap(islem), () => DoWork(Workers.emagWorker, filtre));
+        }
+
+        [Fact]
+        public void EmagProductSendGivesAMandatoryCharacteristicItsPairedDefault()
+        {
+            // The card's colour detail, whose value is not paired; "Rosu" is the default.
+            var calisma = EmagRenkGonder(new[] { "Rosu" }, "Rosu", false, new UrunKartiTeknikDetay { OzellikID = 5, DegerID = 9 });
 
             // The variant goes to product_offer/save with the characteristic's default value, taken
             // for the card's colour detail, whose value is not paired.
@@ -415,6 +459,18 @@ namespace SoldeVan.Tests
             Assert.Equal(77, (int)ozellik["id"]);
             Assert.Equal("Rosu", (string)ozellik["value"]);
             Assert.True(Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc).Basarili);
+        }
+
+        [Fact]
+        public void EmagProductSendGivesACharacteristicItsPairedValueOverTheDefault()
+        {
+            // The store's red is paired with "Rosu", "Albastru" is the default, and the card's
+            // material detail comes before its colour detail.
+            var calisma = EmagRenkGonder(new[] { "Rosu", "Albastru" }, "Albastru", true, new UrunKartiTeknikDetay { OzellikID = 6, DegerID = 10 }, new UrunKartiTeknikDetay { OzellikID = 5, DegerID = 9 });
+
+            // The paired colour is sent, not the default the unpaired material detail would give.
+            var urun = Newtonsoft.Json.Linq.JArray.Parse(calisma.Istekler.Single(i => i.Yol == "/product_offer/save").Govde).Single();
+            Assert.Equal("Rosu", (string)urun["characteristics"].Single(c => (int)c["id"] == 77)["value"]);
         }
 
         [Fact]
@@ -454,6 +510,40 @@ namespace SoldeVan.Tests
             var log = Assert.Single(sonuc);
             Assert.Equal(7, log.UrunID);
             Assert.StartsWith("Ürün gönderilemedi", log.HataMesaj);
+        }
+
+        [Fact]
+        public void BoynerProductSendLogsANewAndAListedVariantUnderTheirOwnStockCodes()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.BoynerAyar = new BoynerAyar { SupplierId = "S-1", SatisFiyatTuru = "Fiyat1", IndirimliFiyatTur = "Fiyat1" };
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            var rastgele = new Random();
+            int kategoriID = rastgele.Next(100000, 900000), markaID = rastgele.Next(100000, 900000), kartID = rastgele.Next(100000, 900000);
+            DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = markaID, Tanim = "Lumen", Aktif = true } });
+            DBLocal.EslestirmeKaydetCalderelAlanli(EntegrasyonTipi.Boyner, new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { OmniID = "88", OmniTanim = "Lumen" } },
+                new List<CalderelTanim> { new CalderelTanim { ID = markaID, Tanim = "Lumen" } }, CalderelAlanTipleri.Marka, new List<Eslestirmeler_Deger>());
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Boyner, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "411", Ozellikler = new List<OzellikDeger>() });
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(DBIslemleri.EslestirmeSec(EntegrasyonTipi.Boyner, kategoriID).Single());
+            // Two variants with the store's own stock codes; the second is already listed on Boyner,
+            // kept as a create batch's result keeps it.
+            Varyasyon yeni = Urun(Barkod()), listelenen = Urun(Barkod());
+            yeni.ID = kartID + 1;
+            listelenen.ID = kartID + 2;
+            listelenen.StokKodu = "SK-8";
+            yeni.UrunKartiID = listelenen.UrunKartiID = kartID;
+            DBIslemleri.PlatformUrun.Ekle(new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Boyner, UrunKartiID = kartID, UrunID = listelenen.ID, PlatformUrunID = listelenen.Barkod });
+            var kart = new UrunKarti { ID = kartID, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { yeni, listelenen } };
+            var sonuc = (List<UrunAktarimLogModel>)Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) : Soap(islem), () => DoWork(Workers.boynerWorker, filtre)).Sonuc;
+
+            // The new variant goes to the create batch and the listed one to the update batch; both
+            // sends fail as the program holds no Boyner address, and each is logged under its own
+            // IDs and stock code.
+            Assert.Equal(new[] { (yeni.ID, "SK-7"), (listelenen.ID, "SK-8") }, sonuc.Select(l => (l.UrunID, l.StokKod)));
+            Assert.All(sonuc, l => Assert.StartsWith("Ürün gönderilemedi", l.HataMesaj));
         }
 
         [Fact]
@@ -760,6 +850,27 @@ namespace SoldeVan.Tests
             Assert.Contains("\"trackingNumber\": \"TR456\"", istek.Govde);
             Assert.Equal("TR456", DBIslemleri.SiparisDurumBilgisi(siparisNo, "VODAFONE").KargoTakipNo);
             Assert.Contains("takip numarası aktarımı tamamlandı", (string)sonuc);
+        }
+
+        [Fact]
+        public void IdefixStatusSyncSendsTheStoreTheStatusIdefixMovedTheOrderTo()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.IdefixAyar = new IdefixAyar { SatıcıID = "55", ApiKey = "k", SecretKey = "s" };
+            DBIslemleri.AyarKaydet(ayar, true);
+            string siparisNo = "I" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // The store's Idefix order is shipped; Idefix lists it (on its first page) as delivered.
+            var bilgi = new MarketPlace.Calderel.Custom.SelectMarketPlaceBilgiRespone { MarketPlaceBilgiList = new List<MarketPlace.Calderel.Custom.SiparisMarketplaceBilgi> { new MarketPlace.Calderel.Custom.SiparisMarketplaceBilgi { SiparisID = 31, SiparisNo = siparisNo, SiparisDurum = 4 } } };
+            var (_, istekler) = Calistir((islem, yol, govde) =>
+                islem == "SelectSiparisMarketplaceBilgi" ? Soap(islem, bilgi) :
+                islem == "SetSiparisDurumListe" ? Soap(islem, new SetSiparisDurumListeResponse()) :
+                yol.Contains("/orders/items?page=1&") ? "{\"items\":[{\"orderNumber\":\"" + siparisNo + "\",\"status\":\"Delivered\"}]}" : "{\"items\":[]}",
+                () => DoWork(Workers.idfxCalderelOrderStatusWorker, null));
+
+            // The store order is set delivered.
+            string guncelleme = istekler.Single(i => i.Islem == "SetSiparisDurumListe").Govde;
+            Assert.Equal("31", Alan(guncelleme, "SiparisID"));
+            Assert.Equal(WebSiparisDurumlari.Teslim_Edildi.ToString(), Alan(guncelleme, "Durum"));
         }
     }
 }

@@ -184,16 +184,17 @@ namespace SoldeVan.BL
 
                                 if (talep != null)
                                 {
-                                    // This is true when SelectEntegrasyonId returns null or empty,
-                                    // which means no integration id is stored yet for this store
-                                    // order. Only then is a return request created.
-                                    bool entegrasyonExist = string.IsNullOrEmpty(CalderelServis.SelectEntegrasyonId(new MarketPlace.Calderel.Custom.Entegrasyon
+                                    // This is true when SelectEntegrasyonId returns anything but
+                                    // this claim's id: no integration id is stored yet for this
+                                    // store order, or it holds an earlier claim. Only then is a
+                                    // return request created.
+                                    bool entegrasyonExist = CalderelServis.SelectEntegrasyonId(new MarketPlace.Calderel.Custom.Entegrasyon
                                     {
                                         EntegrasyonKodu = Statik.GetStringValue2(EntegrasyonTipi.Beymen),
                                         TabloAlan = "SiparisID",
                                         AlanDeger = talep.SiparisID.ToString(),
                                         Tanim = "SiparisID"
-                                    }));
+                                    }) != item.id;
                                     if (entegrasyonExist)
                                     {
                                         var kayit = CalderelServis.SelectSiparis(new MarketPlace.Calderel.CalderelSiparisServis.WebSiparisFiltre
@@ -298,9 +299,9 @@ namespace SoldeVan.BL
                                                     iReq.SiparisDurumuGuncelle = false;
                                                     iReq.Talep = uppp;
                                                     iReq.UrunleriGuncelle = true;
-                                                    // The total sums unitPrice over every item in the
-                                                    // package, not only the claimed lines.
-                                                    iReq.Talep.Tutar = pct.items.Sum(p => p.unitPrice);
+                                                    // The total sums unitPrice times the claimed quantity
+                                                    // over the claimed lines only.
+                                                    iReq.Talep.Tutar = item.shipmentLines.Sum(c => pct.items.Where(p => p.supplierSku == c.supplierSku).Select(p => p.unitPrice * c.quantity).FirstOrDefault());
                                                     iReq.Talep.OlusturmaTarihi = item.claimDate;
                                                     iReq.Talep.KargoCagriKodu = item.shipmentTrackingNumber;
                                                     iReq.IadeKoduOlustur = true;
@@ -365,7 +366,7 @@ namespace SoldeVan.BL
                                     }
                                     else
                                     {
-                                        // An integration id already exists for this order. The
+                                        // The integration id already holds this claim. The
                                         // claim is recorded locally with store id 0, so later runs
                                         // skip it without creating a request.
                                         bool kayitSonucu = DBIslemleri.IadeDurumGuncelle(new IadeDurum

@@ -284,10 +284,14 @@ namespace SoldeVan.BL
                         SetSiparisDurumRequest durumRequest = new SetSiparisDurumRequest();
                         durumRequest.SiparisID = bilgi.SiparisID;
                         // Only shipped, partially shipped or delivered map to TeslimEdildi. Any
-                        // other status still adds a request, with Durum left at its default value.
+                        // other status skips the order, so no request is added for it.
                         if (orderStatus.status.ToLower() == "shipped" || orderStatus.status.ToLower() == "partiallyshipped" || orderStatus.status.ToLower() == "delivered")
                         {
                             durumRequest.Durum = WebSiparisDurumlari.TeslimEdildi;
+                        }
+                        else
+                        {
+                            continue;
                         }
                         durumRequests.Add(durumRequest);
                         count++;
@@ -371,9 +375,13 @@ namespace SoldeVan.BL
                         {
 
                             AutoUpdate.autoUpdate.autoProductAciklamaRadio.IsChecked = false;
-                            // .Value throws if GetEntegrasyonTarihi returns null, which would stop
-                            // every platform job below from starting.
-                            AutoUpdate.autoUpdate.autoProductStartDate.Text = DBLocal.GetEntegrasyonTarihi(workerResult.Platformlar, false).Value.ToString("dd.MM.yyyy");
+                            // The start date is shown only when GetEntegrasyonTarihi returns one;
+                            // otherwise the field is left as it is.
+                            var entegrasyonTarihi = DBLocal.GetEntegrasyonTarihi(workerResult.Platformlar, false);
+                            if (entegrasyonTarihi != null)
+                            {
+                                AutoUpdate.autoUpdate.autoProductStartDate.Text = entegrasyonTarihi.Value.ToString("dd.MM.yyyy");
+                            }
                         }
 
                         MainWindow.main.WriteConsole(string.Join(", ", workerResult.Platformlar.Select(x => x.ToString())) + " platform/lar için ürün aktarımı başlıyor. " + DateTime.Now.ToString("HH:mm:ss.fff"));
