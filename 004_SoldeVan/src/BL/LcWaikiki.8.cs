@@ -44,15 +44,8 @@ namespace SoldeVan.BL
             // Pages are zero-based, matching the page index sent in GetData.
             for (int currentPage = 0; currentPage < totalPages; currentPage++)
             {
-                int fetchCount = pageSize;
-
-                // Son sayfa
-                if (currentPage == totalPages - 1)
-                {
-                    // The last page holds only the remainder. Example: 250 - 2 * 100 = 50.
-                    fetchCount = totalProduct - (currentPage * pageSize);
-                }
-
+                // Every page, the last one too, is asked for with the full page size, so the
+                // server's offset (page index times size) stays right.
                 string response = GetData(pageSize, currentPage);
 
                 // Pages are deserialized but not mapped until every request has finished.
