@@ -45,6 +45,7 @@ namespace SoldeVan.Tests
             // The address the Radium order status job reads the in-transit packages from.
             WebRequest.RegisterPrefix("https://oms-external.hepsiburada.com/", yonlendirici);
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
+            MonoWcfContracts.Register(typeof(MarketPlace.Calderel.CalderelSiparisServis.SiparisServisClient).Assembly);
         }
 
         readonly string alanAdi = Statik.AlanAdi;

@@ -30,6 +30,7 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://api.trendyol.com/", yonlendirici);
             // Flo makes a store SOAP client from the configuration when it is built.
             MonoWcfContracts.Register(typeof(Flo).Assembly);
+            MonoWcfContracts.Register(typeof(MarketPlace.Calderel.Custom.CustomServisClient).Assembly);
         }
 
         public FloRequestTests() => TestAyarlari.Sifirla();

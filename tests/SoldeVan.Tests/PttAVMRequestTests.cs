@@ -34,6 +34,7 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://127.0.0.1/service.svc", yonlendirici);
             WebRequest.RegisterPrefix("https://magaza-ptt.test/", yonlendirici);
             MonoWcfContracts.Register(typeof(PttAVM).Assembly);
+            MonoWcfContracts.Register(typeof(MarketPlace.Calderel.Urun.UrunServisClient).Assembly);
         }
 
         public PttAVMRequestTests() => TestAyarlari.Sifirla();
