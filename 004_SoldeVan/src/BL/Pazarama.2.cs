@@ -544,6 +544,7 @@ namespace SoldeVan.BL
                                             // once.
                                             if (secenek.CalderelAlanTipi == CalderelAlanTipleri.Ozellik)
                                             {
+                                                bool varsayilanUygun = false;
                                                 foreach (var oz in var.Ozellikler)
                                                 {
                                                     var deger = secenek.DegerlerList.Where(x => x.CalderelOzellikDegerID == oz.ID).FirstOrDefault();
@@ -559,11 +560,13 @@ namespace SoldeVan.BL
                                                         {
                                                             if (!model_product.attributes.Any(x => x.attributeId == item.id))
                                                             {
-                                                                model_product.attributes.Add(new MaximumAttributeModel { attributeId = item.id, attributeValueId = secenek.DefaultDeger });
+                                                                varsayilanUygun = true;
                                                             }
                                                         }
                                                     }
                                                 }
+                                                if (varsayilanUygun && !model_product.attributes.Any(x => x.attributeId == item.id))
+                                                    model_product.attributes.Add(new MaximumAttributeModel { attributeId = item.id, attributeValueId = secenek.DefaultDeger });
                                                 // Option-type mappings never go on to the
                                                 // special-field or plain default branches below.
                                                 continue;
@@ -574,6 +577,7 @@ namespace SoldeVan.BL
                                             // wins; otherwise the default value is used.
                                             if (secenek.CalderelAlanTipi == CalderelAlanTipleri.TeknikDetay)
                                             {
+                                                bool varsayilanUygun = false;
                                                 foreach (var td in u.TeknikDetaylar)
                                                 {
                                                     var teknikDetay = teknikDetayOzellik.Where(x => x.ID == td.TeknikDetaySetOzellik).FirstOrDefault();
@@ -593,20 +597,22 @@ namespace SoldeVan.BL
                                                             {
                                                                 if (!model_product.attributes.Any(x => x.attributeId == item.id))
                                                                 {
-                                                                    model_product.attributes.Add(new MaximumAttributeModel { attributeId = item.id, attributeValueId = secenek.DefaultDeger });
+                                                                    varsayilanUygun = true;
                                                                 }
                                                             }
                                                         }
                                                     }
                                                 }
+                                                if (varsayilanUygun && !model_product.attributes.Any(x => x.attributeId == item.id))
+                                                    model_product.attributes.Add(new MaximumAttributeModel { attributeId = item.id, attributeValueId = secenek.DefaultDeger });
                                                 continue;
                                             }
                                             // A default value such as "{ozelalan2}" is replaced by
                                             // that special field of the product, and the field's
                                             // text is matched against the attribute's values by
                                             // name, ignoring case. When nothing matches, no value
-                                            // is set. This line throws if DefaultDeger is null.
-                                            if (secenek.DefaultDeger.ToLower().Contains("{ozelalan"))
+                                            // is set. Nothing is set here when DefaultDeger is empty.
+                                            if (!string.IsNullOrEmpty(secenek.DefaultDeger) && secenek.DefaultDeger.ToLower().Contains("{ozelalan"))
                                             {
                                                 string ozelAlanDegeri = "";
                                                 string ozelalan = secenek.DefaultDeger.ToLower();
@@ -771,18 +777,18 @@ namespace SoldeVan.BL
                             json = @"{""products"":" + json + @"}";
 
                             MarketPlace.Model.WebResponse s1 = RequestPost("products", json, null, -1, tResult.data.accessToken);
-                            // This stays false when the request failed or returned no body. Every
-                            // listing in the batch is then logged as failed with the response
-                            // message.
+                            // This stays false when the request failed or its body did not report
+                            // success. Every listing in the batch is then logged as failed with the
+                            // response message.
                             bool yanitAlindi = false;
                             if (!s1.Hatali)  
                             {
                                 if (s1.Model != null) //Eğer Aktarıma Gönderilmiş ise
                                 {
-                                    yanitAlindi = true;
                                     var result_get_product = JsonConvert.DeserializeObject<MaximumProductAddResultModel>(s1.Model.ToString());
                                     if (result_get_product.success)
                                     {
+                                        yanitAlindi = true;
                                         // A successful submit returns only a batch ID, and the
                                         // per-product outcome is read from the batch result.
                                         var result_batch_get = GetBatchResult(result_get_product.data.batchRequestId); //Ürün'ün Aktarım işlemleri gerçekleştirildir.
