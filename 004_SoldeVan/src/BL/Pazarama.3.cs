@@ -435,9 +435,20 @@ namespace SoldeVan.BL
                     #endregion
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                var hataLog = new UrunAktarimLogModel
+                {
+                    Basarili = false,
+                    HataMesaj = "Stok fiyat güncelleme hatası: " + ex.Message,
+                    AktarimTip = AktarimTip.FiyatStok,
+                    Platform = "Pazarama",
+                    PlatformTip = EntegrasyonTipi.Pazarama,
+                    IslemTarih = DateTime.Now,
+                    SetID = SetID
+                };
+                orm_UrunAktarimLog.UrunStokFiyatAktarimLog(hataLog);
+                SonucList.Add(hataLog);
             }
 
             return SonucList;
