@@ -539,6 +539,8 @@ namespace SoldeVan.BL
                 // Order numbers stay 1–12 because the cut keeps the head of the list.
                 foreach (var varyasyon in ticiUrun.Varyasyonlar)
                 {
+                    if (varyasyon.Resimler == null)
+                        continue;
                     foreach (string resim in varyasyon.Resimler)
                     {
                         count++;
@@ -748,8 +750,9 @@ namespace SoldeVan.BL
                     }
                     catch (Exception e)
                     {
-                        // On an exception, one more failed entry is added; the entries logged
-                        // earlier keep their state.
+                        // On an exception, the entries logged earlier for this card are marked
+                        // failed and one more failed entry is added.
+                        aktarimLogModelGenel.Where(q => q.UrunKartiID == ticiUrun.ID).ToList().ForEach(q => { q.Basarili = false; q.HataMesaj = e.Message; });
                         UrunAktarimLogModel aktarimModel = new UrunAktarimLogModel
                         {
                             UrunID = anaUrun.ID,
