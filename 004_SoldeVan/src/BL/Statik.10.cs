@@ -939,12 +939,12 @@ namespace SoldeVan.BL
                                                         siparisObj.ParaBirimi = siparis.currencyCode;
                                                     }
 
-                                                    // The totals are taken from the lines; merged lines
-                                                    // add quantity without changing Tutar, so the sums
-                                                    // do not grow with the merged quantity.
-                                                    siparisObj.UrunTutari = siparisObj.Urunler.Sum(p => p.Tutar);
+                                                    // The totals are taken from the lines; each line
+                                                    // holds unit amounts, so they are multiplied by
+                                                    // the line quantity, merged lines included.
+                                                    siparisObj.UrunTutari = siparisObj.Urunler.Sum(p => p.Tutar * p.Adet);
 
-                                                    siparisObj.UrunTutariKdv = siparisObj.Urunler.Sum(p => p.KdvTutari);
+                                                    siparisObj.UrunTutariKdv = siparisObj.Urunler.Sum(p => p.KdvTutari * p.Adet);
 
                                                     siparisObj.KargoTutari = siparis.shippingPrice;
 
