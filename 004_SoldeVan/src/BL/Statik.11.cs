@@ -136,7 +136,7 @@ namespace SoldeVan.BL
 
                         // lineItemId must not be null here even for Kidsepeti, because StartsWith
                         // is called on it directly.
-                        if (SipUrun.lineItemId.StartsWith("SA") || (SipUrun.CSBarkod != null && SipUrun.CSBarkod.StartsWith("TY")) || (SipUrun.lineItemId.StartsWith("FL")) || SipUrun.lineItemId.StartsWith("AA"))
+                        if (SipUrun.lineItemId.StartsWith("SA") || SipUrun.lineItemId.StartsWith("TY") || (SipUrun.CSBarkod != null && SipUrun.CSBarkod.StartsWith("TY")) || (SipUrun.lineItemId.StartsWith("FL")) || SipUrun.lineItemId.StartsWith("AA"))
                         {
                             if (!string.IsNullOrEmpty(BLAyarlar.FLPrefix)) { siparisUrunId = siparisUrunId.Replace(BLAyarlar.FLPrefix, ""); }
                             if (!string.IsNullOrEmpty(BLAyarlar.TYPrefix)) { siparisUrunId = siparisUrunId.Replace(BLAyarlar.TYPrefix, ""); }
@@ -263,6 +263,7 @@ namespace SoldeVan.BL
                             if (platformUrun2 != null)
                             {
                                 int urunId = platformUrun2.UrunID;
+                                filtre.Barkod = "";
                                 filtre.UrunID = urunId;
                                 secilenVaryasyon = CalderelServis.SelectVaryasyon(filtre).FirstOrDefault();
                             }
