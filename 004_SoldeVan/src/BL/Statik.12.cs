@@ -162,7 +162,7 @@ namespace SoldeVan.BL
 
                     // SiparisIptalDurum is a comma-separated list of status numbers, for example
                     // "3,5". When it is set, the whole-order cancel runs only if the current
-                    // status is not in that list. A non-numeric entry throws and ends in the
+                    // status is in that list. A non-numeric entry throws and ends in the
                     // catch.
                     if (!string.IsNullOrEmpty(ayar.SiparisIptalDurum))
                     {
@@ -172,7 +172,7 @@ namespace SoldeVan.BL
                             statuSlist.Add((MarketPlace.Calderel.CalderelSiparisServis.WebSiparisDurumlari)(Convert.ToInt32(item)));
                         }
 
-                        if (!statuSlist.Contains((MarketPlace.Calderel.CalderelSiparisServis.WebSiparisDurumlari)tsObj.Durum))
+                        if (statuSlist.Contains((MarketPlace.Calderel.CalderelSiparisServis.WebSiparisDurumlari)tsObj.Durum))
                         {
                             var sipDiz = CalderelServis.SetSiparisDurum(new MarketPlace.Calderel.CalderelSiparisServis.SetSiparisDurumRequest()
                             {
