@@ -306,6 +306,13 @@ namespace SoldeVan.BL
                     {
                         MarketPlace.Calderel.Urun.Varyasyon varyasyon1 = varyasyonService.Result.SelectVaryasyonById(ServisKullaniciBilgi(), item.ID);
                         MarketPlace.Calderel.Urun.WebMagazaStok stok = magazaStoklar.Where(c => c.UrunID == item.ID).FirstOrDefault();
+                        if (stok == null)
+                        {
+                            using (var stokService = CalderelServis.WebStokReturnServiceAsync(ServisKullaniciBilgi()))
+                            {
+                                stok = stokService.Result.SelectWebMagazaStok(ServisKullaniciBilgi(), new WebMagazaStokFilter { UrunID = new IntegerFilter { Tipi = NumericFilterType.Equals, Value = item.ID } }).Where(c => c.UrunID == item.ID).FirstOrDefault();
+                            }
+                        }
                         MarketPlace.Calderel.Urun.ParaBirimi parabirimi = paraBirimi.Where(c => c.ID == item.ParaBirimiID).FirstOrDefault();
 
                         item.MarketPlaceAktif = urun.MarketPlaceAktif;
@@ -322,9 +329,10 @@ namespace SoldeVan.BL
                         // Images with Sira 0 or below are dropped.
                         List<UrunResim> UrunResimList = UrunResim.Where(c => c.Sira > 0).OrderBy(c => c.Sira).ToList();
 
-                        // stok comes from FirstOrDefault. A variation with no web stock row makes
-                        // this line throw.
-                        item.StokAdedi = stok.StokAdedi;
+                        // stok comes from FirstOrDefault. A variation with no web stock row keeps
+                        // its own StokAdedi.
+                        if (stok != null)
+                            item.StokAdedi = stok.StokAdedi;
                         item.Tedarikci.TedarikciKodu = urun.TedarikciKodu;
                         // An empty StokKodu on the variation falls back to the card's code. A null
                         // StokKodu is kept as null.
@@ -340,11 +348,12 @@ namespace SoldeVan.BL
                         item.HTMLDetay = urun.HTMLDetay;
                         if (UrunResimList != null && UrunResimList.Count > 0)
                             item.Resimler.AddRange(UrunResimList);
-                        // ParaBirimiID is a number, so its ToString() is never null or empty. This
-                        // branch is therefore never taken, and every variation goes through the
+                        // A variation whose currency is unset or matches no currency record takes
+                        // the card's currency and prices. Every other variation goes through the
                         // else branch below.
-                        if (string.IsNullOrEmpty(item.ParaBirimiID.ToString()) && parabirimi.ID == item.ParaBirimiID && parabirimi.Aktif)
+                        if (parabirimi == null)
                         {
+                            parabirimi = paraBirimi.Where(c => c.ID == urun.ParaBirimiID).FirstOrDefault();
                             item.ParaBirimiID = urun.ParaBirimiID;
                             item.SatisFiyati = urun.SatisFiyati;
                             item.IndirimliFiyat = urun.IndirimliFiyat;
@@ -360,8 +369,7 @@ namespace SoldeVan.BL
 
                             // The guard tests parabirimi.Aktif, not parabirimiUcuncu.Aktif. Both
                             // were looked up with the same ParaBirimiID, so they refer to the same
-                            // record. If that lookup finds nothing, both are null and this line
-                            // throws.
+                            // record. That lookup has found a record when this branch is reached.
                             if (parabirimiUcuncu.ID == item.ParaBirimiID && parabirimi.Aktif)
                             {
                                 item.SatisFiyati = item.SatisFiyati == 0 ? urun.SatisFiyati : item.SatisFiyati;
@@ -530,9 +538,8 @@ namespace SoldeVan.BL
                 using (var varyasyonService = CalderelServis.VaryasyonReturnServiceAsync(ServisKullaniciBilgi()))
                 foreach (var item in urunler)
                 {
-                    // The variations are filtered by ID equal to the card's UrunKartiID, not by
-                    // UrunKartiID.
-                    List<MarketPlace.Calderel.Urun.Varyasyon> varyasyonList = varyasyonService.Result.SelectVaryasyon(ServisKullaniciBilgi(), new VaryasyonFilter { ID = new IntegerFilter { Tipi = NumericFilterType.Equals, Value = item.UrunKartiID } }).ToList();
+                    // The variations are filtered by UrunKartiID equal to the card's ID.
+                    List<MarketPlace.Calderel.Urun.Varyasyon> varyasyonList = varyasyonService.Result.SelectVaryasyon(ServisKullaniciBilgi(), new VaryasyonFilter { UrunKartiID = new IntegerFilter { Tipi = NumericFilterType.Equals, Value = item.ID } }).ToList();
 
                     List<MarketPlace.Calderel.Urun.WebMagazaStok> stoklar = magazaStoklar.Where(c => c.UrunID == item.UrunKartiID).ToList();
                     if (stoklar != null && stoklar.Count() > 0)
