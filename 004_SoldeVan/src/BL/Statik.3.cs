@@ -218,7 +218,7 @@ namespace SoldeVan.BL
             }
             else if (subeId.Trim() == "75" && durum.Trim() == "NOT_DELIVERED")
             {
-                dur = "Delivered";
+                dur = "Undelivered";
             }
             else if (subeId.Trim() == "75" && durum.Trim() == "CANCEL")
             {
