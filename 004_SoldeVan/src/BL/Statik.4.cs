@@ -72,16 +72,17 @@ namespace SoldeVan.BL
                 result = text.Replace("+90", "").Replace("-", "").Replace(" ", "").Replace("(", "").Replace(")", "");
                 if (result.Length > 1)
                 {
-                    // An 11-character result gets one leading zero, making 12 characters.
+                    // An 11-character result gets one leading zero unless it already starts with zero.
                     if (result.Length == 11)
                     {
-                        result = "0" + result;
+                        result = result.StartsWith("0") ? result : "0" + result;
                     }
                     else if (result.Length <= 10)
                     {
-                        // A result of ten characters or fewer gets "05" in front, so "5321112233"
-                        // becomes "055321112233". Single-character results are left as they are.
-                        result = "05" + result;
+                        // A result of ten characters or fewer starting with 5 gets "0" in front, so
+                        // "5321112233" becomes "05321112233"; any other such result gets "05".
+                        // Single-character results are left as they are.
+                        result = (result.StartsWith("5") ? "0" : "05") + result;
                     }
                 }
             }
@@ -276,7 +277,7 @@ namespace SoldeVan.BL
                             varyasyonlar = CalderelServis.SelectVaryasyon(new VaryasyonFiltre() { Aktif = -1, UrunIdList = stokMagazaList.Select(v => v.UrunID).Distinct().ToList() }, bgWorker, varyasyon);
 
                         }
-                        foreach (var item in stokMagazaList)
+                        foreach (var item in stokMagazaList ?? Enumerable.Empty<WebMagazaStok>())
                         {
                             MagazaProductModel mp = new MagazaProductModel();
                             Varyasyon vr = varyasyonlar.Where(v => v.ID == item.UrunID).FirstOrDefault();
