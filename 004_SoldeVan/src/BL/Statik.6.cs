@@ -170,7 +170,7 @@ namespace SoldeVan.BL
                                 PlatformTipi = EntegrasyonTipi.N11
                             });
                         }
-                        else if (DBLocal.SelectSync_Table(SyncIslem.N11Urunler).FirstOrDefault().SonGuncellemeTarihi <
+                        else if ((DBLocal.SelectSync_Table(SyncIslem.N11Urunler).FirstOrDefault()?.SonGuncellemeTarihi ?? DateTime.MinValue) <
                                  DateTime.Now.AddDays(-1))
                         {
                             n11Api.LocalDbUrunGuncelle(false);
@@ -248,7 +248,7 @@ namespace SoldeVan.BL
                                 PlatformTipi = EntegrasyonTipi.Zara
                             });
                         }
-                        else if (DBLocal.SelectSync_Table(Value.ZaraUrunleri).FirstOrDefault().SonGuncellemeTarihi <
+                        else if ((DBLocal.SelectSync_Table(Value.ZaraUrunleri).FirstOrDefault()?.SonGuncellemeTarihi ?? DateTime.MinValue) <
                                  DateTime.Now.AddDays(-1))
                         {
                             zaraApi.LocalDbUrunGuncelle();
@@ -594,7 +594,7 @@ namespace SoldeVan.BL
                         else
                         {
                             var sync = DBLocal.SelectSync_Table(Value.LcWaikikiUrunler).FirstOrDefault();
-                            if (sync.SonGuncellemeTarihi < DateTime.Now.AddDays(-1))
+                            if (sync == null || sync.SonGuncellemeTarihi < DateTime.Now.AddDays(-1))
                             {
                                 lcWaikikiApi.LocalDbUrunGuncelle();
                                 pd = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel
@@ -788,7 +788,7 @@ namespace SoldeVan.BL
                         else
                         {
                             var sync = DBLocal.SelectSync_Table(Value.IdefixUrunleri).FirstOrDefault();
-                            if (sync.SonGuncellemeTarihi < DateTime.Now.AddDays(-1))
+                            if (sync == null || sync.SonGuncellemeTarihi < DateTime.Now.AddDays(-1))
                             {
                                 idefixApi.LocalDbUrunGuncelle();
                                 pd = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel
