@@ -527,10 +527,9 @@ namespace SoldeVan.BL
                                         if (item.status.ToUpper().Contains("SUCCESS"))
                                         {
                                             stokRapor.Where(w => w.Barkod == item.requestItem.barcode).ToList().ForEach(f => f.Basarili = true);
-                                            // The whole batch's platform records are saved on
-                                            // every successful item, not only the one that
-                                            // succeeded.
-                                            DBIslemleri.PlatformUrun.Update(updateItems1);
+                                            // Only the platform records of the item that
+                                            // succeeded are saved.
+                                            DBIslemleri.PlatformUrun.Update(updateItems1.Where(w => w.PlatformBarkod == item.requestItem.barcode).ToList());
                                         }
                                     }
                                     tyRapor.UrunStokFiyatAktarimLog(stokRapor);
