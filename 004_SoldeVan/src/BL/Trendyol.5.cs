@@ -192,9 +192,12 @@ namespace SoldeVan.BL
                 // to the store call along with the list read from the database earlier.
                 bool islem = string.IsNullOrEmpty(name);
                 bool kyt = DBLocal.TrendyolMarkarlariAl(model.brands, islem, dbList);
-                // The sync date is refreshed after a by-name search too, and that affects the
+                // The sync date is refreshed only after a full-list fetch, and that affects the
                 // 10-day cache check above.
-                DBLocal.SyncTable_SetUpdateDate("TYMARKADATA", "");
+                if (islem)
+                {
+                    DBLocal.SyncTable_SetUpdateDate("TYMARKADATA", "");
+                }
             }
             return model;
         }
@@ -501,6 +504,7 @@ namespace SoldeVan.BL
                 foreach (var item in "Accepted,Cancelled,Created,Rejected,WaitingInAction".Split(","[0]))
                 {
                     sayfa = 0;
+                    int zamanAsimi = 0;
                     while (true)
                     {
                         var client = new RestClient(string.Format("https://api.trendyol.com/sapigw/suppliers/{0}/claims?endDate={1}&startDate={2}&claimItemStatus={3}&orderByDirection=DESC&size={5}&page={4}", SupplierID, bt, ft, item, sayfa, size));
@@ -511,7 +515,7 @@ namespace SoldeVan.BL
                             "Basic " + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes($"{Username}:{Password}"))));
 
                         // A timed-out response does not advance sayfa, so the same page is
-                        // requested again.
+                        // requested again, up to a limited number of timeouts per status.
                         if (response.ResponseStatus != ResponseStatus.TimedOut)
                         {
                             var model = Newtonsoft.Json.JsonConvert.DeserializeObject<OrderClaimPostBackResponse>(response.Content);
@@ -537,6 +541,10 @@ namespace SoldeVan.BL
                                 break;
                             }
                             sayfa++;
+                        }
+                        else if (++zamanAsimi > 5)
+                        {
+                            break;
                         }
                     }
                 }
