@@ -21,7 +21,7 @@ namespace SoldeVan.BL
             Username = Ayarlar.TYUsername;
             Password = Ayarlar.TYPassword;
             RequestAdress = "https://api.trendyol.com/sapigw/suppliers/" + SupplierID.ToString();
-            RequestLabelAdress = "https://api.trendyol.com/sapigw/labels" + SupplierID.ToString();
+            RequestLabelAdress = "https://api.trendyol.com/sapigw/labels/" + SupplierID.ToString();
 
 
             // For supplier 123 this gives "123 - SelfIntegration".
