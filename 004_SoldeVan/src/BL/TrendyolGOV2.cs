@@ -36,6 +36,7 @@ public partial class TrendyolGOV2 : BLUrunAktarim
         string SetID = Extends.GetNewGuid();
         Statik.SetDurumOtoUrunDurum(EntegrasyonTipi.TrendyolGOAPI, Helper.Lang(363529));
         List<UpdateStockAndPriceItem> postUrunler = new();
+        List<MagazaProductModel> postKaynakUrunler = new();
         var eslestirmeler = DBIslemleri.MagazaEslestirmeSec(new BLMagazaEslestirmeFiltre { EntegrasyonTipi = EntegrasyonTipi.TrendyolGo });
 
         foreach (var urun in urunler)
@@ -137,6 +138,7 @@ public partial class TrendyolGOV2 : BLUrunAktarim
                                 sellingPrice = sellingPrice,
                                 storeId = Helper.ToLong(stores.OmniMagazaID)
                             });
+                            postKaynakUrunler.Add(urun);
                         }
                     }
                 }
@@ -160,6 +162,7 @@ public partial class TrendyolGOV2 : BLUrunAktarim
                                 sellingPrice = sellingPrice,
                                 storeId = Helper.ToLong(eslestirme.OmniMagazaID)
                             });
+                            postKaynakUrunler.Add(urun);
                         }
                     }
                 }
@@ -221,6 +224,7 @@ public partial class TrendyolGOV2 : BLUrunAktarim
                         prod = urunler.FirstOrDefault(p => p.urunler.ID == number);
                     }
                 }
+                prod ??= postKaynakUrunler[indexer];
                 pieceOfItems.Add(postUrunler[indexer]);
                 processLogs.Add(new()
                 {
@@ -323,10 +327,9 @@ public partial class TrendyolGOV2 : BLUrunAktarim
                                         }
                                         if (sucess)
                                         {
-                                            // Writes back every product of this batch, not just
-                                            // the item that succeeded, and can run once per
-                                            // successful item.
-                                            DBIslemleri.PlatformUrun.Update(tyUrunList);
+                                            // Writes back only the platform product of the item
+                                            // that succeeded.
+                                            DBIslemleri.PlatformUrun.Update(tyUrunList.Where(p => p.PlatformUrunID == item.requestItem.product.productBarcode).Distinct().ToList());
                                         }
                                     }
                                     break;
