@@ -66,7 +66,7 @@ namespace SoldeVan.BL
                                     // The package ID is requested only after preparation reports
                                     // success. A 200 response whose success flag is false or
                                     // missing is neither retried nor logged.
-                                    if (JSON["data"]["success"].ToString() == "true")
+                                    if (string.Equals(JSON["data"]["success"].ToString(), "true", StringComparison.OrdinalIgnoreCase))
                                     {
                                         // The body is a JSON array holding one ID, built by
                                         // concatenation. For example, id 123 gives ["123"].
@@ -87,7 +87,7 @@ namespace SoldeVan.BL
                                                 {
                                                     if (JSON["data"]["success"] != null)
                                                     {
-                                                        if (JSON["data"]["success"].ToString() == "true")
+                                                        if (string.Equals(JSON["data"]["success"].ToString(), "true", StringComparison.OrdinalIgnoreCase))
                                                         {
                                                             // Success on both calls moves on to the next package
                                                             // without logging. Any other answer with HTTP 200
@@ -139,6 +139,13 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
+                Statik.LogKaydet(new Log()
+                {
+                    Code = "PackList",
+                    Message = $"Paketleme durdu. Details: {ex}",
+                    IsError = true,
+                    Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Vodafone)
+                });
             }
         }
 
@@ -163,7 +170,7 @@ namespace SoldeVan.BL
                     // A default value containing "%" marks a sales-format placeholder such as
                     // "%kar1". It is resolved from the product card's custom fields instead of
                     // being sent as is.
-                    if (ozellik.DefaultDeger.ToLower().Contains("%"))
+                    if (!string.IsNullOrEmpty(ozellik.DefaultDeger) && ozellik.DefaultDeger.ToLower().Contains("%"))
                     {
                         isSalesFormat = true;
                         val = ozellik.DefaultDeger;
