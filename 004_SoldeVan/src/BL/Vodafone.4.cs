@@ -229,12 +229,13 @@ namespace SoldeVan.BL
                     {
                         // In this branch commission is applied first and the rate afterwards, with
                         // rounding to 2 decimals. The "alis" price is always based on the
-                        // undiscounted price and is never multiplied by the rate.
+                        // undiscounted price and is converted by the same rate.
                         komisyonHesaplanalisFiyat = MarketPlace.Tools.Extends.KomisyonHesapla(FiyatTuruHesapla(varyasyon, "IndirimsizFiyat"), komisyonTip, komisyonOran);
                         komisyonHesaplanverisFiyat = MarketPlace.Tools.Extends.KomisyonHesapla(FiyatTuruHesapla(varyasyon, Ayarlar.VodafoneSatisFiyatiTuru), komisyonTip, komisyonOran);
                         komisyonHesaplanindirimliverisFiyat = MarketPlace.Tools.Extends.KomisyonHesapla(FiyatTuruHesapla(varyasyon, Ayarlar.VodafoneIndirimliFiyatTuru), komisyonTip, komisyonOran);
                         komisyonHesaplanverisFiyat = Math.Round(komisyonHesaplanverisFiyat * parabirimi.Kur, 2);
                         komisyonHesaplanindirimliverisFiyat = Math.Round(komisyonHesaplanindirimliverisFiyat * parabirimi.Kur, 2);
+                        komisyonHesaplanalisFiyat = Math.Round(komisyonHesaplanalisFiyat * parabirimi.Kur, 2);
                     }
                     double listFiyat = 0;
                     double salePrice = 0;
@@ -276,7 +277,7 @@ namespace SoldeVan.BL
                     var productresponse = GetProductFromBarcode(varyasyon.Barkod);
                     VodafoneStockPrice vodafonestockprice = new VodafoneStockPrice();
                     vodafonestockprice.offerings = new List<VodafoneStockPriceList>();
-                    if (productresponse.offerings != null)
+                    if (productresponse != null && productresponse.offerings != null)
                     {
                         if (productresponse.offerings.Count > 0)
                         {
@@ -317,7 +318,7 @@ namespace SoldeVan.BL
                             // An update counts as successful only when the result is SUCCESS and a
                             // batch request ID came back. Anything else, including an empty ID, is
                             // marked as failed.
-                            if (updateresponse.result.result == "SUCCESS")
+                            if (updateresponse != null && updateresponse.result != null && updateresponse.result.result == "SUCCESS")
                             {
                                 if (!string.IsNullOrEmpty(updateresponse.batchRequestId))
                                 {
@@ -343,8 +344,8 @@ namespace SoldeVan.BL
             return guncellemeLog;
         }
         /// <summary>
-        /// Returns whatever the body deserializes to. Callers read result.result directly, so a
-        /// body without a result member would fail in the caller.
+        /// Returns whatever the body deserializes to. The value can be null or lack a result
+        /// member, so callers check both before reading result.result.
         /// </summary>
         public VodafoneStokPriceResponse UpdateStockPriceVodafone(string Postdata)
         {
