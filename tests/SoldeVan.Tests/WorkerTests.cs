@@ -845,7 +845,9 @@ namespace SoldeVan.Tests
             // Vodafone accepts the number (200); the next run finds it kept.
             var (sonuc, istekler) = Calistir((islem, yol, govde) => "", () => { object ilk = DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler); DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler); return ilk; });
 
-            var istek = Assert.Single(istekler);
+            // The send logs in first for its bearer token.
+            Assert.Equal("/deer/login", istekler[0].Yol);
+            var istek = Assert.Single(istekler.Skip(1));
             Assert.Equal("/sales-orders/shipment-tracking", istek.Yol);
             Assert.Contains("\"trackingNumber\": \"TR456\"", istek.Govde);
             Assert.Equal("TR456", DBIslemleri.SiparisDurumBilgisi(siparisNo, "VODAFONE").KargoTakipNo);

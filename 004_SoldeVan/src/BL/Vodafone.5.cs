@@ -103,7 +103,7 @@ namespace SoldeVan.BL
                                         // any casing matches the dotless spelling. Any other
                                         // non-empty value marks the package as corporate. An empty
                                         // value leaves isCorporate untouched.
-                                        cargoModel.isCorporate = shippingAddress.invoiceType.ToLower().Replace("i", "ı").Trim() != "bireysel" && shippingAddress.invoiceType.ToLower().Replace("i", "ı").Trim() != "bireysel müşteri";
+                                        cargoModel.isCorporate = shippingAddress.invoiceType.ToLower().Replace("i", "ı").Trim() != "bıreysel" && shippingAddress.invoiceType.ToLower().Replace("i", "ı").Trim() != "bıreysel müşterı";
                                     }
                                     cargoModel.taxOffice = shippingAddress.taxOffice;
                                     cargoModel.companyName = shippingAddress.companyName;
@@ -142,19 +142,19 @@ namespace SoldeVan.BL
                                     cargoModel.cargoCompany = order.cargoCompanyId;
                                     if (order.shipmentInfo != null)
                                     {
-                                        cargoModel.cargoTrackingNumber = order.shipmentInfo.FirstOrDefault().refNo;
+                                        cargoModel.cargoTrackingNumber = order.shipmentInfo.FirstOrDefault()?.refNo;
                                     }
                                 }
                                 cargoModel.items = new();
                                 var lines = AynaSiparis.Where(p2 => p2.shoppingCartId == order.shoppingCartId);
                                 foreach (var line in lines)
                                 {
-                                    // Quantity is the number of rows in this cart whose totalPrice
-                                    // equals this line's totalPrice. Rows of the same cart with
+                                    // Quantity is the number of rows in this cart whose offeringId
+                                    // and totalPrice equal this line's. Rows of the same cart with
                                     // equal totals are counted as one item with that many units.
                                     // For example, three rows of 49.90 in one cart give quantity
                                     // 3.
-                                    int lineCount = AynaSiparis.Where(p2 => line.totalPrice == p2.totalPrice && p2.shoppingCartId == order.shoppingCartId).Count();
+                                    int lineCount = AynaSiparis.Where(p2 => line.totalPrice == p2.totalPrice && p2.offeringId == line.offeringId && p2.shoppingCartId == order.shoppingCartId).Count();
                                     SSItem ssItem = new SSItem();
                                     ssItem.lineItemId = line.barcode;
                                     ssItem.offeringId = line.offeringId;
@@ -323,11 +323,14 @@ namespace SoldeVan.BL
         {
             MarketPlace.Model.WebResponse webResponse = new MarketPlace.Model.WebResponse();
 
+            if (string.IsNullOrEmpty(Token))
+                GetVodafoneToken();
             var client = new RestClient(ApiLink+"/sales-orders/shipment-tracking");
             // A timeout of -1 lets the request wait without limit.
             client.Timeout = -1;
             var request = new RestRequest(RestSharpmethod.POST);
             request.AddHeader("Content-Type", "application/json");
+            request.AddHeader("Authorization", "Bearer " + Token);
             JObject parameter = new JObject();
             parameter["apiKey"] = SiparisNo;
             parameter["trackingNumber"] = trackingNo;
