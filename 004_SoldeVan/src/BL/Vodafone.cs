@@ -70,7 +70,7 @@ namespace SoldeVan.BL
                     IRestResponse response = client.Execute(request);
 
 
-                    result = JsonConvert.DeserializeObject<VodafoneToken>(response.Content);
+                    result = JsonConvert.DeserializeObject<VodafoneToken>(response.Content) ?? new VodafoneToken();
                     // Strips a leading "Bearer " so that the stored token holds the bare value.
                     // Every other call adds the prefix itself; without this it would be sent
                     // twice.
@@ -138,11 +138,12 @@ namespace SoldeVan.BL
                     RestSharp.IRestResponse response = client.Execute(request);
 
 
-                    result = JsonConvert.DeserializeObject<GetCategories>(response.Content);
+                    var page = JsonConvert.DeserializeObject<GetCategories>(response.Content);
 
                         // Stops paging when the page carries no categories, or an empty list, so a
                         // short or malformed last page cannot loop forever.
-                        if(result.getCategories.categories == null) break;
+                        if(page?.getCategories?.categories == null) break;
+                        result = page;
                         if (result.getCategories.categories.Count <= 0) break;
 
                         resultall.AddRange(result.getCategories.categories);
@@ -171,8 +172,9 @@ namespace SoldeVan.BL
                 }
 
                 // Written after the try block, so whatever pages were gathered before a
-                // WebException are still returned. It reuses the last deserialized page's wrapper,
+                // WebException are still returned. It reuses the last valid page's wrapper,
                 // so totalItems and other page fields reflect only that final page.
+                if (result.getCategories == null) result.getCategories = new GetCategorie();
                 result.getCategories.categories = resultall;
 
                 return result;
@@ -346,12 +348,12 @@ namespace SoldeVan.BL
 
                     VodafoneToken token = JsonConvert.DeserializeObject<VodafoneToken>(response.Content);
                     // A missing token is treated as rejected credentials, and the server's
-                    // resultDesc becomes the message. A null token.result would throw here, and
-                    // that exception is not a WebException.
-                    if (token.token == null)
+                    // resultDesc becomes the message. Without a resultDesc, the transport error or
+                    // the raw body is used instead.
+                    if (token?.token == null)
                     {
                         result.Status = HttpStatusCode.BadRequest;
-                        result.Mesaj = token.result.resultDesc;
+                        result.Mesaj = token?.result?.resultDesc ?? response.ErrorMessage ?? response.Content;
                     }
                     else
                     {
