@@ -98,7 +98,7 @@ namespace A
 
             WebResponse rs = new WebResponse();
 
-            // rs is overwritten on every pass, so only the last package's outcome is returned.
+            // A failure from an earlier package is kept, and a later success does not replace it.
             // With no packages, the fresh WebResponse is returned unchanged.
             foreach (var item in packages)
             {
@@ -165,8 +165,11 @@ namespace A
                     BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult statuscevap = JsonConvert.DeserializeObject<BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult>(cevap);
                     if (statuscevap != null && statuscevap.statusUpdateForSupplierIntegrations != null && statuscevap.statusUpdateForSupplierIntegrations.Count > 0)
                     {
-                        rs.Hatali = !statuscevap.statusUpdateForSupplierIntegrations[0].isSuccess;
-                        rs.Mesaj = statuscevap.statusUpdateForSupplierIntegrations[0].message;
+                        if (!rs.Hatali)
+                        {
+                            rs.Hatali = !statuscevap.statusUpdateForSupplierIntegrations[0].isSuccess;
+                            rs.Mesaj = statuscevap.statusUpdateForSupplierIntegrations[0].message;
+                        }
                     }
                     else
                     {
@@ -328,8 +331,8 @@ namespace A
         {
             WebResponse rs = new WebResponse();
             JArray packagesN = new JArray();
-            // package and packagesN are shared across loop passes. The array grows with each pass,
-            // so each later request also carries the entries added before.
+            // package and packagesN are renewed on each loop pass, so each request carries only
+            // its own entry.
             JObject package = new JObject();
             JObject statusN = new JObject();
 
@@ -359,6 +362,8 @@ namespace A
                     // The PDF is downloaded again for every package, and a failed download throws
                     // out of the method.
                     byte[] pdfContent = myWebClient.DownloadData(siparis.EFaturaUrl);
+                    package = new JObject();
+                    packagesN = new JArray();
 
                     package[c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(344295)] = packagePacketId;
 
