@@ -622,8 +622,8 @@ namespace SoldeVan
                             Platform = entegrasyonTipi,
                             IzlemeID = batch,
                             Barkod = "",
-                            HataMesaj = transactions.message,
-                            AktarimDurumuIkon = !string.IsNullOrEmpty(transactions.message) ? "SUCCESS" : "FAIL"
+                            HataMesaj = transactions?.message,
+                            AktarimDurumuIkon = !string.IsNullOrEmpty(transactions?.message) ? "SUCCESS" : "FAIL"
                         };
                         dataSource.Add(aktarimLog2);
                     }
@@ -742,7 +742,7 @@ namespace SoldeVan
                         {
                             Platform = entegrasyonTipi,
                             IzlemeID = batch,
-                            AktarimDurumuIkon = batchResult.status
+                            AktarimDurumuIkon = batchResult?.status
                         };
                         dataSource.Add(aktarimLog2);
                     }
@@ -913,7 +913,7 @@ namespace SoldeVan
                                 IzlemeID = getproductbatch.import_id.ToString(),
                                 Barkod = "Aktarılan ürün : " + getproductbatch.transform_lines_in_success.ToString(),
                                 HataMesaj = "Aktarılamayan ürün : " + getproductbatch.transform_lines_in_error.ToString(),
-                                AktarimDurumuIkon = getproductbatch.has_error_report ? "SUCCESS" : "FAIL",
+                                AktarimDurumuIkon = getproductbatch.has_error_report ? "FAIL" : "SUCCESS",
                             };
                             dataSource.Add(aktarimLog);
                         }
@@ -935,7 +935,7 @@ namespace SoldeVan
                                 IzlemeID = getproductbatch.import_id.ToString(),
                                 Barkod = "Aktarılan ürün : " + getproductbatch.lines_in_success.ToString(),
                                 HataMesaj = "Aktarılamayan ürün : " + getproductbatch.lines_in_error.ToString(),
-                                AktarimDurumuIkon = getproductbatch.has_error_report ? "SUCCESS" : "FAIL",
+                                AktarimDurumuIkon = getproductbatch.has_error_report ? "FAIL" : "SUCCESS",
                             };
                             dataSource.Add(aktarimLog);
                         }
@@ -1229,7 +1229,7 @@ namespace SoldeVan
                                         Barkod = product.barcode,
                                         StokKod = product.vendorStockCode,
                                         HataMesaj = product?.failureReasons != null ? "Errors = " + product?.failureReasons?.message : null,
-                                        AktarimDurumuIkon = product.status != "Success" ? "SUCCESS" : "FAIL",
+                                        AktarimDurumuIkon = product.status == "Success" ? "SUCCESS" : "FAIL",
                                     };
                                     dataSource.Add(aktarimLog);
                                 }
