@@ -100,10 +100,6 @@ namespace Entegrasyon.Trendyol
 							
 							
 
-							// The current line is already in the filtered list, so adding it again
-							// counts it twice: for an order with one TRY line, the discount and
-							// the item list both include that line two times.
-							stok.Add(item);
 							
 							
 							package.discountPrice = stok.Where(x => x.ParaBirimi == "TRY" || x.ParaBirimi == "TL" ).Sum(x => x.unitDiscount + x.invoiceDiscount + x.couponDiscount);
