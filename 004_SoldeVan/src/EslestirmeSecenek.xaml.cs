@@ -78,6 +78,8 @@ namespace SoldeVan
         {
             // Runs on the UI thread after the matching pass, so the grid is rebuilt from the rows
             // that pass updated.
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "Pazaryeri-Eşleştirme", MessageBoxButton.OK, MessageBoxImage.Error);
             BindEslestirmeListesi(currentTip, currentSelectedCategory);
         }
 
@@ -118,6 +120,7 @@ namespace SoldeVan
                                     updateOzellikler.Parameters.Clear();
                                     SQLiteParameter parameter_Update1 = updateOzellikler.Parameters.AddWithValue("@OmniID", ozellikID);
                                     updateOzellikler.Parameters.AddWithValue("@CalderelKategoriID", secenekleriReader["CalderelKategoriID"]);
+                                    updateOzellikler.Parameters.AddWithValue("@Tip", (int)currentTip);
 
                                     SQLiteParameter parameter_Update2 = updateOzellikler.Parameters.AddWithValue("@CalderelAlanAdi", secenekleriReader["CalderelAlanAdi"]);
                                     SQLiteParameter parameter_Update5 = updateOzellikler.Parameters.AddWithValue("@CalderelAlanID", secenekleriReader["CalderelAlanID"]);
@@ -132,6 +135,7 @@ namespace SoldeVan
             }
             catch (Exception)
             {
+                throw;
             }
 
         }
