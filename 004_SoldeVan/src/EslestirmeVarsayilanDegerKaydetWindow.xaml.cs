@@ -47,6 +47,12 @@ namespace SoldeVan
 
         private void OmniWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                new PopupWindow(SoldeVan.BL.Helper.Lang(38453), e.Error.Message, InfoStatus.Error).ShowDialog();
+                this.Close();
+                return;
+            }
             // durumuna gore duzenle.
             if (OmniTipi == OmniFieldAttributeType.List || OmniTipi == OmniFieldAttributeType.LinkedList)
             {
@@ -188,7 +194,7 @@ namespace SoldeVan
             {
                 // The search text is normalized the same way as value names, so "Çiçek" and
                 // "cicek" match each other.
-                var field = TurkishCharacterFixer(ValueTextBox.Text).ToLower();
+                var field = TurkishCharacterFixer(ValueTextBox.Text).ToLowerInvariant();
                 List<Eslestirmeler_Deger> elements;
                 // SelectedValue is the ComboBoxItem itself, and its ToString includes the item's
                 // content. That is why this checks with Contains rather than equality.
@@ -196,11 +202,11 @@ namespace SoldeVan
                 {
                     // A value matches on its normalized name prefix, or on an exact DegerID or
                     // OmniID. At most 250 matches are shown.
-                    elements = EDegerList.Where(x => TurkishCharacterFixer(x.OmniTanim).ToLower().StartsWith(field) || x.DegerID.ToString() == field || x.OmniID.ToString() == field).Take(250).ToList();
+                    elements = EDegerList.Where(x => TurkishCharacterFixer(x.OmniTanim).ToLowerInvariant().StartsWith(field) || x.DegerID.ToString() == field || x.OmniID.ToString() == field).Take(250).ToList();
                 }
                 else
                 {
-                    elements = EDegerList.Where(x => TurkishCharacterFixer(x.OmniTanim).ToLower().Contains(field) || x.DegerID.ToString() == field || x.OmniID.ToString() == field).Take(250).ToList();
+                    elements = EDegerList.Where(x => TurkishCharacterFixer(x.OmniTanim).ToLowerInvariant().Contains(field) || x.DegerID.ToString() == field || x.OmniID.ToString() == field).Take(250).ToList();
                 }
                 SearchButton.Content = String.Format(SoldeVan.BL.Helper.Lang(38602), elements.Count);
                 foreach (var item in ValuesPanel.Children)
