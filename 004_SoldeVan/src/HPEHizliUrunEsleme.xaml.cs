@@ -45,8 +45,10 @@ namespace SoldeVan
 
  try
  {
- // Throws when the window was opened without a category, because secilenKategori is dereferenced
- // here; the catch only shows the message, so the left grid stays empty.
+ // When the window was opened without a category there is nothing to query, so the left grid
+ // stays empty.
+ if (secilenKategori == null)
+ return;
  List<HPEUrunlerGridList> siparisler = DBLocal.SelectHepsiExpressEslesenUrunler(secilenKategori.CalderelKategoriID);
  if (siparisler != null)
  {
