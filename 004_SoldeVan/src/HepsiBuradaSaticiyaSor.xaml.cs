@@ -76,6 +76,10 @@ namespace SoldeVan
 
                 return;
             }
+            if (IssuesGrid.SelectedItem == null)
+            {
+                return;
+            }
             HepsiBuradaSoruCevapla hepsiBuradaSoruCevapla = new HepsiBuradaSoruCevapla((IssuesDatum)IssuesGrid.SelectedItem);
             hepsiBuradaSoruCevapla.ShowDialog();
         }
