@@ -33,6 +33,7 @@ namespace SoldeVan
         }
 
         BackgroundWorker workerPazaryeriKargoFirmaListele = new BackgroundWorker();
+        EntegrasyonTipi? bekleyenPlatform = null;
         /// <summary>
         /// This is a per-window cache of marketplace carriers, keyed by each item's Platform. Each
         /// marketplace is fetched at most once while its cached list is non-empty. The worker
@@ -96,10 +97,21 @@ namespace SoldeVan
 
         private void WorkerPazaryeriKargoFirmaListele_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (bekleyenPlatform.HasValue)
+            {
+                EntegrasyonTipi sonraki = bekleyenPlatform.Value;
+                bekleyenPlatform = null;
+                workerPazaryeriKargoFirmaListele.RunWorkerAsync(sonraki);
+                return;
+            }
             List<BLKargoEslestirme> itemsSource = new List<BLKargoEslestirme>();
             // Result stays null for marketplaces with no case below, such as Amazon or Shopify.
             // The combo box then shows only the placeholder.
-            if (e.Result != null)
+            if (e.Error != null)
+            {
+                System.Windows.MessageBox.Show("Pazaryeri kargo firmaları yüklenirken hata oluştu." + e.Error.Message);
+            }
+            else if (e.Result != null)
             {
                 itemsSource = (List<BLKargoEslestirme>)e.Result;
             }
@@ -363,6 +375,11 @@ namespace SoldeVan
             lblPazaryeriKargoFirmaYukle.Content = Statik.GetStringValue2(platform2) + " firmaları yükleniyor...";
             // The carrier list is fetched off the UI thread because it calls the marketplace
             // service. The label text is cleared again in the completion handler.
+            if (workerPazaryeriKargoFirmaListele.IsBusy)
+            {
+                bekleyenPlatform = platform2;
+                return;
+            }
             workerPazaryeriKargoFirmaListele.RunWorkerAsync(platform2);
         }
 
