@@ -74,9 +74,9 @@ namespace SoldeVan
                 int index = Convert.ToInt32(item.Name.Replace("lbOmni_", ""));
 
                 // Drops every column to the right of the one the user clicked, so the strip only
-                // shows the chosen path. RemoveRange throws when fewer than index + 11 children
-                // exist, and that exception is not caught here.
-                wpOmni.Children.RemoveRange(index + 1, 10);
+                // shows the chosen path. At most 10 columns are removed, bounded by the children
+                // that exist.
+                wpOmni.Children.RemoveRange(index + 1, Math.Min(10, wpOmni.Children.Count - index - 1));
 
                 OmniKategoriWorkerParams param = new OmniKategoriWorkerParams()
                 {
@@ -137,7 +137,7 @@ namespace SoldeVan
             e.Result = result;
         }
         /// <summary>
-        /// Any exception while building the UI is swallowed. The loader is still hidden after the
+        /// Any exception while building the UI is reported to the user. The loader is still hidden after the
         /// try block, so a failed load never leaves the spinner showing.
         /// </summary>
         private void OmniKategoriWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -343,12 +343,14 @@ namespace SoldeVan
                     }
                 }
                 // The strip is disabled while a child load runs (see LbOmni_SelectionChanged) and
-                // is enabled again here. That step is skipped when an exception reaches the catch.
+                // is enabled again here, or in the catch when an exception occurs.
                 wpOmni.IsEnabled = true;
                 wpOmni.Visibility = Visibility.Visible;
             }
             catch (Exception)
             {
+                wpOmni.IsEnabled = true;
+                MessageBox.Show("Kategoriler yüklenirken hata oluştu, lütfen tekrar deneyiniz.");
             }
             cntlLoader.Visibility = Visibility.Collapsed;
         }
