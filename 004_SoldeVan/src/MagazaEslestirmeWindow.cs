@@ -84,9 +84,14 @@ namespace SoldeVan
                 Platform = (EntegrasyonTipi)Convert.ToInt32(cmbPlatform.SelectedValue)
             };
             // For OzelEntegrasyon the ID comes from the depot combo's "id" value; with nothing
-            // picked there, SelectedValue is null and ToString throws.
+            // picked there, the save stops with a message.
             if (magaza.Platform == EntegrasyonTipi.OzelEntegrasyon)
             {
+                if (cmbOzelEntegrasyon.SelectedValue == null)
+                {
+                    MessageBox.Show("Platform ve Mağaza Seçmelisiniz");
+                    return;
+                }
                 magaza.OmniMagazaID = cmbOzelEntegrasyon.SelectedValue.ToString();
             }
             else
