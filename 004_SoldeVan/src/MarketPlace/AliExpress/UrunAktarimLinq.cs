@@ -511,11 +511,9 @@ namespace MarketPlace.AliExpress
 
                         FiyatlariHesapla(Varyant, parabirimleri, AppSettings.ALFiyatTuru, AppSettings.ALIndirimliFiyat, ref FiyatSatis, ref FiyatIndirimli);
                         MultiCountryPriceConfiguration.PriceType = Statik.MessageBox.SelectMessage(254485);
-                        // This list is created again for each variant and then assigned to the
-                        // shared configuration. After the loop, only the last variant's country
-                        // prices are left. The update branch instead collects every variant under
-                        // its country.
-                        var CountrySatis = new List<AliexpressSolutionProductPostRequest.SingleCountryPriceDtoDomain>();
+                        // The shared configuration's list is reused for each variant, and each
+                        // variant's price is added under its country, as in the update branch.
+                        var CountrySatis = MultiCountryPriceConfiguration.CountryPriceList ?? new List<AliexpressSolutionProductPostRequest.SingleCountryPriceDtoDomain>();
 
                         foreach (var ck in DBIslemleri.FiyatEslestirmeSec(new BLFiyatEslestirmeFiltre()))
                         {
@@ -529,12 +527,12 @@ namespace MarketPlace.AliExpress
                             FiyatlariHesapla(Varyant, parabirimleri, ck.PriceType, ck.PriceType2, ref altFiyatIndirimli1, ref altFiyat1);
                             if (altFiyat1 > 0)
                             {
-                                var singlecountrySatis = new AliexpressSolutionProductPostRequest.SingleCountryPriceDtoDomain();
-                                CountrySatis.Add(singlecountrySatis);
+                                var singlecountrySatis = CountrySatis.Where(x => x.ShipToCountry == ck.Country).FirstOrDefault();
+                                if (singlecountrySatis == null) { singlecountrySatis = new AliexpressSolutionProductPostRequest.SingleCountryPriceDtoDomain(); CountrySatis.Add(singlecountrySatis); }
                                 singlecountrySatis.ShipToCountry = ck.Country;
 
 
-                                var satisbycountrylist = new List<AliexpressSolutionProductPostRequest.SingleSkuPriceByCountryDtoDomain>();
+                                var satisbycountrylist = singlecountrySatis.SkuPriceByCountryList ?? new List<AliexpressSolutionProductPostRequest.SingleSkuPriceByCountryDtoDomain>();
                                 var satisbycountry = new AliexpressSolutionProductPostRequest.SingleSkuPriceByCountryDtoDomain();
                                 satisbycountrylist.Add(satisbycountry);
                                 satisbycountry.SkuCode = Varyant.ID.ToString();
@@ -605,10 +603,10 @@ namespace MarketPlace.AliExpress
                                             if (obj1.AttributeList.Where(x => x.AttributeName == cat_field.Names).FirstOrDefault() == null)
                                             {
                                                 var af = cat_field.Values.Where(k => k.Names == tdd.Tanim).FirstOrDefault();
-                                                // For technical details, both the name ID and the
-                                                // value ID are set to the value's ID, not the
-                                                // attribute's ID.
-                                                if (af != null) { obj1.AttributeList.Add(new AliexpressSolutionProductPostRequest.AttributeDtoDomain() { AttributeName = cat_field.Names, AttributeValue = af.Names.ToString(), AliexpressAttributeNameId = af.Id, AliexpressAttributeValueId = af.Id }); }
+                                                // For technical details, the name ID is the
+                                                // attribute's ID and the value ID is the value's
+                                                // ID.
+                                                if (af != null) { obj1.AttributeList.Add(new AliexpressSolutionProductPostRequest.AttributeDtoDomain() { AttributeName = cat_field.Names, AttributeValue = af.Names.ToString(), AliexpressAttributeNameId = cat_field.Id, AliexpressAttributeValueId = af.Id }); }
                                             }
                                         }
                                     }
@@ -1023,7 +1021,7 @@ namespace MarketPlace.AliExpress
                                             if (postrequest.AttributeList.Where(x => x.AttributeName == cat_field.Names).FirstOrDefault() == null)
                                             {
                                                 var af = cat_field.Values.Where(k => k.Names == tdd.Tanim).FirstOrDefault();
-                                                if (af != null) { postrequest.AttributeList.Add(new AliexpressSolutionProductEditRequest.AttributeDtoDomain() { AttributeName = cat_field.Names, AttributeValue = af.Names.ToString(), AliexpressAttributeNameId = af.Id, AliexpressAttributeValueId = af.Id }); }
+                                                if (af != null) { postrequest.AttributeList.Add(new AliexpressSolutionProductEditRequest.AttributeDtoDomain() { AttributeName = cat_field.Names, AttributeValue = af.Names.ToString(), AliexpressAttributeNameId = cat_field.Id, AliexpressAttributeValueId = af.Id }); }
                                             }
                                         }
                                     }
