@@ -119,7 +119,7 @@ namespace MarketPlace.Omni.Insider
                             // check keeps an already rewritten address from being changed twice.
                             if (!blAyar.MailGonderilsin)
                             {
-                                if (!Order.email.Contains(@"aspxxx"))
+                                if (Order.email != null && !Order.email.Contains(@"aspxxx"))
                                 {
                                     Order.email = Order.email.Replace(@"@marketsepeti.com", "@aspxxx.com") + "";
                                 }
@@ -132,8 +132,8 @@ namespace MarketPlace.Omni.Insider
                             Order.omniMame = "Insider";
                             Order.omniPlatform = EntegrasyonTipi.Insider;
                             Order.cargoCompany = item.shippingCompany;
-                            // ToString is called directly, so a null trackingLink throws.
-                            Order.OzelAlan1 = item.trackingLink.ToString();
+                            // A missing trackingLink gives an empty value.
+                            Order.OzelAlan1 = item.trackingLink?.ToString() ?? "";
                             Order.orderDate = Convert.ToDateTime(item.orderDate);
                             Order.shippingAddressDetail = item.shippingAddress.address;
                             Order.shippingCountryCode = item.shippingAddress.countryCode;
