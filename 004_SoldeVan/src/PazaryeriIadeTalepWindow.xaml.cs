@@ -43,6 +43,11 @@ namespace SoldeVan
             btnListele.IsEnabled = true;
             btnSecilenleriOnayla.IsEnabled = true;
             lblStatus.Content = "";
+
+            if (e.Error != null)
+            {
+                MessageBoxResult hataSonuc = MessageBox.Show("İade Talepleri Onaylanırken Hata Oluştu : " + e.Error.Message, "Hata", MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
 
         private void WorkerIadeTalepOnayla_DoWork(object sender, DoWorkEventArgs e)
