@@ -234,6 +234,13 @@ namespace SoldeVan
                 return;
             }
 
+            int saat = 24;
+            if (!string.IsNullOrEmpty(txtSaat.Text) && !int.TryParse(txtSaat.Text, out saat))
+            {
+                MessageBox.Show("Saat sayısal olmalıdır.");
+                return;
+            }
+
             // Disabled until RunWorkerCompleted, so RunWorkerAsync is never called while the
             // worker is busy.
             btnListele.IsEnabled = false;
@@ -243,9 +250,9 @@ namespace SoldeVan
             var model = new BL.SiparisListeRequestModel();
             model.SiparisNo = txtSiparisNoMp.Text.Trim();
             model.dtBaslangicTarih = (DateTime)dtBaslangic.SelectedDate;
-            // Empty hour text falls back to 24. Non-numeric text makes Convert.ToInt32 throw here
-            // on the UI thread, before the worker starts.
-            model.Saat = !string.IsNullOrEmpty(txtSaat.Text) ? Convert.ToInt32(txtSaat.Text) : 24;
+            // Empty hour text falls back to 24. Non-numeric text is rejected above, before the
+            // button is disabled.
+            model.Saat = saat;
 
             if (dtBitis.SelectedDate != null)
                 model.dtBitisTarih = (DateTime)dtBitis.SelectedDate;
@@ -333,9 +340,9 @@ namespace SoldeVan
         {
             if (cmbPlatform.SelectedValue != null)
             {
-                // Value "1" (N11) swaps the date and order-number filters for the hour box. Any
+                // Çiçek Sepeti swaps the date and order-number filters for the hour box. Any
                 // other value, or no selection, restores the date filters.
-                if (cmbPlatform.SelectedValue.ToString() == "1")
+                if (cmbPlatform.SelectedValue.ToString() == ((int)EntegrasyonTipi.ÇiçekSepeti).ToString())
                 {
                     pnlSiparisNoMp.Visibility = Visibility.Collapsed;
                     pnlBitis.Visibility = Visibility.Collapsed;
