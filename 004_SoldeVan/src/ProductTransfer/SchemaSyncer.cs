@@ -104,7 +104,7 @@ namespace ProductTransfer
                             string addNewColonSQLQuery = "ALTER TABLE  " + QuoteIdentifier(item.Key) + "  ADD COLUMN " + QuoteIdentifier(odl.name) + " " + odl.type;
                             if (odl.notnull == 1)
                             {
-                                addNewColonSQLQuery += " DEFAULT ''"; // eğer SQLite tablosunda sütun NOT NULL kısıtlaması varsa önce DEFAULT sonra NOT NULL yapılmazsa kolon eklenmiyor.
+                                addNewColonSQLQuery += " DEFAULT '' NOT NULL"; // eğer SQLite tablosunda sütun NOT NULL kısıtlaması varsa önce DEFAULT sonra NOT NULL yapılmazsa kolon eklenmiyor.
                             }
                             else
                             {
