@@ -3,6 +3,7 @@ using MarketPlace.Tools;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -43,7 +44,7 @@ namespace SoldeVan
                 List<IadeSiparisModel> lstIadeSiparisModel = new List<IadeSiparisModel>();
                 // SelectedItem is set in the constructor, so ToString never sees null unless the
                 // list is rebound without a selection.
-                if (cmPlatformlar.SelectedItem.ToString() == "Trendyol")
+                if (cmPlatformlar.SelectedItem.ToString() == "Hepsi Burada")
                 {
                     // An empty picker falls back to a window of 15 days either side of now.
                     // Convert.ToDateTime parses the picker text with the current culture, and the
@@ -81,14 +82,13 @@ namespace SoldeVan
                                 _IadeSiparisModel.claimDate = item.claimDate;
                                 _IadeSiparisModel.orderDate = item.orderDate;
                                 // Maps the channel's SKU to the shop's own product ID. If no
-                                // product matches, FirstOrDefault gives null and the next access
-                                // throws. The outer catch then shows the message, and the grid
-                                // keeps its previous contents because the assignment at the end is
-                                // never reached.
+                                // product matches, FirstOrDefault gives null and the line is left
+                                // out.
                                 List<PlatformUrunModel> platformUrunModels = PlatformUrun.Sec(new PlatformUrunFiltreModel() { PlatformTipi = EntegrasyonTipi.HepsiBurada, PlatformStokKodu = item.sku });
                                 PlatformUrunModel platformUrunModel = platformUrunModels.FirstOrDefault();
                                 _IadeSiparisModel.lines = new List<IadeSiparisLineModel>();
-                                _IadeSiparisModel.lines.Add(new IadeSiparisLineModel() { merchantSku = platformUrunModel.UrunID.ToString(), productName = "", quantity = item.quantity });
+                                if (platformUrunModel != null)
+                                    _IadeSiparisModel.lines.Add(new IadeSiparisLineModel() { merchantSku = platformUrunModel.UrunID.ToString(), productName = "", quantity = item.quantity });
                                 lstIadeSiparisModel.Add(_IadeSiparisModel);
                             }
                             else
@@ -97,20 +97,21 @@ namespace SoldeVan
                                 // null behaviour when nothing matches.
                                 List<PlatformUrunModel> platformUrunModels = PlatformUrun.Sec(new PlatformUrunFiltreModel() { PlatformTipi = EntegrasyonTipi.HepsiBurada, PlatformStokKodu = item.sku });
                                 PlatformUrunModel platformUrunModel = platformUrunModels.FirstOrDefault();
-                                iadeSiparisModel.lines.Add(new IadeSiparisLineModel() { merchantSku = platformUrunModel.UrunID.ToString(), productName = "", quantity = item.quantity });
+                                if (platformUrunModel != null)
+                                    iadeSiparisModel.lines.Add(new IadeSiparisLineModel() { merchantSku = platformUrunModel.UrunID.ToString(), productName = "", quantity = item.quantity });
                             }
                         }
                     }
                 }
-                else if (cmPlatformlar.SelectedItem.ToString() == "Calderel")
+                else if (cmPlatformlar.SelectedItem.ToString() == "Trendyol")
                 {
                     string baslangic = string.IsNullOrEmpty(dpBaslangic.Text) ? DateTime.Now.AddDays(-15).ToString("MM/dd/yyyy") : Convert.ToDateTime(dpBaslangic.Text).ToString("MM/dd/yyyy");
                     string bitis = string.IsNullOrEmpty(dpBitis.Text) ? DateTime.Now.AddDays(15).ToString("MM/dd/yyyy") : Convert.ToDateTime(dpBitis.Text).ToString("MM/dd/yyyy");
                     HepsiBuradaModels hepsiBuradaModels = new HepsiBuradaModels();
                     HepsiBuradaModels.HBIadeTalebi hBIadeTalebi = new HepsiBuradaModels.HBIadeTalebi();
-                    // The date strings are parsed again here and turned into Unix times. Parsing
-                    // "MM/dd/yyyy" only round-trips when the current culture reads month first.
-                    hBIadeTalebi = hepsiBuradaModels.IadeTaleplerinitGetir(HepsiBuradaModels.ToUnixTime(Convert.ToDateTime(baslangic)), HepsiBuradaModels.ToUnixTime(Convert.ToDateTime(bitis)), "", "");
+                    // The date strings are parsed again here and turned into Unix times. They are
+                    // read with the exact "MM/dd/yyyy" format and the culture that wrote them.
+                    hBIadeTalebi = hepsiBuradaModels.IadeTaleplerinitGetir(HepsiBuradaModels.ToUnixTime(DateTime.ParseExact(baslangic, "MM/dd/yyyy", CultureInfo.CurrentCulture)), HepsiBuradaModels.ToUnixTime(DateTime.ParseExact(bitis, "MM/dd/yyyy", CultureInfo.CurrentCulture)), "", "");
                     // Only a null content counts as "no records". An empty list shows no message
                     // and leaves an empty grid.
                     if (hBIadeTalebi.content == null)
@@ -144,11 +145,11 @@ namespace SoldeVan
                         }
                     }
                 }
-                else if (cmPlatformlar.SelectedItem.ToString() == "N11")
+                else if (cmPlatformlar.SelectedItem.ToString() == "Calderel")
                 {
                     string baslangic = string.IsNullOrEmpty(dpBaslangic.Text) ? DateTime.Now.AddDays(-15).ToString("MM/dd/yyyy") : Convert.ToDateTime(dpBaslangic.Text).ToString("MM/dd/yyyy");
                     string bitis = string.IsNullOrEmpty(dpBitis.Text) ? DateTime.Now.AddDays(15).ToString("MM/dd/yyyy") : Convert.ToDateTime(dpBitis.Text).ToString("MM/dd/yyyy");
-                    List<MarketPlace.Calderel.Custom.IadeTalep> iadeTalebis = Statik.CalderelIadeTalepleri(Convert.ToDateTime(baslangic), Convert.ToDateTime(bitis));
+                    List<MarketPlace.Calderel.Custom.IadeTalep> iadeTalebis = Statik.CalderelIadeTalepleri(DateTime.ParseExact(baslangic, "MM/dd/yyyy", CultureInfo.CurrentCulture), DateTime.ParseExact(bitis, "MM/dd/yyyy", CultureInfo.CurrentCulture));
                     if (iadeTalebis != null && iadeTalebis.Count > 0)
                     {
                         foreach (MarketPlace.Calderel.Custom.IadeTalep iadeTalep in iadeTalebis)
