@@ -43,7 +43,7 @@ namespace SoldeVan
 
             dgSipLogs.ItemsSource = Liste;
 
-            lblMessage.Content = "Hazır...";
+            lblMessage.Content = e.Error != null ? "Tekrar aktarım hatası: " + e.Error.Message : "Hazır...";
         }
 
         private void WorkerTekrarAktar_DoWork(object sender, DoWorkEventArgs e)
