@@ -83,22 +83,20 @@ namespace SoldeVan
                 {
                     var betclient = new N11SiparisServis.OrderServicePortClient();
                     OrderItemAcceptRequest request = new OrderItemAcceptRequest();
-                    // The array has one slot per selected row, not per item, and each row's inner
-                    // loop writes to the same slot, so only the last item of a multi-item order is
-                    // sent.
-                    OrderItemDataRequest[] OrderItemDataRequests = new OrderItemDataRequest[dgSiparisler.SelectedItems.Count];
+                    // Every item of every selected row is collected and sent for acceptance.
+                    List<OrderItemDataRequest> OrderItemDataRequests = new List<OrderItemDataRequest>();
 
                     int count = 0;
                     foreach (var item in selectedItems)
                     {
                         foreach (dynamic item2 in item.orderItemList)
                         {
-                            OrderItemDataRequests[count] = new OrderItemDataRequest() { id = item2.id };
+                            OrderItemDataRequests.Add(new OrderItemDataRequest() { id = item2.id });
                         }
                         count++;
                     }
 
-                    request.orderItemList = OrderItemDataRequests;
+                    request.orderItemList = OrderItemDataRequests.ToArray();
 
                     BL.N11 n11Api = new BL.N11();
 
