@@ -82,8 +82,8 @@ namespace SoldeVan
                     // painted before the window blocks.
                     SiparleriListele();
 
-                    // This restore sits inside the try, so after an exception the button stays
-                    // disabled with the loading text.
+                    // This restore sits inside the try; the catch below restores the button
+                    // after an exception.
                     btnCalderelSiparisleriYenile.Content = "Siparişleri Yenile";
                     btnCalderelSiparisleriYenile.IsEnabled = true;
                 }
@@ -95,6 +95,8 @@ namespace SoldeVan
             }
             catch (Exception ex)
             {
+                btnCalderelSiparisleriYenile.Content = "Siparişleri Yenile";
+                btnCalderelSiparisleriYenile.IsEnabled = true;
                 var result = MessageBox.Show(ex.Message, "MAXİMUM UYARI!", MessageBoxButton.OK);
             }
         }
