@@ -90,8 +90,8 @@ namespace SoldeVan
                 return;
             }
 
-            // Cut-off must fall strictly between start and end; equal to either bound is refused.
-            if (cutOffDate >= endDate || cutOffDate <= startDate)
+            // Cut-off must not fall strictly between start and end; equal to either bound is allowed.
+            if (cutOffDate > startDate && cutOffDate < endDate)
             {
                 new PopupWindow("Uyarı", "Son Sipariş Zamanı, Teslim Başlama Zamanı ile Teslim Bitiş Zamanı arasında olamaz", InfoStatus.Error).ShowDialog();
                 return;
