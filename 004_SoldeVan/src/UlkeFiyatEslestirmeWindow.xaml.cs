@@ -121,10 +121,10 @@ namespace SoldeVan
             item.PriceType = cmbCombo_2.SelectedValue.ToString();
             item.PriceType2 = cmbCombo_3.SelectedValue.ToString();
             item.Country = cmbCombo_1.SelectedValue.ToString();
-            // An existing row is matched on all three fields, so picking a new primary or
-            // secondary price for a country that already has a mapping adds a second row for that
-            // country instead of updating the first.
-            var itemUrun = FiyatEslestirmeler.Where(p => p.Country == item.Country && p.PriceType == item.PriceType && p.PriceType2 == item.PriceType2).FirstOrDefault();
+            // An existing row is matched on the country alone, so picking a new primary or
+            // secondary price for a country that already has a mapping updates that row instead
+            // of adding a second one.
+            var itemUrun = FiyatEslestirmeler.Where(p => p.Country == item.Country).FirstOrDefault();
             if (itemUrun == null)
             {
                 // The grid is reloaded only when the store returns an ID above zero; otherwise no
