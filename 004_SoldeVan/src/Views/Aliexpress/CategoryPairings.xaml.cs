@@ -156,15 +156,11 @@ namespace SoldeVan.Views.Aliexpress
             // alWorker is idle, and the otherwise branch shows a warning instead.
             if (!backgroundWorkers.alWorker.IsBusy)
             {
-                if (!string.IsNullOrEmpty(txtToplamStokAdediStart.Text))
+                // Text that is not a number or is outside the Int32 range stops the transfer and
+                // focuses that box. An empty box leaves the bound null, which means no limit.
+                if (!StokAdediOku(txtToplamStokAdediStart, out toplamStokAdediBaslangic) || !StokAdediOku(txtToplamStokAdediEnd, out toplamStokAdediBitis))
                 {
-                    // Convert.ToInt32 throws on text that is not a number or is outside the Int32
-                    // range. An empty box leaves the bound null, which means no limit.
-                    toplamStokAdediBaslangic = Convert.ToInt32(txtToplamStokAdediStart.Text.Trim());
-                }
-                if (!string.IsNullOrEmpty(txtToplamStokAdediEnd.Text))
-                {
-                    toplamStokAdediBitis = Convert.ToInt32(txtToplamStokAdediEnd.Text.Trim());
+                    return;
                 }
                 if (txtAddDateStart.SelectedDate.HasValue)
                 {
@@ -210,6 +206,24 @@ namespace SoldeVan.Views.Aliexpress
             {
                 var dialog = new PopupWindow(SoldeVan.BL.Helper.Lang(164830), SoldeVan.BL.Helper.Lang(90768), InfoStatus.Warning).ShowDialog();
             }
+        }
+
+        private static bool StokAdediOku(TextBox textBox, out int? deger)
+        {
+            deger = null;
+            string metin = textBox.Text.Trim();
+            if (string.IsNullOrEmpty(metin))
+            {
+                return true;
+            }
+            int sayi;
+            if (!int.TryParse(metin, out sayi))
+            {
+                textBox.Focus();
+                return false;
+            }
+            deger = sayi;
+            return true;
         }
 
         private void ALWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -316,13 +330,10 @@ namespace SoldeVan.Views.Aliexpress
 
                 int? toplamStokAdediBaslangic = null;
                 int? toplamStokAdediBitis = null;
-                if (!string.IsNullOrEmpty(txtToplamStokAdediStart.Text))
+                if (!StokAdediOku(txtToplamStokAdediStart, out toplamStokAdediBaslangic) || !StokAdediOku(txtToplamStokAdediEnd, out toplamStokAdediBitis))
                 {
-                    toplamStokAdediBaslangic = Convert.ToInt32(txtToplamStokAdediStart.Text.Trim());
-                }
-                if (!string.IsNullOrEmpty(txtToplamStokAdediEnd.Text))
-                {
-                    toplamStokAdediBitis = Convert.ToInt32(txtToplamStokAdediEnd.Text.Trim());
+                    btnOmniStokFiyatAktar.Content = workerOmniProductStockPriceModel.IsButtonBeforeText;
+                    return;
                 }
                 EslestirmeFiltreModel urunFiltreModel = new EslestirmeFiltreModel();
                 if (txtAddDateStart.SelectedDate.HasValue)
