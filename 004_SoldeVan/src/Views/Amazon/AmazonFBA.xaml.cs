@@ -44,8 +44,13 @@ namespace SoldeVan.Views.Amazon
                 // Re-enabled before the empty check so the user can retry after the message box is
                 // dismissed.
                 btnFBAStokListele.IsEnabled = true;
-                // e.Result is cast without checking e.Error; if FBAUrunList threw, reading
-                // e.Result rethrows that exception here on the UI thread.
+                // A failed fetch is reported and the grid left as it is; reading e.Result would
+                // rethrow that exception here on the UI thread.
+                if (e.Error != null)
+                {
+                    MessageBox.Show(e.Error.Message);
+                    return;
+                }
                 var result = (List<InventoryRespons.InventorySummary>)e.Result;
                 // The query is deferred, so Count() below and every later enumeration of
                 // ItemsSource re-run the filter over result; with totalQuantity 0 or less an item
@@ -155,8 +160,11 @@ namespace SoldeVan.Views.Amazon
 
         private void btnAmazonListele_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            isAmazonUrunList = true;
-            UrunListele.RunWorkerAsync();
+            if (UrunListele.IsBusy == false)
+            {
+                isAmazonUrunList = true;
+                UrunListele.RunWorkerAsync();
+            }
         }
 
         private void btnUrunGonderimi_Click(object sender, System.Windows.RoutedEventArgs e)
