@@ -43,6 +43,11 @@ namespace SoldeVan.Views.Amazon
             // An empty message here is what closes the splash opened in DoWork.
             MainWindow.main.ShowSplashPage("");
             this.btnCalderelListing.IsEnabled = true;
+            if (e.Error != null)
+            {
+                new PopupWindow("Uyarı", e.Error.Message, InfoStatus.Error).ShowDialog();
+                return;
+            }
             List<AmazonUrunler> source = (List<AmazonUrunler>)e.Result;
             // An empty result leaves the previous rows in the grid rather than clearing them.
             if (source.Count > 0)
