@@ -182,15 +182,17 @@ namespace SoldeVan.Views.Amazon
                 btnOmniStokFiyatAktar.Content = Statik.Dil[tlKey.UpdatePrducts];
                 int? toplaStokAdediGreaterThanEqual = null;
                 int? toplaStokAdediLessThanEqual = null;
-                // When a stock box has text, it must be an integer. Otherwise Convert.ToInt32
-                // throws, after the caption has already been changed.
+                // When a stock box has text, it must be an integer. Otherwise the caption is
+                // restored and the export stops.
                 if (!String.IsNullOrEmpty(txbStokBaslangic.Text))
                 {
-                    toplaStokAdediGreaterThanEqual = Convert.ToInt32(txbStokBaslangic.Text.Trim());
+                    if (!int.TryParse(txbStokBaslangic.Text.Trim(), out int stokBaslangic)) { btnOmniStokFiyatAktar.Content = product.IsButtonBeforeText; return; }
+                    toplaStokAdediGreaterThanEqual = stokBaslangic;
                 }
                 if (!String.IsNullOrEmpty(txbStokBitis.Text))
                 {
-                    toplaStokAdediLessThanEqual = Convert.ToInt32(txbStokBitis.Text.Trim());
+                    if (!int.TryParse(txbStokBitis.Text.Trim(), out int stokBitis)) { btnOmniStokFiyatAktar.Content = product.IsButtonBeforeText; return; }
+                    toplaStokAdediLessThanEqual = stokBitis;
                 }
 
                 EslestirmeFiltreModel filtre = new EslestirmeFiltreModel();
