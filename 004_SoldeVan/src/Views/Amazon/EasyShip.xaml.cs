@@ -34,7 +34,12 @@ namespace SoldeVan.Views.Amazon
         private void WorkerSiparisListele_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnListele.IsEnabled = true;
-            var result = (List<EasyShipOrderResponse>)e.Result;
+            if (e.Error != null)
+            {
+                lblAdet.Content = e.Error.Message;
+                return;
+            }
+            var result = (List<EasyShipOrderResponse>)e.Result ?? new List<EasyShipOrderResponse>();
             dgProducts.ItemsSource = result;
             lblAdet.Content = string.Format("{0} Adet Sipariş Listelendi.", result.Count);
         }
