@@ -34,11 +34,11 @@ namespace SoldeVan.Views.Amazon
 
 		/// <summary>
 		/// Runs on the UI thread after DoWork, so touching the grid and label here is allowed. A
-		/// failed fetch leaves Result as null, so the grid is cleared and the count label reads 0.
+		/// failed fetch is treated as a null result, so the grid is cleared and the count label reads 0.
 		/// </summary>
 		private void workerSiaprisListesi_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			dgSiparisList.ItemsSource = e.Result as List<Package>;
+			dgSiparisList.ItemsSource = (e.Error == null) ? (e.Result as List<Package>) : null;
 			lblSiparisCount.Content = string.Format("{0} adet sipariş bulunmuştur", dgSiparisList.Items.Count);
 			btnazSiparislistele.IsEnabled = true;
 		}
