@@ -544,7 +544,7 @@ namespace SoldeVan.Views.Amazon
                 // Cuts the value up to the next '&'. For
                 // "...&spapi_oauth_code=AB12&state=xyz&selling_partner_id=S9", this yields "AB12".
                 // If no '&' follows, the length goes negative and Substring throws.
-                string spapi_oauth_code_result = spapi_oauth_code.Substring(strCode.Length, spapi_oauth_code.IndexOf("&") - strCode.Length);
+                string spapi_oauth_code_result = spapi_oauth_code.Substring(strCode.Length, spapi_oauth_code.IndexOf("&", strCode.Length) - strCode.Length);
 
 
                 strCode = $@"&state=";
@@ -552,7 +552,7 @@ namespace SoldeVan.Views.Amazon
                 string state = Url.Substring(Url.IndexOf(strCode), Url.Length - Url.IndexOf(strCode));
                 // Same cut as above, so state must be followed by another parameter. In the
                 // example it yields "xyz".
-                string state_result = state.Substring(strCode.Length, state.IndexOf("&") - strCode.Length);
+                string state_result = state.Substring(strCode.Length, state.IndexOf("&", strCode.Length) - strCode.Length);
 
                 strCode = $@"&selling_partner_id=";
                 string selling_partner_id = Url.Substring(Url.IndexOf(strCode), Url.Length - Url.IndexOf(strCode));
