@@ -55,6 +55,11 @@ namespace SoldeVan.Views.AmazonDE
 			if (!isListAll)
 			{
 				btnFBAStokListele.IsEnabled = true;
+				if (e.Error != null)
+				{
+					MessageBox.Show(e.Error.Message);
+					return;
+				}
 				List<InventorySummary> list = (List<InventorySummary>)e.Result;
 				// Only lines with stock are kept. For example, quantities 0, 3 and 0 leave one
 				// row, and the no-stock message shows only when all are 0.
@@ -148,8 +153,11 @@ namespace SoldeVan.Views.AmazonDE
 
 		private void btnAmazonListele_Click(object sender, RoutedEventArgs e)
 		{
-			isListAll = true;
-			backGroundWorker.RunWorkerAsync();
+			if (!backGroundWorker.IsBusy)
+			{
+				isListAll = true;
+				backGroundWorker.RunWorkerAsync();
+			}
 		}
 
 		private void btnUrunGonderimi_Click(object sender, RoutedEventArgs e)
