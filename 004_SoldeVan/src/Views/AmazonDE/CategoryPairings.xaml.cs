@@ -38,13 +38,23 @@ namespace SoldeVan.Views.AmazonDE
             // Turns back on the button that KategoriListesiYenileClick disables.
             RefreshCategoriesButton.IsEnabled = true;
             // Runs after DoWork and carries its result into the grid.
-            PairingsGrid.ItemsSource = (List<BLEslestirme>)e.Result;
+            if (e.Error == null)
+            {
+                PairingsGrid.ItemsSource = (List<BLEslestirme>)e.Result;
+            }
 
 
             MainWindow.main.SetTaskProses("");
+            if (bekleyenArama != null)
+            {
+                var metin = bekleyenArama;
+                bekleyenArama = null;
+                workerBindEslestirme.RunWorkerAsync(metin);
+            }
         }
 
         BackgroundWorker workerBindEslestirme = new BackgroundWorker();
+        private string bekleyenArama;
 
         List<CalderelMarka> markalar = new List<CalderelMarka>();
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
@@ -184,7 +194,8 @@ namespace SoldeVan.Views.AmazonDE
             }
 
             // If the shared worker is already running, the click does nothing. The button and its
-            // caption from before the change go into the model; this method never restores them.
+            // caption from before the change go into the model; this method restores the caption
+            // only when a stock box holds no whole number.
             if (!backgrounds.OmniProductStockPriceWorker.IsBusy)
             {
                 workerOmniProductStockPriceModel model = new workerOmniProductStockPriceModel();
@@ -192,15 +203,26 @@ namespace SoldeVan.Views.AmazonDE
                 model.IsButtonBeforeText = StockPriceTransferButton.Content.ToString();
                 StockPriceTransferButton.Content = SoldeVan.BL.Helper.Lang(49179);
                 int? stokAdetBaslangic = null, stokAdetBitis = null;
+                int sayi;
                 if (!string.IsNullOrEmpty(StockMinTextBox.Text))
                 {
-                    // Text that is not a whole number within Int32 makes Convert.ToInt32 throw
-                    // here, after the button caption has already been changed.
-                    stokAdetBaslangic = Convert.ToInt32(StockMinTextBox.Text.Trim());
+                    // Text that is not a whole number within Int32 restores the caption and stops
+                    // the transfer.
+                    if (!int.TryParse(StockMinTextBox.Text.Trim(), out sayi))
+                    {
+                        StockPriceTransferButton.Content = model.IsButtonBeforeText;
+                        return;
+                    }
+                    stokAdetBaslangic = sayi;
                 }
                 if (!string.IsNullOrEmpty(StockMaxTextBox.Text))
                 {
-                    stokAdetBitis = Convert.ToInt32(StockMaxTextBox.Text.Trim());
+                    if (!int.TryParse(StockMaxTextBox.Text.Trim(), out sayi))
+                    {
+                        StockPriceTransferButton.Content = model.IsButtonBeforeText;
+                        return;
+                    }
+                    stokAdetBitis = sayi;
                 }
 
                 EslestirmeFiltreModel filtre = new EslestirmeFiltreModel();
@@ -296,13 +318,17 @@ namespace SoldeVan.Views.AmazonDE
 
             var textbox = (TextBox)sender;
 
-            // A keystroke that arrives while a load is running is dropped, so the grid shows the
-            // text as it was when that load started.
+            // A keystroke that arrives while a load is running is kept and loaded once that load
+            // finishes.
             if (sonarama == "")
             {
                 if (!workerBindEslestirme.IsBusy)
                 {
                     workerBindEslestirme.RunWorkerAsync(textbox.Text);
+                }
+                else
+                {
+                    bekleyenArama = textbox.Text;
                 }
             }
             else if (sonarama != textbox.Text)
@@ -310,6 +336,10 @@ namespace SoldeVan.Views.AmazonDE
                 if (!workerBindEslestirme.IsBusy)
                 {
                     workerBindEslestirme.RunWorkerAsync(textbox.Text);
+                }
+                else
+                {
+                    bekleyenArama = textbox.Text;
                 }
             }
 
