@@ -40,11 +40,15 @@ namespace SoldeVan.Views.AmazonDE
         private void WorkerSiparisListele_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnListele.IsEnabled = true;
-            // e.Result is null if DoWork threw; the cast then yields null and orders.Count throws
-            // here on the UI thread.
+            // If DoWork threw, e.Error holds the exception and e.Result must not be read.
+            if (e.Error != null)
+            {
+                lblKayitSayisi.Content = e.Error.Message;
+                return;
+            }
             List<EasyShipOrderResponse> orders = (List<EasyShipOrderResponse>)e.Result;
             dtSiparisler.ItemsSource = orders;
-            lblKayitSayisi.Content = $"{orders.Count} adet siparişiniz bulunmaktadır.";
+            lblKayitSayisi.Content = $"{orders?.Count ?? 0} adet siparişiniz bulunmaktadır.";
         }
 
         private void WorkerSiparisListele_DoWork(object sender, DoWorkEventArgs e)
@@ -121,9 +125,10 @@ namespace SoldeVan.Views.AmazonDE
                 var weq = MessageBox.Show($"Amazon siparişi EasyShip'e başarı ile aktarılmıştır.");
                 btnYazdir.Visibility = Visibility.Hidden;
                 // Passing null sender and args is fine because btnListele_Click reads neither; it
-                // re-queries the grid so the new "Created" status shows. If the worker is still
-                // busy, RunWorkerAsync throws.
-                btnListele_Click(null, null);
+                // re-queries the grid so the new "Created" status shows. It is skipped while the
+                // worker is still busy.
+                if (!WorkerSiparisListele.IsBusy)
+                    btnListele_Click(null, null);
                 // Clear runs after the refresh is started, resetting the slot list and dropping
                 // the stored response so the same slot cannot be sent twice.
                 Clear();
