@@ -40,7 +40,7 @@ namespace SoldeVan.Views.AmazonDE
         {
             // The `as` cast yields null if the result is not a List<Package>, so the grid is then
             // cleared.
-            paketListesi.ItemsSource = e.Result as List<Package>;
+            paketListesi.ItemsSource = e.Error == null ? e.Result as List<Package> : null;
             lblToplamKayit.Content = $"Toplam Kayıt : {paketListesi.Items.Count}";
             btnazSiparislistele.IsEnabled = true;
         }
