@@ -412,7 +412,7 @@ namespace SoldeVan.Views.AmazonDE
         private void Txt_PreviewTextInput(object sender, TextCompositionEventArgs e)
         {
             System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("^[.][0-9]+$|^[0-9]*[.]{0,1}[0-9]*$");
-            e.Handled = regex.IsMatch(e.Text);
+            e.Handled = !regex.IsMatch(e.Text);
         }
 
         private void btnAmazonDEMuafiyetAyari_Click(object sender, RoutedEventArgs e)
@@ -490,6 +490,7 @@ namespace SoldeVan.Views.AmazonDE
                 string url =
                     $"{Statik.AuthorizationDomain}/apps/authorize/consent?application_id={api.appId}&state={state}";
                 driver.Navigate().GoToUrl(url);
+                timer.Tick -= new EventHandler(Timer_Tick);
                 timer.Tick += new EventHandler(Timer_Tick);
                 timer.Interval = new TimeSpan(0, 0, 3);
                 timer.Start();
@@ -598,8 +599,8 @@ namespace SoldeVan.Views.AmazonDE
                     request.AddHeader("Content-Type", "application/json");
                     var body = JsonConvert.SerializeObject(new AuthCodeTokenRequest
                     {
-                        code = selling_partner_id,
-                        grant_type = "refresh_token",
+                        code = code,
+                        grant_type = "authorization_code",
                         client_id = api.ClientId,
                         client_secret = api.ClientSecret
                     }, Formatting.Indented, new JsonSerializerSettings
@@ -626,7 +627,7 @@ namespace SoldeVan.Views.AmazonDE
                             });
 
                             var magazaAyar = Statik.GetAyarlar();
-                            magazaAyar.AmazonDEAyar.MerchantID = code;
+                            magazaAyar.AmazonDEAyar.MerchantID = selling_partner_id;
                             // LoadSettings runs after the save so that a non-empty MerchantID
                             // turns the authorization button green.
                             DBIslemleri.AyarKaydet(magazaAyar, true);
