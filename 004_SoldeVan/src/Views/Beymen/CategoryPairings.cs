@@ -64,7 +64,8 @@ namespace SoldeVan.Views.Beymen
 
             // e.Result is the list set in DoWork; the refresh button, disabled before a refresh
             // starts, is re-enabled here whether or not the load returned rows.
-            lstKategoriEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
+            if (e.Error == null)
+                lstKategoriEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetDurumLabel("");
         }
 
@@ -173,10 +174,12 @@ namespace SoldeVan.Views.Beymen
 
             if (!TYWorkers.BeymenWorker.IsBusy)
             {
+                if (!SayiAlanlariGecerli())
+                    return;
                 if (!string.IsNullOrEmpty(txtStokBaslangic.Text))
                 {
-                    // Convert.ToInt32 throws on text that is not a whole number, such as "12a"; an
-                    // empty box leaves the bound null, meaning no limit.
+                    // Text that is not a whole number, such as "12a", is refused above by
+                    // SayiAlanlariGecerli; an empty box leaves the bound null, meaning no limit.
                     minx = Convert.ToInt32(txtStokBaslangic.Text.Trim());
                 }
                 if (!string.IsNullOrEmpty(txtStokBitis.Text))
@@ -231,6 +234,17 @@ namespace SoldeVan.Views.Beymen
                 PopupWindow win = new PopupWindow("Kontrol", "Zaten bir aktarım işlemi yapılıyor.Bekleyiniz.", InfoStatus.Alert);
                 win.ShowDialog();
             }
+        }
+
+        private bool SayiAlanlariGecerli()
+        {
+            int deger;
+            bool gecerli = (string.IsNullOrEmpty(txtStokBaslangic.Text) || int.TryParse(txtStokBaslangic.Text.Trim(), out deger))
+                && (string.IsNullOrEmpty(txtStokBitis.Text) || int.TryParse(txtStokBitis.Text.Trim(), out deger))
+                && (string.IsNullOrEmpty(txtMarkaId.Text.Trim()) || int.TryParse(txtMarkaId.Text.Trim(), out deger));
+            if (!gecerli)
+                new PopupWindow("Kontrol", "Stok ve marka alanlarına tam sayı giriniz.", InfoStatus.Alert).ShowDialog();
+            return gecerli;
         }
 
         private void TyV2Worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -332,6 +346,8 @@ namespace SoldeVan.Views.Beymen
             // message.
             if (!TYWorkers.OmniProductStockPriceWorker.IsBusy)
             {
+                if (!SayiAlanlariGecerli())
+                    return;
                 workerOmniProductStockPriceModel workerModel = new workerOmniProductStockPriceModel();
                 // The button and its old label go to the worker model so the button can be
                 // restored when the work ends.
