@@ -116,7 +116,11 @@ namespace SoldeVan.Views.Beymen
         {
             // Works the cb site siparis guncelle run worker completed
 
-            if (e.Result != null)
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
+            else if (e.Result != null)
             {
                 MessageBox.Show(e.Result.ToString());
             }
@@ -216,8 +220,15 @@ namespace SoldeVan.Views.Beymen
 
             EnableDisableControls( true );
 
-            // The result is cast without checks, so an exception thrown in GetOrders surfaces here
-            // on the UI thread rather than as a message.
+            if ( e.Error != null )
+            {
+                MessageBox.Show( e.Error.Message );
+                lblInformation.Content = "";
+                return;
+            }
+
+            // An exception thrown in GetOrders is shown above as a message; otherwise the
+            // result is cast without further checks.
             var siparisler = ( List<OrderItem> )e.Result;
 
             var beymenSiparisleri = new List<cb_SelectedTrendyolSiparis>();
