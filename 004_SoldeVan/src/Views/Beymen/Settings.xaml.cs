@@ -343,9 +343,9 @@ namespace SoldeVan.Views.Beymen
             ayar.BeymenAyar.ApiKey = txt_BeymenApiKey.Text.Trim();
             ayar.BeymenAyar.ApiPassword = txt_BeymenPassword.Text.Trim();
 
-            // Convert.ToInt32 throws on text such as "1.5", which the input filter lets through
-            // because it accepts dots.
-            ayar.BeymenAyar.EksiStokAdedi = !string.IsNullOrEmpty(txt_EksiStokAdedi.Text) ? Convert.ToInt32(txt_EksiStokAdedi.Text) : 0;
+            // Text such as "1.5", which the input filter lets through because it accepts dots, or
+            // any other text that is not a valid integer is stored as 0, as is an empty box.
+            ayar.BeymenAyar.EksiStokAdedi = !string.IsNullOrEmpty(txt_EksiStokAdedi.Text) && int.TryParse(txt_EksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
 
             // If none of the three radio buttons is checked, the commission type and value keep
             // their previously stored values.
