@@ -25,10 +25,15 @@ namespace SoldeVan.Views.Boyner
         public CategoryPairings()
         {
             InitializeComponent();
-            // The shared worker comes from GetInstense and outlives this control. Every new
-            // instance subscribes its handler again, and the handler is never removed, so
-            // completion runs once for each control ever created.
-            worker.boynerWorker.RunWorkerCompleted+= omniWorker_RunWorkerCompleted;
+            // The shared worker comes from GetInstense and outlives this control, so the handler
+            // is attached while the control is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                worker.boynerWorker.RunWorkerCompleted -= omniWorker_RunWorkerCompleted;
+                worker.boynerWorker.RunWorkerCompleted += omniWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !worker.boynerWorker.IsBusy;
+            };
+            Unloaded += (s, a) => worker.boynerWorker.RunWorkerCompleted -= omniWorker_RunWorkerCompleted;
             triGetirHepsiburada.DoWork += WorkerBindEslestirme_DoWork;
             triGetirHepsiburada.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             triGetirHepsiburada.RunWorkerAsync();
@@ -59,10 +64,11 @@ namespace SoldeVan.Views.Boyner
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriYukle.IsEnabled = true;
-            // If the worker threw, reading e.Result rethrows the error here. A result that is not
+            // The result is read only when the worker did not throw. A result that is not
             // a List<BLEslestirme> clears the grid to null.
-            grd_Tiklar.ItemsSource = e.Result as List<BLEslestirme>;
-            MainWindow.main.ShowMessage("");
+            if (e.Error == null)
+                grd_Tiklar.ItemsSource = e.Result as List<BLEslestirme>;
+            MainWindow.main.ShowMessage(e.Error == null ? "" : e.Error.Message);
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
@@ -160,12 +166,26 @@ namespace SoldeVan.Views.Boyner
             filtre.EslesenKategori = gelenler;
             if (!worker.boynerWorker.IsBusy)
             {
-                // Convert.ToInt32 throws FormatException on non-numeric text, and the exception is
-                // not caught.
+                // Non-numeric text in a stock range box stops the transfer with a warning.
+                int sayi;
                 if (!string.IsNullOrEmpty(txt_StokAdediBaslangic.Text))
-                    stokBaslangic = Convert.ToInt32(txt_StokAdediBaslangic.Text.Trim());
+                {
+                    if (!int.TryParse(txt_StokAdediBaslangic.Text.Trim(), out sayi))
+                    {
+                        new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", MarketPlace.Model.InfoStatus.Warning).ShowDialog();
+                        return;
+                    }
+                    stokBaslangic = sayi;
+                }
                 if (!string.IsNullOrEmpty(txt_StokAdediSon.Text))
-                    stokSon = Convert.ToInt32(txt_StokAdediSon.Text.Trim());
+                {
+                    if (!int.TryParse(txt_StokAdediSon.Text.Trim(), out sayi))
+                    {
+                        new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", MarketPlace.Model.InfoStatus.Warning).ShowDialog();
+                        return;
+                    }
+                    stokSon = sayi;
+                }
                 if (tarih_EklenmeBas.SelectedDate.HasValue) filtre.UrunFiltre.EklemeTarihBaslangic = tarih_EklenmeBas.SelectedDate.Value;
                 if (tarih_EklenmeBit.SelectedDate.HasValue) filtre.UrunFiltre.EklemeTarihBitis = tarih_EklenmeBit.SelectedDate.Value;
                 if (tarih_GuncellemeBas.SelectedDate.HasValue) filtre.UrunFiltre.GuncellemeTarihBaslangic = tarih_GuncellemeBas.SelectedDate.Value;
