@@ -284,8 +284,8 @@ namespace SoldeVan.Views.Boyner
             ayarlar.BoynerAyar.ApiSecret = tbApiSecret.Text.Trim();
             ayarlar.BoynerAyar.SupplierId = tbSupplierId.Text.Trim();
             // The key handlers only allow digits, but pasted text is not filtered, so a
-            // non-numeric value makes Convert.ToInt32 throw. An empty box saves 0.
-            ayarlar.BoynerAyar.EksiStokAdedi = !string.IsNullOrEmpty(tbEksiStokAdedi.Text) ? Convert.ToInt32(tbEksiStokAdedi.Text) : 0;
+            // value that is not a valid integer is stored as 0, as is an empty box.
+            ayarlar.BoynerAyar.EksiStokAdedi = !string.IsNullOrEmpty(tbEksiStokAdedi.Text) && int.TryParse(tbEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             if (rbYuzde.IsChecked.Value)
             {
                 ayarlar.BoynerAyar.KomisyonTipi = 1;
