@@ -26,6 +26,7 @@ namespace SoldeVan.Views.BradeNex
         #region Tedarikci Eslestirme
 
         static string sonarama = "";
+        string bekleyenArama = null;
         List<CalderelMarka> markalar = new List<CalderelMarka>();
 
         public CategoryPairings()
@@ -68,6 +69,12 @@ namespace SoldeVan.Views.BradeNex
             // from the previous list are lost.
             this.dgEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.ChangeStatusMessage("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
@@ -183,10 +190,13 @@ namespace SoldeVan.Views.BradeNex
             // is read only when that worker is free.
             if (!arkPlanCalisanlar.sfWorker.IsBusy)
             {
-                // Convert.ToInt32 throws FormatException on non-numeric text, and Trim runs only
-                // after the emptiness check. For example, "5" gives 5, but " " gives an exception.
-                if (!string.IsNullOrEmpty(txtStokAdediBaslangic.Text)) { StokAdedi = Convert.ToInt32(txtStokAdediBaslangic.Text.Trim()); }
-                if (!string.IsNullOrEmpty(txtStokAdediBitis.Text)) { StokAdediBitis = Convert.ToInt32(txtStokAdediBitis.Text.Trim()); }
+                // Blank boxes leave the count unset, and non-numeric text stops the transfer with a
+                // message. For example, "5" gives 5, and " " gives no limit.
+                if (!StokAdediOku(txtStokAdediBaslangic, out StokAdedi) || !StokAdediOku(txtStokAdediBitis, out StokAdediBitis))
+                {
+                    new PopupWindow(Statik.Dil[tlKey.Hata], "Stok adedi sayı olmalıdır", InfoStatus.Basarisiz).ShowDialog();
+                    return;
+                }
                 if (dtpEklemeTarihBaslangic.SelectedDate.HasValue) { model.UrunFiltre.EklemeTarihBaslangic = dtpEklemeTarihBaslangic.SelectedDate.Value; }
                 if (dtpEklemeTarihBitis.SelectedDate.HasValue) { model.UrunFiltre.EklemeTarihBitis = dtpEklemeTarihBitis.SelectedDate.Value; }
                 if (dtpGuncellemeTarihBaslangic.SelectedDate.HasValue) { model.UrunFiltre.GuncellemeTarihBaslangic = dtpGuncellemeTarihBaslangic.SelectedDate.Value; }
@@ -331,8 +341,12 @@ namespace SoldeVan.Views.BradeNex
                 btnOmniStokFiyatAktar.Content = Statik.Dil[tlKey.DurumKontrolStokaktarimi];
                 int? StokAdedi = null;
                 int? StokAdediBitis = null;
-                if (!string.IsNullOrEmpty(txtStokAdediBaslangic.Text)) { StokAdedi = Convert.ToInt32(txtStokAdediBaslangic.Text.Trim()); }
-                if (!string.IsNullOrEmpty(txtStokAdediBitis.Text)) { StokAdediBitis = Convert.ToInt32(txtStokAdediBitis.Text.Trim()); }
+                if (!StokAdediOku(txtStokAdediBaslangic, out StokAdedi) || !StokAdediOku(txtStokAdediBitis, out StokAdediBitis))
+                {
+                    btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText;
+                    new PopupWindow(Statik.Dil[tlKey.Hata], "Stok adedi sayı olmalıdır", InfoStatus.Basarisiz).ShowDialog();
+                    return;
+                }
 
                 // Unlike the product transfer, this filter has no publish-date range, and it
                 // carries category IDs instead of whole pairings.
@@ -376,13 +390,17 @@ namespace SoldeVan.Views.BradeNex
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
             TextBox txb1 = (TextBox)sender;
-            // The search reruns when the text differs from sonarama. Keystrokes that arrive while
-            // a load is running start nothing, so the grid can show results for older text.
+            // The search reruns when the text differs from sonarama. Text typed while a load is
+            // running is searched when that load completes.
             if (sonarama == "" || sonarama != txb1.Text)
             {
                 if (!WorkerBindEslestirme.IsBusy)
                 {
                     WorkerBindEslestirme.RunWorkerAsync(txb1.Text);
+                }
+                else
+                {
+                    bekleyenArama = txb1.Text;
                 }
             }
 
@@ -420,6 +438,16 @@ namespace SoldeVan.Views.BradeNex
             txtMarkaID.Text = "-999999";
             lblMarka.Visibility = Visibility.Collapsed;
             btnMarkaSil.Visibility = Visibility.Collapsed;
+        }
+
+        private bool StokAdediOku(TextBox kutu, out int? deger)
+        {
+            deger = null;
+            if (string.IsNullOrWhiteSpace(kutu.Text)) return true;
+            int sayi;
+            if (!int.TryParse(kutu.Text.Trim(), out sayi)) return false;
+            deger = sayi;
+            return true;
         }
 
         #endregion
