@@ -112,6 +112,8 @@ namespace SoldeVan.Views.Campaign
         /// </summary>
         private void workerBindProduct_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error == null)
+                CampaignProductDataTable = (DataTable)e.Result;
             dgProduct.ItemsSource = CampaignProductDataTable.DefaultView;
             BindStyle();
             dgProduct.Items.Refresh();
@@ -177,8 +179,8 @@ namespace SoldeVan.Views.Campaign
         }
 
         /// <summary>
-        /// Runs on a background thread but adds rows straight into the table that is bound to the
-        /// grid; the rows appear once RunWorkerCompleted rebinds and refreshes the grid.
+        /// Runs on a background thread and adds rows into a copy of the table that no grid is bound
+        /// to; the rows appear once RunWorkerCompleted takes the copy and rebinds the grid.
         /// </summary>
         private void workerBindProduct_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -197,12 +199,9 @@ namespace SoldeVan.Views.Campaign
             // filter unset.
             var list = CalderelServis.SelectUrun(new MarketPlace.Calderel.Urun.UrunFiltre() { Aktif = 1, StokKoduList = filter.StockCodeList, KategoriIDList = filter.CategoriId });
 
-            foreach (var item in list)
-            {
-                mCalderelVaryasyon.AddRange(item.Varyasyonlar);
-            }
-            // Keeps the first variant for each ID, so a variant returned again by a later load
-            // keeps its earlier stock and price values.
+            mCalderelVaryasyon.InsertRange(0, list.SelectMany(item => item.Varyasyonlar).ToList());
+            // New variants are placed ahead of older ones, so keeping the first variant for each
+            // ID means a variant returned again by a later load takes its new stock and price values.
             mCalderelVaryasyon = mCalderelVaryasyon.DistinctBy(c => c.ID).ToList();
 
             List<int> varyasyonIds = mPttlistProduct.Select(x => x.UrunID).ToList();
@@ -212,13 +211,14 @@ namespace SoldeVan.Views.Campaign
             // product was linked.
             stokKodlar.AddRange(mPttlistProduct.Select(x => x.PlatformUrunID).ToList());
 
+            DataTable tablo = CampaignProductDataTable.Clone();
             foreach (var item in mCalderelVaryasyon)
             {
                 // A variant is listed only if it is already linked to some marketplace, either by
                 // variant ID or by stock code.
                 if (varyasyonIds.Contains(item.ID) || stokKodlar.Contains(item.StokKodu))
                 {
-                    var newRow = CampaignProductDataTable.NewRow();
+                    var newRow = tablo.NewRow();
                     newRow["Id"] = item.ID;
                     newRow["StockCode"] = item.StokKodu;
                     newRow["Barcode"] = item.Barkod;
@@ -249,16 +249,24 @@ namespace SoldeVan.Views.Campaign
                         }
 
                     }
-                    CampaignProductDataTable.Rows.Add(newRow);
+                    tablo.Rows.Add(newRow);
                 }
             }
+            e.Result = tablo;
         }
 
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            var mResult = "Aktarım Tamamlandı";
-            PopupWindow popup = new PopupWindow("Kampanya", mResult, InfoStatus.Success);
-            popup.Show();
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Kampanya", MessageBoxButton.OK, MessageBoxImage.Error);
+            }
+            else
+            {
+                var mResult = "Aktarım Tamamlandı";
+                PopupWindow popup = new PopupWindow("Kampanya", mResult, InfoStatus.Success);
+                popup.Show();
+            }
             btnBindProduct.IsEnabled = true;
             btnSendProduct.IsEnabled = true;
             MainWindow.main.SetProgress("");
