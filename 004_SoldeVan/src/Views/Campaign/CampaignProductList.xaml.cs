@@ -38,9 +38,10 @@ namespace SoldeVan.Views.Campaign
         #region "worker Bind Product"
         private void workerBindProduct_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // This cast throws if DoWork failed, since e.Result then rethrows the worker's
-            // exception, and the button then stays disabled.
-            dgModel.ItemsSource = (List<CampaignProductRequestModel>)e.Result;
+            // The result is read only when DoWork succeeded, since e.Result otherwise rethrows the
+            // worker's exception.
+            if (e.Error == null)
+                dgModel.ItemsSource = (List<CampaignProductRequestModel>)e.Result;
             MainWindow.main.Info("");
             btnBindProduct.IsEnabled = true;
         }
