@@ -210,7 +210,7 @@ namespace SoldeVan.Views.Campaign
                     return;
                 }
             }
-            discounts.EndDate = dpCampaignEndDate.SelectedDate.Value;
+            discounts.EndDate = dpCampaignEndDate.SelectedDate;
             discounts.IsActive = chkbxCampaign.IsChecked.Value;
             var insertResult = settings.UrunKampanyaAyar.Kaydet();
             if (insertResult.IsError)
@@ -229,8 +229,8 @@ namespace SoldeVan.Views.Campaign
             {
                 // Clearing a campaign needs confirmation. Answering No returns before anything is
                 // deleted or stored, so the screen keeps its current values.
-                var EndDate = discounts.EndDate.Value;
-                if (MessageBox.Show(EndDate.ToString("dd/MM/yyyy") + " tarihinde hedefe ulaşılacak olursa otomatik olarak Marketplace üzerinden kapatılacaktır. Manuel olarak kapatmak istediğinize emin misiniz?", "Uyarı", MessageBoxButton.YesNo, MessageBoxImage.Information) != MessageBoxResult.Yes)
+                var EndDate = discounts.EndDate;
+                if (MessageBox.Show(EndDate?.ToString("dd/MM/yyyy") + " tarihinde hedefe ulaşılacak olursa otomatik olarak Marketplace üzerinden kapatılacaktır. Manuel olarak kapatmak istediğinize emin misiniz?", "Uyarı", MessageBoxButton.YesNo, MessageBoxImage.Information) != MessageBoxResult.Yes)
                 {
                     return;
                 }
