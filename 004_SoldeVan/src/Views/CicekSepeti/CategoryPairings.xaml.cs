@@ -27,9 +27,16 @@ namespace SoldeVan.Views.CicekSepeti
         public CategoryPairings()
         {
             InitializeComponent();
-            // Subscribes to a shared worker's completion each time this control is constructed;
-            // nothing here unsubscribes, so handlers from earlier instances stay attached.
+            // Subscribes to a shared worker's completion; the handler is detached when this control
+            // unloads and attached again when it loads.
             bgTicRunner.csWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+            Loaded += (s, e) =>
+            {
+                bgTicRunner.csWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
+                bgTicRunner.csWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+                btnUrunAktar.IsEnabled = !bgTicRunner.csWorker.IsBusy;
+            };
+            Unloaded += (s, e) => bgTicRunner.csWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
             wokerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             wokerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             wokerBindEslestirme.RunWorkerAsync();
@@ -156,13 +163,28 @@ namespace SoldeVan.Views.CicekSepeti
             model.EslesenKategori = urnList;
             if (!backgroundWorkers.csWorker.IsBusy)
             {
-                // Convert.ToInt32 throws on text that is not a whole number, so a typed "abc" ends
-                // the click with an exception instead of a message.
+                // Text that is not a whole number, such as a typed "abc", ends the click with a
+                // message.
+                int stokSayi;
                 if (!string.IsNullOrEmpty(txtSatokAdediBaslangic.Text))
-                    stokAdetBas = Convert.ToInt32(txtSatokAdediBaslangic.Text.Trim());
+                {
+                    if (!int.TryParse(txtSatokAdediBaslangic.Text.Trim(), out stokSayi))
+                    {
+                        new PopupWindow("Uyarı", "Stok adedi sayı olmalıdır", InfoStatus.Info).ShowDialog();
+                        return;
+                    }
+                    stokAdetBas = stokSayi;
+                }
 
                 if (!string.IsNullOrEmpty(txtSatokAdediBitis.Text))
-                    stokAdetBit = Convert.ToInt32(txtSatokAdediBitis.Text.Trim());
+                {
+                    if (!int.TryParse(txtSatokAdediBitis.Text.Trim(), out stokSayi))
+                    {
+                        new PopupWindow("Uyarı", "Stok adedi sayı olmalıdır", InfoStatus.Info).ShowDialog();
+                        return;
+                    }
+                    stokAdetBit = stokSayi;
+                }
 
                 if (eklemeTarihBaslangic.SelectedDate != null)
                     model.UrunFiltre.EklemeTarihBaslangic = eklemeTarihBaslangic.SelectedDate.Value;
@@ -197,8 +219,7 @@ namespace SoldeVan.Views.CicekSepeti
                 model.UrunFiltre.MarkaID = Convert.ToInt32(!string.IsNullOrEmpty(txtMarkaID.Text.Trim()) ? Convert.ToInt32(txtMarkaID.Text.Trim()) : -1);
 
 
-                // Stays disabled until OmniWorker_RunWorkerCompleted turns it back on, even though
-                // that handler was attached by another instance.
+                // Stays disabled until OmniWorker_RunWorkerCompleted turns it back on.
                 btnUrunAktar.IsEnabled = false;
                 backgroundWorkers.csWorker.RunWorkerAsync(model);
             }
