@@ -24,6 +24,8 @@ namespace SoldeVan.Views.Dalrolor
         public CategoryPairings()
         {
             InitializeComponent();
+            WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
+            WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
         }
         private static string sonarama = "";
         /// <summary>
@@ -237,11 +239,25 @@ namespace SoldeVan.Views.Dalrolor
                 int? toplamStokMax = null;
                 if (!string.IsNullOrEmpty(txtToplamStokMin.Text))
                 {
-                    toplamStokMin = Convert.ToInt32(txtToplamStokMin.Text.Trim());
+                    int stokMin;
+                    if (!int.TryParse(txtToplamStokMin.Text.Trim(), out stokMin))
+                    {
+                        btnOmniStokFiyatAktar.Content = workModel.IsButtonBeforeText;
+                        new PopupWindow("Bilgi", "Toplam stok adedi sayı olmalıdır", InfoStatus.Warning).ShowDialog();
+                        return;
+                    }
+                    toplamStokMin = stokMin;
                 }
                 if (!string.IsNullOrEmpty(txtToplamStokMax.Text))
                 {
-                    toplamStokMax = Convert.ToInt32(txtToplamStokMax.Text.Trim());
+                    int stokMax;
+                    if (!int.TryParse(txtToplamStokMax.Text.Trim(), out stokMax))
+                    {
+                        btnOmniStokFiyatAktar.Content = workModel.IsButtonBeforeText;
+                        new PopupWindow("Bilgi", "Toplam stok adedi sayı olmalıdır", InfoStatus.Warning).ShowDialog();
+                        return;
+                    }
+                    toplamStokMax = stokMax;
                 }
                 var filtre = new EslestirmeFiltreModel();
                 if (dpEklemeTarihBaslangic.SelectedDate.HasValue)
