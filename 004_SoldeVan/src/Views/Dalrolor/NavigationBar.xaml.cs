@@ -76,6 +76,11 @@ namespace SoldeVan.Views.Dalrolor
                         });
                         MainWindow.main.LoadContent(info);
                     }
+                    else
+                    {
+                        CategoryPairings container = new CategoryPairings();
+                        MainWindow.main.LoadContent(container);
+                    }
                 }
             }
         }
