@@ -220,6 +220,7 @@ namespace SoldeVan.Views.Dalrolor
 
             // Disabled only after validation and login have passed, so the early returns above
             // never leave it locked.
+            var kaydetIcerik = btnSaveSettings.Content;
             btnSaveSettings.IsEnabled = false;
             btnSaveSettings.Content = "Kaydediliyor...";
 
@@ -256,8 +257,8 @@ namespace SoldeVan.Views.Dalrolor
 
             // SelectedValue is the Deger string of the chosen price entry, for example
             // "AktifFiyat" or "12".
-            ayar.DalrolorAyar.SatisFiyatTuru = cb_satisFiyatTur.SelectedValue.ToString();
-            ayar.DalrolorAyar.IndirimliFiyatTur = cb_indirimli_satisFiyatTur.SelectedValue.ToString();
+            ayar.DalrolorAyar.SatisFiyatTuru = cb_satisFiyatTur.SelectedValue?.ToString() ?? ayar.DalrolorAyar.SatisFiyatTuru;
+            ayar.DalrolorAyar.IndirimliFiyatTur = cb_indirimli_satisFiyatTur.SelectedValue?.ToString() ?? ayar.DalrolorAyar.IndirimliFiyatTur;
             ayar.DalrolorAyar.MarketPlaceAktif = Convert.ToInt32(CbMarketPlaceAktif.SelectedValue);
             ayar.DalrolorAyar.KomisyonMarketPlaceGrupdanAktar = chkKomisyonMarketPlaceGrupdanAktar.IsChecked.Value;
             ayar.DalrolorAyar.EksiStokAdediMarketPlaceGrupdanAktar = chkEksiStokAdediMarketPlaceGrupdanAktar.IsChecked.Value;
@@ -308,6 +309,9 @@ namespace SoldeVan.Views.Dalrolor
             {
                 BackgroundWorkers backgroundWorkers = BackgroundWorkers.GetInstense();
             }
+
+            btnSaveSettings.Content = kaydetIcerik;
+            btnSaveSettings.IsEnabled = true;
         }
 
         #endregion
