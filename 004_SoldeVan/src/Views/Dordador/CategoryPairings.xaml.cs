@@ -20,6 +20,7 @@ namespace SoldeVan.Views.Dordador
     {
         BackgroundWorker WorkerBindEslestirme = new BackgroundWorker();
         static string sonarama="";
+        string bekleyenArama = null;
         public CategoryPairings()
         {
         
@@ -56,6 +57,12 @@ namespace SoldeVan.Views.Dordador
             // here instead of binding an empty list.
             dgKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.BusyContentString("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
@@ -163,15 +170,26 @@ namespace SoldeVan.Views.Dordador
                 new PopupWindow("islem_devam_ediyor_cok_fazla_ayni_anda_secmeyin", "devam_ediyor", InfoStatus.Warning).ShowDialog();
                 return;
             }
-            // An empty box means no bound on total stock. Non-numeric text makes Convert.ToInt32
-            // throw a FormatException.
+            // An empty box means no bound on total stock. Non-numeric text shows a warning and
+            // starts no transfer.
+            int stokDeger;
             if (!string.IsNullOrEmpty(txtStokBaslangic.Text))
             {
-                StokBaslangic = Convert.ToInt32(txtStokBaslangic.Text.Trim());
+                if (!int.TryParse(txtStokBaslangic.Text.Trim(), out stokDeger))
+                {
+                    MessageBox.Show("Stok adedi sayı olmalıdır.", "bilgi", MessageBoxButton.OK, MessageBoxImage.Warning);
+                    return;
+                }
+                StokBaslangic = stokDeger;
             }
             if (!string.IsNullOrEmpty(txtStokBitis.Text))
             {
-                StokBitis = Convert.ToInt32(txtStokBitis.Text.Trim());
+                if (!int.TryParse(txtStokBitis.Text.Trim(), out stokDeger))
+                {
+                    MessageBox.Show("Stok adedi sayı olmalıdır.", "bilgi", MessageBoxButton.OK, MessageBoxImage.Warning);
+                    return;
+                }
+                StokBitis = stokDeger;
             }
             if (cAddStartDate.SelectedDate != null)
             {
@@ -383,11 +401,13 @@ namespace SoldeVan.Views.Dordador
         {
             TextBox txt = (TextBox)sender;
             // A search reload runs only when the text differs from sonarama. Keystrokes made while
-            // a load is running start no reload.
+            // a load is running queue the latest text, which is searched when that load ends.
             if (sonarama=="" || sonarama != txt.Text)
             {
                 if (!WorkerBindEslestirme.IsBusy)
                     WorkerBindEslestirme.RunWorkerAsync(txt.Text);
+                else
+                    bekleyenArama = txt.Text;
             }
         }
 
