@@ -165,9 +165,9 @@ namespace SoldeVan.Views.Dordador
       chkMinStok.IsChecked = obj.DordadorAyar.EksiStokAdediMarketPlaceGrupdanAktar;
       chkKampanyaKoduGuncelle.IsChecked = obj.DordadorAyar.KampanyaKoduGuncelle;
       var siparisDurumItems = new List<ComboBoxCheckBoxItem>();
-      // SiparisDurumlari is a comma-joined string and is matched with a substring Contains, so "0"
-      // is also checked when only "1001" or "2001" is saved.
-      siparisDurumItems.Add(new ComboBoxCheckBoxItem { Value = "0", Text = "Onay Bekliyor", IsChecked = obj.DordadorAyar.SiparisDurumlari == null ? false : obj.DordadorAyar.SiparisDurumlari.Contains("0") });
+      // SiparisDurumlari is a comma-joined string. "0" is matched against the split codes, the
+      // others with a substring Contains.
+      siparisDurumItems.Add(new ComboBoxCheckBoxItem { Value = "0", Text = "Onay Bekliyor", IsChecked = obj.DordadorAyar.SiparisDurumlari == null ? false : obj.DordadorAyar.SiparisDurumlari.Split(',').Contains("0") });
       siparisDurumItems.Add(new ComboBoxCheckBoxItem { Value = "1001", Text = "İptal Edildi", IsChecked = obj.DordadorAyar.SiparisDurumlari == null ? false : obj.DordadorAyar.SiparisDurumlari.Contains("1001") });
       siparisDurumItems.Add(new ComboBoxCheckBoxItem { Value = "1003", Text = "Kargoya Verildi", IsChecked = obj.DordadorAyar.SiparisDurumlari == null ? false : obj.DordadorAyar.SiparisDurumlari.Contains("1003") });
       siparisDurumItems.Add(new ComboBoxCheckBoxItem { Value = "1004", Text = "Teslim Edildi", IsChecked = obj.DordadorAyar.SiparisDurumlari == null ? false : obj.DordadorAyar.SiparisDurumlari.Contains("1004") });
@@ -245,9 +245,9 @@ namespace SoldeVan.Views.Dordador
       }
 
 
-      // SelectedValue is null when nothing is selected, and ToString then throws.
-      obj.DordadorAyar.SatisFiyatTuru = cmbSatisFiyati.SelectedValue.ToString();
-      obj.DordadorAyar.IndirimliFiyatTur = cmbIndirimliSatisFiyati.SelectedValue.ToString();
+      // SelectedValue is null when nothing is selected; the stored price type is then kept.
+      obj.DordadorAyar.SatisFiyatTuru = cmbSatisFiyati.SelectedValue?.ToString() ?? obj.DordadorAyar.SatisFiyatTuru;
+      obj.DordadorAyar.IndirimliFiyatTur = cmbIndirimliSatisFiyati.SelectedValue?.ToString() ?? obj.DordadorAyar.IndirimliFiyatTur;
 
       // Input is limited to digits, but a pasted or very long value can still make Convert.ToInt32
       // throw. An empty box saves 0.
