@@ -19,7 +19,8 @@ namespace SoldeVan.Views.Emag
         /// <summary>
         /// One loader shared by the constructor, refresh, search, delete and export completion;
         /// every caller checks IsBusy first because RunWorkerAsync throws if the worker is already
-        /// running, so a request made while a load is in flight is dropped rather than queued.
+        /// running, so a request made while a load is in flight is dropped rather than queued,
+        /// except the search text, which is loaded when the running load completes.
         /// </summary>
         private BackgroundWorker WorkerBindEslestirme = new BackgroundWorker();
         /// <summary>
@@ -64,10 +65,19 @@ namespace SoldeVan.Views.Emag
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriYenile.IsEnabled = true;
-            // The cast matches the type DoWork stores in e.Result; if DoWork threw, reading
-            // e.Result throws instead of returning data.
-            gridEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
-            MainWindow.main.ShowInBottomAppBar("");
+            // The cast matches the type DoWork stores in e.Result; e.Result is read only when
+            // DoWork did not throw, and a failed load shows its error message.
+            if (e.Error == null)
+            {
+                gridEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
+            }
+            MainWindow.main.ShowInBottomAppBar(e.Error == null ? "" : e.Error.Message);
+            if (bekleyenArama != null && !WorkerBindEslestirme.IsBusy)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
 
@@ -230,10 +240,14 @@ namespace SoldeVan.Views.Emag
             // is read inside this branch so nothing is parsed when the request is refused.
             if (workers.emagWorker.IsBusy == false)
             {
+                if (!SayiAlanlariGecerli())
+                {
+                    return;
+                }
                 if (!string.IsNullOrEmpty(tbStokAdetiFrom.Text))
                 {
-                    // Convert.ToInt32 throws FormatException on non-numeric text such as "5a", and
-                    // that exception is not caught here.
+                    // Convert.ToInt32 throws FormatException on non-numeric text such as "5a", so
+                    // SayiAlanlariGecerli rejects such text before this point.
                     stokAdetiFrom = Convert.ToInt32(tbStokAdetiFrom.Text.Trim());
                 }
                 if (!string.IsNullOrEmpty(tbStokAdetiTo.Text))
@@ -290,6 +304,19 @@ namespace SoldeVan.Views.Emag
             }
         }
 
+        private bool SayiAlanlariGecerli()
+        {
+            int deger;
+            bool gecerli = (string.IsNullOrEmpty(tbStokAdetiFrom.Text) || int.TryParse(tbStokAdetiFrom.Text.Trim(), out deger))
+                && (string.IsNullOrEmpty(tbStokAdetiTo.Text) || int.TryParse(tbStokAdetiTo.Text.Trim(), out deger))
+                && (string.IsNullOrEmpty(tb_Marka_Code.Text.Trim()) || int.TryParse(tb_Marka_Code.Text.Trim(), out deger));
+            if (!gecerli)
+            {
+                new PopupWindow(Statik.Dil[tlKey.Bilgi], "Stok adedi ve marka kodu alanlarına sayı girilmelidir.", InfoStatus.info).ShowDialog();
+            }
+            return gecerli;
+        }
+
         private void EmagWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnOmniUrunAktar.IsEnabled = true;
@@ -344,6 +371,10 @@ namespace SoldeVan.Views.Emag
                 if (workers.OmniProductStockPriceWorker.IsBusy == false)
 
                 {
+                    if (!SayiAlanlariGecerli())
+                    {
+                        return;
+                    }
                     //Sync_Table'da son güncelleme tarihi yoksa ya da bir günden eskiyse önce listing güncellenir
                     Sync_Table syncData = DBLocal.SelectSync_Table("Emag").FirstOrDefault();
 
@@ -435,17 +466,22 @@ namespace SoldeVan.Views.Emag
         }
 
         static string sonarama = "";
+        private string bekleyenArama;
         private void TanimAra_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
         {
             TextBox textBox = (TextBox)sender;
             // The condition is true whenever sonarama is empty, and sonarama is never assigned, so
-            // every key release starts a reload unless one is already running; keystrokes during a
-            // load are lost, so the grid can lag behind the typed text.
+            // every key release starts a reload unless one is already running; text typed during a
+            // load is kept and loaded when that load completes.
             if (sonarama == "" || sonarama != textBox.Text)
             {
                 if (!WorkerBindEslestirme.IsBusy)
                 {
                     WorkerBindEslestirme.RunWorkerAsync(textBox.Text);
+                }
+                else
+                {
+                    bekleyenArama = textBox.Text;
                 }
             }
         }
