@@ -118,6 +118,7 @@ namespace SoldeVan.Views.Etsy
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
 
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "Ürünler Aktarılıyor";
             var data = (sender as Button).DataContext as BLEslestirme;
@@ -125,6 +126,11 @@ namespace SoldeVan.Views.Etsy
             bLEslestirmes.Add(data);
 
             PazaryerineUrunAktar(bLEslestirmes);
+            if (!backgroundWorkers.etsyWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
         /// <summary>
         /// Pazaryerine Ürünleri Aktarır
@@ -143,15 +149,26 @@ namespace SoldeVan.Views.Etsy
             // request gets the busy popup instead of being queued.
             if (!backgroundWorkers.etsyWorker.IsBusy)
             {
+                int stokDeger;
                 if (!string.IsNullOrEmpty(txtStokBaslangic.Text))
                 {
-                    // Convert.ToInt32 throws FormatException on non-numeric text. Nothing here
-                    // catches it, so the stock boxes must hold whole numbers or be empty.
-                    StokAdediBaslangic = Convert.ToInt32(txtStokBaslangic.Text.Trim());
+                    // Text that is not a whole number is refused with a popup, and no transfer
+                    // starts, so the stock boxes must hold whole numbers or be empty.
+                    if (!int.TryParse(txtStokBaslangic.Text.Trim(), out stokDeger))
+                    {
+                        new PopupWindow("Uyari", "Stok adedi alanlarına tam sayı giriniz.", InfoStatus.Alert).ShowDialog();
+                        return;
+                    }
+                    StokAdediBaslangic = stokDeger;
                 }
                 if (!string.IsNullOrEmpty(txtStokBitis.Text))
                 {
-                    StokAdediBitis = Convert.ToInt32(txtStokBitis.Text.Trim());
+                    if (!int.TryParse(txtStokBitis.Text.Trim(), out stokDeger))
+                    {
+                        new PopupWindow("Uyari", "Stok adedi alanlarına tam sayı giriniz.", InfoStatus.Alert).ShowDialog();
+                        return;
+                    }
+                    StokAdediBitis = stokDeger;
                 }
                 if (dp_EklemeBasTarih.SelectedDate != null)
                 {
