@@ -193,9 +193,9 @@ namespace SoldeVan.Views.Etsy
             // the cached settings object, because the comparison further down depends on it.
             BLAyar ayarKontrol = DBIslemleri.AyarSec();
             ayar.EtsyAyar.LisansKodu = txb_LisansKodu.Text.Trim();
-            // The input handlers let only digits through, so Convert normally succeeds. An empty
-            // box is stored as zero.
-            ayar.EtsyAyar.EksiStokAdedi = !string.IsNullOrEmpty(txt_StokAdedi.Text) ? Convert.ToInt32(txt_StokAdedi.Text) : 0;
+            // The input handlers let only digits through when typing. An empty box, or text that
+            // is not a valid number (pasted, or too long), is stored as zero.
+            ayar.EtsyAyar.EksiStokAdedi = !string.IsNullOrEmpty(txt_StokAdedi.Text) && int.TryParse(txt_StokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             ayar.EtsyAyar.shopId = txtSellerID.Text.Trim();
             if (cmb_yuzde.IsChecked.Value)
             {
@@ -219,7 +219,7 @@ namespace SoldeVan.Views.Etsy
             }
 
             ayar.EtsyAyar.Dil = cmb_ListingDil.SelectedValue.ToString();
-            ayar.EtsyAyar.SatisFiyatTuru = cmbSatisFiyatTuru.SelectedValue.ToString();
+            ayar.EtsyAyar.SatisFiyatTuru = cmbSatisFiyatTuru.SelectedValue?.ToString() ?? ayar.EtsyAyar.SatisFiyatTuru;
             ayar.EtsyAyar.MarketPlaceAktif = Convert.ToInt32(cmbMarketPlaceAktif.SelectedValue);
             ayar.EtsyAyar.KomisyonMarketPlaceGrupdanAktar = chkKomisyonCalderelGrupdanAktar.IsChecked.Value;
             ayar.EtsyAyar.EksiStokAdediMarketPlaceGrupdanAktar = chkEksiStokAdediCalderelGrupdanAktar.IsChecked.Value;
