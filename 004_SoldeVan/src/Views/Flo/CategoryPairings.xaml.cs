@@ -32,6 +32,13 @@ namespace SoldeVan.Views.Flo
             // flWorker belongs to a shared instance that outlives this screen. Subscribing here
             // lets any finished product transfer re-enable the button and reload the list.
             omniWorker.flWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+            Loaded += (s, ev) =>
+            {
+                omniWorker.flWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
+                omniWorker.flWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !omniWorker.flWorker.IsBusy;
+            };
+            Unloaded += (s, ev) => omniWorker.flWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
             worker.DoWork += WorkerBindEslestirme_DoWork;
             worker.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             worker.RunWorkerAsync();
@@ -172,16 +179,28 @@ namespace SoldeVan.Views.Flo
             if (!omniWorker.flWorker.IsBusy)
             {
                 // An empty box leaves that end of the stock range open (null). Text that is not a
-                // number makes Convert.ToInt32 throw.
+                // number shows a warning and nothing is sent.
                 if (!string.IsNullOrEmpty(txtStokID.Text))
                 {
-                    baslangicStokAdedi = Convert.ToInt32(txtStokID.Text.Trim());
+                    int deger;
+                    if (!int.TryParse(txtStokID.Text.Trim(), out deger))
+                    {
+                        MessageBox.Show("Stok adedi sayı olmalıdır.", Statik.Dil[tlKey.Bilgi], MessageBoxButton.OK, MessageBoxImage.Warning);
+                        return;
+                    }
+                    baslangicStokAdedi = deger;
                 }
 
 
                 if (!string.IsNullOrEmpty(txtBitisStokID.Text))
                 {
-                    bitisStokAdedi = Convert.ToInt32(txtBitisStokID.Text.Trim());
+                    int deger;
+                    if (!int.TryParse(txtBitisStokID.Text.Trim(), out deger))
+                    {
+                        MessageBox.Show("Stok adedi sayı olmalıdır.", Statik.Dil[tlKey.Bilgi], MessageBoxButton.OK, MessageBoxImage.Warning);
+                        return;
+                    }
+                    bitisStokAdedi = deger;
                 }
 
                 if (ekleme_baslangic.SelectedDate.HasValue)
