@@ -61,6 +61,12 @@ namespace SoldeVan.Views.Fruugo
             // The refresh button starts disabled in the markup and is enabled only after a load
             // completes.
             btnOmniEslestirmeYenile.IsEnabled = true;
+
+            if (e.Error != null)
+            {
+                MainWindow.main.WriteToStatus(e.Error.Message);
+                return;
+            }
        
             dgUrunler.ItemsSource = e.Result as List<BLEslestirme>;           
           
@@ -192,19 +198,29 @@ namespace SoldeVan.Views.Fruugo
             EslestirmeModel.EslesenKategori = eslestirmelerForUpdate;
 
 
-            // Sending is refused while the automatic product worker is busy. In that case only a
-            // popup is shown.
-            if (!background.FruugoAutoProductWorker.IsBusy)
+            // Sending is refused while the automatic product worker or the product worker is busy.
+            // In that case only a popup is shown.
+            if (!background.FruugoAutoProductWorker.IsBusy && !background.FruugoWorker.IsBusy)
             {
-                if (!string.IsNullOrEmpty(txtStokAdetiBaslangic.Text))
+                try
                 {
-                    // Convert.ToInt32 throws FormatException on non-numeric text. An empty box
-                    // leaves the bound null, which means no limit.
-                    stokAdetiBaslangic = Convert.ToInt32(txtStokAdetiBaslangic.Text.Trim());
+                    if (!string.IsNullOrEmpty(txtStokAdetiBaslangic.Text))
+                    {
+                        // Convert.ToInt32 throws FormatException on non-numeric text and
+                        // OverflowException on a number outside the int range; both are reported
+                        // below and stop the transfer. An empty box leaves the bound null, which
+                        // means no limit.
+                        stokAdetiBaslangic = Convert.ToInt32(txtStokAdetiBaslangic.Text.Trim());
+                    }
+                    if (!string.IsNullOrEmpty(txtStokAdetiBitis.Text))
+                    {
+                        stokAdetiBitis = Convert.ToInt32(txtStokAdetiBitis.Text.Trim());
+                    }
                 }
-                if (!string.IsNullOrEmpty(txtStokAdetiBitis.Text))
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {
-                    stokAdetiBitis = Convert.ToInt32(txtStokAdetiBitis.Text.Trim());
+                    new PopupWindow(SoldeVan.BL.Helper.Lang(38095), ex.Message, InfoStatus.Danger).ShowDialog();
+                    return;
                 }
                 if (filter_EklemeTarihBaslangic.SelectedDate != null)
                 {
@@ -357,13 +373,22 @@ namespace SoldeVan.Views.Fruugo
                 int? stokAdetiBaslangic = null;
                 int? stokAdetiBitis = null;
 
-                if (!string.IsNullOrEmpty(txtStokAdetiBaslangic.Text))
+                try
                 {
-                    stokAdetiBaslangic = Convert.ToInt32(txtStokAdetiBaslangic.Text.Trim());
+                    if (!string.IsNullOrEmpty(txtStokAdetiBaslangic.Text))
+                    {
+                        stokAdetiBaslangic = Convert.ToInt32(txtStokAdetiBaslangic.Text.Trim());
+                    }
+                    if (!string.IsNullOrEmpty(txtStokAdetiBitis.Text))
+                    {
+                        stokAdetiBitis = Convert.ToInt32(txtStokAdetiBitis.Text.Trim());
+                    }
                 }
-                if (!string.IsNullOrEmpty(txtStokAdetiBitis.Text))
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {
-                    stokAdetiBitis = Convert.ToInt32(txtStokAdetiBitis.Text.Trim());
+                    btnOmniStokFiyatAktar.Content = workerModel.IsButtonBeforeText;
+                    new PopupWindow(SoldeVan.BL.Helper.Lang(38095), ex.Message, InfoStatus.Danger).ShowDialog();
+                    return;
                 }
                 EslestirmeFiltreModel EslestirmeModel = new EslestirmeFiltreModel();
 
