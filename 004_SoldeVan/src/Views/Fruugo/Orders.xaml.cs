@@ -43,12 +43,12 @@ namespace SoldeVan.Views.Fruugo
             list.Add(new ComboBoxCheckBoxItem { Value = "Can not ship or deliver to location", Text = "Can not ship or deliver to location" });
             list.Add(new ComboBoxCheckBoxItem { Value = "Order cancelled by customer", Text = "Order cancelled by customer" });
 
-            // The paths must be set before ItemsSource so that SelectedIndex 0 resolves to a Value
-            // once the items arrive.
+            // The paths must be set before ItemsSource, and SelectedIndex 0 after it, so that the
+            // first reason is selected and resolves to its Value.
             cmbIptalNeden.SelectedValuePath = "Value";
             cmbIptalNeden.DisplayMemberPath = "Text";
-            cmbIptalNeden.SelectedIndex = 0;
             cmbIptalNeden.ItemsSource = list;
+            cmbIptalNeden.SelectedIndex = 0;
         }
 
         private void workerBindOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -56,17 +56,18 @@ namespace SoldeVan.Views.Fruugo
             btnListele.IsEnabled = true;
             btnSiparisIptal.IsEnabled = true;
             btnSiparisKabul.IsEnabled = true;
-            // Unlike the update path, reading Result here is not guarded; if the fetch threw, this
-            // rethrows on the UI thread.
-            Fruugo.OrderRespons sonuc = (Fruugo.OrderRespons)e.Result;
+            // Result is read only when the fetch did not throw; otherwise the error is shown.
+            if (e.Error != null)
+                new PopupWindow("Hata", e.Error.Message, InfoStatus.UyariPrompt).Show();
+            Fruugo.OrderRespons sonuc = e.Error == null ? (Fruugo.OrderRespons)e.Result : null;
+            dgOrders.ItemsSource = null;
             if (sonuc != null)
             {
                 if (sonuc.payload != null)
                 {
                     if (sonuc.payload.orders != null)
                     {
-                        // An empty or missing result leaves the previous rows in the grid, so the
-                        // count label then shows the old row count.
+                        // The grid is cleared above, so an empty or missing result shows no rows.
                         if (sonuc.payload.orders.Count > 0)
                         {
                             dgOrders.ItemsSource = sonuc.payload.orders;
@@ -94,14 +95,15 @@ namespace SoldeVan.Views.Fruugo
             btnSiparisIptal.IsEnabled = true;
             btnSiparisKabul.IsEnabled = true;
             List<WebResponse> sonuc = new List<WebResponse>();
-            // A failed worker throws here when Result is read; the empty catch leaves the empty
-            // list, so the popup reports no selection instead of an error.
+            // A failed worker throws here when Result is read; the error is then shown instead.
             try
             {
                 sonuc = (List<WebResponse>)e.Result;
             }
             catch (Exception)
             {
+                sonuc = null;
+                new PopupWindow("Hata", e.Error != null ? e.Error.Message : "", InfoStatus.UyariPrompt).Show();
             }
             if (sonuc != null)
             {
@@ -145,7 +147,7 @@ namespace SoldeVan.Views.Fruugo
             }
             // Reloading the list after every accept or cancel shows the updated order states;
             // btnListele_Click disables the three buttons again until the reload finishes, and it
-            // throws if either date picker has been cleared.
+            // does nothing if either date picker has been cleared.
             btnListele_Click(null, null);
         }
 
@@ -222,6 +224,11 @@ namespace SoldeVan.Views.Fruugo
         {
             // Disabling the buttons keeps RunWorkerAsync from being called while the same worker
             // is busy, which would throw.
+            if (dtBaslangicTarih.SelectedDate == null || dtBitisTarih.SelectedDate == null)
+            {
+                new PopupWindow("Hata", "Tarih seçilmedi.", InfoStatus.UyariPrompt).Show();
+                return;
+            }
             btnListele.IsEnabled = false;
             btnSiparisIptal.IsEnabled = false;
             btnSiparisKabul.IsEnabled = false;
