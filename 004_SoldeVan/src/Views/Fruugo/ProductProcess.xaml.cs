@@ -29,8 +29,16 @@ namespace SoldeVan.Views.Fruugo
             // Runs on the UI thread, so the button can be re-enabled here; this is the only place
             // it comes back on.
             btnListele.IsEnabled = true;
-            // Reached only after DoWork returns; if DoWork threw, reading Result throws here,
-            // after the button is already back on.
+            // Reached only after DoWork returns; if DoWork threw, e.Error is set and Result is
+            // not read.
+            if (e.Error != null)
+            {
+                MainWindow.main.Silent_Message("");
+                PopupWindow errorPopup = new PopupWindow("Hata"
+                    , e.Error.Message, InfoStatus.Warning);
+                errorPopup.Show();
+                return;
+            }
             List<ProductStatusDetail> result = (List<ProductStatusDetail>)e.Result;
             if (result.Count>0)
             {
