@@ -282,8 +282,8 @@ namespace SoldeVan.Views.Fruugo
                 ayarlar.FRKomisyonDegeri = "";
             }
 
-            ayarlar.FRFiyatTuru = cmbFiyatTuru.SelectedValue.ToString();
-            ayarlar.FRIndirimliFiyat = cmbIndirimliFiyatTuru.SelectedValue.ToString();
+            ayarlar.FRFiyatTuru = cmbFiyatTuru.SelectedValue?.ToString() ?? ayarlar.FRFiyatTuru;
+            ayarlar.FRIndirimliFiyat = cmbIndirimliFiyatTuru.SelectedValue?.ToString() ?? ayarlar.FRIndirimliFiyat;
 
             ayarlar.FRMarketPlaceAktif = Convert.ToInt32(cmbMarketPlaceAktif.SelectedValue);
 
