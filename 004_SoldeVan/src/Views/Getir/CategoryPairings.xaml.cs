@@ -41,9 +41,8 @@ namespace SoldeVan.Views.Getir
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
-            // e.Result is the list produced in DoWork. If DoWork threw, reading Result throws here
-            // instead.
-            grdEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
+            // e.Result is the list produced in DoWork. It is read only when DoWork did not throw.
+            if (e.Error == null) grdEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetDurumLabel("");
         }
 
@@ -124,7 +123,6 @@ namespace SoldeVan.Views.Getir
             // this method runs on every transfer. Otherwise each click would add another
             // completion handler and the result dialog would show more than once.
             getirWorker.GetirAutoProductMagazaWorker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
-            getirWorker.GetirAutoProductMagazaWorker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
             // FirstOrDefault returns null for an empty list, so callers must pass at least one
             // match. The button handler checks this before calling.
             EntegrasyonTipi entegrasyonTipi = eslestirmeler.FirstOrDefault().Tip;
@@ -138,11 +136,17 @@ namespace SoldeVan.Views.Getir
             if (getirWorker.GetirAutoProductMagazaWorker.IsBusy == false)
             {
 
-                // Convert.ToInt32 throws FormatException on non-numeric text. Only an empty box
-                // leaves the bound null, and a box holding only spaces passes this check.
-                if (!String.IsNullOrEmpty(txtToplamStokAdetBaslangic.Text))
+                // Non-numeric text stops the transfer with a message. An empty or blank box
+                // leaves the bound null.
+                if (!String.IsNullOrWhiteSpace(txtToplamStokAdetBaslangic.Text))
                 {
-                    stok = Convert.ToInt32(txtToplamStokAdetBaslangic.Text.Trim());
+                    int stokDegeri;
+                    if (!int.TryParse(txtToplamStokAdetBaslangic.Text.Trim(), out stokDegeri))
+                    {
+                        new PopupWindow("Bilgi", "Toplam stok adedi sayısal olmalıdır.", InfoStatus.Busy).ShowDialog();
+                        return;
+                    }
+                    stok = stokDegeri;
                 }
                 if (!String.IsNullOrEmpty(txtToplamStokAdetBitis.Text))
                 {
@@ -183,6 +187,7 @@ namespace SoldeVan.Views.Getir
 
 
                 btnTYV2UrunAktar.IsEnabled = false;
+                getirWorker.GetirAutoProductMagazaWorker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
                 getirWorker.GetirAutoProductMagazaWorker.RunWorkerAsync(eslestirmeUrunFiltreModel);
             }
             else new PopupWindow("Bilgi", "Aktarım servisi şuanda meşgul, lütfen biraz sonra tekrar deneyiniz.", InfoStatus.Busy).ShowDialog();
@@ -190,8 +195,9 @@ namespace SoldeVan.Views.Getir
         private void TyV2Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
 
-            // A failed or cancelled run makes the cast below throw, and the catch keeps the empty
-            // list. A null result makes listLog null and skips the summary.
+            // A failed or cancelled run makes the cast below throw, and the catch reports the
+            // failure and skips the summary. A null result makes listLog null and skips the summary.
+            BackgroundWorkers.GetInstense().GetirAutoProductMagazaWorker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
             List<UrunAktarimLogModel> listLog = new List<UrunAktarimLogModel>();
             btnTYV2UrunAktar.IsEnabled = true;
             try
@@ -200,6 +206,8 @@ namespace SoldeVan.Views.Getir
             }
             catch (Exception)
             {
+                listLog = null;
+                new PopupWindow("Bilgi", "Aktarım sırasında hatalar meydana geldi.", InfoStatus.Error).ShowDialog();
             }
 
             if (listLog != null)
@@ -209,8 +217,8 @@ namespace SoldeVan.Views.Getir
                     int successCount = listLog.Where(x => x.Basarili == true).Count();
                     int errorCount = listLog.Where(x => x.Basarili == false).Count();
                     string successfulMessage = errorCount == 0 && successCount > 0
-                          ? $"Aktarım sırasında hatalar meydana geldi."
-                          : $"Aktarım işlemi tamamlandı.\r\n\r\n-Toplam : {successCount + errorCount}\r\n-Başarılı : {successCount}\r\n-Başarısız : {errorCount}\r\n";
+                          ? $"Aktarım işlemi tamamlandı.\r\n\r\n-Toplam : {successCount + errorCount}\r\n-Başarılı : {successCount}\r\n-Başarısız : {errorCount}\r\n"
+                          : $"Aktarım sırasında hatalar meydana geldi.";
 
                     // The list reload starts before the message box is shown, so the grid
                     // refreshes while the user reads the summary.
@@ -355,9 +363,16 @@ namespace SoldeVan.Views.Getir
                 int? stok = null;
                 int? fiyat = null;
 
-                if (!String.IsNullOrEmpty(txtToplamStokAdetBaslangic.Text))
+                if (!String.IsNullOrWhiteSpace(txtToplamStokAdetBaslangic.Text))
                 {
-                    stok = Convert.ToInt32(txtToplamStokAdetBaslangic.Text.Trim());
+                    int stokDegeri;
+                    if (!int.TryParse(txtToplamStokAdetBaslangic.Text.Trim(), out stokDegeri))
+                    {
+                        btnTYStokFiyatAktar.Content = param.IsButtonBeforeText;
+                        new PopupWindow("Bilgi", "Toplam stok adedi sayısal olmalıdır.", InfoStatus.Busy).ShowDialog();
+                        return;
+                    }
+                    stok = stokDegeri;
                 }
                 if (!String.IsNullOrEmpty(txtToplamStokAdetBitis.Text))
                 {
