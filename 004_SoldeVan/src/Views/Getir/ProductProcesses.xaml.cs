@@ -66,7 +66,10 @@ namespace SoldeVan.Views.Getir
     {
       btnGetirListingYenile.IsEnabled = true;
       UrunEslestir.IsEnabled = true;
-      dgGetirUrunListings.ItemsSource = (List<PlatformUrunModel>)e.Result;
+      if (e.Error != null)
+        MessageBox.Show(e.Error.Message);
+      else
+        dgGetirUrunListings.ItemsSource = (List<PlatformUrunModel>)e.Result;
       MainWindow.main.SetProgress("");
     }
 
@@ -108,6 +111,8 @@ namespace SoldeVan.Views.Getir
     }
     void workerUrunEslestir_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+      if (e.Error != null)
+        MessageBox.Show(e.Error.Message);
 
       btnGetirListingYenile.IsEnabled = true;
       UrunEslestir.IsEnabled = true;
