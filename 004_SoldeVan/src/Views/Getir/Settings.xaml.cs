@@ -245,6 +245,20 @@ namespace SoldeVan.Views.Getir
                 return;
             }
 
+            if (cbcFiyatTuru.SelectedValue == null)
+            {
+                MessageBoxResult result1 = MessageBox.Show("Fiyat türünü seçmelisiniz!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
+                bool focus = cbcFiyatTuru.Focus();
+                return;
+            }
+
+            if (cbcIndirimliFiyatTuru.SelectedValue == null)
+            {
+                MessageBoxResult result1 = MessageBox.Show("İndirimli fiyat türünü seçmelisiniz!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
+                bool focus = cbcIndirimliFiyatTuru.Focus();
+                return;
+            }
+
 
             // Runs synchronously on the UI thread, so the screen stays blocked until the test
             // answers.
@@ -286,8 +300,8 @@ namespace SoldeVan.Views.Getir
                     _getirAyar.GetirAyar.KomisyonDegeri = "";
                 }
 
-                // These expect a selection. If the saved price field matched no item, as after a
-                // version downgrade, SelectedValue is null and ToString throws.
+                // These expect a selection. The required-field checks above stop the save when
+                // either price field has none, as after a version downgrade.
                 _getirAyar.GetirAyar.FiyatTuru = cbcFiyatTuru.SelectedValue.ToString();
                 _getirAyar.GetirAyar.IndirimliFiyat = cbcIndirimliFiyatTuru.SelectedValue.ToString();
                 _getirAyar.GetirAyar.SiteAdetAktar = chkAdetAktar.IsChecked.Value;
