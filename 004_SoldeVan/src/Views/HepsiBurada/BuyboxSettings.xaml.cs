@@ -84,6 +84,11 @@ namespace SoldeVan.Views.HepsiBurada
         private void workerBindProduct_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             MainWindow.main.ProccessText(string.Empty);
+            if (e.Error != null)
+            {
+                MainWindow.main.PopupShow("Hata", e.Error.Message, InfoStatus.Error);
+                return;
+            }
             dgvProducts.ItemsSource = (List<PlatformUrunModel>)e.Result;
         }
         private void workerBindProduct_DoWork(object sender, DoWorkEventArgs e)
