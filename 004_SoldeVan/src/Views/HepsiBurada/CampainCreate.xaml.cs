@@ -48,12 +48,15 @@ namespace SoldeVan.Views.HepsiBurada
             MarketPlace.Model.WebResponse result = new MarketPlace.Model.WebResponse();
             try
             {
-                // If DoWork threw, reading Result rethrows. The catch leaves result as the
-                // instance created above.
+                // If DoWork threw, reading Result rethrows. The catch shows the error and clears
+                // result.
                 result = (MarketPlace.Model.WebResponse)e.Result;
             }
             catch (Exception ex)
             {
+                result = null;
+                PopupWindow errPopup = new PopupWindow("Dikkat", "Hata " + (e.Error ?? ex).Message, InfoStatus.Warning);
+                errPopup.ShowDialog();
             }
 
             if (result != null)
@@ -70,8 +73,15 @@ namespace SoldeVan.Views.HepsiBurada
                     {
                         // The error message is parsed as JSON. When it has an "errors" array, its
                         // entries are joined with ", ". Otherwise the raw message is shown.
-                        JObject jsonObject = JsonConvert.DeserializeObject<JObject>(result.Mesaj);
-                        if (jsonObject["errors"] != null)
+                        JObject jsonObject = null;
+                        try
+                        {
+                            jsonObject = JsonConvert.DeserializeObject<JObject>(result.Mesaj);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        if (jsonObject != null && jsonObject["errors"] != null)
                         {
                             JArray errorArray = (JArray)jsonObject["errors"];
                             PopupWindow popup = new PopupWindow("Başarılı", "Hata " + string.Join(", ", errorArray), InfoStatus.Warning);
@@ -252,6 +262,8 @@ namespace SoldeVan.Views.HepsiBurada
         }
         private void btnCampainCreate_Click(object sender, RoutedEventArgs e)
         {
+            if (worker.IsBusy)
+                return;
             // This type stays in the type list but is refused here, so it never reaches the
             // request.
             if (cmbcampaigntype.SelectedValue.ToString()== "PRODUCT_BUY_X_PAY_Y")
@@ -341,8 +353,7 @@ namespace SoldeVan.Views.HepsiBurada
             l_campaignRequest.MaxCartCountXalYode = Convert.ToInt32(!string.IsNullOrEmpty(txt_MaxCart_xalyode.Text) ? txt_MaxCart_xalyode.Text : "0");
             // The iteration count is read as Int64, unlike the other counts.
             l_campaignRequest.InterationCount = Convert.ToInt64(!string.IsNullOrEmpty(iteration.Text) ? iteration.Text : "0");
-            // RunWorkerAsync throws InvalidOperationException if a previous request is still
-            // running.
+            // A click while a previous request is still running is ignored at the start.
             worker.RunWorkerAsync(l_campaignRequest);
         }
 
