@@ -82,7 +82,7 @@ namespace SoldeVan.Views.HepsiBurada
                 if (response.Data.EndDate != null)
                 {
                     St_EndDate.Visibility = Visibility.Visible;
-                    Lbl_EndDate.Content = response.Data.EndDate.ToString("dd-MM-yyyy hh:mm:ss");
+                    Lbl_EndDate.Content = response.Data.EndDate.ToString("dd-MM-yyyy HH:mm:ss");
                 }
                 else
                     St_EndDate.Visibility = Visibility.Collapsed;
@@ -135,7 +135,7 @@ namespace SoldeVan.Views.HepsiBurada
                 if (response.Data.StartDate != null)
                 {
                     St_StartDate.Visibility = Visibility.Visible;
-                    Lbl_StartDate.Content = response.Data.StartDate.ToString("dd-MM-yyyy hh:mm:ss");
+                    Lbl_StartDate.Content = response.Data.StartDate.ToString("dd-MM-yyyy HH:mm:ss");
                 }
                 else
                     St_StartDate.Visibility = Visibility.Collapsed;
