@@ -43,8 +43,10 @@ namespace SoldeVan.Views.HepsiBurada
         {
             HepsiBuradaV2.AllCampainList allCampainList = new HepsiBuradaV2.AllCampainList();
             // The button is disabled during the fetch so repeated clicks cannot start overlapping
-            // requests; it is enabled again only after the grid has its rows.
+            // requests; it is enabled again when the fetch ends, also when it fails.
             btnListeYenile.IsEnabled = false;
+            try
+            {
 
             // Labels are assigned before filtering, so each shown row already carries its
             // StatusString for the Durum column.
@@ -109,7 +111,15 @@ namespace SoldeVan.Views.HepsiBurada
 
             dgCampainListing.ItemsSource = allCampainList.Data.items;
 
-            btnListeYenile.IsEnabled = true;
+            }
+            catch (Exception ex)
+            {
+                MainWindow.main.PopupShow("Hata", ex.Message, MarketPlace.Model.InfoStatus.Information);
+            }
+            finally
+            {
+                btnListeYenile.IsEnabled = true;
+            }
 
         }
         public async System.Threading.Tasks.Task<HepsiBuradaV2.AllCampainList> AllCampainList()
