@@ -168,10 +168,13 @@ namespace SoldeVan.Views.HepsiBurada
             }
             else
             {
-                // Convert.ToInt32 throws FormatException on non-numeric text in the stock boxes;
+                // Non-numeric text in the stock boxes stops the upload with a warning;
                 // empty boxes leave the bound null.
-                if (!string.IsNullOrEmpty(cUKAdetBaslangic.Text)) max = Convert.ToInt32(cUKAdetBaslangic.Text.Trim());
-                if (!string.IsNullOrEmpty(cUKAdetBitis.Text)) min = Convert.ToInt32(cUKAdetBitis.Text.Trim());
+                if (!AdetOku(cUKAdetBaslangic.Text, out max) || !AdetOku(cUKAdetBitis.Text, out min))
+                {
+                    new PopupWindow("Hata", "Stok adedi sayı olmalıdır.", InfoStatus.Warning).ShowDialog();
+                    return;
+                }
 
                 if (cUKGuncellemeTarihBaslangic.SelectedDate.HasValue) uv.UrunFiltre.EklemeTarihBaslangic = cUKGuncellemeTarihBaslangic.SelectedDate.Value;
                 if (cUKGuncellemeTarihBitis.SelectedDate.HasValue) uv.UrunFiltre.EklemeTarihBitis = cUKGuncellemeTarihBitis.SelectedDate.Value;
@@ -201,6 +204,16 @@ namespace SoldeVan.Views.HepsiBurada
                 // The completed event re-enables the button, subscribed in the constructor.
                 backgroundworker.hbV2Worker.RunWorkerAsync(uv);
             }
+        }
+
+        private static bool AdetOku(string metin, out int? deger)
+        {
+            deger = null;
+            if (string.IsNullOrWhiteSpace(metin)) return true;
+            int sayi;
+            if (!int.TryParse(metin.Trim(), out sayi)) return false;
+            deger = sayi;
+            return true;
         }
 
         private void HBWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -320,8 +333,12 @@ namespace SoldeVan.Views.HepsiBurada
                 int? Max = null;
                 int? Min = null;
 
-                if (!string.IsNullOrEmpty(cUKAdetBaslangic.Text)) Max = Convert.ToInt32(cUKAdetBaslangic.Text.Trim());
-                if (!string.IsNullOrEmpty(cUKAdetBitis.Text)) Min = Convert.ToInt32(cUKAdetBitis.Text.Trim());
+                if (!AdetOku(cUKAdetBaslangic.Text, out Max) || !AdetOku(cUKAdetBitis.Text, out Min))
+                {
+                    btnOmniStokFiyatAktar.Content = workerModel.IsButtonBeforeText;
+                    new PopupWindow("Hata", "Stok adedi sayı olmalıdır.", InfoStatus.Warning).ShowDialog();
+                    return;
+                }
 
                 EslestirmeFiltreModel filter = new EslestirmeFiltreModel
                 {
@@ -393,14 +410,23 @@ namespace SoldeVan.Views.HepsiBurada
             btnOmniUrunAktar.IsEnabled = false;
             btnOmniStokFiyatAktar.IsEnabled = false;
 
-            await getKategorilerHB();
+            try
+            {
+                await getKategorilerHB();
 
-            if (popupAc) new PopupWindow("Hepsiburada Bilgisi", "Hepsiburada Kategori Listesi Güncellendi.", InfoStatus.Info).ShowDialog();
-
-            btnHBListingYenile.Content = "Güncelle";
-            btnHBListingYenile.IsEnabled = true;
-            btnOmniUrunAktar.IsEnabled = true;
-            btnOmniStokFiyatAktar.IsEnabled = true;
+                if (popupAc) new PopupWindow("Hepsiburada Bilgisi", "Hepsiburada Kategori Listesi Güncellendi.", InfoStatus.Info).ShowDialog();
+            }
+            catch (Exception hata)
+            {
+                new PopupWindow("Hata", hata.Message, InfoStatus.Error).ShowDialog();
+            }
+            finally
+            {
+                btnHBListingYenile.Content = "Güncelle";
+                btnHBListingYenile.IsEnabled = true;
+                btnOmniUrunAktar.IsEnabled = true;
+                btnOmniStokFiyatAktar.IsEnabled = true;
+            }
             return "";
         }
 
