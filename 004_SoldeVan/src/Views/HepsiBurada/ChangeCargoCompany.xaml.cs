@@ -37,6 +37,12 @@ namespace SoldeVan.Views.HepsiBurada
         private void workerBindOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnListele.IsEnabled = true;
+            if (e.Error != null)
+            {
+                MainWindow.main.setStatus("");
+                var diyalog = new PopupWindow("Hata", e.Error.Message, InfoStatus.Error).ShowDialog();
+                return;
+            }
             // RunWorkerCompleted runs on the UI thread, so the grid and labels can be set here.
             dgPacketList.ItemsSource = (List<Package>)e.Result;
             lblTotal.Text = dgPacketList.Items.Count.ToString() + " sipariş bulundu";
@@ -64,14 +70,13 @@ namespace SoldeVan.Views.HepsiBurada
             try
             {
                 // Reading e.Result throws when the worker ended with an error. In that case
-                // response stays the empty list created above, so the summary falls to the final
-                // else branch.
+                // the error is shown and response is set to null, so the summary is skipped.
                 response = (List<WebResponse>)e.Result;
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-
-               
+                response = null;
+                var diyalog = new PopupWindow("Hata", (e.Error ?? ex).Message, InfoStatus.Error).ShowDialog();
             }
             if (response != null)
             {
@@ -184,12 +189,20 @@ namespace SoldeVan.Views.HepsiBurada
         }
         private void btnListele_Click(object sender, RoutedEventArgs e)
         {
+            if (workerBindOrder.IsBusy)
+                return;
+            int saat = 24;
+            if (!string.IsNullOrEmpty(txtTime.Text) && !int.TryParse(txtTime.Text, out saat))
+            {
+                var diyalog = new PopupWindow("Hata", "Lütfen geçerli bir saat girin.", InfoStatus.Error).ShowDialog();
+                return;
+            }
             SiparisListeRequestModel param = new SiparisListeRequestModel
             {
-                Saat = string.IsNullOrEmpty(txtTime.Text) ? 24 : Convert.ToInt32(txtTime.Text)
+                Saat = saat
             };
-            // RunWorkerAsync throws InvalidOperationException if the previous listing is still
-            // running. This also applies to the reload that follows a carrier change.
+            // A new listing is not started while the previous one is still running. This also
+            // applies to the reload that follows a carrier change.
             workerBindOrder.RunWorkerAsync(param);
         }
         private void btnSiparisUygun_Click(object sender, RoutedEventArgs e)
@@ -248,6 +261,8 @@ namespace SoldeVan.Views.HepsiBurada
         }
         private void btnSecileniAktar_Click(object sender, RoutedEventArgs e)
         {
+            if (worker.IsBusy)
+                return;
             HBWorkParams param = new HBWorkParams();
             // The selection is read again when sending, so rows ticked after the carriers were
             // loaded are included too.
