@@ -56,7 +56,7 @@ namespace SoldeVan.Views.HepsiBurada
         private void WorkerSoruListesi_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // A null result leaves the grid empty and the count below reads zero.
-            dgTaleplistesi.ItemsSource = e.Result as List<ClaimsRespons>;
+            dgTaleplistesi.ItemsSource = e.Error == null ? e.Result as List<ClaimsRespons> : null;
             
             lblTalepListesi.Content = $"Toplam {dgTaleplistesi.Items.Count}";
             btnhbTaleplistele.IsEnabled = true;
