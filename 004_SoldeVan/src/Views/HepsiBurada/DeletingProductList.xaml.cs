@@ -85,6 +85,13 @@ namespace SoldeVan.Views.HepsiBurada
         private void workerBindProduct_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             MainWindow.main.viewMessage("");
+            if (e.Error != null)
+            {
+                MainWindow.main.viewMessage(e.Error.Message);
+                this.Dispatcher.Invoke(() => btnListeYenile.IsEnabled = true);
+                return;
+            }
+            pageNumber = 1;
             // The grid is fed a lazy Take over totalItemList, so it reflects the list as it stands
             // whenever the grid enumerates it.
             grdStatusProduct.ItemsSource = totalItemList.Take(numberOfRecords);
@@ -199,8 +206,10 @@ namespace SoldeVan.Views.HepsiBurada
                 }
             }
 
-            // The list is reloaded whatever the outcome, including an empty or unreadable result.
-            workerBindProduct.RunWorkerAsync();
+            // The list is reloaded whatever the outcome, including an empty or unreadable result,
+            // unless a load is already running.
+            if (!workerBindProduct.IsBusy)
+                workerBindProduct.RunWorkerAsync();
         }
 
         private void workerDelete_DoWork(object sender, DoWorkEventArgs e)
