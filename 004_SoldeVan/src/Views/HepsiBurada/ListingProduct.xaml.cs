@@ -42,9 +42,12 @@ namespace SoldeVan.Views.HepsiBurada
         {
             this.btnSatisAc.IsEnabled = true;
             this.btnSatisKapat.IsEnabled = true;
-            // A faulted fetch leaves e.Result unreadable, and reading it rethrows the worker's
-            // exception on the UI thread.
-            this.dataGrid.ItemsSource = (List<HepsiBuradaV2.ListingClass.Listing>)e.Result;
+            // A faulted fetch leaves e.Result unreadable, so the grid is filled only when the
+            // fetch succeeded.
+            if (e.Error == null)
+            {
+                this.dataGrid.ItemsSource = (List<HepsiBuradaV2.ListingClass.Listing>)e.Result;
+            }
             MainWindow.main.SetProccessInfo("");
         }
 
