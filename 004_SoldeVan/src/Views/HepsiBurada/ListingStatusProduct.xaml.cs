@@ -37,8 +37,8 @@ namespace SoldeVan.Views.HepsiBurada
             liste.Add(new OzellikDeger { Ozellik = "Kategori Uyuşmazlığı", Deger = "ERROR_PAIR" });
             liste.Add(new OzellikDeger { Ozellik = "Kütüphane Uyuşmazlığı", Deger = "ERROR_LIBRARY" });
             liste.Add(new OzellikDeger { Ozellik = "Tekrar Bekliyor", Deger = "QUEUED5" });
-            cmbStatus.SelectedValuePath = "Ozellik";
-            cmbStatus.DisplayMemberPath = "Deger";
+            cmbStatus.SelectedValuePath = "Deger";
+            cmbStatus.DisplayMemberPath = "Ozellik";
             cmbStatus.ItemsSource = liste;
             // Selecting the first entry raises cmbStatus_SelectionChanged, so status is set before
             // the first refresh.
@@ -63,7 +63,18 @@ namespace SoldeVan.Views.HepsiBurada
         private void workerBindProduct_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             MainWindow.main.SetStatu("");
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Hata", MessageBoxButton.OK, MessageBoxImage.Error);
+                Dispatcher.Invoke(new Action(UnLockScreen));
+                return;
+            }
             // After a fetch, the grid always starts on the first page of the new result.
+            currentPageIndex = 1;
+            btnPrev.IsEnabled = true;
+            btnFirst.IsEnabled = true;
+            btnNext.IsEnabled = true;
+            btnLast.IsEnabled = true;
             DGSiparisIslemleri.ItemsSource = result.Take(recordsPerPage);
             int itemsCount = (from item in result.Take(recordsPerPage) select item).Count();
             // The pager reads "shown/total", for example "100/350" for the first page of 350
@@ -304,7 +315,7 @@ namespace SoldeVan.Views.HepsiBurada
                         }
                         else
                         {
-                            DGSiparisIslemleri.ItemsSource = result.Skip((currentPageIndex * recordsPerPage)).Take(recordsPerPage);
+                            DGSiparisIslemleri.ItemsSource = result.Skip(((currentPageIndex - 1) * recordsPerPage)).Take(recordsPerPage);
                             // The count is capped at the total so the pager never reports more
                             // records than exist.
                             count = Math.Min(currentPageIndex * recordsPerPage, result.Count);
