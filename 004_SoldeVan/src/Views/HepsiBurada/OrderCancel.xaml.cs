@@ -36,7 +36,8 @@ namespace SoldeVan.Views.HepsiBurada
         void workerBindOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnListele.IsEnabled = true;
-            grid.ItemsSource = ((HepsiBuradaV2.OrderRespons)e.Result).items;
+            if (e.Error == null)
+                grid.ItemsSource = ((HepsiBuradaV2.OrderRespons)e.Result).items;
             lblCount.Text = grid.Items.Count.ToString() + "Adet Sipariş bulundu";
            lblCount.Visibility = Visibility.Visible;
             MainWindow.main.showMessage("");
@@ -191,7 +192,8 @@ namespace SoldeVan.Views.HepsiBurada
             start.dtBitisTarih = this.dtLimit.SelectedDate.Value;
             // RunWorkerAsync throws if a listing is still running, so a second click or the reload
             // after cancelling must not overlap a listing already in progress.
-            this.workerBindOrder.RunWorkerAsync(start);
+            if (!this.workerBindOrder.IsBusy)
+                this.workerBindOrder.RunWorkerAsync(start);
 
         }
 
@@ -201,7 +203,8 @@ namespace SoldeVan.Views.HepsiBurada
             if (OrderRespons.items.Count > 0)
             {
                 // RunWorkerAsync throws if an earlier cancel run is still in progress.
-                this.worker.RunWorkerAsync(OrderRespons);
+                if (!this.worker.IsBusy)
+                    this.worker.RunWorkerAsync(OrderRespons);
 
             }
             else
