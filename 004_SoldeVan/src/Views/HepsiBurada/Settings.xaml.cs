@@ -315,7 +315,7 @@ namespace SoldeVan.Views.HepsiBurada
             {
                 // SelectedValue is read with ToString(), so it must be set whenever the store
                 // option is checked. The value compared against is message 2179.
-                if (cmbStokMagaza.SelectedValue.ToString() == Helper.GetMessage(2179))
+                if (cmbStokMagaza.SelectedValue == null || cmbStokMagaza.SelectedValue.ToString() == Helper.GetMessage(2179))
                 {
                     new PopupWindow(Helper.GetMessage(38095), Helper.GetMessage(101078), MarketPlace.Model.InfoStatus.Warning).ShowDialog();
                     cmbStokMagaza.Focus();
@@ -389,10 +389,9 @@ namespace SoldeVan.Views.HepsiBurada
                     MessageBox.Show(Helper.GetMessage(217037), Helper.GetMessage(102514));
                 }
             }
-            // The barcode parameter is sent to the service only when it is not already in the
-            // cache. The cache is updated only if a matching entry already exists, which this
-            // branch has just ruled out.
-            if (!Statik.EntegrasyonParameters.Any(a => a.EntegrasyonKodu == "HB" && a.TabloAlan == "Uyeler" && a.AlanDeger == Helper.GetMessage(100486)))
+            // The barcode parameter is sent to the service when it is not in the cache or the
+            // cached value differs. The cache entry is replaced when one already exists.
+            if (!Statik.EntegrasyonParameters.Any(a => a.EntegrasyonKodu == "HB" && a.TabloAlan == "Uyeler" && a.AlanDeger == Helper.GetMessage(100486) && a.Deger == (ayarlar.HBBarkodaGoreAktar ? Helper.GetMessage(2488) : Helper.GetMessage(2179)) + "|" + ayarlar.HBPrefix))
             {
                 Entegrasyon entegrasyon = new Entegrasyon();
                 entegrasyon.EntegrasyonKodu = "HB";
@@ -403,7 +402,7 @@ namespace SoldeVan.Views.HepsiBurada
                 var responseData = CalderelServis.SaveEntegrasyonId(entegrasyon);
                 if (Statik.EntegrasyonParameters.Any(a => a.EntegrasyonKodu == entegrasyon.EntegrasyonKodu && a.TabloAlan == entegrasyon.TabloAlan && entegrasyon.AlanDeger == a.AlanDeger))
                 {
-                    Statik.EntegrasyonParameters[Statik.EntegrasyonParameters.FindIndex(a => a.EntegrasyonKodu == entegrasyon.EntegrasyonKodu && a.TabloAlan == entegrasyon.TabloAlan)] = entegrasyon;
+                    Statik.EntegrasyonParameters[Statik.EntegrasyonParameters.FindIndex(a => a.EntegrasyonKodu == entegrasyon.EntegrasyonKodu && a.TabloAlan == entegrasyon.TabloAlan && entegrasyon.AlanDeger == a.AlanDeger)] = entegrasyon;
                 }
             }
             // The stock-code parameter is likewise saved only when it is missing from the cache.
