@@ -157,15 +157,26 @@ namespace SoldeVan.Views.HepsiExpress
 
                 // The two boxes under "Toplam Stok Adedi" hold the lower and upper total stock
                 // bounds, despite their names. For example, "5" and "20" give a range of 5 to 20.
-                // Empty means unbounded. Non-numeric text makes Convert.ToInt32 throw.
-                if (!string.IsNullOrEmpty(tb_UrunID.Text))
+                // Empty means unbounded. Non-numeric text shows a warning and starts no transfer.
+                int stokAlt, stokUst;
+                if (!string.IsNullOrWhiteSpace(tb_UrunID.Text))
                 {
-                    UrunID = Convert.ToInt32(tb_UrunID.Text.Trim());
+                    if (!int.TryParse(tb_UrunID.Text.Trim(), out stokAlt))
+                    {
+                        new PopupWindow("UYARI", "Toplam stok adedi alanına sayı giriniz.", InfoStatus.Notice).ShowDialog();
+                        return;
+                    }
+                    UrunID = stokAlt;
 
                 }
-                if (!string.IsNullOrEmpty(tb_StokKoduOzet.Text))
+                if (!string.IsNullOrWhiteSpace(tb_StokKoduOzet.Text))
                 {
-                    StokKodu = Convert.ToInt32(tb_StokKoduOzet.Text.Trim());
+                    if (!int.TryParse(tb_StokKoduOzet.Text.Trim(), out stokUst))
+                    {
+                        new PopupWindow("UYARI", "Toplam stok adedi alanına sayı giriniz.", InfoStatus.Notice).ShowDialog();
+                        return;
+                    }
+                    StokKodu = stokUst;
                 }
 
                 if (dp_EklenmeTarihBaslangic.SelectedDate.HasValue)
@@ -389,14 +400,24 @@ namespace SoldeVan.Views.HepsiExpress
         {
             btnHBListingYenile.Content = "Arka Planda Yenileniyor...";
             btnHBListingYenile.IsEnabled = false;
-            // Product transfer is blocked while listings refresh. Both buttons come back only
-            // after the await, so an exception inside the task leaves them disabled.
+            // Product transfer is blocked while listings refresh. Both buttons come back after
+            // the await, whether the task succeeds or fails.
             btnOmniUrunAktar.IsEnabled = false;
-            var response = await HBListingleriYenile();
-            new PopupWindow("Taze Stok/Fiyat", "Listing bilgileri de eşleştirilmiş ürünlerle eşleştirildi.", InfoStatus.Succeed).ShowDialog();
-            btnHBListingYenile.Content = "HepsiExpress Listingleri Yenile";
-            btnHBListingYenile.IsEnabled = true;
-            btnOmniUrunAktar.IsEnabled = true;
+            try
+            {
+                var response = await HBListingleriYenile();
+                new PopupWindow("Taze Stok/Fiyat", "Listing bilgileri de eşleştirilmiş ürünlerle eşleştirildi.", InfoStatus.Succeed).ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                new PopupWindow("Taze Stok/Fiyat - Hata", ex.Message, InfoStatus.Error).ShowDialog();
+            }
+            finally
+            {
+                btnHBListingYenile.Content = "HepsiExpress Listingleri Yenile";
+                btnHBListingYenile.IsEnabled = true;
+                btnOmniUrunAktar.IsEnabled = true;
+            }
         }
 
         private async Task<string> HBListingleriYenile()
