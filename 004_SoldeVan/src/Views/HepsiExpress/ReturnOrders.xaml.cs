@@ -58,7 +58,12 @@ namespace SoldeVan.Views.HepsiExpress
             var ayarlar = SoldeVan.BL.Statik.GetAyarlar();
             // The interval is stored as an integer, then read back so the box shows the saved
             // value.
-            ayarlar.HepsiBuradaIadeSiparisSuresi = Convert.ToInt32(txtIadeSiparisZamanAraligi.Text);
+            if (!int.TryParse(txtIadeSiparisZamanAraligi.Text, out int iadeSiparisSuresi))
+            {
+                MessageBox.Show("Lütfen geçerli bir süre giriniz!", "Bilgi");
+                return;
+            }
+            ayarlar.HepsiBuradaIadeSiparisSuresi = iadeSiparisSuresi;
             DBIslemleri.AyarKaydet(ayarlar, true);
             GetAyarlar();
 
