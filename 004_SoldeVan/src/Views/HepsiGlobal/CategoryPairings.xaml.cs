@@ -26,9 +26,15 @@ namespace SoldeVan.Views.HepsiGlobal
         {
             InitializeComponent();
 
-            // This handler is attached to the shared singleton worker, so each new instance of
-            // this screen adds another handler to it.
-            workerSingle.HbgWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+            // This handler is attached to the shared singleton worker while this screen is
+            // loaded and detached when it unloads.
+            Loaded += (s, e) =>
+            {
+                workerSingle.HbgWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
+                workerSingle.HbgWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+                if (!workerSingle.HbgWorker.IsBusy) btnOmniUrunAktar.IsEnabled = true;
+            };
+            Unloaded += (s, e) => workerSingle.HbgWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
 
             bwBind.DoWork += WorkerBindEslestirme_DoWork;
             bwBind.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
@@ -176,11 +182,14 @@ namespace SoldeVan.Views.HepsiGlobal
                 int? toplamStokAdediBitis = null;
 
                 // These text boxes hold the total stock range despite their names. They must hold
-                // whole numbers, or Convert.ToInt32 throws. An empty box leaves that bound null.
-                if (!string.IsNullOrEmpty(txtEklemeTarihiBaslangic.Text))
-                    toplamStokAdediBaslangic = Convert.ToInt32(txtEklemeTarihiBaslangic.Text.Trim());
-                 if(!string.IsNullOrEmpty(txtEklemeTarihiBitis.Text))
-                   toplamStokAdediBitis = Convert.ToInt32(txtEklemeTarihiBitis.Text.Trim());
+                // whole numbers, or the transfer is not started. An empty box leaves that bound null.
+                int? markaID;
+                if (!TryReadInt(txtEklemeTarihiBaslangic.Text, out toplamStokAdediBaslangic) || !TryReadInt(txtEklemeTarihiBitis.Text, out toplamStokAdediBitis) || !TryReadInt(txtMarkaID.Text, out markaID))
+                {
+                    var popup = new PopupWindow("Stok adedi ve marka alanlarına yalnızca tam sayı girilmelidir.", "", InfoStatus.warning);
+                    popup.ShowDialog();
+                    return;
+                }
                 if(dpEklemeBaslangicTarih.SelectedDate.HasValue)
                     filter.UrunFiltre.EklemeTarihBaslangic = dpEklemeBaslangicTarih.SelectedDate.Value;
                 if(dpEklemeBitisTarih.SelectedDate.HasValue)
@@ -199,9 +208,9 @@ namespace SoldeVan.Views.HepsiGlobal
 
                 if (!string.IsNullOrEmpty(txtStokKodu.Text.Trim()))
                     filter.UrunFiltre.StokKoduList = txtStokKodu.Text.Split(',').Where(c => !string.IsNullOrEmpty(c.Trim())).Select(c => c.Trim()).ToList();
-                // The box must hold a whole number, because Convert.ToInt32 throws on any other
-                // text. When the box is empty, -1 is sent.
-                filter.UrunFiltre.MarkaID = !string.IsNullOrEmpty(txtMarkaID.Text.Trim()) ? Convert.ToInt32(txtMarkaID.Text.Trim()) : -1;
+                // The box must hold a whole number, checked above. When the box is empty, -1 is
+                // sent.
+                filter.UrunFiltre.MarkaID = markaID ?? -1;
 
                 // Re-enabled in OmniWorker_RunWorkerCompleted once the shared worker finishes.
                 btnOmniUrunAktar.IsEnabled = false;
@@ -215,6 +224,15 @@ namespace SoldeVan.Views.HepsiGlobal
 
             }
         }
+        private static bool TryReadInt(string text, out int? value)
+        {
+            value = null;
+            if (string.IsNullOrWhiteSpace(text)) return true;
+            if (!int.TryParse(text.Trim(), out int parsed)) return false;
+            value = parsed;
+            return true;
+        }
+
         private void OmniWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnOmniUrunAktar.IsEnabled = true;
@@ -324,10 +342,14 @@ namespace SoldeVan.Views.HepsiGlobal
 
                 int? toplamStokAdediBaslangic = null;
                 int? toplamStokAdediBitis = null;
-                if (!string.IsNullOrEmpty(txtEklemeTarihiBaslangic.Text))
-                    toplamStokAdediBaslangic = (Convert.ToInt32(txtEklemeTarihiBaslangic.Text.Trim()));
-                if (!string.IsNullOrEmpty(txtEklemeTarihiBitis.Text))
-                    toplamStokAdediBitis = (Convert.ToInt32(txtEklemeTarihiBitis.Text.Trim()));
+                int? markaID;
+                if (!TryReadInt(txtEklemeTarihiBaslangic.Text, out toplamStokAdediBaslangic) || !TryReadInt(txtEklemeTarihiBitis.Text, out toplamStokAdediBitis) || !TryReadInt(txtMarkaID.Text, out markaID))
+                {
+                    btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText;
+                    var popup = new PopupWindow("Stok adedi ve marka alanlarına yalnızca tam sayı girilmelidir.", "", InfoStatus.warning);
+                    popup.ShowDialog();
+                    return;
+                }
 
                 EslestirmeFiltreModel filter = new EslestirmeFiltreModel();
                 if (dpEklemeBaslangicTarih.SelectedDate.HasValue)
@@ -345,7 +367,7 @@ namespace SoldeVan.Views.HepsiGlobal
 
                 if (!string.IsNullOrEmpty(txtStokKodu.Text.Trim()))
                     filter.StokKoduList = txtStokKodu.Text.Split(',').Where(c => !string.IsNullOrEmpty(c.Trim())).Select(c => c.Trim()).ToList();
-                filter.MarkaID = !string.IsNullOrEmpty(txtMarkaID.Text.Trim()) ? Convert.ToInt32(txtMarkaID.Text.Trim()) : -1;
+                filter.MarkaID = markaID ?? -1;
 
                 btnOmniStokFiyatAktar.IsEnabled = false;
 
