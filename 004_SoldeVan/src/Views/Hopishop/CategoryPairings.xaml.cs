@@ -22,10 +22,10 @@ namespace SoldeVan.Views.Hopishop
         {
             InitializeComponent();
             // HopiWorker comes from the shared BackgroundWorkers instance, which outlives this
-            // control. Each time the screen is constructed, one more completion handler is
-            // attached. A finished transfer then re-enables the button and refreshes the list on
-            // every instance built so far.
-            workers.HopiWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+            // control. The completion handler is attached while the screen is loaded and detached
+            // when it is unloaded, so a finished transfer only updates a screen that is shown.
+            Loaded += CategoryPairings_Loaded;
+            Unloaded += CategoryPairings_Unloaded;
             WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             WorkerBindEslestirme.RunWorkerAsync();
@@ -45,14 +45,36 @@ namespace SoldeVan.Views.Hopishop
             }
         }
         static string sonarama = "";
+        private string bekleyenArama;
+
+        private void CategoryPairings_Loaded(object sender, RoutedEventArgs e)
+        {
+            workers.HopiWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
+            workers.HopiWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+            if (!workers.HopiWorker.IsBusy) btnOmniUrunAktar.IsEnabled = true;
+        }
+
+        private void CategoryPairings_Unloaded(object sender, RoutedEventArgs e)
+        {
+            workers.HopiWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
+        }
         /// <summary>
         /// Runs on the UI thread. If the worker threw, reading e.Result throws too.
         /// </summary>
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
-            dgKategoriEslestir.ItemsSource = e.Result as List<BLEslestirme>;
+            if (e.Error == null)
+            {
+                dgKategoriEslestir.ItemsSource = e.Result as List<BLEslestirme>;
+            }
             MainWindow.main.SetStatus("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -154,16 +176,29 @@ namespace SoldeVan.Views.Hopishop
             if (!workers.HopiWorker.IsBusy)
             {
 
-                // Both stock bounds are optional. A non-numeric entry makes Convert.ToInt32 throw
-                // on the UI thread before any worker starts.
-                if (!string.IsNullOrEmpty(txtStokSayısı.Text))
+                // Both stock bounds are optional. A non-numeric entry shows a warning and no
+                // worker starts.
+                int stok;
+                if (!string.IsNullOrWhiteSpace(txtStokSayısı.Text))
                 {
-                    BaslangicStok = Convert.ToInt32(txtStokSayısı.Text.Trim());
+                    if (!int.TryParse(txtStokSayısı.Text.Trim(), out stok))
+                    {
+                        PopupWindow popupStok = new PopupWindow("", "Lütfen geçerli bir stok sayısı giriniz", InfoStatus.Warning);
+                        popupStok.ShowDialog();
+                        return;
+                    }
+                    BaslangicStok = stok;
                 }
 
-                if (!string.IsNullOrEmpty(txtBitisStokSayısı.Text))
+                if (!string.IsNullOrWhiteSpace(txtBitisStokSayısı.Text))
                 {
-                    BitisStok = Convert.ToInt32(txtBitisStokSayısı.Text.Trim());
+                    if (!int.TryParse(txtBitisStokSayısı.Text.Trim(), out stok))
+                    {
+                        PopupWindow popupStok = new PopupWindow("", "Lütfen geçerli bir stok sayısı giriniz", InfoStatus.Warning);
+                        popupStok.ShowDialog();
+                        return;
+                    }
+                    BitisStok = stok;
                 }
                 // Each date bound is copied only when picked, so an unset bound keeps the filter
                 // model's own default.
@@ -356,13 +391,17 @@ namespace SoldeVan.Views.Hopishop
         {
             TextBox tb = (TextBox)sender;
             // sonarama is static and never assigned here, so it stays "" and every key press
-            // triggers a reload. A key press is dropped, not queued, when a reload is already
-            // running. The grid can then show results for older text than the box holds.
+            // triggers a reload. When a reload is already running, the latest text is kept and
+            // searched once that reload completes.
             if (sonarama == "" || sonarama != tb.Text)
             {
                 if (!WorkerBindEslestirme.IsBusy)
                 {
                     WorkerBindEslestirme.RunWorkerAsync(tb.Text);
+                }
+                else
+                {
+                    bekleyenArama = tb.Text;
                 }
             }
         }
