@@ -211,8 +211,8 @@ namespace SoldeVan.Views.Hopishop
 
                 ayar.HopiLisans = txtLisans.Text.Trim();
                 ayar.HopiToken = txtToken.Text.Trim();
-                ayar.HopiSatisFiyatiTuru = cbxSaleFieldNumber.SelectedValue.ToString();
-                ayar.HopiIndirimliFiyatTuru = cbxDiscountNumber.SelectedValue.ToString();
+                ayar.HopiSatisFiyatiTuru = cbxSaleFieldNumber.SelectedValue?.ToString() ?? ayar.HopiSatisFiyatiTuru;
+                ayar.HopiIndirimliFiyatTuru = cbxDiscountNumber.SelectedValue?.ToString() ?? ayar.HopiIndirimliFiyatTuru;
 
                 // IsChecked.Value assumes the radio buttons are never in the indeterminate state.
                 if (rdbTutar.IsChecked.Value == true)
@@ -252,6 +252,10 @@ namespace SoldeVan.Views.Hopishop
                         Deger = ayar.HopiStokKoduOnEk
                     });
                 }
+                // The reload below shows the cached prefix, so the cache takes the saved one.
+                var stokOnEkParametre = Statik.EntegrasyonParameters.FirstOrDefault(x => x.EntegrasyonKodu == "ProjectName" && x.TabloAlan == "StokKoduOnEk");
+                if (stokOnEkParametre != null)
+                    stokOnEkParametre.Deger = ayar.HopiStokKoduOnEk;
 
                 // Reloading through GetAyarlar refreshes every control from the saved settings,
                 // including any prefix cached from the remote lookup.
@@ -277,7 +281,9 @@ namespace SoldeVan.Views.Hopishop
             catch (Exception ex)
             {
                 // Any exception in the save path lands here and is shown with its message; the
-                // button stays disabled if the failure came after it was disabled.
+                // button is enabled again so the user can retry.
+                btnSaveSettings.IsEnabled = true;
+                btnSaveSettings.Content = "Kaydet";
                 var popup1 = new Shared.PopupWindow("Ayarlar Kaydedildi.", ex.Message, InfoStatus.Error).ShowDialog();
             }
         }
