@@ -138,6 +138,7 @@ namespace SoldeVan.Views.Idefix
             EslestirmeFiltre.EslesenKategori = row;
             if (!BgWorkerStaticClass.idfxWorker.IsBusy)
             {
+                if (!SayiAlanlariGecerli()) return;
                 if (!string.IsNullOrEmpty(tbStokAdetiMin.Text)) stokAdetMin = Convert.ToInt32(tbStokAdetiMin.Text.Trim());
                 if (!string.IsNullOrEmpty(tbStokAdetiMax.Text)) stokAdetMax = Convert.ToInt32(tbStokAdetiMax.Text.Trim());
 
@@ -234,6 +235,7 @@ namespace SoldeVan.Views.Idefix
             var bw = BackgroundWorkers.GetInstense();
             if (!bw.OmniProductStockPriceWorker.IsBusy)
             {
+                if (!SayiAlanlariGecerli()) return;
                 workerOmniProductStockPriceModel model = new workerOmniProductStockPriceModel();
                 model.IsButton = btnOmniStokFiyatAktar;
                 model.IsButtonBeforeText = btnOmniStokFiyatAktar.Content.ToString();
@@ -282,6 +284,20 @@ namespace SoldeVan.Views.Idefix
                     WorkerBindEslestirme.RunWorkerAsync(tbAra.Text);
                 }
             }
+        }
+
+        /* Stok adedi ve marka alanlarının sayı olduğunu denetler */
+        private bool SayiAlanlariGecerli()
+        {
+            int deger;
+            if ((!string.IsNullOrEmpty(tbStokAdetiMin.Text) && !int.TryParse(tbStokAdetiMin.Text.Trim(), out deger))
+                || (!string.IsNullOrEmpty(tbStokAdetiMax.Text) && !int.TryParse(tbStokAdetiMax.Text.Trim(), out deger))
+                || (!string.IsNullOrEmpty(tbMarkaID.Text.Trim()) && !int.TryParse(tbMarkaID.Text.Trim(), out deger)))
+            {
+                new PopupWindow("Hata", "Stok adedi ve marka alanlarına sayı girmelisiniz!", InfoStatus.Lose).ShowDialog();
+                return false;
+            }
+            return true;
         }
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
