@@ -240,22 +240,22 @@ namespace SoldeVan.Views.Idefix
             chkKomisyonDeğiştir.IsChecked = ayarlar.IdefixAyar.KomisyonMarketPlaceGrupdanAktar;
             chkEksiStokDegistir.IsChecked = ayarlar.IdefixAyar.EksiStokAdediMarketPlaceGrupdanAktar;
 
-            // Each item is checked when its Value appears inside the saved comma-joined
-            // OrderState. Contains does a substring test on the whole string, not a per-item
-            // comparison.
+            // Each item is checked when its Value equals one of the entries of the saved
+            // comma-joined OrderState.
             List<ComboBoxCheckBoxItem> orderState = new List<ComboBoxCheckBoxItem>();
+            var seciliDurumlar = ayarlar.IdefixAyar.OrderState.Split(',');
 
-            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Awaiting", Text = "Kargo", IsChecked = ayarlar.IdefixAyar.OrderState.Contains("Awaiting") });
-            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Shipped", Text = "Kargoda", IsChecked = ayarlar.IdefixAyar.OrderState.Contains("Shipped") });
-            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Confirmed", Text = "Sipariş Kabul Edildi", IsChecked = ayarlar.IdefixAyar.OrderState.Contains("Confirmed") });
-            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Vendor_Cancelled", Text = "İptal Edilmiş", IsChecked = ayarlar.IdefixAyar.OrderState.Contains("Vendor_Cancelled") });
-            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Delivered", Text = "Teslim edilmiş", IsChecked = ayarlar.IdefixAyar.OrderState.Contains("Delivered") });
-            orderState.Add(new ComboBoxCheckBoxItem() { Value = "In_Packing", Text = "Paketleniyor", IsChecked = ayarlar.IdefixAyar.OrderState.Contains("In_Packing") });
-            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Super_WOW_Return", Text = "Iade", IsChecked = ayarlar.IdefixAyar.OrderState.Contains("Super_WOW_Return") });
-            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Accepted_By_Time_Out", Text = "Zaman aşımından dolayı onaylanmış", IsChecked = ayarlar.IdefixAyar.OrderState.Contains("Accepted_By_Time_Out") });
-            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Cancelled", Text = "İptal", IsChecked = ayarlar.IdefixAyar.OrderState.Contains("Cancelled") });
-            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Preparing", Text = "Hazırlanıyor", IsChecked = ayarlar.IdefixAyar.OrderState.Contains("Preparing") });
-            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Unshipped", Text = "Gönderilmedi", IsChecked = ayarlar.IdefixAyar.OrderState.Contains("Unshipped") });
+            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Awaiting", Text = "Kargo", IsChecked = seciliDurumlar.Contains("Awaiting") });
+            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Shipped", Text = "Kargoda", IsChecked = seciliDurumlar.Contains("Shipped") });
+            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Confirmed", Text = "Sipariş Kabul Edildi", IsChecked = seciliDurumlar.Contains("Confirmed") });
+            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Vendor_Cancelled", Text = "İptal Edilmiş", IsChecked = seciliDurumlar.Contains("Vendor_Cancelled") });
+            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Delivered", Text = "Teslim edilmiş", IsChecked = seciliDurumlar.Contains("Delivered") });
+            orderState.Add(new ComboBoxCheckBoxItem() { Value = "In_Packing", Text = "Paketleniyor", IsChecked = seciliDurumlar.Contains("In_Packing") });
+            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Super_WOW_Return", Text = "Iade", IsChecked = seciliDurumlar.Contains("Super_WOW_Return") });
+            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Accepted_By_Time_Out", Text = "Zaman aşımından dolayı onaylanmış", IsChecked = seciliDurumlar.Contains("Accepted_By_Time_Out") });
+            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Cancelled", Text = "İptal", IsChecked = seciliDurumlar.Contains("Cancelled") });
+            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Preparing", Text = "Hazırlanıyor", IsChecked = seciliDurumlar.Contains("Preparing") });
+            orderState.Add(new ComboBoxCheckBoxItem() { Value = "Unshipped", Text = "Gönderilmedi", IsChecked = seciliDurumlar.Contains("Unshipped") });
 
             cbIdfxStatus.ItemsSource = orderState;
             // The combo text shows how many comma-separated entries are stored, for example
@@ -313,9 +313,9 @@ namespace SoldeVan.Views.Idefix
                 ayarlar.IdefixAyar.SatıcıID = txtSaticiId.Text.Trim();
                 ayarlar.IdefixAyar.ApiKey = txtApiKey.Text.Trim();
                 ayarlar.IdefixAyar.SecretKey = txtSecretKey.Text.Trim();
-                // The input handlers allow only digits, with no spaces, in this box. An empty box
-                // is stored as 0.
-                ayarlar.IdefixAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStok.Text) ? Convert.ToInt32(txtEksiStok.Text) : 0;
+                // The input handlers allow only digits, with no spaces, in this box. An empty box,
+                // or text that is not a valid integer, is stored as 0.
+                ayarlar.IdefixAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStok.Text) && int.TryParse(txtEksiStok.Text, out var eksiStok) ? eksiStok : 0;
                 #region Komisyon
 
                 // If no radio button is checked, KomisyonTipi and KomisyonDegeri keep their
