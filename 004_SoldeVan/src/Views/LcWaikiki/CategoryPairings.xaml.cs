@@ -25,9 +25,16 @@ namespace SoldeVan.Views.LcWaikiki
         public CategoryPairings()
         {
             InitializeComponent();
-            // The worker comes from a shared instance, so it can outlive this control; every
-            // instance of this screen adds its own completion handler.
-            workers.lcwWorker.RunWorkerCompleted += omniWorker_RunWorkerCompleted;
+            // The worker comes from a shared instance, so it can outlive this control; the
+            // completion handler is attached only while this control is loaded.
+            Loaded += (s, args) =>
+            {
+                workers.lcwWorker.RunWorkerCompleted -= omniWorker_RunWorkerCompleted;
+                workers.lcwWorker.RunWorkerCompleted += omniWorker_RunWorkerCompleted;
+                if (!workers.lcwWorker.IsBusy)
+                    btnOmniUrunAktar.IsEnabled = true;
+            };
+            Unloaded += (s, args) => workers.lcwWorker.RunWorkerCompleted -= omniWorker_RunWorkerCompleted;
             BindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             BindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             BindEslestirme.RunWorkerAsync();
@@ -143,13 +150,13 @@ namespace SoldeVan.Views.LcWaikiki
 
             if (!workers.lcwWorker.IsBusy)
             {
-                // An empty box leaves that stock bound open; any non-numeric text makes
-                // Convert.ToInt32 throw a FormatException.
-                if (!string.IsNullOrEmpty(tbxMinAdet.Text))
-                    minAdet = Convert.ToInt32(tbxMinAdet.Text.Trim());
-
-                if (!string.IsNullOrEmpty(tbxMaxAdet.Text))
-                    maxAdet = Convert.ToInt32(tbxMaxAdet.Text.Trim());
+                // An empty box leaves that stock bound open; any non-numeric text stops the
+                // transfer with a warning.
+                if (!TryReadAdet(tbxMinAdet, out minAdet) || !TryReadAdet(tbxMaxAdet, out maxAdet))
+                {
+                    var dialogAdet = new PopupWindow("Uyarı", "Stok adedi sayı olmalıdır.", InfoStatus.Warning).ShowDialog();
+                    return;
+                }
 
                 if (dpEklenmeTarihi1.SelectedDate != null)
                     controller.UrunFiltre.EklemeTarihBaslangic = dpEklenmeTarihi1.SelectedDate.Value;
@@ -287,11 +294,12 @@ namespace SoldeVan.Views.LcWaikiki
                 int? minAdet = null;
                 int? maxAdet = null;
 
-                if (!string.IsNullOrEmpty(tbxMinAdet.Text))
-                    minAdet = Convert.ToInt32(tbxMinAdet.Text.Trim());
-
-                if (!string.IsNullOrEmpty(tbxMaxAdet.Text))
-                    maxAdet = Convert.ToInt32(tbxMaxAdet.Text.Trim());
+                if (!TryReadAdet(tbxMinAdet, out minAdet) || !TryReadAdet(tbxMaxAdet, out maxAdet))
+                {
+                    IIOmniProductStockPriceAktar.Content = model.IsButtonBeforeText;
+                    var dialogAdet = new PopupWindow("Uyarı", "Stok adedi sayı olmalıdır.", InfoStatus.Warning).ShowDialog();
+                    return;
+                }
 
                 // Unlike the product transfer, this filter takes no site display dates.
                 EslestirmeFiltreModel controller = new EslestirmeFiltreModel();
@@ -322,6 +330,18 @@ namespace SoldeVan.Views.LcWaikiki
                 model.Platform = EntegrasyonTipi.LCWaikiki;
                 workers.OmniProductStockPriceWorker.RunWorkerAsync(model);
             }
+        }
+
+        private bool TryReadAdet(TextBox box, out int? adet)
+        {
+            adet = null;
+            if (string.IsNullOrEmpty(box.Text))
+                return true;
+            int value;
+            if (!int.TryParse(box.Text.Trim(), out value))
+                return false;
+            adet = value;
+            return true;
         }
 
         private void KategoriListesiYenileClick(object sender, RoutedEventArgs e)
