@@ -188,7 +188,8 @@ namespace SoldeVan.Views.LcWaikiki
 
             var lcwStatuses = new List<ComboBoxCheckBoxItem>();
             // Each status is ticked when its code occurs as a substring of the stored comma-joined
-            // list, and the match is case-sensitive.
+            // list, and the match is case-sensitive. Approved is matched as a whole entry, since
+            // unapproved contains it.
             lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "created", Text = "Oluşturuldu", IsChecked = ayar.LcwAyar.OrderStatus.Contains("created") });
             lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "accepted", Text = "Sipariş Hazırlandı", IsChecked = ayar.LcwAyar.OrderStatus.Contains("accepted") });
             lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "invoiced", Text = "Fatura Oluşturuldu", IsChecked = ayar.LcwAyar.OrderStatus.Contains("invoiced") });
@@ -198,7 +199,7 @@ namespace SoldeVan.Views.LcWaikiki
             lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "shipped", Text = "Gönderim Yapıldı", IsChecked = ayar.LcwAyar.OrderStatus.Contains("shipped") });
             lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "refunded", Text = "İade Edildi", IsChecked = ayar.LcwAyar.OrderStatus.Contains("refunded") });
             lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "returned", Text = "Müşteri Tarafından İade Edildi", IsChecked = ayar.LcwAyar.OrderStatus.Contains("returned") });
-            lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "approved", Text = "Onaylandı", IsChecked = ayar.LcwAyar.OrderStatus.Contains("approved") });
+            lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "approved", Text = "Onaylandı", IsChecked = ayar.LcwAyar.OrderStatus.Split(',').Contains("approved") });
             lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "unapproved", Text = "Onaylanmadı", IsChecked = ayar.LcwAyar.OrderStatus.Contains("unapproved") });
 
             cblsMultiselectStatues.ItemsSource = lcwStatuses;
@@ -284,9 +285,9 @@ namespace SoldeVan.Views.LcWaikiki
                 ayar.LcwAyar.KomisyonDegeri = "";
             }
 
-            ayar.LcwAyar.SatisFiyatTuru = cbSatisFiyatTuru.SelectedValue.ToString();
-            ayar.LcwAyar.UrunAdi = cbUrun.SelectedValue.ToString();
-            ayar.LcwAyar.IndirimliFiyatTur = cbIndirimli.SelectedValue.ToString();
+            ayar.LcwAyar.SatisFiyatTuru = cbSatisFiyatTuru.SelectedValue?.ToString() ?? ayar.LcwAyar.SatisFiyatTuru;
+            ayar.LcwAyar.UrunAdi = cbUrun.SelectedValue?.ToString() ?? ayar.LcwAyar.UrunAdi;
+            ayar.LcwAyar.IndirimliFiyatTur = cbIndirimli.SelectedValue?.ToString() ?? ayar.LcwAyar.IndirimliFiyatTur;
             ayar.LcwAyar.MarketPlaceAktif = Convert.ToInt32(cbTedarikmarketAktif.SelectedValue);
             ayar.LcwAyar.KomisyonMarketPlaceGrupdanAktar = (bool)chkKomisyonuGrupdanAl.IsChecked;
             ayar.LcwAyar.EksiStokAdediMarketPlaceGrupdanAktar = (bool)chkEksiStokAdedi.IsChecked;
