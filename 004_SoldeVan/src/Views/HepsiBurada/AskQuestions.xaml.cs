@@ -74,7 +74,7 @@ namespace SoldeVan.Views.HepsiBurada
             {
                 bool? result = new PopupWindow("Ayarlar Sekmesi", "Bu yetkiye sahip değilsiniz.", InfoStatus.Blue).ShowDialog();
             }
-            else
+            else if (QuestionsGrid.SelectedItem != null)
             {
                 HepsiBuradaSoruCevapla win = new HepsiBuradaSoruCevapla((IssuesDatum)QuestionsGrid.SelectedItem);
                 // The grid is not reloaded after the dialog closes; Refresh fetches the current

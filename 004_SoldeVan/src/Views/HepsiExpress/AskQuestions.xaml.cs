@@ -86,6 +86,9 @@ namespace SoldeVan.Views.HepsiExpress
                 return;
             }
 
+            if (QuestionsGrid.SelectedItem == null)
+                return;
+
             var hepsiBuradaSoruCevapla = new HepsiBuradaSoruCevapla((IssuesDatum)QuestionsGrid.SelectedItem);
             hepsiBuradaSoruCevapla.ShowDialog();
         }
