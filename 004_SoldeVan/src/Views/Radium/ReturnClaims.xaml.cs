@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -45,8 +46,7 @@ namespace SoldeVan.Views.Radium
 
         /// <summary>
         /// Builds one IadeSiparisModel list for the chosen source and binds it to the grid; any
-        /// exception in any branch, including a product lookup that finds no match, is shown as a
-        /// message and leaves the grid unchanged.
+        /// exception in any branch is shown as a message and leaves the grid unchanged.
         /// </summary>
         private void btnIadeTalepleriListele_Click(object sender, RoutedEventArgs e)
         {
@@ -81,21 +81,23 @@ namespace SoldeVan.Views.Radium
                             // items with the same number become one model with several lines
                             // instead of several rows.
                             IadeSiparisModel iadeSiparisModel1 = iadeSiparisModelList.Where<IadeSiparisModel>((Func<IadeSiparisModel, bool>)(x => x.claimNumber == SoldeVan.BL.Helper.Lang(49512) + newIade.number)).FirstOrDefault<IadeSiparisModel>();
+                            // When no platform product matches the sku, the line is left out.
+                            PlatformUrunModel platformUrunModel = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel()
+                            {
+                                PlatformTipi = new EntegrasyonTipi?(EntegrasyonTipi.Hepsiburada),
+                                PlatformStokKodu = newIade.sku
+                            }).FirstOrDefault<PlatformUrunModel>();
                             if (iadeSiparisModel1 != null)
                             {
                                 List<IadeSiparisLineModel> lines = iadeSiparisModel1.lines;
                                 IadeSiparisLineModel iadeSiparisLineModel = new IadeSiparisLineModel();
-                                // FirstOrDefault followed by UrunID throws when no platform
-                                // product matches the sku, which aborts the whole listing through
-                                // the catch.
-                                iadeSiparisLineModel.merchantSku = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel()
+                                if (platformUrunModel != null)
                                 {
-                                    PlatformTipi = new EntegrasyonTipi?(EntegrasyonTipi.Hepsiburada),
-                                    PlatformStokKodu = newIade.sku
-                                }).FirstOrDefault<PlatformUrunModel>().UrunID.ToString();
-                                iadeSiparisLineModel.productName = "";
-                                iadeSiparisLineModel.quantity = (double)newIade.quantity;
-                                lines.Add(iadeSiparisLineModel);
+                                    iadeSiparisLineModel.merchantSku = platformUrunModel.UrunID.ToString();
+                                    iadeSiparisLineModel.productName = "";
+                                    iadeSiparisLineModel.quantity = (double)newIade.quantity;
+                                    lines.Add(iadeSiparisLineModel);
+                                }
                             }
                             else
                             {
@@ -109,16 +111,15 @@ namespace SoldeVan.Views.Radium
                                 iadeSiparisModel2.claimDate = newIade.claimDate;
                                 iadeSiparisModel2.orderDate = newIade.orderDate;
                                 iadeSiparisModel2.lines = new List<IadeSiparisLineModel>();
-                                iadeSiparisModel2.lines.Add(new IadeSiparisLineModel()
+                                if (platformUrunModel != null)
                                 {
-                                    merchantSku = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel()
+                                    iadeSiparisModel2.lines.Add(new IadeSiparisLineModel()
                                     {
-                                        PlatformTipi = new EntegrasyonTipi?(EntegrasyonTipi.Hepsiburada),
-                                        PlatformStokKodu = newIade.sku
-                                    }).FirstOrDefault<PlatformUrunModel>().UrunID.ToString(),
-                                    productName = "",
-                                    quantity = (double)newIade.quantity
-                                });
+                                        merchantSku = platformUrunModel.UrunID.ToString(),
+                                        productName = "",
+                                        quantity = (double)newIade.quantity
+                                    });
+                                }
                                 iadeSiparisModelList.Add(iadeSiparisModel2);
                             }
                         }
@@ -126,14 +127,13 @@ namespace SoldeVan.Views.Radium
                 }
                 else if (this.cmbsiparisis.SelectedItem.ToString() == SoldeVan.BL.Helper.Lang(46148))
                 {
-                    // The date is formatted to a string here and parsed back below to build
-                    // timestamps, so the shared format string must round-trip through
-                    // Convert.ToDateTime.
+                    // The date is formatted to a string here and parsed back below with the same
+                    // format and culture to build timestamps.
                     string sDate = !string.IsNullOrEmpty(this.datepostalatarih.Text) ? Convert.ToDateTime(this.datepostalatarih.Text).ToString(SoldeVan.BL.Helper.Lang(49759)) : DateTime.Now.AddDays(-15.0).ToString(SoldeVan.BL.Helper.Lang(49759));
                     endDate = !string.IsNullOrEmpty(this.datepostalabittarih.Text) ? Convert.ToDateTime(this.datepostalabittarih.Text).ToString(SoldeVan.BL.Helper.Lang(49759)) : DateTime.Now.AddDays(15.0).ToString(SoldeVan.BL.Helper.Lang(49759));
                     HepsiBuradaModels trendyolIadeServisi = new HepsiBuradaModels();
                     HepsiBuradaModels.HBIadeTalebi cevap = new HepsiBuradaModels.HBIadeTalebi();
-                    cevap = trendyolIadeServisi.IadeTaleplerinitGetir(HepsiBuradaModels.ToUnixTime(Convert.ToDateTime(sDate)), HepsiBuradaModels.ToUnixTime(Convert.ToDateTime(endDate)), "", "");
+                    cevap = trendyolIadeServisi.IadeTaleplerinitGetir(HepsiBuradaModels.ToUnixTime(DateTime.ParseExact(sDate, SoldeVan.BL.Helper.Lang(49759), CultureInfo.CurrentCulture)), HepsiBuradaModels.ToUnixTime(DateTime.ParseExact(endDate, SoldeVan.BL.Helper.Lang(49759), CultureInfo.CurrentCulture)), "", "");
                     // Only a null content is reported as empty; an empty but non-null content
                     // gives an empty grid with no message.
                     if (cevap.content == null)
@@ -192,7 +192,7 @@ namespace SoldeVan.Views.Radium
                     endDate = !string.IsNullOrEmpty(this.datepostalabittarih.Text) ? Convert.ToDateTime(this.datepostalabittarih.Text).ToString(SoldeVan.BL.Helper.Lang(49759)) : DateTime.Now.AddDays(15.0).ToString(SoldeVan.BL.Helper.Lang(49759));
                     // Both bounds are parsed back from the formatted strings, so the time of day
                     // they carry depends on the shared format.
-                    List<IadeTalep> iadeTalepList = Statik.CalderelIadeTalepleri(Convert.ToDateTime(begintarih), Convert.ToDateTime(endDate));
+                    List<IadeTalep> iadeTalepList = Statik.CalderelIadeTalepleri(DateTime.ParseExact(begintarih, SoldeVan.BL.Helper.Lang(49759), CultureInfo.CurrentCulture), DateTime.ParseExact(endDate, SoldeVan.BL.Helper.Lang(49759), CultureInfo.CurrentCulture));
                     if (iadeTalepList != null && iadeTalepList.Count > 0)
                     {
                         foreach (IadeTalep iadeTalep in iadeTalepList)
