@@ -76,8 +76,8 @@ namespace SoldeVan.Views.Radium
                     btnSiparisleriYenile.IsEnabled = false;
                     SiparleriListele();
 
-                    // These lines sit inside the try. If listing throws, the button stays disabled
-                    // and keeps showing "Yenileniyor...".
+                    // These lines sit inside the try; the catch below restores the button after
+                    // an exception.
                     btnSiparisleriYenile.Content = "Siparişleri Yenile";
                     btnSiparisleriYenile.IsEnabled = true;
                 }
@@ -88,6 +88,8 @@ namespace SoldeVan.Views.Radium
             }
             catch (Exception ex)
             {
+                btnSiparisleriYenile.Content = "Siparişleri Yenile";
+                btnSiparisleriYenile.IsEnabled = true;
                 System.Windows.MessageBox.Show(ex.Message, "Bilgilendirme", MessageBoxButton.OK);
             }
         }
