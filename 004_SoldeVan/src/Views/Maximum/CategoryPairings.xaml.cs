@@ -336,10 +336,10 @@ namespace SoldeVan.Views.Maximum
                     btnOmniStokFiyatAktar.Content = "Stok/Fiyat Bilgileri Aktarılıyor";
                     //Filtreleri Doldur
                     int? stokKoduMin = null, stokKoduMax = null;
-                    // The range boxes must hold whole numbers; other text makes Convert.ToInt32
-                    // throw here.
-                    if (!string.IsNullOrEmpty(txtStokKoduMin.Text)) stokKoduMin = System.Convert.ToInt32(txtStokKoduMin.Text.Trim());
-                    if (!string.IsNullOrEmpty(txtStokKoduMax.Text)) stokKoduMax = System.Convert.ToInt32(txtStokKoduMax.Text.Trim());
+                    // The range boxes must hold whole numbers; other text puts the caption back
+                    // and stops here.
+                    if (!string.IsNullOrEmpty(txtStokKoduMin.Text)) { if (!int.TryParse(txtStokKoduMin.Text.Trim(), out int stokKoduMinDegeri)) { btnOmniStokFiyatAktar.Content = args.IsButtonBeforeText; return; } stokKoduMin = stokKoduMinDegeri; }
+                    if (!string.IsNullOrEmpty(txtStokKoduMax.Text)) { if (!int.TryParse(txtStokKoduMax.Text.Trim(), out int stokKoduMaxDegeri)) { btnOmniStokFiyatAktar.Content = args.IsButtonBeforeText; return; } stokKoduMax = stokKoduMaxDegeri; }
 
                     EslestirmeFiltreModel _UrunFiltre = new EslestirmeFiltreModel();
                     if (txtEklemeTarihBas.SelectedDate.HasValue)

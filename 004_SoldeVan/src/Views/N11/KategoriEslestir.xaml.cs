@@ -188,12 +188,18 @@ namespace SoldeVan.Views.N11
 
             if (!BackgroundWorkers.GetInstense().n11Worker.IsBusy)
             {
-                // Convert.ToInt32 throws FormatException on text that is not a whole number, such
-                // as "10a"; an empty box leaves the bound null, meaning no limit.
+                // Text that is not a whole number, such as "10a", stops the transfer; an empty
+                // box leaves the bound null, meaning no limit.
                 if (!String.IsNullOrEmpty(txtBaslangicStokAdet.Text))
-                    StokAdetStart = System.Convert.ToInt32(txtBaslangicStokAdet.Text.Trim());
+                {
+                    if (!int.TryParse(txtBaslangicStokAdet.Text.Trim(), out int StokAdetStartDegeri)) { return; }
+                    StokAdetStart = StokAdetStartDegeri;
+                }
                 if (!String.IsNullOrEmpty(txtBitisStokAdet.Text))
-                    StokAdetEnd = System.Convert.ToInt32(txtBitisStokAdet.Text.Trim());
+                {
+                    if (!int.TryParse(txtBitisStokAdet.Text.Trim(), out int StokAdetEndDegeri)) { return; }
+                    StokAdetEnd = StokAdetEndDegeri;
+                }
                 if (dp_EklemeBaslangic.SelectedDate.HasValue)
                     EslestirmeUrunFiltre.UrunFiltre.EklemeTarihBaslangic = dp_EklemeBaslangic.SelectedDate.Value;
                 if (dp_EklemeBitis.SelectedDate.HasValue)
@@ -353,9 +359,15 @@ namespace SoldeVan.Views.N11
 
 
                 if (!String.IsNullOrEmpty(txtBaslangicStokAdet.Text))
-                    StokAdetStart = System.Convert.ToInt32(txtBaslangicStokAdet.Text.Trim());
+                {
+                    if (!int.TryParse(txtBaslangicStokAdet.Text.Trim(), out int StokAdetStartDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; return; }
+                    StokAdetStart = StokAdetStartDegeri;
+                }
                 if (!String.IsNullOrEmpty(txtBitisStokAdet.Text))
-                    StokAdetEnd = System.Convert.ToInt32(txtBitisStokAdet.Text.Trim());
+                {
+                    if (!int.TryParse(txtBitisStokAdet.Text.Trim(), out int StokAdetEndDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; return; }
+                    StokAdetEnd = StokAdetEndDegeri;
+                }
                 #region bağlamalar
                 // Unlike the full transfer, this filter takes no publish dates.
                 EslestirmeFiltreModel EslestirmeUrunFiltre = new EslestirmeFiltreModel

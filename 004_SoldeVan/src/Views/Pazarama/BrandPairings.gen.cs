@@ -142,12 +142,13 @@ namespace SoldeVan.Views.Pazarama {
             filtre.EslesenKategori = eslestirmeler;
             if (!backgroundWorkers.pazaramaWorker.IsBusy) {
                 if (!string.IsNullOrEmpty(txtToplamStokBaslangic.Text)) {
-                    // Convert.ToInt32 throws on text that is not a number or is outside the Int32
-                    // range. The exception is not caught here.
-                    toplamStokBaslangic = Convert.ToInt32(txtToplamStokBaslangic.Text.Trim());
+                    // Text that is not a number or is outside the Int32 range stops the transfer.
+                    if (!int.TryParse(txtToplamStokBaslangic.Text.Trim(), out int toplamStokBaslangicDegeri)) { return; }
+                    toplamStokBaslangic = toplamStokBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtToplamStokBitis.Text)) {
-                    toplamStokBitis = Convert.ToInt32(txtToplamStokBitis.Text.Trim());
+                    if (!int.TryParse(txtToplamStokBitis.Text.Trim(), out int toplamStokBitisDegeri)) { return; }
+                    toplamStokBitis = toplamStokBitisDegeri;
                 }
                 if (dpEklemeStart.SelectedDate.HasValue) {
                     filtre.UrunFiltre.EklemeTarihBaslangic = dpEklemeStart.SelectedDate.Value;
@@ -273,10 +274,12 @@ namespace SoldeVan.Views.Pazarama {
                 int? toplamStokBaslangic = null;
                 int? toplamStokBitis = null;
                 if (!string.IsNullOrEmpty(txtToplamStokBaslangic.Text)) {
-                    toplamStokBaslangic = Convert.ToInt32(txtToplamStokBaslangic.Text.Trim());
+                    if (!int.TryParse(txtToplamStokBaslangic.Text.Trim(), out int toplamStokBaslangicDegeri)) { btnSelectedProductStokPriceMove.Content = model.IsButtonBeforeText; return; }
+                    toplamStokBaslangic = toplamStokBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtToplamStokBitis.Text)) {
-                    toplamStokBitis = Convert.ToInt32(txtToplamStokBitis.Text.Trim());
+                    if (!int.TryParse(txtToplamStokBitis.Text.Trim(), out int toplamStokBitisDegeri)) { btnSelectedProductStokPriceMove.Content = model.IsButtonBeforeText; return; }
+                    toplamStokBitis = toplamStokBitisDegeri;
                 }
                 // Unlike the product transfer, the publish-date pickers are not applied here.
                 EslestirmeFiltreModel filtre = new EslestirmeFiltreModel();

@@ -153,10 +153,9 @@ namespace SoldeVan.Views.PttAVM
             filtre.EslesenKategori = sec;
             if (!_worker.pttavmWorker.IsBusy)
             {
-                // Convert.ToInt32 throws FormatException on non-numeric text and OverflowException
-                // beyond Int32, and neither is caught here.
-                if (!string.IsNullOrEmpty(txtStokMiktarFiltreBaslangic.Text)) { toplamstokAdediBaslangic = Convert.ToInt32(txtStokMiktarFiltreBaslangic.Text.Trim()); }
-                if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text)) { toplamstokAdediBitis = Convert.ToInt32(txtToplamStokAdediBitis.Text.Trim()); }
+                // Non-numeric text or a value beyond Int32 stops the transfer.
+                if (!string.IsNullOrEmpty(txtStokMiktarFiltreBaslangic.Text)) { if (!int.TryParse(txtStokMiktarFiltreBaslangic.Text.Trim(), out int toplamstokAdediBaslangicDegeri)) { return; } toplamstokAdediBaslangic = toplamstokAdediBaslangicDegeri; }
+                if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text)) { if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int toplamstokAdediBitisDegeri)) { return; } toplamstokAdediBitis = toplamstokAdediBitisDegeri; }
                 if (dpEklemebas.SelectedDate.HasValue) { filtre.UrunFiltre.EklemeTarihBaslangic = dpEklemebas.SelectedDate.Value; }
                 if (dpEklemeSon.SelectedDate.HasValue) { filtre.UrunFiltre.EklemeTarihBitis = dpEklemeSon.SelectedDate.Value; }
                 if (dpDuzenlemeBas.SelectedDate.HasValue) { filtre.UrunFiltre.GuncellemeTarihBaslangic = dpDuzenlemeBas.SelectedDate.Value; }
@@ -271,8 +270,8 @@ namespace SoldeVan.Views.PttAVM
                 int? stokfiyatAdediBaslangic = null;
                 int? stokfiyatAdediBitis = null;
 
-                if (!string.IsNullOrEmpty(txtStokMiktarFiltreBaslangic.Text)) { stokfiyatAdediBaslangic = Convert.ToInt32(txtStokMiktarFiltreBaslangic.Text.Trim()); }
-                if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text)) { stokfiyatAdediBitis = Convert.ToInt32(txtToplamStokAdediBitis.Text.Trim()); }
+                if (!string.IsNullOrEmpty(txtStokMiktarFiltreBaslangic.Text)) { if (!int.TryParse(txtStokMiktarFiltreBaslangic.Text.Trim(), out int stokfiyatAdediBaslangicDegeri)) { btnPttAvmStokFiyatAktar.Content = param.IsButtonBeforeText; return; } stokfiyatAdediBaslangic = stokfiyatAdediBaslangicDegeri; }
+                if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text)) { if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int stokfiyatAdediBitisDegeri)) { btnPttAvmStokFiyatAktar.Content = param.IsButtonBeforeText; return; } stokfiyatAdediBitis = stokfiyatAdediBitisDegeri; }
                 EslestirmeFiltreModel filtre = new EslestirmeFiltreModel();
                 if (dpEklemebas.SelectedDate.HasValue) { filtre.EklemeTarihBaslangic = dpEklemebas.SelectedDate.Value; }
                 if (dpEklemeSon.SelectedDate.HasValue) { filtre.EklemeTarihBitis = dpEklemeSon.SelectedDate.Value; }

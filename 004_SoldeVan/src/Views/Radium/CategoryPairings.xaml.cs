@@ -174,12 +174,18 @@ namespace SoldeVan.Views.Radium
             {
            
                 // IsNullOrEmpty checks the raw text, so input that is only spaces passes this
-                // check and then makes Convert.ToInt32 throw on the trimmed empty string. Text
-                // that is not a number also throws.
+                // check and then fails to parse as the trimmed empty string. That, or text that
+                // is not a number, stops the transfer.
                 if (!string.IsNullOrEmpty(txtUrunStokMin.Text))
-                    urunStokMin = Convert.ToInt32(txtUrunStokMin.Text.Trim());
+                {
+                    if (!int.TryParse(txtUrunStokMin.Text.Trim(), out int urunStokMinDegeri)) { return; }
+                    urunStokMin = urunStokMinDegeri;
+                }
                 if (!string.IsNullOrEmpty(txtUrunStokMax.Text))
-                    urunStokMax = Convert.ToInt32(txtUrunStokMax.Text.Trim());
+                {
+                    if (!int.TryParse(txtUrunStokMax.Text.Trim(), out int urunStokMaxDegeri)) { return; }
+                    urunStokMax = urunStokMaxDegeri;
+                }
                 if (dpEklemeTarihBas.SelectedDate.HasValue)
                     filtreAyrarlari.UrunFiltre.EklemeTarihBaslangic = dpEklemeTarihBas.SelectedDate.Value;
                 if (dpEklemeTarihBit.SelectedDate.HasValue)
@@ -329,9 +335,15 @@ namespace SoldeVan.Views.Radium
                 int? urunStokMin = null;
                 int? urunStokMax = null;
                 if (!string.IsNullOrEmpty(txtUrunStokMin.Text))
-                    urunStokMin = Convert.ToInt32(txtUrunStokMin.Text.Trim());
+                {
+                    if (!int.TryParse(txtUrunStokMin.Text.Trim(), out int urunStokMinDegeri)) { btnOmniStokFiyatAktar.Content = a.IsButtonBeforeText; return; }
+                    urunStokMin = urunStokMinDegeri;
+                }
                 if (!string.IsNullOrEmpty(txtUrunStokMax.Text))
-                    urunStokMax = Convert.ToInt32(txtUrunStokMax.Text.Trim());
+                {
+                    if (!int.TryParse(txtUrunStokMax.Text.Trim(), out int urunStokMaxDegeri)) { btnOmniStokFiyatAktar.Content = a.IsButtonBeforeText; return; }
+                    urunStokMax = urunStokMaxDegeri;
+                }
 
                 EslestirmeFiltreModel filtre = new EslestirmeFiltreModel();
                 if (dpEklemeTarihBas.SelectedDate.HasValue)

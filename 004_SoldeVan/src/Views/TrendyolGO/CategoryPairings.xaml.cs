@@ -193,15 +193,17 @@ namespace SoldeVan.Views.TrendyolGO
                 #region baslangic ve biti tarih ayarlamaları
 
                 // An empty box leaves the bound null, so that side of the range has no limit. Text
-                // that is not a number makes Convert.ToInt32 throw a FormatException.
+                // that is not a number stops the transfer.
                 if (!string.IsNullOrEmpty(txtToplamStokAdediBaslangic.Text))
                 {
-                    ToplamStokAdediBaslangic = Convert.ToInt32(txtToplamStokAdediBaslangic.Text.Trim());
+                    if (!int.TryParse(txtToplamStokAdediBaslangic.Text.Trim(), out int ToplamStokAdediBaslangicDegeri)) { return; }
+                    ToplamStokAdediBaslangic = ToplamStokAdediBaslangicDegeri;
                 }
 
                 if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text))
                 {
-                    ToplamStokAdediBitis = Convert.ToInt32(txtToplamStokAdediBitis.Text.Trim());
+                    if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int ToplamStokAdediBitisDegeri)) { return; }
+                    ToplamStokAdediBitis = ToplamStokAdediBitisDegeri;
                 }
                 #endregion
 
@@ -395,11 +397,13 @@ namespace SoldeVan.Views.TrendyolGO
 
                 if (!string.IsNullOrEmpty(txtToplamStokAdediBaslangic.Text))
                 {
-                    xToplamStokAdediBaslangic = Convert.ToInt32(txtToplamStokAdediBaslangic.Text.Trim());
+                    if (!int.TryParse(txtToplamStokAdediBaslangic.Text.Trim(), out int xToplamStokAdediBaslangicDegeri)) { btnStokFiyatAktar.Content = parameters.IsButtonBeforeText; return; }
+                    xToplamStokAdediBaslangic = xToplamStokAdediBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text))
                 {
-                    xToplamStokAdediBitis = Convert.ToInt32(txtToplamStokAdediBitis.Text.Trim());
+                    if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int xToplamStokAdediBitisDegeri)) { btnStokFiyatAktar.Content = parameters.IsButtonBeforeText; return; }
+                    xToplamStokAdediBitis = xToplamStokAdediBitisDegeri;
                 }
 
                 // Only the added and updated date ranges go into this filter; the publish dates

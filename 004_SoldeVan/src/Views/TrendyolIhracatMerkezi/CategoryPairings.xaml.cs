@@ -161,13 +161,19 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             // warning instead.
             if (!backGroundWorkers.TrendyolIhracatMerkeziWorker.IsBusy)
             {
-                // Convert.ToInt32 throws on non-numeric text or values outside the int range. An
-                // empty box leaves the bound as null, meaning no limit.
+                // Non-numeric text or a value outside the int range stops the export. An empty
+                // box leaves the bound as null, meaning no limit.
                 if (!string.IsNullOrEmpty(txtStokMin.Text) && txtStokMin.Text.Length > 0)
-                    stokMin = Convert.ToInt32(txtStokMin.Text.Trim());
+                {
+                    if (!int.TryParse(txtStokMin.Text.Trim(), out int stokMinDegeri)) { return; }
+                    stokMin = stokMinDegeri;
+                }
 
                 if (!string.IsNullOrEmpty(txtStokMax.Text) && txtStokMax.Text.Length > 0)
-                    stokMax = Convert.ToInt32(txtStokMax.Text.Trim());
+                {
+                    if (!int.TryParse(txtStokMax.Text.Trim(), out int stokMaxDegeri)) { return; }
+                    stokMax = stokMaxDegeri;
+                }
 
                 if (dateEklemeBaslangic.SelectedDate.HasValue)
                     filtre.UrunFiltre.EklemeTarihBaslangic = dateEklemeBaslangic.SelectedDate.Value;
@@ -318,10 +324,16 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
 
 
                 if (!string.IsNullOrEmpty(txtStokMin.Text) && txtStokMin.Text.Length > 0)
-                    stokMin = Convert.ToInt32(txtStokMin.Text.Trim());
+                {
+                    if (!int.TryParse(txtStokMin.Text.Trim(), out int stokMinDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; return; }
+                    stokMin = stokMinDegeri;
+                }
 
                 if (!string.IsNullOrEmpty(txtStokMax.Text) && txtStokMax.Text.Length > 0)
-                    stokMax = Convert.ToInt32(txtStokMax.Text.Trim());
+                {
+                    if (!int.TryParse(txtStokMax.Text.Trim(), out int stokMaxDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; return; }
+                    stokMax = stokMaxDegeri;
+                }
 
                 EslestirmeFiltreModel filtre = new EslestirmeFiltreModel();
 

@@ -144,13 +144,14 @@ namespace SoldeVan.Views.Vodafone
             {
                 if (!string.IsNullOrEmpty(txtBaslangicStok.Text))
                 {
-                    // Convert.ToInt32 throws on non-numeric text, so a stray letter in a stock box
-                    // stops the upload before the worker starts.
-                    StokAdediBaslangic = Convert.ToInt32(txtBaslangicStok.Text.Trim());
+                    // Non-numeric text in a stock box stops the upload before the worker starts.
+                    if (!int.TryParse(txtBaslangicStok.Text.Trim(), out int StokAdediBaslangicDegeri)) { return; }
+                    StokAdediBaslangic = StokAdediBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtBitisStok.Text))
                 {
-                    StokAdediBitis = Convert.ToInt32(txtBitisStok.Text.Trim());
+                    if (!int.TryParse(txtBitisStok.Text.Trim(), out int StokAdediBitisDegeri)) { return; }
+                    StokAdediBitis = StokAdediBitisDegeri;
                 }
                 if (dpEklemeTarihBaslangic.SelectedDate != null)
                 {
@@ -287,19 +288,21 @@ namespace SoldeVan.Views.Vodafone
                 // them when it ends.
                 model.IsButton = btnTYStokFiyatAktar;
                 model.IsButtonBeforeText = btnTYStokFiyatAktar.Content.ToString();
-                // The text changes before the filter is built. If a stock box has bad text and
-                // Convert throws, the new text stays on the button.
+                // The text changes before the filter is built. If a stock box has bad text, the
+                // old text is put back and nothing starts.
                 btnTYStokFiyatAktar.Content = "Stok Fiyat Listesi Aktarılıyor";
 
                 int? StokAdediBaslangic = null;
                 int? StokAdediBitis = null;
                 if (!string.IsNullOrEmpty(txtBaslangicStok.Text))
                 {
-                    StokAdediBaslangic = Convert.ToInt32(txtBaslangicStok.Text.Trim());
+                    if (!int.TryParse(txtBaslangicStok.Text.Trim(), out int StokAdediBaslangicDegeri)) { btnTYStokFiyatAktar.Content = model.IsButtonBeforeText; return; }
+                    StokAdediBaslangic = StokAdediBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtBitisStok.Text))
                 {
-                    StokAdediBitis = Convert.ToInt32(txtBitisStok.Text.Trim());
+                    if (!int.TryParse(txtBitisStok.Text.Trim(), out int StokAdediBitisDegeri)) { btnTYStokFiyatAktar.Content = model.IsButtonBeforeText; return; }
+                    StokAdediBitis = StokAdediBitisDegeri;
                 }
                 // This filter has no publish-date range, so the "Yayın Tarihi" pickers only affect
                 // product uploads.
