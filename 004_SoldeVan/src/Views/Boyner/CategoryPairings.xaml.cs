@@ -314,6 +314,16 @@ namespace SoldeVan.Views.Boyner
 
                 int? stokBaslangic = null;
                 int? stokSon = null;
+                // Non-numeric text in a stock range box restores the caption and stops the
+                // transfer with a warning.
+                int sayi;
+                if ((!string.IsNullOrEmpty(txt_StokAdediBaslangic.Text) && !int.TryParse(txt_StokAdediBaslangic.Text.Trim(), out sayi))
+                    || (!string.IsNullOrEmpty(txt_StokAdediSon.Text) && !int.TryParse(txt_StokAdediSon.Text.Trim(), out sayi)))
+                {
+                    btnOmniStokFiyatAktar.Content = pm.IsButtonBeforeText;
+                    new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", MarketPlace.Model.InfoStatus.Warning).ShowDialog();
+                    return;
+                }
                 if (!string.IsNullOrEmpty(txt_StokAdediBaslangic.Text))
                     stokBaslangic = Convert.ToInt32(txt_StokAdediBaslangic.Text.Trim());
                 if (!string.IsNullOrEmpty(txt_StokAdediSon.Text))
