@@ -66,8 +66,8 @@ namespace SoldeVan.Views.BradeNex
         {
             btnYenile.IsEnabled = true;
             // This replaces the whole ItemsSource, so any checkbox ticks and the row selection
-            // from the previous list are lost.
-            this.dgEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
+            // from the previous list are lost. A load that threw leaves the grid as it was.
+            if (e.Error == null) { this.dgEslestirme.ItemsSource = (List<BLEslestirme>)e.Result; }
             MainWindow.main.ChangeStatusMessage("");
             if (bekleyenArama != null)
             {
