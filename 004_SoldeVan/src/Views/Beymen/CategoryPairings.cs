@@ -57,6 +57,7 @@ namespace SoldeVan.Views.Beymen
         }
 
         static string sonarama = "";
+        string bekleyenArama = null;
 
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
@@ -67,6 +68,12 @@ namespace SoldeVan.Views.Beymen
             if (e.Error == null)
                 lstKategoriEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetDurumLabel("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                TrendyolCategoryWorker.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -421,14 +428,17 @@ namespace SoldeVan.Views.Beymen
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
             var words = (TextBox)sender;
-            // The search runs only when the worker is idle, so keystrokes typed during a running
-            // search are dropped until the next key-up; sonarama is never assigned here, so the
-            // text comparison never filters anything.
+            // Text typed during a running search is searched when that search completes;
+            // sonarama is never assigned here, so the text comparison never filters anything.
             if (sonarama == "" || sonarama != words.Text)
             {
                 if (!TrendyolCategoryWorker.IsBusy)
                 {
                     TrendyolCategoryWorker.RunWorkerAsync(words.Text);
+                }
+                else
+                {
+                    bekleyenArama = words.Text;
                 }
             }
         }

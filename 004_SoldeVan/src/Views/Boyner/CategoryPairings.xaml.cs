@@ -56,6 +56,7 @@ namespace SoldeVan.Views.Boyner
         #region Değişkenler
 
         private static string sonarama = "";
+        private string bekleyenArama = null;
 
         #endregion Değişkenler
 
@@ -69,6 +70,12 @@ namespace SoldeVan.Views.Boyner
             if (e.Error == null)
                 grd_Tiklar.ItemsSource = e.Result as List<BLEslestirme>;
             MainWindow.main.ShowMessage(e.Error == null ? "" : e.Error.Message);
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                triGetirHepsiburada.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
@@ -362,12 +369,14 @@ namespace SoldeVan.Views.Boyner
         {
             TextBox chb = (TextBox)sender;
             // sonarama is never assigned, so it always stays "". The search therefore runs on
-            // every key release. Keys pressed while a load is still running are dropped and not
-            // retried.
+            // every key release. Text typed while a load is still running is searched when that
+            // load completes.
             if (sonarama == "" || sonarama != chb.Text)
             {
                 if (!triGetirHepsiburada.IsBusy)
                     triGetirHepsiburada.RunWorkerAsync(chb.Text);
+                else
+                    bekleyenArama = chb.Text;
             }
         }
         private void btnHelp_Click(object sender, RoutedEventArgs e)
