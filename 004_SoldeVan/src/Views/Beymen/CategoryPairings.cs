@@ -31,9 +31,16 @@ namespace SoldeVan.Views.Beymen
             InitializeComponent();
 
             // BeymenWorker comes from the shared BackgroundWorkers instance and can outlive this
-            // screen, so a transfer started elsewhere still re-enables the buttons and reloads the
-            // list here when it completes.
-            TYWorkers.BeymenWorker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+            // screen, so the handler is attached while the screen is loaded and detached when it
+            // is unloaded; a transfer started elsewhere still re-enables the buttons and reloads
+            // the list here when it completes.
+            Loaded += (s, a) =>
+            {
+                TYWorkers.BeymenWorker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
+                TYWorkers.BeymenWorker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+                btnTYV2UrunAktar.IsEnabled = !TYWorkers.BeymenWorker.IsBusy;
+            };
+            Unloaded += (s, a) => TYWorkers.BeymenWorker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
             TrendyolCategoryWorker.DoWork += WorkerBindEslestirme_DoWork;
             TrendyolCategoryWorker.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             // The list loads in the background with no argument, which DoWork turns into an empty

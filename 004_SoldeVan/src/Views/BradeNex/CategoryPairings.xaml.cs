@@ -35,9 +35,15 @@ namespace SoldeVan.Views.BradeNex
             #region Haberlesme Icin Eklenen Metodlar
 
 
-            // Subscribes to the shared singleton worker, so every instance of this screen adds its
-            // own handler, and each handler runs when a product transfer finishes.
-            arkPlanCalisanlar.sfWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+            // The shared singleton worker outlives this screen, so the handler is attached while
+            // the screen is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                arkPlanCalisanlar.sfWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
+                arkPlanCalisanlar.sfWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !arkPlanCalisanlar.sfWorker.IsBusy;
+            };
+            Unloaded += (s, a) => arkPlanCalisanlar.sfWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
             WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             #endregion
