@@ -338,11 +338,28 @@ namespace SoldeVan.Views.CicekSepeti
 
                 int? stokAdetBas = null;
                 int? stokAdetBit = null;
+                int stokSayi;
                 if (!string.IsNullOrEmpty(txtSatokAdediBaslangic.Text))
-                    stokAdetBas = Convert.ToInt32(txtSatokAdediBaslangic.Text.Trim());
+                {
+                    if (!int.TryParse(txtSatokAdediBaslangic.Text.Trim(), out stokSayi))
+                    {
+                        btnStokFiyatAktar.Content = WParameter.IsButtonBeforeText;
+                        new PopupWindow("Uyarı", "Stok adedi sayı olmalıdır", InfoStatus.Info).ShowDialog();
+                        return;
+                    }
+                    stokAdetBas = stokSayi;
+                }
 
                 if (!string.IsNullOrEmpty(txtSatokAdediBitis.Text))
-                    stokAdetBit = Convert.ToInt32(txtSatokAdediBitis.Text.Trim());
+                {
+                    if (!int.TryParse(txtSatokAdediBitis.Text.Trim(), out stokSayi))
+                    {
+                        btnStokFiyatAktar.Content = WParameter.IsButtonBeforeText;
+                        new PopupWindow("Uyarı", "Stok adedi sayı olmalıdır", InfoStatus.Info).ShowDialog();
+                        return;
+                    }
+                    stokAdetBit = stokSayi;
+                }
 
                 // Unlike the product job, this filter leaves out the publish-date range.
                 EslestirmeFiltreModel model = new EslestirmeFiltreModel();

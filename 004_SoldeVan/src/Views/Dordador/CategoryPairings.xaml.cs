@@ -332,14 +332,27 @@ namespace SoldeVan.Views.Dordador
                     btnOmniStokFiyatAktar.Content = "Çalışyor...";
                     int? StokBaslangic = null;
                     int? StokBitis = null;
+                    int stokDeger;
 
                     if (!string.IsNullOrEmpty(txtStokBaslangic.Text))
                     {
-                        StokBaslangic = Convert.ToInt32(txtStokBaslangic.Text.Trim());
+                        if (!int.TryParse(txtStokBaslangic.Text.Trim(), out stokDeger))
+                        {
+                            btnOmniStokFiyatAktar.Content = workerMod.IsButtonBeforeText;
+                            MessageBox.Show("Stok adedi sayı olmalıdır.", "bilgi", MessageBoxButton.OK, MessageBoxImage.Warning);
+                            return;
+                        }
+                        StokBaslangic = stokDeger;
                     }
                     if (!string.IsNullOrEmpty(txtStokBitis.Text))
                     {
-                        StokBitis = Convert.ToInt32(txtStokBitis.Text.Trim());
+                        if (!int.TryParse(txtStokBitis.Text.Trim(), out stokDeger))
+                        {
+                            btnOmniStokFiyatAktar.Content = workerMod.IsButtonBeforeText;
+                            MessageBox.Show("Stok adedi sayı olmalıdır.", "bilgi", MessageBoxButton.OK, MessageBoxImage.Warning);
+                            return;
+                        }
+                        StokBitis = stokDeger;
                     }
 
                     EslestirmeFiltreModel eslestirmeFiltre = new EslestirmeFiltreModel();

@@ -318,13 +318,26 @@ namespace SoldeVan.Views.Etsy
                     btn_StokFiyatAktar.Content = "Ürünler Aktarılıyor";
                     int? StokAdediBaslangic = null;
                     int? StokAdediBitis = null;
+                    int stokDeger;
                     if (!string.IsNullOrEmpty(txtStokBaslangic.Text))
                     {
-                        StokAdediBaslangic = Convert.ToInt32(txtStokBaslangic.Text.Trim());
+                        if (!int.TryParse(txtStokBaslangic.Text.Trim(), out stokDeger))
+                        {
+                            btn_StokFiyatAktar.Content = obj.IsButtonBeforeText;
+                            new PopupWindow("Uyari", "Stok adedi alanlarına tam sayı giriniz.", InfoStatus.Alert).ShowDialog();
+                            return;
+                        }
+                        StokAdediBaslangic = stokDeger;
                     }
                     if (!string.IsNullOrEmpty(txtStokBitis.Text))
                     {
-                        StokAdediBitis = Convert.ToInt32(txtStokBitis.Text.Trim());
+                        if (!int.TryParse(txtStokBitis.Text.Trim(), out stokDeger))
+                        {
+                            btn_StokFiyatAktar.Content = obj.IsButtonBeforeText;
+                            new PopupWindow("Uyari", "Stok adedi alanlarına tam sayı giriniz.", InfoStatus.Alert).ShowDialog();
+                            return;
+                        }
+                        StokAdediBitis = stokDeger;
                     }
                     EslestirmeFiltreModel veriler = new EslestirmeFiltreModel();
                     if (dp_EklemeBasTarih.SelectedDate != null)

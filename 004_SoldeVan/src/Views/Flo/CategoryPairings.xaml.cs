@@ -388,13 +388,27 @@ namespace SoldeVan.Views.Flo
 
                 if (!string.IsNullOrEmpty(txtStokID.Text))
                 {
-                    baslangicStokAdedi = Convert.ToInt32(txtStokID.Text.Trim());
+                    int deger;
+                    if (!int.TryParse(txtStokID.Text.Trim(), out deger))
+                    {
+                        btnOmniStokFiyatAktar.Content = message.IsButtonBeforeText;
+                        MessageBox.Show("Stok adedi sayı olmalıdır.", Statik.Dil[tlKey.Bilgi], MessageBoxButton.OK, MessageBoxImage.Warning);
+                        return;
+                    }
+                    baslangicStokAdedi = deger;
                 }
 
 
                 if (!string.IsNullOrEmpty(txtBitisStokID.Text))
                 {
-                    bitisStokAdedi = Convert.ToInt32(txtBitisStokID.Text.Trim());
+                    int deger;
+                    if (!int.TryParse(txtBitisStokID.Text.Trim(), out deger))
+                    {
+                        btnOmniStokFiyatAktar.Content = message.IsButtonBeforeText;
+                        MessageBox.Show("Stok adedi sayı olmalıdır.", Statik.Dil[tlKey.Bilgi], MessageBoxButton.OK, MessageBoxImage.Warning);
+                        return;
+                    }
+                    bitisStokAdedi = deger;
                 }
 
                 // This filter takes only the add and update dates. The publish dates on screen are
