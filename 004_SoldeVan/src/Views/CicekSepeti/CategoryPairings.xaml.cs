@@ -142,12 +142,18 @@ namespace SoldeVan.Views.CicekSepeti
         }
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = Statik.Dil[tlKey.C218Mesaj_21];
             BLEslestirme item = (sender as FrameworkElement).DataContext as BLEslestirme;
             List<BLEslestirme> lst = new List<BLEslestirme>();
             lst.Add(item);
             PazaryeriUrunEslestirmeWorker(lst);
+            if (!bgTicRunner.csWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
         /// <summary>
         /// Builds the product filter from the on-screen fields and starts the shared product job.

@@ -143,6 +143,7 @@ namespace SoldeVan.Views.Dordador
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "Aktarılıyor...";
             BLEslestirme item = ((FrameworkElement)sender).DataContext as BLEslestirme;
@@ -150,6 +151,11 @@ namespace SoldeVan.Views.Dordador
             eslestirmeler.Add(item);
             
             PazaryerineAktar(eslestirmeler);
+            if (!BackgroundWorkers.GetInstense().dordadorWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         private void PazaryerineAktar(List<BLEslestirme> Eslestirmeler)

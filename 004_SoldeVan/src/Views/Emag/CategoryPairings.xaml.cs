@@ -216,6 +216,7 @@ namespace SoldeVan.Views.Emag
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
             var btn = (sender as Button);
+            var oncekiIcerik = btn.Content;
             btn.IsEnabled = false;
             btn.Content = "...";
 
@@ -223,6 +224,11 @@ namespace SoldeVan.Views.Emag
             var seciliUrunler = new List<BLEslestirme>();
             seciliUrunler.Add(SelectedRecord);
             EslestirilenUrunleriPazaryerineAktar(seciliUrunler);
+            if (!workers.emagWorker.IsBusy)
+            {
+                btn.IsEnabled = true;
+                btn.Content = oncekiIcerik;
+            }
         }
 
         private void EslestirilenUrunleriPazaryerineAktar(List<BLEslestirme> seciliUrunler)

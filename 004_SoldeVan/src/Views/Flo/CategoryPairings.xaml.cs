@@ -149,6 +149,7 @@ namespace SoldeVan.Views.Flo
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = Statik.Dil[tlKey.Gonderiliyor];
             // Sends this one row's pairing by wrapping it in a single-item list.
@@ -158,6 +159,11 @@ namespace SoldeVan.Views.Flo
             tumEslestirmeler.Add(bLEslestirme);
 
             OmniKategorileriAktar(tumEslestirmeler);
+            if (!omniWorker.flWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
             /// <summary>

@@ -171,6 +171,7 @@ namespace SoldeVan.Views.Fruugo
         /// </summary>
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = SoldeVan.BL.Helper.Lang(90708);
 
@@ -180,6 +181,11 @@ namespace SoldeVan.Views.Fruugo
             urunler.Add(dataContext);
 
             TransferProduct(urunler);
+            if (!background.FruugoWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         /// <summary>
