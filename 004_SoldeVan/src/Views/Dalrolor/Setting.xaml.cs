@@ -204,6 +204,13 @@ namespace SoldeVan.Views.Dalrolor
                 txtPassword.Focus();
                 return;
             }
+            int eksiStokAdedi = 0;
+            if (!string.IsNullOrEmpty(txtEksiStokAdedi.Text) && !int.TryParse(txtEksiStokAdedi.Text, out eksiStokAdedi))
+            {
+                MessageBox.Show("Lütfen geçerli bir eksi stok adedi giriniz!", "Bilgi", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                txtEksiStokAdedi.Focus();
+                return;
+            }
 
 
             // servis çağrılıyor
@@ -232,8 +239,8 @@ namespace SoldeVan.Views.Dalrolor
             ayar.DalrolorAyar.Email = txtEmail.Text.Trim();
             ayar.DalrolorAyar.Password = txtPassword.Text.Trim();
             // An empty buffer becomes 0. The input filter also lets '.' and '-' through, so
-            // Convert.ToInt32 has to parse whatever text remains.
-            ayar.DalrolorAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) ? Convert.ToInt32(txtEksiStokAdedi.Text) : 0;
+            // the text was checked as a whole number before the button was disabled.
+            ayar.DalrolorAyar.EksiStokAdedi = eksiStokAdedi;
             // The ".Value" reads assume the radio buttons' IsChecked is non-null. If none is
             // checked, the previous commission type and value are kept.
             if (rdYuzdeUzerine.IsChecked.Value)

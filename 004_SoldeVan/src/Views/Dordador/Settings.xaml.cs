@@ -249,9 +249,9 @@ namespace SoldeVan.Views.Dordador
       obj.DordadorAyar.SatisFiyatTuru = cmbSatisFiyati.SelectedValue?.ToString() ?? obj.DordadorAyar.SatisFiyatTuru;
       obj.DordadorAyar.IndirimliFiyatTur = cmbIndirimliSatisFiyati.SelectedValue?.ToString() ?? obj.DordadorAyar.IndirimliFiyatTur;
 
-      // Input is limited to digits, but a pasted or very long value can still make Convert.ToInt32
-      // throw. An empty box saves 0.
-      obj.DordadorAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtMinStok.Text) ? Convert.ToInt32(txtMinStok.Text) : 0;
+      // Input is limited to digits, but a value that is pasted or too long for an integer is
+      // stored as 0, as is an empty box.
+      obj.DordadorAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtMinStok.Text) && int.TryParse(txtMinStok.Text, out var eksiStok) ? eksiStok : 0;
       obj.DordadorAyar.VariantGroupCode = Convert.ToInt32(cmbVariantGrupKodu.SelectedValue.ToString());
       obj.DordadorAyar.KomisyonMarketPlaceGrupdanAktar = chkKomisyonGrup.IsChecked.Value;
       obj.DordadorAyar.EksiStokAdediMarketPlaceGrupdanAktar = chkMinStok.IsChecked.Value;
