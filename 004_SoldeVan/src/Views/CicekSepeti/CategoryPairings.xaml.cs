@@ -60,6 +60,7 @@ namespace SoldeVan.Views.CicekSepeti
         /// start-up, so the check in TanimAra_KeyUp always passes.
         /// </summary>
         static string sonarama = "";
+        string bekleyenArama = null;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnListeyiAktar.IsEnabled = true;
@@ -67,6 +68,12 @@ namespace SoldeVan.Views.CicekSepeti
             // one, which clears all check marks.
             dataGrid.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetStatusBarText("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                wokerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
 
@@ -410,8 +417,8 @@ namespace SoldeVan.Views.CicekSepeti
         }
 
         /// <summary>
-        /// Starts a search on every key release. Keys typed while a search is running are dropped,
-        /// so the grid can lag behind the final text.
+        /// Starts a search on every key release. Text typed while a search is running is kept and
+        /// searched when that search ends.
         /// </summary>
         private void TanimAra_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
         {
@@ -421,6 +428,10 @@ namespace SoldeVan.Views.CicekSepeti
                 if (!wokerBindEslestirme.IsBusy)
                 {
                     wokerBindEslestirme.RunWorkerAsync(txt.Text);
+                }
+                else
+                {
+                    bekleyenArama = txt.Text;
                 }
             }
         }

@@ -45,11 +45,18 @@ namespace SoldeVan.Views.Etsy
             }
         }
         static string tanmremember = "";
+        string bekleyenArama = null;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btn_KategoriListesiYenile.IsEnabled = true;
             MyDataGrid.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.ShowMainContentDialog("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                EslestirmeWorker.RunWorkerAsync(arama);
+            }
         }
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -394,11 +401,14 @@ namespace SoldeVan.Views.Etsy
             TextBox tBox = (TextBox)sender;
             if (tanmremember == "" || tanmremember != tBox.Text)
             {
-                // Keystrokes that arrive while a load is running start no new search. The grid
-                // keeps the result of the search already in progress.
+                // Text typed while a load is running is kept and searched when that load ends.
                 if (!EslestirmeWorker.IsBusy)
                 {
                     EslestirmeWorker.RunWorkerAsync(tBox.Text);
+                }
+                else
+                {
+                    bekleyenArama = tBox.Text;
                 }
             }
         }

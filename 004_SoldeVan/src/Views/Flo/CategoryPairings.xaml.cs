@@ -59,11 +59,18 @@ namespace SoldeVan.Views.Flo
             }
         }
         static string sonarama = "";
+        string bekleyenArama = null;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
             dg_tanimlama.ItemsSource = (List<BLEslestirme>)(e.Result);
             MainWindow.main.LoadInfoMessage("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                worker.RunWorkerAsync(arama);
+            }
         }
 
         /// <summary>
@@ -478,14 +485,17 @@ namespace SoldeVan.Views.Flo
         {
             TextBox txt = (TextBox)sender;
 
-            // A key press while a load is running is dropped and starts no later search. The list
-            // then shows the results for the text at the time that load began.
+            // Text typed while a load is running is kept and searched when that load ends.
             if (sonarama == "" || sonarama != txt.Text)
             {
                 if (!worker.IsBusy)
                 {
                     // The search text becomes e.Argument, and DoWork uses it as the name filter.
                     worker.RunWorkerAsync(txt.Text);
+                }
+                else
+                {
+                    bekleyenArama = txt.Text;
                 }
             }
         }

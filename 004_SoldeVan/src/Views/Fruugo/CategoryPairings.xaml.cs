@@ -16,6 +16,7 @@ namespace SoldeVan.Views.Fruugo
     {
         BackgroundWorker WorkerBindEslestirme = new BackgroundWorker();
         private static string sonarama = "";
+        private string bekleyenArama = null;
 
         BackgroundWorkers background = BackgroundWorkers.GetInstense();
 
@@ -72,6 +73,12 @@ namespace SoldeVan.Views.Fruugo
           
             // This clears the loading message written when the load began.
             MainWindow.main.WriteToStatus("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         /// <summary>
@@ -456,10 +463,14 @@ namespace SoldeVan.Views.Fruugo
             //stringler eşit değilse sorgu gönderiliyor
             if (sonarama == "" || sonarama != kontrol.Text)
             {
-                // A keystroke that arrives while a load is running starts no new search.
+                // Text typed while a load is running is kept and searched when that load ends.
                 if (!WorkerBindEslestirme.IsBusy)
                 {
                     WorkerBindEslestirme.RunWorkerAsync(kontrol.Text);
+                }
+                else
+                {
+                    bekleyenArama = kontrol.Text;
                 }
 
             }
