@@ -65,8 +65,9 @@ namespace SoldeVan.Views.CicekSepeti
         {
             btnListeyiAktar.IsEnabled = true;
             // Runs on the UI thread, so the grid can be set here. The list replaces the previous
-            // one, which clears all check marks.
-            dataGrid.ItemsSource = (List<BLEslestirme>)e.Result;
+            // one, which clears all check marks. e.Result is read only when DoWork did not throw.
+            if (e.Error == null)
+                dataGrid.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetStatusBarText("");
             if (bekleyenArama != null)
             {

@@ -53,9 +53,10 @@ namespace SoldeVan.Views.Dordador
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             kategoriListesiYenileBTN.IsEnabled = true;
-            // Reading e.Result rethrows any exception raised in DoWork, so a failed load surfaces
-            // here instead of binding an empty list.
-            dgKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
+            // Reading e.Result rethrows any exception raised in DoWork, so it is read only when
+            // the load did not fail; a failed load leaves the previous list in place.
+            if (e.Error == null)
+                dgKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.BusyContentString("");
             if (bekleyenArama != null)
             {

@@ -49,7 +49,8 @@ namespace SoldeVan.Views.Etsy
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btn_KategoriListesiYenile.IsEnabled = true;
-            MyDataGrid.ItemsSource = (List<BLEslestirme>)e.Result;
+            if (e.Error == null)
+                MyDataGrid.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.ShowMainContentDialog("");
             if (bekleyenArama != null)
             {

@@ -63,7 +63,8 @@ namespace SoldeVan.Views.Flo
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
-            dg_tanimlama.ItemsSource = (List<BLEslestirme>)(e.Result);
+            if (e.Error == null)
+                dg_tanimlama.ItemsSource = (List<BLEslestirme>)(e.Result);
             MainWindow.main.LoadInfoMessage("");
             if (bekleyenArama != null)
             {
