@@ -26,10 +26,16 @@ namespace SoldeVan.Views.Dordador
         
 
             InitializeComponent();
-            // Every instance adds its own handler to this shared worker. That lets a transfer
-            // started on an earlier copy of this screen re-enable this copy's button when it
-            // finishes.
+            // Subscribes to the shared worker's completion; the handler is detached when this
+            // screen unloads and attached again when it loads.
             BackgroundWorkers.GetInstense().dordadorWorker.RunWorkerCompleted += DordadorWorker_RunWorkerCompleted;
+            Loaded += (s, ev) =>
+            {
+                BackgroundWorkers.GetInstense().dordadorWorker.RunWorkerCompleted -= DordadorWorker_RunWorkerCompleted;
+                BackgroundWorkers.GetInstense().dordadorWorker.RunWorkerCompleted += DordadorWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !BackgroundWorkers.GetInstense().dordadorWorker.IsBusy;
+            };
+            Unloaded += (s, ev) => BackgroundWorkers.GetInstense().dordadorWorker.RunWorkerCompleted -= DordadorWorker_RunWorkerCompleted;
 
             WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;

@@ -33,9 +33,16 @@ namespace SoldeVan.Views.Emag
         public CategoryPairings()
         {
             InitializeComponent();
-            // Subscribes to the shared worker's completion on every construction and never
-            // unsubscribes, so each opened instance of this screen reacts when an export finishes.
+            // Subscribes to the shared worker's completion; the handler is detached when this
+            // screen unloads and attached again when it loads.
             this.workers.emagWorker.RunWorkerCompleted += EmagWorker_RunWorkerCompleted;
+            Loaded += (s, ev) =>
+            {
+                this.workers.emagWorker.RunWorkerCompleted -= EmagWorker_RunWorkerCompleted;
+                this.workers.emagWorker.RunWorkerCompleted += EmagWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !this.workers.emagWorker.IsBusy;
+            };
+            Unloaded += (s, ev) => this.workers.emagWorker.RunWorkerCompleted -= EmagWorker_RunWorkerCompleted;
             WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             WorkerBindEslestirme.RunWorkerAsync();

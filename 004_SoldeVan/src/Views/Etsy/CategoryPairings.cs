@@ -25,8 +25,16 @@ namespace SoldeVan.Views.Etsy
             InitializeComponent();
             // etsyWorker comes from a shared instance, so a transfer started elsewhere also
             // triggers this handler. The handler re-enables the transfer button and reloads the
-            // pairing list.
+            // pairing list. The handler is detached when this screen unloads and attached again
+            // when it loads.
             backgroundWorkers.etsyWorker.RunWorkerCompleted += EtsyWorker_RunWorkerCompleted;
+            Loaded += (s, ev) =>
+            {
+                backgroundWorkers.etsyWorker.RunWorkerCompleted -= EtsyWorker_RunWorkerCompleted;
+                backgroundWorkers.etsyWorker.RunWorkerCompleted += EtsyWorker_RunWorkerCompleted;
+                btnUrunleriEsles.IsEnabled = !backgroundWorkers.etsyWorker.IsBusy;
+            };
+            Unloaded += (s, ev) => backgroundWorkers.etsyWorker.RunWorkerCompleted -= EtsyWorker_RunWorkerCompleted;
             EslestirmeWorker.DoWork += WorkerBindEslestirme_DoWork;
             EslestirmeWorker.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             EslestirmeWorker.RunWorkerAsync();

@@ -29,8 +29,16 @@ namespace SoldeVan.Views.Fruugo
 
             // The product worker is a shared instance, so this handler also runs when a transfer
             // started from another open screen finishes. It re-enables the transfer button and
-            // reloads the list.
+            // reloads the list. The handler is detached when this screen unloads and attached
+            // again when it loads.
             background.FruugoWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;  
+            Loaded += (s, ev) =>
+            {
+                background.FruugoWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
+                background.FruugoWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !background.FruugoWorker.IsBusy;
+            };
+            Unloaded += (s, ev) => background.FruugoWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
 
             WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
