@@ -148,11 +148,17 @@ namespace SoldeVan.Views.Getir
                     }
                     stok = stokDegeri;
                 }
-                if (!String.IsNullOrEmpty(txtToplamStokAdetBitis.Text))
+                if (!String.IsNullOrWhiteSpace(txtToplamStokAdetBitis.Text))
                 {
                     // The variable named fiyat holds the upper stock-count bound and is assigned
                     // to ToplamStokAdediBitis below.
-                    fiyat = Convert.ToInt32(txtToplamStokAdetBitis.Text.Trim());
+                    int stokDegeri;
+                    if (!int.TryParse(txtToplamStokAdetBitis.Text.Trim(), out stokDegeri))
+                    {
+                        new PopupWindow("Bilgi", "Toplam stok adedi sayısal olmalıdır.", InfoStatus.Busy).ShowDialog();
+                        return;
+                    }
+                    fiyat = stokDegeri;
                 }
 
                 if (dpEklemeTarihBaslangic.SelectedDate.HasValue)
@@ -374,9 +380,16 @@ namespace SoldeVan.Views.Getir
                     }
                     stok = stokDegeri;
                 }
-                if (!String.IsNullOrEmpty(txtToplamStokAdetBitis.Text))
+                if (!String.IsNullOrWhiteSpace(txtToplamStokAdetBitis.Text))
                 {
-                    fiyat = Convert.ToInt32(txtToplamStokAdetBitis.Text.Trim());
+                    int stokDegeri;
+                    if (!int.TryParse(txtToplamStokAdetBitis.Text.Trim(), out stokDegeri))
+                    {
+                        btnTYStokFiyatAktar.Content = param.IsButtonBeforeText;
+                        new PopupWindow("Bilgi", "Toplam stok adedi sayısal olmalıdır.", InfoStatus.Busy).ShowDialog();
+                        return;
+                    }
+                    fiyat = stokDegeri;
                 }
 
                 EslestirmeFiltreModel eslestirmeUrunFiltreModel = new EslestirmeFiltreModel();
