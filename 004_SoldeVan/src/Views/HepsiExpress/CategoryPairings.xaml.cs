@@ -321,11 +321,19 @@ namespace SoldeVan.Views.HepsiExpress
                 model.IsButtonBeforeText = btnOmniStokFiyatAktar.Content.ToString();
                 btnOmniStokFiyatAktar.Content = "Devam Ediyor...";
                 int? UrunID = null; int? StokKodu = null;
-                if (!string.IsNullOrEmpty(tb_UrunID.Text))
+                int stokAlt, stokUst;
+                if ((!string.IsNullOrWhiteSpace(tb_UrunID.Text) && !int.TryParse(tb_UrunID.Text.Trim(), out stokAlt))
+                    || (!string.IsNullOrWhiteSpace(tb_StokKoduOzet.Text) && !int.TryParse(tb_StokKoduOzet.Text.Trim(), out stokUst)))
+                {
+                    btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText;
+                    new PopupWindow("UYARI", "Toplam stok adedi alanına sayı giriniz.", InfoStatus.Notice).ShowDialog();
+                    return;
+                }
+                if (!string.IsNullOrWhiteSpace(tb_UrunID.Text))
                 {
                     UrunID = Convert.ToInt32(tb_UrunID.Text.Trim());
                 }
-                if (!string.IsNullOrEmpty(tb_StokKoduOzet.Text))
+                if (!string.IsNullOrWhiteSpace(tb_StokKoduOzet.Text))
                 {
                     StokKodu = Convert.ToInt32(tb_StokKoduOzet.Text.Trim());
                 }
