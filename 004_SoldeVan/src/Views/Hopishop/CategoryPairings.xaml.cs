@@ -337,12 +337,21 @@ namespace SoldeVan.Views.Hopishop
                 model.IsButtonBeforeText = btnOmniStokFiyatAktar.Content.ToString();
                 btnOmniStokFiyatAktar.Content = "Hopi Stok/Fiyat Aktarılıyor...";
                 int? BaslangicStok = null; int? BitisStok = null;
-                if (!string.IsNullOrEmpty(txtStokSayısı.Text))
+                int stok;
+                if ((!string.IsNullOrWhiteSpace(txtStokSayısı.Text) && !int.TryParse(txtStokSayısı.Text.Trim(), out stok))
+                    || (!string.IsNullOrWhiteSpace(txtBitisStokSayısı.Text) && !int.TryParse(txtBitisStokSayısı.Text.Trim(), out stok)))
+                {
+                    btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText;
+                    PopupWindow popupStok = new PopupWindow("", "Lütfen geçerli bir stok sayısı giriniz", InfoStatus.Warning);
+                    popupStok.ShowDialog();
+                    return;
+                }
+                if (!string.IsNullOrWhiteSpace(txtStokSayısı.Text))
                 {
                     BaslangicStok = Convert.ToInt32(txtStokSayısı.Text.Trim());
                 }
 
-                if (!string.IsNullOrEmpty(txtBitisStokSayısı.Text))
+                if (!string.IsNullOrWhiteSpace(txtBitisStokSayısı.Text))
                 {
                     BitisStok = Convert.ToInt32(txtBitisStokSayısı.Text.Trim());
                 }
