@@ -24,10 +24,15 @@ namespace SoldeVan.Views.HepsiExpress
         {
             InitializeComponent();
 
-            // The background worker is a shared instance, so this handler runs whenever any
-            // product transfer finishes, including one started from another open copy of this
-            // screen. It re-enables the transfer button and reloads the list.
-            bw.HepsiExpressWorker.RunWorkerCompleted += HBWorker_RunWorkerCompleted;
+            // The background worker is a shared instance, so this handler is attached only while
+            // the screen is loaded. It re-enables the transfer button and reloads the list.
+            Loaded += (s, args) =>
+            {
+                bw.HepsiExpressWorker.RunWorkerCompleted -= HBWorker_RunWorkerCompleted;
+                bw.HepsiExpressWorker.RunWorkerCompleted += HBWorker_RunWorkerCompleted;
+                if (!bw.HepsiExpressWorker.IsBusy) btnOmniUrunAktar.IsEnabled = true;
+            };
+            Unloaded += (s, args) => bw.HepsiExpressWorker.RunWorkerCompleted -= HBWorker_RunWorkerCompleted;
 
             WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;

@@ -26,7 +26,13 @@ namespace SoldeVan.Views.Idefix
         {
             InitializeComponent();
             /* Kategori Eşleştirmesi base workeri tamamlandığında çalışır */
-            BgWorkerStaticClass.idfxWorker.RunWorkerCompleted += this.omniWorker_RunWorkerCompleted;
+            Loaded += (s, args) =>
+            {
+                BgWorkerStaticClass.idfxWorker.RunWorkerCompleted -= this.omniWorker_RunWorkerCompleted;
+                BgWorkerStaticClass.idfxWorker.RunWorkerCompleted += this.omniWorker_RunWorkerCompleted;
+                if (!BgWorkerStaticClass.idfxWorker.IsBusy) btnOmniUrunAktar.IsEnabled = true;
+            };
+            Unloaded += (s, args) => BgWorkerStaticClass.idfxWorker.RunWorkerCompleted -= this.omniWorker_RunWorkerCompleted;
 
             /* Sayfa açılışında eşleştrilmiş olan kategorileri bind eder */
             WorkerBindEslestirme.RunWorkerCompleted += this.WorkerBindEslestirme_RunWorkerCompleted;
