@@ -57,7 +57,8 @@ namespace SoldeVan.Views.HepsiExpress
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
-            dgEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
+            if (e.Error == null)
+                dgEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetMessage("");
         }
 

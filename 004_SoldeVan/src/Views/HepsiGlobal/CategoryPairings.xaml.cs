@@ -61,7 +61,8 @@ namespace SoldeVan.Views.HepsiGlobal
         {
             btnKategoriListesiYenile.IsEnabled = true;
             // The result is the list returned by DBIslemleri.EslestirmeSec in DoWork.
-            CategoryPairList.ItemsSource = (List<BLEslestirme>)e.Result;
+            if (e.Error == null)
+                CategoryPairList.ItemsSource = (List<BLEslestirme>)e.Result;
             // Clears the loading message that DoWork showed.
             MainWindow.main.PopupInfo("");
 

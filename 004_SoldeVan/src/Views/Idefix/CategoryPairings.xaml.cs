@@ -56,7 +56,8 @@ namespace SoldeVan.Views.Idefix
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
-            dgEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
+            if (e.Error == null)
+                dgEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.header("");
         }
 

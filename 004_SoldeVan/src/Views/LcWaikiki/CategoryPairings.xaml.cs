@@ -55,7 +55,8 @@ namespace SoldeVan.Views.LcWaikiki
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnOmniEslestirmeYenile.IsEnabled = true;
-            dgeslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
+            if (e.Error == null)
+                dgeslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.ShowProgress("");
         }
 
