@@ -54,12 +54,19 @@ namespace SoldeVan.Views.HepsiExpress
             }
         }
         static string sonarama = "";
+        private string bekleyenArama;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
             if (e.Error == null)
                 dgEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetMessage("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
@@ -403,10 +410,12 @@ namespace SoldeVan.Views.HepsiExpress
             if (sonarama == "" || sonarama != textBox.Text)
             {
 
-                // A keystroke that arrives while a load is running starts no new search. The grid
-                // then shows the results for earlier text until another key is released.
+                // A keystroke that arrives while a load is running is kept and searched once that
+                // load completes.
                 if (!WorkerBindEslestirme.IsBusy)
                     WorkerBindEslestirme.RunWorkerAsync(textBox.Text);
+                else
+                    bekleyenArama = textBox.Text;
             }
         }
 

@@ -19,6 +19,7 @@ namespace SoldeVan.Views.HepsiGlobal
         BackgroundWorkers workerSingle = BackgroundWorkers.GetInstense();
         BackgroundWorker bwBind = new BackgroundWorker();
         private static string sonarama = "";
+        private string bekleyenArama;
 
         private List<CalderelMarka> tmpCalderelMarkalarForFilter = new List<CalderelMarka>();
 
@@ -65,6 +66,12 @@ namespace SoldeVan.Views.HepsiGlobal
                 CategoryPairList.ItemsSource = (List<BLEslestirme>)e.Result;
             // Clears the loading message that DoWork showed.
             MainWindow.main.PopupInfo("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                bwBind.RunWorkerAsync(arama);
+            }
 
         }
 
@@ -394,9 +401,10 @@ namespace SoldeVan.Views.HepsiGlobal
 
             if (sonarama == "" || sonarama != text)
             {
-                // A search starts only while no load is running. Keystrokes made during a load do
-                // not start a new search, so the grid can show results for earlier text.
+                // A search starts only while no load is running. Text typed during a load is kept
+                // and searched once that load completes.
                 if (!bwBind.IsBusy) bwBind.RunWorkerAsync(textBox.Text); // worker başlat
+                else bekleyenArama = textBox.Text;
             }
         }
 

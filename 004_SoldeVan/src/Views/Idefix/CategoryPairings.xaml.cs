@@ -59,9 +59,16 @@ namespace SoldeVan.Views.Idefix
             if (e.Error == null)
                 dgEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.header("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         static string sonarama = "";
+        private string bekleyenArama;
 
 
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
@@ -289,6 +296,10 @@ namespace SoldeVan.Views.Idefix
                 if (!WorkerBindEslestirme.IsBusy)
                 {
                     WorkerBindEslestirme.RunWorkerAsync(tbAra.Text);
+                }
+                else
+                {
+                    bekleyenArama = tbAra.Text;
                 }
             }
         }

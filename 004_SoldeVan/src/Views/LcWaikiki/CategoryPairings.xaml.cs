@@ -52,12 +52,19 @@ namespace SoldeVan.Views.LcWaikiki
             }
         }
         static string sonarama = "";
+        private string bekleyenArama;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnOmniEslestirmeYenile.IsEnabled = true;
             if (e.Error == null)
                 dgeslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.ShowProgress("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                BindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
@@ -361,6 +368,8 @@ namespace SoldeVan.Views.LcWaikiki
 
                 if (!BindEslestirme.IsBusy)
                     BindEslestirme.RunWorkerAsync(textBox.Text);
+                else
+                    bekleyenArama = textBox.Text;
             }
         }
 
