@@ -355,10 +355,11 @@ namespace SoldeVan.Views.HepsiBurada
             }
 
             ayarlar.HBFiyatTuru = cmbFiyatDegeri.SelectedValue.ToString();
-            // An empty box saves 0. Other text goes through Convert.ToInt32, so anything that is
-            // not a whole number throws here.
+            // An empty box saves 0. Other cargo time text goes through Convert.ToInt32, so anything
+            // that is not a whole number throws here; negative stock text that is not a valid
+            // integer saves 0.
             ayarlar.HBKargoSuresi = !string.IsNullOrEmpty(txtKargoSuresi.Text) ? Convert.ToInt32(txtKargoSuresi.Text) : 0;
-            ayarlar.HBEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) ? Convert.ToInt32(txtEksiStokAdedi.Text) : 0;
+            ayarlar.HBEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) && int.TryParse(txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             ayarlar.HBSiparisNotu = Convert.ToInt32(cmbSiparisNotu.SelectedValue);
             ayarlar.HBKargoSuresiGuncelle = chkHBKargoSuresiGuncelle.IsChecked.Value ? 1 : 0;
             ayarlar.HBMarketPlaceAktif = Convert.ToInt32(cmbMarketplaceAktifParcaBasiFiyatDegeri.SelectedValue);

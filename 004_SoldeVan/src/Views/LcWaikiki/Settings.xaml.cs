@@ -262,9 +262,9 @@ namespace SoldeVan.Views.LcWaikiki
             ayar.LcwAyar.LisansKodu = txtLicenceKey.Text.Trim();
             ayar.LcwAyar.SupplierId = txtSupplierId.Text.Trim();
             ayar.LcwAyar.FiyatGuncelle = chkFiyatOtomatikGuncelle.IsChecked.Value ? 1 : 0;
-            // An empty box saves as 0. The box accepts digits only, so any other text here came in
-            // without passing the key filters.
-            ayar.LcwAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) ? Convert.ToInt32(txtEksiStokAdedi.Text) : 0;
+            // An empty box, or pasted text that is not a valid integer, saves as 0. The box accepts
+            // digits only when typed.
+            ayar.LcwAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) && int.TryParse(txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
 
 
             if (rdbTLKomisyon.IsChecked.Value)
