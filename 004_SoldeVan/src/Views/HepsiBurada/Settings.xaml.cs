@@ -354,7 +354,7 @@ namespace SoldeVan.Views.HepsiBurada
                 ayarlar.HBKomisyonDeger = "";
             }
 
-            ayarlar.HBFiyatTuru = cmbFiyatDegeri.SelectedValue.ToString();
+            ayarlar.HBFiyatTuru = cmbFiyatDegeri.SelectedValue?.ToString() ?? ayarlar.HBFiyatTuru;
             // An empty box saves 0. Other cargo time text goes through Convert.ToInt32, so anything
             // that is not a whole number throws here; negative stock text that is not a valid
             // integer saves 0.

@@ -338,8 +338,8 @@ namespace SoldeVan.Views.Idefix
                 #endregion
                 ayarlar.IdefixAyar.ReturningAddressId = Convert.ToInt32(cbIadeAdresi.SelectedValue);
                 ayarlar.IdefixAyar.ShipmentAddressId = Convert.ToInt32(cbGonderimAdresi.SelectedValue);
-                ayarlar.IdefixAyar.SatisFiyatTuru = cbSatisFiyatTuru.SelectedValue.ToString();
-                ayarlar.IdefixAyar.IndirimliFiyatTur = cbIndirimliFiyatTur.SelectedValue.ToString();
+                ayarlar.IdefixAyar.SatisFiyatTuru = cbSatisFiyatTuru.SelectedValue?.ToString() ?? ayarlar.IdefixAyar.SatisFiyatTuru;
+                ayarlar.IdefixAyar.IndirimliFiyatTur = cbIndirimliFiyatTur.SelectedValue?.ToString() ?? ayarlar.IdefixAyar.IndirimliFiyatTur;
                 ayarlar.IdefixAyar.MarketPlaceAktif = Convert.ToInt32(cbMarketPlaceAktif.SelectedValue);
                 ayarlar.IdefixAyar.KomisyonMarketPlaceGrupdanAktar = chkKomisyonDeğiştir.IsChecked.Value;
                 ayarlar.IdefixAyar.EksiStokAdediMarketPlaceGrupdanAktar = chkEksiStokDegistir.IsChecked.Value;
