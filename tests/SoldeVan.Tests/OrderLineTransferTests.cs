@@ -341,6 +341,30 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public async Task LinesOfOneVariantAreMergedAndTheOrderTotalsCountEveryItem()
+        {
+            // Two lines for variant 7, one item each at the VAT-inclusive unit price 120.
+            string no = "A" + No();
+            SSItem Satir() => new SSItem { price = new SSPrice { amount = 120, currency = "TRY" }, merchantSku = "7", quantity = 1, productName = "Lamba", vat = 20, barkodaGore = false };
+            var paket = new Package
+            {
+                packageNumber = no, orderNumber = no, omniMame = "Amazon", omniPlatform = EntegrasyonTipi.Amazon, orderDate = DateTime.Now,
+                billingAddress = "Cadde 1", shippingAddressDetail = "Cadde 1", billingCity = "Istanbul", shippingCity = "Istanbul", billingDistrict = "Kadikoy", shippingDistrict = "Kadikoy",
+                billingCompanyName = "Ayse Yilmaz", recipientName = "Ayse Yilmaz", companyName = "Ayse Yilmaz", email = "ayse@example.com", notes = no, status = "Unshipped",
+                items = new List<SSItem> { Satir(), Satir() }
+            };
+            List<OrderResultModel> sonuc = await Dinle(() => Statik.SiparisleriAktar(new List<Package> { paket }));
+
+            Assert.False(Assert.Single(sonuc).IsError, sonuc[0].ErrorMessage);
+            var siparis = XDocument.Parse(istekler.Single(i => i.Islem == "SaveSiparis").Govde).Root;
+            // One line of two items at 100 net and 20 VAT each: 200 and 40, paid 240 with no shipping.
+            Assert.Equal(2, Sayi(Eleman(siparis, "Urunler").Elements().Single(), "Adet"));
+            Assert.Equal(200, Sayi(siparis, "UrunTutari"), 6);
+            Assert.Equal(40, Sayi(siparis, "UrunTutariKdv"), 6);
+            Assert.Equal(240, Sayi(Eleman(siparis, "Odeme"), "Tutar"), 6);
+        }
+
+        [Fact]
         public async Task OrdersThatDidNotTransferAreReadAgainFromTheirMarketplace()
         {
             n11No = "N" + No();

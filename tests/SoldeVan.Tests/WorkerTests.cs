@@ -779,6 +779,23 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void OrderCancelCancelsAStoreOrderInAStatusTickedOnTheCancelPage()
+        {
+            var paket = new Package { packageNumber = "IPTAL-" + Guid.NewGuid().ToString("N"), omniMame = "Trendyol", omniPlatform = EntegrasyonTipi.Trendyol };
+            // The order cancel page's ticked store statuses, joined as it saves them.
+            Statik.GetAyarlar().SiparisIptalDurum = "1,2";
+
+            var (sonuc, istekler) = Calistir((islem, yol, govde) =>
+                islem == "SelectSiparis" ? Soap(islem, new List<WebSiparis> { new WebSiparis { ID = 555, Durum = 2 } }) :
+                islem == "SetSiparisDurum" ? Soap(islem, new SetSiparisDurumResponse { IsError = false }) : Soap(islem),
+                () => DoWork(Workers.siparisIptalEtWorker, new List<Package> { paket }));
+
+            // The store order is in ticked status 2, so it is set to cancelled.
+            Assert.Equal("Iptal", Alan(istekler.Single(i => i.Islem == "SetSiparisDurum").Govde, "Durum"));
+            Assert.Contains("Aktarım Başarılı \t: 1", (string)sonuc);
+        }
+
+        [Fact]
         public void InvoiceLinkSendsTheInvoiceFileAndKeepsTheLink()
         {
             string siparisNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 8);
