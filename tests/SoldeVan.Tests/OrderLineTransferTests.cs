@@ -70,6 +70,8 @@ namespace SoldeVan.Tests
 
         // The orders the marketplace listener gives, one per marketplace.
         string trendyolNo, n11No, pttNo, vodafoneNo, floNo;
+        // The barcode of Trendyol's order line.
+        string trendyolBarkod = "8690000000007";
         // N11 lists its order under the order's status only (or under no status).
         string n11Durum = "New";
         long emagId;
@@ -84,7 +86,7 @@ namespace SoldeVan.Tests
                     "\"customerFirstName\":\"Ayse\",\"customerLastName\":\"Yilmaz\",\"customerEmail\":\"ayse@example.com\",\"cargoProviderName\":\"Aras\"," +
                     "\"shipmentAddress\":{\"fullName\":\"Ayse Yilmaz\",\"fullAddress\":\"Cadde 1\",\"city\":\"Istanbul\",\"district\":\"Kadikoy\",\"countryCode\":\"TR\"}," +
                     "\"invoiceAddress\":{\"fullName\":\"Ayse Yilmaz\",\"fullAddress\":\"Cadde 1\",\"city\":\"Istanbul\",\"district\":\"Kadikoy\",\"countryCode\":\"TR\",\"phone\":\"5321112233\"}," +
-                    "\"lines\":[{\"id\":1,\"barcode\":\"8690000000007\",\"merchantSku\":\"SK-7\",\"productName\":\"Lamba\",\"productCode\":123,\"productSize\":\"STD\",\"warehouseId\":1,\"quantity\":2,\"price\":120,\"lineUnitPrice\":120,\"vatBaseAmount\":20}],\"packageHistories\":[]}]}";
+                    "\"lines\":[{\"id\":1,\"barcode\":\"" + trendyolBarkod + "\",\"merchantSku\":\"SK-7\",\"productName\":\"Lamba\",\"productCode\":123,\"productSize\":\"STD\",\"warehouseId\":1,\"quantity\":2,\"price\":120,\"lineUnitPrice\":120,\"vatBaseAmount\":20}],\"packageHistories\":[]}]}";
             // Flo's address is a hidden string, so its requests come to this one path.
             if (yol == "/mpop-infragistics/")
                 return "{\"totalPages\":1,\"content\":[{\"id\":6001,\"orderNumber\":\"" + floNo + "\",\"orderDate\":1714557600,\"shipmentPackageStatus\":\"Created\",\"customerId\":9," +
@@ -208,6 +210,19 @@ namespace SoldeVan.Tests
             Assert.Equal(2, Sayi(urun, "Adet"));
             Assert.Equal(100, Sayi(urun, "Tutar"), 6);
             Assert.Equal(20, Sayi(urun, "KdvTutari"), 6);
+        }
+
+        [Fact]
+        public async Task TrendyolOrderLineWithThePrefixedIdTheProductSendGaveFindsTheVariantById()
+        {
+            trendyolNo = "T" + No();
+            DBIslemleri.KargorFirmaEslestirmeEkle(new BLKargoEslestirme { Platform = EntegrasyonTipi.Trendyol, OmniKargoFirmaID = "4", OmniKargoFrimaTanim = "Aras", CalderelKargoFirmaID = 5, CalderelKargoFirmaTanim = "Aras Kargo" });
+            // Barcode transfer off: the product send gave variant 7 the Trendyol prefix and its ID.
+            Statik.GetAyarlar().TYPrefix = "TY";
+            trendyolBarkod = "TY7";
+            var (filtre, _) = (await Aktar(() => Listele(EntegrasyonTipi.Trendyol))).Single();
+
+            Assert.Equal("7", Eleman(filtre, "UrunID").Value);
         }
 
         [Fact]

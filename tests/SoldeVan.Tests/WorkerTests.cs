@@ -675,6 +675,33 @@ namespace SoldeVan.Tests
             Assert.NotNull(DBLocal.SelectSync_Table(Statik.Value.PTTAVMUrunleri).SingleOrDefault());
         }
 
+        [Fact]
+        public void PttAVMCardSendGoesOnWhenTheVariantHasNoImageList()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            // The card goes as one product, under its default code, the card ID.
+            ayar.PttAVMAyar = new PttAVMAyar { ShopId = 12, Username = "u", Password = "p", VaryasyonAyriUrunAktar = false, SatisFiyatTuru = "Fiyat1" };
+            DBIslemleri.AyarKaydet(ayar, true);
+            int kategoriID = new Random().Next(100000, 900000);
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(new BLEslestirme { ID = 1, Tip = EntegrasyonTipi.PttAVM, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "555" });
+            // The store sends the variant without an image list; the card has an image.
+            Varyasyon varyant = Urun(Barkod());
+            varyant.Resimler = null;
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string> { "https://magaza-worker.test/r/3.jpg" }, Varyasyonlar = new List<Varyasyon> { varyant } };
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformUrunID = "321", PlatformStokKod = "3" } });
+
+            var (sonuc, istekler) = Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                islem == "StokGuncelleV2" ? Soap(islem, new StokResult { Success = true, UrunId = 321 }) :
+                Soap(islem), () => DoWork(Workers.pttavmWorker, filtre));
+
+            // The card is sent with the card's image, and logged as sent.
+            Assert.Contains("magaza-worker.test/r/3.jpg", istekler.Single(i => i.Islem == "StokGuncelleV2").Govde);
+            var log = Assert.Single((List<UrunAktarimLogModel>)sonuc);
+            Assert.True(log.Basarili, log.HataMesaj);
+        }
+
         /// <summary>A Dordador order list with one order of one line.</summary>
         static string DordadorSiparisi(string siparisNo) =>
             "{\"orders\":[{\"order_id\":\"" + siparisNo + "\",\"order_state\":\"SHIPPING\",\"created_date\":\"2024-05-01T10:00:00Z\"," +
