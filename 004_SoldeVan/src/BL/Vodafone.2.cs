@@ -238,6 +238,7 @@ namespace SoldeVan.BL
                             // One barcode lookup per variation. An empty offerings list means the
                             // barcode is not yet listed, so it goes to the create path.
                             VodafoneProductList ProductList = GetProductFromBarcode(Varyasyon.Barkod);
+                            if (ProductList == null) continue;
 
                             if (ProductList.offerings.Count == 0)
                             {
