@@ -384,8 +384,9 @@ namespace A
                     // message.
                     if (cevap == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357438))
                     {
-                        rs.Hatali = false;
-                        rs.Mesaj = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(81561);
+                        // A failure from an earlier package is kept.
+                        if (!rs.Hatali)
+                            rs.Mesaj = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(81561);
                     }
                     else
                     {
