@@ -71,5 +71,49 @@ namespace SoldeVan.Tests
                 Assert.True(log.Single().Basarili);
             }
         }
+
+        /// <summary>A cart row of Vodafone's sales orders whose shipping contact is a private buyer.</summary>
+        static string Satir(string teklif) => "{\"id\":\"P-1\",\"shoppingCartId\":\"C-1\",\"status\":\"80963\",\"created\":{\"value\":\"2024-05-01T10:00:00\"}," +
+            "\"customerContactInfoList\":[{\"contactType\":\"SHIPPING\",\"fullName\":\"Ayse Yilmaz\",\"address\":\"Cadde 1\",\"invoiceType\":\"Bireysel\"}]," +
+            "\"offeringId\":\"" + teklif + "\",\"salePrice\":\"50\",\"totalPrice\":\"50\"}";
+
+        [Fact]
+        public async Task VodafoneOrderOfAPrivateBuyerCountsEachOfferingsOwnRows()
+        {
+            Statik.Ayarlar = new BLAyar { VodafoneUsername = "satici", VodafonePassword = "sifre" };
+            // One cart with two different offerings at the same total.
+            using (var dinleyici = new YerelDinleyici((ctx, govde) => ctx.Request.Url.AbsolutePath.EndsWith("/login") ? "{\"token\":\"Bearer T-1\"}"
+                : "{\"result\":{\"result\":\"OK\"},\"listSalesOrders\":[" + Satir("OF-1") + "," + Satir("OF-2") + "]}"))
+            {
+                var vodafone = new Vodafone { ApiLink = dinleyici.Adres };
+                Package paket = (await Task.Run(() => vodafone.SiparisGetir(new SiparisListeRequestModel { Saat = 24 }))).Single();
+
+                Assert.Equal(new[] { "OF-1", "OF-2" }, paket.items.Select(i => i.offeringId));
+                Assert.All(paket.items, i => Assert.Equal(1d, i.quantity));
+                Assert.False(paket.isCorporate);
+            }
+        }
+
+        [Fact]
+        public async Task VodafonePackingRequestsThePackageIdOfAPreparedPackage()
+        {
+            Statik.Ayarlar = new BLAyar { VodafoneUsername = "satici", VodafonePassword = "sifre" };
+            var yollar = new List<string>();
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                string yol = ctx.Request.Url.AbsolutePath;
+                lock (yollar) yollar.Add(yol);
+                // Vodafone answers success as a JSON boolean.
+                return yol.EndsWith("/login") ? "{\"token\":\"Bearer T-1\"}"
+                    : yol.EndsWith("/sales-orders") ? "{\"result\":{\"result\":\"OK\"},\"listSalesOrders\":[" + Satir("OF-1") + "]}"
+                    : "{\"data\":{\"success\":true}}";
+            }))
+            {
+                await Task.Run(() => new Vodafone { ApiLink = dinleyici.Adres }.PrepareAndPack());
+
+                Assert.Contains(yollar, y => y.EndsWith("/processes/prepare-order-for-packaging"));
+                Assert.Contains(yollar, y => y.EndsWith("/processes/request-packageId"));
+            }
+        }
     }
 }
