@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
+using MarketPlace.Calderel.Urun;
 using MarketPlace.Model;
 using SoldeVan.BL;
 using Xunit;
@@ -13,7 +14,7 @@ using Xunit;
 namespace SoldeVan.Tests
 {
     /// <summary>
-    /// Trendyol's claim jobs and cancelled-order list. Trendyol's addresses are fixed in the
+    /// Trendyol's claim jobs, cancelled-order list and stock update. Trendyol's addresses are fixed in the
     /// class, so requests to them are handed by WebRequest.RegisterPrefix to a listener of the
     /// test's own on 127.0.0.1.
     /// </summary>
@@ -99,6 +100,33 @@ namespace SoldeVan.Tests
             Assert.Equal(new[] { "11-O-11", "14-O-14" }, paketler.Select(p => p.packageNumber));
             Assert.All(paketler, p => Assert.Equal(EntegrasyonTipi.Trendyol, p.omniPlatform));
             Assert.Equal("B-14", paketler[1].items.Single().barcode);
+        }
+
+        [Fact]
+        public async Task StockUpdateKeepsTheStoredStockOfAnItemTrendyolRejected()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.TyBarkodaGoreAktar = true;
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            string kabul = "869" + Guid.NewGuid().ToString("N").Substring(0, 10), red = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel>
+            {
+                new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Trendyol, PlatformUrunID = kabul, PlatformBarkod = kabul, PlatformStokAdet = 1 },
+                new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Trendyol, PlatformUrunID = red, PlatformBarkod = red, PlatformStokAdet = 1 }
+            });
+            var filtre = new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Trendyol };
+            Varyasyon urun(int id, string barkod) => new Varyasyon { ID = id, UrunKartiID = 3, StokKodu = "SK-" + id, Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimi = "TRY", UrunBarkodlar = new List<UrunBarkod>() };
+
+            // Trendyol takes the batch, then accepts the first item and rejects the second.
+            await Dinle(yol => yol.Contains("/batch-requests/")
+                ? "{\"itemCount\":2,\"items\":[{\"requestItem\":{\"barcode\":\"" + kabul + "\"},\"status\":\"SUCCESS\"},{\"requestItem\":{\"barcode\":\"" + red + "\"},\"status\":\"FAILED\"}]}"
+                : "{\"batchRequestId\":\"b-1\"}",
+                () => new Trendyol().StokGuncelle(new List<Varyasyon> { urun(7, kabul), urun(8, red) }, DBIslemleri.PlatformUrun.Sec(filtre), new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", Kur = 1 } }));
+
+            var sonra = DBIslemleri.PlatformUrun.Sec(filtre);
+            Assert.Equal(7, sonra.Single(p => p.PlatformBarkod == kabul).PlatformStokAdet);
+            Assert.Equal(1, sonra.Single(p => p.PlatformBarkod == red).PlatformStokAdet);
         }
     }
 }
