@@ -287,8 +287,9 @@ namespace SoldeVan.Views.BradeNex
             ayar.SFProvider = "https://marketplace.bradenex.com/";
             ayar.SFPrefix = lblPrefix.Content.ToString();
             ayar.SFBarkodaGoreAktar = chckBarkodDurum.IsChecked.Value;
-            // The text box accepts digits only, and an empty box is saved as 0.
-            ayar.SFEksiStokAdedi = !string.IsNullOrEmpty(txtEksikStokAdedi.Text) ? Convert.ToInt32(txtEksikStokAdedi.Text) : 0;
+            // The text box accepts typed digits only; an empty box, or pasted text that is not a
+            // valid integer, is saved as 0.
+            ayar.SFEksiStokAdedi = !string.IsNullOrEmpty(txtEksikStokAdedi.Text) && int.TryParse(txtEksikStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             ayar.SFUrunKodunuBuradanAktar = Convert.ToInt32(cbUrunKodBarkoddan.SelectedValue);
 
             if (rtnKomisyonEkleTire.IsChecked.Value)

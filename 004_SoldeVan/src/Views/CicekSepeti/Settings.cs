@@ -364,9 +364,9 @@ namespace SoldeVan.Views.CicekSepeti
             ayar.CSPrefix = txtckOzelProductKodu.Content.ToString();
             ayar.CSBarkodaGoreAktar = (bool)chkBarkodaGoreAktar.IsChecked;
             ayar.CSStokKoduAktarimTuru = Convert.ToInt32(cbcSStokKoduAktarimTuru.SelectedValue);
-            // An empty field is stored as 0. The field accepts digits only, through the preview
-            // handlers below.
-            ayar.CSEksiStokAdedi = !string.IsNullOrEmpty(txtStokAdedi.Text) ? Convert.ToInt32(txtStokAdedi.Text) : 0;
+            // An empty field, or pasted text that is not a valid integer, is stored as 0. Typed
+            // input is limited to digits through the preview handlers below.
+            ayar.CSEksiStokAdedi = !string.IsNullOrEmpty(txtStokAdedi.Text) && int.TryParse(txtStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             ayar.CSRengiBuradanAktar = Convert.ToInt32(cbcSColor.SelectedValue);
             ayar.CSCinsiyetiBuradanAktar = Convert.ToInt32(cbcsGender.SelectedValue);
             ayar.CSMarkaBuradanAktar = Convert.ToInt32(cbcsBrand.SelectedValue);

@@ -242,9 +242,9 @@ namespace SoldeVan.Views.HepsiExpress
             // This line throws if no item is selected in the combo box.
             ayarlar.HepsiExpressSatisFiyatiTuru = cmbHepsiExpressSatisFiyatiTuru.SelectedValue.ToString();
             ayarlar.HepsiExpressIndirimliFiyatTuru = cmbHepsiExpressIndirimliFiyatTuru.SelectedValue.ToString();
-            // An empty field saves 0. Text that is not a valid integer makes Convert.ToInt32
-            // throw; the input filter only blocks spaces and characters matching RegexSayi.
-            ayarlar.HepsiExpressEksiStokAdedi = !String.IsNullOrEmpty(txtHepsiExpressEksiStokAdedi.Text) ? Convert.ToInt32(txtHepsiExpressEksiStokAdedi.Text) : 0;
+            // An empty field, or text that is not a valid integer, saves 0; the input filter only
+            // blocks spaces and characters matching RegexSayi.
+            ayarlar.HepsiExpressEksiStokAdedi = !String.IsNullOrEmpty(txtHepsiExpressEksiStokAdedi.Text) && int.TryParse(txtHepsiExpressEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             ayarlar.HepsiExpressMarketplaceAktif = Convert.ToInt32(cmbHepsiExpressKomisyonMarketPlaceGrupdanAktar.SelectedValue);
             ayarlar.HepsiExpressGarantiSuresiBuradanAktar = Convert.ToInt32(cmbHepsiExpressGarantiSuresiBuradanAktar.SelectedValue);
             // The prefix is read from the label, not from the value returned by the web service.

@@ -209,9 +209,9 @@ namespace SoldeVan.Views.HepsiGlobal
                 }
             }
             ayarlar.HepsiGlobalDiller = string.Join(",", list);
-            // Input is limited to digits, so Convert.ToInt32 handles only the size of the number.
-            // An empty box is stored as 0.
-            ayarlar.HepsiGlobalEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) ? Convert.ToInt32(txtEksiStokAdedi.Text) : 0;
+            // Typed input is limited to digits; an empty box, or text that is pasted or too long
+            // for an integer, is stored as 0.
+            ayarlar.HepsiGlobalEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) && int.TryParse(txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             if (rdOran.IsChecked.Value)
             {
                 ayarlar.HepsiGlobalKomisyonTipi = 1;
