@@ -365,10 +365,10 @@ namespace SoldeVan.Views.Beymen
                 ayar.BeymenAyar.KomisyonDegeri = "";
             }
 
-            // SelectedValue.ToString() throws if no price type is selected, for example when the
-            // stored value matched no list entry.
-            ayar.BeymenAyar.SatisFiyatTuru = cb_SatisFiyatTur.SelectedValue.ToString();
-            ayar.BeymenAyar.IndirimliFiyatTur = cb_IndirimliFiyatTur.SelectedValue.ToString();
+            // SelectedValue is null if no price type is selected, for example when the stored
+            // value matched no list entry; the stored price type is then kept.
+            ayar.BeymenAyar.SatisFiyatTuru = cb_SatisFiyatTur.SelectedValue?.ToString() ?? ayar.BeymenAyar.SatisFiyatTuru;
+            ayar.BeymenAyar.IndirimliFiyatTur = cb_IndirimliFiyatTur.SelectedValue?.ToString() ?? ayar.BeymenAyar.IndirimliFiyatTur;
             ayar.BeymenAyar.MarketPlaceAktif = Convert.ToInt32(cb_PaazryeriAktif.SelectedValue);
             ayar.BeymenAyar.KomisyonMarketPlaceGrupdanAktar = chkKomisyonOlarak.IsChecked.Value;
             ayar.BeymenAyar.EksiStokAdediMarketPlaceGrupdanAktar = chkStokAzaltmaOlarak.IsChecked.Value;

@@ -305,10 +305,10 @@ namespace SoldeVan.Views.Boyner
                 ayarlar.BoynerAyar.KomisyonTipi = -1;
                 ayarlar.BoynerAyar.KomisyonDegeri = "";
             }
-            // Throws if no price type is selected; "--Seçin--" has Deger "", so choosing it saves
-            // an empty string.
-            ayarlar.BoynerAyar.SatisFiyatTuru = cbSatisFiyatTur.SelectedValue.ToString();
-            ayarlar.BoynerAyar.IndirimliFiyatTur = cbIndirimliFiyatTur.SelectedValue.ToString();
+            // With no price type selected the stored one is kept; "--Seçin--" has Deger "", so
+            // choosing it saves an empty string.
+            ayarlar.BoynerAyar.SatisFiyatTuru = cbSatisFiyatTur.SelectedValue?.ToString() ?? ayarlar.BoynerAyar.SatisFiyatTuru;
+            ayarlar.BoynerAyar.IndirimliFiyatTur = cbIndirimliFiyatTur.SelectedValue?.ToString() ?? ayarlar.BoynerAyar.IndirimliFiyatTur;
             ayarlar.BoynerAyar.MarketPlaceAktif = Convert.ToInt32(cbActiveMarket.SelectedValue);
             ayarlar.BoynerAyar.KomisyonMarketPlaceGrupdanAktar = cbKomisyonCopy.IsChecked.Value;
             ayarlar.BoynerAyar.EksiStokAdediMarketPlaceGrupdanAktar = cbEksiStokAdediCopy.IsChecked.Value;

@@ -308,8 +308,8 @@ namespace SoldeVan.Views.BradeNex
                 ayar.SFKomisyonDegeri = "";
             }
 
-            ayar.SFFiyatTuru = cbFiyatTuru.SelectedValue.ToString();
-            ayar.SFIndirimliFiyat = cbIndirimFiyatTuru.SelectedValue.ToString();
+            ayar.SFFiyatTuru = cbFiyatTuru.SelectedValue?.ToString() ?? ayar.SFFiyatTuru;
+            ayar.SFIndirimliFiyat = cbIndirimFiyatTuru.SelectedValue?.ToString() ?? ayar.SFIndirimliFiyat;
             ayar.SFMarketPlaceAktif = Convert.ToInt32(cbMarketPlaceAktif.SelectedValue);
 
             List<string> values = new List<string>();

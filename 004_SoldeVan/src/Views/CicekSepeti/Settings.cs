@@ -388,8 +388,8 @@ namespace SoldeVan.Views.CicekSepeti
                 ayar.CSKomisyonTipi = -1;
                 ayar.CSKomisyonDegeri = "";
             }
-            ayar.CSFiyatTuru = cbcSPriceType.SelectedValue.ToString();
-            ayar.CSIndirimliFiyat = cbcSDiscountedPrice.SelectedValue.ToString();
+            ayar.CSFiyatTuru = cbcSPriceType.SelectedValue?.ToString() ?? ayar.CSFiyatTuru;
+            ayar.CSIndirimliFiyat = cbcSDiscountedPrice.SelectedValue?.ToString() ?? ayar.CSIndirimliFiyat;
             ayar.CSMarketPlaceAktif = Convert.ToInt32(cbcsMarketPlaceAktif.SelectedValue);
             ayar.CSOtomatikHazirla = (bool)chkckHazirla.IsChecked ? 1 : 0;
             ayar.CSOtomatikPaketle = (bool)chkckPaketle.IsChecked ? 1 : 0;

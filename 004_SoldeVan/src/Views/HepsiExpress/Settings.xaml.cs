@@ -239,9 +239,9 @@ namespace SoldeVan.Views.HepsiExpress
                 ayarlar.HepsiExpressKomisyonTipi = -1;
                 ayarlar.HepsiExpressKomisyonDegeri = "";
             }
-            // This line throws if no item is selected in the combo box.
-            ayarlar.HepsiExpressSatisFiyatiTuru = cmbHepsiExpressSatisFiyatiTuru.SelectedValue.ToString();
-            ayarlar.HepsiExpressIndirimliFiyatTuru = cmbHepsiExpressIndirimliFiyatTuru.SelectedValue.ToString();
+            // SelectedValue is null when no item is selected; the stored price type is then kept.
+            ayarlar.HepsiExpressSatisFiyatiTuru = cmbHepsiExpressSatisFiyatiTuru.SelectedValue?.ToString() ?? ayarlar.HepsiExpressSatisFiyatiTuru;
+            ayarlar.HepsiExpressIndirimliFiyatTuru = cmbHepsiExpressIndirimliFiyatTuru.SelectedValue?.ToString() ?? ayarlar.HepsiExpressIndirimliFiyatTuru;
             // An empty field, or text that is not a valid integer, saves 0; the input filter only
             // blocks spaces and characters matching RegexSayi.
             ayarlar.HepsiExpressEksiStokAdedi = !String.IsNullOrEmpty(txtHepsiExpressEksiStokAdedi.Text) && int.TryParse(txtHepsiExpressEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;

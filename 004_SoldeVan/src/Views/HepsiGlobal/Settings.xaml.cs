@@ -227,10 +227,11 @@ namespace SoldeVan.Views.HepsiGlobal
                 ayarlar.HepsiGlobalKomisyonTipi = -1;
                 ayarlar.HepsiGlobalKomisyonDegeri = "";
             }
-            // SelectedValue is null when no item is selected, and ToString would then throw. The
-            // fallback codes in DegerleriGetir normally ensure a selection.
-            ayarlar.HepsiGlobalSatisFiyatiTuru = cbSatisFiyatiTuru.SelectedValue.ToString();
-            ayarlar.HepsiGlobalIndirimliFiyatTuru = cbIndirimliFiyatTuru.SelectedValue.ToString();
+            // SelectedValue is null when no item is selected (a stored code not in the list); the
+            // stored price type is then kept. The fallback codes in DegerleriGetir cover an empty
+            // stored value.
+            ayarlar.HepsiGlobalSatisFiyatiTuru = cbSatisFiyatiTuru.SelectedValue?.ToString() ?? ayarlar.HepsiGlobalSatisFiyatiTuru;
+            ayarlar.HepsiGlobalIndirimliFiyatTuru = cbIndirimliFiyatTuru.SelectedValue?.ToString() ?? ayarlar.HepsiGlobalIndirimliFiyatTuru;
             ayarlar.HepsiGlobalMarketplaceAktif = Convert.ToInt32(cbMarketPlaceAktif.SelectedValue);
             ayarlar.HBGKomisyonMarketPlaceGrupdanAktar = (bool)chkKomisyonPazaryeriGrupIDdenAktar.IsChecked;
             ayarlar.HBGEksiStokAdediMarketPlaceGrupdanAktar = (bool)chkEksiStokAdediPazaryeriGrupIDdenAktar.IsChecked;
