@@ -22,9 +22,16 @@ namespace SoldeVan.Views.HepsiBurada
         {
             InitializeComponent();
 
-            // The shared worker outlives this screen; subscribing here re-enables the upload
-            // button and reloads the grid whenever any upload run finishes.
-            backgroundworker.hbV2Worker.RunWorkerCompleted += HBWorker_RunWorkerCompleted;
+            // The shared worker outlives this screen, so its handler, which re-enables the upload
+            // button and reloads the grid when an upload run finishes, is attached only while the
+            // screen is loaded.
+            Loaded += (s, a) =>
+            {
+                backgroundworker.hbV2Worker.RunWorkerCompleted -= HBWorker_RunWorkerCompleted;
+                backgroundworker.hbV2Worker.RunWorkerCompleted += HBWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !backgroundworker.hbV2Worker.IsBusy;
+            };
+            Unloaded += (s, a) => backgroundworker.hbV2Worker.RunWorkerCompleted -= HBWorker_RunWorkerCompleted;
             worker.DoWork += WorkerBindEslestirme_DoWork;
             worker.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             // The pairing list loads off the UI thread; the grid is filled only in the completed
@@ -201,7 +208,7 @@ namespace SoldeVan.Views.HepsiBurada
 
                 btnOmniUrunAktar.IsEnabled = false;
 
-                // The completed event re-enables the button, subscribed in the constructor.
+                // The completed event re-enables the button, subscribed while the screen is loaded.
                 backgroundworker.hbV2Worker.RunWorkerAsync(uv);
             }
         }
