@@ -58,6 +58,7 @@ namespace SoldeVan.Views.HepsiBurada
         /// Static, so it is shared by every instance of this screen.
         /// </summary>
         private static string sonarama = "";
+        string bekleyenArama = null;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             btnKategoriYenile.IsEnabled = true;
@@ -65,6 +66,12 @@ namespace SoldeVan.Views.HepsiBurada
             // List of BLEslestirme.
             grEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetIsBusy("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                worker.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -392,11 +399,12 @@ namespace SoldeVan.Views.HepsiBurada
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
             var tb = (System.Windows.Controls.TextBox)sender;
-            // Each key release starts a search with the current text unless a load is already
-            // running; keystrokes during a load are not queued.
+            // Each key release starts a search with the current text; text typed while a load is
+            // running is searched when that load completes.
             if (sonarama == "" || sonarama != tb.Text)
             {
                 if (!worker.IsBusy) worker.RunWorkerAsync(tb.Text);
+                else bekleyenArama = tb.Text;
             }
         }
 
