@@ -66,9 +66,10 @@ namespace SoldeVan.Views.Beymen
                 btnListele.IsEnabled = true;
             }));
 
-            // If GetProducts threw, reading e.Result here throws again rather than showing an
-            // empty grid.
-            dataGrid1.ItemsSource = (List<ProductItem>)e.Result;
+            // If GetProducts threw, e.Result is not read (reading it would throw again) and the
+            // grid keeps its rows.
+            if (e.Error == null)
+                dataGrid1.ItemsSource = (List<ProductItem>)e.Result;
 
             Shared.MainWindow.main.BeymenYukleniyor("");
         }

@@ -63,8 +63,10 @@ namespace SoldeVan.Views.HepsiBurada
         {
             btnKategoriYenile.IsEnabled = true;
             // Result is the list produced in DoWork; the cast requires EslestirmeSec to return a
-            // List of BLEslestirme.
-            grEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
+            // List of BLEslestirme. It is read only when DoWork did not throw; a failed load
+            // leaves the previous list in place.
+            if (e.Error == null)
+                grEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetIsBusy("");
             if (bekleyenArama != null)
             {
