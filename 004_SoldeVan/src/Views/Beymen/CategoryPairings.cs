@@ -164,12 +164,18 @@ namespace SoldeVan.Views.Beymen
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = ((Button)sender).Content;
             ((Button)sender).IsEnabled = false;
             ((Button)sender).Content = "İşleniyor...";
             // The button's DataContext is the row it sits in, so this sends just that one pairing.
             BLEslestirme slr = ((FrameworkElement)sender).DataContext as BLEslestirme;
             List<BLEslestirme> list = new List<BLEslestirme>() { slr };
             PazaryerineAktar(list);
+            if (!TYWorkers.BeymenWorker.IsBusy)
+            {
+                ((Button)sender).IsEnabled = true;
+                ((Button)sender).Content = oncekiIcerik;
+            }
         }
 
         /// <summary>

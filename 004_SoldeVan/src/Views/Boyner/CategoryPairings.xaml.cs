@@ -154,12 +154,18 @@ namespace SoldeVan.Views.Boyner
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "Aktarım Devam Ediyor...";
             var context = ((FrameworkElement)sender).DataContext as BLEslestirme;
             List<BLEslestirme> EslestirmeListe = new List<BLEslestirme>();
             EslestirmeListe.Add(context);
             MultiPazaryerneAktar(EslestirmeListe);
+            if (!worker.boynerWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         private void MultiPazaryerneAktar(List<BLEslestirme> gelenler)

@@ -165,6 +165,7 @@ namespace SoldeVan.Views.BradeNex
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = Statik.Dil[tlKey.Aktariliyor];
             // The per-row button sends only the pairing that row is bound to.
@@ -172,6 +173,11 @@ namespace SoldeVan.Views.BradeNex
             List<BLEslestirme> secilenler = new List<BLEslestirme>();
             secilenler.Add(entegrasyonTipi);
             PazaryerineUrunAktar(secilenler);
+            if (!arkPlanCalisanlar.sfWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
         /// <summary>
         /// Eslestirilen barkodlara göre pazaryerlerine ürünleri aktarması için kullanılacak method

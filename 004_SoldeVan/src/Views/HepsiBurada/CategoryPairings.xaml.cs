@@ -155,12 +155,18 @@ namespace SoldeVan.Views.HepsiBurada
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "Devam ediyor...";
             var bl = ((FrameworkElement)sender).DataContext as BLEslestirme;
             List<BLEslestirme> blList = new List<BLEslestirme>();
             blList.Add(bl);
             PazaryerineAktar(blList);
+            if (!backgroundworker.hbV2Worker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         private void PazaryerineAktar(List<BLEslestirme> secilenler)

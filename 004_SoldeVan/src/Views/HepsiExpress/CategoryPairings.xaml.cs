@@ -146,12 +146,18 @@ namespace SoldeVan.Views.HepsiExpress
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
             //Sadece kendi satırını pazaryerine aktarmak için
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "İşlem sürüyor...";
             BLEslestirme eslestirme = ((FrameworkElement)sender).DataContext as BLEslestirme;
             List<BLEslestirme> EslestirmeList = new List<BLEslestirme>();
             EslestirmeList.Add(eslestirme);
             ProductAktarHelper(EslestirmeList);
+            if (!bw.HepsiExpressWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         /// <summary>

@@ -164,6 +164,7 @@ namespace SoldeVan.Views.HepsiGlobal
         // Pazaryerine aktar tuşuna tek item seçilmesi durumunda kullanılması için
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "Ürünler Aktarılıyor...";
 
@@ -175,6 +176,11 @@ namespace SoldeVan.Views.HepsiGlobal
             eslestirmeList.Add(alinanKayit);
 
             UrunleriPazaryerineAktar(eslestirmeList);
+            if (!workerSingle.HbgWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         private void UrunleriPazaryerineAktar(List<BLEslestirme> checkedList)

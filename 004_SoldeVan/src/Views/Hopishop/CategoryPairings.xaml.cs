@@ -158,12 +158,18 @@ namespace SoldeVan.Views.Hopishop
         }
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "Yükleniyor...";
 
             BLEslestirme bLEslestirme = ((FrameworkElement)sender).DataContext as BLEslestirme;
             List<BLEslestirme> list = new List<BLEslestirme> { bLEslestirme };
             urunYukle(list);
+            if (!workers.HopiWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
         private void urunYukle(List<BLEslestirme> item)
         {

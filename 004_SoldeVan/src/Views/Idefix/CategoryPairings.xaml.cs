@@ -132,12 +132,18 @@ namespace SoldeVan.Views.Idefix
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "Güncelleniyor";
             BLEslestirme row = (sender as FrameworkElement)?.DataContext as BLEslestirme;
             List<BLEslestirme> list = new List<BLEslestirme>();
             list.Add(row);
             PazaryerineAktar(list);
+            if (!BgWorkerStaticClass.idfxWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         private void PazaryerineAktar(List<BLEslestirme> row)

@@ -138,11 +138,17 @@ namespace SoldeVan.Views.LcWaikiki
         }
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "İşleniyor...";
             BLEslestirme selectedItem = ((FrameworkElement)sender).DataContext as BLEslestirme;
             List<BLEslestirme> itemsSource = new List<BLEslestirme> { selectedItem };
             StartOmniUrunAktarma(itemsSource);
+            if (!workers.lcwWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
         private void StartOmniUrunAktarma(List<BLEslestirme> itemsSource)
         {
