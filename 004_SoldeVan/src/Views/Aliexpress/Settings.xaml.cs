@@ -279,9 +279,9 @@ namespace SoldeVan.Views.Aliexpress
             ayar.ALPrefix = lblCalderelcount.Content.ToString();
             ayar.ALurl = txt_apiurl.Text;
             ayar.ALBarkodaGoreAktar = ckbbarkodagoreEslestir.IsChecked.GetValueOrDefault();
-            // An empty stock buffer is saved as 0. The digit-only input filter keeps the text
-            // numeric, but a very long number still overflows Int32 and throws.
-            ayar.ALEksiStokAdedi = !string.IsNullOrEmpty(txt_EksiStokAdedi.Text) ? Convert.ToInt32(txt_EksiStokAdedi.Text) : 0;
+            // An empty stock buffer, or text that is not a valid integer (pasted text, a number
+            // too long for Int32), is saved as 0.
+            ayar.ALEksiStokAdedi = !string.IsNullOrEmpty(txt_EksiStokAdedi.Text) && int.TryParse(txt_EksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             ayar.ALUrunKodunuBuradanAktar = Convert.ToInt32(cmbbarkod.SelectedValue);
 
             // If no commission option is checked, type and value keep their previously loaded

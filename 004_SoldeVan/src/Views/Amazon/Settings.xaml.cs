@@ -256,8 +256,8 @@ namespace SoldeVan.Views.Amazon
 
 
             form.AZLisansKey = txtLisansKey.Text.Trim();
-            // An empty field saves as 0. Non-numeric text, such as a comma, makes Convert throw.
-            form.AZEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) ? Convert.ToInt32(txtEksiStokAdedi.Text) : 0;
+            // An empty field, or text that is not a valid integer, saves as 0.
+            form.AZEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) && int.TryParse(txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
 
             // IsChecked.Value throws if a radio button is indeterminate. When none is checked, the
             // commission fields keep their stored values.

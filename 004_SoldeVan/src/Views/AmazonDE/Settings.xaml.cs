@@ -260,9 +260,9 @@ namespace SoldeVan.Views.AmazonDE
             var oncekiDeger = DBIslemleri.AyarSec();
 
             ayarlar.AmazonDEAyar.LisansKodu = txt_LisansKodu.Text.Trim();
-            // An empty field is stored as 0.
+            // An empty field, or text that is not a valid integer, is stored as 0.
             ayarlar.AmazonDEAyar.EksiStokAdedi =
-                !string.IsNullOrEmpty(txt_EksiStokAdedi.Text) ? Convert.ToInt32(txt_EksiStokAdedi.Text) : 0;
+                !string.IsNullOrEmpty(txt_EksiStokAdedi.Text) && int.TryParse(txt_EksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
 
             // When none of the three commission options is checked, the previous commission type
             // and value stay unchanged.

@@ -204,13 +204,6 @@ namespace SoldeVan.Views.Dalrolor
                 txtPassword.Focus();
                 return;
             }
-            int eksiStokAdedi = 0;
-            if (!string.IsNullOrEmpty(txtEksiStokAdedi.Text) && !int.TryParse(txtEksiStokAdedi.Text, out eksiStokAdedi))
-            {
-                MessageBox.Show("Lütfen geçerli bir eksi stok adedi giriniz!", "Bilgi", MessageBoxButton.OK, MessageBoxImage.Exclamation);
-                txtEksiStokAdedi.Focus();
-                return;
-            }
 
 
             // servis çağrılıyor
@@ -238,9 +231,9 @@ namespace SoldeVan.Views.Dalrolor
             ayar.DalrolorAyar.LisansKodu = txtLisansKodu.Text.Trim();
             ayar.DalrolorAyar.Email = txtEmail.Text.Trim();
             ayar.DalrolorAyar.Password = txtPassword.Text.Trim();
-            // An empty buffer becomes 0. The input filter also lets '.' and '-' through, so
-            // the text was checked as a whole number before the button was disabled.
-            ayar.DalrolorAyar.EksiStokAdedi = eksiStokAdedi;
+            // An empty buffer, or text that is not a whole number (the input filter also lets
+            // '.' and '-' through), becomes 0.
+            ayar.DalrolorAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) && int.TryParse(txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             // The ".Value" reads assume the radio buttons' IsChecked is non-null. If none is
             // checked, the previous commission type and value are kept.
             if (rdYuzdeUzerine.IsChecked.Value)

@@ -432,7 +432,7 @@ namespace SoldeVan.Views.Emag
 			btnSaveSetting.Content = Statik.Dil[tlKey.Saving___];
 			BLAyar ayarlarEski = SoldeVan.BL.DBIslemleri.AyarSec();
 			ayarlar.EmagAyar.LisansKodu = txtLisansKodu.Text.Trim();
-			ayarlar.EmagAyar.EksiStokAdedi = (string.IsNullOrEmpty(edtEksiStok.Text) ? 0 : Convert.ToInt32(edtEksiStok.Text));
+			ayarlar.EmagAyar.EksiStokAdedi = !string.IsNullOrEmpty(edtEksiStok.Text) && int.TryParse(edtEksiStok.Text, out var eksiStok) ? eksiStok : 0;
 			ayarlar.EmagAyar.UserName = txtUserName.Text.Trim();
 			ayarlar.EmagAyar.Password = txtPassword.Text.Trim();
 			if (rdbYuzdelik.IsChecked == true)

@@ -72,7 +72,7 @@ namespace SoldeVan.Views.Flo
             ayar.FLMerchantID = Convert.ToInt32(txtMerchantId.Text.Trim());
             ayar.FLUsername = txtUsername.Text.Trim();
             ayar.FLPassword = txtPassword.Password;
-            ayar.FLEksiStokAdedi = string.IsNullOrEmpty(txtEksiStokAdedi.Text) ? 0 : Convert.ToInt32(txtEksiStokAdedi.Text);
+            ayar.FLEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) && int.TryParse(txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             ayar.FLFiyatTuru = cmbFiyatTuru.SelectedItem as string;
             ayar.FLIndirimliFiyat = cmbIndirimliFiyat.SelectedItem as string;
             ayar.FLKomisyonTipi = Math.Max(cmbKomisyonTipi.SelectedIndex, 0);

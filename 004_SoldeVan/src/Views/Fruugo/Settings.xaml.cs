@@ -259,8 +259,8 @@ namespace SoldeVan.Views.Fruugo
             ayarlar.FRUsername = txtFRUsername.Text.Trim();
             ayarlar.FRPassword = txtFRPassword.Text.Trim();
 
-            // An empty stock buffer is saved as 0.
-            ayarlar.FREksiStokAdedi = !string.IsNullOrEmpty(txtFREksiStokAdedi.Text) ? Convert.ToInt32(txtFREksiStokAdedi.Text) : 0;
+            // An empty stock buffer, or text that is not a valid integer, is saved as 0.
+            ayarlar.FREksiStokAdedi = !string.IsNullOrEmpty(txtFREksiStokAdedi.Text) && int.TryParse(txtFREksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
 
             // The stored value is the Value of the chosen entry: 0 for the product name, 6 for the
             // product code.

@@ -277,10 +277,9 @@ namespace SoldeVan.Views.Getir
                 _getirAyar.GetirAyar.LisansKodu = txtLicenceMPGetir.Text.Trim();
                 _getirAyar.GetirAyar.MagazaId = txtMagazaIdGetir.Text.Trim();
                 _getirAyar.GetirAyar.MagazaTip = cbcMagazaTipi.SelectedValue.ToString();
-                // The numeric-only input handlers keep this box to digits, but the text is not
-                // range-checked. A value too large for an int makes Convert.ToInt32 throw an
-                // OverflowException.
-                _getirAyar.GetirAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokTutari.Text) ? Convert.ToInt32(txtEksiStokTutari.Text) : 0;
+                // An empty box, or text that is not a valid integer (pasted text, a value too
+                // large for an int), is stored as 0.
+                _getirAyar.GetirAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokTutari.Text) && int.TryParse(txtEksiStokTutari.Text, out var eksiStok) ? eksiStok : 0;
 
                 // IsChecked.Value needs each radio button to hold a non-null value. If none of the
                 // three is checked, the commission fields keep their previous values.
