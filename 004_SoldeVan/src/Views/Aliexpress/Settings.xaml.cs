@@ -52,8 +52,8 @@ namespace SoldeVan.Views.Aliexpress
             cmbfiyatsecenegi.SelectedValuePath = "Deger";
             cmbfiyatsecenegi.DisplayMemberPath = "Ozellik";
             // Both price combos share one list, so anything added to it shows in both. A saved
-            // value that matches no Deger leaves the combo with no selection, and then ToString on
-            // SelectedValue throws when saving.
+            // value that matches no Deger leaves the combo with no selection, and saving then
+            // keeps the stored value.
             cmbfiyatsecenegi.ItemsSource = list;
 
             cmbindirimliinsecenegi.SelectedValuePath = "Deger";
@@ -302,8 +302,8 @@ namespace SoldeVan.Views.Aliexpress
                 ayar.ALKomisyonDegeri = "";
             }
 
-            ayar.ALFiyatTuru = cmbfiyatsecenegi.SelectedValue.ToString();
-            ayar.ALIndirimliFiyat = cmbindirimliinsecenegi.SelectedValue.ToString();
+            ayar.ALFiyatTuru = cmbfiyatsecenegi.SelectedValue?.ToString() ?? ayar.ALFiyatTuru;
+            ayar.ALIndirimliFiyat = cmbindirimliinsecenegi.SelectedValue?.ToString() ?? ayar.ALIndirimliFiyat;
             ayar.ALMarketPlaceAktif = Convert.ToInt32(cmbALMarketPlaceAktif.SelectedValue);
             ayar.ALUrunAdiEslestir = Convert.ToInt32(cmbaliexurunadi.SelectedValue);
             ayar.ALAciklamaEslestir = Convert.ToInt32(cmbaliAciklama.SelectedValue);

@@ -279,9 +279,9 @@ namespace SoldeVan.Views.Amazon
                 form.AZKomisyonDegeri = "";
             }
 
-            // Throws if no price type is selected, because SelectedValue is then null.
-            form.AZFiyatTuru = cbTeklifFiyatTur.SelectedValue.ToString();
-            form.AZIndirimliFiyat = cbIndirimliFiyat.SelectedValue.ToString();
+            // SelectedValue is null when no price type is selected; the stored type is then kept.
+            form.AZFiyatTuru = cbTeklifFiyatTur.SelectedValue?.ToString() ?? form.AZFiyatTuru;
+            form.AZIndirimliFiyat = cbIndirimliFiyat.SelectedValue?.ToString() ?? form.AZIndirimliFiyat;
 
             form.AZMarketPlaceAktif = Convert.ToInt32(drpMarketPlaceAktif.SelectedValue);
             form.AZMensei = Convert.ToInt32(drpMensei.SelectedValue);

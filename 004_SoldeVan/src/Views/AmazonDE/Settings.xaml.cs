@@ -282,8 +282,8 @@ namespace SoldeVan.Views.AmazonDE
                 ayarlar.AmazonDEAyar.KomisyonDegeri = "";
             }
 
-            ayarlar.AmazonDEAyar.SatisFiyatTuru = cb_SatisFiyatTur.SelectedValue.ToString();
-            ayarlar.AmazonDEAyar.IndirimliFiyatTur = cb_IndirimliFiyatTur.SelectedValue.ToString();
+            ayarlar.AmazonDEAyar.SatisFiyatTuru = cb_SatisFiyatTur.SelectedValue?.ToString() ?? ayarlar.AmazonDEAyar.SatisFiyatTuru;
+            ayarlar.AmazonDEAyar.IndirimliFiyatTur = cb_IndirimliFiyatTur.SelectedValue?.ToString() ?? ayarlar.AmazonDEAyar.IndirimliFiyatTur;
             ayarlar.AmazonDEAyar.MarketPlaceAktif = System.Convert.ToInt32(cb_MarketPlaceAktif.SelectedValue);
             ayarlar.AmazonDEAyar.Mensei = System.Convert.ToInt32(cbMenseiAlanlar.SelectedValue);
             // An empty delivery time is stored as 0.

@@ -451,7 +451,7 @@ namespace SoldeVan.Views.Emag
 				ayarlar.EmagAyar.KomisyonDegeri = "";
 			}
 			ayarlar.EmagAyar.Dil = cbDil.SelectedValue.ToString();
-			ayarlar.EmagAyar.SatisFiyatTuru = cmbEYFiyatTuru.SelectedValue.ToString();
+			ayarlar.EmagAyar.SatisFiyatTuru = cmbEYFiyatTuru.SelectedValue?.ToString() ?? ayarlar.EmagAyar.SatisFiyatTuru;
 			ayarlar.EmagAyar.IndirimliFiyatTur = cmbEYIndirimliFiyatTuru.SelectedValue?.ToString() ?? string.Empty;
 			ayarlar.EmagAyar.MarketPlaceAktif = Convert.ToInt32(cmbEYMarketAktar.SelectedValue);
 			ayarlar.EmagAyar.ProductUpdate = chkOtoUrunGuncelle.IsChecked.Value;
