@@ -46,9 +46,10 @@ namespace SoldeVan.Views.Aliexpress
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
-            // RunWorkerCompleted is raised on the UI thread, so the grid can be bound here. If
-            // DoWork threw, reading e.Result rethrows that exception.
-            dgrEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
+            // RunWorkerCompleted is raised on the UI thread, so the grid can be bound here. e.Result
+            // is read only when DoWork did not throw; a failed load leaves the grid as it was.
+            if (e.Error == null)
+                dgrEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.LoadingText("");
         }
         BackgroundWorker workerBindEslestirme = new BackgroundWorker();

@@ -92,8 +92,9 @@ namespace SoldeVan.Views.Amazon
         {
             // Runs on the UI thread after the background load, so ItemsSource can be set here.
             Shared.MainWindow.main.loadingShow("");
-            var result = (List<AmazonUrunler>)e.Result;
-            dg_urunler.ItemsSource = result;
+            // e.Result is read only when DoWork did not throw.
+            if (e.Error == null)
+                dg_urunler.ItemsSource = (List<AmazonUrunler>)e.Result;
         }
 
         void workerBindProduct_DoWork(object sender, DoWorkEventArgs e)

@@ -40,7 +40,8 @@ namespace SoldeVan.Views.Amazon
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             KategoriListesiYenile.IsEnabled = true;
-            dgrEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
+            if (e.Error == null)
+                dgrEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
             SoldeVan.Views.Shared.MainWindow.main.Loading("");
         }
         private void WorkerBindEslestirme_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)

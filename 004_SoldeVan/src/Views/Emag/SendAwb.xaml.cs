@@ -94,7 +94,8 @@ namespace SoldeVan.Views.Emag
             MainWindow.main.ProccessName("");
             btnListeYenile.IsEnabled = true;
             btnSendAwb.IsEnabled = true;
-            dgrOrders.ItemsSource = (List<OrderModel>)e.Result;
+            if (e.Error == null)
+                dgrOrders.ItemsSource = (List<OrderModel>)e.Result;
         }
         private void workerBindOrder_DoWork(object sender, DoWorkEventArgs e)
         {
