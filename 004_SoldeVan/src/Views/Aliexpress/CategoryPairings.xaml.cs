@@ -43,6 +43,7 @@ namespace SoldeVan.Views.Aliexpress
             }
         }
         private static string sonarama = "";
+        private string bekleyenArama;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
@@ -51,6 +52,12 @@ namespace SoldeVan.Views.Aliexpress
             if (e.Error == null)
                 dgrEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.LoadingText("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                workerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
         BackgroundWorker workerBindEslestirme = new BackgroundWorker();
         BackgroundWorkers backgroundWorkers = BackgroundWorkers.GetInstense();
@@ -389,14 +396,17 @@ namespace SoldeVan.Views.Aliexpress
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
             TextBox textBox = (TextBox)sender;
-            // A search starts only when the text differs from sonarama. If the worker is already
-            // busy, the keystroke is dropped, and the grid may show results for older text until
-            // the next key.
+            // A search starts only when the text differs from sonarama. Text typed while a load
+            // is running is searched when that load completes.
             if (sonarama == "" || sonarama != textBox.Text)
             {
                 if (!workerBindEslestirme.IsBusy)
                 {
                     workerBindEslestirme.RunWorkerAsync(textBox.Text);
+                }
+                else
+                {
+                    bekleyenArama = textBox.Text;
                 }
             }
 

@@ -32,6 +32,7 @@ namespace SoldeVan.Views.Amazon
             _bw.RunWorkerAsync();
         }
         static string sonarama = "";
+        private string bekleyenArama;
         private List<CalderelMarka> _list = new List<CalderelMarka>();
         /// <summary>
         /// Runs on the UI thread, so it can set the grid source and re-enable the refresh button
@@ -43,6 +44,12 @@ namespace SoldeVan.Views.Amazon
             if (e.Error == null)
                 dgrEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
             SoldeVan.Views.Shared.MainWindow.main.Loading("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                _bw.RunWorkerAsync(arama);
+            }
         }
         private void WorkerBindEslestirme_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -286,9 +293,12 @@ namespace SoldeVan.Views.Amazon
 
             if (!_bw.IsBusy)
             {
-                // Keystrokes made while a load is running start no search, so the grid can lag
-                // behind the box until the next key is released.
                 _bw.RunWorkerAsync(tb.Text);
+            }
+            else
+            {
+                // Text typed while a load is running is searched when that load completes.
+                bekleyenArama = tb.Text;
             }
         }
     }

@@ -21,6 +21,7 @@ namespace SoldeVan.Views.Getir
         BackgroundWorker worker = new BackgroundWorker();
         private List<CalderelMarka> markalar = new List<CalderelMarka>();
         private static string sonarama = "";
+        private string bekleyenArama;
         public CategoryPairings()
         {
             InitializeComponent();
@@ -44,6 +45,12 @@ namespace SoldeVan.Views.Getir
             // e.Result is the list produced in DoWork. It is read only when DoWork did not throw.
             if (e.Error == null) grdEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetDurumLabel("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                worker.RunWorkerAsync(arama);
+            }
         }
 
         /// <summary>
@@ -317,11 +324,12 @@ namespace SoldeVan.Views.Getir
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
             TextBox txt = (TextBox)sender;
-            // Typing only starts a search when no load is running. Keystrokes made during a load
-            // do not queue another search.
+            // Typing starts a search when no load is running. Text typed during a load is
+            // searched when that load completes.
             if (sonarama == "" || sonarama != txt.Text)
             {
                 if (!worker.IsBusy) worker.RunWorkerAsync(txt.Text);
+                else bekleyenArama = txt.Text;
             }
         }
 
