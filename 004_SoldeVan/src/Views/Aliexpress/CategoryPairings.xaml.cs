@@ -22,9 +22,15 @@ namespace SoldeVan.Views.Aliexpress
 
 
 
-            // alWorker is shared through BackgroundWorkers.GetInstense, so this handler runs
-            // whenever that worker completes, including runs started before this screen existed.
-            backgroundWorkers.alWorker.RunWorkerCompleted += ALWorker_RunWorkerCompleted;
+            // alWorker is shared through BackgroundWorkers.GetInstense and outlives this screen, so
+            // the handler is attached while the screen is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                backgroundWorkers.alWorker.RunWorkerCompleted -= ALWorker_RunWorkerCompleted;
+                backgroundWorkers.alWorker.RunWorkerCompleted += ALWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !backgroundWorkers.alWorker.IsBusy;
+            };
+            Unloaded += (s, a) => backgroundWorkers.alWorker.RunWorkerCompleted -= ALWorker_RunWorkerCompleted;
             workerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             workerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             workerBindEslestirme.RunWorkerAsync();
