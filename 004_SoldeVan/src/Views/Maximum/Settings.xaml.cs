@@ -219,10 +219,8 @@ namespace SoldeVan.Views.Maximum
                 ayar.IsBankAyar.KomisyonDegeri = "";
             }
 
-            // An empty box saves 0. Text that is not a whole number, including whitespace only (it
-            // passes the untrimmed empty check but trims to ""), makes Convert.ToInt32 throw
-            // before anything is saved.
-            ayar.IsBankAyar.EksiStokAdedi = !string.IsNullOrEmpty(this.txtEksiStokAdedi.Text) ? System.Convert.ToInt32(this.txtEksiStokAdedi.Text.Trim()) : 0;
+            // An empty box, or text that is not a valid integer (whitespace only included), saves 0.
+            ayar.IsBankAyar.EksiStokAdedi = !string.IsNullOrEmpty(this.txtEksiStokAdedi.Text) && int.TryParse(this.txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
 
             // A combo with no selection leaves its field at the new object's default instead of
             // the previously saved value.

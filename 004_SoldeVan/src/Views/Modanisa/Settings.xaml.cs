@@ -235,9 +235,9 @@ namespace SoldeVan.Views.Modanisa
                 // throws before that. The catch block then shows the message, and the earlier
                 // assignments stay only on the in-memory ayarlar object.
                 ayarlar.ModanisaMarketplaceAktif = Convert.ToInt32(cbPazaryeriAktarim.SelectedValue.ToString());
-                // The input filters block non-digits and spaces while typing, but an empty box can
-                // still reach this line and throw here.
-                ayarlar.ModanisaEksiStokAdedi = Convert.ToInt32(txtEksiStokAdedi.Text);
+                // The input filters block non-digits and spaces while typing; an empty box, or
+                // pasted text that is not a valid integer, saves 0.
+                ayarlar.ModanisaEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) && int.TryParse(txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
                 ayarlar.ModanisaUrunKodunuBuradanAktar = Convert.ToInt32(cbUrunKodu.SelectedValue.ToString());
                 ayarlar.ModanisaFiyatGuncelle = chkModanisaFiyatGuncelle.IsChecked.Value;
 

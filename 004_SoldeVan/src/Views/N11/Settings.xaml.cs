@@ -265,8 +265,8 @@ namespace SoldeVan.Views.N11
             ayar.N11LisansKey = txtN11LisansKey.Text.Trim();
             ayar.N11ApiKey = txtN11ApiKey.Text.Trim();
             ayar.N11SecretKey = txtN11SecretKey.Text.Trim();
-            // Empty text stores 0.
-            ayar.N11EksiStokAdedi = !string.IsNullOrEmpty(txtN11EksiStokAdedi.Text) ? Convert.ToInt32(txtN11EksiStokAdedi.Text) : 0;
+            // Empty text, or text that is not a valid integer, stores 0.
+            ayar.N11EksiStokAdedi = !string.IsNullOrEmpty(txtN11EksiStokAdedi.Text) && int.TryParse(txtN11EksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             ayar.N11StokKodunaGoreAktar = chkN11StokKodunaGoreAktar.IsChecked.Value ? 1 : 0;
             ayar.N11UrunAdininSonunaKartIDAktar = chkN11UrunAdininSonunaKartIDAktar.IsChecked.Value ? 1 : 0;
             ayar.N11BarkodAktar = chkN11BarkodAktar.IsChecked.Value ? 1 : 0;

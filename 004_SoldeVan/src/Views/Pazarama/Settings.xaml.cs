@@ -67,7 +67,7 @@ namespace SoldeVan.Views.Pazarama
             ayar.LisansKodu = txtLisansKodu.Text.Trim();
             ayar.ClientID = txtClientId.Text.Trim();
             ayar.ClientSecret = txtClientSecret.Text.Trim();
-            ayar.EksiStokAdedi = string.IsNullOrEmpty(txtEksiStokAdedi.Text) ? 0 : Convert.ToInt32(txtEksiStokAdedi.Text);
+            ayar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) && int.TryParse(txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             ayar.FiyatTuru = cmbFiyatTuru.SelectedItem as string;
             ayar.IndirimliFiyat = cmbIndirimliFiyat.SelectedItem as string;
             ayar.KomisyonTipi = Math.Max(cmbKomisyonTipi.SelectedIndex, 0);

@@ -247,9 +247,9 @@ namespace SoldeVan.Views.PttAVM
             }
             ayarlar.PttAVMAyar.Username = txtKullaniciAdi.Text.Trim();
             ayarlar.PttAVMAyar.Password = txtSifre.Text.Trim();
-            // An empty box counts as 0. Only digits can be typed into it, so Convert.ToInt32 gets
-            // digits only, except for values too large for an int.
-            ayarlar.PttAVMAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) ? Convert.ToInt32(txtEksiStokAdedi.Text) : 0;
+            // An empty box counts as 0. Only digits can be typed into it; pasted text or a value
+            // too large for an int also counts as 0.
+            ayarlar.PttAVMAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) && int.TryParse(txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
 
             // Only the value box that belongs to the chosen type is saved. For example, with type
             // 2 the text from txtDesiGoreKomisyonDegeri becomes KomisyonDegeri.
