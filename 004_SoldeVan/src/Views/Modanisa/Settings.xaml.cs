@@ -208,8 +208,9 @@ namespace SoldeVan.Views.Modanisa
                 ayarlar.ModanisaLisansKey = txtLisansKey.Text;
                 ayarlar.ModanisaUserName = txtUserName.Text;
                 ayarlar.ModanisaPassword = txtPassword.Text;
-                ayarlar.ModanisaSatisFiyatiTuru = cbSatisFiyatiTuru.SelectedValue.ToString();
-                ayarlar.ModanisaIndirimliFiyatTuru = cbIndirimliFiyatTuru.SelectedValue.ToString();
+                // SelectedValue is null when nothing is selected; the stored price type is then kept.
+                ayarlar.ModanisaSatisFiyatiTuru = cbSatisFiyatiTuru.SelectedValue?.ToString() ?? ayarlar.ModanisaSatisFiyatiTuru;
+                ayarlar.ModanisaIndirimliFiyatTuru = cbIndirimliFiyatTuru.SelectedValue?.ToString() ?? ayarlar.ModanisaIndirimliFiyatTuru;
                 ayarlar.ModanisaIptalEdilmeyecekSiparisDurumlari = string.Join(",", lstPostMusrtKodlar);
                 ayarlar.ModanisaOtomatikSiparisDurumKontrolEt = chkModanisaOtomatikSiparisDurumKontrolEt.IsChecked.Value;
                 ayarlar.ModanisaKomisyonMarketPlaceGrupdanAktar = chkModanisaKomisyonMarketplacelerdenAl.IsChecked.Value;

@@ -270,7 +270,8 @@ namespace SoldeVan.Views.PttAVM
                 ayarlar.PttAVMAyar.KomisyonTipi = -1;
                 ayarlar.PttAVMAyar.KomisyonDegeri = "";
             }
-            ayarlar.PttAVMAyar.SatisFiyatTuru = cmbSatisFiyat.SelectedValue.ToString();
+            // SelectedValue is null when nothing is selected; the stored price type is then kept.
+            ayarlar.PttAVMAyar.SatisFiyatTuru = cmbSatisFiyat.SelectedValue?.ToString() ?? ayarlar.PttAVMAyar.SatisFiyatTuru;
             ayarlar.PttAVMAyar.MarketPlaceAktif = Convert.ToInt32(cmbMarketPlaceAktif.SelectedValue);
             ayarlar.PttAVMAyar.KomisyonMarketPlaceGrupdanAktar = cbKomisyonTasi.IsChecked.Value;
             ayarlar.PttAVMAyar.EksiStokAdediMarketPlaceGrupdanAktar = cbEksiStokTasi.IsChecked.Value;
