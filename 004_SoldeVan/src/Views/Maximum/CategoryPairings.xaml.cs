@@ -45,12 +45,19 @@ namespace SoldeVan.Views.Maximum
 
 
         static string sonarama = "";
+        string bekleyenArama = null;
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
             // The result comes back as a list; any other type leaves the grid empty.
             dgEslestirme.ItemsSource = e.Result as List<BLEslestirme>;
             MainWindow.main.SetStatus("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                worker.RunWorkerAsync(arama);
+            }
         }
 
         void worker_DoWork(object sender, DoWorkEventArgs e)
@@ -380,12 +387,14 @@ namespace SoldeVan.Views.Maximum
         private void TanimAra_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
         {
             var c = (TextBox)sender;
-            // A load runs only when the worker is idle, so keystrokes typed during a load do not
-            // start a search of their own.
+            // A load runs only when the worker is idle; text typed during a load is kept and
+            // searched when that load completes.
             if (sonarama == "" || sonarama != c.Text)
             {
                 if (!worker.IsBusy)
                     worker.RunWorkerAsync(c.Text);
+                else
+                    bekleyenArama = c.Text;
             }
         }
         #endregion

@@ -20,9 +20,11 @@ namespace SoldeVan.Views.Modanisa
     {
         /// <summary>
         /// Private worker that loads the pairing grid. Refresh paths run it only when it is idle,
-        /// so a request made while a load is running is dropped rather than queued.
+        /// so a refresh made while a load is running is dropped; search text typed then is kept
+        /// in bekleyenArama and searched when the load completes.
         /// </summary>
         BackgroundWorker worker = new BackgroundWorker();
+        string bekleyenArama = null;
         /// <summary>
         /// Shared worker set. The transfer workers outlive this view, so their busy state is
         /// checked here rather than kept locally.
@@ -63,7 +65,12 @@ namespace SoldeVan.Views.Modanisa
             btn_KategoriGetir.IsEnabled = true;
             grd_CategoryPairing.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.WriteLog("");
-
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                worker.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
@@ -364,6 +371,8 @@ namespace SoldeVan.Views.Modanisa
             {
                 if (!worker.IsBusy)
                     worker.RunWorkerAsync(senderTextBox.Text);
+                else
+                    bekleyenArama = senderTextBox.Text;
             }
         }
 

@@ -50,6 +50,7 @@ namespace SoldeVan.Views.N11
         #region Eslestirme
 
         private static string sonarama = "";
+        private string bekleyenArama = null;
 
         /// <summary>
         /// Eşleştirme işlemi tamamlandığında
@@ -63,6 +64,12 @@ namespace SoldeVan.Views.N11
             // from the query.
             dg_Eslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.DurumMesajiGoster("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                workerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         /// <summary>
@@ -411,12 +418,15 @@ namespace SoldeVan.Views.N11
         {
             var txt = (System.Windows.Controls.TextBox)sender;
 
-            // A search is skipped while a load is running, so fast typing can leave the grid one
-            // query behind the box.
+            // Text typed while a load is running is kept and searched when that load completes.
             if (sonarama == "" || sonarama != txt.Text)
                 if (!workerBindEslestirme.IsBusy)
                 {
                     workerBindEslestirme.RunWorkerAsync(txt.Text);
+                }
+                else
+                {
+                    bekleyenArama = txt.Text;
                 }
         }
 

@@ -35,6 +35,7 @@ namespace SoldeVan.Views.Pazarama {
         /// reopening it.
         /// </summary>
         private static string sonarama = "";
+        private string bekleyenArama = null;
         
         public CategoryPairings() {
             this.InitializeComponent();
@@ -62,6 +63,12 @@ namespace SoldeVan.Views.Pazarama {
             // Replaces the whole list, so IsChecked marks made before the reload are lost.
             listKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetStatus("");
+            if (bekleyenArama != null) {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                sonarama = arama;
+                workerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
         
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e) {
@@ -319,12 +326,14 @@ namespace SoldeVan.Views.Pazarama {
         
         private void TanimAra_KeyUp(object sender, KeyEventArgs e) {
             TextBox textBox = (TextBox)sender;
-            // A search runs only when the text changed. Keys typed while a load is running are
-            // dropped, and sonarama is not updated then, so the next key up retries.
+            // A search runs only when the text changed. Text typed while a load is running is
+            // kept and searched when that load completes.
             if (sonarama == "" || sonarama != textBox.Text) {
                 if (!workerBindEslestirme.IsBusy) {
                     sonarama = textBox.Text;
                     workerBindEslestirme.RunWorkerAsync(textBox.Text);
+                } else {
+                    bekleyenArama = textBox.Text;
                 }
             }
         }

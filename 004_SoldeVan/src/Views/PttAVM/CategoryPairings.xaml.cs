@@ -47,6 +47,7 @@ namespace SoldeVan.Views.PttAVM
         /// here, so each key press with non-empty text starts a search when the worker is idle.
         /// </summary>
         private static string sonarama = "";
+        private string bekleyenArama = null;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnYenile.IsEnabled = true;
@@ -54,6 +55,12 @@ namespace SoldeVan.Views.PttAVM
             // lost on every reload.
             dgUrunListe.ItemsSource = ((List<BLEslestirme>)e.Result);
             MainWindow.main.SetDurumLabel("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                bindEslestirme.RunWorkerAsync(arama);
+            }
         }
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -311,13 +318,17 @@ namespace SoldeVan.Views.PttAVM
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
             var tb = (TextBox)sender;
-            // Searches typed while a reload is running are dropped rather than queued, so the grid
-            // can show results for older text.
+            // Text typed while a reload is running is kept and searched when that reload
+            // completes.
             if (sonarama == "" || sonarama != tb.Text)
             {
                 if (!bindEslestirme.IsBusy)
                 {
                     bindEslestirme.RunWorkerAsync(tb.Text);
+                }
+                else
+                {
+                    bekleyenArama = tb.Text;
                 }
             }
         }

@@ -43,6 +43,7 @@ namespace SoldeVan.Views.Radium
         /// assigns it, so it stays "" and the test in TanimAra_KeyUp is always true.
         /// </summary>
         private static string sonarama = "";
+        private string bekleyenArama = null;
 
 
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -52,7 +53,12 @@ namespace SoldeVan.Views.Radium
             // after a reload.
             grdEslestirilen.ItemsSource = (List<BLEslestirme>) e.Result ;
             MainWindow.main.PopupBilgi("");
-          
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                workerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         /// <summary>
@@ -392,12 +398,14 @@ namespace SoldeVan.Views.Radium
         {
             TextBox text = (TextBox)sender;
 
-            // Each key release starts a search with the current text. A key released while a load
-            // is still running is dropped, so the grid can end up showing results for older text.
+            // Each key release starts a search with the current text. Text typed while a load is
+            // still running is kept and searched when that load completes.
             if (sonarama == "" || sonarama != text.Text)
             {
                 if (!workerBindEslestirme.IsBusy)
                     workerBindEslestirme.RunWorkerAsync(text.Text);
+                else
+                    bekleyenArama = text.Text;
             }
 
         }
