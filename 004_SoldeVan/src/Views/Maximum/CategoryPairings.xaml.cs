@@ -49,8 +49,10 @@ namespace SoldeVan.Views.Maximum
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
-            // The result comes back as a list; any other type leaves the grid empty.
-            dgEslestirme.ItemsSource = e.Result as List<BLEslestirme>;
+            // The result comes back as a list; any other type leaves the grid empty. e.Result is
+            // read only when the load did not fail; a failed load leaves the grid as it was.
+            if (e.Error == null)
+                dgEslestirme.ItemsSource = e.Result as List<BLEslestirme>;
             MainWindow.main.SetStatus("");
             if (bekleyenArama != null)
             {

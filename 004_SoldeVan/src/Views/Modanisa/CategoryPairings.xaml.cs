@@ -63,7 +63,10 @@ namespace SoldeVan.Views.Modanisa
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btn_KategoriGetir.IsEnabled = true;
-            grd_CategoryPairing.ItemsSource = (List<BLEslestirme>)e.Result;
+            // e.Result is read only when the load did not fail; a failed load leaves the grid as
+            // it was.
+            if (e.Error == null)
+                grd_CategoryPairing.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.WriteLog("");
             if (bekleyenArama != null)
             {

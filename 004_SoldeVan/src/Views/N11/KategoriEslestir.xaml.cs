@@ -61,8 +61,10 @@ namespace SoldeVan.Views.N11
         {
             btn_SewgorReload.IsEnabled = true;
             // Replacing ItemsSource drops every checkbox state, because the items are new objects
-            // from the query.
-            dg_Eslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
+            // from the query. e.Result is read only when the load did not fail; a failed load
+            // leaves the grid as it was.
+            if (e.Error == null)
+                dg_Eslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.DurumMesajiGoster("");
             if (bekleyenArama != null)
             {

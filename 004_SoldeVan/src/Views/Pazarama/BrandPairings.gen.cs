@@ -61,7 +61,10 @@ namespace SoldeVan.Views.Pazarama {
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             btnRefreshCategoryList.IsEnabled = true;
             // Replaces the whole list, so IsChecked marks made before the reload are lost.
-            listKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
+            // e.Result is read only when the load did not fail; a failed load leaves the list.
+            if (e.Error == null) {
+                listKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
+            }
             MainWindow.main.SetStatus("");
             if (bekleyenArama != null) {
                 string arama = bekleyenArama;

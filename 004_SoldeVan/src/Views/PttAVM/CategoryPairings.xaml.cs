@@ -52,8 +52,12 @@ namespace SoldeVan.Views.PttAVM
         {
             btnYenile.IsEnabled = true;
             // The result replaces the item source, so checkbox states from the previous list are
-            // lost on every reload.
-            dgUrunListe.ItemsSource = ((List<BLEslestirme>)e.Result);
+            // lost on every reload. e.Result is read only when the load did not fail; a failed
+            // load leaves the grid as it was.
+            if (e.Error == null)
+            {
+                dgUrunListe.ItemsSource = ((List<BLEslestirme>)e.Result);
+            }
             MainWindow.main.SetDurumLabel("");
             if (bekleyenArama != null)
             {

@@ -50,8 +50,10 @@ namespace SoldeVan.Views.Radium
         {
             btnKategoriListesiYenile.IsEnabled = true;
             // Replacing ItemsSource creates new rows, so ticks the user had made do not carry over
-            // after a reload.
-            grdEslestirilen.ItemsSource = (List<BLEslestirme>) e.Result ;
+            // after a reload. e.Result is read only when the load did not fail; a failed load
+            // leaves the grid as it was.
+            if (e.Error == null)
+                grdEslestirilen.ItemsSource = (List<BLEslestirme>) e.Result ;
             MainWindow.main.PopupBilgi("");
             if (bekleyenArama != null)
             {
