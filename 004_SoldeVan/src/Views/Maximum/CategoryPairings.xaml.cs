@@ -31,6 +31,15 @@ namespace SoldeVan.Views.Maximum
             // The shared workers keep running when this screen is closed and reopened, so the
             // buttons are disabled again here for any transfer that is still in progress.
             var bv = BackgroundWorkers.GetInstense();
+            // The transfer worker's completion handler is detached when this screen unloads and
+            // attached again when it loads, so a closed screen does not keep answering it.
+            Loaded += (s, a) =>
+            {
+                bv.isBankWorker.RunWorkerCompleted -= maximumMobilWorker_RunWorkerCompleted;
+                bv.isBankWorker.RunWorkerCompleted += maximumMobilWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !bv.isBankWorker.IsBusy;
+            };
+            Unloaded += (s, a) => bv.isBankWorker.RunWorkerCompleted -= maximumMobilWorker_RunWorkerCompleted;
             if (bv.isBankWorker.IsBusy)
             {
                 btnOmniUrunAktar.IsEnabled = false;

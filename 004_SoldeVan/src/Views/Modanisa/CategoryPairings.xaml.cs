@@ -34,16 +34,21 @@ namespace SoldeVan.Views.Modanisa
         {
             InitializeComponent();
 
-            // Subscribes to the shared transfer worker's completion. Each new instance of this
-            // view adds another handler, and a completed transfer re-enables the button and
-            // reloads the grid on every instance that subscribed.
-            Workers.modanisaWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+            // Subscribes to the shared transfer worker's completion; the handler is detached when
+            // this view unloads and attached again when it loads.
+            Loaded += (s, a) =>
+            {
+                Workers.modanisaWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
+                Workers.modanisaWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !Workers.modanisaWorker.IsBusy;
+            };
+            Unloaded += (s, a) => Workers.modanisaWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
 
             worker.DoWork += WorkerBindEslestirme_DoWork;
             worker.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             worker.RunWorkerAsync();
-            // A transfer started from an earlier instance of this view is not tracked here, so the
-            // button stays disabled until the view is reopened after that transfer ends.
+            // A transfer started from an earlier instance of this view may still be running; the
+            // button stays disabled until its completion handler enables it.
             if (Workers.modanisaWorker.IsBusy)
             {
                 btnOmniUrunAktar.IsEnabled = false;

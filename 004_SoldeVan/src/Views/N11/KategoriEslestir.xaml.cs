@@ -21,10 +21,17 @@ namespace SoldeVan.Views.N11
         {
             InitializeComponent();
 
-            // The transfer worker is shared by the whole application and outlives this screen.
-            // Hooking its completion here re-enables the transfer button and reloads the list even
-            // when the transfer began on an earlier instance of the screen.
-            BackgroundWorkers.GetInstense().n11Worker.RunWorkerCompleted += N11Worker_RunWorkerCompleted;
+            // The transfer worker is shared by the whole application and outlives this screen, so
+            // its completion is hooked while the screen is loaded and unhooked when it unloads. It
+            // re-enables the transfer button and reloads the list even when the transfer began on
+            // an earlier instance of the screen.
+            Loaded += (s, a) =>
+            {
+                BackgroundWorkers.GetInstense().n11Worker.RunWorkerCompleted -= N11Worker_RunWorkerCompleted;
+                BackgroundWorkers.GetInstense().n11Worker.RunWorkerCompleted += N11Worker_RunWorkerCompleted;
+                btn_Kaydet.IsEnabled = !BackgroundWorkers.GetInstense().n11Worker.IsBusy;
+            };
+            Unloaded += (s, a) => BackgroundWorkers.GetInstense().n11Worker.RunWorkerCompleted -= N11Worker_RunWorkerCompleted;
 
             workerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             workerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;

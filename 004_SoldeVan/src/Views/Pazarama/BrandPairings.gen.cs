@@ -39,9 +39,14 @@ namespace SoldeVan.Views.Pazarama {
         
         public CategoryPairings() {
             this.InitializeComponent();
-            // Adds a handler to a shared worker each time the screen is built. Every instance ever
-            // built keeps receiving its completion events.
-            backgroundWorkers.pazaramaWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(PazaramaWorker_RunWorkerCompleted);
+            // The shared worker outlives this screen, so its handler is attached while the screen
+            // is loaded and detached when it is unloaded.
+            Loaded += (s, a) => {
+                backgroundWorkers.pazaramaWorker.RunWorkerCompleted -= PazaramaWorker_RunWorkerCompleted;
+                backgroundWorkers.pazaramaWorker.RunWorkerCompleted += PazaramaWorker_RunWorkerCompleted;
+                btnSelectedProductMove.IsEnabled = !backgroundWorkers.pazaramaWorker.IsBusy;
+            };
+            Unloaded += (s, a) => backgroundWorkers.pazaramaWorker.RunWorkerCompleted -= PazaramaWorker_RunWorkerCompleted;
             workerBindEslestirme.DoWork += new DoWorkEventHandler(WorkerBindEslestirme_DoWork);
             workerBindEslestirme.RunWorkerCompleted += new RunWorkerCompletedEventHandler(WorkerBindEslestirme_RunWorkerCompleted);
             // Starts the first load with no argument, which DoWork turns into an empty search.
@@ -204,8 +209,8 @@ namespace SoldeVan.Views.Pazarama {
         }
         
         /// <summary>
-        /// Enables the button and reloads the list once a transfer ends. The handler stays attached
-        /// even after the screen is gone.
+        /// Enables the button and reloads the list once a transfer ends. The handler is attached
+        /// only while the screen is loaded.
         /// </summary>
         private void PazaramaWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             btnSelectedProductMove.IsEnabled = true;

@@ -23,9 +23,16 @@ namespace SoldeVan.Views.PttAVM
         public CategoryPairings()
         {
             InitializeComponent();
-            // The shared worker outlives this control; subscribing here means every new instance
-            // of the screen adds another handler that re-enables buttons and reloads the list.
-            _worker.pttavmWorker.RunWorkerCompleted += PttavmWorker_RunWorkerCompleted;
+            // The shared worker outlives this control, so the handler that re-enables buttons and
+            // reloads the list is attached while the control is loaded and detached when it is
+            // unloaded.
+            Loaded += (s, a) =>
+            {
+                _worker.pttavmWorker.RunWorkerCompleted -= PttavmWorker_RunWorkerCompleted;
+                _worker.pttavmWorker.RunWorkerCompleted += PttavmWorker_RunWorkerCompleted;
+                btnPttAvmUrunAktar.IsEnabled = !_worker.pttavmWorker.IsBusy;
+            };
+            Unloaded += (s, a) => _worker.pttavmWorker.RunWorkerCompleted -= PttavmWorker_RunWorkerCompleted;
             bindEslestirme.DoWork += new DoWorkEventHandler(WorkerBindEslestirme_DoWork);
             bindEslestirme.RunWorkerCompleted += new RunWorkerCompletedEventHandler(WorkerBindEslestirme_RunWorkerCompleted);
             bindEslestirme.RunWorkerAsync();

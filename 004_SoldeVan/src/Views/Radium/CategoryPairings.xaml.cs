@@ -21,10 +21,15 @@ namespace SoldeVan.Views.Radium
         public CategoryPairings()
         {
             InitializeComponent();
-            // This handler is attached to a worker that every screen shares through GetInstense.
-            // It is never detached, so a transfer that finishes will also run this handler on
-            // screens that were created earlier.
-            backgroundWorkers.RAWorker.RunWorkerCompleted += omniWorker_RunWorkerCompleted;
+            // This handler is attached to a worker that every screen shares through GetInstense,
+            // so it is attached while the screen is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                backgroundWorkers.RAWorker.RunWorkerCompleted -= omniWorker_RunWorkerCompleted;
+                backgroundWorkers.RAWorker.RunWorkerCompleted += omniWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !backgroundWorkers.RAWorker.IsBusy;
+            };
+            Unloaded += (s, a) => backgroundWorkers.RAWorker.RunWorkerCompleted -= omniWorker_RunWorkerCompleted;
             workerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             workerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             workerBindEslestirme.RunWorkerAsync();
