@@ -355,9 +355,9 @@ namespace SoldeVan.Views.Maximum
                     //Filtreleri Doldur
                     int? stokKoduMin = null, stokKoduMax = null;
                     // The range boxes must hold whole numbers; other text puts the caption back
-                    // and stops here.
-                    if (!string.IsNullOrEmpty(txtStokKoduMin.Text)) { if (!int.TryParse(txtStokKoduMin.Text.Trim(), out int stokKoduMinDegeri)) { btnOmniStokFiyatAktar.Content = args.IsButtonBeforeText; return; } stokKoduMin = stokKoduMinDegeri; }
-                    if (!string.IsNullOrEmpty(txtStokKoduMax.Text)) { if (!int.TryParse(txtStokKoduMax.Text.Trim(), out int stokKoduMaxDegeri)) { btnOmniStokFiyatAktar.Content = args.IsButtonBeforeText; return; } stokKoduMax = stokKoduMaxDegeri; }
+                    // and stops here with a warning.
+                    if (!string.IsNullOrEmpty(txtStokKoduMin.Text)) { if (!int.TryParse(txtStokKoduMin.Text.Trim(), out int stokKoduMinDegeri)) { btnOmniStokFiyatAktar.Content = args.IsButtonBeforeText; new PopupWindow("Bilgi", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; } stokKoduMin = stokKoduMinDegeri; }
+                    if (!string.IsNullOrEmpty(txtStokKoduMax.Text)) { if (!int.TryParse(txtStokKoduMax.Text.Trim(), out int stokKoduMaxDegeri)) { btnOmniStokFiyatAktar.Content = args.IsButtonBeforeText; new PopupWindow("Bilgi", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; } stokKoduMax = stokKoduMaxDegeri; }
 
                     EslestirmeFiltreModel _UrunFiltre = new EslestirmeFiltreModel();
                     if (txtEklemeTarihBas.SelectedDate.HasValue)

@@ -153,12 +153,18 @@ namespace SoldeVan.Views.Modanisa
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "İşleniyor ...";
             BLEslestirme item = ((FrameworkElement)sender).DataContext as BLEslestirme;
             List<BLEslestirme> liste = new List<BLEslestirme>();
             liste.Add(item);
             AktarmaButonClick(liste);
+            if (!Workers.modanisaWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         /// <summary>
@@ -178,6 +184,15 @@ namespace SoldeVan.Views.Modanisa
             // read and a warning is shown instead.
             if (!Workers.modanisaWorker.IsBusy)
             {
+                // Non-numeric text in a stock range box stops the transfer with a warning.
+                int sayi;
+                if ((!string.IsNullOrEmpty(txt_StokAdediBaslangic.Text) && !int.TryParse(txt_StokAdediBaslangic.Text.Trim(), out sayi))
+                    || (!string.IsNullOrEmpty(txt_StokAdediBitis.Text) && !int.TryParse(txt_StokAdediBitis.Text.Trim(), out sayi)))
+                {
+                    PopupWindow stokUyari = new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Wrong);
+                    stokUyari.ShowDialog();
+                    return;
+                }
                 if (!string.IsNullOrEmpty(txt_StokAdediBaslangic.Text))
                     StokAdetiBaslangic = Convert.ToInt32(txt_StokAdediBaslangic.Text.Trim());
 
@@ -323,6 +338,18 @@ namespace SoldeVan.Views.Modanisa
                 btnOmniStokFiyatAktar.Content = "İşleniyor ...";
                 int? StokAdetiBaslangic = null;
                 int? StokAdetiBitis = null;
+
+                // Non-numeric text in a stock range box restores the caption and stops the
+                // transfer with a warning.
+                int sayi;
+                if ((!string.IsNullOrEmpty(txt_StokAdediBaslangic.Text) && !int.TryParse(txt_StokAdediBaslangic.Text.Trim(), out sayi))
+                    || (!string.IsNullOrEmpty(txt_StokAdediBitis.Text) && !int.TryParse(txt_StokAdediBitis.Text.Trim(), out sayi)))
+                {
+                    btnOmniStokFiyatAktar.Content = workModel.IsButtonBeforeText;
+                    PopupWindow stokUyari = new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Wrong);
+                    stokUyari.ShowDialog();
+                    return;
+                }
 
                 if (!string.IsNullOrEmpty(txt_StokAdediBaslangic.Text))
                     StokAdetiBaslangic = Convert.ToInt32(txt_StokAdediBaslangic.Text.Trim());

@@ -175,6 +175,7 @@ namespace SoldeVan.Views.N11
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as System.Windows.Controls.Button).Content;
             (sender as System.Windows.Controls.Button).IsEnabled = false;
             (sender as System.Windows.Controls.Button).Content = "Aktarım Devam Ediyor";
 
@@ -184,6 +185,11 @@ namespace SoldeVan.Views.N11
             EslestiriList.Add(secilenEslestirme);
 
             AktarimaGonder(EslestiriList);
+            if (!BackgroundWorkers.GetInstense().n11Worker.IsBusy)
+            {
+                (sender as System.Windows.Controls.Button).IsEnabled = true;
+                (sender as System.Windows.Controls.Button).Content = oncekiIcerik;
+            }
 
         }
         #endregion
@@ -204,16 +210,16 @@ namespace SoldeVan.Views.N11
 
             if (!BackgroundWorkers.GetInstense().n11Worker.IsBusy)
             {
-                // Text that is not a whole number, such as "10a", stops the transfer; an empty
-                // box leaves the bound null, meaning no limit.
+                // Text that is not a whole number, such as "10a", stops the transfer with a
+                // warning; an empty box leaves the bound null, meaning no limit.
                 if (!String.IsNullOrEmpty(txtBaslangicStokAdet.Text))
                 {
-                    if (!int.TryParse(txtBaslangicStokAdet.Text.Trim(), out int StokAdetStartDegeri)) { return; }
+                    if (!int.TryParse(txtBaslangicStokAdet.Text.Trim(), out int StokAdetStartDegeri)) { new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
                     StokAdetStart = StokAdetStartDegeri;
                 }
                 if (!String.IsNullOrEmpty(txtBitisStokAdet.Text))
                 {
-                    if (!int.TryParse(txtBitisStokAdet.Text.Trim(), out int StokAdetEndDegeri)) { return; }
+                    if (!int.TryParse(txtBitisStokAdet.Text.Trim(), out int StokAdetEndDegeri)) { new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
                     StokAdetEnd = StokAdetEndDegeri;
                 }
                 if (dp_EklemeBaslangic.SelectedDate.HasValue)
@@ -376,12 +382,12 @@ namespace SoldeVan.Views.N11
 
                 if (!String.IsNullOrEmpty(txtBaslangicStokAdet.Text))
                 {
-                    if (!int.TryParse(txtBaslangicStokAdet.Text.Trim(), out int StokAdetStartDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; return; }
+                    if (!int.TryParse(txtBaslangicStokAdet.Text.Trim(), out int StokAdetStartDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
                     StokAdetStart = StokAdetStartDegeri;
                 }
                 if (!String.IsNullOrEmpty(txtBitisStokAdet.Text))
                 {
-                    if (!int.TryParse(txtBitisStokAdet.Text.Trim(), out int StokAdetEndDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; return; }
+                    if (!int.TryParse(txtBitisStokAdet.Text.Trim(), out int StokAdetEndDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
                     StokAdetEnd = StokAdetEndDegeri;
                 }
                 #region bağlamalar

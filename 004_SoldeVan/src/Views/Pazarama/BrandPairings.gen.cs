@@ -134,12 +134,17 @@ namespace SoldeVan.Views.Pazarama {
         }
         
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e) {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "Aktarılıyor...";
             BLEslestirme eslestirme = ((FrameworkElement)sender).DataContext as BLEslestirme;
             List<BLEslestirme> eslestirmeler = new List<BLEslestirme>();
             eslestirmeler.Add(eslestirme);
             UrunAktar(eslestirmeler);
+            if (!backgroundWorkers.pazaramaWorker.IsBusy) {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
         
         private void UrunAktar(List<BLEslestirme> eslestirmeler) {
@@ -157,12 +162,13 @@ namespace SoldeVan.Views.Pazarama {
             filtre.EslesenKategori = eslestirmeler;
             if (!backgroundWorkers.pazaramaWorker.IsBusy) {
                 if (!string.IsNullOrEmpty(txtToplamStokBaslangic.Text)) {
-                    // Text that is not a number or is outside the Int32 range stops the transfer.
-                    if (!int.TryParse(txtToplamStokBaslangic.Text.Trim(), out int toplamStokBaslangicDegeri)) { return; }
+                    // Text that is not a number or is outside the Int32 range stops the transfer with a
+                    // warning.
+                    if (!int.TryParse(txtToplamStokBaslangic.Text.Trim(), out int toplamStokBaslangicDegeri)) { new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; }
                     toplamStokBaslangic = toplamStokBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtToplamStokBitis.Text)) {
-                    if (!int.TryParse(txtToplamStokBitis.Text.Trim(), out int toplamStokBitisDegeri)) { return; }
+                    if (!int.TryParse(txtToplamStokBitis.Text.Trim(), out int toplamStokBitisDegeri)) { new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; }
                     toplamStokBitis = toplamStokBitisDegeri;
                 }
                 if (dpEklemeStart.SelectedDate.HasValue) {
@@ -289,11 +295,11 @@ namespace SoldeVan.Views.Pazarama {
                 int? toplamStokBaslangic = null;
                 int? toplamStokBitis = null;
                 if (!string.IsNullOrEmpty(txtToplamStokBaslangic.Text)) {
-                    if (!int.TryParse(txtToplamStokBaslangic.Text.Trim(), out int toplamStokBaslangicDegeri)) { btnSelectedProductStokPriceMove.Content = model.IsButtonBeforeText; return; }
+                    if (!int.TryParse(txtToplamStokBaslangic.Text.Trim(), out int toplamStokBaslangicDegeri)) { btnSelectedProductStokPriceMove.Content = model.IsButtonBeforeText; new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; }
                     toplamStokBaslangic = toplamStokBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtToplamStokBitis.Text)) {
-                    if (!int.TryParse(txtToplamStokBitis.Text.Trim(), out int toplamStokBitisDegeri)) { btnSelectedProductStokPriceMove.Content = model.IsButtonBeforeText; return; }
+                    if (!int.TryParse(txtToplamStokBitis.Text.Trim(), out int toplamStokBitisDegeri)) { btnSelectedProductStokPriceMove.Content = model.IsButtonBeforeText; new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; }
                     toplamStokBitis = toplamStokBitisDegeri;
                 }
                 // Unlike the product transfer, the publish-date pickers are not applied here.

@@ -143,12 +143,18 @@ namespace SoldeVan.Views.PttAVM
         }
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = ((Button)sender).Content;
             ((Button)sender).IsEnabled = false;
             ((Button)sender).Content = "Bekleyin";
             var s = (BLEslestirme)((FrameworkElement)sender).DataContext;
             List<BLEslestirme> data = new List<BLEslestirme>();
             data.Add(s);
             PazaryeriUrunEslestirmeRun(data);
+            if (!_worker.pttavmWorker.IsBusy)
+            {
+                ((Button)sender).IsEnabled = true;
+                ((Button)sender).Content = oncekiIcerik;
+            }
         }
         private void PazaryeriUrunEslestirmeRun(List<BLEslestirme> sec)
         {
@@ -171,9 +177,9 @@ namespace SoldeVan.Views.PttAVM
             filtre.EslesenKategori = sec;
             if (!_worker.pttavmWorker.IsBusy)
             {
-                // Non-numeric text or a value beyond Int32 stops the transfer.
-                if (!string.IsNullOrEmpty(txtStokMiktarFiltreBaslangic.Text)) { if (!int.TryParse(txtStokMiktarFiltreBaslangic.Text.Trim(), out int toplamstokAdediBaslangicDegeri)) { return; } toplamstokAdediBaslangic = toplamstokAdediBaslangicDegeri; }
-                if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text)) { if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int toplamstokAdediBitisDegeri)) { return; } toplamstokAdediBitis = toplamstokAdediBitisDegeri; }
+                // Non-numeric text or a value beyond Int32 stops the transfer with a warning.
+                if (!string.IsNullOrEmpty(txtStokMiktarFiltreBaslangic.Text)) { if (!int.TryParse(txtStokMiktarFiltreBaslangic.Text.Trim(), out int toplamstokAdediBaslangicDegeri)) { new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; } toplamstokAdediBaslangic = toplamstokAdediBaslangicDegeri; }
+                if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text)) { if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int toplamstokAdediBitisDegeri)) { new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; } toplamstokAdediBitis = toplamstokAdediBitisDegeri; }
                 if (dpEklemebas.SelectedDate.HasValue) { filtre.UrunFiltre.EklemeTarihBaslangic = dpEklemebas.SelectedDate.Value; }
                 if (dpEklemeSon.SelectedDate.HasValue) { filtre.UrunFiltre.EklemeTarihBitis = dpEklemeSon.SelectedDate.Value; }
                 if (dpDuzenlemeBas.SelectedDate.HasValue) { filtre.UrunFiltre.GuncellemeTarihBaslangic = dpDuzenlemeBas.SelectedDate.Value; }
@@ -288,8 +294,8 @@ namespace SoldeVan.Views.PttAVM
                 int? stokfiyatAdediBaslangic = null;
                 int? stokfiyatAdediBitis = null;
 
-                if (!string.IsNullOrEmpty(txtStokMiktarFiltreBaslangic.Text)) { if (!int.TryParse(txtStokMiktarFiltreBaslangic.Text.Trim(), out int stokfiyatAdediBaslangicDegeri)) { btnPttAvmStokFiyatAktar.Content = param.IsButtonBeforeText; return; } stokfiyatAdediBaslangic = stokfiyatAdediBaslangicDegeri; }
-                if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text)) { if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int stokfiyatAdediBitisDegeri)) { btnPttAvmStokFiyatAktar.Content = param.IsButtonBeforeText; return; } stokfiyatAdediBitis = stokfiyatAdediBitisDegeri; }
+                if (!string.IsNullOrEmpty(txtStokMiktarFiltreBaslangic.Text)) { if (!int.TryParse(txtStokMiktarFiltreBaslangic.Text.Trim(), out int stokfiyatAdediBaslangicDegeri)) { btnPttAvmStokFiyatAktar.Content = param.IsButtonBeforeText; new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; } stokfiyatAdediBaslangic = stokfiyatAdediBaslangicDegeri; }
+                if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text)) { if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int stokfiyatAdediBitisDegeri)) { btnPttAvmStokFiyatAktar.Content = param.IsButtonBeforeText; new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; } stokfiyatAdediBitis = stokfiyatAdediBitisDegeri; }
                 EslestirmeFiltreModel filtre = new EslestirmeFiltreModel();
                 if (dpEklemebas.SelectedDate.HasValue) { filtre.EklemeTarihBaslangic = dpEklemebas.SelectedDate.Value; }
                 if (dpEklemeSon.SelectedDate.HasValue) { filtre.EklemeTarihBitis = dpEklemeSon.SelectedDate.Value; }

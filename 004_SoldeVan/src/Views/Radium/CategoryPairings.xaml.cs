@@ -159,6 +159,7 @@ namespace SoldeVan.Views.Radium
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
 
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "İstek Gönderildi!";
 
@@ -166,6 +167,11 @@ namespace SoldeVan.Views.Radium
             List<BLEslestirme> secilenler = new List<BLEslestirme>();
             secilenler.Add(satir);
             PazaryerineAktar(secilenler);
+            if (!backgroundWorkers.RAWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
 
@@ -188,15 +194,15 @@ namespace SoldeVan.Views.Radium
            
                 // IsNullOrEmpty checks the raw text, so input that is only spaces passes this
                 // check and then fails to parse as the trimmed empty string. That, or text that
-                // is not a number, stops the transfer.
+                // is not a number, stops the transfer with a warning.
                 if (!string.IsNullOrEmpty(txtUrunStokMin.Text))
                 {
-                    if (!int.TryParse(txtUrunStokMin.Text.Trim(), out int urunStokMinDegeri)) { return; }
+                    if (!int.TryParse(txtUrunStokMin.Text.Trim(), out int urunStokMinDegeri)) { new PopupWindow("Hata", "Stok adedi sayısal olmalıdır.", MarketPlace.Model.InfoStatus.Uyari).ShowDialog(); return; }
                     urunStokMin = urunStokMinDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtUrunStokMax.Text))
                 {
-                    if (!int.TryParse(txtUrunStokMax.Text.Trim(), out int urunStokMaxDegeri)) { return; }
+                    if (!int.TryParse(txtUrunStokMax.Text.Trim(), out int urunStokMaxDegeri)) { new PopupWindow("Hata", "Stok adedi sayısal olmalıdır.", MarketPlace.Model.InfoStatus.Uyari).ShowDialog(); return; }
                     urunStokMax = urunStokMaxDegeri;
                 }
                 if (dpEklemeTarihBas.SelectedDate.HasValue)
@@ -349,12 +355,12 @@ namespace SoldeVan.Views.Radium
                 int? urunStokMax = null;
                 if (!string.IsNullOrEmpty(txtUrunStokMin.Text))
                 {
-                    if (!int.TryParse(txtUrunStokMin.Text.Trim(), out int urunStokMinDegeri)) { btnOmniStokFiyatAktar.Content = a.IsButtonBeforeText; return; }
+                    if (!int.TryParse(txtUrunStokMin.Text.Trim(), out int urunStokMinDegeri)) { btnOmniStokFiyatAktar.Content = a.IsButtonBeforeText; new PopupWindow("Hata", "Stok adedi sayısal olmalıdır.", MarketPlace.Model.InfoStatus.Uyari).ShowDialog(); return; }
                     urunStokMin = urunStokMinDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtUrunStokMax.Text))
                 {
-                    if (!int.TryParse(txtUrunStokMax.Text.Trim(), out int urunStokMaxDegeri)) { btnOmniStokFiyatAktar.Content = a.IsButtonBeforeText; return; }
+                    if (!int.TryParse(txtUrunStokMax.Text.Trim(), out int urunStokMaxDegeri)) { btnOmniStokFiyatAktar.Content = a.IsButtonBeforeText; new PopupWindow("Hata", "Stok adedi sayısal olmalıdır.", MarketPlace.Model.InfoStatus.Uyari).ShowDialog(); return; }
                     urunStokMax = urunStokMaxDegeri;
                 }
 
