@@ -52,6 +52,13 @@ namespace SoldeVan.Views.Modanisa
 		private void WorkerSiparisListele_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnListele.IsEnabled = true;
+            // e.Result is read only when the load did not fail; a failed load shows its error
+            // message and leaves the grid as it was.
+            if (e.Error != null)
+            {
+                this.lblStatus.Content = e.Error.Message;
+                return;
+            }
             List<ModanisaSiparisModel> modelList = (List<ModanisaSiparisModel>)e.Result;
             this.dataGrid.ItemsSource = modelList;
             this.lblStatus.Content = string.Format(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(76203), modelList.Count);

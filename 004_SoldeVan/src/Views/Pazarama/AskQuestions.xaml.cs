@@ -31,6 +31,14 @@ namespace SoldeVan.Views.Pazarama
 
 		private void WorkerSoruListesi_RunWorkerCompleted(object? sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
+			// e.Result is read only when the load did not fail; a failed load shows its error
+			// message and leaves the grid as it was.
+			if (e.Error != null)
+			{
+				this.lblListelenenSayisi.Content = e.Error.Message;
+				this.btnhbTaleplistele.IsEnabled = true;
+				return;
+			}
 			SoldeVan.BL.Pazarama.ApprovalAnswerData? approvalAnswerResponse = e.Result as SoldeVan.BL.Pazarama.ApprovalAnswerData;
 			// Runs on the UI thread, so the grid and label can be updated directly.
 			this.dgSorular.ItemsSource = approvalAnswerResponse.ApprovalAnswersByMerchant;

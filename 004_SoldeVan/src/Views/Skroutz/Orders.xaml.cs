@@ -51,6 +51,13 @@ namespace SoldeVan.Views.Skroutz
             btnListele.IsEnabled = true;
             btnSecilenleriOnayla.IsEnabled = true;
             btnSecilenleriReddet.IsEnabled = true;
+            // e.Result is read only when the load did not fail; a failed load shows its error
+            // message and leaves the grid as it was.
+            if (e.Error != null)
+            {
+                lblBilgi.Content = e.Error.Message;
+                return;
+            }
             var result = (List<SkroutzApiOrderModel>)e.Result;
             dtgSiparisListesi.ItemsSource = result;
             lblBilgi.Content = $"{result.Count} Adet Sipariş Listelendi...";
