@@ -488,8 +488,8 @@ namespace SoldeVan.Views.Trendyol
             ayar.TYStoguMagadanAktar = chkStoguMagadanAktar.IsChecked.Value;
             ayar.TYBarkodTuru = Convert.ToInt32(cb_urunIdSecim.SelectedValue);
             ayar.TYStokMagaza = Convert.ToInt32(cb_Magazndan_Cek.SelectedValue);
-            // An empty negative-stock field is saved as 0.
-            ayar.TYEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStok.Text) ? Convert.ToInt32(txtEksiStok.Text) : 0;
+            // An empty negative-stock field, or text that is not a valid integer, is saved as 0.
+            ayar.TYEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStok.Text) && int.TryParse(txtEksiStok.Text, out var eksiStok) ? eksiStok : 0;
             ayar.TYUrunKodunuBuradanAktar = Convert.ToInt32(cb_CalderelUrunIdGuncelle.SelectedValue);
             if (rdoYuzde.IsChecked.Value)
             {

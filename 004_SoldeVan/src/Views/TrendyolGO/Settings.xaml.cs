@@ -370,8 +370,8 @@ namespace SoldeVan.Views.TrendyolGO
 
 			settings.TYGOUsername = txtTYGOKullaniciAdi.Text.Trim();
 			settings.TYGOPassword = txtTYGOSifre.Text.Trim();
-			// An empty field is stored as 0.
-			settings.TYGOEksiStokAdedi = !string.IsNullOrEmpty(txtTYGOEksiStokAdedi.Text) ? Convert.ToInt32(txtTYGOEksiStokAdedi.Text) : 0;
+			// An empty field, or text that is not a valid integer, is stored as 0.
+			settings.TYGOEksiStokAdedi = !string.IsNullOrEmpty(txtTYGOEksiStokAdedi.Text) && int.TryParse(txtTYGOEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
 			if (rdoKomisyonMiktar.IsChecked.Value)
 			{
 				settings.TYGOKomisyonTipi = 1;

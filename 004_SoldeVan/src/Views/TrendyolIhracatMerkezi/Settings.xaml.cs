@@ -248,8 +248,8 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             // Stores the Deger of each selected price type, not its display text.
             existingSettings.TrendyolIhracatMerkeziAyar.SatisFiyatTuru = cbPriceType.SelectedValue.ToString();
             existingSettings.TrendyolIhracatMerkeziAyar.IndirimliFiyatTur = cbPriceTypeSecond.SelectedValue.ToString();
-            // An empty minimum-stock box is saved as 0. The input filters allow only digits here.
-            existingSettings.TrendyolIhracatMerkeziAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtMinimumStockQuantity.Text) ? Convert.ToInt32(txtMinimumStockQuantity.Text) : 0;
+            // An empty minimum-stock box, or text that is not a valid integer, is saved as 0.
+            existingSettings.TrendyolIhracatMerkeziAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtMinimumStockQuantity.Text) && int.TryParse(txtMinimumStockQuantity.Text, out var eksiStok) ? eksiStok : 0;
             existingSettings.TrendyolIhracatMerkeziAyar.KomisyonMarketPlaceGrupdanAktar = (bool)chkCommMarketPlaceGrup.IsChecked;
             existingSettings.TrendyolIhracatMerkeziAyar.EksiStokAdediMarketPlaceGrupdanAktar = (bool)chkMinStokMarketPlaceGrup.IsChecked;
             existingSettings.TrendyolIhracatMerkeziAyar.MarketPlaceAktif = Convert.ToInt32(cbMarketPlaceActive.SelectedValue.ToString());

@@ -256,9 +256,9 @@ namespace SoldeVan.Views.Vodafone
             Ayarlar.VodafoneUsername = txtUsername.Text.Trim();
             Ayarlar.VodafonePassword = txtPassword.Text.Trim();
             Ayarlar.VodafoneOtomatikPaketle = chkVdOtomatikPaketle.IsChecked.Value == true ? 1 : 0;
-            // An empty box is stored as 0. Key filtering allows only digits, but Convert.ToInt32
-            // still throws if the number is too large for an int.
-            Ayarlar.VodafoneEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) ? Convert.ToInt32(txtEksiStokAdedi.Text) : 0;
+            // An empty box, or text that is not a valid integer (pasted or too large for an
+            // int), is stored as 0.
+            Ayarlar.VodafoneEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) && int.TryParse(txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
 
             // This stores -1 for "no commission". When no radio button is checked, the previous
             // type and value are kept.
