@@ -508,9 +508,9 @@ namespace SoldeVan.Views.Trendyol
                 ayar.TYKomisyonTipi = -1;
                 ayar.TYKomisyonDegeri = "";
             }
-            // SelectedValue is null when no price type is chosen, and ToString would then throw.
-            ayar.TYFiyatTuru = chk_FiyatTuru.SelectedValue.ToString();
-            ayar.TYIndirimliFiyat = chkIndirimlifiyat.SelectedValue.ToString();
+            // SelectedValue is null when no price type is chosen; the stored price type is then kept.
+            ayar.TYFiyatTuru = chk_FiyatTuru.SelectedValue?.ToString() ?? ayar.TYFiyatTuru;
+            ayar.TYIndirimliFiyat = chkIndirimlifiyat.SelectedValue?.ToString() ?? ayar.TYIndirimliFiyat;
             ayar.TYMarketPlaceAktif = Convert.ToInt32(cbMarketPlaceAktif.SelectedValue);
             ayar.TYShipmentAddressId = Convert.ToInt32(cbShipmentAddress.SelectedValue);
             ayar.TYReturningAddressId = Convert.ToInt32(cbReturningAddress.SelectedValue);

@@ -387,9 +387,10 @@ namespace SoldeVan.Views.TrendyolGO
 				settings.TYGOKomisyonTipi = -1;
 				settings.TYGOKomisyonDegeri = "";
 			}
-			settings.TYGOFiyatTuru = cbFiyatTuru.SelectedValue.ToString();
-			settings.TYGOIndirimliFiyat = cbIndirimliFiyat.SelectedValue.ToString();
-			settings.TYGOIndirimliFiyat = cbIndirimliFiyat.SelectedValue.ToString();
+			// SelectedValue is null when nothing is selected; the stored price type is then kept.
+			settings.TYGOFiyatTuru = cbFiyatTuru.SelectedValue?.ToString() ?? settings.TYGOFiyatTuru;
+			settings.TYGOIndirimliFiyat = cbIndirimliFiyat.SelectedValue?.ToString() ?? settings.TYGOIndirimliFiyat;
+			settings.TYGOIndirimliFiyat = cbIndirimliFiyat.SelectedValue?.ToString() ?? settings.TYGOIndirimliFiyat;
 			settings.TYGOSiteAdetAktar = chkSiteAdetAktar.IsChecked.Value;
 			settings.TYGOMarketPlaceAktif = Convert.ToInt32(cbMarketPlaceAktif.SelectedValue);
 			settings.TYGOUrunKodunuBuradanAktar = Convert.ToInt32(cbUrunKodu.SelectedValue);

@@ -245,9 +245,10 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
                 existingSettings.TrendyolIhracatMerkeziAyar.KomisyonTipi = -1;
                 existingSettings.TrendyolIhracatMerkeziAyar.KomisyonDegeri = "";
             }
-            // Stores the Deger of each selected price type, not its display text.
-            existingSettings.TrendyolIhracatMerkeziAyar.SatisFiyatTuru = cbPriceType.SelectedValue.ToString();
-            existingSettings.TrendyolIhracatMerkeziAyar.IndirimliFiyatTur = cbPriceTypeSecond.SelectedValue.ToString();
+            // Stores the Deger of each selected price type, not its display text. With nothing
+            // selected, the stored price type is kept.
+            existingSettings.TrendyolIhracatMerkeziAyar.SatisFiyatTuru = cbPriceType.SelectedValue?.ToString() ?? existingSettings.TrendyolIhracatMerkeziAyar.SatisFiyatTuru;
+            existingSettings.TrendyolIhracatMerkeziAyar.IndirimliFiyatTur = cbPriceTypeSecond.SelectedValue?.ToString() ?? existingSettings.TrendyolIhracatMerkeziAyar.IndirimliFiyatTur;
             // An empty minimum-stock box, or text that is not a valid integer, is saved as 0.
             existingSettings.TrendyolIhracatMerkeziAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtMinimumStockQuantity.Text) && int.TryParse(txtMinimumStockQuantity.Text, out var eksiStok) ? eksiStok : 0;
             existingSettings.TrendyolIhracatMerkeziAyar.KomisyonMarketPlaceGrupdanAktar = (bool)chkCommMarketPlaceGrup.IsChecked;

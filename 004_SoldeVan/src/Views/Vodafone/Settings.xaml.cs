@@ -288,8 +288,9 @@ namespace SoldeVan.Views.Vodafone
             // The states are stored as a comma-separated list of enum names, in the order of the
             // combo items.
             Ayarlar.VodafoneOrderStatus = string.Join(",", cmbStatuItems);
-            Ayarlar.VodafoneSatisFiyatiTuru = cmbVdSatisFiyatiTuru.SelectedValue.ToString();
-            Ayarlar.VodafoneIndirimliFiyatTuru = cmbVdNotIndirimliFiyatTuru.SelectedValue.ToString();
+            // SelectedValue is null when nothing is selected; the stored price type is then kept.
+            Ayarlar.VodafoneSatisFiyatiTuru = cmbVdSatisFiyatiTuru.SelectedValue?.ToString() ?? Ayarlar.VodafoneSatisFiyatiTuru;
+            Ayarlar.VodafoneIndirimliFiyatTuru = cmbVdNotIndirimliFiyatTuru.SelectedValue?.ToString() ?? Ayarlar.VodafoneIndirimliFiyatTuru;
             Ayarlar.VodafoneMarketplaceAktif = Convert.ToInt32(cmbVdAktif.SelectedValue);
             Ayarlar.VodafoneKomisyonMarketPlaceGrupdanAktar = chkMarketPlaceAktarYuzdelikKomisyon.IsChecked.Value;
             Ayarlar.VodafoneEksiStokAdediMarketPlaceGrupdanAktar = chkMarketPlaceAktarEksiStokAdedi.IsChecked.Value;
