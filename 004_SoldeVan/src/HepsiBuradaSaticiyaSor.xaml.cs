@@ -35,8 +35,10 @@ namespace SoldeVan
         /// </summary>
         private void WorkerSoruListesi_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            IssuesGrid.ItemsSource = e.Result as List<IssuesDatum>;
-            StatusLabel.Content = string.Format("Sayı: {0}",IssuesGrid.Items.Count);
+            // A load that threw leaves the grid as it was and shows its error message.
+            if (e.Error == null)
+                IssuesGrid.ItemsSource = e.Result as List<IssuesDatum>;
+            StatusLabel.Content = e.Error == null ? string.Format("Sayı: {0}",IssuesGrid.Items.Count) : e.Error.Message;
             this.RefreshButton.IsEnabled = true;
         }
 

@@ -115,9 +115,10 @@ namespace SoldeVan
         private void worker_ModanisaSiparisListele_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnListele.IsEnabled = true;
-            lblInformations.Content = "";
-            // A null result leaves the grid and the label unchanged.
-            if (e.Result != null)
+            // A load that threw shows its error message; it and a null result leave the grid
+            // and the label unchanged.
+            lblInformations.Content = e.Error == null ? "" : e.Error.Message;
+            if (e.Error == null && e.Result != null)
             {
                 var model = (BL.Modanisa.ModanisaOrders)e.Result;
 

@@ -194,10 +194,10 @@ namespace SoldeVan
         private void WorkerIadeTalepListele_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnListele.IsEnabled = true;
-            lblStatus.Content = "";
-
-            // A null Result gives neither the grid nor the status text.
-            if (e.Result != null)
+            // A load that threw shows its error message; it and a null Result give neither the
+            // grid nor the status text.
+            lblStatus.Content = e.Error == null ? "" : e.Error.Message;
+            if (e.Error == null && e.Result != null)
             {
                 IadeTalepResponseModel result = (IadeTalepResponseModel)e.Result;
 

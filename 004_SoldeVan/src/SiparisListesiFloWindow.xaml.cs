@@ -27,12 +27,17 @@ namespace SoldeVan
         }
 
         /// <summary>
-        /// Runs on the UI thread; if the worker threw, reading e.Result throws, so the list button
-        /// stays disabled.
+        /// Runs on the UI thread; if the worker threw, its error message is shown and the grid
+        /// is left as it was.
         /// </summary>
         private void WorkerSiparisListele_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             btnListele.IsEnabled = true;
+            if (e.Error != null)
+            {
+                lblSiparisSayisi.Content = e.Error.Message;
+                return;
+            }
             // Count below assumes a non-null list; a null result would throw here.
             List<Package> SiparisListesi = (List<Package>)e.Result;
             dgSiparisListesi.ItemsSource = SiparisListesi;

@@ -281,6 +281,13 @@ namespace SoldeVan
 
         private void WorkerSistemLogListele_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // A load that threw leaves the grid as it was and shows its error message.
+            if (e.Error != null)
+            {
+                lblSistemLogStatus.Content = e.Error.Message;
+                btnSistemLogListele.IsEnabled = true;
+                return;
+            }
             List<MarketPlace.Model.SistemLogModel> list = (List<MarketPlace.Model.SistemLogModel>)e.Result;
 
             // Rows are shown newest first. The count comes from the unsorted list, and sorting

@@ -104,9 +104,11 @@ namespace SoldeVan.Views.Shared
 
         private void ListeYenileWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            dgKataloglar.ItemsSource = (List<BLKatalogEslestirme>)e.Result;
+            // A load that threw leaves the grid as it was and shows its error message.
+            if (e.Error == null)
+                dgKataloglar.ItemsSource = (List<BLKatalogEslestirme>)e.Result;
             _WorkerIsBusy(true);
-            lblInfo.Text = "";
+            lblInfo.Text = e.Error == null ? "" : e.Error.Message;
         }
 
         private void ListeYenileWorker_DoWork(object sender, DoWorkEventArgs e)

@@ -44,8 +44,9 @@ namespace SoldeVan.Views.Shared
             // after the search ends.
             btnKatalogUrunAra.IsEnabled = true;
             // Result is always a list, possibly empty, so the grid is cleared when nothing matches
-            // or the search fails; an exception in DoWork would make this throw.
-            grdBulunanKatalogUrunler.ItemsSource = (List<KatalogAramaSonuc>)e.Result;
+            // or the search fails; a search that threw leaves the grid as it was.
+            if (e.Error == null)
+                grdBulunanKatalogUrunler.ItemsSource = (List<KatalogAramaSonuc>)e.Result;
         }
 
         private void PazaryeriKatalogAraWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)

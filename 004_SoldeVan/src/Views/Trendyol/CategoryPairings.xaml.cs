@@ -54,10 +54,11 @@ namespace SoldeVan.Views.Trendyol
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
-            // DoWork always sets Result to the list from EslestirmeSec, so this cast holds unless
-            // DoWork threw.
-            dgrdEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
-            MainWindow.main.AppDurumGoster("");
+            // DoWork always sets Result to the list from EslestirmeSec. e.Result is read only when
+            // DoWork did not throw; a failed load keeps the rows and shows its error message.
+            if (e.Error == null)
+                dgrdEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
+            MainWindow.main.AppDurumGoster(e.Error == null ? "" : e.Error.Message);
         }
         /// <summary>
         /// Kayıtlı Eşleştirmeler sayfasıdır.

@@ -56,10 +56,12 @@ namespace SoldeVan.Views.TrendyolGO
         {
             btnKategoriListesiYenile.IsEnabled = true;
             // "as" gives null if Result is not a List<BLEslestirme>, and the grid then shows no
-            // rows.
-            dtEslesenUrunler.ItemsSource = e.Result as List<BLEslestirme>;
+            // rows. e.Result is read only when DoWork did not throw; a failed load keeps the rows
+            // and shows its error message.
+            if (e.Error == null)
+                dtEslesenUrunler.ItemsSource = e.Result as List<BLEslestirme>;
           
-            MainWindow.main.TopMesaj("");
+            MainWindow.main.TopMesaj(e.Error == null ? "" : e.Error.Message);
         }
 
         /// <summary>

@@ -27,7 +27,9 @@ namespace SoldeVan.Views.TrendyolGO
         private void WorkerWorkingStatus_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Raised on the UI thread that started the worker, so the grid can be set here; DoWork
-            // runs on a pool thread and must not touch controls.
+            // runs on a pool thread and must not touch controls. A load that threw leaves the
+            // grid as it was.
+            if (e.Error != null) { return; }
             List<WorkingStatusItem> items = (List<WorkingStatusItem>)e.Result;
             statusGrid.ItemsSource = items;
         }

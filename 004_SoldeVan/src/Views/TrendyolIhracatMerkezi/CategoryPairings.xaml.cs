@@ -62,11 +62,12 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriYenile.IsEnabled = true;
-            // The result is the list built in DoWork. If DoWork threw, reading e.Result rethrows
-            // that exception here on the UI thread.
-            dgTanimlamalar.ItemsSource = (List<BLEslestirme>)e.Result;
+            // The result is the list built in DoWork. It is read only when DoWork did not throw;
+            // a failed load keeps the rows and shows its error message.
+            if (e.Error == null)
+                dgTanimlamalar.ItemsSource = (List<BLEslestirme>)e.Result;
 
-            MainWindow.main.SetPlatformHeader("");
+            MainWindow.main.SetPlatformHeader(e.Error == null ? "" : e.Error.Message);
         }
 
         /// <summary>

@@ -47,8 +47,11 @@ namespace SoldeVan.Views.Vodafone
         {
             // Re-enables the refresh button that KategoriListesiYenileClick disabled.
             btntyV2EslestirmeYap.IsEnabled = true;
-            dgKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
-            MainWindow.main.DurumYaz("");
+            // e.Result is read only when DoWork did not throw; a failed load keeps the rows and
+            // shows its error message.
+            if (e.Error == null)
+                dgKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
+            MainWindow.main.DurumYaz(e.Error == null ? "" : e.Error.Message);
         }
 
         BackgroundWorker workerBindEslestirme = new BackgroundWorker();
