@@ -15,6 +15,7 @@ namespace SoldeVan.Views.Trendyol
     public partial class CategoryPairings : UserControl
     {
         private static string sonarama = "";
+        private string bekleyenArama = null;
         private BackgroundWorker WorkerBindEslestirme = new BackgroundWorker();
         BackgroundWorkers bLWorkers = BackgroundWorkers.GetInstense();
         private List<CalderelMarka> markalar = new List<CalderelMarka>();
@@ -59,6 +60,12 @@ namespace SoldeVan.Views.Trendyol
             if (e.Error == null)
                 dgrdEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.AppDurumGoster(e.Error == null ? "" : e.Error.Message);
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
         /// <summary>
         /// Kayıtlı Eşleştirmeler sayfasıdır.
@@ -370,14 +377,18 @@ namespace SoldeVan.Views.Trendyol
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
             var txtArama = (TextBox)sender;
-            // A search runs on each key release while no load is in progress. Keys pressed during
-            // a load start no search, so the grid can lag behind the box until the next key.
+            // A search runs on each key release while no load is in progress. Text typed during a
+            // load is searched when that load completes.
             if (sonarama == "" || sonarama != txtArama.Text)
             {
 
                 if (!WorkerBindEslestirme.IsBusy)
                 {
                     WorkerBindEslestirme.RunWorkerAsync(txtArama.Text);
+                }
+                else
+                {
+                    bekleyenArama = txtArama.Text;
                 }
             }
 

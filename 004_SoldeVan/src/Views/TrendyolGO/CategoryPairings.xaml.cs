@@ -49,6 +49,7 @@ namespace SoldeVan.Views.TrendyolGO
 
         // Private değişkenler
         private static string sonarama = "";
+        private string bekleyenArama = null;
         BackgroundWorker WorkerBindEslestirme = new BackgroundWorker();
         BackgroundWorkers backgroundworkers = BackgroundWorkers.GetInstense();
 
@@ -62,6 +63,12 @@ namespace SoldeVan.Views.TrendyolGO
                 dtEslesenUrunler.ItemsSource = e.Result as List<BLEslestirme>;
           
             MainWindow.main.TopMesaj(e.Error == null ? "" : e.Error.Message);
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         /// <summary>
@@ -360,13 +367,17 @@ namespace SoldeVan.Views.TrendyolGO
         {
             var currentSearch = (TextBox)sender;
 
-            // A keystroke that comes while a load is running is dropped, not queued. The search
+            // Text typed while a load is running is searched when that load completes. The search
             // text passed here becomes the DoWork argument.
             if (sonarama == "" || sonarama != currentSearch.Text)
             {
                 if (!WorkerBindEslestirme.IsBusy)
                 {
                     WorkerBindEslestirme.RunWorkerAsync(currentSearch.Text);
+                }
+                else
+                {
+                    bekleyenArama = currentSearch.Text;
                 }
             }
         }

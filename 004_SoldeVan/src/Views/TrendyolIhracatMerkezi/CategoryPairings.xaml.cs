@@ -30,6 +30,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
         /// when the screen is opened again.
         /// </summary>
         static string sonarama = "";
+        private string bekleyenArama = null;
         private List<CalderelMarka> markalar = new List<CalderelMarka>();
         public CategoryPairings()
         {
@@ -68,6 +69,13 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
                 dgTanimlamalar.ItemsSource = (List<BLEslestirme>)e.Result;
 
             MainWindow.main.SetPlatformHeader(e.Error == null ? "" : e.Error.Message);
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                sonarama = arama;
+                worker.RunWorkerAsync(arama);
+            }
         }
 
         /// <summary>
@@ -379,15 +387,18 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
             var text = (TextBox)sender;
-            // Starts a search only when the text differs from the last one searched. Keystrokes
-            // while a load is running are dropped, and sonarama is not updated for them, so the
-            // next key retries.
+            // Starts a search only when the text differs from the last one searched. Text typed
+            // while a load is running is searched when that load completes.
             if (sonarama == "" || sonarama != text.Text)
             {
                 if (!worker.IsBusy)
                 {
                     sonarama = text.Text;
                     worker.RunWorkerAsync(text.Text);
+                }
+                else
+                {
+                    bekleyenArama = text.Text;
                 }
             }
         }

@@ -43,6 +43,7 @@ namespace SoldeVan.Views.Vodafone
             }
         }
         static string sonarama = "";
+        private string bekleyenArama = null;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Re-enables the refresh button that KategoriListesiYenileClick disabled.
@@ -52,6 +53,12 @@ namespace SoldeVan.Views.Vodafone
             if (e.Error == null)
                 dgKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.DurumYaz(e.Error == null ? "" : e.Error.Message);
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                workerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         BackgroundWorker workerBindEslestirme = new BackgroundWorker();
@@ -356,8 +363,8 @@ namespace SoldeVan.Views.Vodafone
         }
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
-            // sonarama is never assigned, so every key release starts a search. A key pressed
-            // while a load is running is dropped, and the grid can then lag behind the text box.
+            // sonarama is never assigned, so every key release starts a search. Text typed while
+            // a load is running is searched when that load completes.
             if (sonarama == "" || sonarama != ((TextBox)sender).Text)
             {
                 TextBox txt = (TextBox)sender;
@@ -366,6 +373,10 @@ namespace SoldeVan.Views.Vodafone
                     // The full box text is sent as the filter. An empty box reloads the whole
                     // list.
                     workerBindEslestirme.RunWorkerAsync(txt.Text);
+                }
+                else
+                {
+                    bekleyenArama = txt.Text;
                 }
             }
         }
