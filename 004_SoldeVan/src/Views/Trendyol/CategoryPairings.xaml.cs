@@ -25,9 +25,15 @@ namespace SoldeVan.Views.Trendyol
 
             #region Worker RunWorker Settings prop
 
-            // The shared worker outlives this screen, so this handler runs after every product
-            // transfer finishes, including ones started from another open copy of the screen.
-            bLWorkers.tyV2Worker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+            // The shared worker outlives this screen, so the handler is attached while the screen
+            // is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                bLWorkers.tyV2Worker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
+                bLWorkers.tyV2Worker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+                btnTYV2UrunAktar.IsEnabled = !bLWorkers.tyV2Worker.IsBusy;
+            };
+            Unloaded += (s, a) => bLWorkers.tyV2Worker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
 
             WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;

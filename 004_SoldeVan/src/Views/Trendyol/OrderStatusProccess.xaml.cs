@@ -32,9 +32,19 @@ namespace SoldeVan.Views.Trendyol
 
             ayarlar = Statik.GetAyarlar();
 
-            // Every new copy of this screen adds its own completion handler to the same shared
-            // worker.
-            bwWorkers.tySiparisDurumWorker.RunWorkerCompleted += TySiparisDurumWorker_RunWorkerCompleted;
+            // The shared worker outlives this screen, so the completion handler is attached while
+            // the screen is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                bwWorkers.tySiparisDurumWorker.RunWorkerCompleted -= TySiparisDurumWorker_RunWorkerCompleted;
+                bwWorkers.tySiparisDurumWorker.RunWorkerCompleted += TySiparisDurumWorker_RunWorkerCompleted;
+                if (!bwWorkers.tySiparisDurumWorker.IsBusy)
+                {
+                    btnWebSiparisListele.IsEnabled = true;
+                    btnTySecilenleriFaturaKesildiYap.IsEnabled = true;
+                }
+            };
+            Unloaded += (s, a) => bwWorkers.tySiparisDurumWorker.RunWorkerCompleted -= TySiparisDurumWorker_RunWorkerCompleted;
 
             Sabitle();
 

@@ -21,9 +21,15 @@ namespace SoldeVan.Views.TrendyolGO
         {
             InitializeComponent();
             // TYGOWorker is a shared instance from BackgroundWorkers.GetInstense(), so it can
-            // outlive this control. Every new CategoryPairings adds its own completion handler to
-            // that same worker.
-            backgroundworkers.TYGOWorker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+            // outlive this control. The completion handler is attached while the control is loaded
+            // and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                backgroundworkers.TYGOWorker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
+                backgroundworkers.TYGOWorker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+                btnUrunGonder.IsEnabled = !backgroundworkers.TYGOWorker.IsBusy;
+            };
+            Unloaded += (s, a) => backgroundworkers.TYGOWorker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
             WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             WorkerBindEslestirme.RunWorkerAsync();

@@ -36,10 +36,16 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
         {
             InitializeComponent();
 
-            // The shared export worker outlives this control, and the handler is attached on every
-            // construction and never detached. Each opened instance therefore re-enables the
-            // button and reloads its own list when an export finishes.
-            backGroundWorkers.TrendyolIhracatMerkeziWorker.RunWorkerCompleted += TrendyolIhracatMerkeziWorker_RunWorkerCompleted;
+            // The shared export worker outlives this control, so the handler is attached while the
+            // control is loaded and detached when it is unloaded. It re-enables the button and
+            // reloads the list when an export finishes.
+            Loaded += (s, a) =>
+            {
+                backGroundWorkers.TrendyolIhracatMerkeziWorker.RunWorkerCompleted -= TrendyolIhracatMerkeziWorker_RunWorkerCompleted;
+                backGroundWorkers.TrendyolIhracatMerkeziWorker.RunWorkerCompleted += TrendyolIhracatMerkeziWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !backGroundWorkers.TrendyolIhracatMerkeziWorker.IsBusy;
+            };
+            Unloaded += (s, a) => backGroundWorkers.TrendyolIhracatMerkeziWorker.RunWorkerCompleted -= TrendyolIhracatMerkeziWorker_RunWorkerCompleted;
 
             worker.DoWork += WorkerBindEslestirme_DoWork;
             worker.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;

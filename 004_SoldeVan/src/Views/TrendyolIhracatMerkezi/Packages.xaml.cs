@@ -23,10 +23,15 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
         {
             workers = BackgroundWorkers.GetInstense();
             InitializeComponent();
-            // The worker comes from a shared instance, so this handler stays attached to it and
-            // runs for every completion of that worker, not only for lists started from this
-            // screen.
-            workers.TrendyolIhracatMerkeziPaketListele.RunWorkerCompleted += WorkerPaketListele_RunWorkerCompleted;
+            // The worker comes from a shared instance, so this handler is attached while the
+            // screen is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                workers.TrendyolIhracatMerkeziPaketListele.RunWorkerCompleted -= WorkerPaketListele_RunWorkerCompleted;
+                workers.TrendyolIhracatMerkeziPaketListele.RunWorkerCompleted += WorkerPaketListele_RunWorkerCompleted;
+                btnListele.IsEnabled = !workers.TrendyolIhracatMerkeziPaketListele.IsBusy;
+            };
+            Unloaded += (s, a) => workers.TrendyolIhracatMerkeziPaketListele.RunWorkerCompleted -= WorkerPaketListele_RunWorkerCompleted;
             // The default range runs from yesterday to tomorrow relative to the current time.
             dateBas.SelectedDate = DateTime.Now.AddDays(-1);
             dateBit.SelectedDate = DateTime.Now.AddDays(1);

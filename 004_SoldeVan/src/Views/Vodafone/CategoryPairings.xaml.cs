@@ -22,7 +22,15 @@ namespace SoldeVan.Views.Vodafone
             // The workers come from a shared instance, so an upload started earlier may still be
             // running when this screen opens. The IsBusy checks below set the buttons to match.
             BackgroundWorkers backgroundWorkers = BackgroundWorkers.GetInstense();
-            backgroundWorkers.VodafoneWorker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+            // The upload worker outlives this screen, so its handler is attached while the screen
+            // is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                backgroundWorkers.VodafoneWorker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
+                backgroundWorkers.VodafoneWorker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+                btnTyV2UrunAktar.IsEnabled = !backgroundWorkers.VodafoneWorker.IsBusy;
+            };
+            Unloaded += (s, a) => backgroundWorkers.VodafoneWorker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
             workerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             workerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             workerBindEslestirme.RunWorkerAsync();   //Eşleştirme tablosunu güncelliyor

@@ -42,10 +42,13 @@ namespace SoldeVan.Views.Shared.UserControls
             timers = MarketplaceTimers.GetInstense();
 
             // These handlers are attached to the worker held by the shared BackgroundWorkers
-            // instance, not to a per-control worker. Each time this control is constructed, one
-            // more subscription is added to that same worker.
+            // instance, not to a per-control worker. They belong to that instance and serve the
+            // timed order import while this control is closed, so they stay attached; each is
+            // removed first, so a rebuilt control does not add a second subscription.
+            backgroundWorkers.siparisWorker.DoWork -= backgroundWorkers.siparisWorker_DoWork;
             backgroundWorkers.siparisWorker.DoWork += backgroundWorkers.siparisWorker_DoWork;
 
+            backgroundWorkers.siparisWorker.RunWorkerCompleted -= backgroundWorkers.siparisWorker_RunWorkerCompleted;
             backgroundWorkers.siparisWorker.RunWorkerCompleted += backgroundWorkers.siparisWorker_RunWorkerCompleted;
 
             // There are two parallel lists. The first feeds the order-import selector and the

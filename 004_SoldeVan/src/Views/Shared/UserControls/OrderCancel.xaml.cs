@@ -122,9 +122,15 @@ namespace SoldeVan.Views.Shared.UserControls
                 return;
             }
 
-            // The worker is a shared instance, so each constructed control adds another completion
-            // handler to it.
-            workers.siparisIptalEtWorker.RunWorkerCompleted += SiparisIptalEtWorker_RunWorkerCompleted;
+            // The worker is a shared instance, so the completion handler is attached while the
+            // control is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                workers.siparisIptalEtWorker.RunWorkerCompleted -= SiparisIptalEtWorker_RunWorkerCompleted;
+                workers.siparisIptalEtWorker.RunWorkerCompleted += SiparisIptalEtWorker_RunWorkerCompleted;
+                if (!workers.siparisIptalEtWorker.IsBusy) btnSecilenSiparisleriIptalEt.IsEnabled = true;
+            };
+            Unloaded += (s, a) => workers.siparisIptalEtWorker.RunWorkerCompleted -= SiparisIptalEtWorker_RunWorkerCompleted;
 
             #region ÖndeğerAta
 

@@ -124,9 +124,15 @@ namespace SoldeVan.Views.Shared.UserControls
             // keep no default.
             if (!pageVisible) return;
 
-            // The worker comes from a shared instance, so the handler stays attached to it and
-            // runs for every control instance that reached this line.
-            backgroundWorkers.FaturaLinkGuncelleWorker.RunWorkerCompleted += FaturaLinkGuncelleWorker_RunWorkerCompleted;
+            // The worker comes from a shared instance, so the handler is attached while the
+            // control is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                backgroundWorkers.FaturaLinkGuncelleWorker.RunWorkerCompleted -= FaturaLinkGuncelleWorker_RunWorkerCompleted;
+                backgroundWorkers.FaturaLinkGuncelleWorker.RunWorkerCompleted += FaturaLinkGuncelleWorker_RunWorkerCompleted;
+                if (!backgroundWorkers.FaturaLinkGuncelleWorker.IsBusy) btnFaturaLinkBildir.IsEnabled = true;
+            };
+            Unloaded += (s, a) => backgroundWorkers.FaturaLinkGuncelleWorker.RunWorkerCompleted -= FaturaLinkGuncelleWorker_RunWorkerCompleted;
             // A run left over from before this control was created keeps Start disabled and Stop
             // enabled until it finishes.
             if (backgroundWorkers.FaturaLinkGuncelleWorker.IsBusy)

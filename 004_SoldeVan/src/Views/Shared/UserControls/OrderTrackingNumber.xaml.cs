@@ -124,8 +124,16 @@ namespace SoldeVan.Views.Shared.UserControls
             #endregion
 
             // Only reached when at least one platform box was made visible. The worker and timers
-            // are shared instances, so the job state survives this control being rebuilt.
-            workers.kargoTakipnoGuncelleWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(KargoTakipnoGuncelleWorker_RunWorkerCompleted);
+            // are shared instances, so the job state survives this control being rebuilt; the
+            // completion handler is attached while the control is loaded and detached when it is
+            // unloaded.
+            Loaded += (s, a) =>
+            {
+                workers.kargoTakipnoGuncelleWorker.RunWorkerCompleted -= KargoTakipnoGuncelleWorker_RunWorkerCompleted;
+                workers.kargoTakipnoGuncelleWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(KargoTakipnoGuncelleWorker_RunWorkerCompleted);
+                if (!workers.kargoTakipnoGuncelleWorker.IsBusy) btKargoTakipnoBildir.IsEnabled = true;
+            };
+            Unloaded += (s, a) => workers.kargoTakipnoGuncelleWorker.RunWorkerCompleted -= KargoTakipnoGuncelleWorker_RunWorkerCompleted;
 
             // A job started earlier may still be running. In that case Start stays disabled and
             // Stop enabled. Otherwise TimerDurumCheck sets the buttons from the timer flag.
