@@ -149,6 +149,7 @@ namespace SoldeVan.Views.Trendyol
         }
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = Properties.Resources.Baslatilmistir;
             var item = ((FrameworkElement)sender).DataContext as BLEslestirme;
@@ -156,6 +157,11 @@ namespace SoldeVan.Views.Trendyol
             result.Add(item);
 
             WorkerCalistir(result);
+            if (!bLWorkers.tyV2Worker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
 
         }
         /// <summary>
@@ -171,14 +177,20 @@ namespace SoldeVan.Views.Trendyol
             EslestirmeUrunFiltreModel.EslesenKategori = onayliEslestirmeler;
             if (!bLWorkers.tyV2Worker.IsBusy)
             {
-                // The quantity boxes must hold whole numbers; Convert.ToInt32 throws
-                // FormatException on other text. Empty leaves the bound null, so that end of the
-                // range stays open.
+                // The quantity boxes must hold whole numbers; other text shows a warning and
+                // starts no transfer. Empty leaves the bound null, so that end of the range stays
+                // open.
                 if (!string.IsNullOrEmpty(tb_startQuantity.Text))
-                    startDate = Convert.ToInt32(tb_startQuantity.Text.Trim());
+                {
+                    if (!int.TryParse(tb_startQuantity.Text.Trim(), out int startDateDegeri)) { new PopupWindow(Properties.Resources.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    startDate = startDateDegeri;
+                }
 
                 if (!string.IsNullOrEmpty(tb_finishQuantity.Text))
-                    finishDate = Convert.ToInt32(tb_finishQuantity.Text.Trim());
+                {
+                    if (!int.TryParse(tb_finishQuantity.Text.Trim(), out int finishDateDegeri)) { new PopupWindow(Properties.Resources.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    finishDate = finishDateDegeri;
+                }
 
                 if (dp_ts_startDate.SelectedDate.HasValue)
                     EslestirmeUrunFiltreModel.UrunFiltre.EklemeTarihBaslangic = dp_ts_startDate.SelectedDate.Value;
@@ -322,11 +334,19 @@ namespace SoldeVan.Views.Trendyol
 
                 int? startDate = null;
                 int? finishDate = null;
+                // Text that is not a whole number puts the caption back, shows a warning and
+                // starts nothing.
                 if (!string.IsNullOrEmpty(tb_startQuantity.Text))
-                    startDate = Convert.ToInt32(tb_startQuantity.Text.Trim());
+                {
+                    if (!int.TryParse(tb_startQuantity.Text.Trim(), out int startDateDegeri)) { btnTYStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow(Properties.Resources.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    startDate = startDateDegeri;
+                }
 
                 if (!string.IsNullOrEmpty(tb_finishQuantity.Text))
-                    finishDate = Convert.ToInt32(tb_finishQuantity.Text.Trim());
+                {
+                    if (!int.TryParse(tb_finishQuantity.Text.Trim(), out int finishDateDegeri)) { btnTYStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow(Properties.Resources.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    finishDate = finishDateDegeri;
+                }
 
                 EslestirmeFiltreModel EslestirmeFiltreModel = new EslestirmeFiltreModel();
 

@@ -170,12 +170,12 @@ namespace SoldeVan.Views.TrendyolGO
             eslestirmeScontext.Show();
         }
         /// <summary>
-        /// Only this row is sent. This button's disabled state and changed caption are not restored
-        /// in this class.
+        /// Only this row is sent. When no send starts, the button's state and caption are put
+        /// back; otherwise they are not restored in this class.
         /// </summary>
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
-
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90708);
 
@@ -187,7 +187,11 @@ namespace SoldeVan.Views.TrendyolGO
 
 
             UrunGonder(butunseciliurunler);
-
+            if (!backgroundworkers.TYGOWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
 
@@ -208,16 +212,16 @@ namespace SoldeVan.Views.TrendyolGO
                 #region baslangic ve biti tarih ayarlamaları
 
                 // An empty box leaves the bound null, so that side of the range has no limit. Text
-                // that is not a number stops the transfer.
+                // that is not a number shows a warning and stops the transfer.
                 if (!string.IsNullOrEmpty(txtToplamStokAdediBaslangic.Text))
                 {
-                    if (!int.TryParse(txtToplamStokAdediBaslangic.Text.Trim(), out int ToplamStokAdediBaslangicDegeri)) { return; }
+                    if (!int.TryParse(txtToplamStokAdediBaslangic.Text.Trim(), out int ToplamStokAdediBaslangicDegeri)) { new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
                     ToplamStokAdediBaslangic = ToplamStokAdediBaslangicDegeri;
                 }
 
                 if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text))
                 {
-                    if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int ToplamStokAdediBitisDegeri)) { return; }
+                    if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int ToplamStokAdediBitisDegeri)) { new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
                     ToplamStokAdediBitis = ToplamStokAdediBitisDegeri;
                 }
                 #endregion
@@ -416,12 +420,12 @@ namespace SoldeVan.Views.TrendyolGO
 
                 if (!string.IsNullOrEmpty(txtToplamStokAdediBaslangic.Text))
                 {
-                    if (!int.TryParse(txtToplamStokAdediBaslangic.Text.Trim(), out int xToplamStokAdediBaslangicDegeri)) { btnStokFiyatAktar.Content = parameters.IsButtonBeforeText; return; }
+                    if (!int.TryParse(txtToplamStokAdediBaslangic.Text.Trim(), out int xToplamStokAdediBaslangicDegeri)) { btnStokFiyatAktar.Content = parameters.IsButtonBeforeText; new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
                     xToplamStokAdediBaslangic = xToplamStokAdediBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text))
                 {
-                    if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int xToplamStokAdediBitisDegeri)) { btnStokFiyatAktar.Content = parameters.IsButtonBeforeText; return; }
+                    if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int xToplamStokAdediBitisDegeri)) { btnStokFiyatAktar.Content = parameters.IsButtonBeforeText; new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
                     xToplamStokAdediBitis = xToplamStokAdediBitisDegeri;
                 }
 

@@ -153,12 +153,18 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = Statik.Dil[tlKey.guncelleniyor];
             var eslestirme = (((Button)sender).DataContext as BLEslestirme);
             List<BLEslestirme> list = new List<BLEslestirme>();
             list.Add(eslestirme);
             UpdateSelectedMarketplace(list);
+            if (!backGroundWorkers.TrendyolIhracatMerkeziWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         /// <summary>
@@ -176,17 +182,17 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             // warning instead.
             if (!backGroundWorkers.TrendyolIhracatMerkeziWorker.IsBusy)
             {
-                // Non-numeric text or a value outside the int range stops the export. An empty
-                // box leaves the bound as null, meaning no limit.
+                // Non-numeric text or a value outside the int range shows a warning and stops the
+                // export. An empty box leaves the bound as null, meaning no limit.
                 if (!string.IsNullOrEmpty(txtStokMin.Text) && txtStokMin.Text.Length > 0)
                 {
-                    if (!int.TryParse(txtStokMin.Text.Trim(), out int stokMinDegeri)) { return; }
+                    if (!int.TryParse(txtStokMin.Text.Trim(), out int stokMinDegeri)) { new PopupWindow(Statik.Dil[tlKey.uyari], "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
                     stokMin = stokMinDegeri;
                 }
 
                 if (!string.IsNullOrEmpty(txtStokMax.Text) && txtStokMax.Text.Length > 0)
                 {
-                    if (!int.TryParse(txtStokMax.Text.Trim(), out int stokMaxDegeri)) { return; }
+                    if (!int.TryParse(txtStokMax.Text.Trim(), out int stokMaxDegeri)) { new PopupWindow(Statik.Dil[tlKey.uyari], "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
                     stokMax = stokMaxDegeri;
                 }
 
@@ -340,13 +346,13 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
 
                 if (!string.IsNullOrEmpty(txtStokMin.Text) && txtStokMin.Text.Length > 0)
                 {
-                    if (!int.TryParse(txtStokMin.Text.Trim(), out int stokMinDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; return; }
+                    if (!int.TryParse(txtStokMin.Text.Trim(), out int stokMinDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow(Statik.Dil[tlKey.uyari], "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
                     stokMin = stokMinDegeri;
                 }
 
                 if (!string.IsNullOrEmpty(txtStokMax.Text) && txtStokMax.Text.Length > 0)
                 {
-                    if (!int.TryParse(txtStokMax.Text.Trim(), out int stokMaxDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; return; }
+                    if (!int.TryParse(txtStokMax.Text.Trim(), out int stokMaxDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow(Statik.Dil[tlKey.uyari], "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
                     stokMax = stokMaxDegeri;
                 }
 

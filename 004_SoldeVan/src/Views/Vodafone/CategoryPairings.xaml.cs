@@ -140,12 +140,18 @@ namespace SoldeVan.Views.Vodafone
         }
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = Strings.Isleniyor;
             BLEslestirme secilenSatir = ((Button)sender).DataContext as BLEslestirme;
             List<BLEslestirme> bLEslestirmes = new List<BLEslestirme>();
             bLEslestirmes.Add(secilenSatir);
             secilenUrunleriGonder(bLEslestirmes);
+            if (!BackgroundWorkers.GetInstense().VodafoneWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
         private void secilenUrunleriGonder(List<BLEslestirme> eslestirmeListesi)
         {
@@ -162,13 +168,14 @@ namespace SoldeVan.Views.Vodafone
             {
                 if (!string.IsNullOrEmpty(txtBaslangicStok.Text))
                 {
-                    // Non-numeric text in a stock box stops the upload before the worker starts.
-                    if (!int.TryParse(txtBaslangicStok.Text.Trim(), out int StokAdediBaslangicDegeri)) { return; }
+                    // Non-numeric text in a stock box shows a warning and stops the upload before
+                    // the worker starts.
+                    if (!int.TryParse(txtBaslangicStok.Text.Trim(), out int StokAdediBaslangicDegeri)) { new PopupWindow(Strings.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warn).ShowDialog(); return; }
                     StokAdediBaslangic = StokAdediBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtBitisStok.Text))
                 {
-                    if (!int.TryParse(txtBitisStok.Text.Trim(), out int StokAdediBitisDegeri)) { return; }
+                    if (!int.TryParse(txtBitisStok.Text.Trim(), out int StokAdediBitisDegeri)) { new PopupWindow(Strings.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warn).ShowDialog(); return; }
                     StokAdediBitis = StokAdediBitisDegeri;
                 }
                 if (dpEklemeTarihBaslangic.SelectedDate != null)
@@ -307,19 +314,19 @@ namespace SoldeVan.Views.Vodafone
                 model.IsButton = btnTYStokFiyatAktar;
                 model.IsButtonBeforeText = btnTYStokFiyatAktar.Content.ToString();
                 // The text changes before the filter is built. If a stock box has bad text, the
-                // old text is put back and nothing starts.
+                // old text is put back, a warning is shown and nothing starts.
                 btnTYStokFiyatAktar.Content = "Stok Fiyat Listesi Aktarılıyor";
 
                 int? StokAdediBaslangic = null;
                 int? StokAdediBitis = null;
                 if (!string.IsNullOrEmpty(txtBaslangicStok.Text))
                 {
-                    if (!int.TryParse(txtBaslangicStok.Text.Trim(), out int StokAdediBaslangicDegeri)) { btnTYStokFiyatAktar.Content = model.IsButtonBeforeText; return; }
+                    if (!int.TryParse(txtBaslangicStok.Text.Trim(), out int StokAdediBaslangicDegeri)) { btnTYStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow(Strings.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warn).ShowDialog(); return; }
                     StokAdediBaslangic = StokAdediBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtBitisStok.Text))
                 {
-                    if (!int.TryParse(txtBitisStok.Text.Trim(), out int StokAdediBitisDegeri)) { btnTYStokFiyatAktar.Content = model.IsButtonBeforeText; return; }
+                    if (!int.TryParse(txtBitisStok.Text.Trim(), out int StokAdediBitisDegeri)) { btnTYStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow(Strings.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warn).ShowDialog(); return; }
                     StokAdediBitis = StokAdediBitisDegeri;
                 }
                 // This filter has no publish-date range, so the "Yayın Tarihi" pickers only affect
