@@ -675,6 +675,33 @@ namespace SoldeVan.Tests
             Assert.NotNull(DBLocal.SelectSync_Table(Statik.Value.PTTAVMUrunleri).SingleOrDefault());
         }
 
+        [Fact]
+        public void PttAVMCardSendGoesOnWhenTheVariantHasNoImageList()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            // The card goes as one product, under its default code, the card ID.
+            ayar.PttAVMAyar = new PttAVMAyar { ShopId = 12, Username = "u", Password = "p", VaryasyonAyriUrunAktar = false, SatisFiyatTuru = "Fiyat1" };
+            DBIslemleri.AyarKaydet(ayar, true);
+            int kategoriID = new Random().Next(100000, 900000);
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(new BLEslestirme { ID = 1, Tip = EntegrasyonTipi.PttAVM, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "555" });
+            // The store sends the variant without an image list; the card has an image.
+            Varyasyon varyant = Urun(Barkod());
+            varyant.Resimler = null;
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string> { "https://magaza-worker.test/r/3.jpg" }, Varyasyonlar = new List<Varyasyon> { varyant } };
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.PttAVM, PlatformUrunID = "321", PlatformStokKod = "3" } });
+
+            var (sonuc, istekler) = Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                islem == "StokGuncelleV2" ? Soap(islem, new StokResult { Success = true, UrunId = 321 }) :
+                Soap(islem), () => DoWork(Workers.pttavmWorker, filtre));
+
+            // The card is sent with the card's image, and logged as sent.
+            Assert.Contains("magaza-worker.test/r/3.jpg", istekler.Single(i => i.Islem == "StokGuncelleV2").Govde);
+            var log = Assert.Single((List<UrunAktarimLogModel>)sonuc);
+            Assert.True(log.Basarili, log.HataMesaj);
+        }
+
         /// <summary>A Dordador order list with one order of one line.</summary>
         static string DordadorSiparisi(string siparisNo) =>
             "{\"orders\":[{\"order_id\":\"" + siparisNo + "\",\"order_state\":\"SHIPPING\",\"created_date\":\"2024-05-01T10:00:00Z\"," +
@@ -779,6 +806,23 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void OrderCancelCancelsAStoreOrderInAStatusTickedOnTheCancelPage()
+        {
+            var paket = new Package { packageNumber = "IPTAL-" + Guid.NewGuid().ToString("N"), omniMame = "Trendyol", omniPlatform = EntegrasyonTipi.Trendyol };
+            // The order cancel page's ticked store statuses, joined as it saves them.
+            Statik.GetAyarlar().SiparisIptalDurum = "1,2";
+
+            var (sonuc, istekler) = Calistir((islem, yol, govde) =>
+                islem == "SelectSiparis" ? Soap(islem, new List<WebSiparis> { new WebSiparis { ID = 555, Durum = 2 } }) :
+                islem == "SetSiparisDurum" ? Soap(islem, new SetSiparisDurumResponse { IsError = false }) : Soap(islem),
+                () => DoWork(Workers.siparisIptalEtWorker, new List<Package> { paket }));
+
+            // The store order is in ticked status 2, so it is set to cancelled.
+            Assert.Equal("Iptal", Alan(istekler.Single(i => i.Islem == "SetSiparisDurum").Govde, "Durum"));
+            Assert.Contains("Aktarım Başarılı \t: 1", (string)sonuc);
+        }
+
+        [Fact]
         public void InvoiceLinkSendsTheInvoiceFileAndKeepsTheLink()
         {
             string siparisNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -845,7 +889,9 @@ namespace SoldeVan.Tests
             // Vodafone accepts the number (200); the next run finds it kept.
             var (sonuc, istekler) = Calistir((islem, yol, govde) => "", () => { object ilk = DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler); DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler); return ilk; });
 
-            var istek = Assert.Single(istekler);
+            // The send logs in first for its bearer token.
+            Assert.Equal("/deer/login", istekler[0].Yol);
+            var istek = Assert.Single(istekler.Skip(1));
             Assert.Equal("/sales-orders/shipment-tracking", istek.Yol);
             Assert.Contains("\"trackingNumber\": \"TR456\"", istek.Govde);
             Assert.Equal("TR456", DBIslemleri.SiparisDurumBilgisi(siparisNo, "VODAFONE").KargoTakipNo);

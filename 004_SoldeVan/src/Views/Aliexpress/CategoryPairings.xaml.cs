@@ -22,9 +22,15 @@ namespace SoldeVan.Views.Aliexpress
 
 
 
-            // alWorker is shared through BackgroundWorkers.GetInstense, so this handler runs
-            // whenever that worker completes, including runs started before this screen existed.
-            backgroundWorkers.alWorker.RunWorkerCompleted += ALWorker_RunWorkerCompleted;
+            // alWorker is shared through BackgroundWorkers.GetInstense and outlives this screen, so
+            // the handler is attached while the screen is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                backgroundWorkers.alWorker.RunWorkerCompleted -= ALWorker_RunWorkerCompleted;
+                backgroundWorkers.alWorker.RunWorkerCompleted += ALWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !backgroundWorkers.alWorker.IsBusy;
+            };
+            Unloaded += (s, a) => backgroundWorkers.alWorker.RunWorkerCompleted -= ALWorker_RunWorkerCompleted;
             workerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             workerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             workerBindEslestirme.RunWorkerAsync();
@@ -43,13 +49,21 @@ namespace SoldeVan.Views.Aliexpress
             }
         }
         private static string sonarama = "";
+        private string bekleyenArama;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
-            // RunWorkerCompleted is raised on the UI thread, so the grid can be bound here. If
-            // DoWork threw, reading e.Result rethrows that exception.
-            dgrEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
+            // RunWorkerCompleted is raised on the UI thread, so the grid can be bound here. e.Result
+            // is read only when DoWork did not throw; a failed load leaves the grid as it was.
+            if (e.Error == null)
+                dgrEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.LoadingText("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                workerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
         BackgroundWorker workerBindEslestirme = new BackgroundWorker();
         BackgroundWorkers backgroundWorkers = BackgroundWorkers.GetInstense();
@@ -156,15 +170,11 @@ namespace SoldeVan.Views.Aliexpress
             // alWorker is idle, and the otherwise branch shows a warning instead.
             if (!backgroundWorkers.alWorker.IsBusy)
             {
-                if (!string.IsNullOrEmpty(txtToplamStokAdediStart.Text))
+                // Text that is not a number or is outside the Int32 range stops the transfer and
+                // focuses that box. An empty box leaves the bound null, which means no limit.
+                if (!StokAdediOku(txtToplamStokAdediStart, out toplamStokAdediBaslangic) || !StokAdediOku(txtToplamStokAdediEnd, out toplamStokAdediBitis))
                 {
-                    // Convert.ToInt32 throws on text that is not a number or is outside the Int32
-                    // range. An empty box leaves the bound null, which means no limit.
-                    toplamStokAdediBaslangic = Convert.ToInt32(txtToplamStokAdediStart.Text.Trim());
-                }
-                if (!string.IsNullOrEmpty(txtToplamStokAdediEnd.Text))
-                {
-                    toplamStokAdediBitis = Convert.ToInt32(txtToplamStokAdediEnd.Text.Trim());
+                    return;
                 }
                 if (txtAddDateStart.SelectedDate.HasValue)
                 {
@@ -210,6 +220,24 @@ namespace SoldeVan.Views.Aliexpress
             {
                 var dialog = new PopupWindow(SoldeVan.BL.Helper.Lang(164830), SoldeVan.BL.Helper.Lang(90768), InfoStatus.Warning).ShowDialog();
             }
+        }
+
+        private static bool StokAdediOku(TextBox textBox, out int? deger)
+        {
+            deger = null;
+            string metin = textBox.Text.Trim();
+            if (string.IsNullOrEmpty(metin))
+            {
+                return true;
+            }
+            int sayi;
+            if (!int.TryParse(metin, out sayi))
+            {
+                textBox.Focus();
+                return false;
+            }
+            deger = sayi;
+            return true;
         }
 
         private void ALWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -316,13 +344,10 @@ namespace SoldeVan.Views.Aliexpress
 
                 int? toplamStokAdediBaslangic = null;
                 int? toplamStokAdediBitis = null;
-                if (!string.IsNullOrEmpty(txtToplamStokAdediStart.Text))
+                if (!StokAdediOku(txtToplamStokAdediStart, out toplamStokAdediBaslangic) || !StokAdediOku(txtToplamStokAdediEnd, out toplamStokAdediBitis))
                 {
-                    toplamStokAdediBaslangic = Convert.ToInt32(txtToplamStokAdediStart.Text.Trim());
-                }
-                if (!string.IsNullOrEmpty(txtToplamStokAdediEnd.Text))
-                {
-                    toplamStokAdediBitis = Convert.ToInt32(txtToplamStokAdediEnd.Text.Trim());
+                    btnOmniStokFiyatAktar.Content = workerOmniProductStockPriceModel.IsButtonBeforeText;
+                    return;
                 }
                 EslestirmeFiltreModel urunFiltreModel = new EslestirmeFiltreModel();
                 if (txtAddDateStart.SelectedDate.HasValue)
@@ -377,14 +402,17 @@ namespace SoldeVan.Views.Aliexpress
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
             TextBox textBox = (TextBox)sender;
-            // A search starts only when the text differs from sonarama. If the worker is already
-            // busy, the keystroke is dropped, and the grid may show results for older text until
-            // the next key.
+            // A search starts only when the text differs from sonarama. Text typed while a load
+            // is running is searched when that load completes.
             if (sonarama == "" || sonarama != textBox.Text)
             {
                 if (!workerBindEslestirme.IsBusy)
                 {
                     workerBindEslestirme.RunWorkerAsync(textBox.Text);
+                }
+                else
+                {
+                    bekleyenArama = textBox.Text;
                 }
             }
 

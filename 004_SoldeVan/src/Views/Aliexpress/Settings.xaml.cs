@@ -52,8 +52,8 @@ namespace SoldeVan.Views.Aliexpress
             cmbfiyatsecenegi.SelectedValuePath = "Deger";
             cmbfiyatsecenegi.DisplayMemberPath = "Ozellik";
             // Both price combos share one list, so anything added to it shows in both. A saved
-            // value that matches no Deger leaves the combo with no selection, and then ToString on
-            // SelectedValue throws when saving.
+            // value that matches no Deger leaves the combo with no selection, and saving then
+            // keeps the stored value.
             cmbfiyatsecenegi.ItemsSource = list;
 
             cmbindirimliinsecenegi.SelectedValuePath = "Deger";
@@ -279,9 +279,9 @@ namespace SoldeVan.Views.Aliexpress
             ayar.ALPrefix = lblCalderelcount.Content.ToString();
             ayar.ALurl = txt_apiurl.Text;
             ayar.ALBarkodaGoreAktar = ckbbarkodagoreEslestir.IsChecked.GetValueOrDefault();
-            // An empty stock buffer is saved as 0. The digit-only input filter keeps the text
-            // numeric, but a very long number still overflows Int32 and throws.
-            ayar.ALEksiStokAdedi = !string.IsNullOrEmpty(txt_EksiStokAdedi.Text) ? Convert.ToInt32(txt_EksiStokAdedi.Text) : 0;
+            // An empty stock buffer, or text that is not a valid integer (pasted text, a number
+            // too long for Int32), is saved as 0.
+            ayar.ALEksiStokAdedi = !string.IsNullOrEmpty(txt_EksiStokAdedi.Text) && int.TryParse(txt_EksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             ayar.ALUrunKodunuBuradanAktar = Convert.ToInt32(cmbbarkod.SelectedValue);
 
             // If no commission option is checked, type and value keep their previously loaded
@@ -302,8 +302,8 @@ namespace SoldeVan.Views.Aliexpress
                 ayar.ALKomisyonDegeri = "";
             }
 
-            ayar.ALFiyatTuru = cmbfiyatsecenegi.SelectedValue.ToString();
-            ayar.ALIndirimliFiyat = cmbindirimliinsecenegi.SelectedValue.ToString();
+            ayar.ALFiyatTuru = cmbfiyatsecenegi.SelectedValue?.ToString() ?? ayar.ALFiyatTuru;
+            ayar.ALIndirimliFiyat = cmbindirimliinsecenegi.SelectedValue?.ToString() ?? ayar.ALIndirimliFiyat;
             ayar.ALMarketPlaceAktif = Convert.ToInt32(cmbALMarketPlaceAktif.SelectedValue);
             ayar.ALUrunAdiEslestir = Convert.ToInt32(cmbaliexurunadi.SelectedValue);
             ayar.ALAciklamaEslestir = Convert.ToInt32(cmbaliAciklama.SelectedValue);

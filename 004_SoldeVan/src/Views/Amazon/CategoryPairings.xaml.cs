@@ -32,6 +32,7 @@ namespace SoldeVan.Views.Amazon
             _bw.RunWorkerAsync();
         }
         static string sonarama = "";
+        private string bekleyenArama;
         private List<CalderelMarka> _list = new List<CalderelMarka>();
         /// <summary>
         /// Runs on the UI thread, so it can set the grid source and re-enable the refresh button
@@ -40,8 +41,15 @@ namespace SoldeVan.Views.Amazon
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             KategoriListesiYenile.IsEnabled = true;
-            dgrEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
+            if (e.Error == null)
+                dgrEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
             SoldeVan.Views.Shared.MainWindow.main.Loading("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                _bw.RunWorkerAsync(arama);
+            }
         }
         private void WorkerBindEslestirme_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -182,15 +190,17 @@ namespace SoldeVan.Views.Amazon
                 btnOmniStokFiyatAktar.Content = Statik.Dil[tlKey.UpdatePrducts];
                 int? toplaStokAdediGreaterThanEqual = null;
                 int? toplaStokAdediLessThanEqual = null;
-                // When a stock box has text, it must be an integer. Otherwise Convert.ToInt32
-                // throws, after the caption has already been changed.
+                // When a stock box has text, it must be an integer. Otherwise the caption is
+                // restored and the export stops.
                 if (!String.IsNullOrEmpty(txbStokBaslangic.Text))
                 {
-                    toplaStokAdediGreaterThanEqual = Convert.ToInt32(txbStokBaslangic.Text.Trim());
+                    if (!int.TryParse(txbStokBaslangic.Text.Trim(), out int stokBaslangic)) { btnOmniStokFiyatAktar.Content = product.IsButtonBeforeText; return; }
+                    toplaStokAdediGreaterThanEqual = stokBaslangic;
                 }
                 if (!String.IsNullOrEmpty(txbStokBitis.Text))
                 {
-                    toplaStokAdediLessThanEqual = Convert.ToInt32(txbStokBitis.Text.Trim());
+                    if (!int.TryParse(txbStokBitis.Text.Trim(), out int stokBitis)) { btnOmniStokFiyatAktar.Content = product.IsButtonBeforeText; return; }
+                    toplaStokAdediLessThanEqual = stokBitis;
                 }
 
                 EslestirmeFiltreModel filtre = new EslestirmeFiltreModel();
@@ -283,9 +293,12 @@ namespace SoldeVan.Views.Amazon
 
             if (!_bw.IsBusy)
             {
-                // Keystrokes made while a load is running start no search, so the grid can lag
-                // behind the box until the next key is released.
                 _bw.RunWorkerAsync(tb.Text);
+            }
+            else
+            {
+                // Text typed while a load is running is searched when that load completes.
+                bekleyenArama = tb.Text;
             }
         }
     }

@@ -256,8 +256,8 @@ namespace SoldeVan.Views.Amazon
 
 
             form.AZLisansKey = txtLisansKey.Text.Trim();
-            // An empty field saves as 0. Non-numeric text, such as a comma, makes Convert throw.
-            form.AZEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) ? Convert.ToInt32(txtEksiStokAdedi.Text) : 0;
+            // An empty field, or text that is not a valid integer, saves as 0.
+            form.AZEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) && int.TryParse(txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
 
             // IsChecked.Value throws if a radio button is indeterminate. When none is checked, the
             // commission fields keep their stored values.
@@ -279,9 +279,9 @@ namespace SoldeVan.Views.Amazon
                 form.AZKomisyonDegeri = "";
             }
 
-            // Throws if no price type is selected, because SelectedValue is then null.
-            form.AZFiyatTuru = cbTeklifFiyatTur.SelectedValue.ToString();
-            form.AZIndirimliFiyat = cbIndirimliFiyat.SelectedValue.ToString();
+            // SelectedValue is null when no price type is selected; the stored type is then kept.
+            form.AZFiyatTuru = cbTeklifFiyatTur.SelectedValue?.ToString() ?? form.AZFiyatTuru;
+            form.AZIndirimliFiyat = cbIndirimliFiyat.SelectedValue?.ToString() ?? form.AZIndirimliFiyat;
 
             form.AZMarketPlaceAktif = Convert.ToInt32(drpMarketPlaceAktif.SelectedValue);
             form.AZMensei = Convert.ToInt32(drpMensei.SelectedValue);
@@ -544,7 +544,7 @@ namespace SoldeVan.Views.Amazon
                 // Cuts the value up to the next '&'. For
                 // "...&spapi_oauth_code=AB12&state=xyz&selling_partner_id=S9", this yields "AB12".
                 // If no '&' follows, the length goes negative and Substring throws.
-                string spapi_oauth_code_result = spapi_oauth_code.Substring(strCode.Length, spapi_oauth_code.IndexOf("&") - strCode.Length);
+                string spapi_oauth_code_result = spapi_oauth_code.Substring(strCode.Length, spapi_oauth_code.IndexOf("&", strCode.Length) - strCode.Length);
 
 
                 strCode = $@"&state=";
@@ -552,7 +552,7 @@ namespace SoldeVan.Views.Amazon
                 string state = Url.Substring(Url.IndexOf(strCode), Url.Length - Url.IndexOf(strCode));
                 // Same cut as above, so state must be followed by another parameter. In the
                 // example it yields "xyz".
-                string state_result = state.Substring(strCode.Length, state.IndexOf("&") - strCode.Length);
+                string state_result = state.Substring(strCode.Length, state.IndexOf("&", strCode.Length) - strCode.Length);
 
                 strCode = $@"&selling_partner_id=";
                 string selling_partner_id = Url.Substring(Url.IndexOf(strCode), Url.Length - Url.IndexOf(strCode));

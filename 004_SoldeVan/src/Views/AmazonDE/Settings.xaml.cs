@@ -260,9 +260,9 @@ namespace SoldeVan.Views.AmazonDE
             var oncekiDeger = DBIslemleri.AyarSec();
 
             ayarlar.AmazonDEAyar.LisansKodu = txt_LisansKodu.Text.Trim();
-            // An empty field is stored as 0.
+            // An empty field, or text that is not a valid integer, is stored as 0.
             ayarlar.AmazonDEAyar.EksiStokAdedi =
-                !string.IsNullOrEmpty(txt_EksiStokAdedi.Text) ? Convert.ToInt32(txt_EksiStokAdedi.Text) : 0;
+                !string.IsNullOrEmpty(txt_EksiStokAdedi.Text) && int.TryParse(txt_EksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
 
             // When none of the three commission options is checked, the previous commission type
             // and value stay unchanged.
@@ -282,8 +282,8 @@ namespace SoldeVan.Views.AmazonDE
                 ayarlar.AmazonDEAyar.KomisyonDegeri = "";
             }
 
-            ayarlar.AmazonDEAyar.SatisFiyatTuru = cb_SatisFiyatTur.SelectedValue.ToString();
-            ayarlar.AmazonDEAyar.IndirimliFiyatTur = cb_IndirimliFiyatTur.SelectedValue.ToString();
+            ayarlar.AmazonDEAyar.SatisFiyatTuru = cb_SatisFiyatTur.SelectedValue?.ToString() ?? ayarlar.AmazonDEAyar.SatisFiyatTuru;
+            ayarlar.AmazonDEAyar.IndirimliFiyatTur = cb_IndirimliFiyatTur.SelectedValue?.ToString() ?? ayarlar.AmazonDEAyar.IndirimliFiyatTur;
             ayarlar.AmazonDEAyar.MarketPlaceAktif = System.Convert.ToInt32(cb_MarketPlaceAktif.SelectedValue);
             ayarlar.AmazonDEAyar.Mensei = System.Convert.ToInt32(cbMenseiAlanlar.SelectedValue);
             // An empty delivery time is stored as 0.
@@ -412,7 +412,7 @@ namespace SoldeVan.Views.AmazonDE
         private void Txt_PreviewTextInput(object sender, TextCompositionEventArgs e)
         {
             System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("^[.][0-9]+$|^[0-9]*[.]{0,1}[0-9]*$");
-            e.Handled = regex.IsMatch(e.Text);
+            e.Handled = !regex.IsMatch(e.Text);
         }
 
         private void btnAmazonDEMuafiyetAyari_Click(object sender, RoutedEventArgs e)
@@ -490,6 +490,7 @@ namespace SoldeVan.Views.AmazonDE
                 string url =
                     $"{Statik.AuthorizationDomain}/apps/authorize/consent?application_id={api.appId}&state={state}";
                 driver.Navigate().GoToUrl(url);
+                timer.Tick -= new EventHandler(Timer_Tick);
                 timer.Tick += new EventHandler(Timer_Tick);
                 timer.Interval = new TimeSpan(0, 0, 3);
                 timer.Start();
@@ -598,8 +599,8 @@ namespace SoldeVan.Views.AmazonDE
                     request.AddHeader("Content-Type", "application/json");
                     var body = JsonConvert.SerializeObject(new AuthCodeTokenRequest
                     {
-                        code = selling_partner_id,
-                        grant_type = "refresh_token",
+                        code = code,
+                        grant_type = "authorization_code",
                         client_id = api.ClientId,
                         client_secret = api.ClientSecret
                     }, Formatting.Indented, new JsonSerializerSettings
@@ -626,7 +627,7 @@ namespace SoldeVan.Views.AmazonDE
                             });
 
                             var magazaAyar = Statik.GetAyarlar();
-                            magazaAyar.AmazonDEAyar.MerchantID = code;
+                            magazaAyar.AmazonDEAyar.MerchantID = selling_partner_id;
                             // LoadSettings runs after the save so that a non-empty MerchantID
                             // turns the authorization button green.
                             DBIslemleri.AyarKaydet(magazaAyar, true);

@@ -31,9 +31,16 @@ namespace SoldeVan.Views.Beymen
             InitializeComponent();
 
             // BeymenWorker comes from the shared BackgroundWorkers instance and can outlive this
-            // screen, so a transfer started elsewhere still re-enables the buttons and reloads the
-            // list here when it completes.
-            TYWorkers.BeymenWorker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+            // screen, so the handler is attached while the screen is loaded and detached when it
+            // is unloaded; a transfer started elsewhere still re-enables the buttons and reloads
+            // the list here when it completes.
+            Loaded += (s, a) =>
+            {
+                TYWorkers.BeymenWorker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
+                TYWorkers.BeymenWorker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+                btnTYV2UrunAktar.IsEnabled = !TYWorkers.BeymenWorker.IsBusy;
+            };
+            Unloaded += (s, a) => TYWorkers.BeymenWorker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
             TrendyolCategoryWorker.DoWork += WorkerBindEslestirme_DoWork;
             TrendyolCategoryWorker.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             // The list loads in the background with no argument, which DoWork turns into an empty
@@ -57,6 +64,7 @@ namespace SoldeVan.Views.Beymen
         }
 
         static string sonarama = "";
+        string bekleyenArama = null;
 
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
@@ -64,8 +72,15 @@ namespace SoldeVan.Views.Beymen
 
             // e.Result is the list set in DoWork; the refresh button, disabled before a refresh
             // starts, is re-enabled here whether or not the load returned rows.
-            lstKategoriEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
+            if (e.Error == null)
+                lstKategoriEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetDurumLabel("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                TrendyolCategoryWorker.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -149,12 +164,18 @@ namespace SoldeVan.Views.Beymen
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = ((Button)sender).Content;
             ((Button)sender).IsEnabled = false;
             ((Button)sender).Content = "İşleniyor...";
             // The button's DataContext is the row it sits in, so this sends just that one pairing.
             BLEslestirme slr = ((FrameworkElement)sender).DataContext as BLEslestirme;
             List<BLEslestirme> list = new List<BLEslestirme>() { slr };
             PazaryerineAktar(list);
+            if (!TYWorkers.BeymenWorker.IsBusy)
+            {
+                ((Button)sender).IsEnabled = true;
+                ((Button)sender).Content = oncekiIcerik;
+            }
         }
 
         /// <summary>
@@ -173,10 +194,12 @@ namespace SoldeVan.Views.Beymen
 
             if (!TYWorkers.BeymenWorker.IsBusy)
             {
+                if (!SayiAlanlariGecerli())
+                    return;
                 if (!string.IsNullOrEmpty(txtStokBaslangic.Text))
                 {
-                    // Convert.ToInt32 throws on text that is not a whole number, such as "12a"; an
-                    // empty box leaves the bound null, meaning no limit.
+                    // Text that is not a whole number, such as "12a", is refused above by
+                    // SayiAlanlariGecerli; an empty box leaves the bound null, meaning no limit.
                     minx = Convert.ToInt32(txtStokBaslangic.Text.Trim());
                 }
                 if (!string.IsNullOrEmpty(txtStokBitis.Text))
@@ -231,6 +254,17 @@ namespace SoldeVan.Views.Beymen
                 PopupWindow win = new PopupWindow("Kontrol", "Zaten bir aktarım işlemi yapılıyor.Bekleyiniz.", InfoStatus.Alert);
                 win.ShowDialog();
             }
+        }
+
+        private bool SayiAlanlariGecerli()
+        {
+            int deger;
+            bool gecerli = (string.IsNullOrEmpty(txtStokBaslangic.Text) || int.TryParse(txtStokBaslangic.Text.Trim(), out deger))
+                && (string.IsNullOrEmpty(txtStokBitis.Text) || int.TryParse(txtStokBitis.Text.Trim(), out deger))
+                && (string.IsNullOrEmpty(txtMarkaId.Text.Trim()) || int.TryParse(txtMarkaId.Text.Trim(), out deger));
+            if (!gecerli)
+                new PopupWindow("Kontrol", "Stok ve marka alanlarına tam sayı giriniz.", InfoStatus.Alert).ShowDialog();
+            return gecerli;
         }
 
         private void TyV2Worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -332,6 +366,8 @@ namespace SoldeVan.Views.Beymen
             // message.
             if (!TYWorkers.OmniProductStockPriceWorker.IsBusy)
             {
+                if (!SayiAlanlariGecerli())
+                    return;
                 workerOmniProductStockPriceModel workerModel = new workerOmniProductStockPriceModel();
                 // The button and its old label go to the worker model so the button can be
                 // restored when the work ends.
@@ -405,14 +441,17 @@ namespace SoldeVan.Views.Beymen
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
             var words = (TextBox)sender;
-            // The search runs only when the worker is idle, so keystrokes typed during a running
-            // search are dropped until the next key-up; sonarama is never assigned here, so the
-            // text comparison never filters anything.
+            // Text typed during a running search is searched when that search completes;
+            // sonarama is never assigned here, so the text comparison never filters anything.
             if (sonarama == "" || sonarama != words.Text)
             {
                 if (!TrendyolCategoryWorker.IsBusy)
                 {
                     TrendyolCategoryWorker.RunWorkerAsync(words.Text);
+                }
+                else
+                {
+                    bekleyenArama = words.Text;
                 }
             }
         }

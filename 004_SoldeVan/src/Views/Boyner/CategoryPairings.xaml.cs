@@ -25,10 +25,15 @@ namespace SoldeVan.Views.Boyner
         public CategoryPairings()
         {
             InitializeComponent();
-            // The shared worker comes from GetInstense and outlives this control. Every new
-            // instance subscribes its handler again, and the handler is never removed, so
-            // completion runs once for each control ever created.
-            worker.boynerWorker.RunWorkerCompleted+= omniWorker_RunWorkerCompleted;
+            // The shared worker comes from GetInstense and outlives this control, so the handler
+            // is attached while the control is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                worker.boynerWorker.RunWorkerCompleted -= omniWorker_RunWorkerCompleted;
+                worker.boynerWorker.RunWorkerCompleted += omniWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !worker.boynerWorker.IsBusy;
+            };
+            Unloaded += (s, a) => worker.boynerWorker.RunWorkerCompleted -= omniWorker_RunWorkerCompleted;
             triGetirHepsiburada.DoWork += WorkerBindEslestirme_DoWork;
             triGetirHepsiburada.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             triGetirHepsiburada.RunWorkerAsync();
@@ -51,6 +56,7 @@ namespace SoldeVan.Views.Boyner
         #region Değişkenler
 
         private static string sonarama = "";
+        private string bekleyenArama = null;
 
         #endregion Değişkenler
 
@@ -59,10 +65,17 @@ namespace SoldeVan.Views.Boyner
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriYukle.IsEnabled = true;
-            // If the worker threw, reading e.Result rethrows the error here. A result that is not
+            // The result is read only when the worker did not throw. A result that is not
             // a List<BLEslestirme> clears the grid to null.
-            grd_Tiklar.ItemsSource = e.Result as List<BLEslestirme>;
-            MainWindow.main.ShowMessage("");
+            if (e.Error == null)
+                grd_Tiklar.ItemsSource = e.Result as List<BLEslestirme>;
+            MainWindow.main.ShowMessage(e.Error == null ? "" : e.Error.Message);
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                triGetirHepsiburada.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
@@ -141,12 +154,18 @@ namespace SoldeVan.Views.Boyner
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "Aktarım Devam Ediyor...";
             var context = ((FrameworkElement)sender).DataContext as BLEslestirme;
             List<BLEslestirme> EslestirmeListe = new List<BLEslestirme>();
             EslestirmeListe.Add(context);
             MultiPazaryerneAktar(EslestirmeListe);
+            if (!worker.boynerWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         private void MultiPazaryerneAktar(List<BLEslestirme> gelenler)
@@ -160,12 +179,26 @@ namespace SoldeVan.Views.Boyner
             filtre.EslesenKategori = gelenler;
             if (!worker.boynerWorker.IsBusy)
             {
-                // Convert.ToInt32 throws FormatException on non-numeric text, and the exception is
-                // not caught.
+                // Non-numeric text in a stock range box stops the transfer with a warning.
+                int sayi;
                 if (!string.IsNullOrEmpty(txt_StokAdediBaslangic.Text))
-                    stokBaslangic = Convert.ToInt32(txt_StokAdediBaslangic.Text.Trim());
+                {
+                    if (!int.TryParse(txt_StokAdediBaslangic.Text.Trim(), out sayi))
+                    {
+                        new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", MarketPlace.Model.InfoStatus.Warning).ShowDialog();
+                        return;
+                    }
+                    stokBaslangic = sayi;
+                }
                 if (!string.IsNullOrEmpty(txt_StokAdediSon.Text))
-                    stokSon = Convert.ToInt32(txt_StokAdediSon.Text.Trim());
+                {
+                    if (!int.TryParse(txt_StokAdediSon.Text.Trim(), out sayi))
+                    {
+                        new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", MarketPlace.Model.InfoStatus.Warning).ShowDialog();
+                        return;
+                    }
+                    stokSon = sayi;
+                }
                 if (tarih_EklenmeBas.SelectedDate.HasValue) filtre.UrunFiltre.EklemeTarihBaslangic = tarih_EklenmeBas.SelectedDate.Value;
                 if (tarih_EklenmeBit.SelectedDate.HasValue) filtre.UrunFiltre.EklemeTarihBitis = tarih_EklenmeBit.SelectedDate.Value;
                 if (tarih_GuncellemeBas.SelectedDate.HasValue) filtre.UrunFiltre.GuncellemeTarihBaslangic = tarih_GuncellemeBas.SelectedDate.Value;
@@ -294,6 +327,16 @@ namespace SoldeVan.Views.Boyner
 
                 int? stokBaslangic = null;
                 int? stokSon = null;
+                // Non-numeric text in a stock range box restores the caption and stops the
+                // transfer with a warning.
+                int sayi;
+                if ((!string.IsNullOrEmpty(txt_StokAdediBaslangic.Text) && !int.TryParse(txt_StokAdediBaslangic.Text.Trim(), out sayi))
+                    || (!string.IsNullOrEmpty(txt_StokAdediSon.Text) && !int.TryParse(txt_StokAdediSon.Text.Trim(), out sayi)))
+                {
+                    btnOmniStokFiyatAktar.Content = pm.IsButtonBeforeText;
+                    new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", MarketPlace.Model.InfoStatus.Warning).ShowDialog();
+                    return;
+                }
                 if (!string.IsNullOrEmpty(txt_StokAdediBaslangic.Text))
                     stokBaslangic = Convert.ToInt32(txt_StokAdediBaslangic.Text.Trim());
                 if (!string.IsNullOrEmpty(txt_StokAdediSon.Text))
@@ -332,12 +375,14 @@ namespace SoldeVan.Views.Boyner
         {
             TextBox chb = (TextBox)sender;
             // sonarama is never assigned, so it always stays "". The search therefore runs on
-            // every key release. Keys pressed while a load is still running are dropped and not
-            // retried.
+            // every key release. Text typed while a load is still running is searched when that
+            // load completes.
             if (sonarama == "" || sonarama != chb.Text)
             {
                 if (!triGetirHepsiburada.IsBusy)
                     triGetirHepsiburada.RunWorkerAsync(chb.Text);
+                else
+                    bekleyenArama = chb.Text;
             }
         }
         private void btnHelp_Click(object sender, RoutedEventArgs e)

@@ -27,9 +27,16 @@ namespace SoldeVan.Views.CicekSepeti
         public CategoryPairings()
         {
             InitializeComponent();
-            // Subscribes to a shared worker's completion each time this control is constructed;
-            // nothing here unsubscribes, so handlers from earlier instances stay attached.
+            // Subscribes to a shared worker's completion; the handler is detached when this control
+            // unloads and attached again when it loads.
             bgTicRunner.csWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+            Loaded += (s, e) =>
+            {
+                bgTicRunner.csWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
+                bgTicRunner.csWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+                btnUrunAktar.IsEnabled = !bgTicRunner.csWorker.IsBusy;
+            };
+            Unloaded += (s, e) => bgTicRunner.csWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
             wokerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             wokerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             wokerBindEslestirme.RunWorkerAsync();
@@ -53,13 +60,21 @@ namespace SoldeVan.Views.CicekSepeti
         /// start-up, so the check in TanimAra_KeyUp always passes.
         /// </summary>
         static string sonarama = "";
+        string bekleyenArama = null;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnListeyiAktar.IsEnabled = true;
             // Runs on the UI thread, so the grid can be set here. The list replaces the previous
-            // one, which clears all check marks.
-            dataGrid.ItemsSource = (List<BLEslestirme>)e.Result;
+            // one, which clears all check marks. e.Result is read only when DoWork did not throw.
+            if (e.Error == null)
+                dataGrid.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetStatusBarText("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                wokerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
 
@@ -135,12 +150,18 @@ namespace SoldeVan.Views.CicekSepeti
         }
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = Statik.Dil[tlKey.C218Mesaj_21];
             BLEslestirme item = (sender as FrameworkElement).DataContext as BLEslestirme;
             List<BLEslestirme> lst = new List<BLEslestirme>();
             lst.Add(item);
             PazaryeriUrunEslestirmeWorker(lst);
+            if (!bgTicRunner.csWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
         /// <summary>
         /// Builds the product filter from the on-screen fields and starts the shared product job.
@@ -156,13 +177,28 @@ namespace SoldeVan.Views.CicekSepeti
             model.EslesenKategori = urnList;
             if (!backgroundWorkers.csWorker.IsBusy)
             {
-                // Convert.ToInt32 throws on text that is not a whole number, so a typed "abc" ends
-                // the click with an exception instead of a message.
+                // Text that is not a whole number, such as a typed "abc", ends the click with a
+                // message.
+                int stokSayi;
                 if (!string.IsNullOrEmpty(txtSatokAdediBaslangic.Text))
-                    stokAdetBas = Convert.ToInt32(txtSatokAdediBaslangic.Text.Trim());
+                {
+                    if (!int.TryParse(txtSatokAdediBaslangic.Text.Trim(), out stokSayi))
+                    {
+                        new PopupWindow("Uyarı", "Stok adedi sayı olmalıdır", InfoStatus.Info).ShowDialog();
+                        return;
+                    }
+                    stokAdetBas = stokSayi;
+                }
 
                 if (!string.IsNullOrEmpty(txtSatokAdediBitis.Text))
-                    stokAdetBit = Convert.ToInt32(txtSatokAdediBitis.Text.Trim());
+                {
+                    if (!int.TryParse(txtSatokAdediBitis.Text.Trim(), out stokSayi))
+                    {
+                        new PopupWindow("Uyarı", "Stok adedi sayı olmalıdır", InfoStatus.Info).ShowDialog();
+                        return;
+                    }
+                    stokAdetBit = stokSayi;
+                }
 
                 if (eklemeTarihBaslangic.SelectedDate != null)
                     model.UrunFiltre.EklemeTarihBaslangic = eklemeTarihBaslangic.SelectedDate.Value;
@@ -197,8 +233,7 @@ namespace SoldeVan.Views.CicekSepeti
                 model.UrunFiltre.MarkaID = Convert.ToInt32(!string.IsNullOrEmpty(txtMarkaID.Text.Trim()) ? Convert.ToInt32(txtMarkaID.Text.Trim()) : -1);
 
 
-                // Stays disabled until OmniWorker_RunWorkerCompleted turns it back on, even though
-                // that handler was attached by another instance.
+                // Stays disabled until OmniWorker_RunWorkerCompleted turns it back on.
                 btnUrunAktar.IsEnabled = false;
                 backgroundWorkers.csWorker.RunWorkerAsync(model);
             }
@@ -317,11 +352,28 @@ namespace SoldeVan.Views.CicekSepeti
 
                 int? stokAdetBas = null;
                 int? stokAdetBit = null;
+                int stokSayi;
                 if (!string.IsNullOrEmpty(txtSatokAdediBaslangic.Text))
-                    stokAdetBas = Convert.ToInt32(txtSatokAdediBaslangic.Text.Trim());
+                {
+                    if (!int.TryParse(txtSatokAdediBaslangic.Text.Trim(), out stokSayi))
+                    {
+                        btnStokFiyatAktar.Content = WParameter.IsButtonBeforeText;
+                        new PopupWindow("Uyarı", "Stok adedi sayı olmalıdır", InfoStatus.Info).ShowDialog();
+                        return;
+                    }
+                    stokAdetBas = stokSayi;
+                }
 
                 if (!string.IsNullOrEmpty(txtSatokAdediBitis.Text))
-                    stokAdetBit = Convert.ToInt32(txtSatokAdediBitis.Text.Trim());
+                {
+                    if (!int.TryParse(txtSatokAdediBitis.Text.Trim(), out stokSayi))
+                    {
+                        btnStokFiyatAktar.Content = WParameter.IsButtonBeforeText;
+                        new PopupWindow("Uyarı", "Stok adedi sayı olmalıdır", InfoStatus.Info).ShowDialog();
+                        return;
+                    }
+                    stokAdetBit = stokSayi;
+                }
 
                 // Unlike the product job, this filter leaves out the publish-date range.
                 EslestirmeFiltreModel model = new EslestirmeFiltreModel();
@@ -366,8 +418,8 @@ namespace SoldeVan.Views.CicekSepeti
         }
 
         /// <summary>
-        /// Starts a search on every key release. Keys typed while a search is running are dropped,
-        /// so the grid can lag behind the final text.
+        /// Starts a search on every key release. Text typed while a search is running is kept and
+        /// searched when that search ends.
         /// </summary>
         private void TanimAra_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
         {
@@ -377,6 +429,10 @@ namespace SoldeVan.Views.CicekSepeti
                 if (!wokerBindEslestirme.IsBusy)
                 {
                     wokerBindEslestirme.RunWorkerAsync(txt.Text);
+                }
+                else
+                {
+                    bekleyenArama = txt.Text;
                 }
             }
         }

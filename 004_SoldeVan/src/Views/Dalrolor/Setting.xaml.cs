@@ -220,6 +220,7 @@ namespace SoldeVan.Views.Dalrolor
 
             // Disabled only after validation and login have passed, so the early returns above
             // never leave it locked.
+            var kaydetIcerik = btnSaveSettings.Content;
             btnSaveSettings.IsEnabled = false;
             btnSaveSettings.Content = "Kaydediliyor...";
 
@@ -230,9 +231,9 @@ namespace SoldeVan.Views.Dalrolor
             ayar.DalrolorAyar.LisansKodu = txtLisansKodu.Text.Trim();
             ayar.DalrolorAyar.Email = txtEmail.Text.Trim();
             ayar.DalrolorAyar.Password = txtPassword.Text.Trim();
-            // An empty buffer becomes 0. The input filter also lets '.' and '-' through, so
-            // Convert.ToInt32 has to parse whatever text remains.
-            ayar.DalrolorAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) ? Convert.ToInt32(txtEksiStokAdedi.Text) : 0;
+            // An empty buffer, or text that is not a whole number (the input filter also lets
+            // '.' and '-' through), becomes 0.
+            ayar.DalrolorAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) && int.TryParse(txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             // The ".Value" reads assume the radio buttons' IsChecked is non-null. If none is
             // checked, the previous commission type and value are kept.
             if (rdYuzdeUzerine.IsChecked.Value)
@@ -256,8 +257,8 @@ namespace SoldeVan.Views.Dalrolor
 
             // SelectedValue is the Deger string of the chosen price entry, for example
             // "AktifFiyat" or "12".
-            ayar.DalrolorAyar.SatisFiyatTuru = cb_satisFiyatTur.SelectedValue.ToString();
-            ayar.DalrolorAyar.IndirimliFiyatTur = cb_indirimli_satisFiyatTur.SelectedValue.ToString();
+            ayar.DalrolorAyar.SatisFiyatTuru = cb_satisFiyatTur.SelectedValue?.ToString() ?? ayar.DalrolorAyar.SatisFiyatTuru;
+            ayar.DalrolorAyar.IndirimliFiyatTur = cb_indirimli_satisFiyatTur.SelectedValue?.ToString() ?? ayar.DalrolorAyar.IndirimliFiyatTur;
             ayar.DalrolorAyar.MarketPlaceAktif = Convert.ToInt32(CbMarketPlaceAktif.SelectedValue);
             ayar.DalrolorAyar.KomisyonMarketPlaceGrupdanAktar = chkKomisyonMarketPlaceGrupdanAktar.IsChecked.Value;
             ayar.DalrolorAyar.EksiStokAdediMarketPlaceGrupdanAktar = chkEksiStokAdediMarketPlaceGrupdanAktar.IsChecked.Value;
@@ -308,6 +309,9 @@ namespace SoldeVan.Views.Dalrolor
             {
                 BackgroundWorkers backgroundWorkers = BackgroundWorkers.GetInstense();
             }
+
+            btnSaveSettings.Content = kaydetIcerik;
+            btnSaveSettings.IsEnabled = true;
         }
 
         #endregion

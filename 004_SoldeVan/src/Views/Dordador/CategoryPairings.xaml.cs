@@ -20,15 +20,22 @@ namespace SoldeVan.Views.Dordador
     {
         BackgroundWorker WorkerBindEslestirme = new BackgroundWorker();
         static string sonarama="";
+        string bekleyenArama = null;
         public CategoryPairings()
         {
         
 
             InitializeComponent();
-            // Every instance adds its own handler to this shared worker. That lets a transfer
-            // started on an earlier copy of this screen re-enable this copy's button when it
-            // finishes.
+            // Subscribes to the shared worker's completion; the handler is detached when this
+            // screen unloads and attached again when it loads.
             BackgroundWorkers.GetInstense().dordadorWorker.RunWorkerCompleted += DordadorWorker_RunWorkerCompleted;
+            Loaded += (s, ev) =>
+            {
+                BackgroundWorkers.GetInstense().dordadorWorker.RunWorkerCompleted -= DordadorWorker_RunWorkerCompleted;
+                BackgroundWorkers.GetInstense().dordadorWorker.RunWorkerCompleted += DordadorWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !BackgroundWorkers.GetInstense().dordadorWorker.IsBusy;
+            };
+            Unloaded += (s, ev) => BackgroundWorkers.GetInstense().dordadorWorker.RunWorkerCompleted -= DordadorWorker_RunWorkerCompleted;
 
             WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
@@ -52,10 +59,17 @@ namespace SoldeVan.Views.Dordador
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             kategoriListesiYenileBTN.IsEnabled = true;
-            // Reading e.Result rethrows any exception raised in DoWork, so a failed load surfaces
-            // here instead of binding an empty list.
-            dgKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
+            // Reading e.Result rethrows any exception raised in DoWork, so it is read only when
+            // the load did not fail; a failed load leaves the previous list in place.
+            if (e.Error == null)
+                dgKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.BusyContentString("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
@@ -136,6 +150,7 @@ namespace SoldeVan.Views.Dordador
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "Aktarılıyor...";
             BLEslestirme item = ((FrameworkElement)sender).DataContext as BLEslestirme;
@@ -143,6 +158,11 @@ namespace SoldeVan.Views.Dordador
             eslestirmeler.Add(item);
             
             PazaryerineAktar(eslestirmeler);
+            if (!BackgroundWorkers.GetInstense().dordadorWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         private void PazaryerineAktar(List<BLEslestirme> Eslestirmeler)
@@ -163,15 +183,26 @@ namespace SoldeVan.Views.Dordador
                 new PopupWindow("islem_devam_ediyor_cok_fazla_ayni_anda_secmeyin", "devam_ediyor", InfoStatus.Warning).ShowDialog();
                 return;
             }
-            // An empty box means no bound on total stock. Non-numeric text makes Convert.ToInt32
-            // throw a FormatException.
+            // An empty box means no bound on total stock. Non-numeric text shows a warning and
+            // starts no transfer.
+            int stokDeger;
             if (!string.IsNullOrEmpty(txtStokBaslangic.Text))
             {
-                StokBaslangic = Convert.ToInt32(txtStokBaslangic.Text.Trim());
+                if (!int.TryParse(txtStokBaslangic.Text.Trim(), out stokDeger))
+                {
+                    MessageBox.Show("Stok adedi sayı olmalıdır.", "bilgi", MessageBoxButton.OK, MessageBoxImage.Warning);
+                    return;
+                }
+                StokBaslangic = stokDeger;
             }
             if (!string.IsNullOrEmpty(txtStokBitis.Text))
             {
-                StokBitis = Convert.ToInt32(txtStokBitis.Text.Trim());
+                if (!int.TryParse(txtStokBitis.Text.Trim(), out stokDeger))
+                {
+                    MessageBox.Show("Stok adedi sayı olmalıdır.", "bilgi", MessageBoxButton.OK, MessageBoxImage.Warning);
+                    return;
+                }
+                StokBitis = stokDeger;
             }
             if (cAddStartDate.SelectedDate != null)
             {
@@ -314,14 +345,27 @@ namespace SoldeVan.Views.Dordador
                     btnOmniStokFiyatAktar.Content = "Çalışyor...";
                     int? StokBaslangic = null;
                     int? StokBitis = null;
+                    int stokDeger;
 
                     if (!string.IsNullOrEmpty(txtStokBaslangic.Text))
                     {
-                        StokBaslangic = Convert.ToInt32(txtStokBaslangic.Text.Trim());
+                        if (!int.TryParse(txtStokBaslangic.Text.Trim(), out stokDeger))
+                        {
+                            btnOmniStokFiyatAktar.Content = workerMod.IsButtonBeforeText;
+                            MessageBox.Show("Stok adedi sayı olmalıdır.", "bilgi", MessageBoxButton.OK, MessageBoxImage.Warning);
+                            return;
+                        }
+                        StokBaslangic = stokDeger;
                     }
                     if (!string.IsNullOrEmpty(txtStokBitis.Text))
                     {
-                        StokBitis = Convert.ToInt32(txtStokBitis.Text.Trim());
+                        if (!int.TryParse(txtStokBitis.Text.Trim(), out stokDeger))
+                        {
+                            btnOmniStokFiyatAktar.Content = workerMod.IsButtonBeforeText;
+                            MessageBox.Show("Stok adedi sayı olmalıdır.", "bilgi", MessageBoxButton.OK, MessageBoxImage.Warning);
+                            return;
+                        }
+                        StokBitis = stokDeger;
                     }
 
                     EslestirmeFiltreModel eslestirmeFiltre = new EslestirmeFiltreModel();
@@ -383,11 +427,13 @@ namespace SoldeVan.Views.Dordador
         {
             TextBox txt = (TextBox)sender;
             // A search reload runs only when the text differs from sonarama. Keystrokes made while
-            // a load is running start no reload.
+            // a load is running queue the latest text, which is searched when that load ends.
             if (sonarama=="" || sonarama != txt.Text)
             {
                 if (!WorkerBindEslestirme.IsBusy)
                     WorkerBindEslestirme.RunWorkerAsync(txt.Text);
+                else
+                    bekleyenArama = txt.Text;
             }
         }
 

@@ -25,8 +25,16 @@ namespace SoldeVan.Views.Etsy
             InitializeComponent();
             // etsyWorker comes from a shared instance, so a transfer started elsewhere also
             // triggers this handler. The handler re-enables the transfer button and reloads the
-            // pairing list.
+            // pairing list. The handler is detached when this screen unloads and attached again
+            // when it loads.
             backgroundWorkers.etsyWorker.RunWorkerCompleted += EtsyWorker_RunWorkerCompleted;
+            Loaded += (s, ev) =>
+            {
+                backgroundWorkers.etsyWorker.RunWorkerCompleted -= EtsyWorker_RunWorkerCompleted;
+                backgroundWorkers.etsyWorker.RunWorkerCompleted += EtsyWorker_RunWorkerCompleted;
+                btnUrunleriEsles.IsEnabled = !backgroundWorkers.etsyWorker.IsBusy;
+            };
+            Unloaded += (s, ev) => backgroundWorkers.etsyWorker.RunWorkerCompleted -= EtsyWorker_RunWorkerCompleted;
             EslestirmeWorker.DoWork += WorkerBindEslestirme_DoWork;
             EslestirmeWorker.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             EslestirmeWorker.RunWorkerAsync();
@@ -45,11 +53,19 @@ namespace SoldeVan.Views.Etsy
             }
         }
         static string tanmremember = "";
+        string bekleyenArama = null;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btn_KategoriListesiYenile.IsEnabled = true;
-            MyDataGrid.ItemsSource = (List<BLEslestirme>)e.Result;
+            if (e.Error == null)
+                MyDataGrid.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.ShowMainContentDialog("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                EslestirmeWorker.RunWorkerAsync(arama);
+            }
         }
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -118,6 +134,7 @@ namespace SoldeVan.Views.Etsy
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
 
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "Ürünler Aktarılıyor";
             var data = (sender as Button).DataContext as BLEslestirme;
@@ -125,6 +142,11 @@ namespace SoldeVan.Views.Etsy
             bLEslestirmes.Add(data);
 
             PazaryerineUrunAktar(bLEslestirmes);
+            if (!backgroundWorkers.etsyWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
         /// <summary>
         /// Pazaryerine Ürünleri Aktarır
@@ -143,15 +165,26 @@ namespace SoldeVan.Views.Etsy
             // request gets the busy popup instead of being queued.
             if (!backgroundWorkers.etsyWorker.IsBusy)
             {
+                int stokDeger;
                 if (!string.IsNullOrEmpty(txtStokBaslangic.Text))
                 {
-                    // Convert.ToInt32 throws FormatException on non-numeric text. Nothing here
-                    // catches it, so the stock boxes must hold whole numbers or be empty.
-                    StokAdediBaslangic = Convert.ToInt32(txtStokBaslangic.Text.Trim());
+                    // Text that is not a whole number is refused with a popup, and no transfer
+                    // starts, so the stock boxes must hold whole numbers or be empty.
+                    if (!int.TryParse(txtStokBaslangic.Text.Trim(), out stokDeger))
+                    {
+                        new PopupWindow("Uyari", "Stok adedi alanlarına tam sayı giriniz.", InfoStatus.Alert).ShowDialog();
+                        return;
+                    }
+                    StokAdediBaslangic = stokDeger;
                 }
                 if (!string.IsNullOrEmpty(txtStokBitis.Text))
                 {
-                    StokAdediBitis = Convert.ToInt32(txtStokBitis.Text.Trim());
+                    if (!int.TryParse(txtStokBitis.Text.Trim(), out stokDeger))
+                    {
+                        new PopupWindow("Uyari", "Stok adedi alanlarına tam sayı giriniz.", InfoStatus.Alert).ShowDialog();
+                        return;
+                    }
+                    StokAdediBitis = stokDeger;
                 }
                 if (dp_EklemeBasTarih.SelectedDate != null)
                 {
@@ -301,13 +334,26 @@ namespace SoldeVan.Views.Etsy
                     btn_StokFiyatAktar.Content = "Ürünler Aktarılıyor";
                     int? StokAdediBaslangic = null;
                     int? StokAdediBitis = null;
+                    int stokDeger;
                     if (!string.IsNullOrEmpty(txtStokBaslangic.Text))
                     {
-                        StokAdediBaslangic = Convert.ToInt32(txtStokBaslangic.Text.Trim());
+                        if (!int.TryParse(txtStokBaslangic.Text.Trim(), out stokDeger))
+                        {
+                            btn_StokFiyatAktar.Content = obj.IsButtonBeforeText;
+                            new PopupWindow("Uyari", "Stok adedi alanlarına tam sayı giriniz.", InfoStatus.Alert).ShowDialog();
+                            return;
+                        }
+                        StokAdediBaslangic = stokDeger;
                     }
                     if (!string.IsNullOrEmpty(txtStokBitis.Text))
                     {
-                        StokAdediBitis = Convert.ToInt32(txtStokBitis.Text.Trim());
+                        if (!int.TryParse(txtStokBitis.Text.Trim(), out stokDeger))
+                        {
+                            btn_StokFiyatAktar.Content = obj.IsButtonBeforeText;
+                            new PopupWindow("Uyari", "Stok adedi alanlarına tam sayı giriniz.", InfoStatus.Alert).ShowDialog();
+                            return;
+                        }
+                        StokAdediBitis = stokDeger;
                     }
                     EslestirmeFiltreModel veriler = new EslestirmeFiltreModel();
                     if (dp_EklemeBasTarih.SelectedDate != null)
@@ -364,11 +410,14 @@ namespace SoldeVan.Views.Etsy
             TextBox tBox = (TextBox)sender;
             if (tanmremember == "" || tanmremember != tBox.Text)
             {
-                // Keystrokes that arrive while a load is running start no new search. The grid
-                // keeps the result of the search already in progress.
+                // Text typed while a load is running is kept and searched when that load ends.
                 if (!EslestirmeWorker.IsBusy)
                 {
                     EslestirmeWorker.RunWorkerAsync(tBox.Text);
+                }
+                else
+                {
+                    bekleyenArama = tBox.Text;
                 }
             }
         }

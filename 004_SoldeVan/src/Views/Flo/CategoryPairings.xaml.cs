@@ -32,6 +32,13 @@ namespace SoldeVan.Views.Flo
             // flWorker belongs to a shared instance that outlives this screen. Subscribing here
             // lets any finished product transfer re-enable the button and reload the list.
             omniWorker.flWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+            Loaded += (s, ev) =>
+            {
+                omniWorker.flWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
+                omniWorker.flWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !omniWorker.flWorker.IsBusy;
+            };
+            Unloaded += (s, ev) => omniWorker.flWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
             worker.DoWork += WorkerBindEslestirme_DoWork;
             worker.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             worker.RunWorkerAsync();
@@ -52,11 +59,19 @@ namespace SoldeVan.Views.Flo
             }
         }
         static string sonarama = "";
+        string bekleyenArama = null;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
-            dg_tanimlama.ItemsSource = (List<BLEslestirme>)(e.Result);
+            if (e.Error == null)
+                dg_tanimlama.ItemsSource = (List<BLEslestirme>)(e.Result);
             MainWindow.main.LoadInfoMessage("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                worker.RunWorkerAsync(arama);
+            }
         }
 
         /// <summary>
@@ -142,6 +157,7 @@ namespace SoldeVan.Views.Flo
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = Statik.Dil[tlKey.Gonderiliyor];
             // Sends this one row's pairing by wrapping it in a single-item list.
@@ -151,6 +167,11 @@ namespace SoldeVan.Views.Flo
             tumEslestirmeler.Add(bLEslestirme);
 
             OmniKategorileriAktar(tumEslestirmeler);
+            if (!omniWorker.flWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
             /// <summary>
@@ -172,16 +193,28 @@ namespace SoldeVan.Views.Flo
             if (!omniWorker.flWorker.IsBusy)
             {
                 // An empty box leaves that end of the stock range open (null). Text that is not a
-                // number makes Convert.ToInt32 throw.
+                // number shows a warning and nothing is sent.
                 if (!string.IsNullOrEmpty(txtStokID.Text))
                 {
-                    baslangicStokAdedi = Convert.ToInt32(txtStokID.Text.Trim());
+                    int deger;
+                    if (!int.TryParse(txtStokID.Text.Trim(), out deger))
+                    {
+                        MessageBox.Show("Stok adedi sayı olmalıdır.", Statik.Dil[tlKey.Bilgi], MessageBoxButton.OK, MessageBoxImage.Warning);
+                        return;
+                    }
+                    baslangicStokAdedi = deger;
                 }
 
 
                 if (!string.IsNullOrEmpty(txtBitisStokID.Text))
                 {
-                    bitisStokAdedi = Convert.ToInt32(txtBitisStokID.Text.Trim());
+                    int deger;
+                    if (!int.TryParse(txtBitisStokID.Text.Trim(), out deger))
+                    {
+                        MessageBox.Show("Stok adedi sayı olmalıdır.", Statik.Dil[tlKey.Bilgi], MessageBoxButton.OK, MessageBoxImage.Warning);
+                        return;
+                    }
+                    bitisStokAdedi = deger;
                 }
 
                 if (ekleme_baslangic.SelectedDate.HasValue)
@@ -369,13 +402,27 @@ namespace SoldeVan.Views.Flo
 
                 if (!string.IsNullOrEmpty(txtStokID.Text))
                 {
-                    baslangicStokAdedi = Convert.ToInt32(txtStokID.Text.Trim());
+                    int deger;
+                    if (!int.TryParse(txtStokID.Text.Trim(), out deger))
+                    {
+                        btnOmniStokFiyatAktar.Content = message.IsButtonBeforeText;
+                        MessageBox.Show("Stok adedi sayı olmalıdır.", Statik.Dil[tlKey.Bilgi], MessageBoxButton.OK, MessageBoxImage.Warning);
+                        return;
+                    }
+                    baslangicStokAdedi = deger;
                 }
 
 
                 if (!string.IsNullOrEmpty(txtBitisStokID.Text))
                 {
-                    bitisStokAdedi = Convert.ToInt32(txtBitisStokID.Text.Trim());
+                    int deger;
+                    if (!int.TryParse(txtBitisStokID.Text.Trim(), out deger))
+                    {
+                        btnOmniStokFiyatAktar.Content = message.IsButtonBeforeText;
+                        MessageBox.Show("Stok adedi sayı olmalıdır.", Statik.Dil[tlKey.Bilgi], MessageBoxButton.OK, MessageBoxImage.Warning);
+                        return;
+                    }
+                    bitisStokAdedi = deger;
                 }
 
                 // This filter takes only the add and update dates. The publish dates on screen are
@@ -439,14 +486,17 @@ namespace SoldeVan.Views.Flo
         {
             TextBox txt = (TextBox)sender;
 
-            // A key press while a load is running is dropped and starts no later search. The list
-            // then shows the results for the text at the time that load began.
+            // Text typed while a load is running is kept and searched when that load ends.
             if (sonarama == "" || sonarama != txt.Text)
             {
                 if (!worker.IsBusy)
                 {
                     // The search text becomes e.Argument, and DoWork uses it as the name filter.
                     worker.RunWorkerAsync(txt.Text);
+                }
+                else
+                {
+                    bekleyenArama = txt.Text;
                 }
             }
         }

@@ -16,6 +16,7 @@ namespace SoldeVan.Views.Fruugo
     {
         BackgroundWorker WorkerBindEslestirme = new BackgroundWorker();
         private static string sonarama = "";
+        private string bekleyenArama = null;
 
         BackgroundWorkers background = BackgroundWorkers.GetInstense();
 
@@ -28,8 +29,16 @@ namespace SoldeVan.Views.Fruugo
 
             // The product worker is a shared instance, so this handler also runs when a transfer
             // started from another open screen finishes. It re-enables the transfer button and
-            // reloads the list.
+            // reloads the list. The handler is detached when this screen unloads and attached
+            // again when it loads.
             background.FruugoWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;  
+            Loaded += (s, ev) =>
+            {
+                background.FruugoWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
+                background.FruugoWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !background.FruugoWorker.IsBusy;
+            };
+            Unloaded += (s, ev) => background.FruugoWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
 
             WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
@@ -61,11 +70,23 @@ namespace SoldeVan.Views.Fruugo
             // The refresh button starts disabled in the markup and is enabled only after a load
             // completes.
             btnOmniEslestirmeYenile.IsEnabled = true;
+
+            if (e.Error != null)
+            {
+                MainWindow.main.WriteToStatus(e.Error.Message);
+                return;
+            }
        
             dgUrunler.ItemsSource = e.Result as List<BLEslestirme>;           
           
             // This clears the loading message written when the load began.
             MainWindow.main.WriteToStatus("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         /// <summary>
@@ -165,6 +186,7 @@ namespace SoldeVan.Views.Fruugo
         /// </summary>
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = SoldeVan.BL.Helper.Lang(90708);
 
@@ -174,6 +196,11 @@ namespace SoldeVan.Views.Fruugo
             urunler.Add(dataContext);
 
             TransferProduct(urunler);
+            if (!background.FruugoWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         /// <summary>
@@ -192,19 +219,29 @@ namespace SoldeVan.Views.Fruugo
             EslestirmeModel.EslesenKategori = eslestirmelerForUpdate;
 
 
-            // Sending is refused while the automatic product worker is busy. In that case only a
-            // popup is shown.
-            if (!background.FruugoAutoProductWorker.IsBusy)
+            // Sending is refused while the automatic product worker or the product worker is busy.
+            // In that case only a popup is shown.
+            if (!background.FruugoAutoProductWorker.IsBusy && !background.FruugoWorker.IsBusy)
             {
-                if (!string.IsNullOrEmpty(txtStokAdetiBaslangic.Text))
+                try
                 {
-                    // Convert.ToInt32 throws FormatException on non-numeric text. An empty box
-                    // leaves the bound null, which means no limit.
-                    stokAdetiBaslangic = Convert.ToInt32(txtStokAdetiBaslangic.Text.Trim());
+                    if (!string.IsNullOrEmpty(txtStokAdetiBaslangic.Text))
+                    {
+                        // Convert.ToInt32 throws FormatException on non-numeric text and
+                        // OverflowException on a number outside the int range; both are reported
+                        // below and stop the transfer. An empty box leaves the bound null, which
+                        // means no limit.
+                        stokAdetiBaslangic = Convert.ToInt32(txtStokAdetiBaslangic.Text.Trim());
+                    }
+                    if (!string.IsNullOrEmpty(txtStokAdetiBitis.Text))
+                    {
+                        stokAdetiBitis = Convert.ToInt32(txtStokAdetiBitis.Text.Trim());
+                    }
                 }
-                if (!string.IsNullOrEmpty(txtStokAdetiBitis.Text))
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {
-                    stokAdetiBitis = Convert.ToInt32(txtStokAdetiBitis.Text.Trim());
+                    new PopupWindow(SoldeVan.BL.Helper.Lang(38095), ex.Message, InfoStatus.Danger).ShowDialog();
+                    return;
                 }
                 if (filter_EklemeTarihBaslangic.SelectedDate != null)
                 {
@@ -357,13 +394,22 @@ namespace SoldeVan.Views.Fruugo
                 int? stokAdetiBaslangic = null;
                 int? stokAdetiBitis = null;
 
-                if (!string.IsNullOrEmpty(txtStokAdetiBaslangic.Text))
+                try
                 {
-                    stokAdetiBaslangic = Convert.ToInt32(txtStokAdetiBaslangic.Text.Trim());
+                    if (!string.IsNullOrEmpty(txtStokAdetiBaslangic.Text))
+                    {
+                        stokAdetiBaslangic = Convert.ToInt32(txtStokAdetiBaslangic.Text.Trim());
+                    }
+                    if (!string.IsNullOrEmpty(txtStokAdetiBitis.Text))
+                    {
+                        stokAdetiBitis = Convert.ToInt32(txtStokAdetiBitis.Text.Trim());
+                    }
                 }
-                if (!string.IsNullOrEmpty(txtStokAdetiBitis.Text))
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {
-                    stokAdetiBitis = Convert.ToInt32(txtStokAdetiBitis.Text.Trim());
+                    btnOmniStokFiyatAktar.Content = workerModel.IsButtonBeforeText;
+                    new PopupWindow(SoldeVan.BL.Helper.Lang(38095), ex.Message, InfoStatus.Danger).ShowDialog();
+                    return;
                 }
                 EslestirmeFiltreModel EslestirmeModel = new EslestirmeFiltreModel();
 
@@ -425,10 +471,14 @@ namespace SoldeVan.Views.Fruugo
             //stringler eşit değilse sorgu gönderiliyor
             if (sonarama == "" || sonarama != kontrol.Text)
             {
-                // A keystroke that arrives while a load is running starts no new search.
+                // Text typed while a load is running is kept and searched when that load ends.
                 if (!WorkerBindEslestirme.IsBusy)
                 {
                     WorkerBindEslestirme.RunWorkerAsync(kontrol.Text);
+                }
+                else
+                {
+                    bekleyenArama = kontrol.Text;
                 }
 
             }

@@ -245,6 +245,20 @@ namespace SoldeVan.Views.Getir
                 return;
             }
 
+            if (cbcFiyatTuru.SelectedValue == null)
+            {
+                MessageBoxResult result1 = MessageBox.Show("Fiyat türünü seçmelisiniz!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
+                bool focus = cbcFiyatTuru.Focus();
+                return;
+            }
+
+            if (cbcIndirimliFiyatTuru.SelectedValue == null)
+            {
+                MessageBoxResult result1 = MessageBox.Show("İndirimli fiyat türünü seçmelisiniz!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
+                bool focus = cbcIndirimliFiyatTuru.Focus();
+                return;
+            }
+
 
             // Runs synchronously on the UI thread, so the screen stays blocked until the test
             // answers.
@@ -263,10 +277,9 @@ namespace SoldeVan.Views.Getir
                 _getirAyar.GetirAyar.LisansKodu = txtLicenceMPGetir.Text.Trim();
                 _getirAyar.GetirAyar.MagazaId = txtMagazaIdGetir.Text.Trim();
                 _getirAyar.GetirAyar.MagazaTip = cbcMagazaTipi.SelectedValue.ToString();
-                // The numeric-only input handlers keep this box to digits, but the text is not
-                // range-checked. A value too large for an int makes Convert.ToInt32 throw an
-                // OverflowException.
-                _getirAyar.GetirAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokTutari.Text) ? Convert.ToInt32(txtEksiStokTutari.Text) : 0;
+                // An empty box, or text that is not a valid integer (pasted text, a value too
+                // large for an int), is stored as 0.
+                _getirAyar.GetirAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokTutari.Text) && int.TryParse(txtEksiStokTutari.Text, out var eksiStok) ? eksiStok : 0;
 
                 // IsChecked.Value needs each radio button to hold a non-null value. If none of the
                 // three is checked, the commission fields keep their previous values.
@@ -286,8 +299,8 @@ namespace SoldeVan.Views.Getir
                     _getirAyar.GetirAyar.KomisyonDegeri = "";
                 }
 
-                // These expect a selection. If the saved price field matched no item, as after a
-                // version downgrade, SelectedValue is null and ToString throws.
+                // These expect a selection. The required-field checks above stop the save when
+                // either price field has none, as after a version downgrade.
                 _getirAyar.GetirAyar.FiyatTuru = cbcFiyatTuru.SelectedValue.ToString();
                 _getirAyar.GetirAyar.IndirimliFiyat = cbcIndirimliFiyatTuru.SelectedValue.ToString();
                 _getirAyar.GetirAyar.SiteAdetAktar = chkAdetAktar.IsChecked.Value;

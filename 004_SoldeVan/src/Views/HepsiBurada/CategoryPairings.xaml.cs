@@ -22,9 +22,16 @@ namespace SoldeVan.Views.HepsiBurada
         {
             InitializeComponent();
 
-            // The shared worker outlives this screen; subscribing here re-enables the upload
-            // button and reloads the grid whenever any upload run finishes.
-            backgroundworker.hbV2Worker.RunWorkerCompleted += HBWorker_RunWorkerCompleted;
+            // The shared worker outlives this screen, so its handler, which re-enables the upload
+            // button and reloads the grid when an upload run finishes, is attached only while the
+            // screen is loaded.
+            Loaded += (s, a) =>
+            {
+                backgroundworker.hbV2Worker.RunWorkerCompleted -= HBWorker_RunWorkerCompleted;
+                backgroundworker.hbV2Worker.RunWorkerCompleted += HBWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !backgroundworker.hbV2Worker.IsBusy;
+            };
+            Unloaded += (s, a) => backgroundworker.hbV2Worker.RunWorkerCompleted -= HBWorker_RunWorkerCompleted;
             worker.DoWork += WorkerBindEslestirme_DoWork;
             worker.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             // The pairing list loads off the UI thread; the grid is filled only in the completed
@@ -51,13 +58,22 @@ namespace SoldeVan.Views.HepsiBurada
         /// Static, so it is shared by every instance of this screen.
         /// </summary>
         private static string sonarama = "";
+        string bekleyenArama = null;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             btnKategoriYenile.IsEnabled = true;
             // Result is the list produced in DoWork; the cast requires EslestirmeSec to return a
-            // List of BLEslestirme.
-            grEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
+            // List of BLEslestirme. It is read only when DoWork did not throw; a failed load
+            // leaves the previous list in place.
+            if (e.Error == null)
+                grEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetIsBusy("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                worker.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -139,12 +155,18 @@ namespace SoldeVan.Views.HepsiBurada
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "Devam ediyor...";
             var bl = ((FrameworkElement)sender).DataContext as BLEslestirme;
             List<BLEslestirme> blList = new List<BLEslestirme>();
             blList.Add(bl);
             PazaryerineAktar(blList);
+            if (!backgroundworker.hbV2Worker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         private void PazaryerineAktar(List<BLEslestirme> secilenler)
@@ -168,10 +190,13 @@ namespace SoldeVan.Views.HepsiBurada
             }
             else
             {
-                // Convert.ToInt32 throws FormatException on non-numeric text in the stock boxes;
+                // Non-numeric text in the stock boxes stops the upload with a warning;
                 // empty boxes leave the bound null.
-                if (!string.IsNullOrEmpty(cUKAdetBaslangic.Text)) max = Convert.ToInt32(cUKAdetBaslangic.Text.Trim());
-                if (!string.IsNullOrEmpty(cUKAdetBitis.Text)) min = Convert.ToInt32(cUKAdetBitis.Text.Trim());
+                if (!AdetOku(cUKAdetBaslangic.Text, out max) || !AdetOku(cUKAdetBitis.Text, out min))
+                {
+                    new PopupWindow("Hata", "Stok adedi sayı olmalıdır.", InfoStatus.Warning).ShowDialog();
+                    return;
+                }
 
                 if (cUKGuncellemeTarihBaslangic.SelectedDate.HasValue) uv.UrunFiltre.EklemeTarihBaslangic = cUKGuncellemeTarihBaslangic.SelectedDate.Value;
                 if (cUKGuncellemeTarihBitis.SelectedDate.HasValue) uv.UrunFiltre.EklemeTarihBitis = cUKGuncellemeTarihBitis.SelectedDate.Value;
@@ -198,9 +223,19 @@ namespace SoldeVan.Views.HepsiBurada
 
                 btnOmniUrunAktar.IsEnabled = false;
 
-                // The completed event re-enables the button, subscribed in the constructor.
+                // The completed event re-enables the button, subscribed while the screen is loaded.
                 backgroundworker.hbV2Worker.RunWorkerAsync(uv);
             }
+        }
+
+        private static bool AdetOku(string metin, out int? deger)
+        {
+            deger = null;
+            if (string.IsNullOrWhiteSpace(metin)) return true;
+            int sayi;
+            if (!int.TryParse(metin.Trim(), out sayi)) return false;
+            deger = sayi;
+            return true;
         }
 
         private void HBWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -320,8 +355,12 @@ namespace SoldeVan.Views.HepsiBurada
                 int? Max = null;
                 int? Min = null;
 
-                if (!string.IsNullOrEmpty(cUKAdetBaslangic.Text)) Max = Convert.ToInt32(cUKAdetBaslangic.Text.Trim());
-                if (!string.IsNullOrEmpty(cUKAdetBitis.Text)) Min = Convert.ToInt32(cUKAdetBitis.Text.Trim());
+                if (!AdetOku(cUKAdetBaslangic.Text, out Max) || !AdetOku(cUKAdetBitis.Text, out Min))
+                {
+                    btnOmniStokFiyatAktar.Content = workerModel.IsButtonBeforeText;
+                    new PopupWindow("Hata", "Stok adedi sayı olmalıdır.", InfoStatus.Warning).ShowDialog();
+                    return;
+                }
 
                 EslestirmeFiltreModel filter = new EslestirmeFiltreModel
                 {
@@ -368,11 +407,12 @@ namespace SoldeVan.Views.HepsiBurada
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
             var tb = (System.Windows.Controls.TextBox)sender;
-            // Each key release starts a search with the current text unless a load is already
-            // running; keystrokes during a load are not queued.
+            // Each key release starts a search with the current text; text typed while a load is
+            // running is searched when that load completes.
             if (sonarama == "" || sonarama != tb.Text)
             {
                 if (!worker.IsBusy) worker.RunWorkerAsync(tb.Text);
+                else bekleyenArama = tb.Text;
             }
         }
 
@@ -393,14 +433,23 @@ namespace SoldeVan.Views.HepsiBurada
             btnOmniUrunAktar.IsEnabled = false;
             btnOmniStokFiyatAktar.IsEnabled = false;
 
-            await getKategorilerHB();
+            try
+            {
+                await getKategorilerHB();
 
-            if (popupAc) new PopupWindow("Hepsiburada Bilgisi", "Hepsiburada Kategori Listesi Güncellendi.", InfoStatus.Info).ShowDialog();
-
-            btnHBListingYenile.Content = "Güncelle";
-            btnHBListingYenile.IsEnabled = true;
-            btnOmniUrunAktar.IsEnabled = true;
-            btnOmniStokFiyatAktar.IsEnabled = true;
+                if (popupAc) new PopupWindow("Hepsiburada Bilgisi", "Hepsiburada Kategori Listesi Güncellendi.", InfoStatus.Info).ShowDialog();
+            }
+            catch (Exception hata)
+            {
+                new PopupWindow("Hata", hata.Message, InfoStatus.Error).ShowDialog();
+            }
+            finally
+            {
+                btnHBListingYenile.Content = "Güncelle";
+                btnHBListingYenile.IsEnabled = true;
+                btnOmniUrunAktar.IsEnabled = true;
+                btnOmniStokFiyatAktar.IsEnabled = true;
+            }
             return "";
         }
 

@@ -315,7 +315,7 @@ namespace SoldeVan.Views.HepsiBurada
             {
                 // SelectedValue is read with ToString(), so it must be set whenever the store
                 // option is checked. The value compared against is message 2179.
-                if (cmbStokMagaza.SelectedValue.ToString() == Helper.GetMessage(2179))
+                if (cmbStokMagaza.SelectedValue == null || cmbStokMagaza.SelectedValue.ToString() == Helper.GetMessage(2179))
                 {
                     new PopupWindow(Helper.GetMessage(38095), Helper.GetMessage(101078), MarketPlace.Model.InfoStatus.Warning).ShowDialog();
                     cmbStokMagaza.Focus();
@@ -354,11 +354,12 @@ namespace SoldeVan.Views.HepsiBurada
                 ayarlar.HBKomisyonDeger = "";
             }
 
-            ayarlar.HBFiyatTuru = cmbFiyatDegeri.SelectedValue.ToString();
-            // An empty box saves 0. Other text goes through Convert.ToInt32, so anything that is
-            // not a whole number throws here.
+            ayarlar.HBFiyatTuru = cmbFiyatDegeri.SelectedValue?.ToString() ?? ayarlar.HBFiyatTuru;
+            // An empty box saves 0. Other cargo time text goes through Convert.ToInt32, so anything
+            // that is not a whole number throws here; negative stock text that is not a valid
+            // integer saves 0.
             ayarlar.HBKargoSuresi = !string.IsNullOrEmpty(txtKargoSuresi.Text) ? Convert.ToInt32(txtKargoSuresi.Text) : 0;
-            ayarlar.HBEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) ? Convert.ToInt32(txtEksiStokAdedi.Text) : 0;
+            ayarlar.HBEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) && int.TryParse(txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             ayarlar.HBSiparisNotu = Convert.ToInt32(cmbSiparisNotu.SelectedValue);
             ayarlar.HBKargoSuresiGuncelle = chkHBKargoSuresiGuncelle.IsChecked.Value ? 1 : 0;
             ayarlar.HBMarketPlaceAktif = Convert.ToInt32(cmbMarketplaceAktifParcaBasiFiyatDegeri.SelectedValue);
@@ -389,10 +390,9 @@ namespace SoldeVan.Views.HepsiBurada
                     MessageBox.Show(Helper.GetMessage(217037), Helper.GetMessage(102514));
                 }
             }
-            // The barcode parameter is sent to the service only when it is not already in the
-            // cache. The cache is updated only if a matching entry already exists, which this
-            // branch has just ruled out.
-            if (!Statik.EntegrasyonParameters.Any(a => a.EntegrasyonKodu == "HB" && a.TabloAlan == "Uyeler" && a.AlanDeger == Helper.GetMessage(100486)))
+            // The barcode parameter is sent to the service when it is not in the cache or the
+            // cached value differs. The cache entry is replaced when one already exists.
+            if (!Statik.EntegrasyonParameters.Any(a => a.EntegrasyonKodu == "HB" && a.TabloAlan == "Uyeler" && a.AlanDeger == Helper.GetMessage(100486) && a.Deger == (ayarlar.HBBarkodaGoreAktar ? Helper.GetMessage(2488) : Helper.GetMessage(2179)) + "|" + ayarlar.HBPrefix))
             {
                 Entegrasyon entegrasyon = new Entegrasyon();
                 entegrasyon.EntegrasyonKodu = "HB";
@@ -403,7 +403,7 @@ namespace SoldeVan.Views.HepsiBurada
                 var responseData = CalderelServis.SaveEntegrasyonId(entegrasyon);
                 if (Statik.EntegrasyonParameters.Any(a => a.EntegrasyonKodu == entegrasyon.EntegrasyonKodu && a.TabloAlan == entegrasyon.TabloAlan && entegrasyon.AlanDeger == a.AlanDeger))
                 {
-                    Statik.EntegrasyonParameters[Statik.EntegrasyonParameters.FindIndex(a => a.EntegrasyonKodu == entegrasyon.EntegrasyonKodu && a.TabloAlan == entegrasyon.TabloAlan)] = entegrasyon;
+                    Statik.EntegrasyonParameters[Statik.EntegrasyonParameters.FindIndex(a => a.EntegrasyonKodu == entegrasyon.EntegrasyonKodu && a.TabloAlan == entegrasyon.TabloAlan && entegrasyon.AlanDeger == a.AlanDeger)] = entegrasyon;
                 }
             }
             // The stock-code parameter is likewise saved only when it is missing from the cache.

@@ -24,10 +24,15 @@ namespace SoldeVan.Views.HepsiExpress
         {
             InitializeComponent();
 
-            // The background worker is a shared instance, so this handler runs whenever any
-            // product transfer finishes, including one started from another open copy of this
-            // screen. It re-enables the transfer button and reloads the list.
-            bw.HepsiExpressWorker.RunWorkerCompleted += HBWorker_RunWorkerCompleted;
+            // The background worker is a shared instance, so this handler is attached only while
+            // the screen is loaded. It re-enables the transfer button and reloads the list.
+            Loaded += (s, args) =>
+            {
+                bw.HepsiExpressWorker.RunWorkerCompleted -= HBWorker_RunWorkerCompleted;
+                bw.HepsiExpressWorker.RunWorkerCompleted += HBWorker_RunWorkerCompleted;
+                if (!bw.HepsiExpressWorker.IsBusy) btnOmniUrunAktar.IsEnabled = true;
+            };
+            Unloaded += (s, args) => bw.HepsiExpressWorker.RunWorkerCompleted -= HBWorker_RunWorkerCompleted;
 
             WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
@@ -49,11 +54,19 @@ namespace SoldeVan.Views.HepsiExpress
             }
         }
         static string sonarama = "";
+        private string bekleyenArama;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
-            dgEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
+            if (e.Error == null)
+                dgEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.SetMessage("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
@@ -133,12 +146,18 @@ namespace SoldeVan.Views.HepsiExpress
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
             //Sadece kendi satırını pazaryerine aktarmak için
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "İşlem sürüyor...";
             BLEslestirme eslestirme = ((FrameworkElement)sender).DataContext as BLEslestirme;
             List<BLEslestirme> EslestirmeList = new List<BLEslestirme>();
             EslestirmeList.Add(eslestirme);
             ProductAktarHelper(EslestirmeList);
+            if (!bw.HepsiExpressWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         /// <summary>
@@ -157,15 +176,26 @@ namespace SoldeVan.Views.HepsiExpress
 
                 // The two boxes under "Toplam Stok Adedi" hold the lower and upper total stock
                 // bounds, despite their names. For example, "5" and "20" give a range of 5 to 20.
-                // Empty means unbounded. Non-numeric text makes Convert.ToInt32 throw.
-                if (!string.IsNullOrEmpty(tb_UrunID.Text))
+                // Empty means unbounded. Non-numeric text shows a warning and starts no transfer.
+                int stokAlt, stokUst;
+                if (!string.IsNullOrWhiteSpace(tb_UrunID.Text))
                 {
-                    UrunID = Convert.ToInt32(tb_UrunID.Text.Trim());
+                    if (!int.TryParse(tb_UrunID.Text.Trim(), out stokAlt))
+                    {
+                        new PopupWindow("UYARI", "Toplam stok adedi alanına sayı giriniz.", InfoStatus.Notice).ShowDialog();
+                        return;
+                    }
+                    UrunID = stokAlt;
 
                 }
-                if (!string.IsNullOrEmpty(tb_StokKoduOzet.Text))
+                if (!string.IsNullOrWhiteSpace(tb_StokKoduOzet.Text))
                 {
-                    StokKodu = Convert.ToInt32(tb_StokKoduOzet.Text.Trim());
+                    if (!int.TryParse(tb_StokKoduOzet.Text.Trim(), out stokUst))
+                    {
+                        new PopupWindow("UYARI", "Toplam stok adedi alanına sayı giriniz.", InfoStatus.Notice).ShowDialog();
+                        return;
+                    }
+                    StokKodu = stokUst;
                 }
 
                 if (dp_EklenmeTarihBaslangic.SelectedDate.HasValue)
@@ -310,11 +340,19 @@ namespace SoldeVan.Views.HepsiExpress
                 model.IsButtonBeforeText = btnOmniStokFiyatAktar.Content.ToString();
                 btnOmniStokFiyatAktar.Content = "Devam Ediyor...";
                 int? UrunID = null; int? StokKodu = null;
-                if (!string.IsNullOrEmpty(tb_UrunID.Text))
+                int stokAlt, stokUst;
+                if ((!string.IsNullOrWhiteSpace(tb_UrunID.Text) && !int.TryParse(tb_UrunID.Text.Trim(), out stokAlt))
+                    || (!string.IsNullOrWhiteSpace(tb_StokKoduOzet.Text) && !int.TryParse(tb_StokKoduOzet.Text.Trim(), out stokUst)))
+                {
+                    btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText;
+                    new PopupWindow("UYARI", "Toplam stok adedi alanına sayı giriniz.", InfoStatus.Notice).ShowDialog();
+                    return;
+                }
+                if (!string.IsNullOrWhiteSpace(tb_UrunID.Text))
                 {
                     UrunID = Convert.ToInt32(tb_UrunID.Text.Trim());
                 }
-                if (!string.IsNullOrEmpty(tb_StokKoduOzet.Text))
+                if (!string.IsNullOrWhiteSpace(tb_StokKoduOzet.Text))
                 {
                     StokKodu = Convert.ToInt32(tb_StokKoduOzet.Text.Trim());
                 }
@@ -378,10 +416,12 @@ namespace SoldeVan.Views.HepsiExpress
             if (sonarama == "" || sonarama != textBox.Text)
             {
 
-                // A keystroke that arrives while a load is running starts no new search. The grid
-                // then shows the results for earlier text until another key is released.
+                // A keystroke that arrives while a load is running is kept and searched once that
+                // load completes.
                 if (!WorkerBindEslestirme.IsBusy)
                     WorkerBindEslestirme.RunWorkerAsync(textBox.Text);
+                else
+                    bekleyenArama = textBox.Text;
             }
         }
 
@@ -389,14 +429,24 @@ namespace SoldeVan.Views.HepsiExpress
         {
             btnHBListingYenile.Content = "Arka Planda Yenileniyor...";
             btnHBListingYenile.IsEnabled = false;
-            // Product transfer is blocked while listings refresh. Both buttons come back only
-            // after the await, so an exception inside the task leaves them disabled.
+            // Product transfer is blocked while listings refresh. Both buttons come back after
+            // the await, whether the task succeeds or fails.
             btnOmniUrunAktar.IsEnabled = false;
-            var response = await HBListingleriYenile();
-            new PopupWindow("Taze Stok/Fiyat", "Listing bilgileri de eşleştirilmiş ürünlerle eşleştirildi.", InfoStatus.Succeed).ShowDialog();
-            btnHBListingYenile.Content = "HepsiExpress Listingleri Yenile";
-            btnHBListingYenile.IsEnabled = true;
-            btnOmniUrunAktar.IsEnabled = true;
+            try
+            {
+                var response = await HBListingleriYenile();
+                new PopupWindow("Taze Stok/Fiyat", "Listing bilgileri de eşleştirilmiş ürünlerle eşleştirildi.", InfoStatus.Succeed).ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                new PopupWindow("Taze Stok/Fiyat - Hata", ex.Message, InfoStatus.Error).ShowDialog();
+            }
+            finally
+            {
+                btnHBListingYenile.Content = "HepsiExpress Listingleri Yenile";
+                btnHBListingYenile.IsEnabled = true;
+                btnOmniUrunAktar.IsEnabled = true;
+            }
         }
 
         private async Task<string> HBListingleriYenile()

@@ -239,12 +239,12 @@ namespace SoldeVan.Views.HepsiExpress
                 ayarlar.HepsiExpressKomisyonTipi = -1;
                 ayarlar.HepsiExpressKomisyonDegeri = "";
             }
-            // This line throws if no item is selected in the combo box.
-            ayarlar.HepsiExpressSatisFiyatiTuru = cmbHepsiExpressSatisFiyatiTuru.SelectedValue.ToString();
-            ayarlar.HepsiExpressIndirimliFiyatTuru = cmbHepsiExpressIndirimliFiyatTuru.SelectedValue.ToString();
-            // An empty field saves 0. Text that is not a valid integer makes Convert.ToInt32
-            // throw; the input filter only blocks spaces and characters matching RegexSayi.
-            ayarlar.HepsiExpressEksiStokAdedi = !String.IsNullOrEmpty(txtHepsiExpressEksiStokAdedi.Text) ? Convert.ToInt32(txtHepsiExpressEksiStokAdedi.Text) : 0;
+            // SelectedValue is null when no item is selected; the stored price type is then kept.
+            ayarlar.HepsiExpressSatisFiyatiTuru = cmbHepsiExpressSatisFiyatiTuru.SelectedValue?.ToString() ?? ayarlar.HepsiExpressSatisFiyatiTuru;
+            ayarlar.HepsiExpressIndirimliFiyatTuru = cmbHepsiExpressIndirimliFiyatTuru.SelectedValue?.ToString() ?? ayarlar.HepsiExpressIndirimliFiyatTuru;
+            // An empty field, or text that is not a valid integer, saves 0; the input filter only
+            // blocks spaces and characters matching RegexSayi.
+            ayarlar.HepsiExpressEksiStokAdedi = !String.IsNullOrEmpty(txtHepsiExpressEksiStokAdedi.Text) && int.TryParse(txtHepsiExpressEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
             ayarlar.HepsiExpressMarketplaceAktif = Convert.ToInt32(cmbHepsiExpressKomisyonMarketPlaceGrupdanAktar.SelectedValue);
             ayarlar.HepsiExpressGarantiSuresiBuradanAktar = Convert.ToInt32(cmbHepsiExpressGarantiSuresiBuradanAktar.SelectedValue);
             // The prefix is read from the label, not from the value returned by the web service.

@@ -26,7 +26,13 @@ namespace SoldeVan.Views.Idefix
         {
             InitializeComponent();
             /* Kategori Eşleştirmesi base workeri tamamlandığında çalışır */
-            BgWorkerStaticClass.idfxWorker.RunWorkerCompleted += this.omniWorker_RunWorkerCompleted;
+            Loaded += (s, args) =>
+            {
+                BgWorkerStaticClass.idfxWorker.RunWorkerCompleted -= this.omniWorker_RunWorkerCompleted;
+                BgWorkerStaticClass.idfxWorker.RunWorkerCompleted += this.omniWorker_RunWorkerCompleted;
+                if (!BgWorkerStaticClass.idfxWorker.IsBusy) btnOmniUrunAktar.IsEnabled = true;
+            };
+            Unloaded += (s, args) => BgWorkerStaticClass.idfxWorker.RunWorkerCompleted -= this.omniWorker_RunWorkerCompleted;
 
             /* Sayfa açılışında eşleştrilmiş olan kategorileri bind eder */
             WorkerBindEslestirme.RunWorkerCompleted += this.WorkerBindEslestirme_RunWorkerCompleted;
@@ -50,11 +56,19 @@ namespace SoldeVan.Views.Idefix
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
-            dgEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
+            if (e.Error == null)
+                dgEslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.header("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         static string sonarama = "";
+        private string bekleyenArama;
 
 
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
@@ -118,12 +132,18 @@ namespace SoldeVan.Views.Idefix
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "Güncelleniyor";
             BLEslestirme row = (sender as FrameworkElement)?.DataContext as BLEslestirme;
             List<BLEslestirme> list = new List<BLEslestirme>();
             list.Add(row);
             PazaryerineAktar(list);
+            if (!BgWorkerStaticClass.idfxWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         private void PazaryerineAktar(List<BLEslestirme> row)
@@ -138,6 +158,7 @@ namespace SoldeVan.Views.Idefix
             EslestirmeFiltre.EslesenKategori = row;
             if (!BgWorkerStaticClass.idfxWorker.IsBusy)
             {
+                if (!SayiAlanlariGecerli()) return;
                 if (!string.IsNullOrEmpty(tbStokAdetiMin.Text)) stokAdetMin = Convert.ToInt32(tbStokAdetiMin.Text.Trim());
                 if (!string.IsNullOrEmpty(tbStokAdetiMax.Text)) stokAdetMax = Convert.ToInt32(tbStokAdetiMax.Text.Trim());
 
@@ -234,6 +255,7 @@ namespace SoldeVan.Views.Idefix
             var bw = BackgroundWorkers.GetInstense();
             if (!bw.OmniProductStockPriceWorker.IsBusy)
             {
+                if (!SayiAlanlariGecerli()) return;
                 workerOmniProductStockPriceModel model = new workerOmniProductStockPriceModel();
                 model.IsButton = btnOmniStokFiyatAktar;
                 model.IsButtonBeforeText = btnOmniStokFiyatAktar.Content.ToString();
@@ -281,7 +303,25 @@ namespace SoldeVan.Views.Idefix
                 {
                     WorkerBindEslestirme.RunWorkerAsync(tbAra.Text);
                 }
+                else
+                {
+                    bekleyenArama = tbAra.Text;
+                }
             }
+        }
+
+        /* Stok adedi ve marka alanlarının sayı olduğunu denetler */
+        private bool SayiAlanlariGecerli()
+        {
+            int deger;
+            if ((!string.IsNullOrEmpty(tbStokAdetiMin.Text) && !int.TryParse(tbStokAdetiMin.Text.Trim(), out deger))
+                || (!string.IsNullOrEmpty(tbStokAdetiMax.Text) && !int.TryParse(tbStokAdetiMax.Text.Trim(), out deger))
+                || (!string.IsNullOrEmpty(tbMarkaID.Text.Trim()) && !int.TryParse(tbMarkaID.Text.Trim(), out deger)))
+            {
+                new PopupWindow("Hata", "Stok adedi ve marka alanlarına sayı girmelisiniz!", InfoStatus.Lose).ShowDialog();
+                return false;
+            }
+            return true;
         }
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)

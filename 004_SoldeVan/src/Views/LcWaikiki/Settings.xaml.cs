@@ -188,7 +188,8 @@ namespace SoldeVan.Views.LcWaikiki
 
             var lcwStatuses = new List<ComboBoxCheckBoxItem>();
             // Each status is ticked when its code occurs as a substring of the stored comma-joined
-            // list, and the match is case-sensitive.
+            // list, and the match is case-sensitive. Approved is matched as a whole entry, since
+            // unapproved contains it.
             lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "created", Text = "Oluşturuldu", IsChecked = ayar.LcwAyar.OrderStatus.Contains("created") });
             lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "accepted", Text = "Sipariş Hazırlandı", IsChecked = ayar.LcwAyar.OrderStatus.Contains("accepted") });
             lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "invoiced", Text = "Fatura Oluşturuldu", IsChecked = ayar.LcwAyar.OrderStatus.Contains("invoiced") });
@@ -198,7 +199,7 @@ namespace SoldeVan.Views.LcWaikiki
             lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "shipped", Text = "Gönderim Yapıldı", IsChecked = ayar.LcwAyar.OrderStatus.Contains("shipped") });
             lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "refunded", Text = "İade Edildi", IsChecked = ayar.LcwAyar.OrderStatus.Contains("refunded") });
             lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "returned", Text = "Müşteri Tarafından İade Edildi", IsChecked = ayar.LcwAyar.OrderStatus.Contains("returned") });
-            lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "approved", Text = "Onaylandı", IsChecked = ayar.LcwAyar.OrderStatus.Contains("approved") });
+            lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "approved", Text = "Onaylandı", IsChecked = ayar.LcwAyar.OrderStatus.Split(',').Contains("approved") });
             lcwStatuses.Add(new ComboBoxCheckBoxItem { Value = "unapproved", Text = "Onaylanmadı", IsChecked = ayar.LcwAyar.OrderStatus.Contains("unapproved") });
 
             cblsMultiselectStatues.ItemsSource = lcwStatuses;
@@ -261,9 +262,9 @@ namespace SoldeVan.Views.LcWaikiki
             ayar.LcwAyar.LisansKodu = txtLicenceKey.Text.Trim();
             ayar.LcwAyar.SupplierId = txtSupplierId.Text.Trim();
             ayar.LcwAyar.FiyatGuncelle = chkFiyatOtomatikGuncelle.IsChecked.Value ? 1 : 0;
-            // An empty box saves as 0. The box accepts digits only, so any other text here came in
-            // without passing the key filters.
-            ayar.LcwAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) ? Convert.ToInt32(txtEksiStokAdedi.Text) : 0;
+            // An empty box, or pasted text that is not a valid integer, saves as 0. The box accepts
+            // digits only when typed.
+            ayar.LcwAyar.EksiStokAdedi = !string.IsNullOrEmpty(txtEksiStokAdedi.Text) && int.TryParse(txtEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
 
 
             if (rdbTLKomisyon.IsChecked.Value)
@@ -284,9 +285,9 @@ namespace SoldeVan.Views.LcWaikiki
                 ayar.LcwAyar.KomisyonDegeri = "";
             }
 
-            ayar.LcwAyar.SatisFiyatTuru = cbSatisFiyatTuru.SelectedValue.ToString();
-            ayar.LcwAyar.UrunAdi = cbUrun.SelectedValue.ToString();
-            ayar.LcwAyar.IndirimliFiyatTur = cbIndirimli.SelectedValue.ToString();
+            ayar.LcwAyar.SatisFiyatTuru = cbSatisFiyatTuru.SelectedValue?.ToString() ?? ayar.LcwAyar.SatisFiyatTuru;
+            ayar.LcwAyar.UrunAdi = cbUrun.SelectedValue?.ToString() ?? ayar.LcwAyar.UrunAdi;
+            ayar.LcwAyar.IndirimliFiyatTur = cbIndirimli.SelectedValue?.ToString() ?? ayar.LcwAyar.IndirimliFiyatTur;
             ayar.LcwAyar.MarketPlaceAktif = Convert.ToInt32(cbTedarikmarketAktif.SelectedValue);
             ayar.LcwAyar.KomisyonMarketPlaceGrupdanAktar = (bool)chkKomisyonuGrupdanAl.IsChecked;
             ayar.LcwAyar.EksiStokAdediMarketPlaceGrupdanAktar = (bool)chkEksiStokAdedi.IsChecked;

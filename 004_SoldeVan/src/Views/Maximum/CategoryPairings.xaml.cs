@@ -31,6 +31,15 @@ namespace SoldeVan.Views.Maximum
             // The shared workers keep running when this screen is closed and reopened, so the
             // buttons are disabled again here for any transfer that is still in progress.
             var bv = BackgroundWorkers.GetInstense();
+            // The transfer worker's completion handler is detached when this screen unloads and
+            // attached again when it loads, so a closed screen does not keep answering it.
+            Loaded += (s, a) =>
+            {
+                bv.isBankWorker.RunWorkerCompleted -= maximumMobilWorker_RunWorkerCompleted;
+                bv.isBankWorker.RunWorkerCompleted += maximumMobilWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !bv.isBankWorker.IsBusy;
+            };
+            Unloaded += (s, a) => bv.isBankWorker.RunWorkerCompleted -= maximumMobilWorker_RunWorkerCompleted;
             if (bv.isBankWorker.IsBusy)
             {
                 btnOmniUrunAktar.IsEnabled = false;
@@ -45,12 +54,21 @@ namespace SoldeVan.Views.Maximum
 
 
         static string sonarama = "";
+        string bekleyenArama = null;
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
-            // The result comes back as a list; any other type leaves the grid empty.
-            dgEslestirme.ItemsSource = e.Result as List<BLEslestirme>;
+            // The result comes back as a list; any other type leaves the grid empty. e.Result is
+            // read only when the load did not fail; a failed load leaves the grid as it was.
+            if (e.Error == null)
+                dgEslestirme.ItemsSource = e.Result as List<BLEslestirme>;
             MainWindow.main.SetStatus("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                worker.RunWorkerAsync(arama);
+            }
         }
 
         void worker_DoWork(object sender, DoWorkEventArgs e)
@@ -336,10 +354,10 @@ namespace SoldeVan.Views.Maximum
                     btnOmniStokFiyatAktar.Content = "Stok/Fiyat Bilgileri Aktarılıyor";
                     //Filtreleri Doldur
                     int? stokKoduMin = null, stokKoduMax = null;
-                    // The range boxes must hold whole numbers; other text makes Convert.ToInt32
-                    // throw here.
-                    if (!string.IsNullOrEmpty(txtStokKoduMin.Text)) stokKoduMin = System.Convert.ToInt32(txtStokKoduMin.Text.Trim());
-                    if (!string.IsNullOrEmpty(txtStokKoduMax.Text)) stokKoduMax = System.Convert.ToInt32(txtStokKoduMax.Text.Trim());
+                    // The range boxes must hold whole numbers; other text puts the caption back
+                    // and stops here with a warning.
+                    if (!string.IsNullOrEmpty(txtStokKoduMin.Text)) { if (!int.TryParse(txtStokKoduMin.Text.Trim(), out int stokKoduMinDegeri)) { btnOmniStokFiyatAktar.Content = args.IsButtonBeforeText; new PopupWindow("Bilgi", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; } stokKoduMin = stokKoduMinDegeri; }
+                    if (!string.IsNullOrEmpty(txtStokKoduMax.Text)) { if (!int.TryParse(txtStokKoduMax.Text.Trim(), out int stokKoduMaxDegeri)) { btnOmniStokFiyatAktar.Content = args.IsButtonBeforeText; new PopupWindow("Bilgi", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; } stokKoduMax = stokKoduMaxDegeri; }
 
                     EslestirmeFiltreModel _UrunFiltre = new EslestirmeFiltreModel();
                     if (txtEklemeTarihBas.SelectedDate.HasValue)
@@ -380,12 +398,14 @@ namespace SoldeVan.Views.Maximum
         private void TanimAra_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
         {
             var c = (TextBox)sender;
-            // A load runs only when the worker is idle, so keystrokes typed during a load do not
-            // start a search of their own.
+            // A load runs only when the worker is idle; text typed during a load is kept and
+            // searched when that load completes.
             if (sonarama == "" || sonarama != c.Text)
             {
                 if (!worker.IsBusy)
                     worker.RunWorkerAsync(c.Text);
+                else
+                    bekleyenArama = c.Text;
             }
         }
         #endregion

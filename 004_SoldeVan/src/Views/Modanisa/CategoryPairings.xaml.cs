@@ -20,9 +20,11 @@ namespace SoldeVan.Views.Modanisa
     {
         /// <summary>
         /// Private worker that loads the pairing grid. Refresh paths run it only when it is idle,
-        /// so a request made while a load is running is dropped rather than queued.
+        /// so a refresh made while a load is running is dropped; search text typed then is kept
+        /// in bekleyenArama and searched when the load completes.
         /// </summary>
         BackgroundWorker worker = new BackgroundWorker();
+        string bekleyenArama = null;
         /// <summary>
         /// Shared worker set. The transfer workers outlive this view, so their busy state is
         /// checked here rather than kept locally.
@@ -32,16 +34,21 @@ namespace SoldeVan.Views.Modanisa
         {
             InitializeComponent();
 
-            // Subscribes to the shared transfer worker's completion. Each new instance of this
-            // view adds another handler, and a completed transfer re-enables the button and
-            // reloads the grid on every instance that subscribed.
-            Workers.modanisaWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+            // Subscribes to the shared transfer worker's completion; the handler is detached when
+            // this view unloads and attached again when it loads.
+            Loaded += (s, a) =>
+            {
+                Workers.modanisaWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
+                Workers.modanisaWorker.RunWorkerCompleted += OmniWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !Workers.modanisaWorker.IsBusy;
+            };
+            Unloaded += (s, a) => Workers.modanisaWorker.RunWorkerCompleted -= OmniWorker_RunWorkerCompleted;
 
             worker.DoWork += WorkerBindEslestirme_DoWork;
             worker.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             worker.RunWorkerAsync();
-            // A transfer started from an earlier instance of this view is not tracked here, so the
-            // button stays disabled until the view is reopened after that transfer ends.
+            // A transfer started from an earlier instance of this view may still be running; the
+            // button stays disabled until its completion handler enables it.
             if (Workers.modanisaWorker.IsBusy)
             {
                 btnOmniUrunAktar.IsEnabled = false;
@@ -61,9 +68,17 @@ namespace SoldeVan.Views.Modanisa
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btn_KategoriGetir.IsEnabled = true;
-            grd_CategoryPairing.ItemsSource = (List<BLEslestirme>)e.Result;
+            // e.Result is read only when the load did not fail; a failed load leaves the grid as
+            // it was.
+            if (e.Error == null)
+                grd_CategoryPairing.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.WriteLog("");
-
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                worker.RunWorkerAsync(arama);
+            }
         }
 
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
@@ -138,12 +153,18 @@ namespace SoldeVan.Views.Modanisa
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "İşleniyor ...";
             BLEslestirme item = ((FrameworkElement)sender).DataContext as BLEslestirme;
             List<BLEslestirme> liste = new List<BLEslestirme>();
             liste.Add(item);
             AktarmaButonClick(liste);
+            if (!Workers.modanisaWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         /// <summary>
@@ -163,6 +184,15 @@ namespace SoldeVan.Views.Modanisa
             // read and a warning is shown instead.
             if (!Workers.modanisaWorker.IsBusy)
             {
+                // Non-numeric text in a stock range box stops the transfer with a warning.
+                int sayi;
+                if ((!string.IsNullOrEmpty(txt_StokAdediBaslangic.Text) && !int.TryParse(txt_StokAdediBaslangic.Text.Trim(), out sayi))
+                    || (!string.IsNullOrEmpty(txt_StokAdediBitis.Text) && !int.TryParse(txt_StokAdediBitis.Text.Trim(), out sayi)))
+                {
+                    PopupWindow stokUyari = new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Wrong);
+                    stokUyari.ShowDialog();
+                    return;
+                }
                 if (!string.IsNullOrEmpty(txt_StokAdediBaslangic.Text))
                     StokAdetiBaslangic = Convert.ToInt32(txt_StokAdediBaslangic.Text.Trim());
 
@@ -309,6 +339,18 @@ namespace SoldeVan.Views.Modanisa
                 int? StokAdetiBaslangic = null;
                 int? StokAdetiBitis = null;
 
+                // Non-numeric text in a stock range box restores the caption and stops the
+                // transfer with a warning.
+                int sayi;
+                if ((!string.IsNullOrEmpty(txt_StokAdediBaslangic.Text) && !int.TryParse(txt_StokAdediBaslangic.Text.Trim(), out sayi))
+                    || (!string.IsNullOrEmpty(txt_StokAdediBitis.Text) && !int.TryParse(txt_StokAdediBitis.Text.Trim(), out sayi)))
+                {
+                    btnOmniStokFiyatAktar.Content = workModel.IsButtonBeforeText;
+                    PopupWindow stokUyari = new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Wrong);
+                    stokUyari.ShowDialog();
+                    return;
+                }
+
                 if (!string.IsNullOrEmpty(txt_StokAdediBaslangic.Text))
                     StokAdetiBaslangic = Convert.ToInt32(txt_StokAdediBaslangic.Text.Trim());
 
@@ -364,6 +406,8 @@ namespace SoldeVan.Views.Modanisa
             {
                 if (!worker.IsBusy)
                     worker.RunWorkerAsync(senderTextBox.Text);
+                else
+                    bekleyenArama = senderTextBox.Text;
             }
         }
 

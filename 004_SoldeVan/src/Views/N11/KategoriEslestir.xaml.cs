@@ -21,10 +21,17 @@ namespace SoldeVan.Views.N11
         {
             InitializeComponent();
 
-            // The transfer worker is shared by the whole application and outlives this screen.
-            // Hooking its completion here re-enables the transfer button and reloads the list even
-            // when the transfer began on an earlier instance of the screen.
-            BackgroundWorkers.GetInstense().n11Worker.RunWorkerCompleted += N11Worker_RunWorkerCompleted;
+            // The transfer worker is shared by the whole application and outlives this screen, so
+            // its completion is hooked while the screen is loaded and unhooked when it unloads. It
+            // re-enables the transfer button and reloads the list even when the transfer began on
+            // an earlier instance of the screen.
+            Loaded += (s, a) =>
+            {
+                BackgroundWorkers.GetInstense().n11Worker.RunWorkerCompleted -= N11Worker_RunWorkerCompleted;
+                BackgroundWorkers.GetInstense().n11Worker.RunWorkerCompleted += N11Worker_RunWorkerCompleted;
+                btn_Kaydet.IsEnabled = !BackgroundWorkers.GetInstense().n11Worker.IsBusy;
+            };
+            Unloaded += (s, a) => BackgroundWorkers.GetInstense().n11Worker.RunWorkerCompleted -= N11Worker_RunWorkerCompleted;
 
             workerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             workerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
@@ -50,6 +57,7 @@ namespace SoldeVan.Views.N11
         #region Eslestirme
 
         private static string sonarama = "";
+        private string bekleyenArama = null;
 
         /// <summary>
         /// Eşleştirme işlemi tamamlandığında
@@ -60,9 +68,17 @@ namespace SoldeVan.Views.N11
         {
             btn_SewgorReload.IsEnabled = true;
             // Replacing ItemsSource drops every checkbox state, because the items are new objects
-            // from the query.
-            dg_Eslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
+            // from the query. e.Result is read only when the load did not fail; a failed load
+            // leaves the grid as it was.
+            if (e.Error == null)
+                dg_Eslestirme.ItemsSource = (List<BLEslestirme>)e.Result;
             MainWindow.main.DurumMesajiGoster("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                workerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         /// <summary>
@@ -159,6 +175,7 @@ namespace SoldeVan.Views.N11
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as System.Windows.Controls.Button).Content;
             (sender as System.Windows.Controls.Button).IsEnabled = false;
             (sender as System.Windows.Controls.Button).Content = "Aktarım Devam Ediyor";
 
@@ -168,6 +185,11 @@ namespace SoldeVan.Views.N11
             EslestiriList.Add(secilenEslestirme);
 
             AktarimaGonder(EslestiriList);
+            if (!BackgroundWorkers.GetInstense().n11Worker.IsBusy)
+            {
+                (sender as System.Windows.Controls.Button).IsEnabled = true;
+                (sender as System.Windows.Controls.Button).Content = oncekiIcerik;
+            }
 
         }
         #endregion
@@ -188,12 +210,18 @@ namespace SoldeVan.Views.N11
 
             if (!BackgroundWorkers.GetInstense().n11Worker.IsBusy)
             {
-                // Convert.ToInt32 throws FormatException on text that is not a whole number, such
-                // as "10a"; an empty box leaves the bound null, meaning no limit.
+                // Text that is not a whole number, such as "10a", stops the transfer with a
+                // warning; an empty box leaves the bound null, meaning no limit.
                 if (!String.IsNullOrEmpty(txtBaslangicStokAdet.Text))
-                    StokAdetStart = System.Convert.ToInt32(txtBaslangicStokAdet.Text.Trim());
+                {
+                    if (!int.TryParse(txtBaslangicStokAdet.Text.Trim(), out int StokAdetStartDegeri)) { new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    StokAdetStart = StokAdetStartDegeri;
+                }
                 if (!String.IsNullOrEmpty(txtBitisStokAdet.Text))
-                    StokAdetEnd = System.Convert.ToInt32(txtBitisStokAdet.Text.Trim());
+                {
+                    if (!int.TryParse(txtBitisStokAdet.Text.Trim(), out int StokAdetEndDegeri)) { new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    StokAdetEnd = StokAdetEndDegeri;
+                }
                 if (dp_EklemeBaslangic.SelectedDate.HasValue)
                     EslestirmeUrunFiltre.UrunFiltre.EklemeTarihBaslangic = dp_EklemeBaslangic.SelectedDate.Value;
                 if (dp_EklemeBitis.SelectedDate.HasValue)
@@ -353,9 +381,15 @@ namespace SoldeVan.Views.N11
 
 
                 if (!String.IsNullOrEmpty(txtBaslangicStokAdet.Text))
-                    StokAdetStart = System.Convert.ToInt32(txtBaslangicStokAdet.Text.Trim());
+                {
+                    if (!int.TryParse(txtBaslangicStokAdet.Text.Trim(), out int StokAdetStartDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    StokAdetStart = StokAdetStartDegeri;
+                }
                 if (!String.IsNullOrEmpty(txtBitisStokAdet.Text))
-                    StokAdetEnd = System.Convert.ToInt32(txtBitisStokAdet.Text.Trim());
+                {
+                    if (!int.TryParse(txtBitisStokAdet.Text.Trim(), out int StokAdetEndDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    StokAdetEnd = StokAdetEndDegeri;
+                }
                 #region bağlamalar
                 // Unlike the full transfer, this filter takes no publish dates.
                 EslestirmeFiltreModel EslestirmeUrunFiltre = new EslestirmeFiltreModel
@@ -399,12 +433,15 @@ namespace SoldeVan.Views.N11
         {
             var txt = (System.Windows.Controls.TextBox)sender;
 
-            // A search is skipped while a load is running, so fast typing can leave the grid one
-            // query behind the box.
+            // Text typed while a load is running is kept and searched when that load completes.
             if (sonarama == "" || sonarama != txt.Text)
                 if (!workerBindEslestirme.IsBusy)
                 {
                     workerBindEslestirme.RunWorkerAsync(txt.Text);
+                }
+                else
+                {
+                    bekleyenArama = txt.Text;
                 }
         }
 

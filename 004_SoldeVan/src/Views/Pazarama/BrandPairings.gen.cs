@@ -35,12 +35,18 @@ namespace SoldeVan.Views.Pazarama {
         /// reopening it.
         /// </summary>
         private static string sonarama = "";
+        private string bekleyenArama = null;
         
         public CategoryPairings() {
             this.InitializeComponent();
-            // Adds a handler to a shared worker each time the screen is built. Every instance ever
-            // built keeps receiving its completion events.
-            backgroundWorkers.pazaramaWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(PazaramaWorker_RunWorkerCompleted);
+            // The shared worker outlives this screen, so its handler is attached while the screen
+            // is loaded and detached when it is unloaded.
+            Loaded += (s, a) => {
+                backgroundWorkers.pazaramaWorker.RunWorkerCompleted -= PazaramaWorker_RunWorkerCompleted;
+                backgroundWorkers.pazaramaWorker.RunWorkerCompleted += PazaramaWorker_RunWorkerCompleted;
+                btnSelectedProductMove.IsEnabled = !backgroundWorkers.pazaramaWorker.IsBusy;
+            };
+            Unloaded += (s, a) => backgroundWorkers.pazaramaWorker.RunWorkerCompleted -= PazaramaWorker_RunWorkerCompleted;
             workerBindEslestirme.DoWork += new DoWorkEventHandler(WorkerBindEslestirme_DoWork);
             workerBindEslestirme.RunWorkerCompleted += new RunWorkerCompletedEventHandler(WorkerBindEslestirme_RunWorkerCompleted);
             // Starts the first load with no argument, which DoWork turns into an empty search.
@@ -60,8 +66,17 @@ namespace SoldeVan.Views.Pazarama {
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             btnRefreshCategoryList.IsEnabled = true;
             // Replaces the whole list, so IsChecked marks made before the reload are lost.
-            listKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
+            // e.Result is read only when the load did not fail; a failed load leaves the list.
+            if (e.Error == null) {
+                listKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
+            }
             MainWindow.main.SetStatus("");
+            if (bekleyenArama != null) {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                sonarama = arama;
+                workerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
         
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e) {
@@ -119,12 +134,17 @@ namespace SoldeVan.Views.Pazarama {
         }
         
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e) {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "Aktarılıyor...";
             BLEslestirme eslestirme = ((FrameworkElement)sender).DataContext as BLEslestirme;
             List<BLEslestirme> eslestirmeler = new List<BLEslestirme>();
             eslestirmeler.Add(eslestirme);
             UrunAktar(eslestirmeler);
+            if (!backgroundWorkers.pazaramaWorker.IsBusy) {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
         
         private void UrunAktar(List<BLEslestirme> eslestirmeler) {
@@ -142,12 +162,14 @@ namespace SoldeVan.Views.Pazarama {
             filtre.EslesenKategori = eslestirmeler;
             if (!backgroundWorkers.pazaramaWorker.IsBusy) {
                 if (!string.IsNullOrEmpty(txtToplamStokBaslangic.Text)) {
-                    // Convert.ToInt32 throws on text that is not a number or is outside the Int32
-                    // range. The exception is not caught here.
-                    toplamStokBaslangic = Convert.ToInt32(txtToplamStokBaslangic.Text.Trim());
+                    // Text that is not a number or is outside the Int32 range stops the transfer with a
+                    // warning.
+                    if (!int.TryParse(txtToplamStokBaslangic.Text.Trim(), out int toplamStokBaslangicDegeri)) { new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; }
+                    toplamStokBaslangic = toplamStokBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtToplamStokBitis.Text)) {
-                    toplamStokBitis = Convert.ToInt32(txtToplamStokBitis.Text.Trim());
+                    if (!int.TryParse(txtToplamStokBitis.Text.Trim(), out int toplamStokBitisDegeri)) { new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; }
+                    toplamStokBitis = toplamStokBitisDegeri;
                 }
                 if (dpEklemeStart.SelectedDate.HasValue) {
                     filtre.UrunFiltre.EklemeTarihBaslangic = dpEklemeStart.SelectedDate.Value;
@@ -193,8 +215,8 @@ namespace SoldeVan.Views.Pazarama {
         }
         
         /// <summary>
-        /// Enables the button and reloads the list once a transfer ends. The handler stays attached
-        /// even after the screen is gone.
+        /// Enables the button and reloads the list once a transfer ends. The handler is attached
+        /// only while the screen is loaded.
         /// </summary>
         private void PazaramaWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             btnSelectedProductMove.IsEnabled = true;
@@ -273,10 +295,12 @@ namespace SoldeVan.Views.Pazarama {
                 int? toplamStokBaslangic = null;
                 int? toplamStokBitis = null;
                 if (!string.IsNullOrEmpty(txtToplamStokBaslangic.Text)) {
-                    toplamStokBaslangic = Convert.ToInt32(txtToplamStokBaslangic.Text.Trim());
+                    if (!int.TryParse(txtToplamStokBaslangic.Text.Trim(), out int toplamStokBaslangicDegeri)) { btnSelectedProductStokPriceMove.Content = model.IsButtonBeforeText; new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; }
+                    toplamStokBaslangic = toplamStokBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtToplamStokBitis.Text)) {
-                    toplamStokBitis = Convert.ToInt32(txtToplamStokBitis.Text.Trim());
+                    if (!int.TryParse(txtToplamStokBitis.Text.Trim(), out int toplamStokBitisDegeri)) { btnSelectedProductStokPriceMove.Content = model.IsButtonBeforeText; new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; }
+                    toplamStokBitis = toplamStokBitisDegeri;
                 }
                 // Unlike the product transfer, the publish-date pickers are not applied here.
                 EslestirmeFiltreModel filtre = new EslestirmeFiltreModel();
@@ -316,12 +340,14 @@ namespace SoldeVan.Views.Pazarama {
         
         private void TanimAra_KeyUp(object sender, KeyEventArgs e) {
             TextBox textBox = (TextBox)sender;
-            // A search runs only when the text changed. Keys typed while a load is running are
-            // dropped, and sonarama is not updated then, so the next key up retries.
+            // A search runs only when the text changed. Text typed while a load is running is
+            // kept and searched when that load completes.
             if (sonarama == "" || sonarama != textBox.Text) {
                 if (!workerBindEslestirme.IsBusy) {
                     sonarama = textBox.Text;
                     workerBindEslestirme.RunWorkerAsync(textBox.Text);
+                } else {
+                    bekleyenArama = textBox.Text;
                 }
             }
         }

@@ -23,9 +23,16 @@ namespace SoldeVan.Views.PttAVM
         public CategoryPairings()
         {
             InitializeComponent();
-            // The shared worker outlives this control; subscribing here means every new instance
-            // of the screen adds another handler that re-enables buttons and reloads the list.
-            _worker.pttavmWorker.RunWorkerCompleted += PttavmWorker_RunWorkerCompleted;
+            // The shared worker outlives this control, so the handler that re-enables buttons and
+            // reloads the list is attached while the control is loaded and detached when it is
+            // unloaded.
+            Loaded += (s, a) =>
+            {
+                _worker.pttavmWorker.RunWorkerCompleted -= PttavmWorker_RunWorkerCompleted;
+                _worker.pttavmWorker.RunWorkerCompleted += PttavmWorker_RunWorkerCompleted;
+                btnPttAvmUrunAktar.IsEnabled = !_worker.pttavmWorker.IsBusy;
+            };
+            Unloaded += (s, a) => _worker.pttavmWorker.RunWorkerCompleted -= PttavmWorker_RunWorkerCompleted;
             bindEslestirme.DoWork += new DoWorkEventHandler(WorkerBindEslestirme_DoWork);
             bindEslestirme.RunWorkerCompleted += new RunWorkerCompletedEventHandler(WorkerBindEslestirme_RunWorkerCompleted);
             bindEslestirme.RunWorkerAsync();
@@ -47,13 +54,24 @@ namespace SoldeVan.Views.PttAVM
         /// here, so each key press with non-empty text starts a search when the worker is idle.
         /// </summary>
         private static string sonarama = "";
+        private string bekleyenArama = null;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnYenile.IsEnabled = true;
             // The result replaces the item source, so checkbox states from the previous list are
-            // lost on every reload.
-            dgUrunListe.ItemsSource = ((List<BLEslestirme>)e.Result);
+            // lost on every reload. e.Result is read only when the load did not fail; a failed
+            // load leaves the grid as it was.
+            if (e.Error == null)
+            {
+                dgUrunListe.ItemsSource = ((List<BLEslestirme>)e.Result);
+            }
             MainWindow.main.SetDurumLabel("");
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                bindEslestirme.RunWorkerAsync(arama);
+            }
         }
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -125,12 +143,18 @@ namespace SoldeVan.Views.PttAVM
         }
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = ((Button)sender).Content;
             ((Button)sender).IsEnabled = false;
             ((Button)sender).Content = "Bekleyin";
             var s = (BLEslestirme)((FrameworkElement)sender).DataContext;
             List<BLEslestirme> data = new List<BLEslestirme>();
             data.Add(s);
             PazaryeriUrunEslestirmeRun(data);
+            if (!_worker.pttavmWorker.IsBusy)
+            {
+                ((Button)sender).IsEnabled = true;
+                ((Button)sender).Content = oncekiIcerik;
+            }
         }
         private void PazaryeriUrunEslestirmeRun(List<BLEslestirme> sec)
         {
@@ -153,10 +177,9 @@ namespace SoldeVan.Views.PttAVM
             filtre.EslesenKategori = sec;
             if (!_worker.pttavmWorker.IsBusy)
             {
-                // Convert.ToInt32 throws FormatException on non-numeric text and OverflowException
-                // beyond Int32, and neither is caught here.
-                if (!string.IsNullOrEmpty(txtStokMiktarFiltreBaslangic.Text)) { toplamstokAdediBaslangic = Convert.ToInt32(txtStokMiktarFiltreBaslangic.Text.Trim()); }
-                if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text)) { toplamstokAdediBitis = Convert.ToInt32(txtToplamStokAdediBitis.Text.Trim()); }
+                // Non-numeric text or a value beyond Int32 stops the transfer with a warning.
+                if (!string.IsNullOrEmpty(txtStokMiktarFiltreBaslangic.Text)) { if (!int.TryParse(txtStokMiktarFiltreBaslangic.Text.Trim(), out int toplamstokAdediBaslangicDegeri)) { new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; } toplamstokAdediBaslangic = toplamstokAdediBaslangicDegeri; }
+                if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text)) { if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int toplamstokAdediBitisDegeri)) { new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; } toplamstokAdediBitis = toplamstokAdediBitisDegeri; }
                 if (dpEklemebas.SelectedDate.HasValue) { filtre.UrunFiltre.EklemeTarihBaslangic = dpEklemebas.SelectedDate.Value; }
                 if (dpEklemeSon.SelectedDate.HasValue) { filtre.UrunFiltre.EklemeTarihBitis = dpEklemeSon.SelectedDate.Value; }
                 if (dpDuzenlemeBas.SelectedDate.HasValue) { filtre.UrunFiltre.GuncellemeTarihBaslangic = dpDuzenlemeBas.SelectedDate.Value; }
@@ -271,8 +294,8 @@ namespace SoldeVan.Views.PttAVM
                 int? stokfiyatAdediBaslangic = null;
                 int? stokfiyatAdediBitis = null;
 
-                if (!string.IsNullOrEmpty(txtStokMiktarFiltreBaslangic.Text)) { stokfiyatAdediBaslangic = Convert.ToInt32(txtStokMiktarFiltreBaslangic.Text.Trim()); }
-                if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text)) { stokfiyatAdediBitis = Convert.ToInt32(txtToplamStokAdediBitis.Text.Trim()); }
+                if (!string.IsNullOrEmpty(txtStokMiktarFiltreBaslangic.Text)) { if (!int.TryParse(txtStokMiktarFiltreBaslangic.Text.Trim(), out int stokfiyatAdediBaslangicDegeri)) { btnPttAvmStokFiyatAktar.Content = param.IsButtonBeforeText; new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; } stokfiyatAdediBaslangic = stokfiyatAdediBaslangicDegeri; }
+                if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text)) { if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int stokfiyatAdediBitisDegeri)) { btnPttAvmStokFiyatAktar.Content = param.IsButtonBeforeText; new PopupWindow("Uyarı", "Stok adedi sayısal olmalıdır.", InfoStatus.Info).ShowDialog(); return; } stokfiyatAdediBitis = stokfiyatAdediBitisDegeri; }
                 EslestirmeFiltreModel filtre = new EslestirmeFiltreModel();
                 if (dpEklemebas.SelectedDate.HasValue) { filtre.EklemeTarihBaslangic = dpEklemebas.SelectedDate.Value; }
                 if (dpEklemeSon.SelectedDate.HasValue) { filtre.EklemeTarihBitis = dpEklemeSon.SelectedDate.Value; }
@@ -312,13 +335,17 @@ namespace SoldeVan.Views.PttAVM
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
             var tb = (TextBox)sender;
-            // Searches typed while a reload is running are dropped rather than queued, so the grid
-            // can show results for older text.
+            // Text typed while a reload is running is kept and searched when that reload
+            // completes.
             if (sonarama == "" || sonarama != tb.Text)
             {
                 if (!bindEslestirme.IsBusy)
                 {
                     bindEslestirme.RunWorkerAsync(tb.Text);
+                }
+                else
+                {
+                    bekleyenArama = tb.Text;
                 }
             }
         }

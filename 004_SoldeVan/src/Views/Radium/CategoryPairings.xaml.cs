@@ -21,10 +21,15 @@ namespace SoldeVan.Views.Radium
         public CategoryPairings()
         {
             InitializeComponent();
-            // This handler is attached to a worker that every screen shares through GetInstense.
-            // It is never detached, so a transfer that finishes will also run this handler on
-            // screens that were created earlier.
-            backgroundWorkers.RAWorker.RunWorkerCompleted += omniWorker_RunWorkerCompleted;
+            // This handler is attached to a worker that every screen shares through GetInstense,
+            // so it is attached while the screen is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                backgroundWorkers.RAWorker.RunWorkerCompleted -= omniWorker_RunWorkerCompleted;
+                backgroundWorkers.RAWorker.RunWorkerCompleted += omniWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !backgroundWorkers.RAWorker.IsBusy;
+            };
+            Unloaded += (s, a) => backgroundWorkers.RAWorker.RunWorkerCompleted -= omniWorker_RunWorkerCompleted;
             workerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             workerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             workerBindEslestirme.RunWorkerAsync();
@@ -43,16 +48,24 @@ namespace SoldeVan.Views.Radium
         /// assigns it, so it stays "" and the test in TanimAra_KeyUp is always true.
         /// </summary>
         private static string sonarama = "";
+        private string bekleyenArama = null;
 
 
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
             // Replacing ItemsSource creates new rows, so ticks the user had made do not carry over
-            // after a reload.
-            grdEslestirilen.ItemsSource = (List<BLEslestirme>) e.Result ;
+            // after a reload. e.Result is read only when the load did not fail; a failed load
+            // leaves the grid as it was.
+            if (e.Error == null)
+                grdEslestirilen.ItemsSource = (List<BLEslestirme>) e.Result ;
             MainWindow.main.PopupBilgi("");
-          
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                workerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         /// <summary>
@@ -146,6 +159,7 @@ namespace SoldeVan.Views.Radium
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
 
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = "İstek Gönderildi!";
 
@@ -153,6 +167,11 @@ namespace SoldeVan.Views.Radium
             List<BLEslestirme> secilenler = new List<BLEslestirme>();
             secilenler.Add(satir);
             PazaryerineAktar(secilenler);
+            if (!backgroundWorkers.RAWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
 
@@ -174,12 +193,18 @@ namespace SoldeVan.Views.Radium
             {
            
                 // IsNullOrEmpty checks the raw text, so input that is only spaces passes this
-                // check and then makes Convert.ToInt32 throw on the trimmed empty string. Text
-                // that is not a number also throws.
+                // check and then fails to parse as the trimmed empty string. That, or text that
+                // is not a number, stops the transfer with a warning.
                 if (!string.IsNullOrEmpty(txtUrunStokMin.Text))
-                    urunStokMin = Convert.ToInt32(txtUrunStokMin.Text.Trim());
+                {
+                    if (!int.TryParse(txtUrunStokMin.Text.Trim(), out int urunStokMinDegeri)) { new PopupWindow("Hata", "Stok adedi sayısal olmalıdır.", MarketPlace.Model.InfoStatus.Uyari).ShowDialog(); return; }
+                    urunStokMin = urunStokMinDegeri;
+                }
                 if (!string.IsNullOrEmpty(txtUrunStokMax.Text))
-                    urunStokMax = Convert.ToInt32(txtUrunStokMax.Text.Trim());
+                {
+                    if (!int.TryParse(txtUrunStokMax.Text.Trim(), out int urunStokMaxDegeri)) { new PopupWindow("Hata", "Stok adedi sayısal olmalıdır.", MarketPlace.Model.InfoStatus.Uyari).ShowDialog(); return; }
+                    urunStokMax = urunStokMaxDegeri;
+                }
                 if (dpEklemeTarihBas.SelectedDate.HasValue)
                     filtreAyrarlari.UrunFiltre.EklemeTarihBaslangic = dpEklemeTarihBas.SelectedDate.Value;
                 if (dpEklemeTarihBit.SelectedDate.HasValue)
@@ -329,9 +354,15 @@ namespace SoldeVan.Views.Radium
                 int? urunStokMin = null;
                 int? urunStokMax = null;
                 if (!string.IsNullOrEmpty(txtUrunStokMin.Text))
-                    urunStokMin = Convert.ToInt32(txtUrunStokMin.Text.Trim());
+                {
+                    if (!int.TryParse(txtUrunStokMin.Text.Trim(), out int urunStokMinDegeri)) { btnOmniStokFiyatAktar.Content = a.IsButtonBeforeText; new PopupWindow("Hata", "Stok adedi sayısal olmalıdır.", MarketPlace.Model.InfoStatus.Uyari).ShowDialog(); return; }
+                    urunStokMin = urunStokMinDegeri;
+                }
                 if (!string.IsNullOrEmpty(txtUrunStokMax.Text))
-                    urunStokMax = Convert.ToInt32(txtUrunStokMax.Text.Trim());
+                {
+                    if (!int.TryParse(txtUrunStokMax.Text.Trim(), out int urunStokMaxDegeri)) { btnOmniStokFiyatAktar.Content = a.IsButtonBeforeText; new PopupWindow("Hata", "Stok adedi sayısal olmalıdır.", MarketPlace.Model.InfoStatus.Uyari).ShowDialog(); return; }
+                    urunStokMax = urunStokMaxDegeri;
+                }
 
                 EslestirmeFiltreModel filtre = new EslestirmeFiltreModel();
                 if (dpEklemeTarihBas.SelectedDate.HasValue)
@@ -380,12 +411,14 @@ namespace SoldeVan.Views.Radium
         {
             TextBox text = (TextBox)sender;
 
-            // Each key release starts a search with the current text. A key released while a load
-            // is still running is dropped, so the grid can end up showing results for older text.
+            // Each key release starts a search with the current text. Text typed while a load is
+            // still running is kept and searched when that load completes.
             if (sonarama == "" || sonarama != text.Text)
             {
                 if (!workerBindEslestirme.IsBusy)
                     workerBindEslestirme.RunWorkerAsync(text.Text);
+                else
+                    bekleyenArama = text.Text;
             }
 
         }

@@ -15,6 +15,7 @@ namespace SoldeVan.Views.Trendyol
     public partial class CategoryPairings : UserControl
     {
         private static string sonarama = "";
+        private string bekleyenArama = null;
         private BackgroundWorker WorkerBindEslestirme = new BackgroundWorker();
         BackgroundWorkers bLWorkers = BackgroundWorkers.GetInstense();
         private List<CalderelMarka> markalar = new List<CalderelMarka>();
@@ -24,9 +25,15 @@ namespace SoldeVan.Views.Trendyol
 
             #region Worker RunWorker Settings prop
 
-            // The shared worker outlives this screen, so this handler runs after every product
-            // transfer finishes, including ones started from another open copy of the screen.
-            bLWorkers.tyV2Worker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+            // The shared worker outlives this screen, so the handler is attached while the screen
+            // is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                bLWorkers.tyV2Worker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
+                bLWorkers.tyV2Worker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+                btnTYV2UrunAktar.IsEnabled = !bLWorkers.tyV2Worker.IsBusy;
+            };
+            Unloaded += (s, a) => bLWorkers.tyV2Worker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
 
             WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
@@ -54,10 +61,17 @@ namespace SoldeVan.Views.Trendyol
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriListesiYenile.IsEnabled = true;
-            // DoWork always sets Result to the list from EslestirmeSec, so this cast holds unless
-            // DoWork threw.
-            dgrdEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
-            MainWindow.main.AppDurumGoster("");
+            // DoWork always sets Result to the list from EslestirmeSec. e.Result is read only when
+            // DoWork did not throw; a failed load keeps the rows and shows its error message.
+            if (e.Error == null)
+                dgrdEslestirmeler.ItemsSource = (List<BLEslestirme>)e.Result;
+            MainWindow.main.AppDurumGoster(e.Error == null ? "" : e.Error.Message);
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
         /// <summary>
         /// Kayıtlı Eşleştirmeler sayfasıdır.
@@ -135,6 +149,7 @@ namespace SoldeVan.Views.Trendyol
         }
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = Properties.Resources.Baslatilmistir;
             var item = ((FrameworkElement)sender).DataContext as BLEslestirme;
@@ -142,6 +157,11 @@ namespace SoldeVan.Views.Trendyol
             result.Add(item);
 
             WorkerCalistir(result);
+            if (!bLWorkers.tyV2Worker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
 
         }
         /// <summary>
@@ -157,14 +177,20 @@ namespace SoldeVan.Views.Trendyol
             EslestirmeUrunFiltreModel.EslesenKategori = onayliEslestirmeler;
             if (!bLWorkers.tyV2Worker.IsBusy)
             {
-                // The quantity boxes must hold whole numbers; Convert.ToInt32 throws
-                // FormatException on other text. Empty leaves the bound null, so that end of the
-                // range stays open.
+                // The quantity boxes must hold whole numbers; other text shows a warning and
+                // starts no transfer. Empty leaves the bound null, so that end of the range stays
+                // open.
                 if (!string.IsNullOrEmpty(tb_startQuantity.Text))
-                    startDate = Convert.ToInt32(tb_startQuantity.Text.Trim());
+                {
+                    if (!int.TryParse(tb_startQuantity.Text.Trim(), out int startDateDegeri)) { new PopupWindow(Properties.Resources.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    startDate = startDateDegeri;
+                }
 
                 if (!string.IsNullOrEmpty(tb_finishQuantity.Text))
-                    finishDate = Convert.ToInt32(tb_finishQuantity.Text.Trim());
+                {
+                    if (!int.TryParse(tb_finishQuantity.Text.Trim(), out int finishDateDegeri)) { new PopupWindow(Properties.Resources.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    finishDate = finishDateDegeri;
+                }
 
                 if (dp_ts_startDate.SelectedDate.HasValue)
                     EslestirmeUrunFiltreModel.UrunFiltre.EklemeTarihBaslangic = dp_ts_startDate.SelectedDate.Value;
@@ -308,11 +334,19 @@ namespace SoldeVan.Views.Trendyol
 
                 int? startDate = null;
                 int? finishDate = null;
+                // Text that is not a whole number puts the caption back, shows a warning and
+                // starts nothing.
                 if (!string.IsNullOrEmpty(tb_startQuantity.Text))
-                    startDate = Convert.ToInt32(tb_startQuantity.Text.Trim());
+                {
+                    if (!int.TryParse(tb_startQuantity.Text.Trim(), out int startDateDegeri)) { btnTYStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow(Properties.Resources.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    startDate = startDateDegeri;
+                }
 
                 if (!string.IsNullOrEmpty(tb_finishQuantity.Text))
-                    finishDate = Convert.ToInt32(tb_finishQuantity.Text.Trim());
+                {
+                    if (!int.TryParse(tb_finishQuantity.Text.Trim(), out int finishDateDegeri)) { btnTYStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow(Properties.Resources.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    finishDate = finishDateDegeri;
+                }
 
                 EslestirmeFiltreModel EslestirmeFiltreModel = new EslestirmeFiltreModel();
 
@@ -369,14 +403,18 @@ namespace SoldeVan.Views.Trendyol
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
             var txtArama = (TextBox)sender;
-            // A search runs on each key release while no load is in progress. Keys pressed during
-            // a load start no search, so the grid can lag behind the box until the next key.
+            // A search runs on each key release while no load is in progress. Text typed during a
+            // load is searched when that load completes.
             if (sonarama == "" || sonarama != txtArama.Text)
             {
 
                 if (!WorkerBindEslestirme.IsBusy)
                 {
                     WorkerBindEslestirme.RunWorkerAsync(txtArama.Text);
+                }
+                else
+                {
+                    bekleyenArama = txtArama.Text;
                 }
             }
 

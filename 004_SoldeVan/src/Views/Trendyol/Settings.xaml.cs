@@ -488,8 +488,8 @@ namespace SoldeVan.Views.Trendyol
             ayar.TYStoguMagadanAktar = chkStoguMagadanAktar.IsChecked.Value;
             ayar.TYBarkodTuru = Convert.ToInt32(cb_urunIdSecim.SelectedValue);
             ayar.TYStokMagaza = Convert.ToInt32(cb_Magazndan_Cek.SelectedValue);
-            // An empty negative-stock field is saved as 0.
-            ayar.TYEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStok.Text) ? Convert.ToInt32(txtEksiStok.Text) : 0;
+            // An empty negative-stock field, or text that is not a valid integer, is saved as 0.
+            ayar.TYEksiStokAdedi = !string.IsNullOrEmpty(txtEksiStok.Text) && int.TryParse(txtEksiStok.Text, out var eksiStok) ? eksiStok : 0;
             ayar.TYUrunKodunuBuradanAktar = Convert.ToInt32(cb_CalderelUrunIdGuncelle.SelectedValue);
             if (rdoYuzde.IsChecked.Value)
             {
@@ -508,9 +508,9 @@ namespace SoldeVan.Views.Trendyol
                 ayar.TYKomisyonTipi = -1;
                 ayar.TYKomisyonDegeri = "";
             }
-            // SelectedValue is null when no price type is chosen, and ToString would then throw.
-            ayar.TYFiyatTuru = chk_FiyatTuru.SelectedValue.ToString();
-            ayar.TYIndirimliFiyat = chkIndirimlifiyat.SelectedValue.ToString();
+            // SelectedValue is null when no price type is chosen; the stored price type is then kept.
+            ayar.TYFiyatTuru = chk_FiyatTuru.SelectedValue?.ToString() ?? ayar.TYFiyatTuru;
+            ayar.TYIndirimliFiyat = chkIndirimlifiyat.SelectedValue?.ToString() ?? ayar.TYIndirimliFiyat;
             ayar.TYMarketPlaceAktif = Convert.ToInt32(cbMarketPlaceAktif.SelectedValue);
             ayar.TYShipmentAddressId = Convert.ToInt32(cbShipmentAddress.SelectedValue);
             ayar.TYReturningAddressId = Convert.ToInt32(cbReturningAddress.SelectedValue);

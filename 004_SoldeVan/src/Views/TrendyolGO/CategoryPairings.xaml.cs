@@ -21,9 +21,15 @@ namespace SoldeVan.Views.TrendyolGO
         {
             InitializeComponent();
             // TYGOWorker is a shared instance from BackgroundWorkers.GetInstense(), so it can
-            // outlive this control. Every new CategoryPairings adds its own completion handler to
-            // that same worker.
-            backgroundworkers.TYGOWorker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+            // outlive this control. The completion handler is attached while the control is loaded
+            // and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                backgroundworkers.TYGOWorker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
+                backgroundworkers.TYGOWorker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+                btnUrunGonder.IsEnabled = !backgroundworkers.TYGOWorker.IsBusy;
+            };
+            Unloaded += (s, a) => backgroundworkers.TYGOWorker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
             WorkerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             WorkerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             WorkerBindEslestirme.RunWorkerAsync();
@@ -49,6 +55,7 @@ namespace SoldeVan.Views.TrendyolGO
 
         // Private değişkenler
         private static string sonarama = "";
+        private string bekleyenArama = null;
         BackgroundWorker WorkerBindEslestirme = new BackgroundWorker();
         BackgroundWorkers backgroundworkers = BackgroundWorkers.GetInstense();
 
@@ -56,10 +63,18 @@ namespace SoldeVan.Views.TrendyolGO
         {
             btnKategoriListesiYenile.IsEnabled = true;
             // "as" gives null if Result is not a List<BLEslestirme>, and the grid then shows no
-            // rows.
-            dtEslesenUrunler.ItemsSource = e.Result as List<BLEslestirme>;
+            // rows. e.Result is read only when DoWork did not throw; a failed load keeps the rows
+            // and shows its error message.
+            if (e.Error == null)
+                dtEslesenUrunler.ItemsSource = e.Result as List<BLEslestirme>;
           
-            MainWindow.main.TopMesaj("");
+            MainWindow.main.TopMesaj(e.Error == null ? "" : e.Error.Message);
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                WorkerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         /// <summary>
@@ -155,12 +170,12 @@ namespace SoldeVan.Views.TrendyolGO
             eslestirmeScontext.Show();
         }
         /// <summary>
-        /// Only this row is sent. This button's disabled state and changed caption are not restored
-        /// in this class.
+        /// Only this row is sent. When no send starts, the button's state and caption are put
+        /// back; otherwise they are not restored in this class.
         /// </summary>
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
-
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90708);
 
@@ -172,7 +187,11 @@ namespace SoldeVan.Views.TrendyolGO
 
 
             UrunGonder(butunseciliurunler);
-
+            if (!backgroundworkers.TYGOWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
 
@@ -193,15 +212,17 @@ namespace SoldeVan.Views.TrendyolGO
                 #region baslangic ve biti tarih ayarlamaları
 
                 // An empty box leaves the bound null, so that side of the range has no limit. Text
-                // that is not a number makes Convert.ToInt32 throw a FormatException.
+                // that is not a number shows a warning and stops the transfer.
                 if (!string.IsNullOrEmpty(txtToplamStokAdediBaslangic.Text))
                 {
-                    ToplamStokAdediBaslangic = Convert.ToInt32(txtToplamStokAdediBaslangic.Text.Trim());
+                    if (!int.TryParse(txtToplamStokAdediBaslangic.Text.Trim(), out int ToplamStokAdediBaslangicDegeri)) { new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    ToplamStokAdediBaslangic = ToplamStokAdediBaslangicDegeri;
                 }
 
                 if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text))
                 {
-                    ToplamStokAdediBitis = Convert.ToInt32(txtToplamStokAdediBitis.Text.Trim());
+                    if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int ToplamStokAdediBitisDegeri)) { new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    ToplamStokAdediBitis = ToplamStokAdediBitisDegeri;
                 }
                 #endregion
 
@@ -356,13 +377,17 @@ namespace SoldeVan.Views.TrendyolGO
         {
             var currentSearch = (TextBox)sender;
 
-            // A keystroke that comes while a load is running is dropped, not queued. The search
+            // Text typed while a load is running is searched when that load completes. The search
             // text passed here becomes the DoWork argument.
             if (sonarama == "" || sonarama != currentSearch.Text)
             {
                 if (!WorkerBindEslestirme.IsBusy)
                 {
                     WorkerBindEslestirme.RunWorkerAsync(currentSearch.Text);
+                }
+                else
+                {
+                    bekleyenArama = currentSearch.Text;
                 }
             }
         }
@@ -395,11 +420,13 @@ namespace SoldeVan.Views.TrendyolGO
 
                 if (!string.IsNullOrEmpty(txtToplamStokAdediBaslangic.Text))
                 {
-                    xToplamStokAdediBaslangic = Convert.ToInt32(txtToplamStokAdediBaslangic.Text.Trim());
+                    if (!int.TryParse(txtToplamStokAdediBaslangic.Text.Trim(), out int xToplamStokAdediBaslangicDegeri)) { btnStokFiyatAktar.Content = parameters.IsButtonBeforeText; new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    xToplamStokAdediBaslangic = xToplamStokAdediBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtToplamStokAdediBitis.Text))
                 {
-                    xToplamStokAdediBitis = Convert.ToInt32(txtToplamStokAdediBitis.Text.Trim());
+                    if (!int.TryParse(txtToplamStokAdediBitis.Text.Trim(), out int xToplamStokAdediBitisDegeri)) { btnStokFiyatAktar.Content = parameters.IsButtonBeforeText; new PopupWindow(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(38095), "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    xToplamStokAdediBitis = xToplamStokAdediBitisDegeri;
                 }
 
                 // Only the added and updated date ranges go into this filter; the publish dates

@@ -370,8 +370,8 @@ namespace SoldeVan.Views.TrendyolGO
 
 			settings.TYGOUsername = txtTYGOKullaniciAdi.Text.Trim();
 			settings.TYGOPassword = txtTYGOSifre.Text.Trim();
-			// An empty field is stored as 0.
-			settings.TYGOEksiStokAdedi = !string.IsNullOrEmpty(txtTYGOEksiStokAdedi.Text) ? Convert.ToInt32(txtTYGOEksiStokAdedi.Text) : 0;
+			// An empty field, or text that is not a valid integer, is stored as 0.
+			settings.TYGOEksiStokAdedi = !string.IsNullOrEmpty(txtTYGOEksiStokAdedi.Text) && int.TryParse(txtTYGOEksiStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
 			if (rdoKomisyonMiktar.IsChecked.Value)
 			{
 				settings.TYGOKomisyonTipi = 1;
@@ -387,9 +387,10 @@ namespace SoldeVan.Views.TrendyolGO
 				settings.TYGOKomisyonTipi = -1;
 				settings.TYGOKomisyonDegeri = "";
 			}
-			settings.TYGOFiyatTuru = cbFiyatTuru.SelectedValue.ToString();
-			settings.TYGOIndirimliFiyat = cbIndirimliFiyat.SelectedValue.ToString();
-			settings.TYGOIndirimliFiyat = cbIndirimliFiyat.SelectedValue.ToString();
+			// SelectedValue is null when nothing is selected; the stored price type is then kept.
+			settings.TYGOFiyatTuru = cbFiyatTuru.SelectedValue?.ToString() ?? settings.TYGOFiyatTuru;
+			settings.TYGOIndirimliFiyat = cbIndirimliFiyat.SelectedValue?.ToString() ?? settings.TYGOIndirimliFiyat;
+			settings.TYGOIndirimliFiyat = cbIndirimliFiyat.SelectedValue?.ToString() ?? settings.TYGOIndirimliFiyat;
 			settings.TYGOSiteAdetAktar = chkSiteAdetAktar.IsChecked.Value;
 			settings.TYGOMarketPlaceAktif = Convert.ToInt32(cbMarketPlaceAktif.SelectedValue);
 			settings.TYGOUrunKodunuBuradanAktar = Convert.ToInt32(cbUrunKodu.SelectedValue);

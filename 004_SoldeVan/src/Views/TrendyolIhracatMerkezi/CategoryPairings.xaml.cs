@@ -30,15 +30,22 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
         /// when the screen is opened again.
         /// </summary>
         static string sonarama = "";
+        private string bekleyenArama = null;
         private List<CalderelMarka> markalar = new List<CalderelMarka>();
         public CategoryPairings()
         {
             InitializeComponent();
 
-            // The shared export worker outlives this control, and the handler is attached on every
-            // construction and never detached. Each opened instance therefore re-enables the
-            // button and reloads its own list when an export finishes.
-            backGroundWorkers.TrendyolIhracatMerkeziWorker.RunWorkerCompleted += TrendyolIhracatMerkeziWorker_RunWorkerCompleted;
+            // The shared export worker outlives this control, so the handler is attached while the
+            // control is loaded and detached when it is unloaded. It re-enables the button and
+            // reloads the list when an export finishes.
+            Loaded += (s, a) =>
+            {
+                backGroundWorkers.TrendyolIhracatMerkeziWorker.RunWorkerCompleted -= TrendyolIhracatMerkeziWorker_RunWorkerCompleted;
+                backGroundWorkers.TrendyolIhracatMerkeziWorker.RunWorkerCompleted += TrendyolIhracatMerkeziWorker_RunWorkerCompleted;
+                btnOmniUrunAktar.IsEnabled = !backGroundWorkers.TrendyolIhracatMerkeziWorker.IsBusy;
+            };
+            Unloaded += (s, a) => backGroundWorkers.TrendyolIhracatMerkeziWorker.RunWorkerCompleted -= TrendyolIhracatMerkeziWorker_RunWorkerCompleted;
 
             worker.DoWork += WorkerBindEslestirme_DoWork;
             worker.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
@@ -62,11 +69,19 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnKategoriYenile.IsEnabled = true;
-            // The result is the list built in DoWork. If DoWork threw, reading e.Result rethrows
-            // that exception here on the UI thread.
-            dgTanimlamalar.ItemsSource = (List<BLEslestirme>)e.Result;
+            // The result is the list built in DoWork. It is read only when DoWork did not throw;
+            // a failed load keeps the rows and shows its error message.
+            if (e.Error == null)
+                dgTanimlamalar.ItemsSource = (List<BLEslestirme>)e.Result;
 
-            MainWindow.main.SetPlatformHeader("");
+            MainWindow.main.SetPlatformHeader(e.Error == null ? "" : e.Error.Message);
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                sonarama = arama;
+                worker.RunWorkerAsync(arama);
+            }
         }
 
         /// <summary>
@@ -138,12 +153,18 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
 
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = Statik.Dil[tlKey.guncelleniyor];
             var eslestirme = (((Button)sender).DataContext as BLEslestirme);
             List<BLEslestirme> list = new List<BLEslestirme>();
             list.Add(eslestirme);
             UpdateSelectedMarketplace(list);
+            if (!backGroundWorkers.TrendyolIhracatMerkeziWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
 
         /// <summary>
@@ -161,13 +182,19 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             // warning instead.
             if (!backGroundWorkers.TrendyolIhracatMerkeziWorker.IsBusy)
             {
-                // Convert.ToInt32 throws on non-numeric text or values outside the int range. An
-                // empty box leaves the bound as null, meaning no limit.
+                // Non-numeric text or a value outside the int range shows a warning and stops the
+                // export. An empty box leaves the bound as null, meaning no limit.
                 if (!string.IsNullOrEmpty(txtStokMin.Text) && txtStokMin.Text.Length > 0)
-                    stokMin = Convert.ToInt32(txtStokMin.Text.Trim());
+                {
+                    if (!int.TryParse(txtStokMin.Text.Trim(), out int stokMinDegeri)) { new PopupWindow(Statik.Dil[tlKey.uyari], "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    stokMin = stokMinDegeri;
+                }
 
                 if (!string.IsNullOrEmpty(txtStokMax.Text) && txtStokMax.Text.Length > 0)
-                    stokMax = Convert.ToInt32(txtStokMax.Text.Trim());
+                {
+                    if (!int.TryParse(txtStokMax.Text.Trim(), out int stokMaxDegeri)) { new PopupWindow(Statik.Dil[tlKey.uyari], "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    stokMax = stokMaxDegeri;
+                }
 
                 if (dateEklemeBaslangic.SelectedDate.HasValue)
                     filtre.UrunFiltre.EklemeTarihBaslangic = dateEklemeBaslangic.SelectedDate.Value;
@@ -318,10 +345,16 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
 
 
                 if (!string.IsNullOrEmpty(txtStokMin.Text) && txtStokMin.Text.Length > 0)
-                    stokMin = Convert.ToInt32(txtStokMin.Text.Trim());
+                {
+                    if (!int.TryParse(txtStokMin.Text.Trim(), out int stokMinDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow(Statik.Dil[tlKey.uyari], "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    stokMin = stokMinDegeri;
+                }
 
                 if (!string.IsNullOrEmpty(txtStokMax.Text) && txtStokMax.Text.Length > 0)
-                    stokMax = Convert.ToInt32(txtStokMax.Text.Trim());
+                {
+                    if (!int.TryParse(txtStokMax.Text.Trim(), out int stokMaxDegeri)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow(Statik.Dil[tlKey.uyari], "Stok adedi sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
+                    stokMax = stokMaxDegeri;
+                }
 
                 EslestirmeFiltreModel filtre = new EslestirmeFiltreModel();
 
@@ -366,15 +399,18 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
             var text = (TextBox)sender;
-            // Starts a search only when the text differs from the last one searched. Keystrokes
-            // while a load is running are dropped, and sonarama is not updated for them, so the
-            // next key retries.
+            // Starts a search only when the text differs from the last one searched. Text typed
+            // while a load is running is searched when that load completes.
             if (sonarama == "" || sonarama != text.Text)
             {
                 if (!worker.IsBusy)
                 {
                     sonarama = text.Text;
                     worker.RunWorkerAsync(text.Text);
+                }
+                else
+                {
+                    bekleyenArama = text.Text;
                 }
             }
         }

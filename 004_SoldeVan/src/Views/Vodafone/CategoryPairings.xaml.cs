@@ -22,7 +22,15 @@ namespace SoldeVan.Views.Vodafone
             // The workers come from a shared instance, so an upload started earlier may still be
             // running when this screen opens. The IsBusy checks below set the buttons to match.
             BackgroundWorkers backgroundWorkers = BackgroundWorkers.GetInstense();
-            backgroundWorkers.VodafoneWorker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+            // The upload worker outlives this screen, so its handler is attached while the screen
+            // is loaded and detached when it is unloaded.
+            Loaded += (s, a) =>
+            {
+                backgroundWorkers.VodafoneWorker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
+                backgroundWorkers.VodafoneWorker.RunWorkerCompleted += TyV2Worker_RunWorkerCompleted;
+                btnTyV2UrunAktar.IsEnabled = !backgroundWorkers.VodafoneWorker.IsBusy;
+            };
+            Unloaded += (s, a) => backgroundWorkers.VodafoneWorker.RunWorkerCompleted -= TyV2Worker_RunWorkerCompleted;
             workerBindEslestirme.DoWork += WorkerBindEslestirme_DoWork;
             workerBindEslestirme.RunWorkerCompleted += WorkerBindEslestirme_RunWorkerCompleted;
             workerBindEslestirme.RunWorkerAsync();   //Eşleştirme tablosunu güncelliyor
@@ -43,12 +51,22 @@ namespace SoldeVan.Views.Vodafone
             }
         }
         static string sonarama = "";
+        private string bekleyenArama = null;
         private void WorkerBindEslestirme_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Re-enables the refresh button that KategoriListesiYenileClick disabled.
             btntyV2EslestirmeYap.IsEnabled = true;
-            dgKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
-            MainWindow.main.DurumYaz("");
+            // e.Result is read only when DoWork did not throw; a failed load keeps the rows and
+            // shows its error message.
+            if (e.Error == null)
+                dgKategoriler.ItemsSource = (List<BLEslestirme>)e.Result;
+            MainWindow.main.DurumYaz(e.Error == null ? "" : e.Error.Message);
+            if (bekleyenArama != null)
+            {
+                string arama = bekleyenArama;
+                bekleyenArama = null;
+                workerBindEslestirme.RunWorkerAsync(arama);
+            }
         }
 
         BackgroundWorker workerBindEslestirme = new BackgroundWorker();
@@ -122,12 +140,18 @@ namespace SoldeVan.Views.Vodafone
         }
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
         {
+            var oncekiIcerik = (sender as Button).Content;
             (sender as Button).IsEnabled = false;
             (sender as Button).Content = Strings.Isleniyor;
             BLEslestirme secilenSatir = ((Button)sender).DataContext as BLEslestirme;
             List<BLEslestirme> bLEslestirmes = new List<BLEslestirme>();
             bLEslestirmes.Add(secilenSatir);
             secilenUrunleriGonder(bLEslestirmes);
+            if (!BackgroundWorkers.GetInstense().VodafoneWorker.IsBusy)
+            {
+                (sender as Button).IsEnabled = true;
+                (sender as Button).Content = oncekiIcerik;
+            }
         }
         private void secilenUrunleriGonder(List<BLEslestirme> eslestirmeListesi)
         {
@@ -144,13 +168,15 @@ namespace SoldeVan.Views.Vodafone
             {
                 if (!string.IsNullOrEmpty(txtBaslangicStok.Text))
                 {
-                    // Convert.ToInt32 throws on non-numeric text, so a stray letter in a stock box
-                    // stops the upload before the worker starts.
-                    StokAdediBaslangic = Convert.ToInt32(txtBaslangicStok.Text.Trim());
+                    // Non-numeric text in a stock box shows a warning and stops the upload before
+                    // the worker starts.
+                    if (!int.TryParse(txtBaslangicStok.Text.Trim(), out int StokAdediBaslangicDegeri)) { new PopupWindow(Strings.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warn).ShowDialog(); return; }
+                    StokAdediBaslangic = StokAdediBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtBitisStok.Text))
                 {
-                    StokAdediBitis = Convert.ToInt32(txtBitisStok.Text.Trim());
+                    if (!int.TryParse(txtBitisStok.Text.Trim(), out int StokAdediBitisDegeri)) { new PopupWindow(Strings.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warn).ShowDialog(); return; }
+                    StokAdediBitis = StokAdediBitisDegeri;
                 }
                 if (dpEklemeTarihBaslangic.SelectedDate != null)
                 {
@@ -287,19 +313,21 @@ namespace SoldeVan.Views.Vodafone
                 // them when it ends.
                 model.IsButton = btnTYStokFiyatAktar;
                 model.IsButtonBeforeText = btnTYStokFiyatAktar.Content.ToString();
-                // The text changes before the filter is built. If a stock box has bad text and
-                // Convert throws, the new text stays on the button.
+                // The text changes before the filter is built. If a stock box has bad text, the
+                // old text is put back, a warning is shown and nothing starts.
                 btnTYStokFiyatAktar.Content = "Stok Fiyat Listesi Aktarılıyor";
 
                 int? StokAdediBaslangic = null;
                 int? StokAdediBitis = null;
                 if (!string.IsNullOrEmpty(txtBaslangicStok.Text))
                 {
-                    StokAdediBaslangic = Convert.ToInt32(txtBaslangicStok.Text.Trim());
+                    if (!int.TryParse(txtBaslangicStok.Text.Trim(), out int StokAdediBaslangicDegeri)) { btnTYStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow(Strings.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warn).ShowDialog(); return; }
+                    StokAdediBaslangic = StokAdediBaslangicDegeri;
                 }
                 if (!string.IsNullOrEmpty(txtBitisStok.Text))
                 {
-                    StokAdediBitis = Convert.ToInt32(txtBitisStok.Text.Trim());
+                    if (!int.TryParse(txtBitisStok.Text.Trim(), out int StokAdediBitisDegeri)) { btnTYStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow(Strings.Uyari, "Stok adedi sayısal olmalıdır.", InfoStatus.Warn).ShowDialog(); return; }
+                    StokAdediBitis = StokAdediBitisDegeri;
                 }
                 // This filter has no publish-date range, so the "Yayın Tarihi" pickers only affect
                 // product uploads.
@@ -350,8 +378,8 @@ namespace SoldeVan.Views.Vodafone
         }
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
-            // sonarama is never assigned, so every key release starts a search. A key pressed
-            // while a load is running is dropped, and the grid can then lag behind the text box.
+            // sonarama is never assigned, so every key release starts a search. Text typed while
+            // a load is running is searched when that load completes.
             if (sonarama == "" || sonarama != ((TextBox)sender).Text)
             {
                 TextBox txt = (TextBox)sender;
@@ -360,6 +388,10 @@ namespace SoldeVan.Views.Vodafone
                     // The full box text is sent as the filter. An empty box reloads the whole
                     // list.
                     workerBindEslestirme.RunWorkerAsync(txt.Text);
+                }
+                else
+                {
+                    bekleyenArama = txt.Text;
                 }
             }
         }
