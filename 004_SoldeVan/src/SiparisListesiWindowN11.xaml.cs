@@ -86,14 +86,12 @@ namespace SoldeVan
                     // Every item of every selected row is collected and sent for acceptance.
                     List<OrderItemDataRequest> OrderItemDataRequests = new List<OrderItemDataRequest>();
 
-                    int count = 0;
                     foreach (var item in selectedItems)
                     {
                         foreach (dynamic item2 in item.orderItemList)
                         {
                             OrderItemDataRequests.Add(new OrderItemDataRequest() { id = item2.id });
                         }
-                        count++;
                     }
 
                     request.orderItemList = OrderItemDataRequests.ToArray();
