@@ -254,8 +254,8 @@ namespace SoldeVan.Views.Pazarama
             {
                 UrunlerAktar(secilenler);
             }
-            // This runs as soon as the worker has started, not when the transfer finishes.
-            ButonlariDegistir(true);
+            // While a transfer runs the buttons stay disabled; the list reload after it re-enables them.
+            ButonlariDegistir(!UrunAktarWorker.IsBusy);
         }
         private void UrunlerAktar(List<PazaramaUrunlerGridModel> secilenler)
         {
@@ -285,6 +285,11 @@ namespace SoldeVan.Views.Pazarama
             }
             catch (Exception)
             {
+                if (e.Error != null)
+                {
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now, IsError = true, Code = "PazUrnEslstr-1970", Message = "", ErrorException = e.Error });
+                    MessageBox.Show("Ürün aktarımı sırasında hata oluştu.", "Pazarama", MessageBoxButton.OK, MessageBoxImage.Error);
+                }
             }
             if (loglist != null)
             {
@@ -421,7 +426,7 @@ namespace SoldeVan.Views.Pazarama
                         }
                         else
                         {
-                            dgEslesmeler.ItemsSource = UrunlerGrid.Skip(PageNumber * recordsPerPage).Take(recordsPerPage);
+                            dgEslesmeler.ItemsSource = UrunlerGrid.Skip((PageNumber - 1) * recordsPerPage).Take(recordsPerPage);
                             // Clamped to the row count so the label never shows more rows than
                             // exist.
                             int v = Math.Min(PageNumber * recordsPerPage, UrunlerGrid.Count);
