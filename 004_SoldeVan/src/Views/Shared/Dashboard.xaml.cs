@@ -116,9 +116,10 @@ namespace SoldeVan.Views.Shared
             LabelsOrder = result.Order.Select(a => a.Marketplace).ToArray();
             FormatterOrder = value => value.ToString("N");
 
-            // Setting DataContext after the properties are replaced re-applies the bindings,
-            // because these properties raise no change notification; moving this above the
+            // Clearing and then setting DataContext after the properties are replaced re-applies
+            // the bindings, because these properties raise no change notification; moving this above the
             // assignments would leave the charts showing the previous values.
+            this.DataContext = null;
             this.DataContext = this;
         }
         public SeriesCollection SeriesCollection { get; set; }
