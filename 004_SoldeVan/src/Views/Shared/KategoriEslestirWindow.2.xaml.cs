@@ -189,7 +189,7 @@ namespace SoldeVan.Views.Shared
             var _altKategoriler = categoriler.Where(a => a.PID == item.ID).ToList();
             for (int i = 0; i < _altKategoriler.Count; i++)
             {
-                var _curSource = string.Format("(ID: {1}) => {0}", parent, _altKategoriler[i].Tanim, _altKategoriler[i].ID);
+                var _curSource = string.Format("(ID: {2}) => {0} --> {1}", parent, _altKategoriler[i].Tanim, _altKategoriler[i].ID);
                 try
                 {
                     if (!kategoriSource.Any(k => k.Value == _curSource))
