@@ -273,7 +273,7 @@ namespace SoldeVan.Views.Shared
                 {
                     BL.Beymen beymen = new BL.Beymen();
                     // An empty code asks Beymen for the top level; the sub-category branch passes
-                    // the selected item's code instead.
+                    // the selected item's id instead.
                     omni = beymen.GetCategories("").Select(p => new MarketPlace.Model.OmniCategoryModel
                     {
                         name = p.CategoryName,
@@ -618,9 +618,9 @@ namespace SoldeVan.Views.Shared
                     else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Beymen)
                     {
                         BL.Beymen beymen = new BL.Beymen();
-                        // Top-level Beymen items set only id and name, so code holds its default
-                        // value here.
-                        var list = beymen.GetCategories(omniCategory.code.ToString());
+                        // Top-level Beymen items set only id and name, so the selected item's id
+                        // identifies the category here.
+                        var list = beymen.GetCategories(omniCategory.id.ToString());
                         if (list != null)
                         {
                             if (list.Count > 0)
