@@ -280,7 +280,6 @@ namespace SoldeVan.Views.Shared
             {
                 try
                 {
-                    List<Haberler> dBhaberler = DBLocal.SelectHaberler();
                     List<MarketPlace.Model.MarketplaceApi.NewsModel> news = Statik.Formlar.Login.GetNews();
                     if (news != null)
                     {
@@ -288,6 +287,7 @@ namespace SoldeVan.Views.Shared
                         // Inactive announcements are removed before the server list is written
                         // back.
                         bool clear = DBLocal.SqlExec("DELETE FROM Haberler WHERE Aktif = 0");
+                        List<Haberler> dBhaberler = DBLocal.SelectHaberler();
                         foreach (var item in news)
                         {
                             var nws = new Haberler
@@ -300,7 +300,7 @@ namespace SoldeVan.Views.Shared
                             };
 
                             // Insert or update is decided by Kod, the server NewsId as text,
-                            // against the rows read before the delete.
+                            // against the rows read after the delete.
                             if (!dBhaberler.Any(x => x.Kod == nws.Kod))
                                 DBLocal.InsertHaber(nws);
                             else
