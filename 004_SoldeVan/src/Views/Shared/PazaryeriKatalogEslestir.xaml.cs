@@ -123,6 +123,10 @@ namespace SoldeVan.Views.Shared
         /// </summary>
         private void OmniKatalogOtomatikEslestirWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
             _AktarilanListeleriGetir();
         }
 
@@ -135,61 +139,66 @@ namespace SoldeVan.Views.Shared
         {
             List<BLKatalogEslestirme> guncellenecekler = new List<BLKatalogEslestirme>();
             List<BLKatalogEslestirme> dataViews = DBIslemleri.KatalogEslestirme.Sec(new KatalogEslestirmeFiltreModel() { EslestirmeID = _eslestirme.ID, PlatformTipi = PazaryeriTip });
-            if (dataViews.Count > 0)
+            try
             {
-                if (PazaryeriTip == EntegrasyonTipi.NMarketPlace)
+                if (dataViews.Count > 0)
                 {
-                    var foo2 = new BL.N11();
-                    dataViews.ForEach(x =>
+                    if (PazaryeriTip == EntegrasyonTipi.NMarketPlace)
                     {
-                        if (!string.IsNullOrEmpty(x.PlatformKatalogID))
+                        var foo2 = new BL.N11();
+                        dataViews.ForEach(x =>
                         {
-                            return;
-                        }
-
-                        // Convert.ToInt64 throws if the category ID is not numeric. Inside DoWork
-                        // the exception goes to the completed event instead of the UI thread.
-                        var res = foo2.SearchCatalog(searchKey: x.UrunAdi, categoryId: Convert.ToInt64(x.PlatformKategoriID), barcode: x.Barkod);
-                        if (res != null)
-                        {
-                            if (res.searchResponses != null)
+                            if (!string.IsNullOrEmpty(x.PlatformKatalogID))
                             {
-                                if (res.searchResponses.searchResponse != null)
+                                return;
+                            }
+
+                            // Convert.ToInt64 throws if the category ID is not numeric. Inside DoWork
+                            // the exception goes to the completed event instead of the UI thread.
+                            var res = foo2.SearchCatalog(searchKey: x.UrunAdi, categoryId: Convert.ToInt64(x.PlatformKategoriID), barcode: x.Barkod);
+                            if (res != null)
+                            {
+                                if (res.searchResponses != null)
                                 {
-                                    if (res.searchResponses.searchResponse.products != null)
+                                    if (res.searchResponses.searchResponse != null)
                                     {
-                                        if (res.searchResponses.searchResponse.products.product != null)
+                                        if (res.searchResponses.searchResponse.products != null)
                                         {
-                                            // The search result returns either a list of products
-                                            // or a single product object, so both shapes are
-                                            // handled. From a list, the last product's catalog ID
-                                            // is taken.
-                                            if (res.searchResponses.searchResponse.products.product is List<MarketPlace.Model.N11Models.SearchProduct>)
+                                            if (res.searchResponses.searchResponse.products.product != null)
                                             {
-                                                List<MarketPlace.Model.N11Models.SearchProduct> _data = (List<MarketPlace.Model.N11Models.SearchProduct>)res.searchResponses.searchResponse.products.product;
-                                                x.PlatformKatalogID = _data.LastOrDefault().catalogId;
+                                                // The search result returns either a list of products
+                                                // or a single product object, so both shapes are
+                                                // handled. From a list, the last product's catalog ID
+                                                // is taken.
+                                                if (res.searchResponses.searchResponse.products.product is List<MarketPlace.Model.N11Models.SearchProduct>)
+                                                {
+                                                    List<MarketPlace.Model.N11Models.SearchProduct> _data = (List<MarketPlace.Model.N11Models.SearchProduct>)res.searchResponses.searchResponse.products.product;
+                                                    x.PlatformKatalogID = _data.LastOrDefault().catalogId;
+                                                }
+                                                else if (res.searchResponses.searchResponse.products.product is MarketPlace.Model.N11Models.SearchProduct)
+                                                {
+                                                    MarketPlace.Model.N11Models.SearchProduct _data = (MarketPlace.Model.N11Models.SearchProduct)res.searchResponses.searchResponse.products.product;
+                                                    x.PlatformKatalogID = _data.catalogId;
+                                                }
+                                                // A row is queued for update whenever a product node
+                                                // exists. If the node is neither shape, the row is
+                                                // written back with its catalog ID unchanged.
+                                                guncellenecekler.Add(x);
                                             }
-                                            else if (res.searchResponses.searchResponse.products.product is MarketPlace.Model.N11Models.SearchProduct)
-                                            {
-                                                MarketPlace.Model.N11Models.SearchProduct _data = (MarketPlace.Model.N11Models.SearchProduct)res.searchResponses.searchResponse.products.product;
-                                                x.PlatformKatalogID = _data.catalogId;
-                                            }
-                                            // A row is queued for update whenever a product node
-                                            // exists. If the node is neither shape, the row is
-                                            // written back with its catalog ID unchanged.
-                                            guncellenecekler.Add(x);
                                         }
                                     }
                                 }
                             }
-                        }
-                    });
+                        });
+                    }
                 }
             }
-
-            if (guncellenecekler.Count > 0)
+            finally
             {
-                DBIslemleri.KatalogEslestirme.Update(guncellenecekler);
+                if (guncellenecekler.Count > 0)
+                {
+                    DBIslemleri.KatalogEslestirme.Update(guncellenecekler);
+                }
             }
         }
         /// <summary>
@@ -281,7 +290,7 @@ namespace SoldeVan.Views.Shared
         {
             _WorkerIsBusy(false);
             _AktarilanListeleriGetir();
-            lblInfo.Text = "Katalog Listesi Getirildi...";
+            lblInfo.Text = e.Error != null ? e.Error.Message : "Katalog Listesi Getirildi...";
         }
         int MarketPlaceID = -1;
 
@@ -354,7 +363,7 @@ namespace SoldeVan.Views.Shared
                     {
                         // Rows are matched by variant ID (UrunID), not by product card ID. A
                         // variant with no existing row gets ID 0 and an empty catalog ID.
-                        BLKatalogEslestirme k = bl.FirstOrDefault(x => x.UrunID == varyasyon.ID);
+                        BLKatalogEslestirme k = bl.FirstOrDefault(x => x.UrunID == varyasyon.ID && x.EslestirmeID == _eslestirme.ID) ?? bl.FirstOrDefault(x => x.UrunID == varyasyon.ID);
                         temp.Add(new BLKatalogEslestirme
                         {
                             Barkod = varyasyon.Barkod,
@@ -368,7 +377,7 @@ namespace SoldeVan.Views.Shared
                             UrunID = varyasyon.ID,
                             UrunKartiID = urun.ID,
                             Marka = urun.Marka,
-                            ID = k != null ? k.ID : 0
+                            ID = k != null && k.EslestirmeID == _eslestirme.ID ? k.ID : 0
                         });
                     }
                 }
@@ -626,14 +635,14 @@ namespace SoldeVan.Views.Shared
                     dgKataloglar.ItemsSource = q.Take(recordsPerPage);
                     int Count = (from gelenListe in q.Take(recordsPerPage) select gelenListe).Count();
 
-                    _WorkerIsBusy(true);
+                    _WorkerIsBusy(!TiciUrunWorker.IsBusy && !OmniKatalogOtomatikEslestirWorker.IsBusy);
                 }
                 else
                 {
                     dgKataloglar.ItemsSource = liste.Take(recordsPerPage);
                     int Count = (from gelenListe in liste.Take(recordsPerPage) select gelenListe).Count();
                     lblPage.Content = Count.ToString() + " / " + liste.Count.ToString();
-                    _WorkerIsBusy(true);
+                    _WorkerIsBusy(!TiciUrunWorker.IsBusy && !OmniKatalogOtomatikEslestirWorker.IsBusy);
                 }
             }
         }
