@@ -33,7 +33,7 @@ namespace SoldeVan.Views.Shared
          
             // The try/catch inside the task shows every failure as a message, so the awaited task
             // does not fault back into the event handler.
-            await Task.Factory.StartNew(() =>
+            await Dispatcher.InvokeAsync(() =>
             {
                 try
                 {
