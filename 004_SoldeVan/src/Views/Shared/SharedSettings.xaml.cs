@@ -414,7 +414,6 @@ namespace SoldeVan.Views.Shared
         private void btnMailSettingsSave_Click(object sender, RoutedEventArgs e)
         {
             var settings = new BLMailNotificationSettings();
-            settings.MailAddress = txtAlertMessageEmail.Text.Trim();
             settings.SendShutdownNotify = Convert.ToBoolean(cbSendShutdownNotify.IsChecked);
 
             // Only the first address needs the confirmation popup. After that the box is disabled,
@@ -422,6 +421,7 @@ namespace SoldeVan.Views.Shared
             if(string.IsNullOrEmpty(ayar.MailBilgilendirmeAyar.MailAddress))
                 if (!CheckExistMailAddress(txtAlertMessageEmail.Text.Trim()))
                     return;
+            settings.MailAddress = txtAlertMessageEmail.Text.Trim();
 
             // The notification settings are replaced as a whole, so the address and the shutdown
             // flag are always saved together.
