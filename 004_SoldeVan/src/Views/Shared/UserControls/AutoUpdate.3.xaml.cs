@@ -194,10 +194,11 @@ namespace SoldeVan.Views.Shared.UserControls
                 StaticVariables.isEnableTimerMagazaUrunWorker = true;
                 lbStoreProductAuto.Content = "Devam Ediyor";
                 lbStoreProductAuto.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF5484A2");
-                // An empty box gives 5 minutes and any value under 3 is raised to 3, so "1" runs
-                // every 3 minutes. Text that is not a whole number makes Convert.ToInt32 throw
-                // here, before anything is saved.
-                int otomatikMagazaStok = !string.IsNullOrEmpty(txtStoreStockTime.Text) ? Convert.ToInt32(txtStoreStockTime.Text) : 5;
+                // An empty box or text that is not a whole number gives 5 minutes and any value
+                // under 3 is raised to 3, so "1" runs every 3 minutes.
+                int otomatikMagazaStok;
+                if (!int.TryParse(txtStoreStockTime.Text, out otomatikMagazaStok))
+                    otomatikMagazaStok = 5;
                 if (otomatikMagazaStok < 3)
                     otomatikMagazaStok = 3;
                 timers.timerMagazaUrunAktar.Interval = new TimeSpan(0, otomatikMagazaStok, 0);
