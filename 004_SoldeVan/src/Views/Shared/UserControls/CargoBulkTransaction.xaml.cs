@@ -106,8 +106,12 @@ namespace SoldeVan.Views.Shared.UserControls
             foreach (var item in lstCategoryPairing.Items)
             {
                 if (item is BL.BLEslestirme)
-                    Statik.FindVisualChild<CheckBox>(lstCategoryPairing.ItemContainerGenerator
-                            .ContainerFromItem(item) as ListBoxItem).IsChecked = true;
+                {
+                    var checkBox = Statik.FindVisualChild<CheckBox>(lstCategoryPairing.ItemContainerGenerator
+                            .ContainerFromItem(item) as ListBoxItem);
+                    if (checkBox != null)
+                        checkBox.IsChecked = true;
+                }
             }
             cbSelectAll.Content = Statik.Dil[tlKey.teamAddtextSec];
         }
@@ -117,8 +121,12 @@ namespace SoldeVan.Views.Shared.UserControls
             foreach (var item in lstCategoryPairing.Items)
             {
                 if (item is BL.BLEslestirme)
-                    Statik.FindVisualChild<CheckBox>(lstCategoryPairing.ItemContainerGenerator
-                            .ContainerFromItem(item) as ListBoxItem).IsChecked = false;
+                {
+                    var checkBox = Statik.FindVisualChild<CheckBox>(lstCategoryPairing.ItemContainerGenerator
+                            .ContainerFromItem(item) as ListBoxItem);
+                    if (checkBox != null)
+                        checkBox.IsChecked = false;
+                }
             }
             cbSelectAll.Content = Statik.Dil[tlKey.ottSet12_SEC];
         }
