@@ -339,13 +339,27 @@ namespace SoldeVan.Views.Shared.UserControls
             lblFaturaSiparisDurumIslem.Text = "Siparişler listeleniyor...";
 
             ChangeOrderInvoiceLinkButtonsStatus(false);
+            string hata = null;
             // The service call runs off the UI thread. The list and send buttons stay disabled
             // until it returns.
-            await Task.Factory.StartNew(() =>
+            try
             {
-                siparisListe = CalderelServis.GetWebSiparis(siparisListeRequest);
-            });
+                await Task.Factory.StartNew(() =>
+                {
+                    siparisListe = CalderelServis.GetWebSiparis(siparisListeRequest);
+                });
+            }
+            catch (Exception ex)
+            {
+                hata = ex.Message;
+            }
             ChangeOrderInvoiceLinkButtonsStatus(true);
+
+            if (siparisListe == null)
+            {
+                lblFaturaSiparisDurumIslem.Text = hata ?? "Siparişler listelenemedi";
+                return;
+            }
 
             lblFaturaSiparisDurumIslem.Text = $"Toplam {siparisListe.Count} sipariş listelendi";
             dgFaturaWebSiparisler.ItemsSource = siparisListe;
@@ -532,8 +546,10 @@ namespace SoldeVan.Views.Shared.UserControls
                                 backgroundWorkers.FaturaLinkGuncelleWorker.RunWorkerAsync(liste);
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            StaticVariables.FaturaLinkSiparislerAliniyor = false;
+                            lblFaturaSiparisDurumIslem.Text = ex.Message;
                         }
 
             // Runs on every tick, so the timer stops once the flag is off and the worker is idle.
@@ -589,9 +605,15 @@ namespace SoldeVan.Views.Shared.UserControls
                 return;
             }
 
-            // Convert.ToInt32 throws if the hours box is empty, because the input filter still
-            // allows an empty box.
-            ayar.FaturaLinkListeSuresi = Convert.ToInt32(txtFaturaLinkListeSuresi.Text);
+            // The input filter still allows an empty box, so the hours value is parsed before use.
+            int _saat;
+            if (!int.TryParse(txtFaturaLinkListeSuresi.Text, out _saat))
+            {
+                PopupWindow p = new PopupWindow("Uyarı", "Sipariş listeleme süresi boş olamaz", MarketPlace.Model.InfoStatus.Uyari);
+                p.ShowDialog();
+                return;
+            }
+            ayar.FaturaLinkListeSuresi = _saat;
             ayar.FaturaLinkGuncellemeSuresi = _max;
             // The saved settings are shown again afterwards, so the boxes display the stored
             // values.
