@@ -357,10 +357,19 @@ namespace SoldeVan.Views.Shared.UserControls
             List<WebSiparis> data = new List<WebSiparis>();
             // Only the service call runs off the UI thread. The per-order status lookups below run
             // on the UI thread after the await.
-            await Task.Factory.StartNew(() =>
+            try
             {
-                data = CalderelServis.GetWebSiparis(requestModel);
-            });
+                await Task.Factory.StartNew(() =>
+                {
+                    data = CalderelServis.GetWebSiparis(requestModel);
+                });
+            }
+            catch (Exception ex)
+            {
+                lblInfo.Content = ex.Message;
+                SetElementStatus(true);
+                return;
+            }
             foreach (var item in data)
             {
                 // The order number has its prefix removed before the local status lookup, and the
@@ -419,10 +428,11 @@ namespace SoldeVan.Views.Shared.UserControls
 
             // The interval is whole minutes from KargoTakipNoGuncellemeSuresi. With 10, the first
             // tick comes 10 minutes after the start, and the label shows that clock time.
-            timers.timerKargoTakipNoGuncelle.Interval = new TimeSpan(0, ayar.KargoTakipNoGuncellemeSuresi, 0);
+            int guncellemeSuresi = ayar.KargoTakipNoGuncellemeSuresi >= 10 ? ayar.KargoTakipNoGuncellemeSuresi : 10;
+            timers.timerKargoTakipNoGuncelle.Interval = new TimeSpan(0, guncellemeSuresi, 0);
             timers.timerKargoTakipNoGuncelle.Start();
 
-            lblInfo.Content = $"Arka plan almaya baland en ok {ayar.KargoTakipNoGuncellemeSuresi} dakika iinde ilk ilem calitirilacak. {DateTime.Now.AddMinutes(ayar.KargoTakipNoGuncellemeSuresi).ToString("HH:mm")}";
+            lblInfo.Content = $"Arka plan almaya baland en ok {guncellemeSuresi} dakika iinde ilk ilem calitirilacak. {DateTime.Now.AddMinutes(guncellemeSuresi).ToString("HH:mm")}";
 
             SeciliPazaryerleri data = new SeciliPazaryerleri();
 
