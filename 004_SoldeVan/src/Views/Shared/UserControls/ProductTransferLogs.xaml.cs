@@ -116,6 +116,7 @@ namespace SoldeVan.Views.Shared.UserControls
         {
             try
             {
+                lblMessage.Content = "";
                 List<UrunAktarimLogModel> transferLogs = (List<UrunAktarimLogModel>)e.Result;
                 dgUrunLog.ItemsSource = transferLogs;
                 lbLogCount.Content = String.Format("{0} Adet Log Listelenmiştir", transferLogs.Count);
@@ -138,9 +139,6 @@ namespace SoldeVan.Views.Shared.UserControls
             }
 
 
-            // This clears the message on every completion, including right after the catch sets an
-            // error text, so the error stays visible only momentarily.
-            lblMessage.Content = "";
             // The per-run summary grid is refreshed after each log query, on the UI thread.
             FillProductTransferLogsAsync();
             btnListele.IsEnabled = true;
@@ -169,7 +167,15 @@ namespace SoldeVan.Views.Shared.UserControls
             {
                 urunAktarimLogPagination = new PrPaginationUrunAktarimLog();
                 lblMessage.Content = "Listeleniyor";
-                Listele();
+                try
+                {
+                    Listele();
+                }
+                catch (Exception ex)
+                {
+                    lblMessage.Content = ("Filtre değerleri geçersiz-" + ex.Message);
+                    return;
+                }
                 workerLogListele.RunWorkerAsync();
             }
         }
@@ -292,7 +298,7 @@ namespace SoldeVan.Views.Shared.UserControls
                             UrunID = x.UrunID,
                             StokKod = x.StokKod,
                             Platform = x.Platform,
-                            IslemTarih = x.IslemTarih.ToString("dd.MM.yyyy hh:mm:ss"),
+                            IslemTarih = x.IslemTarih.ToString("dd.MM.yyyy HH:mm:ss"),
                             Basarili = x.Basarili,
                             EslestirmeAdi = x.EslestirmeAdi,
                             EslestirmeID = x.EslestirmeID,
@@ -301,12 +307,12 @@ namespace SoldeVan.Views.Shared.UserControls
                             AktarimTip = Statik.GetStringValue2(x.AktarimTip)
                         }).ToList();
 
-                        // The dialog and message boxes are shown from a thread-pool thread rather
-                        // than the UI thread.
+                        // The dialog is shown on the UI thread through the Dispatcher; the message
+                        // boxes are shown from the thread-pool thread.
                         var dialog = new Microsoft.Win32.SaveFileDialog();
                         dialog.Filter = "Excel dosyaları|*.xlsx";
 
-                        if (dialog.ShowDialog() == true)
+                        if (Dispatcher.Invoke(() => dialog.ShowDialog()) == true)
                         {
                             BLExcelExport.DonwloadExcel(Statik.ConvertToDataTable(selectedListToExport), "Tranfer Loglar", dialog.FileName);
 
@@ -338,8 +344,12 @@ namespace SoldeVan.Views.Shared.UserControls
         private void dgUrunLog_MouseDoubleClick(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             // SelectedItem is null when the double-click lands outside a row, and the cast then
-            // yields null before model.ID is read.
+            // yields null, so no detail window is opened.
             UrunAktarimLogModel model = (UrunAktarimLogModel)dgUrunLog.SelectedItem;
+            if (model == null)
+            {
+                return;
+            }
             UrunAktarimLogDetayWindow urunAktarimLogDetail = new UrunAktarimLogDetayWindow(model.ID);
             var dialogResult = urunAktarimLogDetail.ShowDialog();
         }
