@@ -54,6 +54,12 @@ namespace SoldeVan.Views.Shared.UserControls
 
         private void WorkerSistemLogListele_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                countLabel.Content = e.Error.Message;
+                listButton.IsEnabled = true;
+                return;
+            }
             var logs = (List<ErrorLog.ErrorLogEntry>)e.Result;
             // Sorted for display only; the count below comes from the same list, so sorting does
             // not change it.
