@@ -115,10 +115,10 @@ namespace SoldeVan.Views.Skroutz
             }
             catch (Exception)
             {
-
+                throw;
             }
-            // Runs even when the try block fails. In that case e.Result stays null, so no popup is
-            // shown and only this message appears.
+            // Runs only when the send succeeds. A failure reaches RunWorkerCompleted through e.Error
+            // and is shown there.
             MainWindow.main.SetMessage("Skroutz Onaylama and Gönderme İşlemi Tamamlandı");
         }
         private void SkroutzReddetWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -137,14 +137,19 @@ namespace SoldeVan.Views.Skroutz
             }
             catch (Exception)
             {
-
+                throw;
             }
             MainWindow.main.SetMessage("Skroutz Onaylama and Gönderme İşlemi Tamamlandı");
         }
         private void WorkerSiparisOnaylaReddet_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnOnaylaReddet.IsEnabled = true;
-            // A null result means the send threw, and the exception was swallowed in DoWork.
+            // A set error means the send threw in DoWork.
+            if (e.Error != null)
+            {
+                new PopupWindow("Skroutz Bilgi Penceresi", e.Error.Message, InfoStatus.Information).ShowDialog();
+                return;
+            }
             if (e.Result != null)
             {
                 new PopupWindow("Skroutz Bilgi Penceresi", e.Result.ToString(), InfoStatus.Information).ShowDialog();
