@@ -145,7 +145,7 @@ namespace SoldeVan.Views.Trendyol
 							}
 
 							GetLabelRespons responseJsonResult = JsonConvert.DeserializeObject<GetLabelRespons>(respons.Model.ToString());
-							if (labeltipi.ToLower() == "url")
+							if (labeltipi.ToLower() == "awb")
 							{
 								if (responseJsonResult != null)
 								{
