@@ -91,9 +91,9 @@ namespace SoldeVan.Views.Trendyol
                 if (aktarim.AktarimAktif)
                 {
                     // Restarts the timer when the saved entry is marked active, passing null
-                    // sender and args. This runs before AyarlariGetir fills the interval box, so
-                    // at this point the empty-text branch in BtnSiparisDurumGuncelleBaslat_Click
-                    // applies and the interval is 10 minutes.
+                    // sender and args. AyarlariGetir fills the interval box first, so the stored
+                    // interval is used.
+                    AyarlariGetir();
                     BtnSiparisDurumGuncelleBaslat_Click(null, null);
                 }
             }
@@ -103,8 +103,7 @@ namespace SoldeVan.Views.Trendyol
             dpBaslangic.SelectedDate = DateTime.Now.AddDays(-3);
             dpBitis.SelectedDate = DateTime.Now.AddDays(1);
 
-            // Settings are loaded last, after the auto-start above has already read the interval
-            // box.
+            // Settings are loaded last as well, so the boxes always show the stored values.
             AyarlariGetir();
         }
 
@@ -486,7 +485,7 @@ namespace SoldeVan.Views.Trendyol
             pazar.AktarimTip = "TySiparisDurumAktar";
             // Saved as inactive so the next opening of the screen does not restart the timer.
             pazar.AktarimAktif = false;
-            pazar.PazaryeriDurum = cdDurum.SelectedValue.ToString();
+            pazar.PazaryeriDurum = cdDurum.SelectedValue?.ToString();
             pazar.WebSiparisDurumlari = GetterTrendyolSecilenDurumlari();
 
             if (StaticVariables.Pazaryerleri.FindIndex(x => x.AktarimTip == pazar.AktarimTip) > -1)
