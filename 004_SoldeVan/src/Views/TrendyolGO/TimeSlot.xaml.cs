@@ -34,7 +34,7 @@ namespace SoldeVan.Views.TrendyolGO
                 window.ShowDialog();
                 return;
             }
-            // The selected id is stored here, so the edit and new-record dialogs reuse the store
+            // The selected id is stored here, so the edit dialog reuses the store
             // that was last listed.
             this._selectedStoreId = Helper.ToLong(this.cmbStores.SelectedValue.ToString());
             List<TimeSlotResponse> response = GetTimeSlots();
@@ -43,8 +43,8 @@ namespace SoldeVan.Views.TrendyolGO
 
         private void btnEdit_Click(object sender, RoutedEventArgs e)
         {
-            // This reads the grid's selected row, not the row whose button raised the click.
-            TimeSlotResponse slot = (TimeSlotResponse)dataGridTimeSlots.SelectedItem;
+            // This reads the row whose button raised the click, falling back to the grid's selected row.
+            TimeSlotResponse slot = (sender as FrameworkElement)?.DataContext as TimeSlotResponse ?? (TimeSlotResponse)dataGridTimeSlots.SelectedItem;
             TrendyolGoUpsertTimeSlot trendyolGoUpsertTimeSlot = new TrendyolGoUpsertTimeSlot(_selectedStoreId, slot);
             trendyolGoUpsertTimeSlot.ShowDialog();
             // The list is reloaded after the dialog closes, whatever its result was.
@@ -52,9 +52,9 @@ namespace SoldeVan.Views.TrendyolGO
         }
         private void btnNewRecord_Click(object sender, RoutedEventArgs e)
         {
-            // The combo box is only read when nothing has been listed yet. Otherwise the dialog
-            // uses the last listed store, even if the selection has changed since.
-            if (_selectedStoreId < 1)
+            // The combo box is read whenever it has a selection, so the dialog uses the
+            // currently selected store.
+            if (_selectedStoreId < 1 || this.cmbStores.SelectedValue != null)
                 _selectedStoreId = Helper.ToLong(this.cmbStores.SelectedValue.ToString());
             TrendyolGoUpsertTimeSlot trendyolGoUpsertTimeSlot = new TrendyolGoUpsertTimeSlot(this._selectedStoreId, null);
             var dialogResult = trendyolGoUpsertTimeSlot.ShowDialog();
