@@ -12,6 +12,7 @@ namespace SoldeVan.Views.TrendyolGO
     {
         private readonly TrendyolGOV2 _Trendyol;
         private readonly BackgroundWorker worker = null;
+        private bool reloadPending;
         public WorkingStatus()
         {
             InitializeComponent();
@@ -28,7 +29,12 @@ namespace SoldeVan.Views.TrendyolGO
         {
             // Raised on the UI thread that started the worker, so the grid can be set here; DoWork
             // runs on a pool thread and must not touch controls. A load that threw leaves the
-            // grid as it was.
+            // grid as it was; a reload asked for during the load still runs.
+            if (reloadPending)
+            {
+                reloadPending = false;
+                worker.RunWorkerAsync();
+            }
             if (e.Error != null) { return; }
             List<WorkingStatusItem> items = (List<WorkingStatusItem>)e.Result;
             statusGrid.ItemsSource = items;
@@ -47,7 +53,10 @@ namespace SoldeVan.Views.TrendyolGO
             this._Trendyol.UpdateWorkingStatus(selectedWorkingStatus.Id, new MarketPlace.Model.TrendyolGOModels.Request.WorkingStatusUpdateRequest(newStatus));
             // Reloads only after the update call returns, so the grid shows the status the
             // marketplace reports afterwards.
-            worker.RunWorkerAsync();
+            if (worker.IsBusy)
+                reloadPending = true;
+            else
+                worker.RunWorkerAsync();
         }
 
         private List<WorkingStatusItem> SetDataSource()
