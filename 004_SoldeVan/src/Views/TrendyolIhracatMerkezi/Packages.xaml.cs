@@ -52,8 +52,8 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
                 // then corrects it to match whether any packages came back.
                 ButtonEnabled(true);
                 // The label is set from response.Count before the any-check, so a null or non-list
-                // result throws here and the empty catch leaves the grid cleared and the list
-                // button disabled.
+                // result throws here and the catch re-enables the list button and shows the
+                // error.
                 lblPackageCount.Content = string.Format(Statik.Dil[tlKey.PackageCountInfo], response.Count);
                 if (response.Any())
                 {
@@ -65,8 +65,11 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                btnListele.IsEnabled = true;
+                btnExcelAktar.IsEnabled = false;
+                new PopupWindow("Dikkat", (e.Error ?? ex).Message, InfoStatus.Information).ShowDialog();
             }
         }
 
