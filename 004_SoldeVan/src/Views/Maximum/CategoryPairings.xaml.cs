@@ -211,6 +211,13 @@ namespace SoldeVan.Views.Maximum
             List<UrunAktarimLogModel> logs = new List<UrunAktarimLogModel>();
 
             btnOmniUrunAktar.IsEnabled = true;
+            // A failed transfer is logged and reported; its result is not read.
+            if (e.Error != null)
+            {
+                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now, IsError = true, Code = "PazarYeridenAktarilanUrunlerWin", Message = "", ErrorException = e.Error, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Calderel) });
+                new PopupWindow("Hata", e.Error.Message, InfoStatus.Error).ShowDialog();
+                return;
+            }
             try
             {
                 // e.Result is cast directly; when it is not a log list, logs stays the empty list
