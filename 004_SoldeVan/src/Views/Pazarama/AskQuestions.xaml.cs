@@ -59,9 +59,9 @@ namespace SoldeVan.Views.Pazarama
 
 		private void btnAnswer_Click(object sender, System.Windows.RoutedEventArgs e)
 		{
-			// The reply button sits inside the row, so the selected row is taken as the question
-			// to answer.
-			SoldeVan.BL.Pazarama.ApprovalAnswerByMerchant? orderLine = (SoldeVan.BL.Pazarama.ApprovalAnswerByMerchant)this.dgSorular.SelectedItem;
+			// The reply button sits inside the row, so the row bound to the clicked button is taken
+			// as the question to answer.
+			SoldeVan.BL.Pazarama.ApprovalAnswerByMerchant? orderLine = (SoldeVan.BL.Pazarama.ApprovalAnswerByMerchant)((System.Windows.FrameworkElement)sender).DataContext;
 			var detail = bl_pazarama.GetApprovalAnswersById(orderLine.QuestionId);
 			PazaramaSoruCevapla answer = new(detail.Data);
 			answer.ShowDialog();
