@@ -44,8 +44,11 @@ namespace SoldeVan.Views.Shared
             // after the search ends.
             btnKatalogUrunAra.IsEnabled = true;
             // Result is always a list, possibly empty, so the grid is cleared when nothing matches
-            // or the search fails; a search that threw leaves the grid as it was.
-            if (e.Error == null)
+            // or the search fails; a search that threw shows its error and leaves the grid as it
+            // was.
+            if (e.Error != null)
+                MessageBox.Show("Pazaryeri servisi ürünleri ararken hata aldı:\n" + e.Error.Message);
+            else
                 grdBulunanKatalogUrunler.ItemsSource = (List<KatalogAramaSonuc>)e.Result;
         }
 
@@ -59,8 +62,8 @@ namespace SoldeVan.Views.Shared
             {
                 BL.N11 N11Servis = new BL.N11();
                 string katalogAdi = argumanlar.ContainsKey("KatalogAdi") ? argumanlar["KatalogAdi"] : "";
-                // Throws if the stored category ID is not numeric; the exception surfaces when the
-                // result is read on completion.
+                // Throws if the stored category ID is not numeric; the completion handler then
+                // shows the error.
                 long categoryID = Convert.ToInt64(SecilenUrun.PlatformKategoriID);
                 string barkodNo = argumanlar.ContainsKey("BarkodNo") ? argumanlar["BarkodNo"] : "";
                 string stokKodu = argumanlar.ContainsKey("StokKodu") ? argumanlar["StokKodu"] : "";
