@@ -43,19 +43,18 @@ namespace SoldeVan.Views.Skroutz
         BackgroundWorkers bw = BackgroundWorkers.GetInstense();
 
         /// <summary>
-        /// Runs on the UI thread, which is why controls can be updated here. A null result would
-        /// make the count line throw.
+        /// Runs on the UI thread, which is why controls can be updated here.
         /// </summary>
         private void WorkerApiSiparisListele_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnListele.IsEnabled = true;
             btnSecilenleriOnayla.IsEnabled = true;
             btnSecilenleriReddet.IsEnabled = true;
-            // e.Result is read only when the load did not fail; a failed load shows its error
-            // message and leaves the grid as it was.
-            if (e.Error != null)
+            // e.Result is read only when the load did not fail; a failed load, or one that
+            // returned no list, shows a message and leaves the grid as it was.
+            if (e.Error != null || e.Result == null)
             {
-                lblBilgi.Content = e.Error.Message;
+                lblBilgi.Content = e.Error?.Message ?? $"Siparişler Listelenemedi, Tekrar Deneyin...";
                 return;
             }
             var result = (List<SkroutzApiOrderModel>)e.Result;
@@ -69,11 +68,11 @@ namespace SoldeVan.Views.Skroutz
         /// </summary>
         private void WorkerSiparisListele_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            var result = (SkroutzOrderModel)e.Result;
+            var result = e.Error == null ? (SkroutzOrderModel)e.Result : null;
             btnListele.IsEnabled = true;
             btnSecilenleriOnayla.IsEnabled = true;
             btnSecilenleriReddet.IsEnabled = true;
-            if (result.order != null)
+            if (result?.order != null)
             {
                 if (!string.IsNullOrEmpty(result.order.code))
                 {
