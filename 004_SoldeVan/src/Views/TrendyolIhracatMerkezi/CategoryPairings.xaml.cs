@@ -216,6 +216,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
                 // becomes ["A1","B2"].
                 if (!string.IsNullOrEmpty(txtStokKodu.Text.Trim()))
                     filtre.UrunFiltre.StokKoduList = txtStokKodu.Text.Split(',').Where(x => !string.IsNullOrEmpty(x.Trim())).Select(x => x.Trim()).ToList();
+                if (!string.IsNullOrEmpty(txtMarkaId.Text.Trim()) && !int.TryParse(txtMarkaId.Text.Trim(), out _)) { new PopupWindow(Statik.Dil[tlKey.uyari], "Marka ID sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
                 // -1 means no brand filter when the box is empty. The remove-selection button
                 // writes "0" instead, so 0 and -1 both reach the filter.
                 filtre.UrunFiltre.MarkaID = !string.IsNullOrEmpty(txtMarkaId.Text.Trim()) ? Convert.ToInt32(txtMarkaId.Text.Trim()) : -1;
@@ -373,6 +374,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
                 if (!string.IsNullOrEmpty(txtStokKodu.Text.Trim()))
                     filtre.StokKoduList = txtStokKodu.Text.Split(',').Where(x => !string.IsNullOrEmpty(x.Trim())).Select(x => x.Trim()).ToList();
 
+                if (!string.IsNullOrEmpty(txtMarkaId.Text.Trim()) && !int.TryParse(txtMarkaId.Text.Trim(), out _)) { btnOmniStokFiyatAktar.Content = model.IsButtonBeforeText; new PopupWindow(Statik.Dil[tlKey.uyari], "Marka ID sayısal olmalıdır.", InfoStatus.Warning).ShowDialog(); return; }
                 filtre.MarkaID = !string.IsNullOrEmpty(txtMarkaId.Text.Trim()) ? Convert.ToInt32(txtMarkaId.Text.Trim()) : -1;
                 btnOmniStokFiyatAktar.IsEnabled = false;
 
