@@ -294,7 +294,8 @@ namespace SoldeVan.Views.Vodafone
             Ayarlar.VodafoneMarketplaceAktif = Convert.ToInt32(cmbVdAktif.SelectedValue);
             Ayarlar.VodafoneKomisyonMarketPlaceGrupdanAktar = chkMarketPlaceAktarYuzdelikKomisyon.IsChecked.Value;
             Ayarlar.VodafoneEksiStokAdediMarketPlaceGrupdanAktar = chkMarketPlaceAktarEksiStokAdedi.IsChecked.Value;
-            Ayarlar.VodafoneStokKoduAktarimTuru = Convert.ToInt32(cmbStokKoduAktarimTuru.SelectedValue);
+            // With no stock code transfer type selected, the stored type is kept.
+            Ayarlar.VodafoneStokKoduAktarimTuru = cmbStokKoduAktarimTuru.SelectedValue != null ? Convert.ToInt32(cmbStokKoduAktarimTuru.SelectedValue) : Ayarlar.VodafoneStokKoduAktarimTuru;
 
             // The integration id is written only when none is cached yet. After that, RefreshUI
             // keeps the stock code transfer type locked to the stored id.
