@@ -483,7 +483,7 @@ namespace SoldeVan.Views.Pazarama
                         u.Varyasyon.StokKodu.Contains(txtBox.Text));
                     dgEslesmeler.ItemsSource = null;
                     dgEslesmeler.ItemsSource = asd.Take(recordsPerPage);
-                    ButonlariDegistir(true);
+                    ButonlariDegistir(!UrunAktarWorker.IsBusy && !UrunlerWorker.IsBusy);
                 }
                 else
                 {
@@ -491,7 +491,7 @@ namespace SoldeVan.Views.Pazarama
                     dgEslesmeler.ItemsSource = UrunlerGrid.Take(recordsPerPage);
                     int result = UrunlerGrid.Take(recordsPerPage).Count();
                     lblCounting.Content = result.ToString() + " / " + UrunlerGrid.Count.ToString();
-                    ButonlariDegistir(true);
+                    ButonlariDegistir(!UrunAktarWorker.IsBusy && !UrunlerWorker.IsBusy);
                 }
             }
         }
