@@ -263,12 +263,19 @@ namespace SoldeVan.Views.Trendyol
                 txtbilgi.Content = "Siparişler çekiliyor";
                 // The service call runs off the UI thread. The await resumes on the UI thread, so
                 // the label and buttons below can be set directly.
-                await Task.Factory.StartNew(() =>
+                try
                 {
-                    siparisler = CalderelServis.GetWebSiparis(listeModel);
-                });
+                    await Task.Factory.StartNew(() =>
+                    {
+                        siparisler = CalderelServis.GetWebSiparis(listeModel);
+                    });
 
-                txtbilgi.Content = $"{siparisler.Count} Adet Sipariş Listelendi";
+                    txtbilgi.Content = $"{siparisler.Count} Adet Sipariş Listelendi";
+                }
+                catch (Exception ex)
+                {
+                    txtbilgi.Content = ex.Message;
+                }
                 DurumGoruntule(true);
             }
 
