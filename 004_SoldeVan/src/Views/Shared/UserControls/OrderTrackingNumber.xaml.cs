@@ -507,8 +507,8 @@ namespace SoldeVan.Views.Shared.UserControls
                     try
                     {
                         // KargoTakipNoSiparislerAliniyor marks a fetch in progress and is reset on
-                        // both success and failure. An exception in the fetch is swallowed, and
-                        // that tick simply skips sending.
+                        // both success and failure. An exception in the fetch is shown in the
+                        // label, and that tick skips sending.
                         if (!StaticVariables.KargoTakipNoSiparislerAliniyor)
                         {
                             lblInfo.Content = "Veriler deitiriliyor lutfen bekleyin..";
@@ -540,9 +540,10 @@ namespace SoldeVan.Views.Shared.UserControls
                             workers.kargoTakipnoGuncelleWorker.RunWorkerAsync(webSiparisler);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         StaticVariables.KargoTakipNoSiparislerAliniyor = false;
+                        lblInfo.Content = ex.Message;
                     }
                 }
             }
