@@ -336,9 +336,11 @@ namespace SoldeVan.Views.Shared.UserControls
             StaticVariables.isEnableTimerSiparisIptalEtWorker = true;
             btnSiparisIptalBaslat.IsEnabled = false;
             btnOtoSiparisIptalDurdur.IsEnabled = !btnSiparisIptalBaslat.IsEnabled;
-            // Empty text means 5 minutes, and any value under 5 is raised to 5. For example, "3"
-            // gives a 5 minute interval.
-            int siparisIptalGuncellemeSuresi = !string.IsNullOrEmpty(txtOtomatikSiparisIptalGuncellemeSuresi.Text) ? Convert.ToInt32(txtOtomatikSiparisIptalGuncellemeSuresi.Text) : 5;
+            // Empty text or text that is not a whole number means 5 minutes, and any value under
+            // 5 is raised to 5. For example, "3" gives a 5 minute interval.
+            int siparisIptalGuncellemeSuresi;
+            if (!int.TryParse(txtOtomatikSiparisIptalGuncellemeSuresi.Text, out siparisIptalGuncellemeSuresi))
+                siparisIptalGuncellemeSuresi = 5;
             if (siparisIptalGuncellemeSuresi < 5)
             {
                 siparisIptalGuncellemeSuresi = 5;
@@ -399,8 +401,8 @@ namespace SoldeVan.Views.Shared.UserControls
 
         private void SiparisIptalEtWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // The worker result is shown as text, so it is expected to be non-null.
-            lblDurum.Content = e.Result.ToString();
+            // A failed worker shows its error message; otherwise the result is shown as text.
+            lblDurum.Content = e.Error != null ? e.Error.Message : e.Result.ToString();
             btnSecilenSiparisleriIptalEt.IsEnabled = true;
         }
 
