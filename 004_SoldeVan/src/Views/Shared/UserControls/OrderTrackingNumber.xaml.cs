@@ -291,11 +291,11 @@ namespace SoldeVan.Views.Shared.UserControls
         /// </summary>
         private void KargoTakipnoGuncelleWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // The worker's Result is shown as the status text. The send button is re-enabled, but
-            // the list button is not.
+            // The worker's Result, or its error message if it failed, is shown as the status text.
+            // The send button is re-enabled, but the list button is not.
             btKargoTakipnoBildir.IsEnabled = true;
 
-            lblInfo.Content = e.Result.ToString();
+            lblInfo.Content = e.Error != null ? e.Error.Message : e.Result.ToString();
 
         }
 
