@@ -395,8 +395,11 @@ namespace SoldeVan.Views.Shared.UserControls
                 }
             }
 
-            // An empty box falls back to 10. Any value under 10 minutes is refused below.
-            int dakikaveren = !string.IsNullOrEmpty(txtFaturaLinkGuncellemeSuresi.Text) ? Convert.ToInt32(txtFaturaLinkGuncellemeSuresi.Text) : 10;
+            // An empty box or text that is not a whole number falls back to 10. Any value under
+            // 10 minutes is refused below.
+            int dakikaveren;
+            if (!int.TryParse(txtFaturaLinkGuncellemeSuresi.Text, out dakikaveren))
+                dakikaveren = 10;
 
             if (dakikaveren < 10)
             {
@@ -558,12 +561,12 @@ namespace SoldeVan.Views.Shared.UserControls
 
         /// <summary>
         /// Runs on the UI thread after both timed and manual sends. The label shows whatever the
-        /// worker returned as its result.
+        /// worker returned as its result, or its error message if it failed.
         /// </summary>
         private void FaturaLinkGuncelleWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnFaturaLinkBildir.IsEnabled = true;
-            lblFaturaSiparisDurumIslem.Text = e.Result.ToString();
+            lblFaturaSiparisDurumIslem.Text = e.Error != null ? e.Error.Message : e.Result.ToString();
         }
 
         /// <summary>
