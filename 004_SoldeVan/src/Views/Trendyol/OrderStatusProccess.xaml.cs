@@ -330,8 +330,8 @@ namespace SoldeVan.Views.Trendyol
         /// <param name="e"></param>
         private void TySiparisDurumWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // Shows whatever result the worker returned, as it is.
-            txtbilgi.Content = e.Result;
+            // Shows whatever result the worker returned, as it is, or its error message if it failed.
+            txtbilgi.Content = e.Error != null ? e.Error.Message : e.Result;
             btnWebSiparisListele.IsEnabled = true;
             btnTySecilenleriFaturaKesildiYap.IsEnabled = true;
         }
@@ -414,8 +414,10 @@ namespace SoldeVan.Views.Trendyol
         {
             var secilenWebSiparisDurumlari = GetterTrendyolSecilenDurumlari();
 
-            // An empty box falls back to 10 minutes.
-            int dk = !string.IsNullOrEmpty(txtPaketlistGuncellemeAralik.Text) ? Convert.ToInt32(txtPaketlistGuncellemeAralik.Text) : 10;
+            // An empty box or text that is not a whole number falls back to 10 minutes.
+            int dk;
+            if (!int.TryParse(txtPaketlistGuncellemeAralik.Text, out dk))
+                dk = 10;
             if (dk < 10)
             {
                 txtbilgi.Content = "Minimum güncelleme süresi 10 dakikadır";
