@@ -53,10 +53,11 @@ namespace SoldeVan
 
         private void worker_SiparisIptalEt_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // The cancel result is shown as its ToString text; a null result shows no message.
-            if (e.Result != null)
+            // The cancel result is shown as its ToString text, or the error message if the cancel
+            // failed; a null result shows no message.
+            if (e.Error != null || e.Result != null)
             {
-                var sonuc = MessageBox.Show(e.Result.ToString());
+                var sonuc = MessageBox.Show(e.Error != null ? e.Error.Message : e.Result.ToString());
             }
             // Both buttons are re-enabled here whether the cancel succeeded or not.
             btnSecilenleriSitedeIptalEt.IsEnabled = true;
