@@ -189,6 +189,14 @@ namespace SoldeVan.BL
         private void aktarilacaklarBWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             List<UrunAktarimLogModel> productList = new List<UrunAktarimLogModel>();
+            // A failed transfer is logged and reported; its result is not read.
+            if (e.Error != null)
+            {
+                MainWindow.main.DurumMesajiGuncelle("");
+                ErrorLogger.CreateErrorLog(new ErrorModel { IsError = true, Code = "", Message = e.Error.Message, ErrorException = e.Error });
+                MessageBox.Show(e.Error.Message, "Hata", MessageBoxButton.OK, MessageBoxImage.Error);
+                return;
+            }
             try
             {
                 // If the result cannot be cast, productList stays an empty list and falls through
