@@ -169,8 +169,13 @@ namespace SoldeVan.Views.Beymen
             ProductItems = new List<ProductItem>();
             List<UrunAktarimLogModel> logs = new List<UrunAktarimLogModel>();
 
-            // A failed run makes reading e.Result throw; the catch leaves the empty list, so the
-            // summary reports that nothing was processed.
+            // A failed run is reported with its error; its result is not read.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Beymen", MessageBoxButton.OK, MessageBoxImage.Error);
+                Shared.MainWindow.main.BeymenYukleniyor("");
+                return;
+            }
             try
             {
                 logs = (List<UrunAktarimLogModel>)e.Result;
