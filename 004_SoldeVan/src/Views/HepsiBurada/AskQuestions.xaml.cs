@@ -74,9 +74,9 @@ namespace SoldeVan.Views.HepsiBurada
             {
                 bool? result = new PopupWindow("Ayarlar Sekmesi", "Bu yetkiye sahip değilsiniz.", InfoStatus.Blue).ShowDialog();
             }
-            else if (QuestionsGrid.SelectedItem != null)
+            else
             {
-                HepsiBuradaSoruCevapla win = new HepsiBuradaSoruCevapla((IssuesDatum)QuestionsGrid.SelectedItem);
+                HepsiBuradaSoruCevapla win = new HepsiBuradaSoruCevapla((IssuesDatum)((FrameworkElement)sender).DataContext);
                 // The grid is not reloaded after the dialog closes; Refresh fetches the current
                 // list.
                 bool? result = win.ShowDialog();
