@@ -86,10 +86,7 @@ namespace SoldeVan.Views.HepsiExpress
                 return;
             }
 
-            if (QuestionsGrid.SelectedItem == null)
-                return;
-
-            var hepsiBuradaSoruCevapla = new HepsiBuradaSoruCevapla((IssuesDatum)QuestionsGrid.SelectedItem);
+            var hepsiBuradaSoruCevapla = new HepsiBuradaSoruCevapla((IssuesDatum)((FrameworkElement)sender).DataContext);
             hepsiBuradaSoruCevapla.ShowDialog();
         }
 
