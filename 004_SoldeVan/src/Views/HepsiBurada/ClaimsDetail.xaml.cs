@@ -90,9 +90,8 @@ namespace SoldeVan.Views.HepsiBurada
 
         private void btnAnswer_Click(object sender, RoutedEventArgs e)
         {
-            // The claim comes from the grid's current selection, not from the row whose button
-            // raised the click.
-            var claim = (ClaimsRespons)dgTaleplistesi.SelectedItem;
+            // The claim comes from the row whose button raised the click.
+            var claim = (ClaimsRespons)((FrameworkElement)sender).DataContext;
             HepsiBuradaTalepCevapla sw = new HepsiBuradaTalepCevapla(claim);
             var ss = sw.ShowDialog();
         }
