@@ -63,9 +63,8 @@ namespace SoldeVan.Views.Amazon
 
 		private void btnAnswer_Click(object sender, RoutedEventArgs e)
 		{
-			// Reads the grid's SelectedItem, which assumes clicking the row's button has already
-			// selected that row.
-			new AmazonSoruSor((Package)dgSiparisList.SelectedItem, EntegrasyonTipi.Amazon_TR).ShowDialog();
+			// Reads the package of the row whose button raised the click.
+			new AmazonSoruSor((Package)((FrameworkElement)sender).DataContext, EntegrasyonTipi.Amazon_TR).ShowDialog();
 		}
 
 		private void btnazSiparislistele_Click(object sender, RoutedEventArgs e)
