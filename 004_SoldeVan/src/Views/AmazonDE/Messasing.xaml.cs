@@ -91,7 +91,7 @@ Aradığınız kayıtların size gelmemesinin muhtemel sebepleri:
         }
         private void btnAnswer_Click(object sender, RoutedEventArgs e)
         {
-            AmazonSoruSor soruSor = new AmazonSoruSor((MarketPlace.Model.Package)paketListesi.SelectedItem, EntegrasyonTipi.AmazonDE);
+            AmazonSoruSor soruSor = new AmazonSoruSor((MarketPlace.Model.Package)((FrameworkElement)sender).DataContext, EntegrasyonTipi.AmazonDE);
             var result = soruSor.ShowDialog();
         }
         /// <summary>
