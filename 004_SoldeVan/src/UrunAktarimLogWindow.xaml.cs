@@ -160,8 +160,8 @@ namespace SoldeVan
 
             if (!string.IsNullOrEmpty(txtUrunKartiID.Text.Trim()))
             {
-                // Convert.ToInt32 throws FormatException on non-numeric or out-of-range text, and
-                // nothing in this method catches it.
+                // Convert.ToInt32 throws FormatException on non-numeric or out-of-range text; the
+                // click handlers catch it and show it in the status label.
                 model_filtre.UrunKartiID = Convert.ToInt32(txtUrunKartiID.Text.Trim());
             }
 
@@ -247,7 +247,15 @@ namespace SoldeVan
             {
                 model_filtre = new MarketPlace.Model.UrunAktarimLogFiltreModel();
                 lblStatus.Content = Statik.Dil[tlKey.g_CBA9947DBB49458C8A88F34B81CC1E54];
-                Listele();
+                try
+                {
+                    Listele();
+                }
+                catch (Exception ex)
+                {
+                    lblStatus.Content = Statik.Dil[tlKey.g_D32FEE4B5DCD4D2196C3A2F8174B0398] + ex.Message;
+                    return;
+                }
 
                 worker.RunWorkerAsync();
             }
@@ -350,7 +358,7 @@ namespace SoldeVan
 
                         SaveFileDialog saveFileDialog = new SaveFileDialog();
                         saveFileDialog.Filter = Statik.Dil[tlKey.g_45448025D4634C0D9A5579E78A247C77];
-                        if (saveFileDialog.ShowDialog() == true)
+                        if (Dispatcher.Invoke(() => saveFileDialog.ShowDialog()) == true)
                         {
                             BLExcelExport.DonwloadExcel(Statik.ConvertToDataTable(list), Statik.Dil[tlKey.g_fd6cc17051b04c6cb50882631b94fc33], saveFileDialog.FileName);
                             MessageBox.Show(Statik.Dil[tlKey.g_d8e32df388d64aa1b48ac8967a829dd2], Statik.Dil[tlKey.g_7F6F607358354171AA8A6852C7DFF39B], MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -383,7 +391,15 @@ namespace SoldeVan
             {
                 model_filtre = new MarketPlace.Model.UrunAktarimLogFiltreModel();
                 lblStatus.Content = Statik.Dil[tlKey.g_CBA9947DBB49458C8A88F34B81CC1E54];
-                Listele(null, row.SetID);
+                try
+                {
+                    Listele(null, row.SetID);
+                }
+                catch (Exception ex)
+                {
+                    lblStatus.Content = Statik.Dil[tlKey.g_D32FEE4B5DCD4D2196C3A2F8174B0398] + ex.Message;
+                    return;
+                }
 
                 worker.RunWorkerAsync();
             }
