@@ -55,9 +55,7 @@ namespace SoldeVan
             lblPlatformAdi.Content = logModel.Platform;
             lblIndirimliListeFiyati.Content = logModel.IndirimliFiyat;
             lbStokAdeti.Content = logModel.StokAdet;
-            // "hh" is the 12-hour clock with no AM/PM marker, so 02:00 and 14:00 both show as
-            // 02:00:00.
-            lbTarih.Content = logModel.IslemTarih.ToString("dd/MM/yyyy hh:mm:ss");
+            lbTarih.Content = logModel.IslemTarih.ToString("dd/MM/yyyy HH:mm:ss");
             lbUrunID.Content = logModel.UrunID;
             lbUrunKartiID.Content = logModel.UrunKartiID;
             lbStokKodu.Content = logModel.StokKod;
