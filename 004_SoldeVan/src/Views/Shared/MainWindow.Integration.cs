@@ -70,9 +70,7 @@ namespace SoldeVan.Views.Shared
                     {
                         var message = consumeResult.Message.Value;
 
-                        // The "hh" format is a 12-hour clock with no AM/PM marker, so morning and
-                        // evening times look the same in this log.
-                        Console.WriteLine(DateTime.Now.ToString("dd.MM.yyyy hh:mm:ss") + " || " + message);
+                        Console.WriteLine(DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + " || " + message);
 
 
                         TrendyolGoSiparisSiteyeAktar(message);
