@@ -607,8 +607,7 @@ namespace A
 
             ProductStatusReport sonRapor = new ProductStatusReport();
             sonRapor.Platform = EntegrasyonTipi.Calderel;
-            // "hh" is a 12-hour clock, so 14:05 shows as 02:05.
-            sonRapor.DoProccess = "Calderel Updated : " + DateTime.Now.ToString("hh:mm:ss");
+            sonRapor.DoProccess = "Calderel Updated : " + DateTime.Now.ToString("HH:mm:ss");
             sonRapor.DoPercent = 100;
 
             Statik.SetProductTransferStatus(sonRapor);
