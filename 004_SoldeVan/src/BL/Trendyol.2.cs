@@ -566,7 +566,7 @@ namespace SoldeVan.BL
             {
                 Platform = EntegrasyonTipi.Trendyol
             };
-            pr.DoProccess = $"Trendyol Stok Güncellendi {DateTime.Now.ToString("hh:mm:ss:fff")}";
+            pr.DoProccess = $"Trendyol Stok Güncellendi {DateTime.Now.ToString("HH:mm:ss:fff")}";
             pr.DoPercent = 100;
             Statik.SetProductTransferStatus(pr);
             // Only the last batch's log list is returned; log entries for earlier batches were
