@@ -930,7 +930,7 @@ namespace SoldeVan.BL
             Statik.SetProductTransferStatus(new ProductStatusReport()
             {
                 Platform = EntegrasyonTipi.idefix,
-                DoProccess = "Ürünlerin Aktarımı Tamatlandı..." + System.DateTime.Now.ToString("dd.MM.yyyy hh:mm"),
+                DoProccess = "Ürünlerin Aktarımı Tamatlandı..." + System.DateTime.Now.ToString("dd.MM.yyyy HH:mm"),
                 DoPercent = 100,
             });
 
