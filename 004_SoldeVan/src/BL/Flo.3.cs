@@ -350,7 +350,7 @@ namespace SoldeVan.BL
                 }
             }
             // The final status always reports 100 percent, even if batches failed.
-            Statik.SetProductTransferStatus(new ProductStatusReport { Platform = EntegrasyonTipi.Flo, DoProccess = "Son Ürün Stok Aktarım:" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"), DoPercent = 100 });
+            Statik.SetProductTransferStatus(new ProductStatusReport { Platform = EntegrasyonTipi.Flo, DoProccess = "Son Ürün Stok Aktarım:" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), DoPercent = 100 });
 
 
             return sonuclar;
