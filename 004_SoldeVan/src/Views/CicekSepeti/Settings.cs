@@ -363,7 +363,7 @@ namespace SoldeVan.Views.CicekSepeti
             ayar.CSApiKey = txtApiKey.Text.Trim();
             ayar.CSPrefix = txtckOzelProductKodu.Content.ToString();
             ayar.CSBarkodaGoreAktar = (bool)chkBarkodaGoreAktar.IsChecked;
-            ayar.CSStokKoduAktarimTuru = Convert.ToInt32(cbcSStokKoduAktarimTuru.SelectedValue);
+            ayar.CSStokKoduAktarimTuru = cbcSStokKoduAktarimTuru.SelectedValue != null ? Convert.ToInt32(cbcSStokKoduAktarimTuru.SelectedValue) : ayar.CSStokKoduAktarimTuru;
             // An empty field, or pasted text that is not a valid integer, is stored as 0. Typed
             // input is limited to digits through the preview handlers below.
             ayar.CSEksiStokAdedi = !string.IsNullOrEmpty(txtStokAdedi.Text) && int.TryParse(txtStokAdedi.Text, out var eksiStok) ? eksiStok : 0;
