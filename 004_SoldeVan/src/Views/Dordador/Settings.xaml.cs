@@ -268,7 +268,7 @@ namespace SoldeVan.Views.Dordador
       obj.DordadorAyar.SiparisOtomatikOnayla = ckboxSiparisOtomatikOnayla.IsChecked.Value;
       obj.DordadorAyar.SiparisDurumGuncelle = ckboxSiparisDurumGuncelle.IsChecked.Value;
       obj.DordadorAyar.MarketPlaceAktif = Convert.ToInt32(cMarketPlaceAktif.SelectedValue.ToString());
-      obj.DordadorAyar.UrunKodunuBuradanAktar = Convert.ToInt32(cmbUrunSTokKoduTip.SelectedValue.ToString());
+      obj.DordadorAyar.UrunKodunuBuradanAktar = cmbUrunSTokKoduTip.SelectedValue != null ? Convert.ToInt32(cmbUrunSTokKoduTip.SelectedValue.ToString()) : obj.DordadorAyar.UrunKodunuBuradanAktar;
       obj.DordadorAyar.KampanyaKoduGuncelle = chkKampanyaKoduGuncelle.IsChecked.Value;
 
       // The product code type is written to the store only when the cache has no entry. After that
