@@ -219,7 +219,7 @@ namespace SoldeVan.Views.PttAVM
                 txtSifre.Focus();
                 return;
             }
-            else if (cmbUrunKodu.SelectedValue.ToString() == "Barkod")
+            else if (cmbUrunKodu.SelectedValue?.ToString() == "Barkod")
             {
                 var result = MessageBox.Show("PTTAVM Pazaryeri Ayarlarında Ürün Kodu Barkod olamaz.! Lütfen Diğer Seçeneklerden Birini Seçiniz..!", "Uyarı", MessageBoxButton.OK, MessageBoxImage.Warning);
                 cmbUrunKodu.Focus();
@@ -275,7 +275,7 @@ namespace SoldeVan.Views.PttAVM
             ayarlar.PttAVMAyar.MarketPlaceAktif = Convert.ToInt32(cmbMarketPlaceAktif.SelectedValue);
             ayarlar.PttAVMAyar.KomisyonMarketPlaceGrupdanAktar = cbKomisyonTasi.IsChecked.Value;
             ayarlar.PttAVMAyar.EksiStokAdediMarketPlaceGrupdanAktar = cbEksiStokTasi.IsChecked.Value;
-            ayarlar.PttAVMAyar.UrunKoduBuradanAktar = cmbUrunKodu.SelectedValue.ToString();
+            ayarlar.PttAVMAyar.UrunKoduBuradanAktar = cmbUrunKodu.SelectedValue?.ToString() ?? ayarlar.PttAVMAyar.UrunKoduBuradanAktar;
             ayarlar.PttAVMAyar.VaryasyonAyriUrunAktar = cbxVariantTasi.IsChecked.Value;
 
             // The variant option is sent to the service only while no PTTAVM entry for it exists.
