@@ -91,9 +91,9 @@ namespace SoldeVan.Views.Trendyol
                 if (aktarim.AktarimAktif)
                 {
                     // Restarts the timer when the saved entry is marked active, passing null
-                    // sender and args. This runs before AyarlariGetir fills the interval box, so
-                    // at this point the empty-text branch in BtnSiparisDurumGuncelleBaslat_Click
-                    // applies and the interval is 10 minutes.
+                    // sender and args. AyarlariGetir fills the interval box first, so the stored
+                    // interval is used.
+                    AyarlariGetir();
                     BtnSiparisDurumGuncelleBaslat_Click(null, null);
                 }
             }
@@ -103,8 +103,7 @@ namespace SoldeVan.Views.Trendyol
             dpBaslangic.SelectedDate = DateTime.Now.AddDays(-3);
             dpBitis.SelectedDate = DateTime.Now.AddDays(1);
 
-            // Settings are loaded last, after the auto-start above has already read the interval
-            // box.
+            // Settings are loaded last as well, so the boxes always show the stored values.
             AyarlariGetir();
         }
 
@@ -264,12 +263,19 @@ namespace SoldeVan.Views.Trendyol
                 txtbilgi.Content = "Siparişler çekiliyor";
                 // The service call runs off the UI thread. The await resumes on the UI thread, so
                 // the label and buttons below can be set directly.
-                await Task.Factory.StartNew(() =>
+                try
                 {
-                    siparisler = CalderelServis.GetWebSiparis(listeModel);
-                });
+                    await Task.Factory.StartNew(() =>
+                    {
+                        siparisler = CalderelServis.GetWebSiparis(listeModel);
+                    });
 
-                txtbilgi.Content = $"{siparisler.Count} Adet Sipariş Listelendi";
+                    txtbilgi.Content = $"{siparisler.Count} Adet Sipariş Listelendi";
+                }
+                catch (Exception ex)
+                {
+                    txtbilgi.Content = ex.Message;
+                }
                 DurumGoruntule(true);
             }
 
@@ -324,8 +330,8 @@ namespace SoldeVan.Views.Trendyol
         /// <param name="e"></param>
         private void TySiparisDurumWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // Shows whatever result the worker returned, as it is.
-            txtbilgi.Content = e.Result;
+            // Shows whatever result the worker returned, as it is, or its error message if it failed.
+            txtbilgi.Content = e.Error != null ? e.Error.Message : e.Result;
             btnWebSiparisListele.IsEnabled = true;
             btnTySecilenleriFaturaKesildiYap.IsEnabled = true;
         }
@@ -408,8 +414,10 @@ namespace SoldeVan.Views.Trendyol
         {
             var secilenWebSiparisDurumlari = GetterTrendyolSecilenDurumlari();
 
-            // An empty box falls back to 10 minutes.
-            int dk = !string.IsNullOrEmpty(txtPaketlistGuncellemeAralik.Text) ? Convert.ToInt32(txtPaketlistGuncellemeAralik.Text) : 10;
+            // An empty box or text that is not a whole number falls back to 10 minutes.
+            int dk;
+            if (!int.TryParse(txtPaketlistGuncellemeAralik.Text, out dk))
+                dk = 10;
             if (dk < 10)
             {
                 txtbilgi.Content = "Minimum güncelleme süresi 10 dakikadır";
@@ -486,7 +494,7 @@ namespace SoldeVan.Views.Trendyol
             pazar.AktarimTip = "TySiparisDurumAktar";
             // Saved as inactive so the next opening of the screen does not restart the timer.
             pazar.AktarimAktif = false;
-            pazar.PazaryeriDurum = cdDurum.SelectedValue.ToString();
+            pazar.PazaryeriDurum = cdDurum.SelectedValue?.ToString();
             pazar.WebSiparisDurumlari = GetterTrendyolSecilenDurumlari();
 
             if (StaticVariables.Pazaryerleri.FindIndex(x => x.AktarimTip == pazar.AktarimTip) > -1)

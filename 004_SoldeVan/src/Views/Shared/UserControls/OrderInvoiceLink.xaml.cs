@@ -339,13 +339,27 @@ namespace SoldeVan.Views.Shared.UserControls
             lblFaturaSiparisDurumIslem.Text = "Siparişler listeleniyor...";
 
             ChangeOrderInvoiceLinkButtonsStatus(false);
+            string hata = null;
             // The service call runs off the UI thread. The list and send buttons stay disabled
             // until it returns.
-            await Task.Factory.StartNew(() =>
+            try
             {
-                siparisListe = CalderelServis.GetWebSiparis(siparisListeRequest);
-            });
+                await Task.Factory.StartNew(() =>
+                {
+                    siparisListe = CalderelServis.GetWebSiparis(siparisListeRequest);
+                });
+            }
+            catch (Exception ex)
+            {
+                hata = ex.Message;
+            }
             ChangeOrderInvoiceLinkButtonsStatus(true);
+
+            if (siparisListe == null)
+            {
+                lblFaturaSiparisDurumIslem.Text = hata ?? "Siparişler listelenemedi";
+                return;
+            }
 
             lblFaturaSiparisDurumIslem.Text = $"Toplam {siparisListe.Count} sipariş listelendi";
             dgFaturaWebSiparisler.ItemsSource = siparisListe;
@@ -381,8 +395,11 @@ namespace SoldeVan.Views.Shared.UserControls
                 }
             }
 
-            // An empty box falls back to 10. Any value under 10 minutes is refused below.
-            int dakikaveren = !string.IsNullOrEmpty(txtFaturaLinkGuncellemeSuresi.Text) ? Convert.ToInt32(txtFaturaLinkGuncellemeSuresi.Text) : 10;
+            // An empty box or text that is not a whole number falls back to 10. Any value under
+            // 10 minutes is refused below.
+            int dakikaveren;
+            if (!int.TryParse(txtFaturaLinkGuncellemeSuresi.Text, out dakikaveren))
+                dakikaveren = 10;
 
             if (dakikaveren < 10)
             {
@@ -532,8 +549,10 @@ namespace SoldeVan.Views.Shared.UserControls
                                 backgroundWorkers.FaturaLinkGuncelleWorker.RunWorkerAsync(liste);
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            StaticVariables.FaturaLinkSiparislerAliniyor = false;
+                            lblFaturaSiparisDurumIslem.Text = ex.Message;
                         }
 
             // Runs on every tick, so the timer stops once the flag is off and the worker is idle.
@@ -542,12 +561,12 @@ namespace SoldeVan.Views.Shared.UserControls
 
         /// <summary>
         /// Runs on the UI thread after both timed and manual sends. The label shows whatever the
-        /// worker returned as its result.
+        /// worker returned as its result, or its error message if it failed.
         /// </summary>
         private void FaturaLinkGuncelleWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnFaturaLinkBildir.IsEnabled = true;
-            lblFaturaSiparisDurumIslem.Text = e.Result.ToString();
+            lblFaturaSiparisDurumIslem.Text = e.Error != null ? e.Error.Message : e.Result.ToString();
         }
 
         /// <summary>
@@ -589,9 +608,15 @@ namespace SoldeVan.Views.Shared.UserControls
                 return;
             }
 
-            // Convert.ToInt32 throws if the hours box is empty, because the input filter still
-            // allows an empty box.
-            ayar.FaturaLinkListeSuresi = Convert.ToInt32(txtFaturaLinkListeSuresi.Text);
+            // The input filter still allows an empty box, so the hours value is parsed before use.
+            int _saat;
+            if (!int.TryParse(txtFaturaLinkListeSuresi.Text, out _saat))
+            {
+                PopupWindow p = new PopupWindow("Uyarı", "Sipariş listeleme süresi boş olamaz", MarketPlace.Model.InfoStatus.Uyari);
+                p.ShowDialog();
+                return;
+            }
+            ayar.FaturaLinkListeSuresi = _saat;
             ayar.FaturaLinkGuncellemeSuresi = _max;
             // The saved settings are shown again afterwards, so the boxes display the stored
             // values.

@@ -291,11 +291,11 @@ namespace SoldeVan.Views.Shared.UserControls
         /// </summary>
         private void KargoTakipnoGuncelleWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // The worker's Result is shown as the status text. The send button is re-enabled, but
-            // the list button is not.
+            // The worker's Result, or its error message if it failed, is shown as the status text.
+            // The send button is re-enabled, but the list button is not.
             btKargoTakipnoBildir.IsEnabled = true;
 
-            lblInfo.Content = e.Result.ToString();
+            lblInfo.Content = e.Error != null ? e.Error.Message : e.Result.ToString();
 
         }
 
@@ -357,10 +357,19 @@ namespace SoldeVan.Views.Shared.UserControls
             List<WebSiparis> data = new List<WebSiparis>();
             // Only the service call runs off the UI thread. The per-order status lookups below run
             // on the UI thread after the await.
-            await Task.Factory.StartNew(() =>
+            try
             {
-                data = CalderelServis.GetWebSiparis(requestModel);
-            });
+                await Task.Factory.StartNew(() =>
+                {
+                    data = CalderelServis.GetWebSiparis(requestModel);
+                });
+            }
+            catch (Exception ex)
+            {
+                lblInfo.Content = ex.Message;
+                SetElementStatus(true);
+                return;
+            }
             foreach (var item in data)
             {
                 // The order number has its prefix removed before the local status lookup, and the
@@ -419,10 +428,11 @@ namespace SoldeVan.Views.Shared.UserControls
 
             // The interval is whole minutes from KargoTakipNoGuncellemeSuresi. With 10, the first
             // tick comes 10 minutes after the start, and the label shows that clock time.
-            timers.timerKargoTakipNoGuncelle.Interval = new TimeSpan(0, ayar.KargoTakipNoGuncellemeSuresi, 0);
+            int guncellemeSuresi = ayar.KargoTakipNoGuncellemeSuresi >= 10 ? ayar.KargoTakipNoGuncellemeSuresi : 10;
+            timers.timerKargoTakipNoGuncelle.Interval = new TimeSpan(0, guncellemeSuresi, 0);
             timers.timerKargoTakipNoGuncelle.Start();
 
-            lblInfo.Content = $"Arka plan almaya baland en ok {ayar.KargoTakipNoGuncellemeSuresi} dakika iinde ilk ilem calitirilacak. {DateTime.Now.AddMinutes(ayar.KargoTakipNoGuncellemeSuresi).ToString("HH:mm")}";
+            lblInfo.Content = $"Arka plan almaya baland en ok {guncellemeSuresi} dakika iinde ilk ilem calitirilacak. {DateTime.Now.AddMinutes(guncellemeSuresi).ToString("HH:mm")}";
 
             SeciliPazaryerleri data = new SeciliPazaryerleri();
 
@@ -497,8 +507,8 @@ namespace SoldeVan.Views.Shared.UserControls
                     try
                     {
                         // KargoTakipNoSiparislerAliniyor marks a fetch in progress and is reset on
-                        // both success and failure. An exception in the fetch is swallowed, and
-                        // that tick simply skips sending.
+                        // both success and failure. An exception in the fetch is shown in the
+                        // label, and that tick skips sending.
                         if (!StaticVariables.KargoTakipNoSiparislerAliniyor)
                         {
                             lblInfo.Content = "Veriler deitiriliyor lutfen bekleyin..";
@@ -530,9 +540,10 @@ namespace SoldeVan.Views.Shared.UserControls
                             workers.kargoTakipnoGuncelleWorker.RunWorkerAsync(webSiparisler);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         StaticVariables.KargoTakipNoSiparislerAliniyor = false;
+                        lblInfo.Content = ex.Message;
                     }
                 }
             }
