@@ -211,11 +211,10 @@ namespace SoldeVan.Views.Maximum
             List<UrunAktarimLogModel> logs = new List<UrunAktarimLogModel>();
 
             btnOmniUrunAktar.IsEnabled = true;
-            // A failed transfer is logged and reported; its result is not read.
+            // A failed transfer is logged and reported by the shared handler on isBankWorker;
+            // its result is not read here.
             if (e.Error != null)
             {
-                SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log{ LogDate = System.DateTime.Now, IsError = true, Code = "PazarYeridenAktarilanUrunlerWin", Message = "", ErrorException = e.Error, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Calderel) });
-                new PopupWindow("Hata", e.Error.Message, InfoStatus.Error).ShowDialog();
                 return;
             }
             try
