@@ -8,7 +8,7 @@ using RestSharp;
 
 namespace SoldeVan.BL
 {
-	public class BLUrunAktarim
+	public partial class BLUrunAktarim
 	{
 		public BLUrunAktarim()
 		{
