@@ -14,7 +14,7 @@ namespace SoldeVan.BL
     // missing client; nothing is sent anywhere, save by the members that say whom they hand on to.
 
     /// <summary>
-    /// Trendyol claims and settlements client of the claim jobs (BackgroundWorkers.8): claims,
+    /// Trendyol claims and settlements client of the claim jobs (BackgroundWorkers.TrendyolIadeVade): claims,
     /// approvals and rejections go through the Trendyol client; settlements have no address in
     /// any file.
     /// </summary>
@@ -30,7 +30,7 @@ namespace SoldeVan.BL
     }
 
     /// <summary>
-    /// Trendyol per-category product and shipment-claim client (BackgroundWorkers.6): products go
+    /// Trendyol per-category product and shipment-claim client (BackgroundWorkers.AmazonTrendyolGoIade): products go
     /// through TrendyolUrunAktarim, claims through the Trendyol client.
     /// </summary>
     internal class TrendyolSwagger
@@ -43,7 +43,7 @@ namespace SoldeVan.BL
         public TrendyolApi.ClaimPageResponse TrendyolGetShipmentPackagesClaimsOrderNumber(string orderNumber) => trendyol.Talepler<TrendyolApi.ClaimPageResponse>("orderNumber=" + orderNumber + "&size=999");
     }
 
-    /// <summary>Trendyol return-request history client (BackgroundWorkers.9).</summary>
+    /// <summary>Trendyol return-request history client (BackgroundWorkers.TrendyolKargoSiparisDurum).</summary>
     public class TrendyolHelper
     {
         /// <summary>One status change of a return request.</summary>
@@ -92,7 +92,7 @@ namespace SoldeVan.BL
         public WebResponse CancelOrder(string siparisNo, string ozelAlan1) => throw DesteklenmeyenPazaryeri.Hata(nameof(VodafonePay));
     }
 
-    /// <summary>Skroutz payment records and marketplace order updates (BackgroundWorkers.22).</summary>
+    /// <summary>Skroutz payment records and marketplace order updates (BackgroundWorkers.SkroutzEtsyBoyner).</summary>
     public class Magaza
     {
         public string SkroutzOdemeInfo(SkroutzWebhookModel webhook, PazaryeriOdemeOnaylaDurumu durum) => throw DesteklenmeyenPazaryeri.Hata(nameof(Magaza));
@@ -106,13 +106,13 @@ namespace SoldeVan.BL
         public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => throw DesteklenmeyenPazaryeri.Hata(nameof(CargoHelper));
     }
 
-    /// <summary>Per-category product transfer of SF (BackgroundWorkers.15): the SF (BradeNex) transfer of EntegrasyonAraclari.</summary>
+    /// <summary>Per-category product transfer of SF (BackgroundWorkers.SiparisPaketleme): the SF (BradeNex) transfer of EntegrasyonAraclari.</summary>
     public class SF
     {
         public List<UrunAktarimLogModel> UrunAktar(BLEslestirme eslestirme, EslestirmeFiltreModel filtre) => new EntegrasyonAraclari.SivaFrigoEntegre.BLUrunAktarim().Aktar(eslestirme, filtre);
     }
 
-    /// <summary>Per-category product transfer and local product refresh of Amazon (BackgroundWorkers.15, table refresh screen).</summary>
+    /// <summary>Per-category product transfer and local product refresh of Amazon (BackgroundWorkers.SiparisPaketleme, table refresh screen).</summary>
     public class Amazon
     {
         public void LocalDbUrunGuncelle() => throw DesteklenmeyenPazaryeri.Hata(nameof(Amazon));
@@ -163,7 +163,7 @@ namespace SoldeVan.BL
         public MarkaListesi GetMarkaler(bool guncelle) => throw DesteklenmeyenPazaryeri.Hata(nameof(HepsiBuradaMarka));
     }
 
-    /// <summary>Hepsiburada buy-box price client (BackgroundWorkers.12).</summary>
+    /// <summary>Hepsiburada buy-box price client (BackgroundWorkers.PlatformPazarama).</summary>
     public class MarketPlaceActions
     {
         public HepsiburadaBuyBoxModel GetSiparisListesi(string stokKod) => throw DesteklenmeyenPazaryeri.Hata(nameof(MarketPlaceActions));
@@ -171,13 +171,13 @@ namespace SoldeVan.BL
         public void Start() => throw DesteklenmeyenPazaryeri.Hata(nameof(MarketPlaceActions));
     }
 
-    /// <summary>The report query of the "products to send" mail (BackgroundWorkers.10).</summary>
+    /// <summary>The report query of the "products to send" mail (BackgroundWorkers.SiparisBildirimRapor).</summary>
     public class SQL
     {
         public System.Data.DataTable TopProduct(DateTime sonGonderim) => throw DesteklenmeyenPazaryeri.Hata(nameof(SQL));
     }
 
-    /// <summary>The mail-settings test connection (BackgroundWorkers.2).</summary>
+    /// <summary>The mail-settings test connection (BackgroundWorkers.VodafoneUrunHazirlama).</summary>
     public static class SmtpConnectionHandler
     {
         public static System.Net.Mail.SmtpClient connect(string mailAdresi) => throw DesteklenmeyenPazaryeri.Hata(nameof(SmtpConnectionHandler));
@@ -186,7 +186,7 @@ namespace SoldeVan.BL
     // Codes and statuses that the jobs send or compare but whose values no file of the project
     // gives: reading one fails like a missing client, so the job logs it and sends nothing.
 
-    /// <summary>Beymen's operation-step codes of the cargo tracking upload (BackgroundWorkers.3).</summary>
+    /// <summary>Beymen's operation-step codes of the cargo tracking upload (BackgroundWorkers.KargoTakipNoGuncelle).</summary>
     internal static class OperasyonAdimKodu
     {
         public static int D1 => throw DesteklenmeyenPazaryeri.Hata(nameof(OperasyonAdimKodu));
@@ -194,7 +194,7 @@ namespace SoldeVan.BL
         public static int S5 => throw DesteklenmeyenPazaryeri.Hata(nameof(OperasyonAdimKodu));
     }
 
-    /// <summary>The store's return-request status ids (BackgroundWorkers.8).</summary>
+    /// <summary>The store's return-request status ids (BackgroundWorkers.TrendyolIadeVade).</summary>
     internal static class talepDurumID
     {
         public static int BekleyenTalep => throw DesteklenmeyenPazaryeri.Hata(nameof(talepDurumID));

@@ -190,7 +190,7 @@ namespace SoldeVan.BL
         public List<Package> SiparisGetir(SiparisListeRequestModel model) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
         public SiparisSayfasi GetOrders(SiparisListeRequestModel model) => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolIhracatMerkezi));
 
-        /// <summary>An order page as the store-status job (BackgroundWorkers.26) reads it.</summary>
+        /// <summary>An order page as the store-status job (BackgroundWorkers.TrendyolIhracatMerkezi) reads it.</summary>
         public class SiparisSayfasi
         {
             public List<Siparis> items { get; set; }

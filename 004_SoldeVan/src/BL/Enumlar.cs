@@ -18,7 +18,7 @@ namespace SoldeVan.BL
         }
     }
     /// <summary>
-    /// Shortcut enumerations of the Hepsiburada price and order-status jobs (BackgroundWorkers.12).
+    /// Shortcut enumerations of the Hepsiburada price and order-status jobs (BackgroundWorkers.PlatformPazarama).
     /// Their values exist nowhere in the project: the callers only compare and send them, so the
     /// members carry their names only, and GetEnumValue gives the member's name.
     /// </summary>
@@ -46,7 +46,7 @@ namespace SoldeVan.BL
 
     /// <summary>
     /// Whether a marketplace payment is confirmed now or was already confirmed (Skroutz payment
-    /// jobs, BackgroundWorkers.22; names only, as above).
+    /// jobs, BackgroundWorkers.SkroutzEtsyBoyner; names only, as above).
     /// </summary>
     public enum PazaryeriOdemeOnaylaDurumu { Onaylandi, ZatenOnaylanmis }
 }

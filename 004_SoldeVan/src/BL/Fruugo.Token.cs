@@ -1,6 +1,6 @@
 namespace SoldeVan.BL
 {
-    /// <summary>Holds Fruugo's token account (Fruugo.5 and Fruugo.6 read it as Tools.Password).</summary>
+    /// <summary>Holds Fruugo's token account (Fruugo.ServisKuyruk and Fruugo.SiparisIsleme read it as Tools.Password).</summary>
     internal static class Tools
     {
         public static FruugoApiAuth Password { get; } = new FruugoApiAuth();

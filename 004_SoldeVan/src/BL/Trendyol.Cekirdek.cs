@@ -8,7 +8,7 @@ using TrendyolApi = A.cff98145fb9fc6e8d91c9108bb3ceda00;
 
 namespace SoldeVan.BL
 {
-    // Order calls the background jobs (BackgroundWorkers.3, .7, .10, .16) make on the Trendyol
+    // Order calls the background jobs (BackgroundWorkers.KargoTakipNoGuncelle, .TrendyolPaketBol, .SiparisBildirimRapor, .FaturaSiparisDurum) make on the Trendyol
     // client. No file of the project shows Trendyol's address for these jobs, so each one fails
     // plainly instead of sending anything. The cancelled-order list of Statik.9 and the claim calls
     // of the return jobs follow.

@@ -5,7 +5,7 @@ using MarketPlace.Model;
 
 namespace SoldeVan.BL
 {
-    // Members the core (Statik.7-9, BackgroundWorkers.11, .17) calls on the Trendyol Go client.
+    // Members the core (Statik.7-9, BackgroundWorkers.SiparisEslestirme, .RaporOlustur) calls on the Trendyol Go client.
     public partial class TrendyolGOV2
     {
         /// <summary>
