@@ -12,13 +12,13 @@ namespace SoldeVan.BL
             /// Each property reads and writes a backing field declared in another part of this
             /// partial class, not an auto-property.
             /// </summary>
-            public string districtName { get { return c39bcb477f11e1b904856871beff06b6b; } set { c39bcb477f11e1b904856871beff06b6b = value; } }
-            public string neighborhoodCode { get { return cbedb91f053a1d304ed2d0e7adbfd5b03; } set { cbedb91f053a1d304ed2d0e7adbfd5b03 = value; } }
-            public string neighborhoodName { get { return c704d8f7a26cd794a827c0fd3987a9764; } set { c704d8f7a26cd794a827c0fd3987a9764 = value; } }
-            public string postalCode { get { return cf36b6c87a9b22e9b1a148bef24dc3dd1; } set { cf36b6c87a9b22e9b1a148bef24dc3dd1 = value; } }
-            public string phone { get { return cf19dcdccf06fc3439b5f692c18426e6f; } set { cf19dcdccf06fc3439b5f692c18426e6f = value; } }
-            public string fullAddress { get { return cab126f5653e549f7f47966e461fc527e; } set { cab126f5653e549f7f47966e461fc527e = value; } }
-            public string email { get { return c6b42114172bdb89efc606d8f93769e11; } set { c6b42114172bdb89efc606d8f93769e11 = value; } }
+            public string districtName { get { return _districtName; } set { _districtName = value; } }
+            public string neighborhoodCode { get { return _neighborhoodCode; } set { _neighborhoodCode = value; } }
+            public string neighborhoodName { get { return _neighborhoodName; } set { _neighborhoodName = value; } }
+            public string postalCode { get { return _postalCode; } set { _postalCode = value; } }
+            public string phone { get { return _phone; } set { _phone = value; } }
+            public string fullAddress { get { return _fullAddress; } set { _fullAddress = value; } }
+            public string email { get { return _email; } set { _email = value; } }
         }
         public class GetAddressesResponse
         {

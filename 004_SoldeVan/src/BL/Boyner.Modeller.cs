@@ -157,13 +157,13 @@ namespace SoldeVan.BL
 
         public partial class ShipmentAddress
         {
-            private string c39bcb477f11e1b904856871beff06b6b;
-            private string cbedb91f053a1d304ed2d0e7adbfd5b03;
-            private string c704d8f7a26cd794a827c0fd3987a9764;
-            private string cf36b6c87a9b22e9b1a148bef24dc3dd1;
-            private string cf19dcdccf06fc3439b5f692c18426e6f;
-            private string cab126f5653e549f7f47966e461fc527e;
-            private string c6b42114172bdb89efc606d8f93769e11;
+            private string _districtName;
+            private string _neighborhoodCode;
+            private string _neighborhoodName;
+            private string _postalCode;
+            private string _phone;
+            private string _fullAddress;
+            private string _email;
 
             public string fullName { get; set; }
             public string company { get; set; }
