@@ -60,7 +60,7 @@ namespace SoldeVan.BL
         public WebResponse ResponsePackageOrder(string packageNumber, string omniMagazaID)
         {
             WebResponse webResponse = new WebResponse();
-            var client = new RestClient(c68dcb864b79f9682d0520ee5bcd8783d + "/integration/sellers/" + omniMagazaID + "/orders/merchant-id/" + packageNumber + "/packaging");
+            var client = new RestClient(orderUrl + "/integration/sellers/" + omniMagazaID + "/orders/merchant-id/" + packageNumber + "/packaging");
             // A timeout of -1 removes the client-side limit, so the call waits for as long as the
             // server takes.
             client.Timeout = -1;
@@ -84,7 +84,7 @@ namespace SoldeVan.BL
         {
             WebResponse webResponse = new WebResponse();
             var jsonValue = JsonConvert.SerializeObject(body);
-            var client = new RestClient(c68dcb864b79f9682d0520ee5bcd8783d + "/integration/v2/orders/" + omniMagazaID);
+            var client = new RestClient(orderUrl + "/integration/v2/orders/" + omniMagazaID);
             client.Timeout = -1;
             var request = new RestRequest(Method.POST);
             AddAuthorization(ref request);
@@ -103,7 +103,7 @@ namespace SoldeVan.BL
         public OrderDetailResponse GetOrder(string orderId, string omniMagazaID)
         {
             OrderDetailResponse orderDetail = null;
-            var client = new RestClient(c68dcb864b79f9682d0520ee5bcd8783d + "/integration/v2/sellers/" + omniMagazaID + "/orders/merchant-id/" + orderId);
+            var client = new RestClient(orderUrl + "/integration/v2/sellers/" + omniMagazaID + "/orders/merchant-id/" + orderId);
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
             AddAuthorization(ref request);
@@ -121,7 +121,7 @@ namespace SoldeVan.BL
             WebResponse webResponse = new WebResponse();
             JObject json = new JObject();
             json["status"] = "PICKING";
-            var client = new RestClient(c68dcb864b79f9682d0520ee5bcd8783d + "/integration/sellers/" + omniMagazaID + "/orders/items/" + lineItemId + "/criticize");
+            var client = new RestClient(orderUrl + "/integration/sellers/" + omniMagazaID + "/orders/items/" + lineItemId + "/criticize");
             client.Timeout = -1;
             var request = new RestRequest(Method.POST);
             AddAuthorization(ref request);

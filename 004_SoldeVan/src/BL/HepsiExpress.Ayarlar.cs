@@ -12,7 +12,7 @@ namespace SoldeVan.BL
     internal partial class BLHepsiExpress
     {
         // No file shows HepsiExpress's order address nor the address that changes a discount.
-        private string c68dcb864b79f9682d0520ee5bcd8783d => throw DesteklenmeyenPazaryeri.Hata(nameof(BLHepsiExpress) + " order address");
+        private string orderUrl => throw DesteklenmeyenPazaryeri.Hata(nameof(BLHepsiExpress) + " order address");
 
         private void DeleteDiscount(string json, string discountId, string merchantId) => throw DesteklenmeyenPazaryeri.Hata(nameof(BLHepsiExpress) + "." + nameof(DeleteDiscount));
     }

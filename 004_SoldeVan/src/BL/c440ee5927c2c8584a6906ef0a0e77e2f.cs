@@ -26,7 +26,7 @@ namespace SoldeVan.BL
             // authorization header added before the content-type header. Timeout -1 makes
             // RestSharp wait without limit, so a service that never answers blocks the calling
             // thread.
-            var client = new RestClient ( c68dcb864b79f9682d0520ee5bcd8783d + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316144 ) + firstPathPart + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 315191 ) + secondPathPart + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316193 ) ){ Timeout = -1 } ;
+            var client = new RestClient ( orderUrl + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316144 ) + firstPathPart + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 315191 ) + secondPathPart + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316193 ) ){ Timeout = -1 } ;
             var request = new RestRequest( Method . POST ) ;
             AddAuthorization ( ref request ) ;
             request . AddHeader ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 301578 ) , c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) ) ;
@@ -57,7 +57,7 @@ namespace SoldeVan.BL
             body [ c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316360 ) ] = 0 ;
             body [ c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 288770 ) ] = value ;
             var result = new MarketPlace.Model.WebResponse ( ) ;
-            var client = new RestClient ( c68dcb864b79f9682d0520ee5bcd8783d + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 315042 ) + merchantId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316369 ) + itemId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316400 ) ){ Timeout = -1 } ;
+            var client = new RestClient ( orderUrl + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 315042 ) + merchantId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316369 ) + itemId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316400 ) ){ Timeout = -1 } ;
             var request = new RestRequest( Method . POST ) ;
             request . AddHeader ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 301578 ) , c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) ) ;
             request . AddParameter ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) , body . ToString ( ) , ParameterType . RequestBody ) ;
@@ -83,7 +83,7 @@ namespace SoldeVan.BL
             body [ c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316421 ) ] = DateTime . Now . ToString ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316231 ) ) ;
             body [ c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316446 ) ] = status ;
             var result = new MarketPlace.Model.WebResponse ( ) ;
-            var client = new RestClient ( c68dcb864b79f9682d0520ee5bcd8783d + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 315042 ) + merchantId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316369 ) + itemId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316467 ) ){ Timeout = -1 } ;
+            var client = new RestClient ( orderUrl + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 315042 ) + merchantId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316369 ) + itemId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316467 ) ){ Timeout = -1 } ;
             var request = new RestRequest( Method . POST ) ;
             request . AddHeader ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 301578 ) , c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) ) ;
             request . AddParameter ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) , body . ToString ( ) , ParameterType . RequestBody ) ;
@@ -107,7 +107,7 @@ namespace SoldeVan.BL
             body [ c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316484 ) ] = DateTime . Now . ToString ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316231 ) ) ;
             body [ c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316515 ) ] = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316550 )  ;
             var result = new MarketPlace.Model.WebResponse ( ) ;
-            var client = new RestClient ( c68dcb864b79f9682d0520ee5bcd8783d + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 315042 ) + merchantId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316369 ) + itemId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316589 ) ){ Timeout = -1 } ;
+            var client = new RestClient ( orderUrl + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 315042 ) + merchantId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316369 ) + itemId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 316589 ) ){ Timeout = -1 } ;
             var request = new RestRequest( Method . POST ) ;
             request . AddHeader ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 301578 ) , c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) ) ;
             request . AddParameter ( c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4 ( 80770 ) , body . ToString ( ) , ParameterType . RequestBody ) ;
