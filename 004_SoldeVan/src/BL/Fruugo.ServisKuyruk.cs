@@ -149,7 +149,7 @@ namespace SoldeVan.BL
                 // sent again on every retry.
                 if (string.IsNullOrEmpty(Tools.Password.Token))
                 {
-                    Tools.Password.AuthenticationDirektValue(AyarlarTablosuCEK.AlanAdi.Replace(Statik.GetStringValue2(c382b5b19fa5136c811c2046d79d1ce22), ""), Tools.Password.UserName, Tools.Password.Password);
+                    Tools.Password.AuthenticationDirektValue(AyarlarTablosuCEK.AlanAdi.Replace(Statik.GetStringValue2(platformTipi), ""), Tools.Password.UserName, Tools.Password.Password);
                 }
                 request.AddHeader("Authorization", "bearer " + Tools.Password.Token);
                 IRestResponse response = client.Execute(request);
@@ -182,7 +182,7 @@ namespace SoldeVan.BL
                 request.AddHeader("Accept", "application/json");
                 if (string.IsNullOrEmpty(Tools.Password.Token))
                 {
-                    Tools.Password.AuthenticationDirektValue(AyarlarTablosuCEK.AlanAdi.Replace(Statik.GetStringValue2(c382b5b19fa5136c811c2046d79d1ce22), ""), Tools.Password.UserName, Tools.Password.Password);
+                    Tools.Password.AuthenticationDirektValue(AyarlarTablosuCEK.AlanAdi.Replace(Statik.GetStringValue2(platformTipi), ""), Tools.Password.UserName, Tools.Password.Password);
                 }
                 request.AddHeader("Authorization", "bearer " + Tools.Password.Token);
                 IRestResponse response = client.Execute(request);
@@ -253,7 +253,7 @@ namespace SoldeVan.BL
                 request.AddHeader("Accept", "application/json");
                 if (string.IsNullOrEmpty(Tools.Password.Token))
                 {
-                    Tools.Password.AuthenticationDirektValue(AyarlarTablosuCEK.AlanAdi.Replace(Statik.GetStringValue2(c382b5b19fa5136c811c2046d79d1ce22), ""), Tools.Password.UserName, Tools.Password.Password);
+                    Tools.Password.AuthenticationDirektValue(AyarlarTablosuCEK.AlanAdi.Replace(Statik.GetStringValue2(platformTipi), ""), Tools.Password.UserName, Tools.Password.Password);
                 }
                 request.AddHeader("Authorization", "bearer " + Tools.Password.Token);
                 IRestResponse response = client.Execute(request);
@@ -408,7 +408,7 @@ namespace SoldeVan.BL
                             Code = "SiparisGetir",
                             Message = ex.Message,
                             ErrorException = ex,
-                            Pazaryeri = Statik.GetStringValue2(c382b5b19fa5136c811c2046d79d1ce22)
+                            Pazaryeri = Statik.GetStringValue2(platformTipi)
                         });
                     }
                 }

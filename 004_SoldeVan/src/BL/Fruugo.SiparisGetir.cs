@@ -85,7 +85,7 @@ namespace SoldeVan.BL
                             Code = 0,
                             Message = ex.Message,
                             ErrorException = ex,
-                            Pazaryeri = Statik.GetStringValue2(c382b5b19fa5136c811c2046d79d1ce22),
+                            Pazaryeri = Statik.GetStringValue2(platformTipi),
                         });
                     }
 
@@ -122,8 +122,8 @@ namespace SoldeVan.BL
                                         package.orderNumber = o.orderId;
                                         package.phoneNumber = o.shippingAddress.phoneNumber;
                                         package.recipientPhoneNumber = o.shippingAddress.phoneNumber;
-                                        package.omniMame = Statik.GetStringValue2(c382b5b19fa5136c811c2046d79d1ce22);
-                                        package.omniPlatform = c382b5b19fa5136c811c2046d79d1ce22;
+                                        package.omniMame = Statik.GetStringValue2(platformTipi);
+                                        package.omniPlatform = platformTipi;
                                         package.orderDate = DateTime.Now;
                                         package.shippingAddressDetail = o.shippingAddress.streetAddress;
                                         package.shippingCity = o.shippingAddress.city;

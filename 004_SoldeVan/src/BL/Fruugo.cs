@@ -33,7 +33,7 @@ namespace SoldeVan.BL
         public string MpApiLink { get; set; }
 
         // The integration type and settings under the names the calls use.
-        MarketPlace.Model.EntegrasyonTipi c382b5b19fa5136c811c2046d79d1ce22 => EntegrasyonTipi;
+        MarketPlace.Model.EntegrasyonTipi platformTipi => EntegrasyonTipi;
         MarketPlace.Model.EntegrasyonTipi _platformTip => EntegrasyonTipi;
         MarketPlace.Model.BLAyar FR => AyarlarTablosuCEK;
 
