@@ -236,7 +236,7 @@ namespace SoldeVan.BL
                                 EslestirmeAdi = p.Tanim,
                                 EslestirmeID = p.ID,
                                 SetID = setId,
-                                EksiStokAdet = (double)Ayar.BoynerAyar.EksiStokAdedi
+                                EksiStokAdet = Ayar.BoynerAyar.EksiStokAdedi
                             };
                             self.UrunStokFiyatAktarimLog(ual3);
                             list.Add(ual3);
@@ -307,7 +307,7 @@ namespace SoldeVan.BL
                                 EslestirmeAdi = p.Tanim,
                                 EslestirmeID = p.ID,
                                 SetID = setId,
-                                EksiStokAdet = (double)Ayar.BoynerAyar.EksiStokAdedi
+                                EksiStokAdet = Ayar.BoynerAyar.EksiStokAdedi
                             };
                             self.UrunStokFiyatAktarimLog(ual4);
                             list.Add(ual4);
@@ -614,7 +614,7 @@ namespace SoldeVan.BL
                     int count = items.Count;
                     double ilerleme = 0.0;
                     // Progress step per item, e.g. 250 items gives 0.4 each.
-                    double ilerlemeDeger = 100f / (float)count;
+                    double ilerlemeDeger = 100f / count;
                     int boyut = 100;
                     int gonderilecekBoyut = boyut;
                     // Batches of 100, rounded up: 250 items gives 3 rounds of 100, 100 and 50.
@@ -659,7 +659,7 @@ namespace SoldeVan.BL
                                 HataMesaj = "",
                                 Mesaj = "",
                                 ListeFiyat = items[index].listPrice,
-                                StokAdet = (double)items[index].quantity,
+                                StokAdet = items[index].quantity,
                                 IndirimliFiyat = items[index].salePrice,
                                 SetID = setId
                             });
@@ -810,7 +810,7 @@ namespace SoldeVan.BL
                     List<CreateProductRequest.Item> items2 = guncelleyecekler;
                     int count2 = items2.Count;
                     double ilerleme2 = 0.0;
-                    double ilerlemeDeger2 = 100f / (float)count2;
+                    double ilerlemeDeger2 = 100f / count2;
                     int boyut2 = 100;
                     int gonderilecekBoyut2 = boyut2;
                     int turSayisi2 = count2 / gonderilecekBoyut2;
@@ -850,7 +850,7 @@ namespace SoldeVan.BL
                                 HataMesaj = "",
                                 Mesaj = "",
                                 ListeFiyat = items2[index2].listPrice,
-                                StokAdet = (double)items2[index2].quantity,
+                                StokAdet = items2[index2].quantity,
                                 IndirimliFiyat = items2[index2].salePrice,
                                 SetID = setId
                             });
