@@ -25,8 +25,8 @@ public static partial class DBIslemleri
 			{
 				CommandText = "UPDATE KullaniciAyar SET AlanAdi = @p1, KullaniciAdi = @p2"
 			};
-			SQLiteParameter value = sQLiteCommand.Parameters.AddWithValue("@p1", (object)alanAdi);
-			SQLiteParameter value2 = sQLiteCommand.Parameters.AddWithValue("@p2", (object)kullaniciAdi);
+			SQLiteParameter value = sQLiteCommand.Parameters.AddWithValue("@p1", alanAdi);
+			SQLiteParameter value2 = sQLiteCommand.Parameters.AddWithValue("@p2", kullaniciAdi);
 			int num = sQLiteCommand.ExecuteNonQuery();
 			sQLiteCommand.Dispose();
 			sQLiteConnection.Close();
@@ -51,7 +51,7 @@ public static partial class DBIslemleri
 			{
 				CommandText = "UPDATE Version SET Surum = @Surum"
 			};
-			SQLiteParameter value = sQLiteCommand.Parameters.AddWithValue("@Surum", (object)Helper.GetVersion());
+			SQLiteParameter value = sQLiteCommand.Parameters.AddWithValue("@Surum", Helper.GetVersion());
 			int num = sQLiteCommand.ExecuteNonQuery();
 			sQLiteCommand.Dispose();
 			sQLiteConnection.Close();
@@ -76,7 +76,7 @@ public static partial class DBIslemleri
 			{
 				CommandText = "UPDATE PazaryeriOtomatikAktarimlar SET PazaryeriJson = @PazaryeriJson"
 			};
-			sQLiteCommand.Parameters.AddWithValue("@PazaryeriJson", (object)PazaryerleriJson);
+			sQLiteCommand.Parameters.AddWithValue("@PazaryeriJson", PazaryerleriJson);
 			int num = sQLiteCommand.ExecuteNonQuery();
 			sQLiteCommand.Dispose();
 			sQLiteConnection.Close();
@@ -380,7 +380,7 @@ public static partial class DBIslemleri
 					try
 					{
 						sQLiteCommand.Parameters["p1"].Value = (int)item.PlatformTipi;
-						sQLiteCommand.Parameters["p2"].Value = JsonConvert.SerializeObject((object)item.Durum);
+						sQLiteCommand.Parameters["p2"].Value = JsonConvert.SerializeObject(item.Durum);
 						sQLiteCommand.Parameters["p3"].Value = (item.OrtakAyarKayitEdildi ? 1 : 0);
 						int num = sQLiteCommand.ExecuteNonQuery();
 					}
@@ -415,7 +415,7 @@ public static partial class DBIslemleri
 			{
 				CommandText = "UPDATE PazaryeriOtomatikAktarimlar SET PazaryeriJson = @PazaryeriJson"
 			};
-			SQLiteParameter value = sQLiteCommand.Parameters.AddWithValue("@PazaryeriJson", (object)JsonConvert.SerializeObject((object)list));
+			SQLiteParameter value = sQLiteCommand.Parameters.AddWithValue("@PazaryeriJson", JsonConvert.SerializeObject(list));
 			int num = sQLiteCommand.ExecuteNonQuery();
 			sQLiteCommand.Dispose();
 			sQLiteConnection.Close();
