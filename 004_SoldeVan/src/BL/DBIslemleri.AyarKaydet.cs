@@ -146,7 +146,7 @@ namespace SoldeVan.BL
             cmd.Parameters.Add("@altBaslikEslestir", DbType.Int32).Value = ayar.AltBaslikEslestir;
             // Nullable flags are stored as 0/1 integers. The comparison with true maps both false
             // and null to 0, so an unset option reads back as off.
-            cmd.Parameters.Add("@KomisyonHesaplaTLSonrasi", DbType.Int32).Value = (int)(ayar.KomisyonHesaplaTLSonrasi == true ? 1 : 0);
+            cmd.Parameters.Add("@KomisyonHesaplaTLSonrasi", DbType.Int32).Value = ayar.KomisyonHesaplaTLSonrasi == true ? 1 : 0;
 
             // N11 group: credentials first, then the integer and flag options.
             cmd.Parameters.Add("@n11LisansKey", DbType.String).Value = ayar.N11LisansKey;
