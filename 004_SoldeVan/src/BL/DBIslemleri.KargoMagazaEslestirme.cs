@@ -83,7 +83,7 @@ namespace SoldeVan.BL
                     if (f.CalderelKargoFirmaID > 0)
                     {
                         command.CommandText += " AND calderel_kargofirma_id=@calderel_kargofirma_id";
-                        SQLiteParameter calderel_kargofirma_id = command.Parameters.AddWithValue("@calderel_kargofirma_id", (object)f.CalderelKargoFirmaID);
+                        SQLiteParameter calderel_kargofirma_id = command.Parameters.AddWithValue("@calderel_kargofirma_id", f.CalderelKargoFirmaID);
                     }
                     // An empty or null marketplace id adds no condition, whatever FiltreTipi says.
                     if (!string.IsNullOrEmpty(f.OmniKargoFirmaID))
@@ -95,7 +95,7 @@ namespace SoldeVan.BL
                             case FiltreTipi.Barcode:
                             case FiltreTipi.Esit:
                                 command.CommandText += " AND omni_kargofirma_id=@omni_kargofirma_id";
-                                command.Parameters.AddWithValue("@omni_kargofirma_id", (object)f.OmniKargoFirmaID);
+                                command.Parameters.AddWithValue("@omni_kargofirma_id", f.OmniKargoFirmaID);
                                 break;
                             case FiltreTipi.BaslayanlarAranan:
                                 command.CommandText += " AND omni_kargofirma_id LIKE @omni_kargofirma_id";
@@ -103,15 +103,15 @@ namespace SoldeVan.BL
                                 // and matches ids starting with it; "%ARAS" matches ids ending
                                 // with it and "%ARAS%" matches it anywhere. A % or _ typed by the
                                 // user also acts as a wildcard.
-                                SQLiteParameter omni_kargofirma_id = command.Parameters.AddWithValue("@omni_kargofirma_id", (object)(f.OmniKargoFirmaID + "%"));
+                                SQLiteParameter omni_kargofirma_id = command.Parameters.AddWithValue("@omni_kargofirma_id", f.OmniKargoFirmaID + "%");
                                 break;
                             case FiltreTipi.BiteNlerAranan:
                                 command.CommandText += " AND omni_kargofirma_id LIKE @omni_kargofirma_id";
-                                SQLiteParameter omni_kargofirma_id2 = command.Parameters.AddWithValue("@omni_kargofirma_id", (object)("%" + f.OmniKargoFirmaID));
+                                SQLiteParameter omni_kargofirma_id2 = command.Parameters.AddWithValue("@omni_kargofirma_id", "%" + f.OmniKargoFirmaID);
                                 break;
                             case FiltreTipi.Aranan:
                                 command.CommandText += " AND omni_kargofirma_id LIKE @omni_kargofirma_id";
-                                SQLiteParameter omni_kargofirma_id3 = command.Parameters.AddWithValue("@omni_kargofirma_id", (object)("%" + f.OmniKargoFirmaID + "%"));
+                                SQLiteParameter omni_kargofirma_id3 = command.Parameters.AddWithValue("@omni_kargofirma_id", "%" + f.OmniKargoFirmaID + "%");
                                 break;
                         }
                     }
@@ -169,16 +169,16 @@ namespace SoldeVan.BL
                 SQLiteCommand command = new SQLiteCommand(String.Empty, clientSqlite);
                 clientSqlite.Open();
                 command.CommandText = "INSERT INTO kargoeslestirme(calderel_kargofirma_id,calderel_kargofirma_tanim,omni_kargofirma_id,omni_kargofirma_tanim,eklemetarihi,platform_id, omni_kargofirma_sube, omni_kargofirma_tel) VALUES(@calderel_kargofirma_id,@calderel_kargofirma_tanim,@omni_kargofirma_id,@omni_kargofirma_tanim,@eklemetarihi,@platform_id, @omni_kargofirma_sube, @omni_kargofirma_tel)";
-                command.Parameters.AddWithValue("@calderel_kargofirma_id", (object)p.CalderelKargoFirmaID);
-                var calderel_kargofirma_tanim = command.Parameters.AddWithValue("@calderel_kargofirma_tanim", (object)p.CalderelKargoFirmaTanim);
-                command.Parameters.AddWithValue("@omni_kargofirma_id", (object)p.OmniKargoFirmaID);
-                var omni_kargofirma_tanim = command.Parameters.AddWithValue("@omni_kargofirma_tanim", (object)p.OmniKargoFrimaTanim);
+                command.Parameters.AddWithValue("@calderel_kargofirma_id", p.CalderelKargoFirmaID);
+                var calderel_kargofirma_tanim = command.Parameters.AddWithValue("@calderel_kargofirma_tanim", p.CalderelKargoFirmaTanim);
+                command.Parameters.AddWithValue("@omni_kargofirma_id", p.OmniKargoFirmaID);
+                var omni_kargofirma_tanim = command.Parameters.AddWithValue("@omni_kargofirma_tanim", p.OmniKargoFrimaTanim);
                 // DateTime.Now is local time, so stored dates depend on the machine's clock and
                 // time zone.
-                var eklemetarihi = command.Parameters.AddWithValue("@eklemetarihi", (object)DateTime.Now);
-                command.Parameters.AddWithValue("@platform_id", (object)(int)p.Platform);
-                var omni_kargofirma_sube = command.Parameters.AddWithValue("@omni_kargofirma_sube", (object)p.KargoFirmaSube);
-                command.Parameters.AddWithValue("@omni_kargofirma_tel", (object)p.KargoFirmaTel);
+                var eklemetarihi = command.Parameters.AddWithValue("@eklemetarihi", DateTime.Now);
+                command.Parameters.AddWithValue("@platform_id", (int)p.Platform);
+                var omni_kargofirma_sube = command.Parameters.AddWithValue("@omni_kargofirma_sube", p.KargoFirmaSube);
+                command.Parameters.AddWithValue("@omni_kargofirma_tel", p.KargoFirmaTel);
 
                 try
                 {
@@ -221,14 +221,14 @@ namespace SoldeVan.BL
                 SQLiteCommand command = new SQLiteCommand(String.Empty, clientSqlite);
                 clientSqlite.Open();
                 command.CommandText = "UPDATE kargoeslestirme SET calderel_kargofirma_id=@calderel_kargofirma_id,calderel_kargofirma_tanim=@calderel_kargofirma_tanim,omni_kargofirma_id=@omni_kargofirma_id,omni_kargofirma_tanim=@omni_kargofirma_tanim,guncellemetarihi=@guncellemetarihi, omni_kargofirma_sube=@omni_kargofirma_sube, omni_kargofirma_tel=@omni_kargofirma_tel WHERE id=@id ";
-                var id = command.Parameters.AddWithValue("@id", (object)p.ID);
-                command.Parameters.AddWithValue("@calderel_kargofirma_id", (object)p.CalderelKargoFirmaID);
-                command.Parameters.AddWithValue("@calderel_kargofirma_tanim", (object)p.CalderelKargoFirmaTanim);
-                var omni_kargofirma_id = command.Parameters.AddWithValue("@omni_kargofirma_id", (object)p.OmniKargoFirmaID);
-                var omni_kargofirma_tanim = command.Parameters.AddWithValue("@omni_kargofirma_tanim", (object)p.OmniKargoFrimaTanim);
-                command.Parameters.AddWithValue("@guncellemetarihi", (object)DateTime.Now);
-                var omni_kargofirma_sube = command.Parameters.AddWithValue("@omni_kargofirma_sube", (object)p.KargoFirmaSube);
-                var omni_kargofirma_tel = command.Parameters.AddWithValue("@omni_kargofirma_tel", (object)p.KargoFirmaTel);
+                var id = command.Parameters.AddWithValue("@id", p.ID);
+                command.Parameters.AddWithValue("@calderel_kargofirma_id", p.CalderelKargoFirmaID);
+                command.Parameters.AddWithValue("@calderel_kargofirma_tanim", p.CalderelKargoFirmaTanim);
+                var omni_kargofirma_id = command.Parameters.AddWithValue("@omni_kargofirma_id", p.OmniKargoFirmaID);
+                var omni_kargofirma_tanim = command.Parameters.AddWithValue("@omni_kargofirma_tanim", p.OmniKargoFrimaTanim);
+                command.Parameters.AddWithValue("@guncellemetarihi", DateTime.Now);
+                var omni_kargofirma_sube = command.Parameters.AddWithValue("@omni_kargofirma_sube", p.KargoFirmaSube);
+                var omni_kargofirma_tel = command.Parameters.AddWithValue("@omni_kargofirma_tel", p.KargoFirmaTel);
 
                 try
                 {
@@ -265,7 +265,7 @@ namespace SoldeVan.BL
                     // Parameters are cleared after each run, so the @id added for the next item is
                     // the only one on the command.
                     command.CommandText = "DELETE FROM kargoeslestirme WHERE id=@id ";
-                    var id = command.Parameters.AddWithValue("@id", (object)eslestirme.ID);
+                    var id = command.Parameters.AddWithValue("@id", eslestirme.ID);
                     // There is no try here, so an error stops the loop: rows before it stay
                     // deleted and the rest are left in place.
                     command.ExecuteNonQuery();
@@ -292,13 +292,13 @@ namespace SoldeVan.BL
                     if (f.EntegrasyonTipi.HasValue)
                     {
                         command.CommandText += " AND platform_id=@platform_id";
-                        var Platform_id = command.Parameters.AddWithValue("@platform_id", (object)(int)f.EntegrasyonTipi.Value);
+                        var Platform_id = command.Parameters.AddWithValue("@platform_id", (int)f.EntegrasyonTipi.Value);
                     }
                     // Zero or a negative id means "any shop store".
                     if (f.CalderelMagazaID > 0)
                     {
                         command.CommandText += " AND calderel_magaza_id=@calderel_magaza_id";
-                        var calderel_magaza_id = command.Parameters.AddWithValue("@calderel_magaza_id", (object)f.CalderelMagazaID);
+                        var calderel_magaza_id = command.Parameters.AddWithValue("@calderel_magaza_id", f.CalderelMagazaID);
                     }
                     if (!String.IsNullOrEmpty(f.OmniMagazaID))
                     {
@@ -306,19 +306,19 @@ namespace SoldeVan.BL
                         {
                             case FiltreTipi.Esit:
                                 command.CommandText += " AND omni_magaza_id=@omni_magaza_id";
-                                command.Parameters.AddWithValue("@omni_magaza_id", (object)f.OmniMagazaID);
+                                command.Parameters.AddWithValue("@omni_magaza_id", f.OmniMagazaID);
                                 break;
                             case FiltreTipi.BaslayanlarAranan:
                                 command.CommandText += " AND omni_magaza_id LIKE @omni_magaza_id";
-                                var omni_magaza_id = command.Parameters.AddWithValue("@omni_magaza_id", (object)(f.OmniMagazaID + "%"));
+                                var omni_magaza_id = command.Parameters.AddWithValue("@omni_magaza_id", f.OmniMagazaID + "%");
                                 break;
                             case FiltreTipi.BiteNlerAranan:
                                 command.CommandText += " AND omni_magaza_id LIKE @omni_magaza_id";
-                                var omni_magaza_id2 = command.Parameters.AddWithValue("@omni_magaza_id", (object)("%" + f.OmniMagazaID));
+                                var omni_magaza_id2 = command.Parameters.AddWithValue("@omni_magaza_id", "%" + f.OmniMagazaID);
                                 break;
                             case FiltreTipi.Aranan:
                                 command.CommandText += " AND omni_magaza_id LIKE @omni_magaza_id";
-                                var omni_magaza_id3 = command.Parameters.AddWithValue("@omni_magaza_id", (object)("%" + f.OmniMagazaID + "%"));
+                                var omni_magaza_id3 = command.Parameters.AddWithValue("@omni_magaza_id", "%" + f.OmniMagazaID + "%");
                                 break;
                         }
                     }
@@ -368,12 +368,12 @@ namespace SoldeVan.BL
                 SQLiteCommand command = new SQLiteCommand(String.Empty, clientSqlite);
                 clientSqlite.Open();
                 command.CommandText = "INSERT INTO omnimagazaeslestirme(calderel_magaza_id,calderel_magaza_tanim,omni_magaza_id,eklemetarihi,platform_id,platform_ozellik) VALUES(@calderel_magaza_id,@calderel_magaza_tanim,@omni_magaza_id,@eklemetarihi,@platform_id,@platform_ozellik)";
-                command.Parameters.AddWithValue("@calderel_magaza_id", (object)p.CalderelMagazaID);
-                var calderel_magaza_tanim = command.Parameters.AddWithValue("@calderel_magaza_tanim", (object)p.CalderelMagazaTanim);
-                command.Parameters.AddWithValue("@omni_magaza_id", (object)p.OmniMagazaID);
-                var eklemetarihi = command.Parameters.AddWithValue("@eklemetarihi", (object)DateTime.Now);
-                command.Parameters.AddWithValue("@platform_id", (object)(int)p.Platform);
-                var platform_ozellik = command.Parameters.AddWithValue("@platform_ozellik", (object)p.PlatformOzellik);
+                command.Parameters.AddWithValue("@calderel_magaza_id", p.CalderelMagazaID);
+                var calderel_magaza_tanim = command.Parameters.AddWithValue("@calderel_magaza_tanim", p.CalderelMagazaTanim);
+                command.Parameters.AddWithValue("@omni_magaza_id", p.OmniMagazaID);
+                var eklemetarihi = command.Parameters.AddWithValue("@eklemetarihi", DateTime.Now);
+                command.Parameters.AddWithValue("@platform_id", (int)p.Platform);
+                var platform_ozellik = command.Parameters.AddWithValue("@platform_ozellik", p.PlatformOzellik);
 
                 try
                 {
