@@ -18,22 +18,22 @@ namespace SoldeVan.BL {
             // The doc comment says null; in fact both null and empty package text fall to the
             // limit-only update.
             using (SQLiteConnection sqLiteConnection = new SQLiteConnection(DBIslemleri.ConnectionString)) {
-                SQLiteCommand SQLiteCommand = new SQLiteCommand(string.Empty, (SQLiteConnection) sqLiteConnection);
+                SQLiteCommand SQLiteCommand = new SQLiteCommand(string.Empty, sqLiteConnection);
                 SQLiteCommand.CommandText = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603565);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603674), (object) PaketLimit);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603674), PaketLimit);
                 // A null or empty package runs only the base statement with the limit, so an empty
                 // string counts the same as null here.
                 if (!string.IsNullOrEmpty(LisansPaketi)) {
                     SQLiteCommand.CommandText += A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603709);
-                    SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603766), (object) LisansPaketi);
+                    SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603766), LisansPaketi);
                 }
-                ((DbConnection) sqLiteConnection).Open();
+                sqLiteConnection.Open();
                 // The affected row count is read but never used, so a statement that matches no
                 // row is not reported.
-                int num = ((DbCommand) SQLiteCommand).ExecuteNonQuery();
-                ((Component) SQLiteCommand).Dispose();
-                ((DbConnection) sqLiteConnection).Close();
-                ((IDisposable) sqLiteConnection).Dispose();
+                int num = SQLiteCommand.ExecuteNonQuery();
+                SQLiteCommand.Dispose();
+                sqLiteConnection.Close();
+                sqLiteConnection.Dispose();
             }
         }
 
@@ -46,10 +46,10 @@ namespace SoldeVan.BL {
             // empty, so 0 also means "no limit recorded".
             int num = 0;
             using (SQLiteConnection sqLiteConnection = new SQLiteConnection(DBIslemleri.ConnectionString)) {
-                SQLiteCommand SQLiteCommand = new SQLiteCommand(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603793), (SQLiteConnection) sqLiteConnection);
-                ((DbConnection) sqLiteConnection).Open();
+                SQLiteCommand SQLiteCommand = new SQLiteCommand(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603793), sqLiteConnection);
+                sqLiteConnection.Open();
                 SQLiteDataReader SQLiteDataReader = SQLiteCommand.ExecuteReader();
-                if (((DbDataReader) SQLiteDataReader).Read()) {
+                if (SQLiteDataReader.Read()) {
                     object obj1 = ((DbDataReader) SQLiteDataReader)[A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603866)];
                     object obj2 = DBNull.Value;
                     // The value is checked against DBNull before Convert.ToInt32, because
@@ -62,10 +62,10 @@ namespace SoldeVan.BL {
                             num = Convert.ToInt32(((DbDataReader) SQLiteDataReader)[A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603866)]);
                     }
                 }
-                ((DbDataReader) SQLiteDataReader).Close();
-                ((Component) SQLiteCommand).Dispose();
-                ((DbConnection) sqLiteConnection).Close();
-                ((IDisposable) sqLiteConnection).Dispose();
+                SQLiteDataReader.Close();
+                SQLiteCommand.Dispose();
+                sqLiteConnection.Close();
+                sqLiteConnection.Dispose();
             }
             return num;
         }
@@ -89,23 +89,23 @@ namespace SoldeVan.BL {
                 // number, zero id and empty product id, the base query runs with no added filter.
                 if (!string.IsNullOrEmpty(modanisaSiparisNo)) {
                     command.CommandText += A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605287);
-                    SQLiteParameter SQLiteParameter = command.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605370), (DbType) DbType.String);
-                    ((DbParameter) SQLiteParameter).Value = (object) modanisaSiparisNo;
+                    SQLiteParameter SQLiteParameter = command.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605370), DbType.String);
+                    SQLiteParameter.Value = modanisaSiparisNo;
                 }
                 // Zero or a negative id leaves out the Calderel filter; the id only narrows the
                 // search.
                 if (calderelSiparisId > 0) {
                     command.CommandText += A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605407);
-                    SQLiteParameter SQLiteParameter = command.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605486), (DbType) DbType.Int32);
-                    ((DbParameter) SQLiteParameter).Value = (object) calderelSiparisId;
+                    SQLiteParameter SQLiteParameter = command.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605486), DbType.Int32);
+                    SQLiteParameter.Value = calderelSiparisId;
                 }
                 if (!string.IsNullOrEmpty(modanisaProductId)) {
                     command.CommandText += A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605521);
-                    SQLiteParameter SQLiteParameter = command.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605604), (DbType) DbType.String);
-                    ((DbParameter) SQLiteParameter).Value = (object) modanisaProductId;
+                    SQLiteParameter SQLiteParameter = command.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605604), DbType.String);
+                    SQLiteParameter.Value = modanisaProductId;
                 }
                 using (SQLiteDataReader SQLiteDataReader = command.ExecuteReader()) {
-                    while (((DbDataReader) SQLiteDataReader).Read()) {
+                    while (SQLiteDataReader.Read()) {
                         BLModanisaSiparis BLModanisaSiparis = new BLModanisaSiparis();
                         // Text columns go through ToString, so a null there becomes an empty
                         // string. The numeric, date and bool columns below throw on DBNull
@@ -126,7 +126,7 @@ namespace SoldeVan.BL {
                         BLModanisaSiparisList.Add(BLModanisaSiparis);
                     }
                 }
-                ((Component) command).Dispose();
+                command.Dispose();
 
                 conn.Close();
             }
@@ -147,33 +147,33 @@ namespace SoldeVan.BL {
             if (BLModanisaSiparisList != null && BLModanisaSiparisList.Count > 0)
                 return;
             using (SQLiteConnection sqLiteConnection = new SQLiteConnection(ConnectionString)) {
-                SQLiteCommand SQLiteCommand = new SQLiteCommand(string.Empty, (SQLiteConnection) sqLiteConnection);
-                ((DbConnection) sqLiteConnection).Open();
+                SQLiteCommand SQLiteCommand = new SQLiteCommand(string.Empty, sqLiteConnection);
+                sqLiteConnection.Open();
                 SQLiteCommand.CommandText = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606000);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605370), (object) p.ModanisaSiparisId);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606840), (object) p.CalderelSiparisNo);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605486), (object) p.CalderelSiparisID);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605370), p.ModanisaSiparisId);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606840), p.CalderelSiparisNo);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605486), p.CalderelSiparisID);
                 // The stored action date is always the moment of insertion, not any date carried
                 // on p.
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606875), (object) DateTime.Now);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606898), (object) p.ModanisaUrunKodu);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605604), (object) p.ModanisaProductId);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606933), (object) p.UrunAdedi);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606875), DateTime.Now);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606898), p.ModanisaUrunKodu);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605604), p.ModanisaProductId);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606933), p.UrunAdedi);
                 // The flag is stored as 0 or 1 rather than as a bool, and the read side turns it
                 // back with Convert.ToBoolean.
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606954), (object) ((!p.SitedeIptalEdildi) ? 0 : 1));
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606991), (object) p.SiteIptalIslemTarih);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(607032), (object) p.IptalEdilememeNedeni);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(607075), (object) p.ModanisaUrunDurum);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606954), (!p.SitedeIptalEdildi) ? 0 : 1);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606991), p.SiteIptalIslemTarih);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(607032), p.IptalEdilememeNedeni);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(607075), p.ModanisaUrunDurum);
                 try {
-                    ((DbCommand) SQLiteCommand).ExecuteNonQuery();
-                    ((Component) SQLiteCommand).Dispose();
-                    ((DbConnection) sqLiteConnection).Close();
-                    ((IDisposable) sqLiteConnection).Dispose();
+                    SQLiteCommand.ExecuteNonQuery();
+                    SQLiteCommand.Dispose();
+                    sqLiteConnection.Close();
+                    sqLiteConnection.Dispose();
                 } catch (Exception ex) {
-                    ((Component) SQLiteCommand).Dispose();
-                    ((DbConnection) sqLiteConnection).Close();
-                    ((IDisposable) sqLiteConnection).Dispose();
+                    SQLiteCommand.Dispose();
+                    sqLiteConnection.Close();
+                    sqLiteConnection.Dispose();
                     // When the failure message contains this text, the whole insert runs again
                     // from the top, including the duplicate check, so a row written in the
                     // meantime is not added twice. Any other exception is swallowed and the line
@@ -191,27 +191,27 @@ namespace SoldeVan.BL {
         /// <param name="p"></param>
         public static void ModanisaSiparisUrunDurumGuncelle(BLModanisaSiparis p) {
             using (SQLiteConnection sqLiteConnection = new SQLiteConnection(ConnectionString)) {
-                SQLiteCommand SQLiteCommand = new SQLiteCommand(string.Empty, (SQLiteConnection) sqLiteConnection);
-                ((DbConnection) sqLiteConnection).Open();
+                SQLiteCommand SQLiteCommand = new SQLiteCommand(string.Empty, sqLiteConnection);
+                sqLiteConnection.Open();
                 SQLiteCommand.CommandText = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(607112);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605370), (object) p.ModanisaSiparisId);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605604), (object) p.ModanisaProductId);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606954), (object) ((!p.SitedeIptalEdildi) ? 0 : 1));
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606991), (object) p.SiteIptalIslemTarih);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(607075), (object) p.ModanisaUrunDurum);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(607032), (object) p.IptalEdilememeNedeni);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605370), p.ModanisaSiparisId);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605604), p.ModanisaProductId);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606954), (!p.SitedeIptalEdildi) ? 0 : 1);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(606991), p.SiteIptalIslemTarih);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(607075), p.ModanisaUrunDurum);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(607032), p.IptalEdilememeNedeni);
                 // Any failure here is swallowed, and the affected row count is not checked. A call
                 // that matches no row or throws looks the same to the caller as a successful
                 // update.
                 try {
-                    int num = ((DbCommand) SQLiteCommand).ExecuteNonQuery();
-                    ((Component) SQLiteCommand).Dispose();
-                    ((DbConnection) sqLiteConnection).Close();
-                    ((IDisposable) sqLiteConnection).Dispose();
+                    int num = SQLiteCommand.ExecuteNonQuery();
+                    SQLiteCommand.Dispose();
+                    sqLiteConnection.Close();
+                    sqLiteConnection.Dispose();
                 } catch {
-                    ((Component) SQLiteCommand).Dispose();
-                    ((DbConnection) sqLiteConnection).Close();
-                    ((IDisposable) sqLiteConnection).Dispose();
+                    SQLiteCommand.Dispose();
+                    sqLiteConnection.Close();
+                    sqLiteConnection.Dispose();
                 }
             }
         }
@@ -223,23 +223,23 @@ namespace SoldeVan.BL {
         /// <param name="modanisaProductId"></param>
         public static void ModanisaSiparisSil(string modanisaSiparisId, string modanisaProductId) {
             using (SQLiteConnection sqLiteConnection = new SQLiteConnection(ConnectionString)) {
-                SQLiteCommand SQLiteCommand = new SQLiteCommand(string.Empty, (SQLiteConnection) sqLiteConnection);
-                ((DbConnection) sqLiteConnection).Open();
+                SQLiteCommand SQLiteCommand = new SQLiteCommand(string.Empty, sqLiteConnection);
+                sqLiteConnection.Open();
                 SQLiteCommand.CommandText = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(607826);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605370), (object) modanisaSiparisId);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605604), (object) modanisaProductId);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608130), (object) DateTime.Now);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605370), modanisaSiparisId);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(605604), modanisaProductId);
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608130), DateTime.Now);
                 // As with the update, errors and a zero row count are not reported back. The
                 // current time is passed together with the two keys.
                 try {
-                    int num = ((DbCommand) SQLiteCommand).ExecuteNonQuery();
-                    ((Component) SQLiteCommand).Dispose();
-                    ((DbConnection) sqLiteConnection).Close();
-                    ((IDisposable) sqLiteConnection).Dispose();
+                    int num = SQLiteCommand.ExecuteNonQuery();
+                    SQLiteCommand.Dispose();
+                    sqLiteConnection.Close();
+                    sqLiteConnection.Dispose();
                 } catch {
-                    ((Component) SQLiteCommand).Dispose();
-                    ((DbConnection) sqLiteConnection).Close();
-                    ((IDisposable) sqLiteConnection).Dispose();
+                    SQLiteCommand.Dispose();
+                    sqLiteConnection.Close();
+                    sqLiteConnection.Dispose();
                 }
             }
         }
@@ -252,13 +252,13 @@ namespace SoldeVan.BL {
                 SqLiteConnection.Open();
                 SQLiteCommand SQLiteCommand = new SQLiteCommand(string.Empty, SqLiteConnection);
                 SQLiteCommand.CommandText = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608157);
-                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608248), (object) AZMerchantID);
-                int num = ((DbCommand) SQLiteCommand).ExecuteNonQuery();
-                ((Component) SQLiteCommand).Dispose();
+                SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608248), AZMerchantID);
+                int num = SQLiteCommand.ExecuteNonQuery();
+                SQLiteCommand.Dispose();
                 // This close is skipped when an exception is thrown above; the connection is not
                 // in a using block.
                 SqLiteConnection.Close();
-                ((IDisposable) SqLiteConnection).Dispose();
+                SqLiteConnection.Dispose();
             } catch (Exception ex) {
                 Statik.LogKaydet(new MarketPlace.Model.Log() {
                     Code = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608275),
@@ -283,34 +283,34 @@ namespace SoldeVan.BL {
                 SQLiteCommand.CommandText = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608454);
                 // This statement runs once before any node is written, so it always runs ahead of
                 // the inserts in the loop below.
-                int num = ((DbCommand) SQLiteCommand).ExecuteNonQuery();
+                int num = SQLiteCommand.ExecuteNonQuery();
                 // Each insert commits on its own with no enclosing transaction. If one node fails,
                 // the nodes before it stay written, the rest are skipped and false is returned.
                 foreach (AmazonApi.AmazonTreeXmlResultCalderel.node node in tres.Nodes) {
-                    ((DbParameterCollection) SQLiteCommand.Parameters).Clear();
+                    SQLiteCommand.Parameters.Clear();
                     SQLiteCommand.CommandText = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608579);
-                    SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609027), (object) node.BrowseNodeId);
-                    SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609054), (object) node._ParentNodeId);
+                    SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609027), node.BrowseNodeId);
+                    SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609054), node._ParentNodeId);
                     SQLiteParameterCollection parameters = SQLiteCommand.Parameters;
                     string parameterName = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609093);
                     object obj;
                     // A node with parent id 0 is a root and takes its name from the full browse
                     // path; every other node uses its store context name.
                     if (node._ParentNodeId != 0L) {
-                        obj = (object) node.BrowseNodeStoreContextName;
+                        obj = node.BrowseNodeStoreContextName;
                     }
                     else
-                        obj = (object) node.BrowsePathByName;
+                        obj = node.BrowsePathByName;
                     parameters.AddWithValue(parameterName, obj);
-                    SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609128), (object) node.BrowseNodeStoreContextName);
-                    SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609183), (object) ((!node.HasChildren) ? 0 : 1));
-                    SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609208), (object) node.ProductTypeDefinitions);
-                    ((DbCommand) SQLiteCommand).ExecuteNonQuery();
+                    SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609128), node.BrowseNodeStoreContextName);
+                    SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609183), (!node.HasChildren) ? 0 : 1);
+                    SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609208), node.ProductTypeDefinitions);
+                    SQLiteCommand.ExecuteNonQuery();
                 }
                 // On the error path this close does not run, since the connection is created
                 // outside a using block.
                 SqLiteConnection.Close();
-                ((IDisposable) SqLiteConnection).Dispose();
+                SqLiteConnection.Dispose();
                 return true;
             } catch (Exception ex) {
                 Statik.LogKaydet(new MarketPlace.Model.Log() {
@@ -345,31 +345,31 @@ namespace SoldeVan.BL {
                 // first values.
                 if (iadeDurumBilgisi.Id > 0) {
                     SQLiteCommand.CommandText = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609318);
-                    SQLiteParameter SQLiteParameter1 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(579061), (DbType) DbType.String);
-                    ((DbParameter) SQLiteParameter1).Value = Convert.ToInt32(iadeDurumBilgisi.Id);
-                    SQLiteParameter SQLiteParameter2 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609910), (DbType) DbType.DateTime);
-                    ((DbParameter) SQLiteParameter2).Value = (object) IadeDurum.CevaplanmaTarih;
-                    ((DbCommand) SQLiteCommand).ExecuteNonQuery();
+                    SQLiteParameter SQLiteParameter1 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(579061), DbType.String);
+                    SQLiteParameter1.Value = Convert.ToInt32(iadeDurumBilgisi.Id);
+                    SQLiteParameter SQLiteParameter2 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609910), DbType.DateTime);
+                    SQLiteParameter2.Value = IadeDurum.CevaplanmaTarih;
+                    SQLiteCommand.ExecuteNonQuery();
                 } else {
                     // With no existing row, a new one is inserted. Its transfer date is the
                     // current time, not a value taken from IadeDurum.
                     SQLiteCommand.CommandText = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609943);
-                    SQLiteParameter SQLiteParameter1 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(611867), (DbType) DbType.String);
-                    ((DbParameter) SQLiteParameter1).Value = (object) IadeDurum.IadeId;
-                    SQLiteParameter SQLiteParameter2 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(574185), (DbType) DbType.String);
-                    ((DbParameter) SQLiteParameter2).Value = (object) IadeDurum.Platform;
-                    SQLiteParameter SQLiteParameter3 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(611882), (DbType) DbType.Int32);
-                    ((DbParameter) SQLiteParameter3).Value = Convert.ToInt32(IadeDurum.MelnotoIadeId);
-                    SQLiteParameter SQLiteParameter4 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(586578), (DbType) DbType.Int32);
-                    ((DbParameter) SQLiteParameter4).Value = Convert.ToInt32(IadeDurum.EntegrasyonKaydedildi);
-                    SQLiteParameter SQLiteParameter5 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(611909), (DbType) DbType.DateTime);
-                    ((DbParameter) SQLiteParameter5).Value = (object) DateTime.Now;
-                    int num = ((DbCommand) SQLiteCommand).ExecuteNonQuery();
+                    SQLiteParameter SQLiteParameter1 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(611867), DbType.String);
+                    SQLiteParameter1.Value = IadeDurum.IadeId;
+                    SQLiteParameter SQLiteParameter2 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(574185), DbType.String);
+                    SQLiteParameter2.Value = IadeDurum.Platform;
+                    SQLiteParameter SQLiteParameter3 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(611882), DbType.Int32);
+                    SQLiteParameter3.Value = Convert.ToInt32(IadeDurum.MelnotoIadeId);
+                    SQLiteParameter SQLiteParameter4 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(586578), DbType.Int32);
+                    SQLiteParameter4.Value = Convert.ToInt32(IadeDurum.EntegrasyonKaydedildi);
+                    SQLiteParameter SQLiteParameter5 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(611909), DbType.DateTime);
+                    SQLiteParameter5.Value = DateTime.Now;
+                    int num = SQLiteCommand.ExecuteNonQuery();
                 }
                 // This close is also skipped on an exception, because the connection is not in a
                 // using block.
                 SqLiteConnection.Close();
-                ((IDisposable) SqLiteConnection).Dispose();
+                SqLiteConnection.Dispose();
                 return true;
             }
             catch (Exception ex) {
@@ -391,12 +391,12 @@ namespace SoldeVan.BL {
                 conn.Open();
                 SQLiteCommand command = new SQLiteCommand(conn);
                 command.CommandText = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(611940);
-                SQLiteParameter SQLiteParameter1 = command.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(575113), (DbType) DbType.String);
-                ((DbParameter) SQLiteParameter1).Value = (object) platform;
-                SQLiteParameter SQLiteParameter2 = command.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(587691), (DbType) DbType.DateTime);
-                ((DbParameter) SQLiteParameter2).Value = (object) tarih;
+                SQLiteParameter SQLiteParameter1 = command.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(575113), DbType.String);
+                SQLiteParameter1.Value = platform;
+                SQLiteParameter SQLiteParameter2 = command.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(587691), DbType.DateTime);
+                SQLiteParameter2.Value = tarih;
                 using (SQLiteDataReader SQLiteDataReader = command.ExecuteReader()) {
-                    while (((DbDataReader) SQLiteDataReader).Read()) {
+                    while (SQLiteDataReader.Read()) {
                         IadeDurum IadeDurum = new IadeDurum();
                         // Convert.ToInt32 and Convert.ToDateTime throw on DBNull, so these columns
                         // must never be null in matching rows or the whole listing fails.
