@@ -167,8 +167,8 @@ namespace SoldeVan.BL
                 {
                     cntx++;
                     JObject childMemberRow = new JObject();
-                    childMemberRow["currentPage"] = (int)cntx;
-                    childMemberRow["itemsPerPage"] = (int)100;
+                    childMemberRow["currentPage"] = cntx;
+                    childMemberRow["itemsPerPage"] = 100;
                     childMemberRow["compactMode"] = 1;
                     if (!string.IsNullOrWhiteSpace(siparisListeRequest.SiparisNo))
                     {
