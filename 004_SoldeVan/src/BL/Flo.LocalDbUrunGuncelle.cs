@@ -45,7 +45,7 @@ namespace SoldeVan.BL
 
                 UrunDetayLink = "https://flo.com.tr/r/" + x.ProductID,
 
-                KDV = (decimal)x.VatRate,
+                KDV = x.VatRate,
 
                 PlatformStokKod = x.Barcode,
                 PlatformUrunID = x.Barcode,
