@@ -61,9 +61,9 @@ namespace SoldeVan.BL
             if (filtreModel.GuncellemeTarihBitis != null)
                 SelectModel.DuzenlemeTarihiBitis = filtreModel.GuncellemeTarihBitis;
             if (filtreModel.ToplamStokAdediBaslangic != null)
-                SelectModel.ToplamStokAdediBas = (double?)filtreModel.ToplamStokAdediBaslangic;
+                SelectModel.ToplamStokAdediBas = filtreModel.ToplamStokAdediBaslangic;
             if (filtreModel.ToplamStokAdediBitis != null)
-                SelectModel.ToplamStokAdediSon = (double?)filtreModel.ToplamStokAdediBitis;
+                SelectModel.ToplamStokAdediSon = filtreModel.ToplamStokAdediBitis;
             if (filtreModel.YayinTarihBaslangic != null)
                 SelectModel.YayinTarihiBaslangic = filtreModel.YayinTarihBaslangic.Value;
             if (filtreModel.YayinTarihBitis != null)
@@ -1056,13 +1056,13 @@ namespace SoldeVan.BL
                                                         lastUpdateDate = DateTime.Now,
                                                         model = "",
                                                         flId = webItem.requestItem.product.barcode,
-                                                        varyasyonId = (int)varyant.ID
+                                                        varyasyonId = varyant.ID
                                                     });
                                                     PlatformUrunModel trendyolParcaUrun = new PlatformUrunModel
                                                     {
                                                         PlatformTipi = EntegrasyonTipi.Flo,
-                                                        UrunKartiID = (int)varyant.UrunKartiID,
-                                                        UrunID = (int)varyant.ID,
+                                                        UrunKartiID = varyant.UrunKartiID,
+                                                        UrunID = varyant.ID,
                                                         PlatformUrunID = webItem.requestItem.product.barcode,
                                                         PlatformListeFiyat = f.listPrice,
                                                         PlatformSatisFiyat = f.salePrice,
@@ -1084,13 +1084,13 @@ namespace SoldeVan.BL
                                                     lastUpdateDate = DateTime.Now,
                                                     model = "",
                                                     flId = webItem.requestItem.product.barcode,
-                                                    varyasyonId = (int)varyant.ID
+                                                    varyasyonId = varyant.ID
                                                 });
                                                 PlatformUrunModel trendyolParcaUrun = new PlatformUrunModel
                                                 {
                                                     PlatformTipi = EntegrasyonTipi.Flo,
-                                                    UrunKartiID = (int)varyant.UrunKartiID,
-                                                    UrunID = (int)varyant.ID,
+                                                    UrunKartiID = varyant.UrunKartiID,
+                                                    UrunID = varyant.ID,
                                                     PlatformUrunID = webItem.requestItem.product.barcode,
                                                     PlatformListeFiyat = f.listPrice,
                                                     PlatformSatisFiyat = f.salePrice,
