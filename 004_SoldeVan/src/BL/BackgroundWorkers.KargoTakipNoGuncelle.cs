@@ -113,7 +113,7 @@ namespace SoldeVan.BL
                             // A delivered order (Durum 7) sends a second call with status 7. It
                             // runs only when the first call, if made in the same pass, did not
                             // fail.
-                            if (siparis.Durum == 7 && (webResp == null || !webResp.Hatali))
+                            if (siparis.Durum == (int)WebSiparisDurumlari.TeslimEdildi && (webResp == null || !webResp.Hatali))
                             {
                                 webResp = pttApi.SetKargoTakipNo(siparis, 7);
                             }
@@ -146,7 +146,7 @@ namespace SoldeVan.BL
 							var platformOrder = DBIslemleri.SiparisDurumBilgisi(pazarYeriSiparisNo, siparis.SiparisKaynagi);
 							// The delivered status is sent on every run while Durum is 7, even if
 							// a tracking number is already stored.
-							if (siparis.Durum == 7)
+							if (siparis.Durum == (int)WebSiparisDurumlari.TeslimEdildi)
 							{
 								webResp = p.SetKargoTakipNo(pazarYeriSiparisNo, siparis.KargoFirmaID, siparis.KargoTakipNo, siparis.KargoTakipLink, siparis.KargoFirmaTanim, "Teslim Edildi");
 							}
@@ -207,9 +207,9 @@ namespace SoldeVan.BL
 							var platformOrder = DBIslemleri.SiparisDurumBilgisi(pazarYeriSiparisNo, siparis.SiparisKaynagi);
 							// Durum 7 sends "delivered" and 18 sends "cancelled". Both are sent
 							// regardless of the stored tracking number.
-							if (siparis.Durum == 7 || siparis.Durum == 18)
+							if (siparis.Durum == (int)WebSiparisDurumlari.TeslimEdildi || siparis.Durum == (int)WebSiparisDurumlari.TeslimEdilemedi)
 							{
-								webResp = v.SetTrackingInfo(pazarYeriSiparisNo, siparis.KargoTakipNo, siparis.KargoTakipLink, siparis.Durum == 7 ? "Teslim Edildi" : "İptal Edildi");
+								webResp = v.SetTrackingInfo(pazarYeriSiparisNo, siparis.KargoTakipNo, siparis.KargoTakipLink, siparis.Durum == (int)WebSiparisDurumlari.TeslimEdildi ? "Teslim Edildi" : "İptal Edildi");
 							}
 							else if(string.IsNullOrEmpty(platformOrder.KargoTakipNo))
 							{
@@ -235,13 +235,13 @@ namespace SoldeVan.BL
 								}
 								// TeslimEdildi == 0 keeps a finished order from being sent again.
 								// Status 6 is used for delivered and 24 for cancelled.
-								if (platformOrder.TeslimEdildi == 0 && (siparis.Durum == 7 || siparis.Durum == 18))
+								if (platformOrder.TeslimEdildi == 0 && (siparis.Durum == (int)WebSiparisDurumlari.TeslimEdildi || siparis.Durum == (int)WebSiparisDurumlari.TeslimEdilemedi))
 								{
-									webResp = lc.SetTrackingNumber(siparis.OzelAlan2, !string.IsNullOrEmpty(siparis.OzelAlan1) ? siparis.OzelAlan1 : siparis.KargoTakipNo, siparis.Durum == 7 ? 6 : 24, siparis.KargoTakipLink, Convert.ToInt32(eslestirilmisKargoFirma.OmniKargoFirmaID));
+									webResp = lc.SetTrackingNumber(siparis.OzelAlan2, !string.IsNullOrEmpty(siparis.OzelAlan1) ? siparis.OzelAlan1 : siparis.KargoTakipNo, siparis.Durum == (int)WebSiparisDurumlari.TeslimEdildi ? 6 : 24, siparis.KargoTakipLink, Convert.ToInt32(eslestirilmisKargoFirma.OmniKargoFirmaID));
 									// The last argument passed on success becomes 1 only when a
 									// delivered status was accepted. The TeslimEdildi check in the
 									// branches that set it reads this back.
-									takipNoHataliMi = webResp.Hatali != true && siparis.Durum==7 ? 1 : 0;
+									takipNoHataliMi = webResp.Hatali != true && siparis.Durum == (int)WebSiparisDurumlari.TeslimEdildi ? 1 : 0;
 								}
 								else if (string.IsNullOrEmpty(platformOrder.KargoTakipNo))
 								{
@@ -329,10 +329,10 @@ namespace SoldeVan.BL
 							var platformOrder = DBIslemleri.SiparisDurumBilgisi(pazarYeriSiparisNo, siparis.SiparisKaynagi);
 							// ÇİÇEKSEPETİ sends the same call whether the order is delivered or
 							// only shipped. Only the marker passed on success differs.
-							if (platformOrder.TeslimEdildi == 0 && siparis.Durum == 7)
+							if (platformOrder.TeslimEdildi == 0 && siparis.Durum == (int)WebSiparisDurumlari.TeslimEdildi)
 							{
 								webResp = idf.SetTrackingNumber(siparis.KargoTakipLink, siparis.KargoTakipNo, siparis.OzelAlan2);
-								takipNoHataliMi = webResp.Hatali != true && siparis.Durum == 7 ? 1 : 0;
+								takipNoHataliMi = webResp.Hatali != true && siparis.Durum == (int)WebSiparisDurumlari.TeslimEdildi ? 1 : 0;
 							}
 							else if (string.IsNullOrEmpty(platformOrder.KargoTakipNo))
 							{
@@ -342,12 +342,12 @@ namespace SoldeVan.BL
 						else if (siparis.SiparisKaynagi == "BEYMEN")
 						{
 							var platformOrder = DBIslemleri.SiparisDurumBilgisi(pazarYeriSiparisNo, siparis.SiparisKaynagi);
-							if (platformOrder.TeslimEdildi == 0 && (siparis.Durum == 7 || siparis.Durum == 18))
+							if (platformOrder.TeslimEdildi == 0 && (siparis.Durum == (int)WebSiparisDurumlari.TeslimEdildi || siparis.Durum == (int)WebSiparisDurumlari.TeslimEdilemedi))
 							{
 								// Beymen sends S4 for delivered, S5 for cancelled and D1 for the
 								// first shipment.
-								webResp = bym.UploadCargoTrackingStatus(siparis.OzelAlan2, siparis.KargoEntegrasyonTakipNo, siparis.KargoTakipLink, siparis.KargoFirmaTanim, siparis.Durum == 7 ? OperasyonAdimKodu.S4 : OperasyonAdimKodu.S5);
-								takipNoHataliMi = webResp.Hatali != true && siparis.Durum == 7 ? 1 : 0;
+								webResp = bym.UploadCargoTrackingStatus(siparis.OzelAlan2, siparis.KargoEntegrasyonTakipNo, siparis.KargoTakipLink, siparis.KargoFirmaTanim, siparis.Durum == (int)WebSiparisDurumlari.TeslimEdildi ? OperasyonAdimKodu.S4 : OperasyonAdimKodu.S5);
+								takipNoHataliMi = webResp.Hatali != true && siparis.Durum == (int)WebSiparisDurumlari.TeslimEdildi ? 1 : 0;
 							}
 							else if (string.IsNullOrEmpty(platformOrder.KargoTakipNo))
 							{
