@@ -288,7 +288,7 @@ namespace SoldeVan.BL
             {
                 foreach (var item in rt.content)
                 {
-                    var itm = trendyolSwagger.TrendyolGetShipmentPackagesClaimsOrderNumber(item.orderNumber);
+                    trendyolSwagger.TrendyolGetShipmentPackagesClaimsOrderNumber(item.orderNumber);
 
                     // The shop order number is the one the order transfer gave it: "TY_" plus the
                     // package number, which is the marketplace order number with the omni-channel
