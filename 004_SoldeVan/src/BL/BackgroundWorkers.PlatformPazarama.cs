@@ -395,7 +395,7 @@ namespace SoldeVan.BL
             // All status changes go in one batch call, made only when there is at least one.
             if (durumRequest.Count > 0)
             {
-                SetSiparisDurumListeResponse aktarimSonuc = CalderelServis.SetSiparisDurumListe(durumRequest);
+                CalderelServis.SetSiparisDurumListe(durumRequest);
             }
         }
         #endregion
