@@ -177,7 +177,7 @@ namespace SoldeVan.BL
             if (result.Count > 0)
             {
                 MainWindow.main.SetMainTab($"Siparişler Getirildi Aktarılıyor..({result.Count} Adet)");
-                var opsonuclari = Statik.SiparisleriAktar(result);
+                Statik.SiparisleriAktar(result);
 
             }
             else
