@@ -330,7 +330,7 @@ namespace SoldeVan.BL
             {
                 // The result of each update is not checked, so a failed line does not stop the
                 // remaining returns from being recorded.
-                Result res = CalderelServis.SetSiparisUrunDurum(pkg.orderNumber, EntegrasyonTipi.HepsiBurada, pkg.sku, pkg.quantity, pkg.claimType);
+                CalderelServis.SetSiparisUrunDurum(pkg.orderNumber, EntegrasyonTipi.HepsiBurada, pkg.sku, pkg.quantity, pkg.claimType);
             }
 
         }
