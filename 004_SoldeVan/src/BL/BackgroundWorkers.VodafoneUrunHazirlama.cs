@@ -110,7 +110,7 @@ namespace SoldeVan.BL
         {
             var emailKullan = Statik.GetAyarlar().MailBilgilendirmeAyar.MailAddress;
 
-            var mailClient  = SmtpConnectionHandler.connect(emailKullan);
+            SmtpConnectionHandler.connect(emailKullan);
         }
         private void urunEslestirmecat(object sender, DoWorkEventArgs e)
         {
