@@ -471,7 +471,7 @@ public static partial class DBIslemleri
 			CommandText = "UPDATE Ayar SET IptalSiparisListelemeSuresi = @IptalSiparisListelemeSuresi"
 		};
 		sQLiteCommand.Parameters.Add("IptalSiparisListelemeSuresi", System.Data.DbType.Int32).Value = ayar.IptalSiparisListelemeSuresi;
-		int num = sQLiteCommand.ExecuteNonQuery();
+		sQLiteCommand.ExecuteNonQuery();
 		sQLiteCommand.Dispose();
 		sQLiteConnection.Close();
 		sQLiteConnection.Dispose();
