@@ -77,13 +77,13 @@ namespace SoldeVan.BL
                         // The base query already opens the condition list with WHERE 1=1, so this
                         // clause and the ones below each append " AND ...".
                         command.CommandText += " AND platform_id=@platform_id";
-                        SQLiteParameter platform_id = command.Parameters.AddWithValue("@platform_id", (int)f.EntegrasyonTipi);
+                        command.Parameters.AddWithValue("@platform_id", (int)f.EntegrasyonTipi);
                     }
                     // Zero or a negative id means "any shop cargo firm".
                     if (f.CalderelKargoFirmaID > 0)
                     {
                         command.CommandText += " AND calderel_kargofirma_id=@calderel_kargofirma_id";
-                        SQLiteParameter calderel_kargofirma_id = command.Parameters.AddWithValue("@calderel_kargofirma_id", f.CalderelKargoFirmaID);
+                        command.Parameters.AddWithValue("@calderel_kargofirma_id", f.CalderelKargoFirmaID);
                     }
                     // An empty or null marketplace id adds no condition, whatever FiltreTipi says.
                     if (!string.IsNullOrEmpty(f.OmniKargoFirmaID))
@@ -103,15 +103,15 @@ namespace SoldeVan.BL
                                 // and matches ids starting with it; "%ARAS" matches ids ending
                                 // with it and "%ARAS%" matches it anywhere. A % or _ typed by the
                                 // user also acts as a wildcard.
-                                SQLiteParameter omni_kargofirma_id = command.Parameters.AddWithValue("@omni_kargofirma_id", f.OmniKargoFirmaID + "%");
+                                command.Parameters.AddWithValue("@omni_kargofirma_id", f.OmniKargoFirmaID + "%");
                                 break;
                             case FiltreTipi.BiteNlerAranan:
                                 command.CommandText += " AND omni_kargofirma_id LIKE @omni_kargofirma_id";
-                                SQLiteParameter omni_kargofirma_id2 = command.Parameters.AddWithValue("@omni_kargofirma_id", "%" + f.OmniKargoFirmaID);
+                                command.Parameters.AddWithValue("@omni_kargofirma_id", "%" + f.OmniKargoFirmaID);
                                 break;
                             case FiltreTipi.Aranan:
                                 command.CommandText += " AND omni_kargofirma_id LIKE @omni_kargofirma_id";
-                                SQLiteParameter omni_kargofirma_id3 = command.Parameters.AddWithValue("@omni_kargofirma_id", "%" + f.OmniKargoFirmaID + "%");
+                                command.Parameters.AddWithValue("@omni_kargofirma_id", "%" + f.OmniKargoFirmaID + "%");
                                 break;
                         }
                     }
@@ -265,7 +265,7 @@ namespace SoldeVan.BL
                     // Parameters are cleared after each run, so the @id added for the next item is
                     // the only one on the command.
                     command.CommandText = "DELETE FROM kargoeslestirme WHERE id=@id ";
-                    var id = command.Parameters.AddWithValue("@id", eslestirme.ID);
+                    command.Parameters.AddWithValue("@id", eslestirme.ID);
                     // There is no try here, so an error stops the loop: rows before it stay
                     // deleted and the rest are left in place.
                     command.ExecuteNonQuery();
@@ -292,13 +292,13 @@ namespace SoldeVan.BL
                     if (f.EntegrasyonTipi.HasValue)
                     {
                         command.CommandText += " AND platform_id=@platform_id";
-                        var Platform_id = command.Parameters.AddWithValue("@platform_id", (int)f.EntegrasyonTipi.Value);
+                        command.Parameters.AddWithValue("@platform_id", (int)f.EntegrasyonTipi.Value);
                     }
                     // Zero or a negative id means "any shop store".
                     if (f.CalderelMagazaID > 0)
                     {
                         command.CommandText += " AND calderel_magaza_id=@calderel_magaza_id";
-                        var calderel_magaza_id = command.Parameters.AddWithValue("@calderel_magaza_id", f.CalderelMagazaID);
+                        command.Parameters.AddWithValue("@calderel_magaza_id", f.CalderelMagazaID);
                     }
                     if (!String.IsNullOrEmpty(f.OmniMagazaID))
                     {
@@ -310,15 +310,15 @@ namespace SoldeVan.BL
                                 break;
                             case FiltreTipi.BaslayanlarAranan:
                                 command.CommandText += " AND omni_magaza_id LIKE @omni_magaza_id";
-                                var omni_magaza_id = command.Parameters.AddWithValue("@omni_magaza_id", f.OmniMagazaID + "%");
+                                command.Parameters.AddWithValue("@omni_magaza_id", f.OmniMagazaID + "%");
                                 break;
                             case FiltreTipi.BiteNlerAranan:
                                 command.CommandText += " AND omni_magaza_id LIKE @omni_magaza_id";
-                                var omni_magaza_id2 = command.Parameters.AddWithValue("@omni_magaza_id", "%" + f.OmniMagazaID);
+                                command.Parameters.AddWithValue("@omni_magaza_id", "%" + f.OmniMagazaID);
                                 break;
                             case FiltreTipi.Aranan:
                                 command.CommandText += " AND omni_magaza_id LIKE @omni_magaza_id";
-                                var omni_magaza_id3 = command.Parameters.AddWithValue("@omni_magaza_id", "%" + f.OmniMagazaID + "%");
+                                command.Parameters.AddWithValue("@omni_magaza_id", "%" + f.OmniMagazaID + "%");
                                 break;
                         }
                     }
