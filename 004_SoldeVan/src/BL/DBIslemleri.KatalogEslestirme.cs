@@ -30,7 +30,7 @@ namespace SoldeVan.BL
                     if (f.PlatformTipi != null)
                     {
                         cmd.CommandText += " AND Kategori.PlatformTipi=@PlatformTipi ";
-                        SQLiteParameter _PlatformTipi = cmd.Parameters.AddWithValue("PlatformTipi", (int)f.PlatformTipi);
+                        cmd.Parameters.AddWithValue("PlatformTipi", (int)f.PlatformTipi);
                     }
 
 
@@ -39,19 +39,19 @@ namespace SoldeVan.BL
                     if (f.EslestirmeID > 0)
                     {
                         cmd.CommandText += " AND Katalog.EslestirmeID=@ID ";
-                        SQLiteParameter _ID = cmd.Parameters.AddWithValue("ID", f.EslestirmeID);
+                        cmd.Parameters.AddWithValue("ID", f.EslestirmeID);
                     }
 
                     if (f.UrunKartiID > 0)
                     {
                         cmd.CommandText += " AND UrunKartiID=@UrunKartiID ";
-                        SQLiteParameter _UrunKartiID = cmd.Parameters.AddWithValue("UrunKartiID", f.UrunKartiID);
+                        cmd.Parameters.AddWithValue("UrunKartiID", f.UrunKartiID);
                     }
 
                     if (f.UrunID > 0)
                     {
                         cmd.CommandText += " AND UrunID=@UrunID ";
-                        SQLiteParameter _UrunID = cmd.Parameters.AddWithValue("UrunID", f.UrunID);
+                        cmd.Parameters.AddWithValue("UrunID", f.UrunID);
                     }
 
                     // Both null and empty mean "no barcode filter".
