@@ -70,7 +70,7 @@ Zaman=@Zaman
                     cmd.CommandText = (@"Delete From Eslestirme_Magaza Where ID=@ID;");
                     cmd.Parameters.AddWithValue("@ID", item.ID);
 
-                    int say = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     cmd.Parameters.Clear();
                 }
                 cmd.Dispose();
@@ -459,7 +459,7 @@ Where Entegrasyon=@Entegrasyon
                     // around them, so an error partway through keeps the deletes already done.
                     cmd.Parameters.AddWithValue("@ID", item.ID);
 
-                    int say = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     cmd.Parameters.Clear();
                 }
                 cmd.Dispose();
@@ -513,7 +513,7 @@ Where Entegrasyon=@Entegrasyon
 
 
                 con.Open();
-                int say = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 cmd.Dispose();
                 con.Close();
                 con.Dispose();
