@@ -30,7 +30,7 @@ namespace SoldeVan.BL {
                 sqLiteConnection.Open();
                 // The affected row count is read but never used, so a statement that matches no
                 // row is not reported.
-                int num = SQLiteCommand.ExecuteNonQuery();
+                SQLiteCommand.ExecuteNonQuery();
                 SQLiteCommand.Dispose();
                 sqLiteConnection.Close();
                 sqLiteConnection.Dispose();
