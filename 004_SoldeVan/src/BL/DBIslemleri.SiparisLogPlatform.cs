@@ -345,7 +345,7 @@ namespace SoldeVan.BL
             };
             command.Parameters.Add("@packageNumber", System.Data.DbType.String).Value = packageNumber;
             command.Parameters.Add("@platform", System.Data.DbType.String).Value = platform;
-            int Ssonuc = command.ExecuteNonQuery();
+            command.ExecuteNonQuery();
             command.Dispose();
             sqlConnection1.Close();
             sqlConnection1.Dispose();
@@ -423,8 +423,8 @@ namespace SoldeVan.BL
             {
                 SQLiteCommand cmd = new SQLiteCommand(string.Empty, sqlConnection1);
                 cmd.CommandText = "UPDATE SiparisKayit SET PlatformSiparisDurum = @PlatformDurum WHERE Id=@Id";
-                SQLiteParameter id = cmd.Parameters.AddWithValue("@Id", durum.Id);
-                SQLiteParameter durumu = cmd.Parameters.AddWithValue("@PlatformDurum", PlatformDurumu);
+                cmd.Parameters.AddWithValue("@Id", durum.Id);
+                cmd.Parameters.AddWithValue("@PlatformDurum", PlatformDurumu);
 
                 // Update failures are swallowed, while insert failures in the branch above are
                 // passed on to the caller.
@@ -460,17 +460,17 @@ namespace SoldeVan.BL
                 cmd.Parameters.Add("@KargoTakipNo", System.Data.DbType.String).Value = KargoTakipNo;
                 cmd.Parameters.Add("@KargoTakipNoDurum", System.Data.DbType.String).Value = KargoTakipNoDurum;
                 cmd.Parameters.Add("@TeslimEdildi", System.Data.DbType.Int32).Value = teslimEdildi;
-                int SSSS = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 cmd.Dispose();
             }
             else
             {
                 SQLiteCommand cmd = new SQLiteCommand(string.Empty, sqlConnection1);
                 cmd.CommandText = "UPDATE SiparisKayit SET PlatformSiparisDurum = @PlatformDurum , KargoTakipNo = @KargoTakipNo, KargoTakipNoDurum = @KargoTakipNoDurum,TeslimEdildi = @TeslimEdildi WHERE Id=@Id";
-                SQLiteParameter id = cmd.Parameters.AddWithValue("@Id", durum.Id);
-                SQLiteParameter takipNo = cmd.Parameters.AddWithValue("@KargoTakipNo", KargoTakipNo);
-                SQLiteParameter takipNoDurum = cmd.Parameters.AddWithValue("@KargoTakipNoDurum", KargoTakipNoDurum);
-                SQLiteParameter teslimed = cmd.Parameters.AddWithValue("@TeslimEdildi", teslimEdildi);
+                cmd.Parameters.AddWithValue("@Id", durum.Id);
+                cmd.Parameters.AddWithValue("@KargoTakipNo", KargoTakipNo);
+                cmd.Parameters.AddWithValue("@KargoTakipNoDurum", KargoTakipNoDurum);
+                cmd.Parameters.AddWithValue("@TeslimEdildi", teslimEdildi);
                 cmd.Parameters.AddWithValue("@PlatformDurum", durum.PlatformDurum);
 
                 try
@@ -503,7 +503,7 @@ namespace SoldeVan.BL
                 cmd.Parameters.Add("@Platform", System.Data.DbType.String).Value = Platform;
                 cmd.Parameters.Add("@FaturaLink", System.Data.DbType.String).Value = FaturaLink;
                 cmd.Parameters.Add("@FaturaLinkDurum", System.Data.DbType.String).Value = FaturaLinkDurum;
-                int SSSS = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 cmd.Dispose();
             }
             else
@@ -511,8 +511,8 @@ namespace SoldeVan.BL
                 SQLiteCommand cmd = new SQLiteCommand(string.Empty, sqlConnection1);
                 cmd.CommandText = "UPDATE SiparisKayit SET FaturaLink = @FaturaLink , FaturaLinkDurum = @FaturaLinkDurum WHERE Id=@Id";
                 cmd.Parameters.AddWithValue("@Id", durum.Id);             
-                SQLiteParameter linkD = cmd.Parameters.AddWithValue("@FaturaLink", FaturaLink);
-                SQLiteParameter linkDD = cmd.Parameters.AddWithValue("@FaturaLinkDurum", FaturaLinkDurum);
+                cmd.Parameters.AddWithValue("@FaturaLink", FaturaLink);
+                cmd.Parameters.AddWithValue("@FaturaLinkDurum", FaturaLinkDurum);
 
                 // Only update errors are swallowed here. The insert branch throws to the caller.
                 try
