@@ -191,13 +191,13 @@ namespace SoldeVan.BL
                 {
 
                     sqlCommand.CommandText += @" AND ID = @ID";
-                    SQLiteParameter pID = sqlCommand.Parameters.AddWithValue("ID", ID);
+                    sqlCommand.Parameters.AddWithValue("ID", ID);
                 }
 
                 if (!string.IsNullOrEmpty(AmazonOrderID))
                 {
                     sqlCommand.CommandText += @" AND AmazonOrderID = @AmazonOrderID";
-                    SQLiteParameter paAmazonOrderID = sqlCommand.Parameters.AddWithValue("AmazonOrderID", AmazonOrderID);
+                    sqlCommand.Parameters.AddWithValue("AmazonOrderID", AmazonOrderID);
                 }
 
                 // -1 means "any"; 0 or 1 restricts to not yet transferred or transferred.
@@ -248,8 +248,8 @@ namespace SoldeVan.BL
 
                     // A value that does not parse leaves the out value at 0, so such a row reads
                     // as not transferred with Durum 0.
-                    bool i1 = int.TryParse(r["Aktarildi"].ToString(), out ik1);
-                    bool i2 = int.TryParse(r["Durum"].ToString(), out ik2);
+                    int.TryParse(r["Aktarildi"].ToString(), out ik1);
+                    int.TryParse(r["Durum"].ToString(), out ik2);
                     a.Aktarildi = ik1 == 1;
                     a.Durum = ik2;
                     // A row whose JSON fails to deserialize is still added to the result, with the
