@@ -208,8 +208,8 @@ namespace SoldeVan.BL
                     Connection = con
                 };
                 Cmd.Parameters.AddWithValue("@EslestirmeID", EslestirmeID);
-                SQLiteParameter pUrunID = Cmd.Parameters.AddWithValue("@UrunID", UrunID);
-                int Result = Cmd.ExecuteNonQuery();
+                Cmd.Parameters.AddWithValue("@UrunID", UrunID);
+                Cmd.ExecuteNonQuery();
                 con.Close();
                 con.Dispose();
             }
