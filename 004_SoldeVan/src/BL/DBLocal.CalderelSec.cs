@@ -166,8 +166,8 @@ namespace SoldeVan.BL
                 if (ID == 0)
                     Command.CommandText = Command.CommandText.Replace("ID=@ID", "@ID=0 AND PlatformTipi=0");
                 Connection.Open();
-                SQLiteParameter Parameter_ID = Command.Parameters.AddWithValue("@ID", ID);
-                SQLiteParameter Parameter_PID = Command.Parameters.AddWithValue("@PID", PID);
+                Command.Parameters.AddWithValue("@ID", ID);
+                Command.Parameters.AddWithValue("@PID", PID);
                 Command.Parameters.AddWithValue("@Silindi", silindi);
                 
 
@@ -223,7 +223,7 @@ namespace SoldeVan.BL
                 if (tdID == 0)
                     Command.CommandText = Command.CommandText.Replace("ID=@ID", "@ID=0");
                 conn.Open();
-                SQLiteParameter Parameter_ToplamSayfa = Command.Parameters.AddWithValue("@ID", tdID);
+                Command.Parameters.AddWithValue("@ID", tdID);
                 Command.Parameters.AddWithValue("@Silindi", 0);
 
                 SQLiteDataReader dr = Command.ExecuteReader();
@@ -261,7 +261,7 @@ namespace SoldeVan.BL
                 if (degerID == 0)
                     Command.CommandText = Command.CommandText.Replace("ID=@ID", "@ID=0");
                 conn.Open();
-                SQLiteParameter Parameter_ToplamSayfa = Command.Parameters.AddWithValue("@OzellikID", OzellikID);
+                Command.Parameters.AddWithValue("@OzellikID", OzellikID);
                 Command.Parameters.AddWithValue("@ID", degerID);
                 Command.Parameters.AddWithValue("@Silindi", 0);
                 SQLiteDataReader dr = Command.ExecuteReader();
@@ -304,7 +304,7 @@ namespace SoldeVan.BL
                 Command.CommandText += " AND ID=@ID ";
                 if (eksecenekid == 0)
                     Command.CommandText = Command.CommandText.Replace("ID=@ID", "@ID=0");
-                SQLiteParameter Parameter_ToplamSayfa = Command.Parameters.AddWithValue("@ID", eksecenekid);
+                Command.Parameters.AddWithValue("@ID", eksecenekid);
                 Command.Parameters.AddWithValue("@Silindi", 0);
                 conn.Open();
 
@@ -346,7 +346,7 @@ namespace SoldeVan.BL
                     Command.CommandText = Command.CommandText.Replace("ID=@ID", "@ID=0");
                 conn.Open();
                 Command.Parameters.AddWithValue("@TipID", TipID);
-                SQLiteParameter Parameter_ToplamSayfa = Command.Parameters.AddWithValue("@ID", degerID);
+                Command.Parameters.AddWithValue("@ID", degerID);
                 Command.Parameters.AddWithValue("@Silindi", 0);
 
                 SQLiteDataReader dr = Command.ExecuteReader();
@@ -383,8 +383,8 @@ namespace SoldeVan.BL
                     Command.CommandText = Command.CommandText.Replace("ID=@ID", "@ID=0");
                 conn.Open();
 
-                SQLiteParameter p_ID = Command.Parameters.AddWithValue("@ID", TedarikciID);
-                SQLiteParameter p_silindi = Command.Parameters.AddWithValue("@Silindi", silindi);
+                Command.Parameters.AddWithValue("@ID", TedarikciID);
+                Command.Parameters.AddWithValue("@Silindi", silindi);
 
                 SQLiteDataReader dr = Command.ExecuteReader();
                 while (dr.Read())
