@@ -44,7 +44,7 @@ namespace SoldeVan.BL
             {
                 if (exp.Message.ToString().Contains("no such table:"))
                 {
-                    var a = MessageBox.Show("Yapmış olduğunuz güncelleme ile uygulama üzerinde bazı değişiklper oldu.\n\nKurulumu tekrarlamak gerkebilir. En kısa zamanda iletişime geçiniz.", "Bilgilendirme", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("Yapmış olduğunuz güncelleme ile uygulama üzerinde bazı değişiklper oldu.\n\nKurulumu tekrarlamak gerkebilir. En kısa zamanda iletişime geçiniz.", "Bilgilendirme", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
                     if (guncellemeyeZorla || (SelectCalderelEksecenekTipi(0, true).Count == 0 && exp.Message.Contains("SECRET_KEY_NOT_VERIFIED") || exp.Message.Contains("Güvenlik kapısında")))
@@ -113,7 +113,7 @@ namespace SoldeVan.BL
             {
                 if (exp.Message.ToString().Contains("no such table:"))
                 {
-                    var a = MessageBox.Show("Yapmış olduğunuz güncelleme ile uygulama üzerinde bazı değişiklper oldu.\n\nKurulumu tekrarlamak gerkebilir. En kısa zamanda iletişime geçiniz.", "Bilgilendirme", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("Yapmış olduğunuz güncelleme ile uygulama üzerinde bazı değişiklper oldu.\n\nKurulumu tekrarlamak gerkebilir. En kısa zamanda iletişime geçiniz.", "Bilgilendirme", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
                     if (guncellemeyeZorla || ( SelectCalderelEksecenekDeger(0,0, true).Count == 0 && exp.Message.Contains("SECRET_KEY_NOT_VERIFIED") || exp.Message.Contains("Güvenlik kapısında")))
@@ -230,7 +230,7 @@ namespace SoldeVan.BL
             {
                 if (exp.Message.ToString().Contains("no such table:"))
                 {
-                    var a = MessageBox.Show("Yapmış olduğunuz güncelleme ile uygulama üzerinde bazı değişiklper oldu.\n\nKurulumu tekrarlamak gerkebilir. En kısa zamanda iletişime geçiniz.", "Bilgilendirme", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("Yapmış olduğunuz güncelleme ile uygulama üzerinde bazı değişiklper oldu.\n\nKurulumu tekrarlamak gerkebilir. En kısa zamanda iletişime geçiniz.", "Bilgilendirme", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
                     if (guncellemeyeZorla || (SelectCalderelTedarikci(0, 0).Count == 0 && exp.Message.Contains("SECRET_KEY_NOT_VERIFIED") || exp.Message.Contains("Güvenlik kapısında")))
@@ -281,7 +281,7 @@ namespace SoldeVan.BL
             {
                 if (exp.Message.ToString().Contains("no such table:"))
                 {
-                    var a = MessageBox.Show("Yapmış olduğunuz güncelleme ile uygulama üzerinde bazı değişiklper oldu.\n\nKurulumu tekrarlamak gerkebilir. En kısa zamanda iletişime geçiniz.", "Bilgilendirme", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("Yapmış olduğunuz güncelleme ile uygulama üzerinde bazı değişiklper oldu.\n\nKurulumu tekrarlamak gerkebilir. En kısa zamanda iletişime geçiniz.", "Bilgilendirme", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
                  if (guncellemeyeZorla || (SelectCalderelKategori(0,-1, 0).Count == 0 && exp.Message.Contains("SECRET_KEY_NOT_VERIFIED") || exp.Message.Contains("Güvenlik kapısında")))
@@ -340,7 +340,7 @@ namespace SoldeVan.BL
             {
                 if (exp.Message.ToString().Contains("no such table:"))
                 {
-                    var a = MessageBox.Show("Yapmış olduğunuz güncelleme ile uygulama üzerinde bazı değişiklper oldu.\n\nKurulumu tekrarlamak gerkebilir. En kısa zamanda iletişime geçiniz.", "Bilgilendirme", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Yapmış olduğunuz güncelleme ile uygulama üzerinde bazı değişiklper oldu.\n\nKurulumu tekrarlamak gerkebilir. En kısa zamanda iletişime geçiniz.", "Bilgilendirme", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 // This is a plain if, not else-if, so a missing table shows the warning and can
                 // still go on to retry; with the default guncellemeyeZorla = true every error
@@ -364,7 +364,7 @@ namespace SoldeVan.BL
                     catch
                     {
                         System.Threading.Thread.Sleep(TimeSpan.FromMinutes(2));//CALDEREL FRENLEDİ
-                        var list = CaldereltanAl_ParaBirimi(false);
+                        CaldereltanAl_ParaBirimi(false);
                     }
                 }
                 else
