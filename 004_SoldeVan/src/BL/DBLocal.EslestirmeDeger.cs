@@ -88,7 +88,7 @@ where ev.SecenekID = @p1
                 if (DegerID > 0)
                 {
                     cmd.CommandText += "and DegerID=@p1 ";
-                    SQLiteParameter p1 = cmd.Parameters.AddWithValue("@p1", DegerID);
+                    cmd.Parameters.AddWithValue("@p1", DegerID);
                 }
                 if (CalderelID > 0)
                 {
@@ -233,18 +233,18 @@ WHERE 1=1 ";
                 if (silindi > -1)
                 {
                     komut += @"And e.Silindi=@p1 ";
-                    SQLiteParameter p2 = cmd.Parameters.AddWithValue("@p1", silindi);
+                    cmd.Parameters.AddWithValue("@p1", silindi);
                 }
                 if (!string.IsNullOrEmpty(stokKodu))
                 {
                     // This is a contains match. For example, "AB" matches "XAB1".
                     komut += @"AND u.StokKodu LIKE @p2 ";
-                    SQLiteParameter p3 = cmd.Parameters.AddWithValue("@p2", "%" + stokKodu + "%");
+                    cmd.Parameters.AddWithValue("@p2", "%" + stokKodu + "%");
                 }
                 if (isBuyBox)
                 {
                     komut += @"AND u.IsBuyBox=@p3 ";
-                    SQLiteParameter p59 = cmd.Parameters.AddWithValue("@p3", isBuyBox);
+                    cmd.Parameters.AddWithValue("@p3", isBuyBox);
                 }
 
                 if (stokKodList != null)
@@ -276,17 +276,17 @@ WHERE 1=1 ";
                 cmd.CommandText = komut;
                 conn.Open();
                 cmd.Parameters.AddWithValue("@p4", EslestirmeID);
-                SQLiteParameter p70 = cmd.Parameters.AddWithValue("@p5", UrunID);
-                SQLiteParameter p71 = cmd.Parameters.AddWithValue("@p6", barkod);
-                SQLiteParameter p72 = cmd.Parameters.AddWithValue("@p7", arama);
-                SQLiteParameter p76 = cmd.Parameters.AddWithValue("@p8", pakette);
-                SQLiteParameter p79 = cmd.Parameters.AddWithValue("@p9", amazondanSilinsin);
+                cmd.Parameters.AddWithValue("@p5", UrunID);
+                cmd.Parameters.AddWithValue("@p6", barkod);
+                cmd.Parameters.AddWithValue("@p7", arama);
+                cmd.Parameters.AddWithValue("@p8", pakette);
+                cmd.Parameters.AddWithValue("@p9", amazondanSilinsin);
                 SQLiteDataReader dataReader = cmd.ExecuteReader();
                 while (dataReader.Read())
                 {
                     int eslestirmeID = 0;
                     int id = 0;
-                    bool isUrunId = int.TryParse(dataReader["EslestirmeID"].ToString(), out eslestirmeID);
+                    int.TryParse(dataReader["EslestirmeID"].ToString(), out eslestirmeID);
                     // When the product is missing, ID is NULL. The parse then fails, id stays 0,
                     // and the row is skipped below.
                     int.TryParse(dataReader["ID"].ToString(), out id);
@@ -446,7 +446,7 @@ WHERE 1=1 ";
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.DialogResult d = System.Windows.Forms.MessageBox.Show(ex.Message, "Uyarı");
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Uyarı");
             }
             return liste;
         }
