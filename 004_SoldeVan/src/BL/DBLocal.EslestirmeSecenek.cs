@@ -296,7 +296,7 @@ namespace SoldeVan.BL
                         // Clearing drops the OmniID parameters used by the select. They are added
                         // back before the final delete, which needs them again.
                         cmd.Parameters.Clear();
-                        var secenekidParam = cmd.Parameters.Add("@SecenekID", DbType.Int32);
+                        cmd.Parameters.Add("@SecenekID", DbType.Int32);
                         foreach (var i in ids)
                         {
                             // Values already matched (CalderelDegerID not 0) are kept here, but
@@ -312,7 +312,7 @@ namespace SoldeVan.BL
                         // The option delete repeats the same filter as the select instead of using
                         // the collected ids.
                         cmd.CommandText = string.Format("DELETE FROM Eslestirmeler_Secenek WHERE SecenekID in (SELECT Eslestirmeler_Secenek.SecenekID FROM Eslestirmeler_Secenek LEFT JOIN Eslestirmeler ON Eslestirmeler_Secenek.EslestirmeID = Eslestirmeler.EslestirmeID WHERE Eslestirmeler.PlatformTipi = {0} and Eslestirmeler_Secenek.CalderelKategoriID = {1} {2})", Convert.ToInt32(PlatformTipi), CalderelKategoriID, exeptids);
-                        var re = cmd.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                     }
                     try
                     {
