@@ -322,14 +322,14 @@ namespace SoldeVan.BL
             {
                 query1 = "";
             }
-            bool flag = SqlExec("UPDATE Haberler SET Okundu=1 WHERE 1=1 " + query1);
+            SqlExec("UPDATE Haberler SET Okundu=1 WHERE 1=1 " + query1);
         }
 
         public static void HaberSil(string kod = "", bool tumunusil = false)
         {
             // An empty kod leaves only "WHERE 1=1", which deletes every notice.
             string query1 = string.IsNullOrEmpty(kod) ? "" : " AND Kod = '" + kod.Replace("'", "''") + "'";
-            bool flag = SqlExec("DELETE FROM Haberler WHERE 1=1 " + query1);
+            SqlExec("DELETE FROM Haberler WHERE 1=1 " + query1);
         }
 
         public static int GetHaberSayi()
