@@ -71,7 +71,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.Message, "Hata");
+                MessageBox.Show(ex.Message, "Hata");
             }
 
             return ProductList;
@@ -109,7 +109,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.Message, "Hata");
+                MessageBox.Show(ex.Message, "Hata");
             }
 
             return Varmi;
@@ -150,7 +150,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.Message, "Hata");
+                MessageBox.Show(ex.Message, "Hata");
             }
         }
 
@@ -182,7 +182,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.Message, "Hata");
+                MessageBox.Show(ex.Message, "Hata");
             }
         }
 
@@ -210,7 +210,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.Message, "Hata");
+                MessageBox.Show(ex.Message, "Hata");
             }
         }
 
@@ -310,7 +310,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.Message, "Hata");
+                MessageBox.Show(ex.Message, "Hata");
             }
 
             return ProductList;
@@ -346,7 +346,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.Message, "Hata");
+                MessageBox.Show(ex.Message, "Hata");
             }
             return Varmi;
         }
@@ -409,7 +409,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.Message, "Hata");
+                MessageBox.Show(ex.Message, "Hata");
             }
         }
 
@@ -447,7 +447,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.Message, "Hata");
+                MessageBox.Show(ex.Message, "Hata");
             }
         }
 
@@ -482,7 +482,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.Message, "Hata");
+                MessageBox.Show(ex.Message, "Hata");
             }
 
             return ProductList;
@@ -520,7 +520,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.Message, "Hata");
+                MessageBox.Show(ex.Message, "Hata");
             }
 
             return Varmi;
@@ -550,7 +550,7 @@ namespace SoldeVan.BL
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.Message, "Hata");
+                MessageBox.Show(ex.Message, "Hata");
             }
         }
     }
