@@ -539,7 +539,7 @@ namespace SoldeVan.BL
                 };
                 // The id is bound as a parameter rather than concatenated into the SQL, so any
                 // text is compared literally.
-                SQLiteParameter parm_cs = cmd.Parameters.AddWithValue("@csId", csId);
+                cmd.Parameters.AddWithValue("@csId", csId);
                 cmd.ExecuteNonQuery();
                 con.Close();
                 con.Dispose();
