@@ -81,7 +81,7 @@ namespace SoldeVan.BL
             // Creates Eslestirmeler_Smart before the query runs so the LEFT JOIN below finds the
             // table even on a database that never had it; the schema makes it a view of the options
             // themselves, so every option has its Smart row.
-            var  exec = DBLocal.SqlExec("CREATE TABLE IF NOT EXISTS Eslestirmeler_Smart ( OmniFieldAttributeType INT NOT NULL DEFAULT ( 0 ), IsGroupAttribute BOOLEAN NOT NULL DEFAULT ( 0 ), EslestirmeID INT NOT NULL DEFAULT ( 0 ) );");
+            DBLocal.SqlExec("CREATE TABLE IF NOT EXISTS Eslestirmeler_Smart ( OmniFieldAttributeType INT NOT NULL DEFAULT ( 0 ), IsGroupAttribute BOOLEAN NOT NULL DEFAULT ( 0 ), EslestirmeID INT NOT NULL DEFAULT ( 0 ) );");
             List<Eslestirmeler_Secenek> sonuc = new List<Eslestirmeler_Secenek>();
             using (SQLiteConnection con = new SQLiteConnection(DBIslemleri.ConnectionString))
             {
@@ -112,7 +112,7 @@ FROM     Eslestirmeler_Sistem_Ozellik LEFT JOIN
                 if (!string.IsNullOrEmpty(OmniTanim))
                 {
                     command.CommandText += " AND OmniTanim=@OmniTanim ";
-                    var omanim = command.Parameters.AddWithValue("@OmniTanim", OmniTanim.Trim());
+                    command.Parameters.AddWithValue("@OmniTanim", OmniTanim.Trim());
 
                     
                 }
@@ -131,7 +131,7 @@ FROM     Eslestirmeler_Sistem_Ozellik LEFT JOIN
                     // Qualified with the table name because both joined tables have a SecenekID
                     // column.
                     command.CommandText += " AND Eslestirmeler_Sistem_Ozellik.SecenekID=@SecenekID ";
-                    var param = command.Parameters.AddWithValue("@SecenekID", SecenekID);
+                    command.Parameters.AddWithValue("@SecenekID", SecenekID);
                 }
              
 
@@ -167,7 +167,7 @@ FROM     Eslestirmeler_Sistem_Ozellik LEFT JOIN
                 if (EslestirmeID > 0)
                 {
                     command.CommandText += " AND Eslestirmeler_Sistem_Ozellik.EslestirmeID=@EslestirmeID ";
-                    var param = command.Parameters.AddWithValue("@EslestirmeID", EslestirmeID);
+                    command.Parameters.AddWithValue("@EslestirmeID", EslestirmeID);
                 }
 
 
@@ -178,7 +178,7 @@ FROM     Eslestirmeler_Sistem_Ozellik LEFT JOIN
                     if (calderelAlanTipi.HasValue)
                     {
                         command.CommandText += " AND CalderelAlanTipi=@AlanTipi";
-                        var pTipi = command.Parameters.AddWithValue("@AlanTipi", (int)calderelAlanTipi.Value);
+                        command.Parameters.AddWithValue("@AlanTipi", (int)calderelAlanTipi.Value);
 
                     }
 
