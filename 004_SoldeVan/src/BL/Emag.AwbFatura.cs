@@ -208,9 +208,9 @@ namespace SoldeVan.BL
                     var client = new RestClient(url);
                     client.Timeout = -1;
                     var request = new RestRequest(Method.POST);
-                    var s = request.AddHeader("Accept", "application/json");
-                    var s2 = request.AddParameter("application/json", childMemberRow.ToString(), ParameterType.RequestBody);
-                    var s3 = request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_emagAyar.UserName + ":" + _emagAyar.Password)));
+                    request.AddHeader("Accept", "application/json");
+                    request.AddParameter("application/json", childMemberRow.ToString(), ParameterType.RequestBody);
+                    request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_emagAyar.UserName + ":" + _emagAyar.Password)));
                     var response = client.Execute(request);
                     #endregion
 
@@ -372,7 +372,7 @@ namespace SoldeVan.BL
             }
             foreach (var item in toplist)
             {
-                var webResponse = SetAutoPackage(item.id);
+                SetAutoPackage(item.id);
             }
         }
 
