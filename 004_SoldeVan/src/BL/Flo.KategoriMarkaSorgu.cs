@@ -358,7 +358,7 @@ namespace SoldeVan.BL
 
             // The local brand table and its sync date are updated only after all pages have been
             // read, so the next call within ten days reads from the cache.
-            bool added = DBLocal.FloMarkarlariAl(response.brands);
+            DBLocal.FloMarkarlariAl(response.brands);
             DBLocal.SyncTable_SetUpdateDate("FlMarkalar", DateTime.Now.ToString(), false,1);
 
             return response;
