@@ -76,7 +76,7 @@ namespace SoldeVan.BL
 
         private void HttRequestAddHeader(ref RestSharp.RestRequest request)
         {
-            var head = request.AddHeader("Contenet-Type", "application/json");
+            request.AddHeader("Contenet-Type", "application/json");
             request.AddHeader("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(ayarlar.FLUsername + ":" + ayarlar.FLPassword)));
         }
 
