@@ -188,8 +188,7 @@ namespace SoldeVan.BL
                 IRestResponse response = client.Execute(request);
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
-                    FruugoWebhookProduct getProductAll = JsonConvert.DeserializeObject<FruugoWebhookProduct>(response.Content);
-                    return getProductAll;
+                    return JsonConvert.DeserializeObject<FruugoWebhookProduct>(response.Content);
                 }
                 if (RepeatCount >= 10)
                 {
@@ -291,7 +290,7 @@ namespace SoldeVan.BL
                     // still added.
                     int.TryParse(urun.productId, out calderelKartId);
                     int calderelVaryantId = 0;
-                    var z = int.TryParse(skus.skuId, out calderelVaryantId);
+                    int.TryParse(skus.skuId, out calderelVaryantId);
 
                     double productPrice = 0;
                     double productListPrice = 0;
