@@ -147,7 +147,7 @@ namespace SoldeVan.BL
                 // below reads the token.
                 if (string.IsNullOrEmpty(Tools.Password.Token))
                 {
-                    var _resmob = Tools.Password.AuthenticationDirektValue(AyarlarTablosuCEK.AlanAdi.Replace("https://", ""), Tools.Password.UserName, Tools.Password.Password);
+                    Tools.Password.AuthenticationDirektValue(AyarlarTablosuCEK.AlanAdi.Replace("https://", ""), Tools.Password.UserName, Tools.Password.Password);
                 }
 
                 request.AddHeader("Authorization", $"Bearer {Tools.Password.Token}");
