@@ -1,14 +1,14 @@
 using SoldeVan.BL;
 namespace A
 {
-    partial class cbe48ce44ca2b95adfacd04ec46fc7c88 : BLUrunAktarim
+    partial class AliExpressUrunAktarim : BLUrunAktarim
     {
         /// <summary>
         /// The settings are read once per instance while it is being constructed, so a change saved
         /// afterwards reaches only instances created later.
         /// </summary>
         MarketPlace.Model.BLAyar ayarlar = Statik.GetAyarlar();
-        public cbe48ce44ca2b95adfacd04ec46fc7c88()
+        public AliExpressUrunAktarim()
         {
             // These values go into static members, so every instance shares them and each new
             // instance overwrites what earlier ones set.

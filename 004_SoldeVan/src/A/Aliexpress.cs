@@ -25,7 +25,7 @@ using BarcodeStandard;
 
 namespace A
 {
-    internal partial class cbe48ce44ca2b95adfacd04ec46fc7c88 : SoldeVan.BL.BLUrunAktarim
+    internal partial class AliExpressUrunAktarim : SoldeVan.BL.BLUrunAktarim
     {
         /// <summary>
         /// Builds the shop's packages from marketplace orders in the window set by item.Saat (last

@@ -12,7 +12,7 @@ using MarketPlace.Tools;
 
 namespace A
 {
-    partial class cbe48ce44ca2b95adfacd04ec46fc7c88 : SoldeVan.BL.BLUrunAktarim
+    partial class AliExpressUrunAktarim : SoldeVan.BL.BLUrunAktarim
     {
         public List<MarketPlace.Model.Package> SiparisListesi(SoldeVan.BL.SiparisListeRequestModel siparisListeRequestModel)
         {

@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 
 namespace A
 {
-    internal partial class cbe48ce44ca2b95adfacd04ec46fc7c88 : SoldeVan.BL.BLUrunAktarim
+    internal partial class AliExpressUrunAktarim : SoldeVan.BL.BLUrunAktarim
     {
         public List<OmniKargoFirmaModel> GetKargoFirmalari()
         {

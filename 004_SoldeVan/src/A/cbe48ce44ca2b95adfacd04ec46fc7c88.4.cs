@@ -6,7 +6,7 @@ using MarketPlace.Calderel.Urun;
 using SoldeVan;
 
 namespace A {
-    internal partial class cbe48ce44ca2b95adfacd04ec46fc7c88 : SoldeVan.BL.BLUrunAktarim {
+    internal partial class AliExpressUrunAktarim : SoldeVan.BL.BLUrunAktarim {
         
         /// <summary>
         /// Builds one EslestirmeSonuc for a category attribute. Sonuc is the value to send, Deger
@@ -14,13 +14,13 @@ namespace A {
         /// is custom or a default. Failures are reported through IsError, never thrown.
         /// </summary>
         protected SoldeVan.BL.EslestirmeSonuc AliexpressOzellikEslestir(SoldeVan.BL.EslestirmeAraclari araclar, CalderelAlanTipleri alanTipi = CalderelAlanTipleri.Text, string alan = "", Eslestirmeler_Secenek secenek = null) {
-            cbe48ce44ca2b95adfacd04ec46fc7c88.cdec49efaf6a47a473ccd24f1c89ef111 kapsam = new cbe48ce44ca2b95adfacd04ec46fc7c88.cdec49efaf6a47a473ccd24f1c89ef111();
+            AliExpressUrunAktarim.cdec49efaf6a47a473ccd24f1c89ef111 kapsam = new AliExpressUrunAktarim.cdec49efaf6a47a473ccd24f1c89ef111();
             kapsam.c1d52c7066e2ac23c99626917198f0d19 = alanTipi;
             kapsam.c697fdf4178c7e92b6dfbab682630f583 = alan;
             kapsam.c9ffd637c52e37e90d44823a439ab8860 = araclar;
             kapsam.c52b12284a4cff64f6dd5c89734996df2 = new SoldeVan.BL.EslestirmeSonuc();
             try {
-                cbe48ce44ca2b95adfacd04ec46fc7c88.cf27c70fc230ebcbfa33ef5bb95b3f9e1 secimKapsam = new cbe48ce44ca2b95adfacd04ec46fc7c88.cf27c70fc230ebcbfa33ef5bb95b3f9e1();
+                AliExpressUrunAktarim.cf27c70fc230ebcbfa33ef5bb95b3f9e1 secimKapsam = new AliExpressUrunAktarim.cf27c70fc230ebcbfa33ef5bb95b3f9e1();
                 secimKapsam.c5b86ace0e17360c83b063b2cbb0ecc49 = kapsam;
                 // An explicitly passed mapping is used as is. Without one, the first mapping in
                 // Eslestirmeler that matches the predicate is used. If no mapping matches, the
@@ -38,7 +38,7 @@ namespace A {
                     // technical detail first, then the detail's own text, then the configured
                     // default.
                     if ((secimKapsam.cd0e18b8307afb05532e7541d43e900d6.CalderelAlanTipi == CalderelAlanTipleri.ComboBox)) {
-                        cbe48ce44ca2b95adfacd04ec46fc7c88.ce3cccb1dd1859066034ea85ffc539dfb teknikDetayKapsam = new cbe48ce44ca2b95adfacd04ec46fc7c88.ce3cccb1dd1859066034ea85ffc539dfb();
+                        AliExpressUrunAktarim.ce3cccb1dd1859066034ea85ffc539dfb teknikDetayKapsam = new AliExpressUrunAktarim.ce3cccb1dd1859066034ea85ffc539dfb();
                         teknikDetayKapsam.c720fd073eb76bd0e24cd60c710806c21 = secimKapsam.c5b86ace0e17360c83b063b2cbb0ecc49.c9ffd637c52e37e90d44823a439ab8860.Kart.TeknikDetaylar.Where(new System.Func<UrunKartiTeknikDetay, bool>(secimKapsam.c579bca835d718d8beb0604fcf3e00cdf)).FirstOrDefault();
                         if ((teknikDetayKapsam.c720fd073eb76bd0e24cd60c710806c21 != null)) {
                             Eslestirmeler_Deger eslesenDeger = secimKapsam.cd0e18b8307afb05532e7541d43e900d6.DegerlerList.Where(new System.Func<Eslestirmeler_Deger, bool>(teknikDetayKapsam.c2f15391f0cf18d8c516e2bd036c36dd9)).FirstOrDefault();
@@ -79,7 +79,7 @@ namespace A {
                         // is the source, with the default and then the field value used when no
                         // variant property exists.
                         if ((secimKapsam.cd0e18b8307afb05532e7541d43e900d6.CalderelAlanTipi == CalderelAlanTipleri.ComboBoxOrText)) {
-                            cbe48ce44ca2b95adfacd04ec46fc7c88.c0b15bd65b9be9da25e576584be52dab4 varyantKapsam = new cbe48ce44ca2b95adfacd04ec46fc7c88.c0b15bd65b9be9da25e576584be52dab4();
+                            AliExpressUrunAktarim.c0b15bd65b9be9da25e576584be52dab4 varyantKapsam = new AliExpressUrunAktarim.c0b15bd65b9be9da25e576584be52dab4();
                             varyantKapsam.c6131aeeb1f842b779725b6daf6f87f4d = secimKapsam;
                             varyantKapsam.cdc5abe38f9d7fb305e875857d35046cf = varyantKapsam.c6131aeeb1f842b779725b6daf6f87f4d.c5b86ace0e17360c83b063b2cbb0ecc49.c9ffd637c52e37e90d44823a439ab8860.Varyant.Ozellikler.Where(new System.Func<VaryasyonOzellik, bool>(varyantKapsam.c6131aeeb1f842b779725b6daf6f87f4d.c08c49efe2a645e7ade35a7b7d4361345)).FirstOrDefault();
                             // AllowCustom and OmniTanim are reset here from the mapping, and every
@@ -216,7 +216,7 @@ namespace A {
                             }
                             
                             if (ozelAlanVar) {
-                                cbe48ce44ca2b95adfacd04ec46fc7c88.c75cb6d4a8d0e21a6fa1c06d0b9eee0e7 ozelAlanKapsam = new cbe48ce44ca2b95adfacd04ec46fc7c88.c75cb6d4a8d0e21a6fa1c06d0b9eee0e7();
+                                AliExpressUrunAktarim.c75cb6d4a8d0e21a6fa1c06d0b9eee0e7 ozelAlanKapsam = new AliExpressUrunAktarim.c75cb6d4a8d0e21a6fa1c06d0b9eee0e7();
                                 ozelAlanKapsam.c8902975c197c624d9fab315d237301e7 = "";
                                 // The field name is compared in lower case, so the default's
                                 // casing does not matter. Only the five names from indexes 7886 to
@@ -417,7 +417,7 @@ namespace A {
 
         /// <summary>The chosen mapping; attribute predicates match the mapped attribute.</summary>
         private sealed class cf27c70fc230ebcbfa33ef5bb95b3f9e1 {
-            public cbe48ce44ca2b95adfacd04ec46fc7c88.cdec49efaf6a47a473ccd24f1c89ef111 c5b86ace0e17360c83b063b2cbb0ecc49;
+            public AliExpressUrunAktarim.cdec49efaf6a47a473ccd24f1c89ef111 c5b86ace0e17360c83b063b2cbb0ecc49;
             public Eslestirmeler_Secenek cd0e18b8307afb05532e7541d43e900d6;
 
             internal bool c579bca835d718d8beb0604fcf3e00cdf(UrunKartiTeknikDetay detay) {
@@ -478,7 +478,7 @@ namespace A {
 
         /// <summary>The variant's attribute of the mapping.</summary>
         private sealed class c0b15bd65b9be9da25e576584be52dab4 {
-            public cbe48ce44ca2b95adfacd04ec46fc7c88.cf27c70fc230ebcbfa33ef5bb95b3f9e1 c6131aeeb1f842b779725b6daf6f87f4d;
+            public AliExpressUrunAktarim.cf27c70fc230ebcbfa33ef5bb95b3f9e1 c6131aeeb1f842b779725b6daf6f87f4d;
             public VaryasyonOzellik cdc5abe38f9d7fb305e875857d35046cf;
 
             internal bool cb384e5e4188f84303325a9003fba0857(Eslestirmeler_Deger deger) {

@@ -9,7 +9,7 @@ using SoldeVan.BL;
 
 namespace A
 {
-    internal partial class cbe48ce44ca2b95adfacd04ec46fc7c88 : BLUrunAktarim
+    internal partial class AliExpressUrunAktarim : BLUrunAktarim
     {
         protected void FiyatlariHesapla(Varyasyon varyasyon, List<ParaBirimi> paraBirimleri, string marketPlace, string hedef, ref double fiyat, ref double indirimliFiyat)
         {
@@ -60,11 +60,11 @@ namespace A
                 para = paraBirimleri.FirstOrDefault((ParaBirimi p) => p.ID == paraBirimiId);
                 if (para != null && para.Tanim.ToUpper() != "TRY")
                 {
-                    if (cbe48ce44ca2b95adfacd04ec46fc7c88.fm.cb1e0e22cdcb90e3a07ac53a54ded489e == null)
+                    if (AliExpressUrunAktarim.fm.cb1e0e22cdcb90e3a07ac53a54ded489e == null)
                     {
-                        cbe48ce44ca2b95adfacd04ec46fc7c88.fm.cb1e0e22cdcb90e3a07ac53a54ded489e = new Func<ParaBirimi, bool>(cbe48ce44ca2b95adfacd04ec46fc7c88.fm.cf52cbe6f207e0756efe9ee23a02cb935.cfda2b245f221ddba89d7f90a71cae7e0);
+                        AliExpressUrunAktarim.fm.cb1e0e22cdcb90e3a07ac53a54ded489e = new Func<ParaBirimi, bool>(AliExpressUrunAktarim.fm.cf52cbe6f207e0756efe9ee23a02cb935.cfda2b245f221ddba89d7f90a71cae7e0);
                     }
-                    para = paraBirimleri.FirstOrDefault(cbe48ce44ca2b95adfacd04ec46fc7c88.fm.cb1e0e22cdcb90e3a07ac53a54ded489e);
+                    para = paraBirimleri.FirstOrDefault(AliExpressUrunAktarim.fm.cb1e0e22cdcb90e3a07ac53a54ded489e);
                     // Non-TRY country prices are divided by the selected currency's rate and
                     // rounded to 2 decimals.
                     indirimliFiyat = Math.Round(indirimliFiyat / para.Kur, 2);
@@ -118,11 +118,11 @@ namespace A
                 };
                 if (!string.IsNullOrEmpty(varyasyon.ParaBirimi))
                 {
-                    if (cbe48ce44ca2b95adfacd04ec46fc7c88.fm.c9ededd7d5705e36fb8dc6aaffd18887b == null)
+                    if (AliExpressUrunAktarim.fm.c9ededd7d5705e36fb8dc6aaffd18887b == null)
                     {
-                        cbe48ce44ca2b95adfacd04ec46fc7c88.fm.c9ededd7d5705e36fb8dc6aaffd18887b = new Func<ParaBirimi, bool>(cbe48ce44ca2b95adfacd04ec46fc7c88.fm.cf52cbe6f207e0756efe9ee23a02cb935.ce4e0e36393d3d5859017b6f2996d47c4);
+                        AliExpressUrunAktarim.fm.c9ededd7d5705e36fb8dc6aaffd18887b = new Func<ParaBirimi, bool>(AliExpressUrunAktarim.fm.cf52cbe6f207e0756efe9ee23a02cb935.ce4e0e36393d3d5859017b6f2996d47c4);
                     }
-                    paraBirimi2 = paraBirimleri.FirstOrDefault(cbe48ce44ca2b95adfacd04ec46fc7c88.fm.c9ededd7d5705e36fb8dc6aaffd18887b);
+                    paraBirimi2 = paraBirimleri.FirstOrDefault(AliExpressUrunAktarim.fm.c9ededd7d5705e36fb8dc6aaffd18887b);
                 }
                 // Divides the amount by the rate of the currency picked above, rounded to 2
                 // decimals. For example, 300 at Kur 30 gives 10.00.

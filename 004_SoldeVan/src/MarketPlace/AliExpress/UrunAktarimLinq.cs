@@ -18,13 +18,13 @@ using MarketPlace.Calderel.Custom;
 
 namespace MarketPlace.AliExpress
 {
-    partial class UrunAktarimLinq : A.cbe48ce44ca2b95adfacd04ec46fc7c88
+    partial class UrunAktarimLinq : A.AliExpressUrunAktarim
     {
         private MarketPlace.Model.BLAyar AppSettings = SoldeVan.BL.Statik.GetAyarlar();
         public List<UrunAktarimLogModel> Aktar(BLEslestirme Eslestirme, SoldeVan.BL.EslestirmeFiltreModel Filtre)
         {
             List<CampaignProductRequestModel> CampaignProducts = Helper.GetCampaignProducts();
-            DefaultTopClient client = new DefaultTopClient(A.cbe48ce44ca2b95adfacd04ec46fc7c88.RequestAdress, A.cbe48ce44ca2b95adfacd04ec46fc7c88.appkey, A.cbe48ce44ca2b95adfacd04ec46fc7c88.secret);
+            DefaultTopClient client = new DefaultTopClient(A.AliExpressUrunAktarim.RequestAdress, A.AliExpressUrunAktarim.appkey, A.AliExpressUrunAktarim.secret);
             // The timeout is in milliseconds, so 200000000 gives about 55 hours. Image uploads and
             // full product posts go through this client, so a short timeout would cut them off.
             client.SetTimeout(200000000);
@@ -803,7 +803,7 @@ namespace MarketPlace.AliExpress
                 else
                 {
                     // This separate client does not get the long timeout set on the first client.
-                    ITopClient clientEdit = new DefaultTopClient(A.cbe48ce44ca2b95adfacd04ec46fc7c88.RequestAdress, A.cbe48ce44ca2b95adfacd04ec46fc7c88.appkey, A.cbe48ce44ca2b95adfacd04ec46fc7c88.secret);
+                    ITopClient clientEdit = new DefaultTopClient(A.AliExpressUrunAktarim.RequestAdress, A.AliExpressUrunAktarim.appkey, A.AliExpressUrunAktarim.secret);
                     var req = new AliexpressSolutionProductEditRequest();
                     var postrequest = new AliexpressSolutionProductEditRequest.PostProductRequestDtoDomain();
                     // barkodformat comes from a saved product ID, so it must be numeric. Any other
