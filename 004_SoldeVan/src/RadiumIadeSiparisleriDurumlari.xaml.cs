@@ -74,9 +74,9 @@ namespace SoldeVan
 
                         else if (iade.claimNumber.StartsWith("20.TY."))
                         {
-                            var accept = new A.cff98145fb9fc6e8d91c9108bb3ceda00.ClaimApproveRequest { claimLineItemIdList = new System.Collections.Generic.List<string>() };
+                            var accept = new A.TrendyolAPIConnector.ClaimApproveRequest { claimLineItemIdList = new System.Collections.Generic.List<string>() };
 
-                            var _ty = new A.cff98145fb9fc6e8d91c9108bb3ceda00();
+                            var _ty = new A.TrendyolAPIConnector();
 
 
                             // The Trendyol claim is looked up by its number with the "20.TY."

@@ -16,7 +16,7 @@ namespace SoldeVan
         /// </summary>
         public static HepsiBuradaModels.HBIadeTalebi IadeTaleplerinitGetir(this HepsiBuradaModels model, long baslangic, long bitis, string durum, string siparisNo)
         {
-            var sayfa = new A.cff98145fb9fc6e8d91c9108bb3ceda00().Trendyol_GetReturnOrdersByDate(baslangic, bitis, siparisNo, "");
+            var sayfa = new A.TrendyolAPIConnector().Trendyol_GetReturnOrdersByDate(baslangic, bitis, siparisNo, "");
             return new HepsiBuradaModels.HBIadeTalebi
             {
                 content = sayfa.content.Count == 0 ? null : sayfa.content.Select(c => new HepsiBuradaModels.HBIadeTalep

@@ -4,7 +4,7 @@ namespace A
     /// Every instance writes the same static fields, so constructing a new instance replaces the
     /// values seen by all callers, including those holding earlier instances.
     /// </summary>
-    partial class cff98145fb9fc6e8d91c9108bb3ceda00 : SoldeVan.BL.BLUrunAktarim
+    partial class TrendyolAPIConnector : SoldeVan.BL.BLUrunAktarim
     {
         private static string requestAdress;
         private static long supplierID;
@@ -13,7 +13,7 @@ namespace A
         private static string userAgentValue;
         private MarketPlace.Model.BLAyar ayarlar = SoldeVan.BL.Statik.GetAyarlar();
 
-        public cff98145fb9fc6e8d91c9108bb3ceda00()
+        public TrendyolAPIConnector()
         {
             SupplierID = ayarlar.TYSupplierID;
             Username = ayarlar.TYUsername;

@@ -25,7 +25,7 @@ using SoldeVan.BL;
 
 namespace A
 {
-    partial class cff98145fb9fc6e8d91c9108bb3ceda00 : BLUrunAktarim
+    partial class TrendyolAPIConnector : BLUrunAktarim
     {
         /// <summary>
         /// Collects orders from every window, status and page into one result; only content is

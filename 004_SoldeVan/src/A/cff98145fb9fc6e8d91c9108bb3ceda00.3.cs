@@ -1,5 +1,5 @@
 namespace A {
-    internal partial class cff98145fb9fc6e8d91c9108bb3ceda00 : SoldeVan.BL.BLUrunAktarim {
+    internal partial class TrendyolAPIConnector : SoldeVan.BL.BLUrunAktarim {
         /// <summary>
         /// Plain data shape filled by Newtonsoft.Json by property name. The public parameterless
         /// constructor and public setters are what let the deserializer build it, so keep both.
@@ -112,29 +112,29 @@ namespace A {
         /// null rather than empty.
         /// </summary>
         public class SellerAddressResponse {
-            private System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.SellerAddress> _supplierAddresses;
-            private cff98145fb9fc6e8d91c9108bb3ceda00.SellerAddress _defaultShipmentAddress;
+            private System.Collections.Generic.List<TrendyolAPIConnector.SellerAddress> _supplierAddresses;
+            private TrendyolAPIConnector.SellerAddress _defaultShipmentAddress;
             /// <summary>
             /// The invoice default uses the full SellerAddress shape, while the returning default
             /// carries only a flag.
             /// </summary>
-            private cff98145fb9fc6e8d91c9108bb3ceda00.SellerAddress _defaultInvoiceAddress;
-            private cff98145fb9fc6e8d91c9108bb3ceda00.ReturningAddressInfo _defaultReturningAddress;
+            private TrendyolAPIConnector.SellerAddress _defaultInvoiceAddress;
+            private TrendyolAPIConnector.ReturningAddressInfo _defaultReturningAddress;
             public SellerAddressResponse() {
             }
-            public System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.SellerAddress> supplierAddresses {
+            public System.Collections.Generic.List<TrendyolAPIConnector.SellerAddress> supplierAddresses {
                 get { return _supplierAddresses; }
                 set { _supplierAddresses = value; }
             }
-            public cff98145fb9fc6e8d91c9108bb3ceda00.SellerAddress defaultShipmentAddress {
+            public TrendyolAPIConnector.SellerAddress defaultShipmentAddress {
                 get { return _defaultShipmentAddress; }
                 set { _defaultShipmentAddress = value; }
             }
-            public cff98145fb9fc6e8d91c9108bb3ceda00.SellerAddress defaultInvoiceAddress {
+            public TrendyolAPIConnector.SellerAddress defaultInvoiceAddress {
                 get { return _defaultInvoiceAddress; }
                 set { _defaultInvoiceAddress = value; }
             }
-            public cff98145fb9fc6e8d91c9108bb3ceda00.ReturningAddressInfo defaultReturningAddress {
+            public TrendyolAPIConnector.ReturningAddressInfo defaultReturningAddress {
                 get { return _defaultReturningAddress; }
                 set { _defaultReturningAddress = value; }
             }
@@ -149,14 +149,14 @@ namespace A {
             /// Null when the key is absent, so test it before iterating. An empty list means a page
             /// with no claims.
             /// </summary>
-            private System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.Claim> _content;
+            private System.Collections.Generic.List<TrendyolAPIConnector.Claim> _content;
             public ClaimPageResponse() {
             }
             public int totalPages {
                 get { return _totalPages; }
                 set { _totalPages = value; }
             }
-            public System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.Claim> content {
+            public System.Collections.Generic.List<TrendyolAPIConnector.Claim> content {
                 get { return _content; }
                 set { _content = value; }
             }
@@ -187,7 +187,7 @@ namespace A {
             /// missing package id.
             /// </summary>
             private long _orderShipmentPackageId;
-            private System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.ClaimItemGroup> _items;
+            private System.Collections.Generic.List<TrendyolAPIConnector.ClaimItemGroup> _items;
             public Claim() {
             }
             public string id {
@@ -231,21 +231,21 @@ namespace A {
             /// Each group pairs one order line with the claim items raised against it. The list is
             /// null when the key is missing.
             /// </summary>
-            public System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.ClaimItemGroup> items {
+            public System.Collections.Generic.List<TrendyolAPIConnector.ClaimItemGroup> items {
                 get { return _items; }
                 set { _items = value; }
             }
         }
         public class ClaimItemGroup {
-            private cff98145fb9fc6e8d91c9108bb3ceda00.ClaimOrderLine _orderLine;
-            private System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.ClaimItem> _claimItems;
+            private TrendyolAPIConnector.ClaimOrderLine _orderLine;
+            private System.Collections.Generic.List<TrendyolAPIConnector.ClaimItem> _claimItems;
             public ClaimItemGroup() {
             }
-            public cff98145fb9fc6e8d91c9108bb3ceda00.ClaimOrderLine orderLine {
+            public TrendyolAPIConnector.ClaimOrderLine orderLine {
                 get { return _orderLine; }
                 set { _orderLine = value; }
             }
-            public System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.ClaimItem> claimItems {
+            public System.Collections.Generic.List<TrendyolAPIConnector.ClaimItem> claimItems {
                 get { return _claimItems; }
                 set { _claimItems = value; }
             }
@@ -272,7 +272,7 @@ namespace A {
             /// <summary>
             /// lineItems holds the numeric ids of the individual units on this order line.
             /// </summary>
-            private System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.ClaimLineItem> _lineItems;
+            private System.Collections.Generic.List<TrendyolAPIConnector.ClaimLineItem> _lineItems;
             public ClaimOrderLine() {
             }
             public long id {
@@ -315,7 +315,7 @@ namespace A {
                 get { return _productCategory; }
                 set { _productCategory = value; }
             }
-            public System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.ClaimLineItem> lineItems {
+            public System.Collections.Generic.List<TrendyolAPIConnector.ClaimLineItem> lineItems {
                 get { return _lineItems; }
                 set { _lineItems = value; }
             }
@@ -326,7 +326,7 @@ namespace A {
         /// </summary>
         public class ClaimItem {
             private string _id;
-            private cff98145fb9fc6e8d91c9108bb3ceda00.ClaimItemReason _trendyolClaimItemReason;
+            private TrendyolAPIConnector.ClaimItemReason _trendyolClaimItemReason;
             public ClaimItem() {
             }
             public string id {
@@ -337,11 +337,11 @@ namespace A {
             /// The property name must match its JSON key exactly in spelling, so keep it as is even
             /// though it differs from the type name.
             /// </summary>
-            public cff98145fb9fc6e8d91c9108bb3ceda00.ClaimItemReason trendyolClaimItemReason {
+            public TrendyolAPIConnector.ClaimItemReason trendyolClaimItemReason {
                 get { return _trendyolClaimItemReason; }
                 set { _trendyolClaimItemReason = value; }
             }
-            public cff98145fb9fc6e8d91c9108bb3ceda00.ClaimItemReason customerClaimItemReason { get; set; }
+            public TrendyolAPIConnector.ClaimItemReason customerClaimItemReason { get; set; }
         }
         public class ClaimItemReason {
             private string _id;
@@ -367,10 +367,10 @@ namespace A {
         /// key is absent.
         /// </summary>
         public class IdListResponse {
-            private System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.IdItem> _content;
+            private System.Collections.Generic.List<TrendyolAPIConnector.IdItem> _content;
             public IdListResponse() {
             }
-            public System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.IdItem> content {
+            public System.Collections.Generic.List<TrendyolAPIConnector.IdItem> content {
                 get { return _content; }
                 set { _content = value; }
             }
@@ -404,9 +404,9 @@ namespace A {
         public partial class cfe51bcb605f5881d598d7ab0ebf4c5e6 {
             public partial class c8cc7f92c6cbdf8e2fb17f96cdb70b02a {
                 private string _id;
-                private cff98145fb9fc6e8d91c9108bb3ceda00.ClaimItemReason _customerClaimItemReason;
-                private cff98145fb9fc6e8d91c9108bb3ceda00.ClaimItemReason _trendyolClaimItemReason;
-                private cff98145fb9fc6e8d91c9108bb3ceda00.ClaimItemReason _claimItemStatus;
+                private TrendyolAPIConnector.ClaimItemReason _customerClaimItemReason;
+                private TrendyolAPIConnector.ClaimItemReason _trendyolClaimItemReason;
+                private TrendyolAPIConnector.ClaimItemReason _claimItemStatus;
                 private string _note;
                 private string _customerNote;
                 private bool _resolved;
@@ -419,7 +419,7 @@ namespace A {
             private int _totalPages;
             private int _page;
             private int _size;
-            private System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.Claim> _content;
+            private System.Collections.Generic.List<TrendyolAPIConnector.Claim> _content;
             public cfe51bcb605f5881d598d7ab0ebf4c5e6() {
             }
             public int totalElements {
@@ -438,7 +438,7 @@ namespace A {
                 get { return _size; }
                 set { _size = value; }
             }
-            public System.Collections.Generic.List<cff98145fb9fc6e8d91c9108bb3ceda00.Claim> content {
+            public System.Collections.Generic.List<TrendyolAPIConnector.Claim> content {
                 get { return _content; }
                 set { _content = value; }
             }

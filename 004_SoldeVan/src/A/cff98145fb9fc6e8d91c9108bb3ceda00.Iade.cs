@@ -11,7 +11,7 @@ namespace A
     /// Claim (return) calls of the connector that the return screens use; the addresses are the
     /// claims and orders lists under RequestAdress that BL/Trendyol.5 and BL/TrendyolGOV2.3 call.
     /// </summary>
-    partial class cff98145fb9fc6e8d91c9108bb3ceda00
+    partial class TrendyolAPIConnector
     {
         /// <summary>Record GetDetail reads; no caller reads any of its members.</summary>
         public class c4c2f5351f516e1a7e4e939efec5c52ad

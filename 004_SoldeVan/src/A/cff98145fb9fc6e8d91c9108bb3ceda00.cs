@@ -10,7 +10,7 @@ using MarketPlace.Calderel.Custom;
 
 namespace A
 {
-	internal partial class cff98145fb9fc6e8d91c9108bb3ceda00 : BLUrunAktarim
+	internal partial class TrendyolAPIConnector : BLUrunAktarim
 	{
 		/// <summary>
 		/// Collects orders status by status and page by page into one list; returns an empty list

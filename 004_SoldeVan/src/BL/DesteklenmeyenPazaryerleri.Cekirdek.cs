@@ -4,7 +4,7 @@ using MarketPlace.Calderel.CalderelSiparisServis;
 using MarketPlace.Calderel.Custom;
 using MarketPlace.Model;
 using MarketPlace.Model.SkroutzModels;
-using TrendyolApi = A.cff98145fb9fc6e8d91c9108bb3ceda00;
+using TrendyolApi = A.TrendyolAPIConnector;
 
 namespace SoldeVan.BL
 {

@@ -53,7 +53,7 @@ namespace SoldeVan.BL
 
         private sealed class BatchResultClosure
         {
-            public A.cff98145fb9fc6e8d91c9108bb3ceda00.cc8e076721a7ed9ad580e2cfe0b4642c7 batchResponse;
+            public A.TrendyolAPIConnector.cc8e076721a7ed9ad580e2cfe0b4642c7 batchResponse;
 
             public c4e4268586905d21faec35c55a40003a6 resultItem;
 

@@ -4,7 +4,7 @@ using System.Linq;
 using MarketPlace.Model;
 using Newtonsoft.Json;
 using RestSharp;
-using TrendyolApi = A.cff98145fb9fc6e8d91c9108bb3ceda00;
+using TrendyolApi = A.TrendyolAPIConnector;
 
 namespace SoldeVan.BL
 {

@@ -85,7 +85,7 @@ namespace SoldeVan.Views.Trendyol
             urun.Show();
         }
 
-        A.cff98145fb9fc6e8d91c9108bb3ceda00.ClaimPageResponse trendyolReturnOrder;
+        A.TrendyolAPIConnector.ClaimPageResponse trendyolReturnOrder;
         private void btnhbiadesiparislerilistele_Click(object sender, RoutedEventArgs e)
         {
             string startDate;
@@ -116,9 +116,9 @@ namespace SoldeVan.Views.Trendyol
             // An empty order number is still passed, as "", rather than null.
             string siparisNo = !string.IsNullOrEmpty(txtOrderId.Text) ? txtOrderId.Text : "";
 
-            A.cff98145fb9fc6e8d91c9108bb3ceda00 trendyol = new A.cff98145fb9fc6e8d91c9108bb3ceda00();
-            trendyolReturnOrder = new A.cff98145fb9fc6e8d91c9108bb3ceda00.ClaimPageResponse();
-            trendyolReturnOrder = trendyol.Trendyol_GetReturnOrdersByDate(A.cff98145fb9fc6e8d91c9108bb3ceda00.ToUnixMilliseconds(Convert.ToDateTime(startDate)), A.cff98145fb9fc6e8d91c9108bb3ceda00.ToUnixMilliseconds(Convert.ToDateTime(endDate)), siparisNo, "");
+            A.TrendyolAPIConnector trendyol = new A.TrendyolAPIConnector();
+            trendyolReturnOrder = new A.TrendyolAPIConnector.ClaimPageResponse();
+            trendyolReturnOrder = trendyol.Trendyol_GetReturnOrdersByDate(A.TrendyolAPIConnector.ToUnixMilliseconds(Convert.ToDateTime(startDate)), A.TrendyolAPIConnector.ToUnixMilliseconds(Convert.ToDateTime(endDate)), siparisNo, "");
 
             // A null or empty result ends the method with a message, so the grid keeps showing
             // whatever it held before.
@@ -131,8 +131,8 @@ namespace SoldeVan.Views.Trendyol
             // strings for the grid columns.
             foreach (var item in trendyolReturnOrder.content)
             {
-                item.SiparisTarihi = A.cff98145fb9fc6e8d91c9108bb3ceda00.FromUnixMilliseconds(item.orderDate).ToString("yyyy-MM-dd HH:mm:ss");
-                item.IadeTarihi = A.cff98145fb9fc6e8d91c9108bb3ceda00.FromUnixMilliseconds(item.claimDate).ToString("yyyy-MM-dd HH:mm:ss");
+                item.SiparisTarihi = A.TrendyolAPIConnector.FromUnixMilliseconds(item.orderDate).ToString("yyyy-MM-dd HH:mm:ss");
+                item.IadeTarihi = A.TrendyolAPIConnector.FromUnixMilliseconds(item.claimDate).ToString("yyyy-MM-dd HH:mm:ss");
             }
             dgReturnOrders.ItemsSource = trendyolReturnOrder.content;
         }
@@ -142,10 +142,10 @@ namespace SoldeVan.Views.Trendyol
             try
             {
                 var ayar = Statik.GetAyarlar();
-                var trendyol = new A.cff98145fb9fc6e8d91c9108bb3ceda00();
+                var trendyol = new A.TrendyolAPIConnector();
                 // The selected rows are cast straight to Content, so the grid has to be bound to
                 // trendyolReturnOrder.content.
-                var secilenler = dgReturnOrders.SelectedItems.Cast<A.cff98145fb9fc6e8d91c9108bb3ceda00.Claim>().ToList();
+                var secilenler = dgReturnOrders.SelectedItems.Cast<A.TrendyolAPIConnector.Claim>().ToList();
                 var hatalar = string.Empty;
                 if (secilenler.Any())
                 {
