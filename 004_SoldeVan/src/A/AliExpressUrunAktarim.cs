@@ -61,20 +61,20 @@ namespace A
         /// turns the TRY amount into the target currency, as the other export price calculations
         /// do (AmazonHelperDE, Emag_v2).
         /// </summary>
-        private sealed class fm
+        private sealed class ParaBirimiKosullari
         {
-            public static readonly fm cf52cbe6f207e0756efe9ee23a02cb935 = new fm();
+            public static readonly ParaBirimiKosullari Ornek = new ParaBirimiKosullari();
 
-            public static System.Func<MarketPlace.Calderel.Urun.ParaBirimi, bool> cb1e0e22cdcb90e3a07ac53a54ded489e;
+            public static System.Func<MarketPlace.Calderel.Urun.ParaBirimi, bool> UlkeFiyatiTryKosulu;
 
-            public static System.Func<MarketPlace.Calderel.Urun.ParaBirimi, bool> c9ededd7d5705e36fb8dc6aaffd18887b;
+            public static System.Func<MarketPlace.Calderel.Urun.ParaBirimi, bool> VaryantTryKosulu;
 
-            internal bool cfda2b245f221ddba89d7f90a71cae7e0(MarketPlace.Calderel.Urun.ParaBirimi p)
+            internal bool UlkeFiyatiTryMi(MarketPlace.Calderel.Urun.ParaBirimi p)
             {
                 return p.Tanim?.ToUpper() == "TRY";
             }
 
-            internal bool ce4e0e36393d3d5859017b6f2996d47c4(MarketPlace.Calderel.Urun.ParaBirimi p)
+            internal bool VaryantTryMi(MarketPlace.Calderel.Urun.ParaBirimi p)
             {
                 return p.Tanim?.ToUpper() == "TRY";
             }

@@ -60,11 +60,11 @@ namespace A
                 para = paraBirimleri.FirstOrDefault((ParaBirimi p) => p.ID == paraBirimiId);
                 if (para != null && para.Tanim.ToUpper() != "TRY")
                 {
-                    if (AliExpressUrunAktarim.fm.cb1e0e22cdcb90e3a07ac53a54ded489e == null)
+                    if (AliExpressUrunAktarim.ParaBirimiKosullari.UlkeFiyatiTryKosulu == null)
                     {
-                        AliExpressUrunAktarim.fm.cb1e0e22cdcb90e3a07ac53a54ded489e = new Func<ParaBirimi, bool>(AliExpressUrunAktarim.fm.cf52cbe6f207e0756efe9ee23a02cb935.cfda2b245f221ddba89d7f90a71cae7e0);
+                        AliExpressUrunAktarim.ParaBirimiKosullari.UlkeFiyatiTryKosulu = new Func<ParaBirimi, bool>(AliExpressUrunAktarim.ParaBirimiKosullari.Ornek.UlkeFiyatiTryMi);
                     }
-                    para = paraBirimleri.FirstOrDefault(AliExpressUrunAktarim.fm.cb1e0e22cdcb90e3a07ac53a54ded489e);
+                    para = paraBirimleri.FirstOrDefault(AliExpressUrunAktarim.ParaBirimiKosullari.UlkeFiyatiTryKosulu);
                     // Non-TRY country prices are divided by the selected currency's rate and
                     // rounded to 2 decimals.
                     indirimliFiyat = Math.Round(indirimliFiyat / para.Kur, 2);
@@ -118,11 +118,11 @@ namespace A
                 };
                 if (!string.IsNullOrEmpty(varyasyon.ParaBirimi))
                 {
-                    if (AliExpressUrunAktarim.fm.c9ededd7d5705e36fb8dc6aaffd18887b == null)
+                    if (AliExpressUrunAktarim.ParaBirimiKosullari.VaryantTryKosulu == null)
                     {
-                        AliExpressUrunAktarim.fm.c9ededd7d5705e36fb8dc6aaffd18887b = new Func<ParaBirimi, bool>(AliExpressUrunAktarim.fm.cf52cbe6f207e0756efe9ee23a02cb935.ce4e0e36393d3d5859017b6f2996d47c4);
+                        AliExpressUrunAktarim.ParaBirimiKosullari.VaryantTryKosulu = new Func<ParaBirimi, bool>(AliExpressUrunAktarim.ParaBirimiKosullari.Ornek.VaryantTryMi);
                     }
-                    paraBirimi2 = paraBirimleri.FirstOrDefault(AliExpressUrunAktarim.fm.c9ededd7d5705e36fb8dc6aaffd18887b);
+                    paraBirimi2 = paraBirimleri.FirstOrDefault(AliExpressUrunAktarim.ParaBirimiKosullari.VaryantTryKosulu);
                 }
                 // Divides the amount by the rate of the currency picked above, rounded to 2
                 // decimals. For example, 300 at Kur 30 gives 10.00.
