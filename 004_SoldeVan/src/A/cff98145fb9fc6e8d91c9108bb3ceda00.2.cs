@@ -102,7 +102,7 @@ namespace A
         /// Fetches one record by key; returns null when the body is empty, and lets deserialization
         /// errors propagate.
         /// </summary>
-        public c4c2f5351f516e1a7e4e939efec5c52ad GetDetail(string key)
+        public DetailResponse GetDetail(string key)
         {
             var client = new RestClient(string.Format(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(741985), SupplierID, key));
             var request = new RestRequest();
@@ -111,7 +111,7 @@ namespace A
 
             var response = client.Execute(request);
 
-            return JsonConvert.DeserializeObject<c4c2f5351f516e1a7e4e939efec5c52ad>(response.Content);
+            return JsonConvert.DeserializeObject<DetailResponse>(response.Content);
         }
 
         /// <summary>

@@ -401,8 +401,8 @@ namespace A {
                 set { _claimLineItemIdList = value; }
             }
         }
-        public partial class cfe51bcb605f5881d598d7ab0ebf4c5e6 {
-            public partial class c8cc7f92c6cbdf8e2fb17f96cdb70b02a {
+        public partial class ClaimListResponse {
+            public partial class ClaimListItem {
                 private string _id;
                 private TrendyolAPIConnector.ClaimItemReason _customerClaimItemReason;
                 private TrendyolAPIConnector.ClaimItemReason _trendyolClaimItemReason;
@@ -420,7 +420,7 @@ namespace A {
             private int _page;
             private int _size;
             private System.Collections.Generic.List<TrendyolAPIConnector.Claim> _content;
-            public cfe51bcb605f5881d598d7ab0ebf4c5e6() {
+            public ClaimListResponse() {
             }
             public int totalElements {
                 get { return _totalElements; }

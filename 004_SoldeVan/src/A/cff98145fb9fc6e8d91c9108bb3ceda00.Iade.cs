@@ -14,7 +14,7 @@ namespace A
     partial class TrendyolAPIConnector
     {
         /// <summary>Record GetDetail reads; no caller reads any of its members.</summary>
-        public class c4c2f5351f516e1a7e4e939efec5c52ad
+        public class DetailResponse
         {
         }
 
