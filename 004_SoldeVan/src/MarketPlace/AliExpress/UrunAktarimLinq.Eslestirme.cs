@@ -7,7 +7,7 @@ namespace MarketPlace.AliExpress
     {
         /// <summary>
         /// The mapped value of one category attribute: AliexpressOzellikEslestir of
-        /// A/cbe48ce44ca2b95adfacd04ec46fc7c88.4.cs.
+        /// A/AliExpressUrunAktarim.OzellikEslestir.cs.
         /// </summary>
         private EslestirmeSonuc Degisken(EslestirmeAraclari araclar, CalderelAlanTipleri alanTipi, string alan, Eslestirmeler_Secenek secenek)
         {
