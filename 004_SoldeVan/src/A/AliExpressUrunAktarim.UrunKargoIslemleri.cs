@@ -35,14 +35,12 @@ namespace A
         }
         public List<AliexpressProductProductgroupsGetResponse.AeopAeProductTreeGroupDomain> GetUrunGruplari()
         {
-            var r = new AliexpressProductProductgroupsGetResponse();
             try
             {
                 DefaultTopClient client = new DefaultTopClient(RequestAdress, appkey, secret);
                 client.SetTimeout(200000000);
                 var req = new AliexpressProductProductgroupsGetRequest();
-                r = client.Execute(req, ayarlar.ALToken.access_token);
-                return r.Result.TargetList;
+                return client.Execute(req, ayarlar.ALToken.access_token).Result.TargetList;
             }
             catch
             {
@@ -56,8 +54,7 @@ namespace A
             DefaultTopClient client = new DefaultTopClient(RequestAdress, appkey, secret);
             var req = new AliexpressSolutionBatchProductDeleteRequest();
             req.ProductIds = urunIdleri;
-            var r = client.Execute(req, ayarlar.ALToken.access_token).Body;
-            return r;
+            return client.Execute(req, ayarlar.ALToken.access_token).Body;
         }
         /// <summary>
         /// The siparis and kargoFirmasi parameters are not sent. Only the tracking number and order
@@ -106,16 +103,14 @@ namespace A
             DefaultTopClient client = new DefaultTopClient(RequestAdress, appkey, secret);
             var req = new AliexpressPostproductRedefiningOfflineaeproductRequest();
             req.ProductIds = urunIdleri;
-            var r = client.Execute(req, ayarlar.ALToken.access_token).Body;
-            return r;
+            return client.Execute(req, ayarlar.ALToken.access_token).Body;
         }
         public string TopluUrunSil(string urunIdleri)
         {
             DefaultTopClient client = new DefaultTopClient(RequestAdress, appkey, secret);
             var req = new AliexpressSolutionBatchProductDeleteRequest();
             req.ProductIds = urunIdleri;
-            var r = client.Execute(req, ayarlar.ALToken.access_token).Body;
-            return r;
+            return client.Execute(req, ayarlar.ALToken.access_token).Body;
         }
         public AliexpressTokenModel TokenAl(string kod)
         {
@@ -235,7 +230,7 @@ namespace A
             // The detail calls run with up to 20 in parallel on one shared client. The output list
             // is shared between threads, so every Add must stay inside the lock. The order of the
             // result does not follow the order of lstProducts.
-            ParallelLoopResult result = Parallel.ForEach(lstProducts, new ParallelOptions { MaxDegreeOfParallelism = 20 }, item =>
+            Parallel.ForEach(lstProducts, new ParallelOptions { MaxDegreeOfParallelism = 20 }, item =>
             {
                 AliexpressSolutionProductInfoGetRequest AliProduct = new AliexpressSolutionProductInfoGetRequest();
                 AliProduct.ProductId = item.ProductId;
@@ -265,7 +260,7 @@ namespace A
                 {
                     ALAdedi = x.Sku_Stock ?? 0,
                     ALParaBirimi = x.Currency_Code,
-                    ALUrunFiyati = (decimal?)Convert.ToDecimal(x.Sku_Price),
+                    ALUrunFiyati = Convert.ToDecimal(x.Sku_Price),
                     ALUrunKodu = x.Sku_Code,
                     Barkod = x.CnOuterSkuId ?? x.Sku_Code,
                     Eslesmedi = false,
