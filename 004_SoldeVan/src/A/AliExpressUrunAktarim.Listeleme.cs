@@ -149,8 +149,7 @@ namespace A
                             {
                                 if (!package.email.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(255156)))
                                 {
-                                    string email = package.email.Replace(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133638), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2176)) + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(255105);
-                                    package.email = email;
+                                    package.email = package.email.Replace(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133638), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2176)) + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(255105);
                                 }
                             }
                             package.isCorporate = false;
@@ -399,7 +398,6 @@ namespace A
         /// </summary>
         public List<AliexpressCategoryRedefiningGetallchildattributesresultResponse.AeopAttrValueDtoDomain> DegerGetir(int CateId, string Aname, string ParentAname)
         {
-            List<AliexpressCategoryRedefiningGetallchildattributesresultResponse.AeopAttrValueDtoDomain> response = new List<AliexpressCategoryRedefiningGetallchildattributesresultResponse.AeopAttrValueDtoDomain>();
             try
             {
                
@@ -411,8 +409,7 @@ namespace A
                 var rsp = client.Execute(req);
                 // Only Attributes[0] is read. An empty attribute list throws, and the catch turns
                 // that into null.
-                response = rsp.Result.Attributes[0].Values;
-                return response;
+                return rsp.Result.Attributes[0].Values;
             }
             catch
             {
@@ -424,14 +421,12 @@ namespace A
         /// </summary>
         public List<AliexpressFreightRedefiningListfreighttemplateResponse.AeopfreighttemplatedtolistDomain> ShippingList()
         {
-            AliexpressFreightRedefiningListfreighttemplateResponse response = new AliexpressFreightRedefiningListfreighttemplateResponse();
             try
             {
                 
                 DefaultTopClient client = new DefaultTopClient(RequestAdress, appkey, secret);
                 AliexpressFreightRedefiningListfreighttemplateRequest req = new AliexpressFreightRedefiningListfreighttemplateRequest();
-                response = client.Execute(req, ayarlar.ALToken.access_token);
-                return response.AeopFreightTemplateDTOList;
+                return client.Execute(req, ayarlar.ALToken.access_token).AeopFreightTemplateDTOList;
             }
             catch
             {
