@@ -56,8 +56,7 @@ namespace A
                     indirimliFiyat = ulkeIndirimliFiyat.KomisyonHesapla(komisyonTip, komisyonDegeri);
                     fiyat = ulkeFiyat.KomisyonHesapla(komisyonTip, komisyonDegeri);
                 }
-                ParaBirimi para = new ParaBirimi();
-                para = paraBirimleri.FirstOrDefault((ParaBirimi p) => p.ID == paraBirimiId);
+                ParaBirimi para = paraBirimleri.FirstOrDefault((ParaBirimi p) => p.ID == paraBirimiId);
                 if (para != null && para.Tanim.ToUpper() != "TRY")
                 {
                     if (AliExpressUrunAktarim.ParaBirimiKosullari.UlkeFiyatiTryKosulu == null)

@@ -149,8 +149,7 @@ namespace A
                         {
                             if (!package.email.Contains("@temp.com.tr"))
                             {
-                                var _email = package.email.Replace("@m", "-") + "@m.aliexpress.com";
-                                package.email = _email;
+                                package.email = package.email.Replace("@m", "-") + "@m.aliexpress.com";
                             }
                         }
                         package.isCorporate = false;
@@ -203,7 +202,7 @@ namespace A
                         {
                             orderId = p.ProductId.ToString(),
                             productName = p.ProductName.Trim(),
-                            quantity = (double)p.ProductCount,
+                            quantity = p.ProductCount,
                             sellerCode = p.SkuCode,
                             price = new SSPrice()
                             {
