@@ -19,8 +19,8 @@ namespace A
 		/// </summary>
 		public List<UpdateMarketPlaceAreasRequest> GetOrderUpdates(DateTime endDate, DateTime startDate, string value, List<SiparisMarketplaceBilgi> existingOrders)
 		{
-			c928b94f091aa62d6bb1a1dfeb51294a3 allOrders = new c928b94f091aa62d6bb1a1dfeb51294a3();
-			allOrders.content = new List<c928b94f091aa62d6bb1a1dfeb51294a3.c8c55982db5fc623813d4a789aec1f8d2>();
+			Trendyol.orders.Response allOrders = new Trendyol.orders.Response();
+			allOrders.content = new List<Trendyol.orders.Content>();
 			int page = 0;
 			int pageSize = 1000;
 			long startTime = cd496968a89dd4385fca7e9bf72f60e0e(startDate);
@@ -45,7 +45,7 @@ namespace A
 					{
 						throw new InvalidOperationException("Order page request failed: " + restResponse.ResponseStatus + " " + restResponse.StatusCode, restResponse.ErrorException);
 					}
-					c928b94f091aa62d6bb1a1dfeb51294a3 orderPage = JsonConvert.DeserializeObject<c928b94f091aa62d6bb1a1dfeb51294a3>(restResponse.Content);
+					Trendyol.orders.Response orderPage = JsonConvert.DeserializeObject<Trendyol.orders.Response>(restResponse.Content);
 					if (orderPage != null && orderPage.content != null)
 					{
 						allOrders.content.AddRange(orderPage.content);
