@@ -203,13 +203,13 @@ namespace A
             stopwatch.Stop();
             // The log records the elapsed time in whole seconds; the cast truncates, so 4.9
             // seconds is stored as 4.
-            c66912812d30be44f818f7133c126e4d2.cbcdd647732d838862aa96f4f42fbe04e createlog = new c66912812d30be44f818f7133c126e4d2.cbcdd647732d838862aa96f4f42fbe04e
+            LogIslemleri.IslemKaydi createlog = new LogIslemleri.IslemKaydi
             {
                 Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(255293),
                 Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(255340),
                 SureSaniye = (long)stopwatch.Elapsed.TotalSeconds
             };
-            c66912812d30be44f818f7133c126e4d2.c23fa37a1c9d3908c4b5ca3421be369c5(createlog);
+            LogIslemleri.SqlKayitEkle(createlog);
             return packages;
         }
 

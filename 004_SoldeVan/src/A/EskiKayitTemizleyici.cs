@@ -41,11 +41,11 @@ namespace A{
 
         private static void Temizle()
         {
-            c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea temizleyici = new c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea();
+            LogIslemleri.AktarimLogServisi temizleyici = new LogIslemleri.AktarimLogServisi();
 
             SoldeVan.BL.DBIslemleri.EskiSiparisLoglariTemizle();
 
-            temizleyici.c46642a9e67945049aff790ec364e87d1();
+            temizleyici.EskiAktarimLoglariniTemizle();
 
             try
             {

@@ -119,7 +119,7 @@ namespace A
                 // This assumes the exception carries a response; a failure with no response, such
                 // as a DNS error, would throw here from inside the handler.
                 using (var stream = ex.Response.GetResponseStream()) responseText = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27()
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi()
                 {
                     Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310027),
                     Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310106) + ( responseText ) + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + ( ex.Message ),
@@ -129,7 +129,7 @@ namespace A
             }
             catch (JsonException ex)
             {
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27()
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi()
                 {
                     Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310027),
                     Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310106) + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + ( ex.Message ),
@@ -163,7 +163,7 @@ namespace A
             {
                 var responseText = "";
                 using (var stream = ex.Response.GetResponseStream()) responseText = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27()
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi()
                 {
                     Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310189),
                     Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310266) + ( responseText ) + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + ( ex.Message ),
@@ -196,7 +196,7 @@ namespace A
             {
                 var responseText = "";
                 using (var stream = ex.Response.GetResponseStream()) responseText = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27()
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi()
                 {
                     Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310439),
                     Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310512) + ( responseText ) + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + ( ex.Message ),
@@ -257,7 +257,7 @@ namespace A
             {
                 var responseText = "";
                 using (var stream = ex.Response.GetResponseStream()) responseText = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27()
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi()
                 {
                     Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310645),
                     Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(310716) + ( responseText ) + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + ( ex.Message ),

@@ -117,8 +117,8 @@ namespace A
 
                 // The error is logged tagged with the Hopi marketplace, and the body and exception
                 // message are joined into one text.
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(
-                    new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27
+                LogIslemleri.LogKaydet(
+                    new LogIslemleri.LogKaydi
                     {
                         Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(333429),
                         Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(333474) +

@@ -68,13 +68,13 @@ namespace SoldeVan.BL
                     }
                     catch (Exception exc)
                     {
-                        c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27 bae = new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27();
+                        LogIslemleri.LogKaydi bae = new LogIslemleri.LogKaydi();
                         bae.Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(712994);
                         bae.IsError = true;
                         bae.ErrorException = exc;
                         bae.Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(713051) + link + Environment.NewLine + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(713068) + response.Content;
                         bae.Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Hepsiburada);
-                        c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(bae);
+                        LogIslemleri.LogKaydet(bae);
                     }
 
                 }
@@ -82,13 +82,13 @@ namespace SoldeVan.BL
                 {
                     // A non-OK response is logged and ends paging; whatever was collected so far
                     // is still turned into listings below.
-                    c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27 bae = new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27();
+                    LogIslemleri.LogKaydi bae = new LogIslemleri.LogKaydi();
                     bae.Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(713087);
                     bae.Message = response.Content;
                     bae.IsError = true;
                     bae.LogDate = DateTime.Now;
                     bae.Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Hepsiburada);
-                    c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(bae);
+                    LogIslemleri.LogKaydet(bae);
                     break;
                 }
             }
@@ -348,8 +348,8 @@ namespace SoldeVan.BL
                         pp.Basarili = false;
                     });
                 }
-                c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea aktarimLogKayit = new c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea();
-                aktarimLogKayit.caa8d8af4fdc34f5e6143545f5abf96f6(urunAktarimLog);
+                LogIslemleri.AktarimLogServisi aktarimLogKayit = new LogIslemleri.AktarimLogServisi();
+                aktarimLogKayit.AktarimLoglariKaydet(urunAktarimLog);
             }
         }
 

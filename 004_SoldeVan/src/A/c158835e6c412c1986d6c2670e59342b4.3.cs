@@ -192,7 +192,7 @@ namespace A
 			// returned, so callers may get a partial list. The message of the last failed response
 			// is logged.
 			this.productFetchIncomplete = true;
-			c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27
+			LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi
 			{
 				Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363296),
 				IsError = true,

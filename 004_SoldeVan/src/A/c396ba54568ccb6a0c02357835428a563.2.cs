@@ -142,7 +142,7 @@ namespace A
                             // call, so results are not available per item.
                             result.c3c5de784185b6707a17727bb60576c25 = result.cf6a77374a01931e1b363b8ce45877287.result.status.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070)) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720708) : "";
                             logs.ForEach(result.c6e0a93013a00c9b21d5efb233de2f253);
-                            new c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea().caa8d8af4fdc34f5e6143545f5abf96f6(logs);
+                            new LogIslemleri.AktarimLogServisi().AktarimLoglariKaydet(logs);
                             break;
                         }
                         catch (Exception ex)
@@ -178,7 +178,7 @@ namespace A
                             // stops retrying this batch.
                             logs.ForEach(failure.ca704b0b8c104b624499469c0f2e6f09a);
 
-                            new c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea().caa8d8af4fdc34f5e6143545f5abf96f6(logs);
+                            new LogIslemleri.AktarimLogServisi().AktarimLoglariKaydet(logs);
                             break;
                         }
                     }
@@ -188,7 +188,7 @@ namespace A
                     // A failure while building a batch is logged, and the loop moves on to the
                     // next page. Items from the failed page are skipped, but adet may already have
                     // been advanced for them.
-                    c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27
+                    LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi
                     {
                         Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720843),
                         IsError = true,
@@ -255,7 +255,7 @@ namespace A
                             System.Threading.Thread.Sleep(5 * 1000 * 2);
                             continue;
                         }
-                        c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27
+                        LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi
                         {
                             Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720868),
                             IsError = true,

@@ -397,7 +397,7 @@ namespace A {
             }
             catch (Exception err)
             {
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi
                 {
                     ErrorException = err,
                     Code = "ART-001",
@@ -409,7 +409,7 @@ namespace A {
             }
             // This runs even after an exception, so the logs built up to that point are always
             // persisted and returned.
-            new c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea().caa8d8af4fdc34f5e6143545f5abf96f6(urunAktarimLogModelList);
+            new LogIslemleri.AktarimLogServisi().AktarimLoglariKaydet(urunAktarimLogModelList);
             // The final status is forced to 100% regardless of whether the run failed part way.
             var laststatuse2 = new ProductStatusReport
             {

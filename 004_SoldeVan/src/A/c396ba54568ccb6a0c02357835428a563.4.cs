@@ -177,7 +177,7 @@ namespace A
                         // when the status matches exactly; if it does not, nothing is reported.
                         if (this.ItemAcceptFromN11(acceptRequest).result.status == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070))
                         {
-                            c66912812d30be44f818f7133c126e4d2.c23fa37a1c9d3908c4b5ca3421be369c5(new c66912812d30be44f818f7133c126e4d2.cbcdd647732d838862aa96f4f42fbe04e { Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721814), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721875) });
+                            LogIslemleri.SqlKayitEkle(new LogIslemleri.IslemKaydi { Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721814), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721875) });
                         }
                     }
                 }

@@ -183,8 +183,8 @@ namespace A
 
             if (loglar.Count > 0)
             {
-                var filtreLogServisi = new c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea();
-                filtreLogServisi.caa8d8af4fdc34f5e6143545f5abf96f6(loglar);
+                var filtreLogServisi = new LogIslemleri.AktarimLogServisi();
+                filtreLogServisi.AktarimLoglariKaydet(loglar);
             }
 
 
@@ -490,8 +490,8 @@ namespace A
                         IslemTarih = System.DateTime.Now
                     };
 
-                    var resimLogServisi = new c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea();
-                    resimLogServisi.c06ed8289904d85037332256b167d6788(resimLog);
+                    var resimLogServisi = new LogIslemleri.AktarimLogServisi();
+                    resimLogServisi.AktarimLogKaydet(resimLog);
                     loglar.Add(resimLog);
                     continue;
                 }
@@ -963,8 +963,8 @@ namespace A
                                     c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(318975)
                             };
 
-                            var stokLogServisi = new c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea();
-                            stokLogServisi.c06ed8289904d85037332256b167d6788(ulogMesla);
+                            var stokLogServisi = new LogIslemleri.AktarimLogServisi();
+                            stokLogServisi.AktarimLogKaydet(ulogMesla);
                             loglar.Add(ulogMesla);
                             continue;
                         }
@@ -1585,8 +1585,8 @@ namespace A
                         a.EslestirmeAdi = eslestirme.Tanim;
                         a.IslemTarih = DateTime.Now;
                     });
-                    var durumLogServisi = new c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea();
-                    durumLogServisi.caa8d8af4fdc34f5e6143545f5abf96f6(durumlar);
+                    var durumLogServisi = new LogIslemleri.AktarimLogServisi();
+                    durumLogServisi.AktarimLoglariKaydet(durumlar);
                     loglar.AddRange(durumlar);
 
                     SoldeVan.BL.Statik.SetDurumLabel(string.Format(
@@ -1841,8 +1841,8 @@ namespace A
                         a.EslestirmeAdi = eslestirme.Tanim;
                         a.IslemTarih = DateTime.Now;
                     });
-                    var durumLogServisi = new c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea();
-                    durumLogServisi.caa8d8af4fdc34f5e6143545f5abf96f6(durumlar);
+                    var durumLogServisi = new LogIslemleri.AktarimLogServisi();
+                    durumLogServisi.AktarimLoglariKaydet(durumlar);
                     loglar.AddRange(durumlar);
                     SoldeVan.BL.Statik.SetDurumLabel(string.Format(
                         c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720165) +
@@ -2056,8 +2056,8 @@ namespace A
                         a.EslestirmeAdi = eslestirme.Tanim;
                         a.IslemTarih = DateTime.Now;
                     });
-                    var durumLogServisi = new c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea();
-                    durumLogServisi.caa8d8af4fdc34f5e6143545f5abf96f6(durumlar);
+                    var durumLogServisi = new LogIslemleri.AktarimLogServisi();
+                    durumLogServisi.AktarimLoglariKaydet(durumlar);
                     loglar.AddRange(durumlar);
                     SoldeVan.BL.Statik.SetDurumLabel(string.Format(
                         c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720165) + Environment.NewLine +

@@ -52,7 +52,7 @@ namespace A
                 using (var responseStream = exc.Response.GetResponseStream())
                     responseText = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
 
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(312908), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(312985) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(312908), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(312985) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
             }
 
             return result;
@@ -80,7 +80,7 @@ namespace A
                 using (var responseStream = exc.Response.GetResponseStream())
                     responseText = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
 
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313070), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313159) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313070), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313159) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
             }
 
             return result;
@@ -145,7 +145,7 @@ namespace A
                 using (var responseStream = exc.Response.GetResponseStream())
                     responseText = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
 
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313483), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313568) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313483), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313568) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
             }
 
             return result;
@@ -184,7 +184,7 @@ namespace A
                 using (var responseStream = exc.Response.GetResponseStream())
                     responseText = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
 
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313698), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313777) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313698), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313777) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
             }
 
             return result;
@@ -226,7 +226,7 @@ namespace A
                 using (var responseStream = exc.Response.GetResponseStream())
                     responseText = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
 
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313974), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314057) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313974), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314057) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
             }
         }
 
@@ -254,7 +254,7 @@ namespace A
                 using (var responseStream = exc.Response.GetResponseStream())
                     responseText = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
 
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314177), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314252) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314177), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314252) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
             }
 
             return result;
@@ -286,7 +286,7 @@ namespace A
                 using (var responseStream = exc.Response.GetResponseStream())
                     responseText = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
 
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314352), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314441) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314352), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314441) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
             }
 
             return result;
@@ -350,7 +350,7 @@ namespace A
                 using (var responseStream = exc.Response.GetResponseStream())
                     responseText = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
 
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314577), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314636) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi{Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314577), Message = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314636) + responseText + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658) + exc.Message, IsError = true, Pazaryeri = SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.HEPSIEXPRESS)});
             }
 
             // The merged result is returned, not the last page.

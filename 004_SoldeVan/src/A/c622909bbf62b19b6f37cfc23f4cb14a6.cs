@@ -168,7 +168,7 @@ namespace A
 
                 // HTTP errors are logged here rather than returned; the caller receives null and
                 // never sees the response body.
-                c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27
+                LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi
                 {
                     Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(355821),
                     IsError = true,
@@ -229,7 +229,7 @@ namespace A
                     }
                     catch (Exception ex)
                     {
-                        c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27
+                        LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi
                         {
                             Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(355981),
                             IsError = true,
@@ -256,7 +256,7 @@ namespace A
 
             // Reached only after the sixth non-200 response; the last response body goes into the
             // log message and the caller gets null.
-            c66912812d30be44f818f7133c126e4d2.cfe01908b2f68937b4df036bd2fec0ac0(new c66912812d30be44f818f7133c126e4d2.c0d3a4ec911836e6cbf2c3b6980587b27
+            LogIslemleri.LogKaydet(new LogIslemleri.LogKaydi
             {
                 Code = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(355981),
                 IsError = true,

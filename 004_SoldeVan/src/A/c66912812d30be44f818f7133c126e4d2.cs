@@ -7,40 +7,40 @@ using SoldeVan.BL;
 // Statik.SqlKayitEkle, BLRaporlama).
 namespace A
 {
-    internal static class c66912812d30be44f818f7133c126e4d2
+    internal static class LogIslemleri
     {
-        internal class c0d3a4ec911836e6cbf2c3b6980587b27 : Log
+        internal class LogKaydi : Log
         {
         }
 
-        internal static void cfe01908b2f68937b4df036bd2fec0ac0(Log log)
+        internal static void LogKaydet(Log log)
         {
             Statik.LogKaydet(log);
         }
 
-        internal class cbcdd647732d838862aa96f4f42fbe04e : IslemKaydiModel
+        internal class IslemKaydi : IslemKaydiModel
         {
         }
 
-        internal static void c23fa37a1c9d3908c4b5ca3421be369c5(IslemKaydiModel kayit)
+        internal static void SqlKayitEkle(IslemKaydiModel kayit)
         {
             Statik.SqlKayitEkle(kayit);
         }
 
-        internal class c58545fc370fd1f3b58e0a5f67d4ecfea : BLRaporlama
+        internal class AktarimLogServisi : BLRaporlama
         {
-            public void caa8d8af4fdc34f5e6143545f5abf96f6(List<UrunAktarimLogModel> logs)
+            public void AktarimLoglariKaydet(List<UrunAktarimLogModel> logs)
             {
                 UrunStokFiyatAktarimLog(logs);
             }
 
-            public void c06ed8289904d85037332256b167d6788(UrunAktarimLogModel log)
+            public void AktarimLogKaydet(UrunAktarimLogModel log)
             {
                 UrunStokFiyatAktarimLog(log);
             }
 
             /// <summary>Drops the old entries of the transfer log (the daily cleanup pass).</summary>
-            public void c46642a9e67945049aff790ec364e87d1()
+            public void EskiAktarimLoglariniTemizle()
             {
                 DBIslemleri.EskiUrunAktarimLoglariTemizle();
             }

@@ -33,7 +33,7 @@ namespace A
             string setId = Extends.GetNewGuid();
             Statik.SetDurumOtoUrunDurum(EntegrasyonTipi.Hopi, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(333759));
             List<UrunAktarimLogModel> logs = new List<UrunAktarimLogModel>();
-            c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea transferLog = new c66912812d30be44f818f7133c126e4d2.c58545fc370fd1f3b58e0a5f67d4ecfea();
+            LogIslemleri.AktarimLogServisi transferLog = new LogIslemleri.AktarimLogServisi();
             HopiShopUrunGuncelleme updateRequest = new HopiShopUrunGuncelleme();
             updateRequest.items = new List<HopiShopUrunGuncellemeItems>();
 
@@ -117,7 +117,7 @@ namespace A
                         // not sent, unless the caller asks to skip this check.
                         if (campaignProducts.Count(x => x.UrunID == variation.ID) > 0 && !skipCampaignCheck)
                         {
-                            transferLog.c06ed8289904d85037332256b167d6788(new UrunAktarimLogModel
+                            transferLog.AktarimLogKaydet(new UrunAktarimLogModel
                             {
                                 UrunID = variation.ID,
                                 UrunKartiID = variation.UrunKartiID,
@@ -222,7 +222,7 @@ namespace A
                 } while (sentCount != updateRequest.items.Count);
 
                 // All queued log entries are written in one call after every batch has been sent.
-                transferLog.caa8d8af4fdc34f5e6143545f5abf96f6(logs);
+                transferLog.AktarimLoglariKaydet(logs);
             }
 
             Statik.SetProductTransferStatus(new ProductStatusReport
