@@ -17,18 +17,18 @@ using static SoldeVan.BL.DBIslemleri;
 using System.IO;
 using System.Threading;
 using WebResponse = MarketPlace.Model.WebResponse;
-using cea69ea28fac606560693d2feed01be89 = SoldeVan.BL.BLCiceksepetiAktarim.ProductListResult;
-using ce7b94691b967f9d3529b6d23fc5f5cd0 = SoldeVan.BL.BLCiceksepetiAktarim.Urunler;
-using ClientIntegrationData = A.c622909bbf62b19b6f37cfc23f4cb14a6.OrderItemsGroupModel;
-using orderItemDic = A.c622909bbf62b19b6f37cfc23f4cb14a6.cca69676b12bc3101ef650b2aa7f6d176;
-using iwStatusUpdateResponse = A.c622909bbf62b19b6f37cfc23f4cb14a6.StatusUpdateResponse;
-using ClientIntegrationDataForSupplier = A.c622909bbf62b19b6f37cfc23f4cb14a6.OrderItemStatusRequest;
-using orderItemStatusIds = A.c622909bbf62b19b6f37cfc23f4cb14a6.OrderItemStatus;
+using CSProductListResult = SoldeVan.BL.BLCiceksepetiAktarim.ProductListResult;
+using CSUrunler = SoldeVan.BL.BLCiceksepetiAktarim.Urunler;
+using ClientIntegrationData = A.CiceksepetiIstemci.OrderItemsGroupModel;
+using orderItemDic = A.CiceksepetiIstemci.OrderItemGroup;
+using iwStatusUpdateResponse = A.CiceksepetiIstemci.StatusUpdateResponse;
+using ClientIntegrationDataForSupplier = A.CiceksepetiIstemci.OrderItemStatusRequest;
+using orderItemStatusIds = A.CiceksepetiIstemci.OrderItemStatus;
 using iwStatusUpdateResponse2 = SoldeVan.BL.BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult;
 
 namespace A
 {
-    partial class c622909bbf62b19b6f37cfc23f4cb14a6 : SoldeVan.BL.BLUrunAktarim
+    partial class CiceksepetiIstemci : SoldeVan.BL.BLUrunAktarim
     {
         private MarketPlace.Model.BLAyar Ayarlar = SoldeVan.BL.Statik.GetAyarlar();
         /// <summary>
@@ -36,7 +36,7 @@ namespace A
         /// one-minute pause before each retry, so a failing page blocks for about five minutes
         /// before an error is reported and null is returned.
         /// </summary>
-        public cea69ea28fac606560693d2feed01be89 c30dd06d44e7da104db84366a92ae439b(string URL)
+        public CSProductListResult UrunSayfasiGetir(string URL)
         {
             int i = 0;
             while (true)
@@ -51,7 +51,7 @@ namespace A
                     IRestResponse response = client.Execute(request);
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
-                        return JsonConvert.DeserializeObject<cea69ea28fac606560693d2feed01be89>(response.Content);
+                        return JsonConvert.DeserializeObject<CSProductListResult>(response.Content);
                     }
                     else
                     {
@@ -95,9 +95,9 @@ namespace A
         /// Collects every page into one list. Failed pages are skipped silently, so the list can be
         /// partial or empty.
         /// </summary>
-        public List<ce7b94691b967f9d3529b6d23fc5f5cd0> ca76e4d651f5feb78366f32dfe483034b()
+        public List<CSUrunler> TumUrunleriGetir()
         {
-            var Liste = new List<ce7b94691b967f9d3529b6d23fc5f5cd0>();
+            var Liste = new List<CSUrunler>();
             int size = 1;
             // size starts at 1 so the first page is always fetched; later pages exist only once a
             // response has raised size. If a page returns null, size keeps its last value and the
@@ -105,7 +105,7 @@ namespace A
             for (int page = 1; page <= size; page++)
             {
                 string url = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357053) + string.Format(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357142), page);
-                var result = c30dd06d44e7da104db84366a92ae439b(url);
+                var result = UrunSayfasiGetir(url);
                 // The pause runs after every page request, successful or not, so a full pull takes
                 // at least five seconds per page.
                 System.Threading.Thread.Sleep(5000);
@@ -128,7 +128,7 @@ namespace A
         public void LocalDbUrunGuncelle()
         {
             PlatformUrun.DeletByPlatformID(EntegrasyonTipi.CicekSepeti, false);
-            var TrendyolListe = ca76e4d651f5feb78366f32dfe483034b();
+            var TrendyolListe = TumUrunleriGetir();
 
             // Distinct relies on the converted model's equality; if that model does not override
             // equality, only identical references are removed.
@@ -140,7 +140,7 @@ namespace A
         /// Returns null when the request fails with a WebException. The error body is read and then
         /// discarded; other exception types propagate to the caller.
         /// </summary>
-        public CSCategoryModel cb4935c2c7b280625a21f0a202e13e4a0()
+        public CSCategoryModel GetCategories()
         {
             CSCategoryModel webResponse = null;
             try
@@ -202,7 +202,7 @@ namespace A
         /// non-throwing status it returns the body. A WebException returns the error body, or an
         /// empty string when there is no response.
         /// </summary>
-        private static string cd0b5f4d3ac8bbc1c2b6395295fc7bfc4(string MethodName, string jsonDataBody, string X, int Timeout = 100000)
+        private static string IstekGonderBasariMetniyle(string MethodName, string jsonDataBody, string X, int Timeout = 100000)
         {
             string sonuc = string.Empty;
             try
@@ -246,7 +246,7 @@ namespace A
         /// Same as the previous helper, except that it always returns the raw response body,
         /// whatever the status.
         /// </summary>
-        private static string c656b20cdc905b257cedb3d5a8eb9ba5e(string MethodName, string jsonDataBody, string X, int Timeout = 100000)
+        private static string IstekGonder(string MethodName, string jsonDataBody, string X, int Timeout = 100000)
         {
             string sonuc = string.Empty;
             try
@@ -289,7 +289,7 @@ namespace A
         /// On a non-OK status the transport error message is returned instead of the body; for an
         /// HTTP error response that message can be null or empty.
         /// </summary>
-        private static string c8314614380bc6840187bb7b642b2660d(string MethodName, string jsonDataBody)
+        private static string DurumGuncellemeGonder(string MethodName, string jsonDataBody)
         {
             System.Threading.Thread.Sleep(6000);
             var client = new RestClient(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(355677) + MethodName);
@@ -306,7 +306,7 @@ namespace A
         /// entry is used. Each pass reloads the order list with the same filter, so an order can be
         /// handled once per entry.
         /// </summary>
-        public List<WebResponse> c6fda8760ff4b3df900470820b1686f07()
+        public List<WebResponse> SiparisDurumlariniDegistir()
         {
             List<WebResponse> Lists = new List<WebResponse>();
             List<string> CSOrderStatusChangeList = new List<string>();
@@ -320,7 +320,7 @@ namespace A
                 SiparisListeRequestModel sr = new SiparisListeRequestModel();
                 sr.Status = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357443);
                 sr.Saat = 120;
-                var Siparisler = c45c4a66ea8953f29bb13cbc827f50be1(sr);
+                var Siparisler = SiparisSatirlariGetir(sr);
                 // Orders come back as item lines; grouping by orderId sends one update per order
                 // covering all of its lines.
                 var orderIds = Siparisler.Select(x => x.orderId).Distinct().ToList();
@@ -346,7 +346,7 @@ namespace A
                         {
                             iwCalderel.orderItemsGroup.Add(cc);
                             string Bodyiw = Newtonsoft.Json.JsonConvert.SerializeObject(iwCalderel);
-                            string ItemReturn = c8314614380bc6840187bb7b642b2660d(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357450), Bodyiw);
+                            string ItemReturn = DurumGuncellemeGonder(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357450), Bodyiw);
                             // A non-JSON reply, such as an error message, makes the deserializer
                             // throw; this is not caught here and ends the whole run.
                             iwStatusUpdateResponse iwResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<iwStatusUpdateResponse>(ItemReturn);
@@ -399,7 +399,7 @@ namespace A
                             iwCalderel.orderItems.Add(new orderItemStatusIds { orderItemId = en.orderItemId, orderItemStatusId = 11 });
                         }
                         string Bodyiw = Newtonsoft.Json.JsonConvert.SerializeObject(iwCalderel);
-                        string ItemReturn = c8314614380bc6840187bb7b642b2660d(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), Bodyiw);
+                        string ItemReturn = DurumGuncellemeGonder(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), Bodyiw);
                         iwStatusUpdateResponse2 iwResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<iwStatusUpdateResponse2>(ItemReturn);
                         if (iwResponse != null)
                         {

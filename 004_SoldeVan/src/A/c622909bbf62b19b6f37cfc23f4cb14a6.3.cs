@@ -8,7 +8,7 @@ using SoldeVan.BL;
 
 namespace A
 {
-    partial class c622909bbf62b19b6f37cfc23f4cb14a6 : SoldeVan.BL.BLUrunAktarim
+    partial class CiceksepetiIstemci : SoldeVan.BL.BLUrunAktarim
     {
         /// <summary>
         /// This method builds one match result for a marketplace attribute. The steps run in a
@@ -20,14 +20,14 @@ namespace A
         {
             // Shared state for the lookups below. The result object is created here so the catch
             // block and the final check can always reach it.
-            c622909bbf62b19b6f37cfc23f4cb14a6.c3bedbec1488cc4d53919dc99a265e046 kapsam = new c622909bbf62b19b6f37cfc23f4cb14a6.c3bedbec1488cc4d53919dc99a265e046();
+            CiceksepetiIstemci.c3bedbec1488cc4d53919dc99a265e046 kapsam = new CiceksepetiIstemci.c3bedbec1488cc4d53919dc99a265e046();
             kapsam.c1d52c7066e2ac23c99626917198f0d19 = alanTipi;
             kapsam.c697fdf4178c7e92b6dfbab682630f583 = alanAdi;
             kapsam.c9ffd637c52e37e90d44823a439ab8860 = araclar;
             kapsam.c52b12284a4cff64f6dd5c89734996df2 = new SoldeVan.BL.EslestirmeSonuc();
             try
             {
-                c622909bbf62b19b6f37cfc23f4cb14a6.ce5c3ab3a0bdc8b8a427fcbbc392532d3 secenekKapsami = new c622909bbf62b19b6f37cfc23f4cb14a6.ce5c3ab3a0bdc8b8a427fcbbc392532d3();
+                CiceksepetiIstemci.ce5c3ab3a0bdc8b8a427fcbbc392532d3 secenekKapsami = new CiceksepetiIstemci.ce5c3ab3a0bdc8b8a427fcbbc392532d3();
                 secenekKapsami.c5b86ace0e17360c83b063b2cbb0ecc49 = kapsam;
                 // A mapping passed in by the caller wins. Otherwise the first match in
                 // araclar.Eslestirmeler is used, which may be null and sends control to the
@@ -56,7 +56,7 @@ namespace A
                     // or MarketPlaceSecim branches.
                     if (ozelAlanMi)
                     {
-                        c622909bbf62b19b6f37cfc23f4cb14a6.c64738e0ad2471fba2f7ac2d008501403 ozelAlanKapsami = new c622909bbf62b19b6f37cfc23f4cb14a6.c64738e0ad2471fba2f7ac2d008501403();
+                        CiceksepetiIstemci.c64738e0ad2471fba2f7ac2d008501403 ozelAlanKapsami = new CiceksepetiIstemci.c64738e0ad2471fba2f7ac2d008501403();
                         ozelAlanKapsami.c8902975c197c624d9fab315d237301e7 = "";
                         // The name is compared in lower case against five fixed names. A name that
                         // matches none of them leaves the value empty and falls through to the
@@ -135,11 +135,11 @@ namespace A
                         secenekKapsami.c5b86ace0e17360c83b063b2cbb0ecc49.c52b12284a4cff64f6dd5c89734996df2.Type = secenekKapsami.cd0e18b8307afb05532e7541d43e900d6.type;
                         if (secenekKapsami.cd0e18b8307afb05532e7541d43e900d6.CalderelAlanTipi == MarketPlace.Model.CalderelAlanTipleri.Secenekler)
                         {
-                            c622909bbf62b19b6f37cfc23f4cb14a6.cf6516acafd990a9ee16c11731383f0b2 teknikDetayKapsami = new c622909bbf62b19b6f37cfc23f4cb14a6.cf6516acafd990a9ee16c11731383f0b2();
+                            CiceksepetiIstemci.cf6516acafd990a9ee16c11731383f0b2 teknikDetayKapsami = new CiceksepetiIstemci.cf6516acafd990a9ee16c11731383f0b2();
                             teknikDetayKapsami.c720fd073eb76bd0e24cd60c710806c21 = secenekKapsami.c5b86ace0e17360c83b063b2cbb0ecc49.c9ffd637c52e37e90d44823a439ab8860.Kart.TeknikDetaylar.Where(secenekKapsami.c08c49efe2a645e7ade35a7b7d4361345).FirstOrDefault();
                             if (teknikDetayKapsami.c720fd073eb76bd0e24cd60c710806c21 != null)
                             {
-                                c622909bbf62b19b6f37cfc23f4cb14a6.c17846ea1afd71951ed709b5878570f31 degerKapsami = new c622909bbf62b19b6f37cfc23f4cb14a6.c17846ea1afd71951ed709b5878570f31();
+                                CiceksepetiIstemci.c17846ea1afd71951ed709b5878570f31 degerKapsami = new CiceksepetiIstemci.c17846ea1afd71951ed709b5878570f31();
                                 // The card's technical detail is translated through the mapping's
                                 // value list first. A hit gives the mapped id and label, not the
                                 // detail's own text.
@@ -202,7 +202,7 @@ namespace A
                         }
                         else if (secenekKapsami.cd0e18b8307afb05532e7541d43e900d6.CalderelAlanTipi == MarketPlace.Model.CalderelAlanTipleri.Otomatik)
                         {
-                            c622909bbf62b19b6f37cfc23f4cb14a6.ca3c0136a4124baabcb0447fbe5e88d6e varyantKapsami = new c622909bbf62b19b6f37cfc23f4cb14a6.ca3c0136a4124baabcb0447fbe5e88d6e();
+                            CiceksepetiIstemci.ca3c0136a4124baabcb0447fbe5e88d6e varyantKapsami = new CiceksepetiIstemci.ca3c0136a4124baabcb0447fbe5e88d6e();
                             varyantKapsami.c6131aeeb1f842b779725b6daf6f87f4d = secenekKapsami;
                             varyantKapsami.cdc5abe38f9d7fb305e875857d35046cf = varyantKapsami.c6131aeeb1f842b779725b6daf6f87f4d.c5b86ace0e17360c83b063b2cbb0ecc49.c9ffd637c52e37e90d44823a439ab8860.Varyant.Ozellikler.Where(varyantKapsami.c6131aeeb1f842b779725b6daf6f87f4d.ca11695876f2a11a60ac5b21418314522).FirstOrDefault();
                             // The label is set from the mapping before the variant is searched, so

@@ -9,15 +9,15 @@ namespace A
     /// setting, the log call, the listing-to-platform-product mapping and the request/answer
     /// models whose members the callers use.
     /// </summary>
-    internal partial class c622909bbf62b19b6f37cfc23f4cb14a6
+    internal partial class CiceksepetiIstemci
     {
         static string Apikey => Statik.GetAyarlar().CSApiKey;
 
         // No file shows ÇiçekSepeti's order list address, so the order lines and the packages the
         // status updates start from fail plainly.
-        List<BLCiceksepetiAktarim.Satis> c45c4a66ea8953f29bb13cbc827f50be1(SiparisListeRequestModel filtre) => throw DesteklenmeyenPazaryeri.Hata("Ciceksepeti order list");
+        List<BLCiceksepetiAktarim.Satis> SiparisSatirlariGetir(SiparisListeRequestModel filtre) => throw DesteklenmeyenPazaryeri.Hata("Ciceksepeti order list");
 
-        List<Package> c876e175a658681d7b33ddd39a39d1853(SiparisListeRequestModel filtre) => throw DesteklenmeyenPazaryeri.Hata("Ciceksepeti order list");
+        List<Package> PaketleriGetir(SiparisListeRequestModel filtre) => throw DesteklenmeyenPazaryeri.Hata("Ciceksepeti order list");
 
         internal static class StatikMetodlar
         {
@@ -47,23 +47,23 @@ namespace A
         }
 
         /// <summary>One group of order lines in a status update.</summary>
-        public class cca69676b12bc3101ef650b2aa7f6d176
+        public class OrderItemGroup
         {
             public List<int> orderItemIds { get; set; }
         }
 
         /// <summary>Answer of PostWithRetry; no caller reads a member of it.</summary>
-        public class c3ff489734cf679014789bdb98845bc08
+        public class PostWithRetryResult
         {
         }
 
         /// <summary>A product attribute in a product request; no caller reads a member of it.</summary>
-        public class c118e92140dd6e97eef9761dd0e59fbc5
+        public class ProductRequestAttribute
         {
         }
 
         /// <summary>An item of a batch result; no caller reads a member of it.</summary>
-        public class c22d65277b003ebd57b8d72645de1007f
+        public class BatchRequestResultItem
         {
         }
     }

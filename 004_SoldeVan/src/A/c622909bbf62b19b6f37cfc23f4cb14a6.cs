@@ -12,11 +12,11 @@ using System.Text;
 using System.Threading;
 using SoldeVan.BL;
 using WebResponse = System.Net.WebResponse;
-using c167551939aeebca5cf2b1d5f4bbc01fc = SoldeVan.BL.BLCiceksepetiAktarim.GuncellemeSonucu;
+using CSGuncellemeSonucu = SoldeVan.BL.BLCiceksepetiAktarim.GuncellemeSonucu;
 
 namespace A
 {
-	internal partial class c622909bbf62b19b6f37cfc23f4cb14a6 : BLUrunAktarim
+	internal partial class CiceksepetiIstemci : BLUrunAktarim
     {
         public string GetBarcode(BLAyar settings, MarketPlace.Calderel.Urun.Varyasyon variation)
         {
@@ -39,7 +39,7 @@ namespace A
         }
 
 
-        public c167551939aeebca5cf2b1d5f4bbc01fc SendProductRequest(JObject body)
+        public CSGuncellemeSonucu SendProductRequest(JObject body)
         {
             return Post(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(355626), body);
         }
@@ -90,7 +90,7 @@ namespace A
         /// Unlike the static variant, this sets no ContentLength and turns an HTTP error into a
         /// result flagged IsError with the raw response body as the message instead of parsing it.
         /// </summary>
-        public c167551939aeebca5cf2b1d5f4bbc01fc Post(string endpoint, JObject body)
+        public CSGuncellemeSonucu Post(string endpoint, JObject body)
         {
             var json = body.ToString(Formatting.None);
             try
@@ -113,7 +113,7 @@ namespace A
                 }
 
 
-                return JsonConvert.DeserializeObject<c167551939aeebca5cf2b1d5f4bbc01fc>(responseText);
+                return JsonConvert.DeserializeObject<CSGuncellemeSonucu>(responseText);
                 #endregion
             }
             catch (WebException webex)
@@ -124,7 +124,7 @@ namespace A
                 {
                     responseText = new StreamReader(stream, System.Text.Encoding.UTF8).ReadToEnd();
                 }
-                return new c167551939aeebca5cf2b1d5f4bbc01fc { IsError = true, ErrorMessage = responseText };
+                return new CSGuncellemeSonucu { IsError = true, ErrorMessage = responseText };
             }
         }
 
@@ -132,7 +132,7 @@ namespace A
         /// Uses a different HTTP method from Post and sets no timeout, so the default request
         /// timeout applies.
         /// </summary>
-        public c167551939aeebca5cf2b1d5f4bbc01fc SendUpdateRequest(string endpoint, JObject body)
+        public CSGuncellemeSonucu SendUpdateRequest(string endpoint, JObject body)
         {
             try
             {
@@ -153,7 +153,7 @@ namespace A
                     responseText = new StreamReader(stream, System.Text.Encoding.UTF8).ReadToEnd();
                 }
 
-                return JsonConvert.DeserializeObject<c167551939aeebca5cf2b1d5f4bbc01fc>(responseText);
+                return JsonConvert.DeserializeObject<CSGuncellemeSonucu>(responseText);
 
                 #endregion
             }
@@ -182,7 +182,7 @@ namespace A
             }
         }
 
-        public c3ff489734cf679014789bdb98845bc08 PostWithRetry(string endpoint, JObject body)
+        public PostWithRetryResult PostWithRetry(string endpoint, JObject body)
         {
 
             // A fixed six-second pause comes before every first attempt, so each call costs at
@@ -225,7 +225,7 @@ namespace A
                     {
                         // Returns null, after logging, when the body cannot be deserialized;
                         // callers must check for null as well as for an error inside the result.
-                        return JsonConvert.DeserializeObject<c3ff489734cf679014789bdb98845bc08>(response.Content);
+                        return JsonConvert.DeserializeObject<PostWithRetryResult>(response.Content);
                     }
                     catch (Exception ex)
                     {

@@ -3,7 +3,7 @@ using SoldeVan.BL;
 
 namespace A
 {
-    internal partial class c622909bbf62b19b6f37cfc23f4cb14a6 : BLUrunAktarim
+    internal partial class CiceksepetiIstemci : BLUrunAktarim
     {
         public class OrderItemsGroupModel
         {
@@ -11,13 +11,13 @@ namespace A
             /// Left null by the constructor; callers must assign a list before adding items or
             /// reading Count.
             /// </summary>
-            private List<cca69676b12bc3101ef650b2aa7f6d176> _orderItemsGroup;
+            private List<OrderItemGroup> _orderItemsGroup;
 
             public OrderItemsGroupModel()
             {
             }
 
-            public List<cca69676b12bc3101ef650b2aa7f6d176> orderItemsGroup
+            public List<OrderItemGroup> orderItemsGroup
             {
                 get
                 {
@@ -282,7 +282,7 @@ namespace A
             /// <summary>
             /// Null unless assigned; populate before adding attributes.
             /// </summary>
-            private List<c118e92140dd6e97eef9761dd0e59fbc5> _attributes;
+            private List<ProductRequestAttribute> _attributes;
 
             public ProductRequestItem()
             {
@@ -432,7 +432,7 @@ namespace A
                 }
             }
 
-            public List<c118e92140dd6e97eef9761dd0e59fbc5> attributes
+            public List<ProductRequestAttribute> attributes
             {
                 get
                 {
@@ -458,7 +458,7 @@ namespace A
             /// </summary>
             private int _itemCount;
 
-            private List<c22d65277b003ebd57b8d72645de1007f> _items;
+            private List<BatchRequestResultItem> _items;
 
             public BatchRequestResult()
             {
@@ -488,7 +488,7 @@ namespace A
                 }
             }
 
-            public List<c22d65277b003ebd57b8d72645de1007f> items
+            public List<BatchRequestResultItem> items
             {
                 get
                 {

@@ -10,9 +10,9 @@ using SoldeVan.BL;
 
 namespace A
 {
-    internal partial class c622909bbf62b19b6f37cfc23f4cb14a6 : BLUrunAktarim
+    internal partial class CiceksepetiIstemci : BLUrunAktarim
     {
-        public System.Collections.Generic.List<WebResponse> c880b9d7d3a7e17ee49c0b1503c3b074a()
+        public System.Collections.Generic.List<WebResponse> SiparisKalemDurumlariniGuncelle()
         {
             System.Collections.Generic.List<WebResponse> sonuclar = new System.Collections.Generic.List<WebResponse>();
 
@@ -26,7 +26,7 @@ namespace A
                 Saat = 240
             };
 
-            var siparisler = c45c4a66ea8953f29bb13cbc827f50be1(req);
+            var siparisler = SiparisSatirlariGetir(req);
 
             // Each order id is handled once, even when the fetched list holds several lines for
             // it. The result list has one entry per distinct order.
@@ -60,7 +60,7 @@ namespace A
                 if (siparisStatus.orderItems.Count > 0)
                 {
                     string stringData = JsonConvert.SerializeObject(siparisStatus);
-                    string cevap = c656b20cdc905b257cedb3d5a8eb9ba5e(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), stringData, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294343), 100000);
+                    string cevap = IstekGonder(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), stringData, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294343), 100000);
                     BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult statuscevap = JsonConvert.DeserializeObject<BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult>(cevap);
                     // Only the first entry of the reply decides the result. An unreadable or empty
                     // reply is stored raw as the error message.
@@ -83,7 +83,7 @@ namespace A
             return sonuclar;
         }
 
-        public WebResponse c44f0d3a0627b5e2572272e0a6a5279ae(string siparisNo, MarketPlace.Calderel.CalderelSiparisServis.WebSiparis siparis)
+        public WebResponse SetKargoBilgisi(string siparisNo, MarketPlace.Calderel.CalderelSiparisServis.WebSiparis siparis)
         {
             SiparisListeRequestModel req = new SiparisListeRequestModel()
             {
@@ -94,7 +94,7 @@ namespace A
                 SiparisNo = siparisNo
             };
 
-            var packages = c876e175a658681d7b33ddd39a39d1853(req);
+            var packages = PaketleriGetir(req);
 
             WebResponse rs = new WebResponse();
 
@@ -161,7 +161,7 @@ namespace A
 
                     string stringData = statusN.ToString();
 
-                    string cevap = c656b20cdc905b257cedb3d5a8eb9ba5e(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), stringData, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294343), 100000);
+                    string cevap = IstekGonder(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), stringData, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294343), 100000);
                     BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult statuscevap = JsonConvert.DeserializeObject<BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult>(cevap);
                     if (statuscevap != null && statuscevap.statusUpdateForSupplierIntegrations != null && statuscevap.statusUpdateForSupplierIntegrations.Count > 0)
                     {
@@ -188,7 +188,7 @@ namespace A
             return rs;
         }
 
-        public WebResponse ceee9c77a12f89be9b4e68ef0e89a2c43(MarketPlace.Calderel.CalderelSiparisServis.WebSiparis siparis, System.Int32 durumId)
+        public WebResponse SetPaketDurumu(MarketPlace.Calderel.CalderelSiparisServis.WebSiparis siparis, System.Int32 durumId)
         {
             WebResponse rs = new WebResponse();
 
@@ -231,7 +231,7 @@ namespace A
 
             // The package lookup uses only the order number, with one fragment removed, and sets
             // no date window or status.
-            var packages = c876e175a658681d7b33ddd39a39d1853(new SiparisListeRequestModel()
+            var packages = PaketleriGetir(new SiparisListeRequestModel()
             {
                 SiparisNo = siparis.SiparisNo.Replace(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357927), "")
             });
@@ -288,7 +288,7 @@ namespace A
 
                     string stringData = statusN.ToString();
 
-                    string cevap = c656b20cdc905b257cedb3d5a8eb9ba5e(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), stringData, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294343), 100000);
+                    string cevap = IstekGonder(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), stringData, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294343), 100000);
                     BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult statuscevap = JsonConvert.DeserializeObject<BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult>(cevap);
                     if (statuscevap != null && statuscevap.statusUpdateForSupplierIntegrations != null && statuscevap.statusUpdateForSupplierIntegrations.Count > 0)
                     {
@@ -307,7 +307,7 @@ namespace A
                     // argument, unlike the other branch.
                     statusN[c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357934)] = packagesN;
                     string stringData = statusN.ToString();
-                    string cevap = c8314614380bc6840187bb7b642b2660d(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), stringData);
+                    string cevap = DurumGuncellemeGonder(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357592), stringData);
 
                     BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult statuscevap = JsonConvert.DeserializeObject<BLCiceksepetiAktarim.StatusUpdateForSupplierIntegrationResult>(cevap);
                     if (statuscevap != null && statuscevap.statusUpdateForSupplierIntegrations != null && statuscevap.statusUpdateForSupplierIntegrations.Count > 0)
@@ -341,7 +341,7 @@ namespace A
             // reuses the id of the previous package.
             int packagePacketId = 0;
 
-            var packages = c876e175a658681d7b33ddd39a39d1853(new SiparisListeRequestModel()
+            var packages = PaketleriGetir(new SiparisListeRequestModel()
             {
                 SiparisNo = siparis.SiparisNo.Replace(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357927), "")
             });
@@ -378,7 +378,7 @@ namespace A
 
                     string stringData = statusN.ToString();
 
-                    string cevap = cd0b5f4d3ac8bbc1c2b6395295fc7bfc4(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357983), stringData, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294334), 100000);
+                    string cevap = IstekGonderBasariMetniyle(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357983), stringData, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294334), 100000);
                     // Success here is an exact string match against the whole reply. Any other
                     // text, including an empty reply, is treated as an error and stored as the
                     // message.

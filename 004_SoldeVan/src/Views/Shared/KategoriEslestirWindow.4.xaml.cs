@@ -118,7 +118,7 @@ namespace SoldeVan.Views.Shared
                 }
                 else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Ciceksepeti)
                 {
-                    var result = ciceksepeti.cb4935c2c7b280625a21f0a202e13e4a0();
+                    var result = ciceksepeti.GetCategories();
                     omni = result.categories;
                 }
                 else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.IsBank)
