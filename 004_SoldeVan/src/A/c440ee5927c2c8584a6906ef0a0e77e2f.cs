@@ -58,7 +58,7 @@ namespace A
             return result;
         }
 
-        public UrunGuncelleKontrol c848a2efada29eb331f2da0dca0da7f3d(string trackingId)
+        public UrunGuncelleKontrol UrunGuncelleKontrolGetir(string trackingId)
         {
             var result = new UrunGuncelleKontrol();
 
@@ -230,7 +230,7 @@ namespace A
             }
         }
 
-        public HepsiExpressMagaza c43fccd5692eb58394a3b10ba4624381e()
+        public HepsiExpressMagaza MagazaGetir()
         {
             var result = new HepsiExpressMagaza();
 
@@ -372,7 +372,7 @@ namespace A
 
         /// <summary>
         /// Reads the state of one inventory upload of the given merchant (the address of
-        /// c848a2efada29eb331f2da0dca0da7f3d) and writes its status and the raw answer to the ref
+        /// UrunGuncelleKontrolGetir) and writes its status and the raw answer to the ref
         /// parameters. True while the upload has not started yet, so the caller keeps waiting; a
         /// not-found id is asked again up to 4 times; any other failure ends with false.
         /// </summary>
