@@ -22,7 +22,7 @@ namespace SoldeVan.BL
         /// Returns one Listing per Sku, keeping the first one seen. If any listing lacks a field
         /// the projection needs, the exception is swallowed and an empty list is returned.
         /// </summary>
-        public List<Listing> cabdbe636a0f6f649f371e21d24d78974(string isku = "")
+        public List<Listing> GetAllListings(string isku = "")
         {
             var products1 = new List<Listing>();
             JArray results = new JArray();
@@ -122,7 +122,7 @@ namespace SoldeVan.BL
         /// the transfer log and stores the accepted prices per batch. The log of every batch is
         /// saved whatever the outcome, so a failed batch does not stop the next one.
         /// </summary>
-        public void cadc0f5b87bd36f7b1f06ad237b4900db(List<Listing> uruns, List<PlatformUrunModel> platformurun)
+        public void SendPricesInBatches(List<Listing> uruns, List<PlatformUrunModel> platformurun)
         {
             string setID = MarketPlace.Tools.Extends.GetNewGuid();
             ProductStatusReport status = new ProductStatusReport();
@@ -357,7 +357,7 @@ namespace SoldeVan.BL
         /// Sends one order as JSON to the order endpoint and returns the raw response text without
         /// checking it.
         /// </summary>
-        public string ca8b7d2629603d4914740313f0a134cad(Order order)
+        public string SendOrder(Order order)
         {
             string content = JsonConvert.SerializeObject(order);
             string res = c656b20cdc905b257cedb3d5a8eb9ba5e(OrderLink, content, c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294334), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(361253));
