@@ -16,9 +16,9 @@ namespace SoldeVan.BL
 {
     public partial class HepsiBuradaV2
     {
-        private sealed partial class ce87f17a37ecbdafeb56052d8c0bc598d
+        private sealed partial class SiparisKalemiKapsami
         {
-            public ce87f17a37ecbdafeb56052d8c0bc598d()
+            public SiparisKalemiKapsami()
             {
             }
 
@@ -38,9 +38,9 @@ namespace SoldeVan.BL
                     merchantSku = item.merchantSKU,
                     productName = item.name,
                     vat = item.vat,
-                    barkodaGore = this.c59edee94300057ab6e06fea29476c4d6.cdb6de3a86436581ee349e6375fa72eed.HBBarkodaGoreAktar,
+                    barkodaGore = this.hepsiBurada.ayarlar.HBBarkodaGoreAktar,
                     omnLineId = item.id.ToString(),
-                    storeId = ((this.c49c75094de492f8291c76930fe5c1f67 != null) ? this.c49c75094de492f8291c76930fe5c1f67.CalderelMagazaID : 0),
+                    storeId = ((this.magaza != null) ? this.magaza.CalderelMagazaID : 0),
                     OmniChannel = new MarketPlace.Model.OmniChannelOrderProduct
                     {
                         PackageNumber = item.packageNumber.ToString(),
