@@ -145,13 +145,11 @@ namespace A
             CSCategoryModel webResponse = null;
             try
             {
-                JObject paramater = new JObject();
-                string Body = paramater.ToString();
                 var httpWebRequest = (HttpWebRequest)WebRequest.Create(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357250));
                 httpWebRequest.Method = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763);
                 httpWebRequest.Headers[c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(81162)] = Apikey;
                 httpWebRequest.Timeout = -1;
-                webResponse = JsonConvert.DeserializeObject<CSCategoryModel>(new StreamReader(((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream()).ReadToEnd());
+                webResponse = JsonConvert.DeserializeObject<CSCategoryModel>(new StreamReader(httpWebRequest.GetResponse().GetResponseStream()).ReadToEnd());
                 return webResponse;
             }
             catch (WebException we)
@@ -176,13 +174,11 @@ namespace A
             CSAttributeModel webResponse = new CSAttributeModel();
             try
             {
-                JObject paramater = new JObject();
-                string Body = paramater.ToString();
                 var httpWebRequest = (HttpWebRequest)WebRequest.Create(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357343) + pTopCatID.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(297888));
                 httpWebRequest.Method = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763);
                 httpWebRequest.Headers[c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(81162)] = Apikey;
                 httpWebRequest.Timeout = -1;
-                webResponse = JsonConvert.DeserializeObject<CSAttributeModel>(new StreamReader(((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream()).ReadToEnd());
+                webResponse = JsonConvert.DeserializeObject<CSAttributeModel>(new StreamReader(httpWebRequest.GetResponse().GetResponseStream()).ReadToEnd());
                 return webResponse;
             }
             catch (WebException we)
@@ -207,7 +203,6 @@ namespace A
             string sonuc = string.Empty;
             try
             {
-                JObject paramater = new JObject();
                 string Body = jsonDataBody.ToString();
                 var httpWebRequest = (HttpWebRequest)WebRequest.Create(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(355677) + MethodName);
                 httpWebRequest.Method = String.IsNullOrEmpty(X) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763) : X;
@@ -220,7 +215,7 @@ namespace A
                 {
                     using (var streamWriter = new StreamWriter(httpWebRequest.GetRequestStream()))
                     {
-                        streamWriter.Write(Body.ToString());
+                        streamWriter.Write(Body);
                         streamWriter.Close();
                     }
                 }
@@ -251,7 +246,6 @@ namespace A
             string sonuc = string.Empty;
             try
             {
-                JObject paramater = new JObject();
                 string Body = jsonDataBody.ToString();
                 var httpWebRequest = (HttpWebRequest)WebRequest.Create(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(355677) + MethodName);
                 httpWebRequest.ContentType = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770);
@@ -262,11 +256,11 @@ namespace A
                 {
                     using (var streamWriter = new StreamWriter(httpWebRequest.GetRequestStream()))
                     {
-                        streamWriter.Write(Body.ToString());
+                        streamWriter.Write(Body);
                         streamWriter.Close();
                     }
                 }
-                sonuc = new StreamReader(((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream()).ReadToEnd();
+                sonuc = new StreamReader(httpWebRequest.GetResponse().GetResponseStream()).ReadToEnd();
                 return sonuc;
             }
             catch (System.Net.WebException we)
@@ -326,7 +320,6 @@ namespace A
                 var orderIds = Siparisler.Select(x => x.orderId).Distinct().ToList();
                 foreach (var item in orderIds)
                 {
-                    var _OrderID = item;
                     WebResponse response = new WebResponse();
                     if (RenkByStatus == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2488))
                     {
@@ -334,7 +327,7 @@ namespace A
                         iwCalderel.orderItemsGroup = new List<orderItemDic>();
                         orderItemDic cc = new orderItemDic();
                         cc.orderItemIds = new List<int>();
-                        var Siparis = Siparisler.Where(x => x.orderId == _OrderID).ToList();
+                        var Siparis = Siparisler.Where(x => x.orderId == item).ToList();
                         foreach (var en in Siparis)
                         {
                             // Only lines whose status id is 1 are sent on this path. An order with
@@ -391,7 +384,7 @@ namespace A
                         ClientIntegrationDataForSupplier iwCalderel = new ClientIntegrationDataForSupplier();
                         iwCalderel.orderItems = new List<orderItemStatusIds>();
 
-                        var Siparis = Siparisler.Where(x => x.orderId == _OrderID).ToList();
+                        var Siparis = Siparisler.Where(x => x.orderId == item).ToList();
                         foreach (var en in Siparis)
                         {
                             // The supplier path moves every line of the order to status 11,
