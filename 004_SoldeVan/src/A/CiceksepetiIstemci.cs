@@ -62,7 +62,7 @@ namespace A
                 // -1 is an infinite timeout for the synchronous request.
                 httpWebRequest.Timeout = -1;
                 StreamWriter streamWriter = new StreamWriter(httpWebRequest.GetRequestStream());
-                streamWriter.Write(json.ToString());
+                streamWriter.Write(json);
                 streamWriter.Close();
                 var response = httpWebRequest.GetResponse();
                 var responseText = "";
@@ -103,7 +103,7 @@ namespace A
                 httpWebRequest.ContentType = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770);
                 httpWebRequest.Timeout = -1;
                 StreamWriter streamWriter = new StreamWriter(httpWebRequest.GetRequestStream());
-                streamWriter.Write(json.ToString());
+                streamWriter.Write(json);
                 streamWriter.Close();
                 WebResponse response = httpWebRequest.GetResponse();
                 var responseText = "";
@@ -144,7 +144,7 @@ namespace A
                 httpWebRequest.Headers[c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(81162)] = Apikey;
                 httpWebRequest.ContentType = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770);
                 StreamWriter streamWriter = new StreamWriter(httpWebRequest.GetRequestStream());
-                streamWriter.Write(json.ToString());
+                streamWriter.Write(json);
                 streamWriter.Close();
                 var response = httpWebRequest.GetResponse();
                 var responseText = "";
