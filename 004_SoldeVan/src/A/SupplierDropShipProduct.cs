@@ -44,11 +44,11 @@ namespace A
                 httpWebRequest.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(SupplierDropShipProduct.Username + ":" + SupplierDropShipProduct.Password)));
                 // Kept alongside the explicit header. Removing the header line would leave only
                 // this challenge-based credential.
-                httpWebRequest.Credentials = (ICredentials)new NetworkCredential(SupplierDropShipProduct.Username, SupplierDropShipProduct.Password);
+                httpWebRequest.Credentials = new NetworkCredential(SupplierDropShipProduct.Username, SupplierDropShipProduct.Password);
                 // The whole body is read as text and handed to Json.NET; an empty or "null" body
                 // yields null here instead of the empty response object, so callers must check for
                 // null as well as for a null items list.
-                searchBySuppliersResponse = JsonConvert.DeserializeObject<SupplierDropShipProduct.ProductSearchBySuppliersResponse>(new StreamReader(((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream()).ReadToEnd().ToString());
+                searchBySuppliersResponse = JsonConvert.DeserializeObject<SupplierDropShipProduct.ProductSearchBySuppliersResponse>(new StreamReader(httpWebRequest.GetResponse().GetResponseStream()).ReadToEnd());
             }
             catch (WebException e)
             {
@@ -103,7 +103,7 @@ namespace A
                 // The response body is read and thrown away. The call is there because GetResponse
                 // raises WebException on error statuses, which sends those failures to the logging
                 // branch below.
-                new StreamReader(((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream()).ReadToEnd();
+                new StreamReader(httpWebRequest.GetResponse().GetResponseStream()).ReadToEnd();
             }
             catch (WebException e)
             {
