@@ -31,10 +31,10 @@ namespace SoldeVan.BL
                 {
                     price = new MarketPlace.Model.SSPrice
                     {
-                        amount = item.totalPrice.amount / (double)item.quantity
+                        amount = item.totalPrice.amount / item.quantity
                     },
                     lineItemId = item.barcode,
-                    quantity = (double)item.quantity,
+                    quantity = item.quantity,
                     merchantSku = item.merchantSKU,
                     productName = item.name,
                     vat = item.vat,

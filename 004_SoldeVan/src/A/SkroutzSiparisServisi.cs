@@ -105,7 +105,7 @@ namespace A
 							{
 								amount = lineItem.unit_price
 							},
-							quantity = (double)((!lineItem.quantity.HasValue) ? 0 : lineItem.quantity.Value),
+							quantity = ((!lineItem.quantity.HasValue) ? 0 : lineItem.quantity.Value),
 							lineItemId = (string.IsNullOrEmpty(lineItem.id) ? "" : lineItem.id),
 							merchantSku = (string.IsNullOrEmpty(lineItem.id) ? "" : lineItem.id),
 							productName = (string.IsNullOrEmpty(lineItem.product_name) ? "" : lineItem.product_name),
