@@ -128,11 +128,11 @@ namespace A
         public void LocalDbUrunGuncelle()
         {
             PlatformUrun.DeletByPlatformID(EntegrasyonTipi.CicekSepeti, false);
-            var TrendyolListe = TumUrunleriGetir();
+            var urunListesi = TumUrunleriGetir();
 
             // Distinct relies on the converted model's equality; if that model does not override
             // equality, only identical references are removed.
-            PlatformUrun.Ekle(TrendyolListe.Select(PlatformModelKonvertor).Distinct().ToList());
+            PlatformUrun.Ekle(urunListesi.Select(PlatformModelKonvertor).Distinct().ToList());
             DBLocal.SyncTable_SetUpdateDate(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(79457), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357211), false, 1);
         }
 
@@ -309,7 +309,7 @@ namespace A
             if (!String.IsNullOrEmpty(Ayarlar.CSOrderStatusChange)) { CSOrderStatusChangeList = Ayarlar.CSOrderStatusChange.Split(',').ToList(); }
             if (CSOrderStatusChangeList.Count == 0) CSOrderStatusChangeList.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2488));
 
-            foreach (string RenkByStatus in CSOrderStatusChangeList)
+            foreach (string hedefDurum in CSOrderStatusChangeList)
             {
                 SiparisListeRequestModel sr = new SiparisListeRequestModel();
                 sr.Status = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(357443);
@@ -321,7 +321,7 @@ namespace A
                 foreach (var item in orderIds)
                 {
                     WebResponse response = new WebResponse();
-                    if (RenkByStatus == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2488))
+                    if (hedefDurum == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2488))
                     {
                         ClientIntegrationData iwCalderel = new ClientIntegrationData();
                         iwCalderel.orderItemsGroup = new List<orderItemDic>();
