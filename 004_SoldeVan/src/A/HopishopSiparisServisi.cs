@@ -24,22 +24,22 @@ namespace A
             var hopishopSiparisResponse = new HopishopSiparisResponse();
             try
             {
-                var text =
+                var url =
                     ApiLink + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(333392) +
                     sayfa;
                 // The status filter is added only when durum is non-empty.
                 if (!string.IsNullOrEmpty(durum))
-                    text = text + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(287051) +
+                    url = url + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(287051) +
                            durum;
 
                 // The date range is added only when both ends are given; a single bound on its own
                 // is dropped.
                 if (!string.IsNullOrEmpty(baslangic) &&
                     !string.IsNullOrEmpty(bitis))
-                    text = text + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(287111) +
+                    url = url + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(287111) +
                            baslangic + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(287134) +
                            bitis;
-                var restClient = new RestClient(text);
+                var restClient = new RestClient(url);
                 var request = new RestRequest(Method.GET);
                 request.AddHeader(
                     c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864),
@@ -65,22 +65,22 @@ namespace A
                         var list = new List<HopishopSiparisResult>();
                         // This repeats the first request's URL and filters so every page is
                         // fetched with the same status and date range.
-                        var text2 = ApiLink +
+                        var sayfaUrl = ApiLink +
                                     c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(333392) +
                                     sayfa;
                         if (!string.IsNullOrEmpty(durum))
-                            text2 = text2 +
+                            sayfaUrl = sayfaUrl +
                                     c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(
                                         287051) + durum;
 
                         if (!string.IsNullOrEmpty(baslangic) &&
                             !string.IsNullOrEmpty(bitis))
-                            text2 = text2 +
+                            sayfaUrl = sayfaUrl +
                                     c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(287111) +
                                     baslangic +
                                     c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(287134) +
                                     bitis;
-                        var restClient2 = new RestClient(text2);
+                        var sayfaRestClient = new RestClient(sayfaUrl);
                         var restRequest = new RestRequest(Method.GET);
                         restRequest.AddHeader(
                             c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864),
@@ -91,7 +91,7 @@ namespace A
                         restRequest.AddHeader(
                             c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309908),
                             c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294741) + Token);
-                        var restResponse = restClient2.Execute(restRequest);
+                        var restResponse = sayfaRestClient.Execute(restRequest);
                         list =
                             JsonConvert.DeserializeObject<HopishopSiparisResponse>(restResponse.Content)?.result ?? list;
                         // Pages are appended in the order they are fetched.
