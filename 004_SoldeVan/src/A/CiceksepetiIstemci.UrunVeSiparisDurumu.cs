@@ -114,7 +114,7 @@ namespace A
                     // Integer division runs first, so the page count is totalCount / 60 rounded
                     // down, plus one; 120 items gives 3 pages, 59 gives 1. The loop bound is
                     // recomputed from every successful page.
-                    size = Convert.ToInt32(Convert.ToDouble(result.totalCount / 60)) + 1;
+                    size = result.totalCount / 60 + 1;
                     Liste.AddRange(result.products);
                 }
             }
