@@ -181,7 +181,7 @@ namespace SoldeVan.BL
                               ,
                         DoTotalCount = uruns.Count.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(31896) + queue.ToString()
                               ,
-                        DoPercent = Convert.ToInt32((100 * (c + 1) / uruns.Count))
+                        DoPercent = 100 * (c + 1) / uruns.Count
                     });
 
 
