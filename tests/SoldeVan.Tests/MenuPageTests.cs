@@ -13,7 +13,7 @@ using Xunit;
 namespace SoldeVan.Tests
 {
     /// <summary>
-    /// The jobs of the pages that the menus open (#12), each through the business method that the
+    /// The jobs of the pages that the menus open, each through the business method that the
     /// page's button calls. Marketplace servers are stood in for by a local listener.
     /// </summary>
     public class MenuPageTests

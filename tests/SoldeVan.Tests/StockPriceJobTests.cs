@@ -106,7 +106,7 @@ namespace SoldeVan.Tests
             DBIslemleri.AyarKaydet(ayar, true);
             Statik.Ayarlar = null;
             // Stock from store 4, which holds none of these variants, so each matched variant is
-            // logged (set on the loaded settings: their columns are issue 28's).
+            // logged (set on the loaded settings: the save writes them into the HBG columns).
             Statik.GetAyarlar().HBStoguMagadanAktar = true;
             Statik.GetAyarlar().HBStokMagaza = 4;
             // HepsiBurada lists variant 7 under its id and variant 8 under its stock code.
@@ -252,7 +252,7 @@ namespace SoldeVan.Tests
             };
             DBIslemleri.AyarKaydet(ayar, false);
             Statik.Ayarlar = null;
-            // HepsiBurada's price switch, set on the loaded settings (its column pair is issue 28's).
+            // HepsiBurada's price switch, set on the loaded settings (the save writes it into the HBG column).
             Statik.GetAyarlar().HBUpdatePrice = true;
             int amazonOnce = DBIslemleri.SelectErrorLogs(null, null, "400", null, true).Count;
 

@@ -545,7 +545,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                             double indirimliIndirim = 0;
                             // With this setting on, commission is applied after conversion to TL
                             // through the rate. Otherwise it is applied in the original currency,
-                            // and the rate is multiplied in later at step 510.
+                            // and the rate is multiplied in further below.
                             if (Ayarlar.KomisyonHesaplaTLSonrasi)
                             {
                                 normalFiyatHesapla = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(FiyatTuruHesapla(varyasyonKarti, "ListeFiyati"), komisyonTip, komisyon);
