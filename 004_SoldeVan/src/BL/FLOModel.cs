@@ -17,23 +17,23 @@ namespace SoldeVan.BL
             /// Ürün özellikleri
             /// </summary>
             private List<Flo.FLAttribute> _attributes = new List<Flo.FLAttribute>();
-            private string cf4eda93634a13f2fc2f2f84fa983264d, c0006845dacaf7897c4c4269ac6cd0ee1, c74b8997641ac2b98338eca4b41c796fb, c27c49b6050811bb6a4c8986a3e230f6f, c7c2bf0a19288d7a62738258dee24f949, c00db95c8c9001ee030ec6be62e025b59;
-            private int cbbdcf433fc5c02ac2d5d5966a91eadd9, c32eee0c9a1fdce3e470b6ba554df8491, c95fb5dcc9f3e11bd73948a5e9a99cc73, c5357ff6d8037b63a5c48609e86908171, cb43798cb3529d0c94ea6fc34e7626444;
-            private double c6e146cd7a6bcdb53e3e0c5026aa3220a, ca5009d09d6664b325313f3133854cef4, ce20dcda310c8498ff8d308d653265c56;
-            private int? c652068888c3a408974560b1a6adfd556, c5b06d5496e303fd9f52b459b7aa9ed2e;
+            private string _barcode, _title, _productMainId, _stockCode, _description, _currencyType;
+            private int _brandId, _categoryId, _quantity, _vatRate, _cargoCompanyId;
+            private double _dimensionalWeight, _listPrice, _salePrice;
+            private int? _shipmentAddressId, _returningAddressId;
 
             public string barcode
             {
                 get
 
                 {
-                    return this.cf4eda93634a13f2fc2f2f84fa983264d;
+                    return this._barcode;
                 }
 
                 set
 
                 {
-                    this.cf4eda93634a13f2fc2f2f84fa983264d = value;
+                    this._barcode = value;
                 }
             }
 
@@ -42,13 +42,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.c0006845dacaf7897c4c4269ac6cd0ee1;
+                    return this._title;
                 }
 
                 set
 
                 {
-                    this.c0006845dacaf7897c4c4269ac6cd0ee1 = value;
+                    this._title = value;
                 }
             }
 
@@ -57,13 +57,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.c74b8997641ac2b98338eca4b41c796fb;
+                    return this._productMainId;
                 }
 
                 set
 
                 {
-                    this.c74b8997641ac2b98338eca4b41c796fb = value;
+                    this._productMainId = value;
                 }
             }
 
@@ -72,13 +72,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.cbbdcf433fc5c02ac2d5d5966a91eadd9;
+                    return this._brandId;
                 }
 
                 set
 
                 {
-                    this.cbbdcf433fc5c02ac2d5d5966a91eadd9 = value;
+                    this._brandId = value;
                 }
             }
 
@@ -87,13 +87,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.c32eee0c9a1fdce3e470b6ba554df8491;
+                    return this._categoryId;
                 }
 
                 set
 
                 {
-                    this.c32eee0c9a1fdce3e470b6ba554df8491 = value;
+                    this._categoryId = value;
                 }
             }
 
@@ -105,13 +105,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.c95fb5dcc9f3e11bd73948a5e9a99cc73;
+                    return this._quantity;
                 }
 
                 set
 
                 {
-                    this.c95fb5dcc9f3e11bd73948a5e9a99cc73 = value;
+                    this._quantity = value;
                 }
             }
 
@@ -120,13 +120,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.c27c49b6050811bb6a4c8986a3e230f6f;
+                    return this._stockCode;
                 }
 
                 set
 
                 {
-                    this.c27c49b6050811bb6a4c8986a3e230f6f = value;
+                    this._stockCode = value;
                 }
             }
 
@@ -135,13 +135,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.c6e146cd7a6bcdb53e3e0c5026aa3220a;
+                    return this._dimensionalWeight;
                 }
 
                 set
 
                 {
-                    this.c6e146cd7a6bcdb53e3e0c5026aa3220a = value;
+                    this._dimensionalWeight = value;
                 }
             }
 
@@ -150,13 +150,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.c7c2bf0a19288d7a62738258dee24f949;
+                    return this._description;
                 }
 
                 set
 
                 {
-                    this.c7c2bf0a19288d7a62738258dee24f949 = value;
+                    this._description = value;
                 }
             }
 
@@ -165,13 +165,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.c00db95c8c9001ee030ec6be62e025b59;
+                    return this._currencyType;
                 }
 
                 set
 
                 {
-                    c00db95c8c9001ee030ec6be62e025b59 = value;
+                    _currencyType = value;
                 }
             }
 
@@ -184,13 +184,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.ca5009d09d6664b325313f3133854cef4;
+                    return this._listPrice;
                 }
 
                 set
 
                 {
-                    this.ca5009d09d6664b325313f3133854cef4 = value;
+                    this._listPrice = value;
                 }
             }
 
@@ -199,13 +199,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.ce20dcda310c8498ff8d308d653265c56;
+                    return this._salePrice;
                 }
 
                 set
 
                 {
-                    this.ce20dcda310c8498ff8d308d653265c56 = value;
+                    this._salePrice = value;
                 }
             }
 
@@ -214,13 +214,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.c5357ff6d8037b63a5c48609e86908171;
+                    return this._vatRate;
                 }
 
                 set
 
                 {
-                    this.c5357ff6d8037b63a5c48609e86908171 = value;
+                    this._vatRate = value;
                 }
             }
 
@@ -229,13 +229,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.cb43798cb3529d0c94ea6fc34e7626444;
+                    return this._cargoCompanyId;
                 }
 
                 set
 
                 {
-                    this.cb43798cb3529d0c94ea6fc34e7626444 = value;
+                    this._cargoCompanyId = value;
                 }
             }
 
@@ -247,13 +247,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.c652068888c3a408974560b1a6adfd556;
+                    return this._shipmentAddressId;
                 }
 
                 set
 
                 {
-                    this.c652068888c3a408974560b1a6adfd556 = value;
+                    this._shipmentAddressId = value;
                 }
             }
 
@@ -265,13 +265,13 @@ namespace SoldeVan.BL
                 get
 
                 {
-                    return this.c5b06d5496e303fd9f52b459b7aa9ed2e;
+                    return this._returningAddressId;
                 }
 
                 set
 
                 {
-                    this.c5b06d5496e303fd9f52b459b7aa9ed2e = value;
+                    this._returningAddressId = value;
                 }
             }
 
