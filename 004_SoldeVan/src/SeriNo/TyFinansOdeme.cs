@@ -16,11 +16,11 @@ namespace SoldeVan.SeriNo
             {
                 get
                 {
-                    return this.ca0d843cc2ae2a7f2476a85c0a7146f71;
+                    return this.pageField;
                 }
                 set
                 {
-                    this.ca0d843cc2ae2a7f2476a85c0a7146f71 = value;
+                    this.pageField = value;
                 }
             }
 
@@ -32,11 +32,11 @@ namespace SoldeVan.SeriNo
             {
                 get
                 {
-                    return this.c9a4237ee7699fb0ca0f4ac2086c1da4f;
+                    return this.sizeField;
                 }
                 set
                 {
-                    this.c9a4237ee7699fb0ca0f4ac2086c1da4f = value;
+                    this.sizeField = value;
                 }
             }
 
@@ -44,11 +44,11 @@ namespace SoldeVan.SeriNo
             {
                 get
                 {
-                    return this.c8176839763fa2ffa65594c9b49396904;
+                    return this.totalPagesField;
                 }
                 set
                 {
-                    this.c8176839763fa2ffa65594c9b49396904 = value;
+                    this.totalPagesField = value;
                 }
             }
 
@@ -56,11 +56,11 @@ namespace SoldeVan.SeriNo
             {
                 get
                 {
-                    return this.c087c694dd178665d7d59b151dad1b4a8;
+                    return this.totalElementsField;
                 }
                 set
                 {
-                    this.c087c694dd178665d7d59b151dad1b4a8 = value;
+                    this.totalElementsField = value;
                 }
             }
 
@@ -72,11 +72,11 @@ namespace SoldeVan.SeriNo
             {
                 get
                 {
-                    return this.ceac1bce5c3af2204b36dce3d488797f7;
+                    return this.contentField;
                 }
                 set
                 {
-                    this.ceac1bce5c3af2204b36dce3d488797f7 = value;
+                    this.contentField = value;
                 }
             }
 
