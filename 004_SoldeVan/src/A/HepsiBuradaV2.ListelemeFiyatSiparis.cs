@@ -274,7 +274,7 @@ namespace SoldeVan.BL
                         // Checks once a second until the batch reaches the terminal status or
                         // polling fails. There is no upper bound on waiting while the server keeps
                         // reporting a non-terminal status.
-                        while (c2eacae1ab58e1270fb4dffffacec25fa(cc.id, ref s, ref scontent))
+                        while (HBTransferControl(cc.id, ref s, ref scontent))
                         {
                             Thread.Sleep(1000);
                         }

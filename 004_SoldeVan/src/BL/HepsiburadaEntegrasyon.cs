@@ -22,7 +22,7 @@ namespace SoldeVan.BL
         /// and false once that value is reached or the request fails. s and scontent are only
         /// written on an OK response, so after a failure they keep whatever the caller passed in.
         /// </summary>
-        public bool c2eacae1ab58e1270fb4dffffacec25fa(string id, ref string s, ref string scontent)
+        public bool HBTransferControl(string id, ref string s, ref string scontent)
         {
             int retry = 0;
             while (true)
@@ -329,10 +329,10 @@ namespace SoldeVan.BL
                             {
                                 string latestResult = "";
                                 string content = "";
-                                // HBTransferControll returns true while the job is still running.
+                                // HBTransferControl returns true while the job is still running.
                                 // Polling is once a second, and there is no upper limit on how
                                 // many times it polls.
-                                while (c2eacae1ab58e1270fb4dffffacec25fa(res_pr.id, ref latestResult, ref content))
+                                while (HBTransferControl(res_pr.id, ref latestResult, ref content))
                                 {
                                     //update sonucu beklenildiği aralıklarla
                                     System.Threading.Thread.Sleep(1000);
@@ -435,7 +435,7 @@ namespace SoldeVan.BL
                         {
                             string latestResult = "";
                             string content = "";
-                            while (c2eacae1ab58e1270fb4dffffacec25fa(res.id, ref latestResult, ref content))
+                            while (HBTransferControl(res.id, ref latestResult, ref content))
                             {
                                 //rate limite gelmek istemiyoruz
                                 System.Threading.Thread.Sleep(1000);
@@ -521,7 +521,7 @@ namespace SoldeVan.BL
                             {
                                 string latestResult = "";
                                 string content = "";
-                                while (c2eacae1ab58e1270fb4dffffacec25fa(res2.id, ref latestResult, ref content))
+                                while (HBTransferControl(res2.id, ref latestResult, ref content))
                                 {
                                     //update sonucu beklenildiği aralıklarla
                                     System.Threading.Thread.Sleep(1000);
