@@ -55,13 +55,13 @@ public partial class NavigationBar : UserControl
         // The clicked item is highlighted before the settings check, so it stays highlighted even
         // when the warning popup returns early.
         CheckActiveMenu(x.Name);
-        if (x.Name == nameof (c7345ebbfe9f4cbe59427d0c8f66445fd))
+        if (x.Name == nameof (btnSettings))
         {
             Settings settings = new();
             Shared.MainWindow.main.LoadContent(settings);
         }
 
-        else if (x.Name == nameof (cd619e997f63e421405e8e383680b239f))
+        else if (x.Name == nameof (btnCategory))
         {
             // The warning and early return happen only when both the user name and the password
             // are empty.
@@ -96,7 +96,7 @@ public partial class NavigationBar : UserControl
                 Shared.MainWindow.main.LoadContent(categoryPairings);
             }
         }
-        else if (x.Name == nameof (cf7c08fbb11286dc19625b4f8ffa966c7))
+        else if (x.Name == nameof (btnSendAwb))
         {
             if (string.IsNullOrEmpty(xml.EmagAyar.UserName))
             {
