@@ -165,7 +165,7 @@ namespace SoldeVan
                             SetSiparisDurumResponse s2 = BL.CalderelServis.SetSiparisDurum(new SetSiparisDurumRequest
                             {
                                 SiparisID = ilgili.ID,
-                                Durum = (WebSiparisDurumlari)9
+                                Durum = WebSiparisDurumlari.Iade
                             });
                         }
 
