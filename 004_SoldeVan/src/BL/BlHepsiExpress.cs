@@ -165,7 +165,7 @@ namespace SoldeVan.BL
                         AktarimTip = AktarimTip.Stok,
                         IndirimliFiyat = p.DiscountPrice,
                         SetID = setId,
-                        EksiStokAdet = (double)ayarlar.HepsiExpressEksiStokAdedi,
+                        EksiStokAdet = ayarlar.HepsiExpressEksiStokAdedi,
                         ListeFiyat = p.Price,
                         MagazaID = pp.MerchantId
                     });
