@@ -146,7 +146,7 @@ namespace SoldeVan.BL
 
             // These are the variations already recorded as sent to eMAG. They decide whether a
             // variation is treated as new or as existing.
-            var entegrasyonUrunleri = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel() { PlatformTipi = (EntegrasyonTipi)Enums.PlatformTipi.Emag });
+            var entegrasyonUrunleri = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel() { PlatformTipi = Enums.PlatformTipi.Emag });
 
 
             // Store stock is loaded only when stock comes from a store. Otherwise this stays null
@@ -748,7 +748,7 @@ namespace SoldeVan.BL
                 }
 
                 // An empty result list leaves the stored status unchanged.
-                DBIslemleri.SetEslestirmeAktarimDurum((int)son, eslestirme.ID);
+                DBIslemleri.SetEslestirmeAktarimDurum(son, eslestirme.ID);
             }
 
             return todoList;
