@@ -94,7 +94,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
             if (filtre.ToplamStokAdediBaslangic != null)
                 urunFiltre.ToplamStokAdediBas = filtre.ToplamStokAdediBaslangic == null ? (double?)null : (double)filtre.ToplamStokAdediBaslangic;
             if (filtre.ToplamStokAdediBitis != null)
-                urunFiltre.ToplamStokAdediSon = filtre.ToplamStokAdediBitis == null ? (double?)null : (double?)filtre.ToplamStokAdediBitis;
+                urunFiltre.ToplamStokAdediSon = filtre.ToplamStokAdediBitis == null ? (double?)null : filtre.ToplamStokAdediBitis;
             if (filtre.YayinTarihBaslangic != null)
                 urunFiltre.YayinTarihiBaslangic = filtre.YayinTarihBaslangic.Value;
             if (filtre.YayinTarihBitis != null)
@@ -1163,7 +1163,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
 
                                         var itemvalue = batchitem;
 
-                                        var message = json[stockcode]["error_message"] != null ? ((object)json[stockcode]["error_message"]).ToString() : string.Empty;
+                                        var message = json[stockcode]["error_message"] != null ? json[stockcode]["error_message"].ToString() : string.Empty;
 
                                         // A "pending" reply is still recorded locally as a
                                         // platform product, so the next run treats it as existing
