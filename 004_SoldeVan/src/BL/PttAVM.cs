@@ -354,7 +354,7 @@ namespace SoldeVan.BL
                             stokUrun.Barkod = stokKodu;
                             stokUrun.Desi = ticiVaryasyon.Desi;
                             // The VAT rate is cut to a whole number before it is sent.
-                            stokUrun.KDVOran = (decimal)(int)ticiVaryasyon.KdvOrani;
+                            stokUrun.KDVOran = (int)ticiVaryasyon.KdvOrani;
                             // Exactly one of KDVli/KDVsiz carries the price: KDVli when the VAT
                             // rate is non-zero, KDVsiz when it is zero.
                             stokUrun.KDVli = ticiVaryasyon.KdvOrani != 0 ? Convert.ToDecimal(geciciUrunFiyat) : decimal.Zero;
@@ -707,7 +707,7 @@ namespace SoldeVan.BL
                             YeniKategoriId = eslestirme.OmniKategori.ToString(),
                             Barkod = stokKodu,
                             Desi = anaUrun.Desi,
-                            KDVOran = (decimal)(int)anaUrun.KdvOrani,
+                            KDVOran = (int)anaUrun.KdvOrani,
                             KDVli = anaUrun.KdvOrani != 0 ? Convert.ToDecimal(geciciUrunFiyat) : decimal.Zero,
                             KDVsiz = anaUrun.KdvOrani == 0 ? Convert.ToDecimal(geciciUrunFiyat) : decimal.Zero,
                             KategoriBilgisiGuncelle = 0,
@@ -991,7 +991,7 @@ namespace SoldeVan.BL
                     currency = "TL"
                 },
                 lineItemId = item.UrunId.ToString(),
-                quantity = (double)item.ToplamIslemAdedi,
+                quantity = item.ToplamIslemAdedi,
                 merchantSku = item.VariantBarkod,
                 urunKartIdyeGore = ayar.PttAVMAyar.UrunKoduBuradanAktar == "S" && item.VariantBarkod == item.UrunBarkod
             };
