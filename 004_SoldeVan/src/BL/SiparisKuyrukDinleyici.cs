@@ -355,7 +355,7 @@ namespace SoldeVan.BL
                                     SiparisID = order.ID,
                                     SiparisUrunID = item.ID,
                                     Adet = Convert.ToDouble(detail["items"]),
-                                    DurumID = (int)eslestirme.CalderelDurumId,
+                                    DurumID = eslestirme.CalderelDurumId,
                                     Islem = eslestirme.CalderelUrunIslemId,
                                     IadeNedenID = eslestirme.CalderelUrunIadeNedenId
                                 });
@@ -740,7 +740,7 @@ namespace SoldeVan.BL
             // The payload's Model is cast directly to ReturnOrderModel. Only a source of
             // "trendyol", in any letter case, is processed. Any other source does nothing here but
             // is still acknowledged by the caller.
-            ReturnOrderModel model = (ReturnOrderModel)JsonConvert.DeserializeObject<RabbitResultModel>(message).Model;
+            ReturnOrderModel model = JsonConvert.DeserializeObject<RabbitResultModel>(message).Model;
 
             if (model.OrderSource.ToLower() == "trendyol")
             {
