@@ -84,9 +84,9 @@ namespace MarketPlace.AliExpress
                 if (Filtre.GuncellemeTarihBitis != null)
                     UrunFiltre.DuzenlemeTarihiBitis = Filtre.GuncellemeTarihBitis;
                 if (Filtre.ToplamStokAdediBaslangic != null)
-                    UrunFiltre.ToplamStokAdediBas = Filtre.ToplamStokAdediBaslangic == null ? null : (double?)Filtre.ToplamStokAdediBaslangic;
+                    UrunFiltre.ToplamStokAdediBas = Filtre.ToplamStokAdediBaslangic == null ? null : Filtre.ToplamStokAdediBaslangic;
                 if (Filtre.ToplamStokAdediBitis != null)
-                    UrunFiltre.ToplamStokAdediSon = Filtre.ToplamStokAdediBitis == null ? null : (double?)Filtre.ToplamStokAdediBitis;
+                    UrunFiltre.ToplamStokAdediSon = Filtre.ToplamStokAdediBitis == null ? null : Filtre.ToplamStokAdediBitis;
                 UrunFiltre.StokKoduList = Filtre.StokKoduList;
                 switch (AppSettings.ALMarketPlaceAktif)
                 {
@@ -311,26 +311,26 @@ namespace MarketPlace.AliExpress
                     // obj1.ProductUnit, so if two names map to the same unit text, the later line
                     // wins. ToLower throws when SatisBirimi is null.
                     obj1.ProductUnit = 100000015L;
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253630)) { obj1.ProductUnit = (long?)100000015L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253639) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253650)) { obj1.ProductUnit = (long?)100000000L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253661)) { obj1.ProductUnit = (long?)100000002L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253672)) { obj1.ProductUnit = (long?)100078580L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(2770) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253685)) { obj1.ProductUnit = (long?)100078581L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253706)) { obj1.ProductUnit = (long?)100000003L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253727)) { obj1.ProductUnit = (long?)100000004L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253740)) { obj1.ProductUnit = (long?)100078584L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253749)) { obj1.ProductUnit = (long?)100000005L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253760) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253769)) { obj1.ProductUnit = (long?)100000006L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253774)) { obj1.ProductUnit = (long?)100078587L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253783) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253788)) { obj1.ProductUnit = (long?)100000007L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253805) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253810)) { obj1.ProductUnit = (long?)100078589L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253829) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253834)) { obj1.ProductUnit = (long?)100000008L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253853) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253858)) { obj1.ProductUnit = (long?)100078559L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253869) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253874)) { obj1.ProductUnit = (long?)100000010L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253885)) { obj1.ProductUnit = (long?)100000014L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253896)) { obj1.ProductUnit = (long?)100000017L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253905)) { obj1.ProductUnit = (long?)100078603L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253918)) { obj1.ProductUnit = (long?)100000020L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253630)) { obj1.ProductUnit = 100000015L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253639) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253650)) { obj1.ProductUnit = 100000000L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253661)) { obj1.ProductUnit = 100000002L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253672)) { obj1.ProductUnit = 100078580L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(2770) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253685)) { obj1.ProductUnit = 100078581L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253706)) { obj1.ProductUnit = 100000003L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253727)) { obj1.ProductUnit = 100000004L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253740)) { obj1.ProductUnit = 100078584L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253749)) { obj1.ProductUnit = 100000005L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253760) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253769)) { obj1.ProductUnit = 100000006L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253774)) { obj1.ProductUnit = 100078587L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253783) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253788)) { obj1.ProductUnit = 100000007L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253805) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253810)) { obj1.ProductUnit = 100078589L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253829) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253834)) { obj1.ProductUnit = 100000008L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253853) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253858)) { obj1.ProductUnit = 100078559L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253869) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253874)) { obj1.ProductUnit = 100000010L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253885)) { obj1.ProductUnit = 100000014L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253896)) { obj1.ProductUnit = 100000017L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253905)) { obj1.ProductUnit = 100078603L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253918)) { obj1.ProductUnit = 100000020L; }
 
                     List<AliexpressSolutionProductPostRequest.SingleLanguageTitleDtoDomain> multiLanguageSubjectList = new List<AliexpressSolutionProductPostRequest.SingleLanguageTitleDtoDomain>();
                     multiLanguageSubjectList.Add(new AliexpressSolutionProductPostRequest.SingleLanguageTitleDtoDomain() { Language = UrunKartlari.Key, Subject = UrunAdi });
