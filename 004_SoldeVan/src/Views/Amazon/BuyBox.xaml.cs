@@ -37,7 +37,7 @@ namespace SoldeVan.Views.Amazon
             // content, not the one being loaded.
             DynamicHeightMethod();
             this.contentPanel.Children.Clear();
-            this.contentPanel.Children.Add((UIElement)userControl);
+            this.contentPanel.Children.Add(userControl);
         }
         private void DynamicHeightMethod()
         {
@@ -89,8 +89,8 @@ namespace SoldeVan.Views.Amazon
                 // Clears the highlight from every item first, so only the clicked item stays
                 // yellow.
                 RemoveGlassColor();
-                menuItem.Foreground = (Brush)Brushes.Yellow;
-                menuItem.BorderBrush = (Brush)Brushes.Yellow;
+                menuItem.Foreground = Brushes.Yellow;
+                menuItem.BorderBrush = Brushes.Yellow;
                 menuItem.BorderThickness = new Thickness(0.0, 0.0, 0.0, 4.0);
             }
         }
@@ -104,9 +104,9 @@ namespace SoldeVan.Views.Amazon
                     // Every entry in mainMenu.Items must be a MenuItem; a separator or other
                     // element would make this cast throw.
                     MenuItem menuItem = (MenuItem)enumerator.Current;
-                    menuItem.BorderBrush = (Brush)Brushes.Transparent;
+                    menuItem.BorderBrush = Brushes.Transparent;
                     menuItem.BorderThickness = new Thickness(0.0, 0.0, 0.0, 0.0);
-                    menuItem.Foreground = (Brush)Brushes.White;
+                    menuItem.Foreground = Brushes.White;
                 }
             }
             finally
