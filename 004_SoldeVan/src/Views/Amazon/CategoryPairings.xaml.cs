@@ -70,7 +70,7 @@ namespace SoldeVan.Views.Amazon
             {
                 bool? result = new PopupWindow("warning", Statik.Dil[tlKey.selectProduct], InfoStatus.Warning).ShowDialog();
             }
-            else if (MessageBox.Show(string.Format(Statik.Dil[tlKey.deleteProduct], (int)listesecilenler.Count), Statik.Dil[tlKey.deleteProducts], MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
+            else if (MessageBox.Show(string.Format(Statik.Dil[tlKey.deleteProduct], listesecilenler.Count), Statik.Dil[tlKey.deleteProducts], MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.No)
             {
                 return;
             }
