@@ -53,12 +53,12 @@ namespace SoldeVan.Views.BradeNex
             // their buttons start disabled to reflect that state.
             if (arkPlanCalisanlar.sfWorker.IsBusy)
             {
-                (btnOmniUrunAktar as Button).IsEnabled = false; MainWindow.main.ChangeStatusMessage(Statik.Dil[tlKey.CftpUrunleriAktariliyor]);
+                btnOmniUrunAktar.IsEnabled = false; MainWindow.main.ChangeStatusMessage(Statik.Dil[tlKey.CftpUrunleriAktariliyor]);
             }
             if (arkPlanCalisanlar.OmniProductStockPriceWorker.IsBusy)
             {
-                (btnOmniStokFiyatAktar as Button).Content = Statik.Dil[tlKey.DurumKontrolStokaktarimi];
-                (btnOmniStokFiyatAktar as Button).IsEnabled = false;
+                btnOmniStokFiyatAktar.Content = Statik.Dil[tlKey.DurumKontrolStokaktarimi];
+                btnOmniStokFiyatAktar.IsEnabled = false;
             }
 
 
