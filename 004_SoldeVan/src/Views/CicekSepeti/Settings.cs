@@ -403,7 +403,7 @@ namespace SoldeVan.Views.CicekSepeti
             // to read it back.
             if (!Statik.EntegrasyonParameters.Any(x => x.EntegrasyonKodu == Statik.Dil[tlKey.EsBarkodOzellikEsle] && x.TabloAlan == Statik.Dil[tlKey.AnaTablo] && x.AlanDeger == "CiceksepetiOzellikEsle"))
             {
-                var result = CalderelServis.SaveEntegrasyonId(new MarketPlace.Calderel.Custom.Entegrasyon() { EntegrasyonKodu = Statik.Dil[tlKey.EsBarkodOzellikEsle], TabloAlan = Statik.Dil[tlKey.AnaTablo], AlanDeger = "CiceksepetiOzellikEsle", Tanim = "CiceksepetiOzellikEsle", Deger = ((bool)ayar.CSBarkodaGoreAktar ? "2488" : "2179") + "|" + ayar.CSPrefix });
+                var result = CalderelServis.SaveEntegrasyonId(new MarketPlace.Calderel.Custom.Entegrasyon() { EntegrasyonKodu = Statik.Dil[tlKey.EsBarkodOzellikEsle], TabloAlan = Statik.Dil[tlKey.AnaTablo], AlanDeger = "CiceksepetiOzellikEsle", Tanim = "CiceksepetiOzellikEsle", Deger = (ayar.CSBarkodaGoreAktar ? "2488" : "2179") + "|" + ayar.CSPrefix });
             }
             // Like the record above, this is written only once. It stores the stock-code transfer
             // type as plain text, for example "2179", which LoadValues parses with
