@@ -222,7 +222,7 @@ namespace SoldeVan.Views.Emag
         private void HelpClick(object sender, RoutedEventArgs e)
         {
             Button currentButton = (Button)sender;
-            var x = SoldeVan.BL.Statik.GetHelpDocument((string)currentButton.Name);
+            var x = SoldeVan.BL.Statik.GetHelpDocument(currentButton.Name);
             if (x != null) MainWindow.main.PopupShow(x.HelpTitle, x.HelpDescription, InfoStatus.Warning);
         }
 
