@@ -211,7 +211,7 @@ namespace SoldeVan.Views.Fruugo
             // The integration type is read from the first item only. Callers pass at least one
             // item: the row button passes one, and the transfer click returns early on an empty
             // list.
-            EntegrasyonTipi eslestirmeTipi = (EntegrasyonTipi)eslestirmelerForUpdate.FirstOrDefault().Tip;
+            EntegrasyonTipi eslestirmeTipi = eslestirmelerForUpdate.FirstOrDefault().Tip;
             int? stokAdetiBaslangic = null;
             int? stokAdetiBitis = null;
 
