@@ -192,19 +192,19 @@ namespace SoldeVan.Views.HepsiBurada
             HepsiBuradaV2.AllproductRespons iwebresp = new HepsiBuradaV2.AllproductRespons();
             // The marketplace call runs on a pool thread, and the UI thread awaits it without
             // blocking.
-            await Task.Factory.StartNew((Action)(() =>
+            await Task.Factory.StartNew(() =>
             {
                 iwebresp = _entegre.HBGetAllProduct("");
-            }));
+            });
             return iwebresp;
         }
         public async Task<HepsiBuradaV2.AllCategoryList> AllCategoryListFunc()
         {
             HepsiBuradaV2.AllCategoryList iwebresp = new HepsiBuradaV2.AllCategoryList();
-            await Task.Factory.StartNew((Action)(() =>
+            await Task.Factory.StartNew(() =>
             {
                 iwebresp = _entegre.GetAllCategory();
-            }));
+            });
             return iwebresp;
         }
         /// <summary>
