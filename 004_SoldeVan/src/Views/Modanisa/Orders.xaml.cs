@@ -149,7 +149,7 @@ namespace SoldeVan.Views.Modanisa
 									ModanisaSSItem modanisaSsItem = new ModanisaSSItem();
 									modanisaSsItem.lineItemId = item.barcode;
 									modanisaSsItem.omnLineId = detailModanisa.orderId;
-									modanisaSsItem.quantity = (double)item.quantity;
+									modanisaSsItem.quantity = item.quantity;
 									modanisaSsItem.merchantSku = item.variantId;
 									modanisaSsItem.price = new SSPrice()
 									{
@@ -157,7 +157,7 @@ namespace SoldeVan.Views.Modanisa
 									};
 									modanisaSsItem.modanisaProductId = item.modanisaProductId;
 									modanisaSsItem.modanisaVariantId = item.modanisaVariantId;
-									modanisaSsItem.quantity = (double)item.quantity;
+									modanisaSsItem.quantity = item.quantity;
 									modanisaSsItem.barcode = item.barcode;
 									modanisaSsItem.productId = item.productId;
 									modanisaSsItem.productName = item.productName;
