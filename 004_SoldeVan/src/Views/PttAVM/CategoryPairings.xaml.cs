@@ -138,7 +138,7 @@ namespace SoldeVan.Views.PttAVM
         private void SecenekEslestirClick(object sender, RoutedEventArgs e)
         {
             var s = ((FrameworkElement)sender).DataContext as BLEslestirme;
-            EslestirmeSecenekWindow sw = new EslestirmeSecenekWindow((EntegrasyonTipi)s.Tip, s);
+            EslestirmeSecenekWindow sw = new EslestirmeSecenekWindow(s.Tip, s);
             sw.Show();
         }
         private void PazaryerineAktarClick(object sender, RoutedEventArgs e)
@@ -170,7 +170,7 @@ namespace SoldeVan.Views.PttAVM
             }
             // The integration type comes from the first selected pairing; callers always pass at
             // least one row.
-            EntegrasyonTipi entegrasyonTipi = (EntegrasyonTipi)sec.FirstOrDefault().Tip;
+            EntegrasyonTipi entegrasyonTipi = sec.FirstOrDefault().Tip;
             int? toplamstokAdediBaslangic = null;
             int? toplamstokAdediBitis = null;
             EslestirmeUrunFiltreModel filtre = new EslestirmeUrunFiltreModel();
@@ -219,7 +219,7 @@ namespace SoldeVan.Views.PttAVM
         {
 
             var s = (BLEslestirme)((FrameworkElement)sender).DataContext;
-            var Content = new KategoriEslestirWindow((EntegrasyonTipi)s.Tip, s);
+            var Content = new KategoriEslestirWindow(s.Tip, s);
             MainWindow.main.LoadContent(Content);
         }
 
