@@ -38,7 +38,7 @@ namespace SoldeVan.Views.Radium
             source.Add(SoldeVan.BL.Helper.Lang(49721));
             source.Add(SoldeVan.BL.Helper.Lang(46148));
             source.Add(SoldeVan.BL.Helper.Lang(49744));
-            this.cmbsiparisis.ItemsSource = (IEnumerable)source;
+            this.cmbsiparisis.ItemsSource = source;
             // Preselects the first entry; the list handler has no branch for it, so listing
             // without changing the source shows the message instead of data.
             this.cmbsiparisis.SelectedItem = (object)SoldeVan.BL.Helper.Lang(39936);
@@ -80,7 +80,7 @@ namespace SoldeVan.Views.Radium
                             // Claims are grouped by prefixed claim number, so several returned
                             // items with the same number become one model with several lines
                             // instead of several rows.
-                            IadeSiparisModel iadeSiparisModel1 = iadeSiparisModelList.Where<IadeSiparisModel>((Func<IadeSiparisModel, bool>)(x => x.claimNumber == SoldeVan.BL.Helper.Lang(49512) + newIade.number)).FirstOrDefault<IadeSiparisModel>();
+                            IadeSiparisModel iadeSiparisModel1 = iadeSiparisModelList.Where<IadeSiparisModel>(x => x.claimNumber == SoldeVan.BL.Helper.Lang(49512) + newIade.number).FirstOrDefault<IadeSiparisModel>();
                             // When no platform product matches the sku, the line is left out.
                             PlatformUrunModel platformUrunModel = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel()
                             {
@@ -95,7 +95,7 @@ namespace SoldeVan.Views.Radium
                                 {
                                     iadeSiparisLineModel.merchantSku = platformUrunModel.UrunID.ToString();
                                     iadeSiparisLineModel.productName = "";
-                                    iadeSiparisLineModel.quantity = (double)newIade.quantity;
+                                    iadeSiparisLineModel.quantity = newIade.quantity;
                                     lines.Add(iadeSiparisLineModel);
                                 }
                             }
@@ -117,7 +117,7 @@ namespace SoldeVan.Views.Radium
                                     {
                                         merchantSku = platformUrunModel.UrunID.ToString(),
                                         productName = "",
-                                        quantity = (double)newIade.quantity
+                                        quantity = newIade.quantity
                                     });
                                 }
                                 iadeSiparisModelList.Add(iadeSiparisModel2);
@@ -250,7 +250,7 @@ namespace SoldeVan.Views.Radium
                 }
                 // The grid is rebound on every path that reaches here, so an empty result or an
                 // unhandled source clears the earlier listing.
-                this.DgrdSiparisler.ItemsSource = (IEnumerable)iadeSiparisModelList;
+                this.DgrdSiparisler.ItemsSource = iadeSiparisModelList;
             }
             catch (Exception ex)
             {
@@ -274,7 +274,7 @@ namespace SoldeVan.Views.Radium
                     {
                         // Serializes the model with default Newtonsoft settings, so property names
                         // go out exactly as declared on the model.
-                        string json = JsonConvert.SerializeObject((object)iadeSiparisModel);
+                        string json = JsonConvert.SerializeObject(iadeSiparisModel);
                         // The result of each call is not checked, so a rejected request shows no
                         // message and the loop goes on to the next row; an exception stops the
                         // remaining rows.
