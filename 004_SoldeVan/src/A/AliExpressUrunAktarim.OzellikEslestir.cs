@@ -377,7 +377,7 @@ namespace A {
 
         /// <summary>The variant attribute of a mapping's type, as the other product transfers read it.</summary>
         private static System.Collections.Generic.KeyValuePair<string, string> GetVaryantOzellik(SoldeVan.BL.EslestirmeAraclari araclar, Eslestirmeler_Secenek secenek) {
-            return c158835e6c412c1986d6c2670e59342b4.GetVariantAttribute(araclar, secenek);
+            return SFUrunAktarim.GetVariantAttribute(araclar, secenek);
         }
 
         // The closures of AliexpressOzellikEslestir, with the predicates of the readable mapping of

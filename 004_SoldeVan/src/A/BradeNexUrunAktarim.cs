@@ -312,7 +312,7 @@ namespace ProductTransfer
                                 }
                                 else
                                 {
-                                    var hesaplananDeger = A.c158835e6c412c1986d6c2670e59342b4.GetVariantAttribute(varyasyonKapsam.OptionMatchContext.MappingContext.MappingTools, varyasyonKapsam.OptionMatchContext.MappingOption).Value;
+                                    var hesaplananDeger = A.SFUrunAktarim.GetVariantAttribute(varyasyonKapsam.OptionMatchContext.MappingContext.MappingTools, varyasyonKapsam.OptionMatchContext.MappingOption).Value;
                                     if (!string.IsNullOrEmpty(hesaplananDeger))
                                     {
                                         varyasyonKapsam.OptionMatchContext.MappingContext
@@ -386,7 +386,7 @@ namespace ProductTransfer
                 }
                 else
                 {
-                    string hesaplananDeger = A.c158835e6c412c1986d6c2670e59342b4.GetVariantAttribute(eslestirmeKapsami.MappingContext.MappingTools, eslestirmeKapsami.MappingOption).Value;
+                    string hesaplananDeger = A.SFUrunAktarim.GetVariantAttribute(eslestirmeKapsami.MappingContext.MappingTools, eslestirmeKapsami.MappingOption).Value;
                     if (!string.IsNullOrEmpty(hesaplananDeger))
                     {
                         eslestirmeKapsami.MappingContext.MappingResult.Sonuc = hesaplananDeger;

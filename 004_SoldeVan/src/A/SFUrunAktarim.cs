@@ -5,7 +5,7 @@ namespace A
     using System.Runtime.Versioning;
     using SoldeVan.BL;
 
-    internal partial class c158835e6c412c1986d6c2670e59342b4 : BLUrunAktarim
+    internal partial class SFUrunAktarim : BLUrunAktarim
     {
         /// <summary>
         /// These backing fields are static, so every instance shares one set of values.
@@ -22,7 +22,7 @@ namespace A
         /// </summary>
         private BLAyar ayarlar = Statik.GetAyarlar();
 
-        public c158835e6c412c1986d6c2670e59342b4()
+        public SFUrunAktarim()
         {
             token = this.ayarlar.SFToken;
             merchantId = this.ayarlar.SFMerchantID;

@@ -5,12 +5,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SoldeVan.BL;
-using Attribute = A.c158835e6c412c1986d6c2670e59342b4.c8306b7f662f8950aaf8f08b074737d10;
-using Option = A.c158835e6c412c1986d6c2670e59342b4.c2ce5eea22f886a0c318eb092a5a815b0;
+using Attribute = A.SFUrunAktarim.c8306b7f662f8950aaf8f08b074737d10;
+using Option = A.SFUrunAktarim.c2ce5eea22f886a0c318eb092a5a815b0;
 
 namespace A
 {
-    internal partial class c158835e6c412c1986d6c2670e59342b4 : BLUrunAktarim
+    internal partial class SFUrunAktarim : BLUrunAktarim
     {
         /// <summary>
         /// Builds one Attribute per category attribute of the marketplace. Only attributes that end

@@ -13,7 +13,7 @@ using WebResponse = MarketPlace.Model.WebResponse;
 
 namespace A
 {
-	internal partial class c158835e6c412c1986d6c2670e59342b4 : BLUrunAktarim
+	internal partial class SFUrunAktarim : BLUrunAktarim
 	{
 		/// <summary>
 		/// Returns an empty key/value pair when the variant has no attributes or none match the
@@ -21,7 +21,7 @@ namespace A
 		/// </summary>
 		public static KeyValuePair<string, string> GetVariantAttribute(EslestirmeAraclari araclar, Eslestirmeler_Secenek secenek)
 		{
-			c158835e6c412c1986d6c2670e59342b4.c22624571866210a0a929e5b455b1cb65 closure = new c158835e6c412c1986d6c2670e59342b4.c22624571866210a0a929e5b455b1cb65();
+			SFUrunAktarim.c22624571866210a0a929e5b455b1cb65 closure = new SFUrunAktarim.c22624571866210a0a929e5b455b1cb65();
 			closure.cd0e18b8307afb05532e7541d43e900d6 = secenek;
 			KeyValuePair<string, string> result = new KeyValuePair<string, string>("", "");
 			VaryasyonOzellik varyasyonOzellik = (araclar.Varyant.Ozellikler != null) ? araclar.Varyant.Ozellikler.Where(new Func<VaryasyonOzellik, bool>(closure.c36ba18bc06511a08044f93a1cf4c6ed1)).FirstOrDefault<VaryasyonOzellik>() : null;
@@ -84,7 +84,7 @@ namespace A
 			string Path = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(362936) + FixedQuantity;
 			string str = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763);
 			WebResponse webResponse = new WebResponse();
-			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(c158835e6c412c1986d6c2670e59342b4.RequestAdress + Path);
+			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(SFUrunAktarim.RequestAdress + Path);
 			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363003), token);
 			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363024), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363041));
 			httpWebRequest.ContentType = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770);
@@ -130,17 +130,17 @@ namespace A
 		/// </summary>
 		public void SyncPlatformProducts()
 		{
-			List<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e> source = this.GetAllProducts();
+			List<SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e> source = this.GetAllProducts();
 			if (this.productFetchIncomplete)
 			{
 				return;
 			}
 			DBIslemleri.PlatformUrun.DeletByPlatformID(EntegrasyonTipi.BradeNex, false, false);
-			Func<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e, PlatformUrunModel> selector;
+			Func<SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e, PlatformUrunModel> selector;
 			// The selector delegate is created once and cached in a static field for reuse.
-			if ((selector = c158835e6c412c1986d6c2670e59342b4.gs.c39993536828adfeff7c83b3576f12e3b) == null)
+			if ((selector = SFUrunAktarim.gs.c39993536828adfeff7c83b3576f12e3b) == null)
 			{
-				selector = (c158835e6c412c1986d6c2670e59342b4.gs.c39993536828adfeff7c83b3576f12e3b = new Func<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e, PlatformUrunModel>(c158835e6c412c1986d6c2670e59342b4.gs.cf52cbe6f207e0756efe9ee23a02cb935.c9359af8ee4bc0d11009ee6f59b3a3ed2));
+				selector = (SFUrunAktarim.gs.c39993536828adfeff7c83b3576f12e3b = new Func<SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e, PlatformUrunModel>(SFUrunAktarim.gs.cf52cbe6f207e0756efe9ee23a02cb935.c9359af8ee4bc0d11009ee6f59b3a3ed2));
 			}
 			// Distinct relies on PlatformUrunModel's own equality. Without an override it compares
 			// references and removes nothing.
@@ -152,11 +152,11 @@ namespace A
 		/// Fetches every listed product page by page, starting at page 1, and stops at the first
 		/// page whose items are null or empty.
 		/// </summary>
-		public List<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e> GetAllProducts()
+		public List<SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e> GetAllProducts()
 		{
 			int num = 0;
 			this.productFetchIncomplete = false;
-			List<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e> list = new List<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e>();
+			List<SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e> list = new List<SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e>();
 			int num2 = 1;
 			WebResponse webResponse;
 			// The failure counter is never reset after a successful page, so it counts failures
@@ -164,10 +164,10 @@ namespace A
 			// the seventh failed request overall.
 			for (; ; )
 			{
-				webResponse = SendRequest(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363186) + c158835e6c412c1986d6c2670e59342b4.merchantId.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363249) + num2.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(359422), "", c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763), 100000);
+				webResponse = SendRequest(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363186) + SFUrunAktarim.merchantId.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363249) + num2.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(359422), "", c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763), 100000);
 				if (!webResponse.Hatali)
 				{
-					c158835e6c412c1986d6c2670e59342b4.c2ff25937f0c3a780c14667d13a82d911 page = JsonConvert.DeserializeObject<c158835e6c412c1986d6c2670e59342b4.c2ff25937f0c3a780c14667d13a82d911>(webResponse.Model.ToString());
+					SFUrunAktarim.c2ff25937f0c3a780c14667d13a82d911 page = JsonConvert.DeserializeObject<SFUrunAktarim.c2ff25937f0c3a780c14667d13a82d911>(webResponse.Model.ToString());
 					if (page.items == null || page.items.Count <= 0)
 					{
 						// An empty page is the normal end of the listing. It returns without
@@ -218,21 +218,21 @@ namespace A
 			{
 				if (!path.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133338)))
 				{
-					path = path + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363359) + c158835e6c412c1986d6c2670e59342b4.merchantId.ToString();
+					path = path + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363359) + SFUrunAktarim.merchantId.ToString();
 				}
 			}
 			else if (!path.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133338)))
 			{
-				path = path + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363384) + c158835e6c412c1986d6c2670e59342b4.merchantId.ToString();
+				path = path + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363384) + SFUrunAktarim.merchantId.ToString();
 			}
-			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(c158835e6c412c1986d6c2670e59342b4.RequestAdress + path);
+			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(SFUrunAktarim.RequestAdress + path);
 			byte[] bytes = Encoding.UTF8.GetBytes(body);
-			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363003), c158835e6c412c1986d6c2670e59342b4.token);
+			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363003), SFUrunAktarim.token);
 			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363024), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363041));
 			httpWebRequest.ContentType = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770);
 			httpWebRequest.Method = method;
 			httpWebRequest.Host = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363062);
-			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133338), c158835e6c412c1986d6c2670e59342b4.merchantId.ToString());
+			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133338), SFUrunAktarim.merchantId.ToString());
 			httpWebRequest.KeepAlive = true;
 			httpWebRequest.UserAgent = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363097);
 			// Only this method sets ContentLength and writes the body as UTF-8 bytes. Setting the
@@ -324,13 +324,13 @@ namespace A
 		/// <summary>The category's attribute groups; no file shows the category calls' address.</summary>
 		protected List<SFCategoryAttributeModel> GetCategoryAttribute(int kategoriId)
 		{
-			throw DesteklenmeyenPazaryeri.Hata(nameof(c158835e6c412c1986d6c2670e59342b4) + "." + nameof(GetCategoryAttribute));
+			throw DesteklenmeyenPazaryeri.Hata(nameof(SFUrunAktarim) + "." + nameof(GetCategoryAttribute));
 		}
 
 		/// <summary>The category's option groups; no file shows the category calls' address.</summary>
 		protected List<SFOptions> GetCategoryOptions(int kategoriId)
 		{
-			throw DesteklenmeyenPazaryeri.Hata(nameof(c158835e6c412c1986d6c2670e59342b4) + "." + nameof(GetCategoryOptions));
+			throw DesteklenmeyenPazaryeri.Hata(nameof(SFUrunAktarim) + "." + nameof(GetCategoryOptions));
 		}
 
 		/// <summary>
@@ -386,7 +386,7 @@ namespace A
 		/// </summary>
 		private int GetAttributeIntValue(BLEslestirme eslestirme, string ozellikAdi)
 		{
-			c158835e6c412c1986d6c2670e59342b4.c7a53d4eb8941e3b1fc62eb73c99c9836 closure = new c158835e6c412c1986d6c2670e59342b4.c7a53d4eb8941e3b1fc62eb73c99c9836();
+			SFUrunAktarim.c7a53d4eb8941e3b1fc62eb73c99c9836 closure = new SFUrunAktarim.c7a53d4eb8941e3b1fc62eb73c99c9836();
 			closure.c68694dd83ebf5af9bb9658b4b8097c38 = ozellikAdi;
 			int result = 0;
 			OzellikDeger ozellikDeger = eslestirme.Ozellikler.Where(new Func<OzellikDeger, bool>(closure.c91bfad21af94a38caefc632197c6af66)).FirstOrDefault<OzellikDeger>();
@@ -400,7 +400,7 @@ namespace A
 		/// </summary>
 		private Varyasyon FindVariant(string key, List<Varyasyon> varyasyonlar)
 		{
-			c158835e6c412c1986d6c2670e59342b4.ce0926fb19fa6333d48c11062c251be1c closure = new c158835e6c412c1986d6c2670e59342b4.ce0926fb19fa6333d48c11062c251be1c();
+			SFUrunAktarim.ce0926fb19fa6333d48c11062c251be1c closure = new SFUrunAktarim.ce0926fb19fa6333d48c11062c251be1c();
 			closure.cfbad72e967104405462fae8b19448697 = key;
 			Varyasyon varyasyon = varyasyonlar.Where(new Func<Varyasyon, bool>(closure.ce2c2f41d4556a6e6f65cca39aa32c432)).FirstOrDefault<Varyasyon>();
 			if (varyasyon == null)
@@ -437,7 +437,7 @@ namespace A
 				{
 				}
 
-				public List<c158835e6c412c1986d6c2670e59342b4.PriceModels.PriceItem> items { get; set; }
+				public List<SFUrunAktarim.PriceModels.PriceItem> items { get; set; }
 			}
 		}
 
@@ -470,12 +470,12 @@ namespace A
 
 				public int quantity { get; set; }
 
-				public List<c158835e6c412c1986d6c2670e59342b4.ce7ca39358da0c1e1a3b1ecc77703b107.StockOption> options { get; set; }
+				public List<SFUrunAktarim.ce7ca39358da0c1e1a3b1ecc77703b107.StockOption> options { get; set; }
 			}
 
 			public partial class cbf024732f0dbac84fab25e659472eaf9
 			{
-				private List<c158835e6c412c1986d6c2670e59342b4.ce7ca39358da0c1e1a3b1ecc77703b107.StockItem> stockItems;
+				private List<SFUrunAktarim.ce7ca39358da0c1e1a3b1ecc77703b107.StockItem> stockItems;
 
 				public cbf024732f0dbac84fab25e659472eaf9()
 				{
@@ -522,11 +522,11 @@ namespace A
 		/// </summary>
 		private sealed class gs
 		{
-			public static readonly c158835e6c412c1986d6c2670e59342b4.gs cf52cbe6f207e0756efe9ee23a02cb935 = new c158835e6c412c1986d6c2670e59342b4.gs();
+			public static readonly SFUrunAktarim.gs cf52cbe6f207e0756efe9ee23a02cb935 = new SFUrunAktarim.gs();
 
-			public static Func<c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e, PlatformUrunModel> c39993536828adfeff7c83b3576f12e3b;
+			public static Func<SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e, PlatformUrunModel> c39993536828adfeff7c83b3576f12e3b;
 
-			internal PlatformUrunModel c9359af8ee4bc0d11009ee6f59b3a3ed2(c158835e6c412c1986d6c2670e59342b4.c9d41376ad99f53d5032f5bba1710122e urun)
+			internal PlatformUrunModel c9359af8ee4bc0d11009ee6f59b3a3ed2(SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e urun)
 			{
 				int urunKartiID = 0;
 				if (urun.stockCode != null && urun.stockCode.Contains("P-"))

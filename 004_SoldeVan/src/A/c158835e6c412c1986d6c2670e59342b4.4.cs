@@ -4,7 +4,7 @@ using SoldeVan.BL;
 
 namespace A
 {
-    internal partial class c158835e6c412c1986d6c2670e59342b4 : BLUrunAktarim
+    internal partial class SFUrunAktarim : BLUrunAktarim
     {
         public partial class c05183365dd57905ebe26e16d7409c0a9
         {

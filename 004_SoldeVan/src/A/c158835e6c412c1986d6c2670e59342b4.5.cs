@@ -6,7 +6,7 @@ using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 
 namespace A
 {
-    partial class c158835e6c412c1986d6c2670e59342b4 : SoldeVan.BL.BLUrunAktarim
+    partial class SFUrunAktarim : SoldeVan.BL.BLUrunAktarim
     {
         public partial class c05183365dd57905ebe26e16d7409c0a9
         {
@@ -355,11 +355,11 @@ namespace A
             /// These three lists default to null. Calling Add on them before assigning a list
             /// throws NullReferenceException.
             /// </summary>
-            private System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c55da77d48e3bf86c4489498d5e5c1132> _images;
+            private System.Collections.Generic.List<SFUrunAktarim.c55da77d48e3bf86c4489498d5e5c1132> _images;
 
-            private System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c2ce5eea22f886a0c318eb092a5a815b0> _options;
+            private System.Collections.Generic.List<SFUrunAktarim.c2ce5eea22f886a0c318eb092a5a815b0> _options;
 
-            private System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c8306b7f662f8950aaf8f08b074737d10> _attributes;
+            private System.Collections.Generic.List<SFUrunAktarim.c8306b7f662f8950aaf8f08b074737d10> _attributes;
 
             public c929baafcf5b5d36bd34f2ee1bb476c18()
             {
@@ -520,7 +520,7 @@ namespace A
             }
 
             
-            public System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c55da77d48e3bf86c4489498d5e5c1132> images
+            public System.Collections.Generic.List<SFUrunAktarim.c55da77d48e3bf86c4489498d5e5c1132> images
             {
                 get
                 {
@@ -533,7 +533,7 @@ namespace A
             }
 
             
-            public System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c2ce5eea22f886a0c318eb092a5a815b0> options
+            public System.Collections.Generic.List<SFUrunAktarim.c2ce5eea22f886a0c318eb092a5a815b0> options
             {
                 get
                 {
@@ -546,7 +546,7 @@ namespace A
             }
 
             
-            public System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c8306b7f662f8950aaf8f08b074737d10> attributes
+            public System.Collections.Generic.List<SFUrunAktarim.c8306b7f662f8950aaf8f08b074737d10> attributes
             {
                 get
                 {
@@ -627,14 +627,14 @@ namespace A
         public class c5b376a3f16ad61ffb0ccd812f6246c9a
         {
 
-            private System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c929baafcf5b5d36bd34f2ee1bb476c18> _items;
+            private System.Collections.Generic.List<SFUrunAktarim.c929baafcf5b5d36bd34f2ee1bb476c18> _items;
 
             public c5b376a3f16ad61ffb0ccd812f6246c9a()
             {
             }
 
             
-            public System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c929baafcf5b5d36bd34f2ee1bb476c18> items
+            public System.Collections.Generic.List<SFUrunAktarim.c929baafcf5b5d36bd34f2ee1bb476c18> items
             {
                 get
                 {
@@ -690,13 +690,13 @@ namespace A
             /// Created empty with the object, so Add works at once. Assigning null through the
             /// setter brings back the null case.
             /// </summary>
-            private System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c55da77d48e3bf86c4489498d5e5c1132> _images = new System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c55da77d48e3bf86c4489498d5e5c1132>();
+            private System.Collections.Generic.List<SFUrunAktarim.c55da77d48e3bf86c4489498d5e5c1132> _images = new System.Collections.Generic.List<SFUrunAktarim.c55da77d48e3bf86c4489498d5e5c1132>();
 
             /// <summary>
             /// Same as the image list: empty by default, so an item with no attributes gives an
             /// empty list rather than null.
             /// </summary>
-            private System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c8306b7f662f8950aaf8f08b074737d10> _attributes = new System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c8306b7f662f8950aaf8f08b074737d10>();
+            private System.Collections.Generic.List<SFUrunAktarim.c8306b7f662f8950aaf8f08b074737d10> _attributes = new System.Collections.Generic.List<SFUrunAktarim.c8306b7f662f8950aaf8f08b074737d10>();
 
             public cdb3ff576df85b21833f3cde56ca9738e()
             {
@@ -862,7 +862,7 @@ namespace A
             }
 
             
-            public System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c55da77d48e3bf86c4489498d5e5c1132> images
+            public System.Collections.Generic.List<SFUrunAktarim.c55da77d48e3bf86c4489498d5e5c1132> images
             {
                 get
                 {
@@ -875,7 +875,7 @@ namespace A
             }
 
             
-            public System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c8306b7f662f8950aaf8f08b074737d10> attributes
+            public System.Collections.Generic.List<SFUrunAktarim.c8306b7f662f8950aaf8f08b074737d10> attributes
             {
                 get
                 {
@@ -895,14 +895,14 @@ namespace A
         public class c25911ed5f703d472da47a6e9aec83196
         {
 
-            private System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.cdb3ff576df85b21833f3cde56ca9738e> _items;
+            private System.Collections.Generic.List<SFUrunAktarim.cdb3ff576df85b21833f3cde56ca9738e> _items;
 
             public c25911ed5f703d472da47a6e9aec83196()
             {
             }
 
             
-            public System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.cdb3ff576df85b21833f3cde56ca9738e> items
+            public System.Collections.Generic.List<SFUrunAktarim.cdb3ff576df85b21833f3cde56ca9738e> items
             {
                 get
                 {
@@ -924,7 +924,7 @@ namespace A
             /// </summary>
             private string c80386fb7e8ba9e23eed9a7e19ab48036;
 
-            private System.Collections.Generic.List<c158835e6c412c1986d6c2670e59342b4.c04458ccdf634cc8cc7c49a759836e97d> cfc795eb7115942dda104513c9c667b64;
+            private System.Collections.Generic.List<SFUrunAktarim.c04458ccdf634cc8cc7c49a759836e97d> cfc795eb7115942dda104513c9c667b64;
 
             private string c07cc0ec84a3cd8347107f844df7df81f;
 

@@ -6,24 +6,24 @@ using SoldeVan.BL;
 
 namespace A
 {
-    partial class c158835e6c412c1986d6c2670e59342b4 : BLUrunAktarim
+    partial class SFUrunAktarim : BLUrunAktarim
     {
         /// <summary>
         /// Adds to loglar one log entry per option of urun, or a single entry for urun when it has
         /// no options; loglar is appended to, never cleared. Prices always come from fiyatUrun,
         /// while stock codes and barcodes come from urun or its options.
         /// </summary>
-        protected void MesajKaydet(c158835e6c412c1986d6c2670e59342b4.c929baafcf5b5d36bd34f2ee1bb476c18 urun, c158835e6c412c1986d6c2670e59342b4.c929baafcf5b5d36bd34f2ee1bb476c18 fiyatUrun, List<UrunAktarimLogModel> loglar, bool basarili, string hataMesaj, string mesaj, string setId)
+        protected void MesajKaydet(SFUrunAktarim.c929baafcf5b5d36bd34f2ee1bb476c18 urun, SFUrunAktarim.c929baafcf5b5d36bd34f2ee1bb476c18 fiyatUrun, List<UrunAktarimLogModel> loglar, bool basarili, string hataMesaj, string mesaj, string setId)
         {
             // A null options list throws here rather than falling through to the single-product
             // entry.
-            if (urun.options.Any<c158835e6c412c1986d6c2670e59342b4.c2ce5eea22f886a0c318eb092a5a815b0>())
+            if (urun.options.Any<SFUrunAktarim.c2ce5eea22f886a0c318eb092a5a815b0>())
             {
-                using (List<c158835e6c412c1986d6c2670e59342b4.c2ce5eea22f886a0c318eb092a5a815b0>.Enumerator enumerator = urun.options.GetEnumerator())
+                using (List<SFUrunAktarim.c2ce5eea22f886a0c318eb092a5a815b0>.Enumerator enumerator = urun.options.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
-                        c158835e6c412c1986d6c2670e59342b4.c2ce5eea22f886a0c318eb092a5a815b0 secenek = enumerator.Current;
+                        SFUrunAktarim.c2ce5eea22f886a0c318eb092a5a815b0 secenek = enumerator.Current;
                         List<UrunAktarimLogModel> logListesi = loglar;
                         UrunAktarimLogModel log = new UrunAktarimLogModel();
                         // When the marker is present, the ID is the text after the first '-', e.g.

@@ -10,7 +10,7 @@ using SoldeVan.N11WebUrunServis;
 
 namespace A
 {
-    internal partial class c396ba54568ccb6a0c02357835428a563 : BLUrunAktarim, IDisposable
+    internal partial class N11Entegrasyon : BLUrunAktarim, IDisposable
     {
         public void StokAktar(List<Varyasyon> variants, List<MarketPlace.Model.PlatformUrunModel> platformProducts)
         {

@@ -10,7 +10,7 @@ using MarketPlace.Tools;
 using SoldeVan.BL;
 
 namespace A {
-    internal partial class c396ba54568ccb6a0c02357835428a563 : SoldeVan.BL.BLUrunAktarim, IDisposable
+    internal partial class N11Entegrasyon : SoldeVan.BL.BLUrunAktarim, IDisposable
     {
         public List<UrunAktarimLogModel> SatisAktar(List<MarketPlace.Calderel.Urun.Varyasyon> varyasyonlar, List<MarketPlace.Calderel.Urun.ParaBirimi> paraBirimleri, List<PlatformUrunModel> platformUrunler, bool ekSecenek = false)
         {

@@ -16,7 +16,7 @@ namespace A
     using Authentication = SoldeVan.N11SiparisServis.Authentication;
     using PagingData = SoldeVan.N11SiparisServis.PagingData;
 
-    internal partial class c396ba54568ccb6a0c02357835428a563 : BLUrunAktarim, IDisposable
+    internal partial class N11Entegrasyon : BLUrunAktarim, IDisposable
     {
         /// <summary>
         /// Builds a readable error text from an upload failure (the message the callers log). The

@@ -27,7 +27,7 @@ using System.Text.Json;
 
 namespace A
 {
-    internal partial class c396ba54568ccb6a0c02357835428a563 : BLUrunAktarim, IDisposable
+    internal partial class N11Entegrasyon : BLUrunAktarim, IDisposable
     {
         /// <summary>
         /// Holds an error code and message pair.

@@ -10,7 +10,7 @@ using SoldeVan.N11SiparisServis;
 
 namespace A
 {
-    internal partial class c396ba54568ccb6a0c02357835428a563 : SoldeVan.BL.BLUrunAktarim, System.IDisposable
+    internal partial class N11Entegrasyon : SoldeVan.BL.BLUrunAktarim, System.IDisposable
     {
         private sealed partial class c6d415e3c648657e1ccb72475ce7c332a
         {
@@ -51,7 +51,7 @@ namespace A
         /// </summary>
         private sealed class c30c52c9bee6c06dcf09de95b351ccf70
         {
-            public c396ba54568ccb6a0c02357835428a563 c59edee94300057ab6e06fea29476c4d6;
+            public N11Entegrasyon c59edee94300057ab6e06fea29476c4d6;
 
             public System.Collections.Generic.List<MarketPlace.Model.Package> c17bd4765a7188379bba585b632841d43;
 
@@ -69,7 +69,7 @@ namespace A
 
             public MarketPlace.Model.BLMagazaEslestirme c49c75094de492f8291c76930fe5c1f67;
 
-            public c396ba54568ccb6a0c02357835428a563.c30c52c9bee6c06dcf09de95b351ccf70 c5b86ace0e17360c83b063b2cbb0ecc49;
+            public N11Entegrasyon.c30c52c9bee6c06dcf09de95b351ccf70 c5b86ace0e17360c83b063b2cbb0ecc49;
 
             public System.Func<OrderSearchData, MarketPlace.Model.SSItem> c5d0402ad6e82f493cc00e4972f3aed9b;
 

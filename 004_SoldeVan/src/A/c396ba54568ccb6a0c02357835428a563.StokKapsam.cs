@@ -6,7 +6,7 @@ namespace A
 {
     // The state the stock transfer (StokAktar) keeps per variant, per sent batch and per failed
     // call, with the members it uses.
-    internal partial class c396ba54568ccb6a0c02357835428a563
+    internal partial class N11Entegrasyon
     {
         /// <summary>The seller stock code sent for one variant, matched against the stored listing.</summary>
         private sealed class c5dfce761bb7bbf8cefaafe285a701a64

@@ -1,6 +1,6 @@
 namespace A
 {
-    internal partial class c396ba54568ccb6a0c02357835428a563
+    internal partial class N11Entegrasyon
     {
         /// <summary>
         /// One variant attribute of a product sent to N11, kept with the seller stock code of the

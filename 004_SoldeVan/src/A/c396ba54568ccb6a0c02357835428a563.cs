@@ -9,7 +9,7 @@ using N11WebUrunServis = SoldeVan.N11WebUrunServis;
 
 namespace A
 {
-    internal partial class c396ba54568ccb6a0c02357835428a563 : BLUrunAktarim, IDisposable
+    internal partial class N11Entegrasyon : BLUrunAktarim, IDisposable
     {
         public List<UrunAktarimLogModel> UrunAktar(
             BLEslestirme eslestirme,

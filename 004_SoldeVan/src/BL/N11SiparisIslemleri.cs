@@ -16,9 +16,9 @@ using N11SiparisServis = SoldeVan.N11SiparisServis;
 namespace SoldeVan.BL
 {
     /// <summary>
-    /// The N11 client: the order calls here, the product and stock calls in A.c396ba54568ccb6a0c02357835428a563.
+    /// The N11 client: the order calls here, the product and stock calls in A.N11Entegrasyon.
     /// </summary>
-    internal partial class N11 : A.c396ba54568ccb6a0c02357835428a563, IDisposable
+    internal partial class N11 : A.N11Entegrasyon, IDisposable
     {
         private readonly BLAyar ayarlar = Statik.GetAyarlar();
         private readonly N11SiparisServis.OrderServicePortClient service = new N11SiparisServis.OrderServicePortClient();

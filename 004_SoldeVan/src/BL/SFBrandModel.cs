@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace SoldeVan.BL
 {
     /// <summary>
-    /// Brand list of the Shopify (SF) marketplace, as read by A.c158835e6c412c1986d6c2670e59342b4.GetBrands
+    /// Brand list of the Shopify (SF) marketplace, as read by A.SFUrunAktarim.GetBrands
     /// and stored in YB_BradeNexMarkalar (id, value).
     /// </summary>
     public class SFBrandModel
@@ -18,15 +18,15 @@ namespace SoldeVan.BL
     }
 
     /// <summary>
-    /// Callers name the Shopify (SF) client A.c158835e6c412c1986d6c2670e59342b4 Ozon, ShopifyMarka
+    /// Callers name the Shopify (SF) client A.SFUrunAktarim Ozon, ShopifyMarka
     /// and OMSokmanMarka; these names point at it.
     /// </summary>
-    internal class Ozon : A.c158835e6c412c1986d6c2670e59342b4
+    internal class Ozon : A.SFUrunAktarim
     {
         public void LocalDbUrunGuncelle() => SyncPlatformProducts();
     }
 
-    internal class ShopifyMarka : A.c158835e6c412c1986d6c2670e59342b4 { }
+    internal class ShopifyMarka : A.SFUrunAktarim { }
 
-    internal class OMSokmanMarka : A.c158835e6c412c1986d6c2670e59342b4 { }
+    internal class OMSokmanMarka : A.SFUrunAktarim { }
 }

@@ -13,7 +13,7 @@ using SoldeVan.N11WebUrunServis;
 
 namespace A
 {
-    internal partial class c396ba54568ccb6a0c02357835428a563 : SoldeVan.BL.BLUrunAktarim, IDisposable
+    internal partial class N11Entegrasyon : SoldeVan.BL.BLUrunAktarim, IDisposable
     {
         /// <summary>
         /// Settings are read once per instance; later changes need a new instance.
@@ -26,7 +26,7 @@ namespace A
         private readonly ClaimCancelServicePortClient claimServis = new ClaimCancelServicePortClient();
         private readonly SellerInvoiceServicePortClient faturaServis = new SellerInvoiceServicePortClient();
 
-        public c396ba54568ccb6a0c02357835428a563()
+        public N11Entegrasyon()
         {
             // Sets the process-wide protocol for every later HTTPS connection in the application,
             // not just these clients. The field initializers above already ran, but the clients

@@ -13,16 +13,16 @@ using System.Threading.Tasks;
 using System.Timers;
 using static SoldeVan.BL.Statik;
 using Task = System.Threading.Tasks.Task;
-using SFUrunler = A.c158835e6c412c1986d6c2670e59342b4.c929baafcf5b5d36bd34f2ee1bb476c18;
-using SFUrunlerImages = A.c158835e6c412c1986d6c2670e59342b4.c55da77d48e3bf86c4489498d5e5c1132;
-using SFUrunler_Options = A.c158835e6c412c1986d6c2670e59342b4.c2ce5eea22f886a0c318eb092a5a815b0;
-using SFUrunler_Attributes = A.c158835e6c412c1986d6c2670e59342b4.c8306b7f662f8950aaf8f08b074737d10;
-using SFPostModel = A.c158835e6c412c1986d6c2670e59342b4.c5b376a3f16ad61ffb0ccd812f6246c9a;
-using SFUrunlerBarkod = A.c158835e6c412c1986d6c2670e59342b4.cb30d7bf1db9f9aaf497a382574c0b9e9;
+using SFUrunler = A.SFUrunAktarim.c929baafcf5b5d36bd34f2ee1bb476c18;
+using SFUrunlerImages = A.SFUrunAktarim.c55da77d48e3bf86c4489498d5e5c1132;
+using SFUrunler_Options = A.SFUrunAktarim.c2ce5eea22f886a0c318eb092a5a815b0;
+using SFUrunler_Attributes = A.SFUrunAktarim.c8306b7f662f8950aaf8f08b074737d10;
+using SFPostModel = A.SFUrunAktarim.c5b376a3f16ad61ffb0ccd812f6246c9a;
+using SFUrunlerBarkod = A.SFUrunAktarim.cb30d7bf1db9f9aaf497a382574c0b9e9;
 
 namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
 {
-    partial class BLUrunAktarim : A.c158835e6c412c1986d6c2670e59342b4
+    partial class BLUrunAktarim : A.SFUrunAktarim
     {
         /// <summary>
         /// Builds the marketplace payload for every active product matched to this mapping's
@@ -462,7 +462,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                             // exactly one hyphen before a numeric id.
                             tekli.stockCode = string.Format("P-{0}", varyasyon.ID);
                             // Convert.ToInt16 throws when the merchant id is above 32767.
-                            tekli.merchantId = Convert.ToInt16(A.c158835e6c412c1986d6c2670e59342b4.merchantId);
+                            tekli.merchantId = Convert.ToInt16(A.SFUrunAktarim.merchantId);
 
                             tekli.images = new List<SFUrunlerImages>();
                             List<SFUrunlerImages> imgList = new List<SFUrunlerImages>();
@@ -879,7 +879,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                     // Uses the card id, so ids read back from the code on response are card ids
                     // for this path.
                     tekli.stockCode = string.Format("P-{0}", urun.ID);
-                    tekli.merchantId = Convert.ToInt16(A.c158835e6c412c1986d6c2670e59342b4.merchantId);
+                    tekli.merchantId = Convert.ToInt16(A.SFUrunAktarim.merchantId);
 
 
 

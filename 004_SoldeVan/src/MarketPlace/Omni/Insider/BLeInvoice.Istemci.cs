@@ -4,14 +4,14 @@ using System.Net;
 using System.Text;
 using MarketPlace.Model;
 using SoldeVan.BL;
-using OrderLine = A.c158835e6c412c1986d6c2670e59342b4.c05183365dd57905ebe26e16d7409c0a9.c905c5f9946a7bc1628a08386c4f3bf28;
+using OrderLine = A.SFUrunAktarim.c05183365dd57905ebe26e16d7409c0a9.c905c5f9946a7bc1628a08386c4f3bf28;
 using WebResponse = MarketPlace.Model.WebResponse;
 
 namespace MarketPlace.Omni.Insider
 {
     /// <summary>
     /// The transport and order-line mapping of the Insider order read. Its orders come in the SF
-    /// order models (A.c158835e6c412c1986d6c2670e59342b4), under the SF merchant.
+    /// order models (A.SFUrunAktarim), under the SF merchant.
     /// </summary>
     internal partial class BLeInvoice
     {
