@@ -121,7 +121,7 @@ namespace A
                         try
                         {
                             var result = new c94591fdf3033b4b67997fdf3c0963e5d();
-                            result.cf6a77374a01931e1b363b8ce45877287 = ccdf80f275f5942ccc4cefb40857db133.UpdateStockByStockSellerCode(request);
+                            result.cf6a77374a01931e1b363b8ce45877287 = stokServis.UpdateStockByStockSellerCode(request);
                             if (result.cf6a77374a01931e1b363b8ce45877287.result.status == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(113953))
                             {
                                 // Only this error code on a failed status causes a retry after 10
@@ -232,7 +232,7 @@ namespace A
                     attempt++;
                     try
                     {
-                        var response = c09aa064f3448f093627402b83177c609.GetProductList(request);
+                        var response = urunServis.GetProductList(request);
                         if (response.products != null)
                         {
                             products.AddRange(response.products);
@@ -278,9 +278,9 @@ namespace A
         /// </summary>
         public void Dispose()
         {
-            c09aa064f3448f093627402b83177c609.Dispose();
-            ccdf80f275f5942ccc4cefb40857db133.Close();
-            c41e5ddf85c32aafdec981a6272ab2932.Close();
+            urunServis.Dispose();
+            stokServis.Close();
+            siparisServis.Close();
         }
         /// <summary>
         /// Removes each listed substring from text, in order. text must not be null.

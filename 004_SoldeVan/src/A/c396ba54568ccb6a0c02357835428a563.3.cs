@@ -259,7 +259,7 @@ namespace A {
                                     denemeSayisi++;
                                     try
                                     {
-                                        var cevap = c09aa064f3448f093627402b83177c609.UpdateProductBasic(tekliIstek);
+                                        var cevap = urunServis.UpdateProductBasic(tekliIstek);
 
                                         if (cevap.result.status == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(113953))
                                         {

@@ -65,7 +65,7 @@ namespace A
                 appKey = this.ayarlar.N11ApiKey,
                 appSecret = this.ayarlar.N11SecretKey
             };
-            return this.c41e5ddf85c32aafdec981a6272ab2932.DetailedOrderList(request);
+            return this.siparisServis.DetailedOrderList(request);
         }
 
         public MarketPlace.Tools.Result GetSiparisListesiFromN11()
@@ -112,7 +112,7 @@ namespace A
                             // This makes one detail call per order, each one sent in order. If any
                             // single call throws, the whole list is dropped and the catch reports
                             // an error.
-                            details.Add(this.c41e5ddf85c32aafdec981a6272ab2932.OrderDetail(new OrderDetailRequest { auth = new Authentication { appKey = this.ayarlar.N11ApiKey, appSecret = this.ayarlar.N11SecretKey }, orderRequest = new OrderDataRequest { id = order.id } }).orderDetail);
+                            details.Add(this.siparisServis.OrderDetail(new OrderDetailRequest { auth = new Authentication { appKey = this.ayarlar.N11ApiKey, appSecret = this.ayarlar.N11SecretKey }, orderRequest = new OrderDataRequest { id = order.id } }).orderDetail);
                         }
                     }
                     result.Model = details;
@@ -194,7 +194,7 @@ namespace A
                 appKey = this.ayarlar.N11ApiKey,
                 appSecret = this.ayarlar.N11SecretKey
             };
-            return this.c41e5ddf85c32aafdec981a6272ab2932.OrderItemAccept(request);
+            return this.siparisServis.OrderItemAccept(request);
         }
 
         public void LocalDbUrunGuncelle(bool fullSync = false)
@@ -316,7 +316,7 @@ namespace A
             request.orderRequest.id = orderId;
             try
             {
-                return this.c41e5ddf85c32aafdec981a6272ab2932.OrderDetail(request);
+                return this.siparisServis.OrderDetail(request);
             }
             catch (Exception exception)
             {

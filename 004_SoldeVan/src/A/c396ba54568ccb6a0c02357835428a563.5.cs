@@ -62,7 +62,7 @@ namespace A
                 appSecret = ayarlar.N11SecretKey
             };
             olr.pagingData = new SoldeVan.N11SiparisServis.RequestPagingData();
-            OrderListResponse r1 = c41e5ddf85c32aafdec981a6272ab2932.OrderList(olr);
+            OrderListResponse r1 = siparisServis.OrderList(olr);
 
             if (r1 != null)
             {
@@ -279,7 +279,7 @@ namespace A
                     pagingData = new SoldeVan.N11WebUrunServis.RequestPagingData() { currentPage = 0, pageSize = 5 }
                 };
 
-                GetProductListResponse r2 = c09aa064f3448f093627402b83177c609.GetProductList(r1);
+                GetProductListResponse r2 = urunServis.GetProductList(r1);
 
                 // r2.result is read without a null check, so a missing result lands in the catch
                 // and its message becomes Mesaj.
@@ -378,7 +378,7 @@ namespace A
         {
             try
             {
-                GetProductBySellerCodeResponse r = c09aa064f3448f093627402b83177c609.GetProductBySellerCode(new GetProductBySellerCodeRequest()
+                GetProductBySellerCodeResponse r = urunServis.GetProductBySellerCode(new GetProductBySellerCodeRequest()
                 {
                     sellerCode = sellerCode,
                     auth = new SoldeVan.N11WebUrunServis.Authentication()

@@ -1402,7 +1402,7 @@ namespace A
                                     // 1-based group counter, so the same colour order always gives
                                     // the same codes, for example base code 123 and a third colour
                                     // group gives 123, separator, 3.
-                                    var response = c09aa064f3448f093627402b83177c609.SaveProduct(save);
+                                    var response = urunServis.SaveProduct(save);
 
                                     if (response.result.status.ToString().Equals(
                                             c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070)))
@@ -1682,7 +1682,7 @@ namespace A
                         {
                             try
                             {
-                                var response = c09aa064f3448f093627402b83177c609.SaveProduct(save);
+                                var response = urunServis.SaveProduct(save);
 
                                 if (response.result.status.ToString().Equals(
                                         c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070)))
@@ -1904,7 +1904,7 @@ namespace A
                     {
                         try
                         {
-                            var response = c09aa064f3448f093627402b83177c609.SaveProduct(save);
+                            var response = urunServis.SaveProduct(save);
 
                             if (response.result.status.ToString().Equals(
                                     c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070)))

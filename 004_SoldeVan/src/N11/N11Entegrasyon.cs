@@ -19,9 +19,9 @@ namespace A
         /// Settings are read once per instance; later changes need a new instance.
         /// </summary>
         private readonly BLAyar ayarlar = Statik.GetAyarlar();
-        private readonly ProductServicePortService c09aa064f3448f093627402b83177c609 = new ProductServicePortService();
-        private readonly OrderServicePortClient c41e5ddf85c32aafdec981a6272ab2932 = new OrderServicePortClient();
-        private readonly ProductStockServicePortClient ccdf80f275f5942ccc4cefb40857db133 = new ProductStockServicePortClient();
+        private readonly ProductServicePortService urunServis = new ProductServicePortService();
+        private readonly OrderServicePortClient siparisServis = new OrderServicePortClient();
+        private readonly ProductStockServicePortClient stokServis = new ProductStockServicePortClient();
         private readonly CategoryServicePortService kategoriServis = new CategoryServicePortService();
         private readonly ClaimCancelServicePortClient claimServis = new ClaimCancelServicePortClient();
         private readonly SellerInvoiceServicePortClient faturaServis = new SellerInvoiceServicePortClient();
