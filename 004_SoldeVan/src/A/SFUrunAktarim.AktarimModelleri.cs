@@ -8,21 +8,21 @@ namespace A
 {
     partial class SFUrunAktarim : SoldeVan.BL.BLUrunAktarim
     {
-        public partial class c05183365dd57905ebe26e16d7409c0a9
+        public partial class SFOrderModels
         {
             /// <summary>
             /// One package in an order result: shipping and invoice details, tracking data, totals
             /// and its line list. All members are plain get/set pairs with no checks, so any value,
             /// including null, is kept as given.
             /// </summary>
-            public class c0ca0e563b4fa79f8e44bb074de1ba087
+            public class SFOrderModel
             {
                 /// <summary>
                 /// Null until assigned. Readers of a package must allow for a missing shipping
                 /// address or invoice.
                 /// </summary>
-                private c565cb3481b882a150ff6721643126f33 _shippingAddress;
-                private c06ab3bdff9046dde90ea09df84d78ce3 _commercialInvoice;
+                private ShippingAddress _shippingAddress;
+                private CommercialInvoice _commercialInvoice;
                 private int _orderId;
                 /// <summary>
                 /// The totals are doubles, so sums of many prices can carry binary rounding error
@@ -46,21 +46,21 @@ namespace A
                 /// Starts as null, not as an empty list. Code that loops over lines must check for
                 /// null first.
                 /// </summary>
-                private List<c905c5f9946a7bc1628a08386c4f3bf28> _lines;
+                private List<OrderLine> _lines;
 
                 
                 /// <summary>
                 /// With Newtonsoft.Json default settings, the property name is the JSON key, so
                 /// renaming any public property here changes the key that is read or written.
                 /// </summary>
-                public c565cb3481b882a150ff6721643126f33 shippingAddress
+                public ShippingAddress shippingAddress
                 {
                     get { return _shippingAddress; }
                     set { _shippingAddress = value; }
                 }
 
                 
-                public c06ab3bdff9046dde90ea09df84d78ce3 commercialInvoice
+                public CommercialInvoice commercialInvoice
                 {
                     get { return _commercialInvoice; }
                     set { _commercialInvoice = value; }
@@ -137,7 +137,7 @@ namespace A
                 }
 
                 
-                public List<c905c5f9946a7bc1628a08386c4f3bf28> lines
+                public List<OrderLine> lines
                 {
                     get { return _lines; }
                     set { _lines = value; }
@@ -154,11 +154,11 @@ namespace A
                 /// Null until set. An empty page and an unset list are different states for
                 /// callers.
                 /// </summary>
-                private List<c0ca0e563b4fa79f8e44bb074de1ba087> _items;
+                private List<SFOrderModel> _items;
                 private int _page;
 
                 
-                public List<c0ca0e563b4fa79f8e44bb074de1ba087> items
+                public List<SFOrderModel> items
                 {
                     get { return _items; }
                     set { _items = value; }
@@ -177,12 +177,12 @@ namespace A
         /// A single image entry that holds only its URL. The URL is not checked, so null or empty
         /// values pass through unchanged.
         /// </summary>
-        public class c55da77d48e3bf86c4489498d5e5c1132
+        public class ProductImage
         {
 
             private string _url;
 
-            public c55da77d48e3bf86c4489498d5e5c1132() {
+            public ProductImage() {
             }
 
             
@@ -202,7 +202,7 @@ namespace A
         /// One option or variant of a listed product, with its own stock code, barcode and
         /// quantity.
         /// </summary>
-        public class c2ce5eea22f886a0c318eb092a5a815b0
+        public class ProductOption
         {
 
             private int _optionId;
@@ -225,7 +225,7 @@ namespace A
 
             private string _barcode;
 
-            public c2ce5eea22f886a0c318eb092a5a815b0()
+            public ProductOption()
             {
             }
 
@@ -312,7 +312,7 @@ namespace A
         /// Product listing data with images, options and attributes. Every list starts as null
         /// here, unlike the creation request type below, where the lists start empty.
         /// </summary>
-        public class c929baafcf5b5d36bd34f2ee1bb476c18
+        public class SFProduct
         {
 
             private string _title;
@@ -355,13 +355,13 @@ namespace A
             /// These three lists default to null. Calling Add on them before assigning a list
             /// throws NullReferenceException.
             /// </summary>
-            private System.Collections.Generic.List<SFUrunAktarim.c55da77d48e3bf86c4489498d5e5c1132> _images;
+            private System.Collections.Generic.List<SFUrunAktarim.ProductImage> _images;
 
-            private System.Collections.Generic.List<SFUrunAktarim.c2ce5eea22f886a0c318eb092a5a815b0> _options;
+            private System.Collections.Generic.List<SFUrunAktarim.ProductOption> _options;
 
-            private System.Collections.Generic.List<SFUrunAktarim.c8306b7f662f8950aaf8f08b074737d10> _attributes;
+            private System.Collections.Generic.List<SFUrunAktarim.ProductAttribute> _attributes;
 
-            public c929baafcf5b5d36bd34f2ee1bb476c18()
+            public SFProduct()
             {
             }
 
@@ -520,7 +520,7 @@ namespace A
             }
 
             
-            public System.Collections.Generic.List<SFUrunAktarim.c55da77d48e3bf86c4489498d5e5c1132> images
+            public System.Collections.Generic.List<SFUrunAktarim.ProductImage> images
             {
                 get
                 {
@@ -533,7 +533,7 @@ namespace A
             }
 
             
-            public System.Collections.Generic.List<SFUrunAktarim.c2ce5eea22f886a0c318eb092a5a815b0> options
+            public System.Collections.Generic.List<SFUrunAktarim.ProductOption> options
             {
                 get
                 {
@@ -546,7 +546,7 @@ namespace A
             }
 
             
-            public System.Collections.Generic.List<SFUrunAktarim.c8306b7f662f8950aaf8f08b074737d10> attributes
+            public System.Collections.Generic.List<SFUrunAktarim.ProductAttribute> attributes
             {
                 get
                 {
@@ -563,7 +563,7 @@ namespace A
         /// One attribute of a product. It carries either a value id or a free-text value; nothing
         /// here enforces that only one of them is set.
         /// </summary>
-        public class c8306b7f662f8950aaf8f08b074737d10
+        public class ProductAttribute
         {
 
             private int _attributeId;
@@ -576,7 +576,7 @@ namespace A
 
             private string _customAttributeValue;
 
-            public c8306b7f662f8950aaf8f08b074737d10()
+            public ProductAttribute()
             {
             }
 
@@ -624,17 +624,17 @@ namespace A
         /// A wrapper that holds a list of listing items under "items". The list is null until
         /// assigned.
         /// </summary>
-        public class c5b376a3f16ad61ffb0ccd812f6246c9a
+        public class ProductPostModel
         {
 
-            private System.Collections.Generic.List<SFUrunAktarim.c929baafcf5b5d36bd34f2ee1bb476c18> _items;
+            private System.Collections.Generic.List<SFUrunAktarim.SFProduct> _items;
 
-            public c5b376a3f16ad61ffb0ccd812f6246c9a()
+            public ProductPostModel()
             {
             }
 
             
-            public System.Collections.Generic.List<SFUrunAktarim.c929baafcf5b5d36bd34f2ee1bb476c18> items
+            public System.Collections.Generic.List<SFUrunAktarim.SFProduct> items
             {
                 get
                 {
@@ -651,7 +651,7 @@ namespace A
         /// Product creation request data, including cargo company and the shipment and return
         /// address ids.
         /// </summary>
-        public class cdb3ff576df85b21833f3cde56ca9738e
+        public class ProductCreateItem
         {
 
             private string _barcode;
@@ -690,15 +690,15 @@ namespace A
             /// Created empty with the object, so Add works at once. Assigning null through the
             /// setter brings back the null case.
             /// </summary>
-            private System.Collections.Generic.List<SFUrunAktarim.c55da77d48e3bf86c4489498d5e5c1132> _images = new System.Collections.Generic.List<SFUrunAktarim.c55da77d48e3bf86c4489498d5e5c1132>();
+            private System.Collections.Generic.List<SFUrunAktarim.ProductImage> _images = new System.Collections.Generic.List<SFUrunAktarim.ProductImage>();
 
             /// <summary>
             /// Same as the image list: empty by default, so an item with no attributes gives an
             /// empty list rather than null.
             /// </summary>
-            private System.Collections.Generic.List<SFUrunAktarim.c8306b7f662f8950aaf8f08b074737d10> _attributes = new System.Collections.Generic.List<SFUrunAktarim.c8306b7f662f8950aaf8f08b074737d10>();
+            private System.Collections.Generic.List<SFUrunAktarim.ProductAttribute> _attributes = new System.Collections.Generic.List<SFUrunAktarim.ProductAttribute>();
 
-            public cdb3ff576df85b21833f3cde56ca9738e()
+            public ProductCreateItem()
             {
             }
 
@@ -862,7 +862,7 @@ namespace A
             }
 
             
-            public System.Collections.Generic.List<SFUrunAktarim.c55da77d48e3bf86c4489498d5e5c1132> images
+            public System.Collections.Generic.List<SFUrunAktarim.ProductImage> images
             {
                 get
                 {
@@ -875,7 +875,7 @@ namespace A
             }
 
             
-            public System.Collections.Generic.List<SFUrunAktarim.c8306b7f662f8950aaf8f08b074737d10> attributes
+            public System.Collections.Generic.List<SFUrunAktarim.ProductAttribute> attributes
             {
                 get
                 {
@@ -892,17 +892,17 @@ namespace A
         /// A wrapper that holds the creation request items. Unlike the request's own lists, this
         /// list starts null, so it must be assigned before items are added.
         /// </summary>
-        public class c25911ed5f703d472da47a6e9aec83196
+        public class ProductCreateRequest
         {
 
-            private System.Collections.Generic.List<SFUrunAktarim.cdb3ff576df85b21833f3cde56ca9738e> _items;
+            private System.Collections.Generic.List<SFUrunAktarim.ProductCreateItem> _items;
 
-            public c25911ed5f703d472da47a6e9aec83196()
+            public ProductCreateRequest()
             {
             }
 
             
-            public System.Collections.Generic.List<SFUrunAktarim.cdb3ff576df85b21833f3cde56ca9738e> items
+            public System.Collections.Generic.List<SFUrunAktarim.ProductCreateItem> items
             {
                 get
                 {

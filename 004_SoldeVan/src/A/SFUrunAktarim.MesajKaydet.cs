@@ -13,17 +13,17 @@ namespace A
         /// no options; loglar is appended to, never cleared. Prices always come from fiyatUrun,
         /// while stock codes and barcodes come from urun or its options.
         /// </summary>
-        protected void MesajKaydet(SFUrunAktarim.c929baafcf5b5d36bd34f2ee1bb476c18 urun, SFUrunAktarim.c929baafcf5b5d36bd34f2ee1bb476c18 fiyatUrun, List<UrunAktarimLogModel> loglar, bool basarili, string hataMesaj, string mesaj, string setId)
+        protected void MesajKaydet(SFUrunAktarim.SFProduct urun, SFUrunAktarim.SFProduct fiyatUrun, List<UrunAktarimLogModel> loglar, bool basarili, string hataMesaj, string mesaj, string setId)
         {
             // A null options list throws here rather than falling through to the single-product
             // entry.
-            if (urun.options.Any<SFUrunAktarim.c2ce5eea22f886a0c318eb092a5a815b0>())
+            if (urun.options.Any<SFUrunAktarim.ProductOption>())
             {
-                using (List<SFUrunAktarim.c2ce5eea22f886a0c318eb092a5a815b0>.Enumerator enumerator = urun.options.GetEnumerator())
+                using (List<SFUrunAktarim.ProductOption>.Enumerator enumerator = urun.options.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
-                        SFUrunAktarim.c2ce5eea22f886a0c318eb092a5a815b0 secenek = enumerator.Current;
+                        SFUrunAktarim.ProductOption secenek = enumerator.Current;
                         List<UrunAktarimLogModel> logListesi = loglar;
                         UrunAktarimLogModel log = new UrunAktarimLogModel();
                         // When the marker is present, the ID is the text after the first '-', e.g.

@@ -6,14 +6,14 @@ namespace A
 {
     internal partial class SFUrunAktarim : BLUrunAktarim
     {
-        public partial class c05183365dd57905ebe26e16d7409c0a9
+        public partial class SFOrderModels
         {
             /// <summary>
             /// Product listing with three separate price fields; amount, discountPrice and price
             /// are independent and no rule here keeps them consistent, for example a discount price
             /// above the list price.
             /// </summary>
-            public class c905c5f9946a7bc1628a08386c4f3bf28
+            public class OrderLine
             {
                 /// <summary>
                 /// Hepsiburada ürün ID
@@ -213,11 +213,11 @@ namespace A
                 /// <summary>
                 /// Ürün seçenekleri
                 /// </summary>
-                private System.Collections.Generic.List<c094f6bb584a75a4590dac3d995895a46> _options;
+                private System.Collections.Generic.List<OrderLineOption> _options;
                 /// <summary>
                 /// Ürün seçenekleri
                 /// </summary>
-                public System.Collections.Generic.List<c094f6bb584a75a4590dac3d995895a46> options
+                public System.Collections.Generic.List<OrderLineOption> options
                 {
                     get
                     {
@@ -235,7 +235,7 @@ namespace A
             /// Customer delivery address; every field is an optional String with no validation, so
             /// missing parts arrive as null.
             /// </summary>
-            public class c565cb3481b882a150ff6721643126f33
+            public class ShippingAddress
             {
                 /// <summary>
                 /// Ad
@@ -376,7 +376,7 @@ namespace A
             /// Company invoice address with tax office and tax number; these are kept as Strings,
             /// so leading zeros in a tax number are preserved.
             /// </summary>
-            public class c06ab3bdff9046dde90ea09df84d78ce3
+            public class CommercialInvoice
             {
                 /// <summary>
                 /// Şirket Adı
@@ -517,7 +517,7 @@ namespace A
             /// Variant option of a listing; barcode and sellerBarcode are separate codes and both
             /// may be needed to match a variant.
             /// </summary>
-            public class c094f6bb584a75a4590dac3d995895a46
+            public class OrderLineOption
             {
                 /// <summary>
                 /// Ürün barkodu
@@ -600,16 +600,16 @@ namespace A
                 }
             }
         }
-        public partial class ce7ca39358da0c1e1a3b1ecc77703b107
+        public partial class StockModels
         {
-            public partial class cbf024732f0dbac84fab25e659472eaf9
+            public partial class StockUpdateRequest
             {
                 /// <summary>
                 /// Unlike the other list properties here, items has no backing field in this part
                 /// of the partial class; it reads and writes stockItems, declared in another part, so
                 /// renaming or removing that field breaks this accessor.
                 /// </summary>
-                public System.Collections.Generic.List<ce7ca39358da0c1e1a3b1ecc77703b107.StockItem> items
+                public System.Collections.Generic.List<StockModels.StockItem> items
                 {
                     get
                     {
@@ -628,7 +628,7 @@ namespace A
         /// Pairs a count with a barcode for stock updates; the barcode is the key, so entries with
         /// a duplicate or null barcode are not merged or rejected here.
         /// </summary>
-        public class cb30d7bf1db9f9aaf497a382574c0b9e9
+        public class BarkodAdet
         {
             /// <summary>
             /// Adet is an Int32 and is stored as given, so negative values are not blocked in this
@@ -666,7 +666,7 @@ namespace A
         /// Product payload where counts, ids and prices are all Int32; the notes below ask that
         /// values not be negative, but the setters store any value without checking.
         /// </summary>
-        public class c350f6688fbd857ebf557cba061af6c0c
+        public class ProductPayload
         {
             /// <summary>
             /// Başlık
@@ -891,15 +891,15 @@ namespace A
         /// <summary>
         /// One page of products as received in a paged product list.
         /// </summary>
-        public class c2ff25937f0c3a780c14667d13a82d911
+        public class ProductListPage
         {
             /// <summary>
             /// items is null until assigned, so iterating a freshly built page object throws;
             /// create the list before adding products.
             /// </summary>
-            private System.Collections.Generic.List<c9d41376ad99f53d5032f5bba1710122e> _items;
+            private System.Collections.Generic.List<ProductListItem> _items;
 
-            public System.Collections.Generic.List<c9d41376ad99f53d5032f5bba1710122e> items
+            public System.Collections.Generic.List<ProductListItem> items
             {
                 get
                 {
@@ -932,10 +932,10 @@ namespace A
         }
 
         /// <summary>
-        /// Single product in a paged list; unlike c350f6688fbd857ebf557cba061af6c0c, it carries
+        /// Single product in a paged list; unlike ProductPayload, it carries
         /// sellerCode and variant options, and several fields use different types.
         /// </summary>
-        public class c9d41376ad99f53d5032f5bba1710122e
+        public class ProductListItem
         {
             /// <summary>
             /// Başlık
@@ -1177,11 +1177,11 @@ namespace A
             /// <summary>
             /// Ürün Varyasyonları
             /// </summary>
-            private System.Collections.Generic.List<c938c7947c28b05f4f762a7228a4fe7e6> _options;
+            private System.Collections.Generic.List<ProductVariant> _options;
             /// <summary>
             /// Ürün Varyasyonları
             /// </summary>
-            public System.Collections.Generic.List<c938c7947c28b05f4f762a7228a4fe7e6> options
+            public System.Collections.Generic.List<ProductVariant> options
             {
                 get
                 {
@@ -1198,7 +1198,7 @@ namespace A
         /// One variation of a product, with its own barcode and stock, so stock can be updated per
         /// variant.
         /// </summary>
-        public class c938c7947c28b05f4f762a7228a4fe7e6
+        public class ProductVariant
         {
             /// <summary>
             /// Özellik Id

@@ -5,8 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SoldeVan.BL;
-using Attribute = A.SFUrunAktarim.c8306b7f662f8950aaf8f08b074737d10;
-using Option = A.SFUrunAktarim.c2ce5eea22f886a0c318eb092a5a815b0;
+using Attribute = A.SFUrunAktarim.ProductAttribute;
+using Option = A.SFUrunAktarim.ProductOption;
 
 namespace A
 {

@@ -130,17 +130,17 @@ namespace A
 		/// </summary>
 		public void SyncPlatformProducts()
 		{
-			List<SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e> source = this.GetAllProducts();
+			List<SFUrunAktarim.ProductListItem> source = this.GetAllProducts();
 			if (this.productFetchIncomplete)
 			{
 				return;
 			}
 			DBIslemleri.PlatformUrun.DeletByPlatformID(EntegrasyonTipi.BradeNex, false, false);
-			Func<SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e, PlatformUrunModel> selector;
+			Func<SFUrunAktarim.ProductListItem, PlatformUrunModel> selector;
 			// The selector delegate is created once and cached in a static field for reuse.
 			if ((selector = SFUrunAktarim.gs.c39993536828adfeff7c83b3576f12e3b) == null)
 			{
-				selector = (SFUrunAktarim.gs.c39993536828adfeff7c83b3576f12e3b = new Func<SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e, PlatformUrunModel>(SFUrunAktarim.gs.cf52cbe6f207e0756efe9ee23a02cb935.c9359af8ee4bc0d11009ee6f59b3a3ed2));
+				selector = (SFUrunAktarim.gs.c39993536828adfeff7c83b3576f12e3b = new Func<SFUrunAktarim.ProductListItem, PlatformUrunModel>(SFUrunAktarim.gs.cf52cbe6f207e0756efe9ee23a02cb935.c9359af8ee4bc0d11009ee6f59b3a3ed2));
 			}
 			// Distinct relies on PlatformUrunModel's own equality. Without an override it compares
 			// references and removes nothing.
@@ -152,11 +152,11 @@ namespace A
 		/// Fetches every listed product page by page, starting at page 1, and stops at the first
 		/// page whose items are null or empty.
 		/// </summary>
-		public List<SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e> GetAllProducts()
+		public List<SFUrunAktarim.ProductListItem> GetAllProducts()
 		{
 			int num = 0;
 			this.productFetchIncomplete = false;
-			List<SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e> list = new List<SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e>();
+			List<SFUrunAktarim.ProductListItem> list = new List<SFUrunAktarim.ProductListItem>();
 			int num2 = 1;
 			WebResponse webResponse;
 			// The failure counter is never reset after a successful page, so it counts failures
@@ -167,7 +167,7 @@ namespace A
 				webResponse = SendRequest(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363186) + SFUrunAktarim.merchantId.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363249) + num2.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(359422), "", c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763), 100000);
 				if (!webResponse.Hatali)
 				{
-					SFUrunAktarim.c2ff25937f0c3a780c14667d13a82d911 page = JsonConvert.DeserializeObject<SFUrunAktarim.c2ff25937f0c3a780c14667d13a82d911>(webResponse.Model.ToString());
+					SFUrunAktarim.ProductListPage page = JsonConvert.DeserializeObject<SFUrunAktarim.ProductListPage>(webResponse.Model.ToString());
 					if (page.items == null || page.items.Count <= 0)
 					{
 						// An empty page is the normal end of the listing. It returns without
@@ -441,9 +441,9 @@ namespace A
 			}
 		}
 
-		public partial class ce7ca39358da0c1e1a3b1ecc77703b107
+		public partial class StockModels
 		{
-			public ce7ca39358da0c1e1a3b1ecc77703b107()
+			public StockModels()
 			{
 			}
 
@@ -470,14 +470,14 @@ namespace A
 
 				public int quantity { get; set; }
 
-				public List<SFUrunAktarim.ce7ca39358da0c1e1a3b1ecc77703b107.StockOption> options { get; set; }
+				public List<SFUrunAktarim.StockModels.StockOption> options { get; set; }
 			}
 
-			public partial class cbf024732f0dbac84fab25e659472eaf9
+			public partial class StockUpdateRequest
 			{
-				private List<SFUrunAktarim.ce7ca39358da0c1e1a3b1ecc77703b107.StockItem> stockItems;
+				private List<SFUrunAktarim.StockModels.StockItem> stockItems;
 
-				public cbf024732f0dbac84fab25e659472eaf9()
+				public StockUpdateRequest()
 				{
 				}
 			}
@@ -524,9 +524,9 @@ namespace A
 		{
 			public static readonly SFUrunAktarim.gs cf52cbe6f207e0756efe9ee23a02cb935 = new SFUrunAktarim.gs();
 
-			public static Func<SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e, PlatformUrunModel> c39993536828adfeff7c83b3576f12e3b;
+			public static Func<SFUrunAktarim.ProductListItem, PlatformUrunModel> c39993536828adfeff7c83b3576f12e3b;
 
-			internal PlatformUrunModel c9359af8ee4bc0d11009ee6f59b3a3ed2(SFUrunAktarim.c9d41376ad99f53d5032f5bba1710122e urun)
+			internal PlatformUrunModel c9359af8ee4bc0d11009ee6f59b3a3ed2(SFUrunAktarim.ProductListItem urun)
 			{
 				int urunKartiID = 0;
 				if (urun.stockCode != null && urun.stockCode.Contains("P-"))

@@ -3,7 +3,7 @@ using MarketPlace.Calderel.Urun;
 using Newtonsoft.Json.Linq;
 using System;
 using SoldeVan.BL;
-using OrderLine = A.SFUrunAktarim.c05183365dd57905ebe26e16d7409c0a9.c905c5f9946a7bc1628a08386c4f3bf28;
+using OrderLine = A.SFUrunAktarim.SFOrderModels.OrderLine;
 
 namespace ProductTransfer
 {

@@ -13,12 +13,12 @@ using System.Threading.Tasks;
 using System.Timers;
 using static SoldeVan.BL.Statik;
 using Task = System.Threading.Tasks.Task;
-using SFUrunler = A.SFUrunAktarim.c929baafcf5b5d36bd34f2ee1bb476c18;
-using SFUrunlerImages = A.SFUrunAktarim.c55da77d48e3bf86c4489498d5e5c1132;
-using SFUrunler_Options = A.SFUrunAktarim.c2ce5eea22f886a0c318eb092a5a815b0;
-using SFUrunler_Attributes = A.SFUrunAktarim.c8306b7f662f8950aaf8f08b074737d10;
-using SFPostModel = A.SFUrunAktarim.c5b376a3f16ad61ffb0ccd812f6246c9a;
-using SFUrunlerBarkod = A.SFUrunAktarim.cb30d7bf1db9f9aaf497a382574c0b9e9;
+using SFUrunler = A.SFUrunAktarim.SFProduct;
+using SFUrunlerImages = A.SFUrunAktarim.ProductImage;
+using SFUrunler_Options = A.SFUrunAktarim.ProductOption;
+using SFUrunler_Attributes = A.SFUrunAktarim.ProductAttribute;
+using SFPostModel = A.SFUrunAktarim.ProductPostModel;
+using SFUrunlerBarkod = A.SFUrunAktarim.BarkodAdet;
 
 namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
 {

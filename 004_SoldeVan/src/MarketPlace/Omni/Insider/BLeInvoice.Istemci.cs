@@ -4,7 +4,7 @@ using System.Net;
 using System.Text;
 using MarketPlace.Model;
 using SoldeVan.BL;
-using OrderLine = A.SFUrunAktarim.c05183365dd57905ebe26e16d7409c0a9.c905c5f9946a7bc1628a08386c4f3bf28;
+using OrderLine = A.SFUrunAktarim.SFOrderModels.OrderLine;
 using WebResponse = MarketPlace.Model.WebResponse;
 
 namespace MarketPlace.Omni.Insider

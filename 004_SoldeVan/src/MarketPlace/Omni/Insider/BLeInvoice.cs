@@ -7,7 +7,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using SoldeVan;
 using SoldeVan.BL;
-using SFOrderModels = A.SFUrunAktarim.c05183365dd57905ebe26e16d7409c0a9;
+using SFOrderModels = A.SFUrunAktarim.SFOrderModels;
 
 namespace MarketPlace.Omni.Insider
 {
