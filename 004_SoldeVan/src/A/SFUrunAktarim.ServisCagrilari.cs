@@ -21,10 +21,10 @@ namespace A
 		/// </summary>
 		public static KeyValuePair<string, string> GetVariantAttribute(EslestirmeAraclari araclar, Eslestirmeler_Secenek secenek)
 		{
-			SFUrunAktarim.c22624571866210a0a929e5b455b1cb65 closure = new SFUrunAktarim.c22624571866210a0a929e5b455b1cb65();
-			closure.cd0e18b8307afb05532e7541d43e900d6 = secenek;
+			SFUrunAktarim.OptionTypeMatcher closure = new SFUrunAktarim.OptionTypeMatcher();
+			closure.secenek = secenek;
 			KeyValuePair<string, string> result = new KeyValuePair<string, string>("", "");
-			VaryasyonOzellik varyasyonOzellik = (araclar.Varyant.Ozellikler != null) ? araclar.Varyant.Ozellikler.Where(new Func<VaryasyonOzellik, bool>(closure.c36ba18bc06511a08044f93a1cf4c6ed1)).FirstOrDefault<VaryasyonOzellik>() : null;
+			VaryasyonOzellik varyasyonOzellik = (araclar.Varyant.Ozellikler != null) ? araclar.Varyant.Ozellikler.Where(new Func<VaryasyonOzellik, bool>(closure.Matches)).FirstOrDefault<VaryasyonOzellik>() : null;
 			if (varyasyonOzellik != null)
 			{
 				result = new KeyValuePair<string, string>(varyasyonOzellik.Tanim, varyasyonOzellik.Deger);
@@ -138,9 +138,9 @@ namespace A
 			DBIslemleri.PlatformUrun.DeletByPlatformID(EntegrasyonTipi.BradeNex, false, false);
 			Func<SFUrunAktarim.ProductListItem, PlatformUrunModel> selector;
 			// The selector delegate is created once and cached in a static field for reuse.
-			if ((selector = SFUrunAktarim.gs.c39993536828adfeff7c83b3576f12e3b) == null)
+			if ((selector = SFUrunAktarim.PlatformUrunSelector.CachedSelector) == null)
 			{
-				selector = (SFUrunAktarim.gs.c39993536828adfeff7c83b3576f12e3b = new Func<SFUrunAktarim.ProductListItem, PlatformUrunModel>(SFUrunAktarim.gs.cf52cbe6f207e0756efe9ee23a02cb935.c9359af8ee4bc0d11009ee6f59b3a3ed2));
+				selector = (SFUrunAktarim.PlatformUrunSelector.CachedSelector = new Func<SFUrunAktarim.ProductListItem, PlatformUrunModel>(SFUrunAktarim.PlatformUrunSelector.Instance.ToPlatformUrun));
 			}
 			// Distinct relies on PlatformUrunModel's own equality. Without an override it compares
 			// references and removes nothing.
@@ -386,10 +386,10 @@ namespace A
 		/// </summary>
 		private int GetAttributeIntValue(BLEslestirme eslestirme, string ozellikAdi)
 		{
-			SFUrunAktarim.c7a53d4eb8941e3b1fc62eb73c99c9836 closure = new SFUrunAktarim.c7a53d4eb8941e3b1fc62eb73c99c9836();
-			closure.c68694dd83ebf5af9bb9658b4b8097c38 = ozellikAdi;
+			SFUrunAktarim.AttributeNameMatcher closure = new SFUrunAktarim.AttributeNameMatcher();
+			closure.ozellikAdi = ozellikAdi;
 			int result = 0;
-			OzellikDeger ozellikDeger = eslestirme.Ozellikler.Where(new Func<OzellikDeger, bool>(closure.c91bfad21af94a38caefc632197c6af66)).FirstOrDefault<OzellikDeger>();
+			OzellikDeger ozellikDeger = eslestirme.Ozellikler.Where(new Func<OzellikDeger, bool>(closure.Matches)).FirstOrDefault<OzellikDeger>();
 			int.TryParse((ozellikDeger != null) ? ozellikDeger.Deger : "", out result);
 			return result;
 		}
@@ -400,9 +400,9 @@ namespace A
 		/// </summary>
 		private Varyasyon FindVariant(string key, List<Varyasyon> varyasyonlar)
 		{
-			SFUrunAktarim.ce0926fb19fa6333d48c11062c251be1c closure = new SFUrunAktarim.ce0926fb19fa6333d48c11062c251be1c();
-			closure.cfbad72e967104405462fae8b19448697 = key;
-			Varyasyon varyasyon = varyasyonlar.Where(new Func<Varyasyon, bool>(closure.ce2c2f41d4556a6e6f65cca39aa32c432)).FirstOrDefault<Varyasyon>();
+			SFUrunAktarim.StockCodeMatcher closure = new SFUrunAktarim.StockCodeMatcher();
+			closure.stokKodu = key;
+			Varyasyon varyasyon = varyasyonlar.Where(new Func<Varyasyon, bool>(closure.Matches)).FirstOrDefault<Varyasyon>();
 			if (varyasyon == null)
 			{
 				return new Varyasyon();
@@ -484,35 +484,35 @@ namespace A
 		}
 
 		/// <summary>Closure of GetVariantAttribute: the variant attribute of the option's type.</summary>
-		private sealed class c22624571866210a0a929e5b455b1cb65
+		private sealed class OptionTypeMatcher
 		{
-			public Eslestirmeler_Secenek cd0e18b8307afb05532e7541d43e900d6;
+			public Eslestirmeler_Secenek secenek;
 
-			internal bool c36ba18bc06511a08044f93a1cf4c6ed1(VaryasyonOzellik ozellik)
+			internal bool Matches(VaryasyonOzellik ozellik)
 			{
-				return ozellik.VaryasyonOzellikTipID == this.cd0e18b8307afb05532e7541d43e900d6.EslesenID;
+				return ozellik.VaryasyonOzellikTipID == this.secenek.EslesenID;
 			}
 		}
 
 		/// <summary>Closure of GetAttributeIntValue: the mapping attribute of the given name.</summary>
-		private sealed class c7a53d4eb8941e3b1fc62eb73c99c9836
+		private sealed class AttributeNameMatcher
 		{
-			public string c68694dd83ebf5af9bb9658b4b8097c38;
+			public string ozellikAdi;
 
-			internal bool c91bfad21af94a38caefc632197c6af66(OzellikDeger ozellik)
+			internal bool Matches(OzellikDeger ozellik)
 			{
-				return ozellik.Ozellik == this.c68694dd83ebf5af9bb9658b4b8097c38;
+				return ozellik.Ozellik == this.ozellikAdi;
 			}
 		}
 
 		/// <summary>Closure of FindVariant: the variant with the given stock code.</summary>
-		private sealed class ce0926fb19fa6333d48c11062c251be1c
+		private sealed class StockCodeMatcher
 		{
-			public string cfbad72e967104405462fae8b19448697;
+			public string stokKodu;
 
-			internal bool ce2c2f41d4556a6e6f65cca39aa32c432(Varyasyon varyasyon)
+			internal bool Matches(Varyasyon varyasyon)
 			{
-				return varyasyon.StokKodu == this.cfbad72e967104405462fae8b19448697;
+				return varyasyon.StokKodu == this.stokKodu;
 			}
 		}
 
@@ -520,13 +520,13 @@ namespace A
 		/// The cached selector of SyncPlatformProducts: one listed product as a platform product row,
 		/// filled as the product transfer records the products it creates ("P-" plus the card id).
 		/// </summary>
-		private sealed class gs
+		private sealed class PlatformUrunSelector
 		{
-			public static readonly SFUrunAktarim.gs cf52cbe6f207e0756efe9ee23a02cb935 = new SFUrunAktarim.gs();
+			public static readonly SFUrunAktarim.PlatformUrunSelector Instance = new SFUrunAktarim.PlatformUrunSelector();
 
-			public static Func<SFUrunAktarim.ProductListItem, PlatformUrunModel> c39993536828adfeff7c83b3576f12e3b;
+			public static Func<SFUrunAktarim.ProductListItem, PlatformUrunModel> CachedSelector;
 
-			internal PlatformUrunModel c9359af8ee4bc0d11009ee6f59b3a3ed2(SFUrunAktarim.ProductListItem urun)
+			internal PlatformUrunModel ToPlatformUrun(SFUrunAktarim.ProductListItem urun)
 			{
 				int urunKartiID = 0;
 				if (urun.stockCode != null && urun.stockCode.Contains("P-"))
