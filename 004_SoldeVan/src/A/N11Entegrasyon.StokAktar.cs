@@ -49,7 +49,7 @@ namespace A
 
                     for (int k = 0; k < itemsPerPage; k++)
                     {
-                        var stockCodeMatch = new c5dfce761bb7bbf8cefaafe285a701a64();
+                        var stockCodeMatch = new StockCodeMatcher();
                         // index is derived from the fixed pageSize, not from itemsPerPage. This
                         // keeps the offsets of earlier pages correct after itemsPerPage has shrunk
                         // on the last page.
@@ -71,11 +71,11 @@ namespace A
                         // The seller stock code sent to the marketplace is either the trimmed
                         // stock code or the variant ID, depending on the setting. The same choice
                         // is used to match platformProducts.
-                        stockCodeMatch.cacc6d6aac0735dddca4ef443be823f0d = (ayarlar.N11StokKodunaGoreAktar == 1) ? variant.StokKodu.Trim() : (variant.ID).ToString();
+                        stockCodeMatch.stokKodu = (ayarlar.N11StokKodunaGoreAktar == 1) ? variant.StokKodu.Trim() : (variant.ID).ToString();
                         // Negative stock, or an inactive variant or product card, is sent as 0.
                         // This takes the item off sale instead of sending a negative quantity.
                         stock = (stock < 0 || variant.Aktif == false || variant.UrunKartiAktif == false) ? 0 : stock;
-                        var platformProduct = platformProducts.FirstOrDefault(stockCodeMatch.cf5bd8a727f48dfed408181bcaef5edf1);
+                        var platformProduct = platformProducts.FirstOrDefault(stockCodeMatch.Matches);
                         // Variants with no matching platform product are still sent and logged.
                         // Only matched ones are written back locally after success.
                         if (platformProduct != null)
@@ -102,7 +102,7 @@ namespace A
 
                         stockItems.Add(new StockItemForUpdateStockWithSellerStockCode()
                         {
-                            sellerStockCode = stockCodeMatch.cacc6d6aac0735dddca4ef443be823f0d,
+                            sellerStockCode = stockCodeMatch.stokKodu,
                             quantity = stock.ToString()
                         });
                     }
@@ -120,14 +120,14 @@ namespace A
                         if (attempt > 7) break;
                         try
                         {
-                            var result = new c94591fdf3033b4b67997fdf3c0963e5d();
-                            result.cf6a77374a01931e1b363b8ce45877287 = stokServis.UpdateStockByStockSellerCode(request);
-                            if (result.cf6a77374a01931e1b363b8ce45877287.result.status == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(113953))
+                            var result = new BatchResult();
+                            result.response = stokServis.UpdateStockByStockSellerCode(request);
+                            if (result.response.result.status == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(113953))
                             {
                                 // Only this error code on a failed status causes a retry after 10
                                 // seconds. Any other failure status goes on to be logged like a
                                 // finished call.
-                                if (result.cf6a77374a01931e1b363b8ce45877287.result.errorCode.ToLower().Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720546)))
+                                if (result.response.result.errorCode.ToLower().Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720546)))
                                 {
                                     Statik.SetDurumLabel(string.Format(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720589), attempt, 7, Statik.GetPercent(pageCount, i)));
                                     System.Threading.Thread.Sleep(5 * 1000 * 2);
@@ -137,22 +137,22 @@ namespace A
                             // Local platform product rows are updated only when the status
                             // indicates success. Failed batches leave the stored stock values
                             // unchanged.
-                            if (result.cf6a77374a01931e1b363b8ce45877287.result.status.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070))) SoldeVan.BL.DBIslemleri.PlatformUrun.Update(matchedProducts);
+                            if (result.response.result.status.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070))) SoldeVan.BL.DBIslemleri.PlatformUrun.Update(matchedProducts);
                             // Every log in the batch shares this outcome. The batch is sent in one
                             // call, so results are not available per item.
-                            result.c3c5de784185b6707a17727bb60576c25 = result.cf6a77374a01931e1b363b8ce45877287.result.status.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070)) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720708) : "";
-                            logs.ForEach(result.c6e0a93013a00c9b21d5efb233de2f253);
+                            result.mesaj = result.response.result.status.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070)) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720708) : "";
+                            logs.ForEach(result.ApplyTo);
                             new LogIslemleri.AktarimLogServisi().AktarimLoglariKaydet(logs);
                             break;
                         }
                         catch (Exception ex)
                         {
-                            var failure = new c534ea3862a3801715efa38390aa85635();
-                            failure.ccdff1d28f716fd86fd1d8b2fe1a23280 = ex;
-                            if (failure.ccdff1d28f716fd86fd1d8b2fe1a23280.Message.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720749))
-                                || failure.ccdff1d28f716fd86fd1d8b2fe1a23280.Message.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720764))
-                                || failure.ccdff1d28f716fd86fd1d8b2fe1a23280.Message.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720781))
-                                || failure.ccdff1d28f716fd86fd1d8b2fe1a23280.Message.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720800)))
+                            var failure = new BatchFailure();
+                            failure.exception = ex;
+                            if (failure.exception.Message.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720749))
+                                || failure.exception.Message.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720764))
+                                || failure.exception.Message.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720781))
+                                || failure.exception.Message.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720800)))
                             {
                                 // Session-type failures are retried only while attempt is 3 or
                                 // less, with a 10 second wait each time. After that the batch is
@@ -163,7 +163,7 @@ namespace A
                                     continue;
                                 }
                             }
-                            else if (failure.ccdff1d28f716fd86fd1d8b2fe1a23280.Message.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720148)) && attempt <= 3)
+                            else if (failure.exception.Message.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720148)) && attempt <= 3)
                             {
                                 System.Threading.Thread.Sleep(60 * 1000);
                                 // This increments attempt on top of the increment at the start of
@@ -176,7 +176,7 @@ namespace A
                             // Every other exception, and any retryable one past its limit, marks
                             // the whole batch as failed in the logs. It then persists them and
                             // stops retrying this batch.
-                            logs.ForEach(failure.ca704b0b8c104b624499469c0f2e6f09a);
+                            logs.ForEach(failure.ApplyTo);
 
                             new LogIslemleri.AktarimLogServisi().AktarimLoglariKaydet(logs);
                             break;
