@@ -87,7 +87,7 @@ namespace A
             {
                 try
                 {
-                    this.cab70707aaf90dff1156e022c124fd0fa = this.c5b86ace0e17360c83b063b2cbb0ecc49.c59edee94300057ab6e06fea29476c4d6.c964556ee92c02c4e9c55217928e47681(siparisId);
+                    this.cab70707aaf90dff1156e022c124fd0fa = this.c5b86ace0e17360c83b063b2cbb0ecc49.c59edee94300057ab6e06fea29476c4d6.GetOrderDetail(siparisId);
                     if (this.cab70707aaf90dff1156e022c124fd0fa != null)
                     {
                         if (this.cab70707aaf90dff1156e022c124fd0fa.result.status.ToString().Equals(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070)))

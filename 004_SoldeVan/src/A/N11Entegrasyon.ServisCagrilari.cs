@@ -73,7 +73,7 @@ namespace A
                     // The shipment request needs the marketplace's internal order id, so the order
                     // is first found by its number and then its detail is loaded to get the item
                     // ids.
-                    OrderDetailResponse r12 = c964556ee92c02c4e9c55217928e47681(r1.orderList[0].id);
+                    OrderDetailResponse r12 = GetOrderDetail(r1.orderList[0].id);
                     if (r12 != null && r12.orderDetail != null)
                     {
                         List<OrderItemShipmentRequest> li = new List<OrderItemShipmentRequest>();
@@ -158,7 +158,7 @@ namespace A
                                 });
                             }
                             r.orderItemList = li.ToArray();
-                            MakeOrderItemShipmentResponse r2 = c46fa7889dc36b58e2c56fbe9ee074968(r);
+                            MakeOrderItemShipmentResponse r2 = MakeOrderItemShipment(r);
                             // Success is decided by an exact, case-sensitive match on the status
                             // text, while the check further down lowercases the status before
                             // comparing.

@@ -22,7 +22,7 @@ namespace A
         /// Builds a readable error text from an upload failure (the message the callers log). The
         /// error message must not be null, since Contains and ToLower are called on it.
         /// </summary>
-        private string c536ddb19e5cdc05fb05c460fc1b15744(string errorCode, string errorMessage, SaveProductRequest request)
+        private string HataMesajiOlustur(string errorCode, string errorMessage, SaveProductRequest request)
         {
             var result = (ErrorCode: errorCode, ErrorMessage: errorMessage);
             // For this one code and message pair, the code is replaced and the original code is
@@ -58,7 +58,7 @@ namespace A
             return result.ErrorMessage;
         }
 
-        public DetailedOrderListResponse ca647c1439d3f0a6c66b9b2073b7a1eae(DetailedOrderListRequest request)
+        public DetailedOrderListResponse GetDetailedOrderList(DetailedOrderListRequest request)
         {
             request.auth = new Authentication
             {
@@ -93,7 +93,7 @@ namespace A
                 paging.pageSize = 100;
                 listRequest.pagingData = paging;
                 listRequest.searchData.status = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(158013);
-                DetailedOrderListResponse response = this.ca647c1439d3f0a6c66b9b2073b7a1eae(listRequest);
+                DetailedOrderListResponse response = this.GetDetailedOrderList(listRequest);
                 // The check uses Contains on the status rather than an exact match. A null result
                 // or status will throw, and the catch below reports that as an error.
                 if (!response.result.status.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070)))
@@ -132,7 +132,7 @@ namespace A
         /// Accepts waiting order items without asking anyone. Every error, including failed network
         /// calls, is swallowed, so the caller is never told it failed.
         /// </summary>
-        public void c0de214a3c0550ed72f4dd6b343c68ba2()
+        public void SiparisleriOnayla()
         {
             try
             {
@@ -150,7 +150,7 @@ namespace A
                 paging.pageSize = 100;
                 listRequest.pagingData = paging;
                 listRequest.searchData.status = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(158013);
-                DetailedOrderListResponse response = this.ca647c1439d3f0a6c66b9b2073b7a1eae(listRequest);
+                DetailedOrderListResponse response = this.GetDetailedOrderList(listRequest);
                 OrderItemAcceptRequest acceptRequest = new OrderItemAcceptRequest();
                 List<OrderItemDataRequest> items = new List<OrderItemDataRequest>();
                 // Unlike the detail loader, this does not check the status text before reading the
@@ -240,7 +240,7 @@ namespace A
             DBLocal.SyncTable_SetUpdateDate(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(79496), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721936), false, 1);
         }
 
-        private string c753a6c1c6d354930c4df47f9e93919aa(UrunKarti product, string fieldName)
+        private string OzelAlanDegeri(UrunKarti product, string fieldName)
         {
             string value = string.Empty;
             // The field name is lowered before comparing, so the names it is compared with must be
@@ -291,7 +291,7 @@ namespace A
             return companies;
         }
 
-        private MakeOrderItemShipmentResponse c46fa7889dc36b58e2c56fbe9ee074968(MakeOrderItemShipmentRequest request)
+        private MakeOrderItemShipmentResponse MakeOrderItemShipment(MakeOrderItemShipmentRequest request)
         {
             // This creates a new service client on every call instead of using the client field
             // that the other order calls share.
@@ -304,7 +304,7 @@ namespace A
             return client.MakeOrderItemShipment(request);
         }
 
-        private OrderDetailResponse c964556ee92c02c4e9c55217928e47681(long orderId)
+        private OrderDetailResponse GetOrderDetail(long orderId)
         {
             OrderDetailRequest request = new OrderDetailRequest();
             request.auth = new Authentication
@@ -331,7 +331,7 @@ namespace A
                 // that failure keeps coming back. Any other failure returns null, so callers must
                 // check for null.
                 Thread.Sleep(60000);
-                return this.c964556ee92c02c4e9c55217928e47681(orderId);
+                return this.GetOrderDetail(orderId);
             }
         }
     }

@@ -285,7 +285,7 @@ namespace A
         /// <summary>
         /// Removes each listed substring from text, in order. text must not be null.
         /// </summary>
-        public string c0a3da52a36a5a710050e0c2fa37f5e59(string text)
+        public string DegerTemizle(string text)
         {
             return text.Replace(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(344844), "")
                 .Replace(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(64658), "")

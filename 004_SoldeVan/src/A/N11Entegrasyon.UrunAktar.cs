@@ -247,11 +247,11 @@ namespace A
                     {
                         string _deger = "";
                         // A DefaultDeger that contains the marker text is treated as a template
-                        // and resolved against the product by c753a6c1c6d354930c4df47f9e93919aa.
+                        // and resolved against the product by OzelAlanDegeri.
                         // Otherwise the fixed default is used, or the value mapped from the brand.
                         if (fd.DefaultDeger.ToLower().Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(7869)))
                         {
-                            _deger = c753a6c1c6d354930c4df47f9e93919aa(urun, fd.DefaultDeger);
+                            _deger = OzelAlanDegeri(urun, fd.DefaultDeger);
                         }
                         else
                         {
@@ -284,7 +284,7 @@ namespace A
                         if (fd != null && fd.DefaultDeger.ToLower()
                                 .Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(7869)))
                         {
-                            _deger = c753a6c1c6d354930c4df47f9e93919aa(urun, fd.DefaultDeger);
+                            _deger = OzelAlanDegeri(urun, fd.DefaultDeger);
                         }
                         else if (fd != null)
                         {
@@ -359,7 +359,7 @@ namespace A
                     string _deger = string.Empty;
                     if (w.DefaultDeger.ToLower().Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(7869)))
                     {
-                        _deger = c753a6c1c6d354930c4df47f9e93919aa(urun, w.DefaultDeger);
+                        _deger = OzelAlanDegeri(urun, w.DefaultDeger);
                         // A template default that resolves to empty is skipped entirely. A fixed
                         // default is written even when it is empty.
                         if (!string.IsNullOrEmpty(_deger))
@@ -1087,7 +1087,7 @@ namespace A
                                             if (ot.DefaultDeger.ToLower()
                                                 .Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(7869)))
                                             {
-                                                _deger = c753a6c1c6d354930c4df47f9e93919aa(urun,
+                                                _deger = OzelAlanDegeri(urun,
                                                     ot.DefaultDeger);
                                             }
                                             else
@@ -1187,7 +1187,7 @@ namespace A
                                                 new N11WebUrunServis.ProductAttributeRequest()
                                                 {
                                                     name = ozellikAdi,
-                                                    value = c0a3da52a36a5a710050e0c2fa37f5e59(_deger)
+                                                    value = DegerTemizle(_deger)
                                                 });
                                         }
                                         else if (!string.IsNullOrEmpty(ozellikAdi) && !string.IsNullOrEmpty(_deger))
@@ -1195,7 +1195,7 @@ namespace A
                                             varyantOzellikleri.Add(new VaryantOzellik()
                                             {
                                                 name = ozellikAdi,
-                                                value = c0a3da52a36a5a710050e0c2fa37f5e59(_deger),
+                                                value = DegerTemizle(_deger),
                                                 SellerSku = sku.sellerStockCode
                                             });
                                             if (urunMarkaSablon.Where(a => a.name == ozellikAdi).ToList().Count == 0)
@@ -1203,7 +1203,7 @@ namespace A
                                                 urunMarkaSablon.Add(new N11WebUrunServis.ProductAttributeRequest()
                                                 {
                                                     name = ozellikAdi,
-                                                    value = c0a3da52a36a5a710050e0c2fa37f5e59(_deger)
+                                                    value = DegerTemizle(_deger)
                                                 });
                                             }
 
@@ -1529,7 +1529,7 @@ namespace A
                                     }
                                     else
                                     {
-                                        string hata = c536ddb19e5cdc05fb05c460fc1b15744(
+                                        string hata = HataMesajiOlustur(
                                             response.result.errorCode,
                                             response.result.errorMessage, save);
 
@@ -1793,7 +1793,7 @@ namespace A
                                 }
                                 else
                                 {
-                                    string hata = c536ddb19e5cdc05fb05c460fc1b15744(
+                                    string hata = HataMesajiOlustur(
                                         response.result.errorCode,
                                         response.result.errorMessage, save);
 
@@ -2014,7 +2014,7 @@ namespace A
                             }
                             else
                             {
-                                string hata = c536ddb19e5cdc05fb05c460fc1b15744(response.result.errorCode,
+                                string hata = HataMesajiOlustur(response.result.errorCode,
                                     response.result.errorMessage, save);
 
                                 durumlar.ForEach(a =>

@@ -228,7 +228,7 @@ namespace SoldeVan.BL
         {
             using (var n11 = new N11())
             {
-                n11.c0de214a3c0550ed72f4dd6b343c68ba2();
+                n11.SiparisleriOnayla();
             }
         }
 
