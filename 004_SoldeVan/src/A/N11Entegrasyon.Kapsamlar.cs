@@ -12,7 +12,7 @@ namespace A
 {
     internal partial class N11Entegrasyon : SoldeVan.BL.BLUrunAktarim, System.IDisposable
     {
-        private sealed partial class c6d415e3c648657e1ccb72475ce7c332a
+        private sealed partial class VariationMatcher
         {
             /// <summary>
             /// Matches on any of four keys against the current variation and its parent product,
@@ -20,7 +20,7 @@ namespace A
             /// then platform stock code against stock code, against variation ID. Trim is applied
             /// only to the stock-code comparisons.
             /// </summary>
-            internal bool c47e18183905f37e43fd67dd767ac823f(MarketPlace.Model.PlatformUrunModel platformUrun)
+            internal bool Matches(MarketPlace.Model.PlatformUrunModel platformUrun)
             {
                 bool result;
                 if (!(platformUrun.PlatformUrunID.Trim() == this.ca8474eb3ca7ed9e23323e70122907a24.c6131aeeb1f842b779725b6daf6f87f4d.c6b51498396c53dad25a50f637c12bc45.Varyasyonlar[this.c2d03248556d23bb9440803d55632d4ee].StokKodu.Trim()))
@@ -41,7 +41,7 @@ namespace A
             /// Narrower match: platform stock code against the variation's ID only, with no
             /// trimming.
             /// </summary>
-            internal bool cc5117470bfc029a3fafd37a9fe8d5ab7(MarketPlace.Model.PlatformUrunModel platformUrun)
+            internal bool MatchesVariationId(MarketPlace.Model.PlatformUrunModel platformUrun)
             {
                 return platformUrun.PlatformStokKod == this.ca8474eb3ca7ed9e23323e70122907a24.c6131aeeb1f842b779725b6daf6f87f4d.c6b51498396c53dad25a50f637c12bc45.Varyasyonlar[this.c2d03248556d23bb9440803d55632d4ee].ID.ToString();
             }
@@ -49,13 +49,13 @@ namespace A
         /// <summary>
         /// Holds the owning instance and the package list that order processing appends to.
         /// </summary>
-        private sealed class c30c52c9bee6c06dcf09de95b351ccf70
+        private sealed class PackageListContext
         {
-            public N11Entegrasyon c59edee94300057ab6e06fea29476c4d6;
+            public N11Entegrasyon owner;
 
-            public System.Collections.Generic.List<MarketPlace.Model.Package> c17bd4765a7188379bba585b632841d43;
+            public System.Collections.Generic.List<MarketPlace.Model.Package> packages;
 
-            public c30c52c9bee6c06dcf09de95b351ccf70()
+            public PackageListContext()
             {
             }
         }
@@ -63,17 +63,17 @@ namespace A
         /// Per-call state for order processing: last response, store mapping and the shared package
         /// list.
         /// </summary>
-        private sealed class cafe77ab768c3c4acf2a9026f43008bb4
+        private sealed class OrderPackageLoader
         {
-            public OrderDetailResponse cab70707aaf90dff1156e022c124fd0fa;
+            public OrderDetailResponse response;
 
-            public MarketPlace.Model.BLMagazaEslestirme c49c75094de492f8291c76930fe5c1f67;
+            public MarketPlace.Model.BLMagazaEslestirme magazaEslestirme;
 
-            public N11Entegrasyon.c30c52c9bee6c06dcf09de95b351ccf70 c5b86ace0e17360c83b063b2cbb0ecc49;
+            public N11Entegrasyon.PackageListContext listContext;
 
-            public System.Func<OrderSearchData, MarketPlace.Model.SSItem> c5d0402ad6e82f493cc00e4972f3aed9b;
+            public System.Func<OrderSearchData, MarketPlace.Model.SSItem> itemSelector;
 
-            public cafe77ab768c3c4acf2a9026f43008bb4()
+            public OrderPackageLoader()
             {
             }
 
@@ -83,16 +83,16 @@ namespace A
             /// buyer or billing template, is swallowed, so a failing order adds nothing and raises
             /// no error.
             /// </summary>
-            internal void c5198919fe15e1d0388f236ebd7dbeedd(long siparisId)
+            internal void AddPackage(long siparisId)
             {
                 try
                 {
-                    this.cab70707aaf90dff1156e022c124fd0fa = this.c5b86ace0e17360c83b063b2cbb0ecc49.c59edee94300057ab6e06fea29476c4d6.GetOrderDetail(siparisId);
-                    if (this.cab70707aaf90dff1156e022c124fd0fa != null)
+                    this.response = this.listContext.owner.GetOrderDetail(siparisId);
+                    if (this.response != null)
                     {
-                        if (this.cab70707aaf90dff1156e022c124fd0fa.result.status.ToString().Equals(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070)))
+                        if (this.response.result.status.ToString().Equals(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(78070)))
                         {
-                            OrderDetailData orderDetail = this.cab70707aaf90dff1156e022c124fd0fa.orderDetail;
+                            OrderDetailData orderDetail = this.response.orderDetail;
                             MarketPlace.Model.Package package = new MarketPlace.Model.Package
                             {
                                 billingAddress = orderDetail.billingAddress.address,
@@ -108,7 +108,7 @@ namespace A
                             // When mailing is off, the buyer e-mail is rewritten and then stored
                             // in both email and emailEski, so the original address is kept in
                             // neither field.
-                            if (!this.c5b86ace0e17360c83b063b2cbb0ecc49.c59edee94300057ab6e06fea29476c4d6.ayarlar.MailGonderilsin)
+                            if (!this.listContext.owner.ayarlar.MailGonderilsin)
                             {
                                 string email = orderDetail.buyer.email.Replace(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133638), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2176)) + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(720426);
                                 package.email = email;
@@ -174,13 +174,13 @@ namespace A
                                 merchantSku = (string.IsNullOrEmpty(siparisKalem.sellerStockCode) ? siparisKalem.productSellerCode : siparisKalem.sellerStockCode),
                                 quantity = (double)Convert.ToInt32(siparisKalem.quantity),
                                 urunKartIdyeGore = string.IsNullOrEmpty(siparisKalem.sellerStockCode),
-                                storeId = this.c49c75094de492f8291c76930fe5c1f67 != null ? this.c49c75094de492f8291c76930fe5c1f67.CalderelMagazaID : 0
+                                storeId = this.magazaEslestirme != null ? this.magazaEslestirme.CalderelMagazaID : 0
                             })).Where((MarketPlace.Model.SSItem kalem) => !string.IsNullOrEmpty(kalem.merchantSku)).ToList<MarketPlace.Model.SSItem>();
                             // Only packages that keep at least one item with a stock code are
                             // added; an order whose lines all lack both codes is dropped silently.
                             if (package.items.Count > 0)
                             {
-                                this.c5b86ace0e17360c83b063b2cbb0ecc49.c17bd4765a7188379bba585b632841d43.Add(package);
+                                this.listContext.packages.Add(package);
                             }
                         }
                     }
@@ -194,7 +194,7 @@ namespace A
             /// Same mapping as the lambda inside the order method; keep the price, code and store
             /// rules of both in step.
             /// </summary>
-            internal MarketPlace.Model.SSItem cceb7a171103f8455a92ee3a00bbb8e65(OrderSearchData siparisKalem)
+            internal MarketPlace.Model.SSItem ToSSItem(OrderSearchData siparisKalem)
             {
                 return new MarketPlace.Model.SSItem
                 {
@@ -206,7 +206,7 @@ namespace A
                     merchantSku = ((!string.IsNullOrEmpty(siparisKalem.sellerStockCode)) ? (siparisKalem.sellerStockCode) : siparisKalem.productSellerCode),
                     quantity = ((double)Convert.ToInt32(siparisKalem.quantity)),
                     urunKartIdyeGore = string.IsNullOrEmpty(siparisKalem.sellerStockCode),
-                    storeId = ((this.c49c75094de492f8291c76930fe5c1f67 != null) ? this.c49c75094de492f8291c76930fe5c1f67.CalderelMagazaID : 0)
+                    storeId = ((this.magazaEslestirme != null) ? this.magazaEslestirme.CalderelMagazaID : 0)
                 };
             }
         }
