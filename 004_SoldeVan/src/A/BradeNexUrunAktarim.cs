@@ -9,7 +9,7 @@ namespace ProductTransfer
         /// in, the first saved mapping that matches the field type and name is used. The result
         /// carries the value plus flags for custom, default or error; it is never null.
         /// </summary>
-        private SoldeVan.BL.EslestirmeSonuc EslestirmeSonucuGetir(SoldeVan.BL.EslestirmeAraclari araclar, MarketPlace.Model.CalderelAlanTipleri alanTipi =  MarketPlace.Model.CalderelAlanTipleri.Yok, string alanAdi = "", MarketPlace.Model.Eslestirmeler_Secenek eslestirme = (MarketPlace.Model.Eslestirmeler_Secenek)null)
+        private SoldeVan.BL.EslestirmeSonuc EslestirmeSonucuGetir(SoldeVan.BL.EslestirmeAraclari araclar, MarketPlace.Model.CalderelAlanTipleri alanTipi =  MarketPlace.Model.CalderelAlanTipleri.Yok, string alanAdi = "", MarketPlace.Model.Eslestirmeler_Secenek eslestirme = null)
         {
             MarketplaceProductTransfer.MappingSearchContext sonucKapsami =  new MarketplaceProductTransfer.MappingSearchContext();
             sonucKapsami.FieldType = alanTipi;
