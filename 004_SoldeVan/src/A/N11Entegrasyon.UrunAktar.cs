@@ -105,11 +105,11 @@ namespace A
             // bounds into double.
             if (eslestirmeFiltre.ToplamStokAdediBaslangic != null)
                 urunFiltre.ToplamStokAdediBas = eslestirmeFiltre.ToplamStokAdediBaslangic == null
-                    ? (double?)null
+                    ? null
                     : Convert.ToDouble(eslestirmeFiltre.ToplamStokAdediBaslangic.Value);
             if (eslestirmeFiltre.ToplamStokAdediBitis != null)
                 urunFiltre.ToplamStokAdediSon = eslestirmeFiltre.ToplamStokAdediBitis == null
-                    ? (double?)null
+                    ? null
                     : Convert.ToDouble(eslestirmeFiltre.ToplamStokAdediBitis.Value);
             if (eslestirmeFiltre.YayinTarihBaslangic != null)
                 urunFiltre.YayinTarihiBaslangic = eslestirmeFiltre.YayinTarihBaslangic.Value;
