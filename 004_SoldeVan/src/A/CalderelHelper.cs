@@ -209,7 +209,7 @@ namespace A
                             PlatformTip = EntegrasyonTipi.Calderel,
                             IslemTarih = DateTime.Now,
                             SetID = setId,
-                            EksiStokAdet = (double)Ayarlar.CSEksiStokAdedi,
+                            EksiStokAdet = Ayarlar.CSEksiStokAdedi,
                         };
 
                         urunTransfer.UrunStokFiyatAktarimLog(logModel);
@@ -252,7 +252,7 @@ namespace A
                                     IslemTarih = DateTime.Now,
                                     StokKod = varyasyon.StokKodu,
                                     SetID = setId,
-                                    EksiStokAdet = (double)Ayarlar.CSEksiStokAdedi,
+                                    EksiStokAdet = Ayarlar.CSEksiStokAdedi,
                                     HataMesaj = "Aktif kampanya var!",
                                     Basarili = false
                                 };
@@ -294,7 +294,7 @@ namespace A
                             Basarili = true,
                             StokKod = varyasyon.StokKodu,
                             SetID = setId,
-                            EksiStokAdet = (double)Ayarlar.CSEksiStokAdedi,
+                            EksiStokAdet = Ayarlar.CSEksiStokAdedi,
                         };
                         stokLoglari.Add(logModel);
                     }
@@ -347,7 +347,7 @@ namespace A
                             Basarili = true,
                             StokKod = varyasyon.StokKodu,
                             SetID = setId,
-                            EksiStokAdet = (double)Ayarlar.CSEksiStokAdedi,
+                            EksiStokAdet = Ayarlar.CSEksiStokAdedi,
                         };
                         fiyatLoglari.Add(logModel);
                     }
@@ -450,7 +450,7 @@ namespace A
                                     {
                                         // The quantity the platform reports is stored, rather than
                                         // the quantity that was sent.
-                                        guncellenecekUrun.PlatformStokAdet = (double)item.data.stockQuantity;
+                                        guncellenecekUrun.PlatformStokAdet = item.data.stockQuantity;
                                         SoldeVan.BL.DBIslemleri.PlatformUrun.Update(guncellenecekUrun);
                                     }
                                 }
