@@ -45,10 +45,10 @@ namespace A
                         log.ListeFiyat = fiyatUrun.listPrice;
                         // Option entries take the quantity of each option, while the
                         // single-product entry takes fiyatUrun.quantity.
-                        log.StokAdet = (double)secenek.quantity;
+                        log.StokAdet = secenek.quantity;
                         log.IndirimliFiyat = fiyatUrun.salePrice;
                         log.SetID = setId;
-                        log.EksiStokAdet = (double)this.ayarlar.SFEksiStokAdedi;
+                        log.EksiStokAdet = this.ayarlar.SFEksiStokAdedi;
                         logListesi.Add(log);
                     }
                     // Returning here keeps the single-product entry from being added after the
@@ -72,10 +72,10 @@ namespace A
             urunAktarimLogModel.HataMesaj = hataMesaj;
             urunAktarimLogModel.Mesaj = mesaj;
             urunAktarimLogModel.ListeFiyat = fiyatUrun.listPrice;
-            urunAktarimLogModel.StokAdet = (double)fiyatUrun.quantity;
+            urunAktarimLogModel.StokAdet = fiyatUrun.quantity;
             urunAktarimLogModel.IndirimliFiyat = fiyatUrun.salePrice;
             urunAktarimLogModel.SetID = setId;
-            urunAktarimLogModel.EksiStokAdet = (double)this.ayarlar.SFEksiStokAdedi;
+            urunAktarimLogModel.EksiStokAdet = this.ayarlar.SFEksiStokAdedi;
             urunLogListesi.Add(urunAktarimLogModel);
         }
     }
