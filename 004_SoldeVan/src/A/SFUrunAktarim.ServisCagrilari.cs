@@ -240,7 +240,7 @@ namespace A
 			// changes once the stream is open.
 			if (method == c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(294334))
 			{
-				httpWebRequest.ContentLength = (long)bytes.Length;
+				httpWebRequest.ContentLength = bytes.Length;
 			}
 			httpWebRequest.Timeout = timeout;
 			try
@@ -362,7 +362,7 @@ namespace A
 			try
 			{
 				DateTime d = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-				result = d.AddMilliseconds((double)milliseconds).ToLocalTime();
+				result = d.AddMilliseconds(milliseconds).ToLocalTime();
 			}
 			catch (Exception)
 			{
