@@ -43,11 +43,9 @@ namespace A
             // Store stocks are loaded once before the loop, and only when stock is taken from a
             // store.
             List<WebMagazaStok> magazaStoklari = Ayarlar.CSStoguMagadanAktar ? Statik.MagazaStokListGetir(Ayarlar.CSStokMagaza) : null;
-            foreach(Varyasyon item in varyasyonlar)
+            foreach(Varyasyon varyasyon in varyasyonlar)
             {
                 sayac++;
-
-                var varyasyon = item;
 
 
                 // Progress reads as total/current, for example "300/12".
