@@ -24,7 +24,6 @@ namespace A
                     while (enumerator.MoveNext())
                     {
                         SFUrunAktarim.ProductOption secenek = enumerator.Current;
-                        List<UrunAktarimLogModel> logListesi = loglar;
                         UrunAktarimLogModel log = new UrunAktarimLogModel();
                         // When the marker is present, the ID is the text after the first '-', e.g.
                         // a code split into "X", "42", "Y" gives 42. A code with no '-' throws
@@ -49,14 +48,13 @@ namespace A
                         log.IndirimliFiyat = fiyatUrun.salePrice;
                         log.SetID = setId;
                         log.EksiStokAdet = this.ayarlar.SFEksiStokAdedi;
-                        logListesi.Add(log);
+                        loglar.Add(log);
                     }
                     // Returning here keeps the single-product entry from being added after the
                     // option entries.
                     return;
                 }
             }
-            List<UrunAktarimLogModel> urunLogListesi = loglar;
             UrunAktarimLogModel urunAktarimLogModel = new UrunAktarimLogModel();
             urunAktarimLogModel.UrunKartiID = urun.stockCode.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(361604)) ? Convert.ToInt32(urun.stockCode.Split('-')[1]) : 0;
             urunAktarimLogModel.UrunID = urun.stockCode.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(99382)) ? Convert.ToInt32(urun.stockCode.Split('-')[1]) : 0;
@@ -76,7 +74,7 @@ namespace A
             urunAktarimLogModel.IndirimliFiyat = fiyatUrun.salePrice;
             urunAktarimLogModel.SetID = setId;
             urunAktarimLogModel.EksiStokAdet = this.ayarlar.SFEksiStokAdedi;
-            urunLogListesi.Add(urunAktarimLogModel);
+            loglar.Add(urunAktarimLogModel);
         }
     }
 }
