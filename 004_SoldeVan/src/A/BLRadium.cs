@@ -1290,9 +1290,8 @@ namespace A
                                     urunAktarimLogModel.EslestirmeAdi = eslestirme.Tanim;
                                     urunAktarimLogModel.EslestirmeID = eslestirme.ID;
                                     urunAktarimLogModel.SetID = setID;
-                                    UrunAktarimLogModel log4 = urunAktarimLogModel;
-                                    aktarimRaporu.UrunStokFiyatAktarimLog(log4);
-                                    logliste.Add(log4);
+                                    aktarimRaporu.UrunStokFiyatAktarimLog(urunAktarimLogModel);
+                                    logliste.Add(urunAktarimLogModel);
                                 }
                                 data.barcode = barkod;
                                 data.brand = !string.IsNullOrEmpty(urun.Marka) ? urun.Marka : "";
@@ -1517,8 +1516,7 @@ namespace A
                     // each time from the full list kept in tumStokFiyatlar, which must not be the
                     // same list being sliced.
                     stockPricesParam.items = tumStokFiyatlar.Skip(skip).Take(100).ToList();
-                    BLRadium.StockPriceRequest param = stockPricesParam;
-                    string param2 = JsonConvert.SerializeObject(param);
+                    string param2 = JsonConvert.SerializeObject(stockPricesParam);
                     MarketPlace.Tools.Result sonuc = UpdateStockPrice(param2);
                     if (sonuc.Hatali == false)
                     {
@@ -1532,7 +1530,7 @@ namespace A
                     // The loop ends once the items sent so far reach the total, so the last slice
                     // may be shorter than 100. This check uses the size of the current slice, so
                     // it must stay after the send and before skip is advanced.
-                    if (skip + param.items.Count >= count)
+                    if (skip + stockPricesParam.items.Count >= count)
                         break;
                     skip = skip + 100;
                 }
