@@ -35,20 +35,18 @@ namespace A
                 c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(719778));
             var loglar = new List<UrunAktarimLogModel>();
 
-            var mevcutPlatformUrunleri = SoldeVan.BL.DBIslemleri.PlatformUrun.Sec(
+            var platformUrunleri = SoldeVan.BL.DBIslemleri.PlatformUrun.Sec(
                 new SoldeVan.BL.DBIslemleri.PlatformUrunFiltreModel()
                     { PlatformTipi = EntegrasyonTipi.N11 });
-            var platformUrunleri = mevcutPlatformUrunleri;
             // When no N11 product records are stored yet, LocalDbUrunGuncelle is
             // called and the table is read again. Matches by stock code or id against records that
             // already exist depend on this refresh.
             if (platformUrunleri.Count == 0)
             {
                 LocalDbUrunGuncelle(false);
-                var yenilenenPlatformUrunleri = SoldeVan.BL.DBIslemleri.PlatformUrun.Sec(
+                platformUrunleri = SoldeVan.BL.DBIslemleri.PlatformUrun.Sec(
                     new SoldeVan.BL.DBIslemleri.PlatformUrunFiltreModel()
                         { PlatformTipi = EntegrasyonTipi.N11 });
-                platformUrunleri = yenilenenPlatformUrunleri;
             }
 
             // Every setting is read by name from the matching. An empty or missing value shows up
