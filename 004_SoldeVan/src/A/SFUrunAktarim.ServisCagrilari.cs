@@ -41,15 +41,15 @@ namespace A
 		{
 			SFBrandModel sfbrandModel = new SFBrandModel();
 			sfbrandModel.brands = new List<SFBrand>();
-			List<SFBrand> list = DBLocal.SelectBradeNexMarkalar(0, "");
+			List<SFBrand> kayitliMarkalar = DBLocal.SelectBradeNexMarkalar(0, "");
 			Sync_Table sync_Table = DBLocal.SelectSync_Table(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(79588), false).FirstOrDefault<Sync_Table>();
-			if (!isForceUpdate && sync_Table != null && sync_Table.SonGuncellemeTarihi > DateTime.Now.AddDays(-10.0) && list != null && list.Count > 0)
+			if (!isForceUpdate && sync_Table != null && sync_Table.SonGuncellemeTarihi > DateTime.Now.AddDays(-10.0) && kayitliMarkalar != null && kayitliMarkalar.Count > 0)
 			{
-				sfbrandModel.brands.AddRange(list);
+				sfbrandModel.brands.AddRange(kayitliMarkalar);
 			}
 			else
 			{
-				List<SFBrand> list2 = new List<SFBrand>();
+				List<SFBrand> gelenMarkalar = new List<SFBrand>();
 				string requrl = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(362864);
 				WebResponse webResponse = null;
 				webResponse = SendRequest(requrl, "", c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763), 100000);
@@ -57,10 +57,10 @@ namespace A
 				// swallowed, so the brand list may stay empty.
 				try
 				{
-					list2 = JsonConvert.DeserializeObject<List<SFBrand>>(webResponse.Model.ToString());
-					if (list2 != null && list2.Count > 0)
+					gelenMarkalar = JsonConvert.DeserializeObject<List<SFBrand>>(webResponse.Model.ToString());
+					if (gelenMarkalar != null && gelenMarkalar.Count > 0)
 					{
-						sfbrandModel.brands.AddRange(list2);
+						sfbrandModel.brands.AddRange(gelenMarkalar);
 					}
 				}
 				catch
@@ -111,8 +111,8 @@ namespace A
 					{
 						using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream()))
 						{
-							string text2 = streamReader.ReadToEnd();
-							webResponse.Mesaj = ((text2.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80885)) || text2.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363140))) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80896) : text2);
+							string hataGovdesi = streamReader.ReadToEnd();
+							webResponse.Mesaj = ((hataGovdesi.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80885)) || hataGovdesi.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363140))) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80896) : hataGovdesi);
 						}
 						return webResponse;
 					}
@@ -154,17 +154,17 @@ namespace A
 		/// </summary>
 		public List<SFUrunAktarim.ProductListItem> GetAllProducts()
 		{
-			int num = 0;
+			int hataSayisi = 0;
 			this.productFetchIncomplete = false;
-			List<SFUrunAktarim.ProductListItem> list = new List<SFUrunAktarim.ProductListItem>();
-			int num2 = 1;
+			List<SFUrunAktarim.ProductListItem> urunler = new List<SFUrunAktarim.ProductListItem>();
+			int sayfaNo = 1;
 			WebResponse webResponse;
 			// The failure counter is never reset after a successful page, so it counts failures
 			// across the whole run. The check comes before the increment, so the loop gives up on
 			// the seventh failed request overall.
 			for (; ; )
 			{
-				webResponse = SendRequest(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363186) + SFUrunAktarim.merchantId.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363249) + num2.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(359422), "", c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763), 100000);
+				webResponse = SendRequest(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363186) + SFUrunAktarim.merchantId.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363249) + sayfaNo.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(359422), "", c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763), 100000);
 				if (!webResponse.Hatali)
 				{
 					SFUrunAktarim.ProductListPage page = JsonConvert.DeserializeObject<SFUrunAktarim.ProductListPage>(webResponse.Model.ToString());
@@ -172,20 +172,20 @@ namespace A
 					{
 						// An empty page is the normal end of the listing. It returns without
 						// writing a log entry.
-						return list;
+						return urunler;
 					}
-					list.AddRange(page.items);
-					num2++;
+					urunler.AddRange(page.items);
+					sayfaNo++;
 				}
 				else
 				{
 					// A failed page is retried with the same page number after a 500 ms pause.
-					if (num > 5)
+					if (hataSayisi > 5)
 					{
 						break;
 					}
 					Thread.Sleep(500);
-					num++;
+					hataSayisi++;
 				}
 			}
 			// Reached only after the retries run out. The pages gathered so far are still
@@ -200,7 +200,7 @@ namespace A
 				Message = webResponse.Mesaj,
 				Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.BradeNex)
 			});
-			return list;
+			return urunler;
 		}
 
 		/// <summary>
@@ -293,8 +293,8 @@ namespace A
 					{
 						using (StreamReader streamReader2 = new StreamReader(httpWebResponse2.GetResponseStream()))
 						{
-							string text2 = streamReader2.ReadToEnd();
-							webResponse.Mesaj = ((text2.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80885)) || text2.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363140))) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80896) : text2);
+							string hataGovdesi = streamReader2.ReadToEnd();
+							webResponse.Mesaj = ((hataGovdesi.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80885)) || hataGovdesi.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363140))) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80896) : hataGovdesi);
 						}
 						return webResponse;
 					}
@@ -339,16 +339,16 @@ namespace A
 		/// </summary>
 		public string StokKoduVaryantIle(BLAyar ayar, Varyasyon varyasyon)
 		{
-			string text = string.Empty;
+			string stokKodu = string.Empty;
 			if (ayar.SFBarkodaGoreAktar)
 			{
-				text = varyasyon.Barkod;
+				stokKodu = varyasyon.Barkod;
 			}
 			else
 			{
-				text = ayar.SFPrefix.Trim() + varyasyon.ID.ToString();
+				stokKodu = ayar.SFPrefix.Trim() + varyasyon.ID.ToString();
 			}
-			return text;
+			return stokKodu;
 		}
 
 		/// <summary>
