@@ -1124,7 +1124,7 @@ namespace A
             // static fields that every request method uses.
             new BLRadium();
             BLRaporlama aktarimRaporu = new BLRaporlama();
-            System.Collections.Generic.List<Eslestirmeler_Secenek> list = DBLocal.SelectEslestirmeSecenek(MarketPlace.Model.EntegrasyonTipi.Radium, "", eslestirme.CalderelKategoriID);
+            System.Collections.Generic.List<Eslestirmeler_Secenek> eslestirmeSecenekleri = DBLocal.SelectEslestirmeSecenek(MarketPlace.Model.EntegrasyonTipi.Radium, "", eslestirme.CalderelKategoriID);
             System.Collections.Generic.List<MarketPlace.Calderel.Urun.TeknikDetayOzellik> teknikDetayOzellik = new System.Collections.Generic.List<MarketPlace.Calderel.Urun.TeknikDetayOzellik>();
             System.Collections.Generic.List<MarketPlace.Calderel.Urun.TeknikDetayDeger> teknikDetayDeger = new System.Collections.Generic.List<MarketPlace.Calderel.Urun.TeknikDetayDeger>();
             // From shop version 8.11.359, technical details are loaded for the mapped category
@@ -1192,7 +1192,7 @@ namespace A
             urunler = CalderelServis.SelectUrun(url1);
             // Cards are narrowed by the mapping options before the duplicate barcode scan and the
             // per-card loop, so both see only the mapped products.
-            Statik.UrunleriEslestirmeyeGoreFiltrele(ref urunler, list);
+            Statik.UrunleriEslestirmeyeGoreFiltrele(ref urunler, eslestirmeSecenekleri);
             System.Collections.Generic.List<BarkodAdet> varyasyonlar = new System.Collections.Generic.List<BarkodAdet>();
             System.Collections.Generic.List<UrunAktarimLogModel> logs = new System.Collections.Generic.List<UrunAktarimLogModel>();
             barkod = "";
@@ -1300,9 +1300,9 @@ namespace A
                                 // If any mapping option has a positive category ID, the category
                                 // of the first option in the list is used. That first option may
                                 // itself have ID 0. Otherwise the card's main category is used.
-                                if (list != null)
-                                    if (list.Any(x => x.CalderelKategoriID > 0))
-                                        kategoriID = list.FirstOrDefault().CalderelKategoriID;
+                                if (eslestirmeSecenekleri != null)
+                                    if (eslestirmeSecenekleri.Any(x => x.CalderelKategoriID > 0))
+                                        kategoriID = eslestirmeSecenekleri.FirstOrDefault().CalderelKategoriID;
                                 Statik.GetKategoriTree(kategoriID, ref kategori);
                                 MarketPlace.Calderel.Urun.ParaBirimi parabirimi = null;
                                 // The currency is matched by name, ignoring case. If the variant
