@@ -9,7 +9,7 @@ namespace A
 {
     /// <summary>
     /// Claim (return) calls of the connector that the return screens use; the addresses are the
-    /// claims and orders lists under RequestAdress that BL/Trendyol.5 and BL/TrendyolGOV2.3 call.
+    /// claims and orders lists under RequestAdress that BL/Trendyol.KategoriMarkaIade and BL/TrendyolGOV2.TalepVeDurum call.
     /// </summary>
     partial class TrendyolAPIConnector
     {

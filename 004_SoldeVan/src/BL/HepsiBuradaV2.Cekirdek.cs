@@ -6,7 +6,7 @@ using WebResponse = MarketPlace.Model.WebResponse;
 
 namespace SoldeVan.BL
 {
-    // Members the core (Statik.7-9, BackgroundWorkers.KargoTakipNoGuncelle, .HepsiburadaIadeVadeKargo, .FaturaSiparisDurum) calls on the HepsiBurada client.
+    // Members the core (Statik.MagazaUrunleriAktar, .SiparisleriListele, .IptalSiparisleri, BackgroundWorkers.KargoTakipNoGuncelle, .HepsiburadaIadeVadeKargo, .FaturaSiparisDurum) calls on the HepsiBurada client.
     public partial class HepsiBuradaV2
     {
         // No file shows the address of HepsiBurada's ask-to-seller (issues) service.

@@ -7,7 +7,7 @@ namespace SoldeVan.BL
     {
         /// <summary>
         /// The value of one mapped attribute for the card and variant in tools, built from the
-        /// matchers of HepsiBuradaV2.12: the given option, else the first one of fieldType whose
+        /// matchers of HepsiBuradaV2.YardimciSiniflar: the given option, else the first one of fieldType whose
         /// name contains searchText; a technical detail takes the mapped value of the card's detail,
         /// else the detail's own text; a variant feature takes the mapped value of the variant's
         /// feature of that name, else its text; a brand takes the mapped value of the card's brand,

@@ -12,7 +12,7 @@ namespace SoldeVan.BL
         public long id { get; set; }
     }
 
-    // Members the core (Statik.7, BackgroundWorkers.SiparisEslestirme) calls on the N11 client.
+    // Members the core (Statik.MagazaUrunleriAktar, BackgroundWorkers.SiparisEslestirme) calls on the N11 client.
     internal partial class N11
     {
         /// <summary>

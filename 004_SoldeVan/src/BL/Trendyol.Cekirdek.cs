@@ -10,7 +10,7 @@ namespace SoldeVan.BL
 {
     // Order calls the background jobs (BackgroundWorkers.KargoTakipNoGuncelle, .TrendyolPaketBol, .SiparisBildirimRapor, .FaturaSiparisDurum) make on the Trendyol
     // client. No file of the project shows Trendyol's address for these jobs, so each one fails
-    // plainly instead of sending anything. The cancelled-order list of Statik.9 and the claim calls
+    // plainly instead of sending anything. The cancelled-order list of Statik.IptalSiparisleri and the claim calls
     // of the return jobs follow.
     public partial class Trendyol : BLUrunAktarim
     {

@@ -5,7 +5,7 @@ namespace SoldeVan.BL
 {
     public partial class Trendyol : BLUrunAktarim
     {
-        // Answer pages as Trendyol.5.cs reads them: the list under content and the paging totals.
+        // Answer pages as Trendyol.KategoriMarkaIade.cs reads them: the list under content and the paging totals.
         public class OrderListResponse
         {
             public class OrderResponse

@@ -5,7 +5,7 @@ using MarketPlace.Model;
 
 namespace SoldeVan.BL
 {
-    // Members the core (Statik.7-9, BackgroundWorkers.SiparisEslestirme, .RaporOlustur) calls on the Trendyol Go client.
+    // Members the core (Statik.MagazaUrunleriAktar, .SiparisleriListele, .IptalSiparisleri, BackgroundWorkers.SiparisEslestirme, .RaporOlustur) calls on the Trendyol Go client.
     public partial class TrendyolGOV2
     {
         /// <summary>
@@ -35,7 +35,7 @@ namespace SoldeVan.BL
             return siparisler.Select(ToPackage).ToList();
         }
 
-        // Base address of the Trendyol Go order/branch calls (TrendyolGOV2.2); no file shows it.
+        // Base address of the Trendyol Go order/branch calls (TrendyolGOV2.SiparisVeTeslimat); no file shows it.
         private string c68dcb864b79f9682d0520ee5bcd8783d => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolGOV2) + " order address");
 
         // No file shows Trendyol Go's product list or product create address.
