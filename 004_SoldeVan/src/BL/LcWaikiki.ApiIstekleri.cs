@@ -22,7 +22,7 @@ namespace SoldeVan.BL
             int i = 0;
             do
             {
-                var client = new RestClient(c56b111592ef20f1df4aacd76a48082eb + "/suppliers/product/whitelabel/v1/ss-filters");
+                var client = new RestClient(UrunServisAdresi + "/suppliers/product/whitelabel/v1/ss-filters");
                 // A timeout of -1 removes the client timeout, so a stalled server blocks this call
                 // indefinitely.
                 client.Timeout = -1;
@@ -69,7 +69,7 @@ namespace SoldeVan.BL
             int i = 0;
             do
             {
-                var client = new RestSharp.RestClient(c56b111592ef20f1df4aacd76a48082eb + "/suppliers/product/whitelabel/v1/product-filter");
+                var client = new RestSharp.RestClient(UrunServisAdresi + "/suppliers/product/whitelabel/v1/product-filter");
                 client.Timeout = -1;
                 var request = new RestRequest(Method.GET);
                 request.AddHeader("Authorization", "Bearer " + token.access_token);
@@ -120,7 +120,7 @@ namespace SoldeVan.BL
             int i = 0;
             do
             {
-                var client = new RestSharp.RestClient(c56b111592ef20f1df4aacd76a48082eb + "/suppliers/product/whitelabel/v1/ss-categories");
+                var client = new RestSharp.RestClient(UrunServisAdresi + "/suppliers/product/whitelabel/v1/ss-categories");
                 client.Timeout = -1;
                 var request = new RestRequest(Method.GET);
                 request.AddHeader("Authorization", "Bearer " + token.access_token);
@@ -161,7 +161,7 @@ namespace SoldeVan.BL
         {
             BindToken();
 
-            var client = new RestSharp.RestClient(c56b111592ef20f1df4aacd76a48082eb + "/suppliers/product/v2/integration-product/insert");
+            var client = new RestSharp.RestClient(UrunServisAdresi + "/suppliers/product/v2/integration-product/insert");
             client.Timeout = -1;
             var request = new RestRequest(Method.POST);
             request.AddHeader("Authorization", "Bearer " + token.access_token);
@@ -183,7 +183,7 @@ namespace SoldeVan.BL
         {
             BindToken();
 
-            var client = new RestSharp.RestClient(c56b111592ef20f1df4aacd76a48082eb + "/suppliers/product/whitelabel/v1/itemealproduct/update-stock");
+            var client = new RestSharp.RestClient(UrunServisAdresi + "/suppliers/product/whitelabel/v1/itemealproduct/update-stock");
             client.Timeout = -1;
             var request = new RestRequest(Method.POST);
             request.AddHeader("Authorization", "Bearer " + token.access_token);
@@ -205,7 +205,7 @@ namespace SoldeVan.BL
         {
             BindToken();
 
-            var client = new RestSharp.RestClient(c56b111592ef20f1df4aacd76a48082eb + "/suppliers/product/whitelabel/v1/itemealproduct/update-price-and-stock");
+            var client = new RestSharp.RestClient(UrunServisAdresi + "/suppliers/product/whitelabel/v1/itemealproduct/update-price-and-stock");
             client.Timeout = -1;
             var request = new RestRequest(Method.POST);
             request.AddHeader("Authorization", "Bearer " + token.access_token);
@@ -259,7 +259,7 @@ namespace SoldeVan.BL
                             requestData["shippingPackageId"] = siparisListeRequest.SiparisNo;
                         else
                             requestData["status"] = Convert.ToInt32(status[k].Split('-')[0]);
-                        var client = new RestSharp.RestClient(c94206ab3573dfc0faa6c25ca9ccd50ec + "/suppliers/package/v2/packages");
+                        var client = new RestSharp.RestClient(PaketServisAdresi + "/suppliers/package/v2/packages");
                         client.Timeout = -1;
                         var request = new RestRequest(Method.POST);
                         request.AddHeader("Authorization", "Bearer " + token.access_token);
@@ -313,7 +313,7 @@ namespace SoldeVan.BL
             requestData["shippingListNo"] = shippingListNo;
             requestData["shippingListStatusId"] = shippingListStatusId;
 
-            var client = new RestSharp.RestClient(c94206ab3573dfc0faa6c25ca9ccd50ec + "/suppliers/package/v3/package/updatepackage.status");
+            var client = new RestSharp.RestClient(PaketServisAdresi + "/suppliers/package/v3/package/updatepackage.status");
             client.Timeout = -1;
             var request = new RestRequest(Method.POST);
             request.AddHeader("Authorization", "Bearer " + token.access_token);
@@ -341,7 +341,7 @@ namespace SoldeVan.BL
         {
             BindToken();
             GetStockBatchResponse result = new GetStockBatchResponse();
-            var client = new RestSharp.RestClient(c56b111592ef20f1df4aacd76a48082eb + "/suppliers/product/whitelabel/v1/itemealproduct/check-update-stock-status");
+            var client = new RestSharp.RestClient(UrunServisAdresi + "/suppliers/product/whitelabel/v1/itemealproduct/check-update-stock-status");
             client.Timeout = -1;
             // This batch check sends the id as a JSON body in a POST, while the price and product
             // checks send it as a GET query parameter.
@@ -374,7 +374,7 @@ namespace SoldeVan.BL
         {
             BindToken();
             GetPriceBatchResponse result = new GetPriceBatchResponse();
-            var client = new RestSharp.RestClient(c56b111592ef20f1df4aacd76a48082eb + "/suppliers/product/whitelabel/v1/itemealproduct/check-update-price-and-stock-status");
+            var client = new RestSharp.RestClient(UrunServisAdresi + "/suppliers/product/whitelabel/v1/itemealproduct/check-update-price-and-stock-status");
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
             request.AddHeader("Authorization", "Bearer " + token.access_token);
@@ -400,7 +400,7 @@ namespace SoldeVan.BL
         {
             BindToken();
             GetProductBatchResponse result = new GetProductBatchResponse();
-            var client = new RestSharp.RestClient(c56b111592ef20f1df4aacd76a48082eb + "/suppliers/product/v2/product-service/check-update-status");
+            var client = new RestSharp.RestClient(UrunServisAdresi + "/suppliers/product/v2/product-service/check-update-status");
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
             request.AddHeader("Authorization", "Bearer " + token.access_token);
@@ -427,7 +427,7 @@ namespace SoldeVan.BL
         {
             BindToken();
             WebResponse result = new WebResponse();
-            var client = new RestSharp.RestClient(c94206ab3573dfc0faa6c25ca9ccd50ec + "/suppliers/package/v2/packages/invoicelink");
+            var client = new RestSharp.RestClient(PaketServisAdresi + "/suppliers/package/v2/packages/invoicelink");
             client.Timeout = -1;
             var request = new RestRequest(Method.POST);
             // The invoice endpoint is called with multipart form fields rather than a JSON body.
@@ -468,7 +468,7 @@ namespace SoldeVan.BL
         {
             BindToken();
             List<ShippingCompanyList> result = new List<ShippingCompanyList>();
-            var client = new RestSharp.RestClient(c94206ab3573dfc0faa6c25ca9ccd50ec + "/suppliers/package/v2/shipping/fee/companies");
+            var client = new RestSharp.RestClient(PaketServisAdresi + "/suppliers/package/v2/shipping/fee/companies");
             client.Timeout = -1;
             var request = new RestRequest(Method.POST);
             request.AddHeader("Authorization", "Bearer " + token.access_token);

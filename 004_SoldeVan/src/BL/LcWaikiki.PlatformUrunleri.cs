@@ -19,7 +19,7 @@ namespace SoldeVan.BL
         /// <summary>
         /// The product service address and the seller account the product reads are made for.
         /// </summary>
-        string EntegrasyonBaseUrl => c56b111592ef20f1df4aacd76a48082eb;
+        string EntegrasyonBaseUrl => UrunServisAdresi;
         string EntityId => ayar.LcwAyar.SupplierId;
       
         /// <summary>

@@ -181,16 +181,16 @@ namespace SoldeVan.BL
         public LcwTokenModel GetToken()
         {
             LcwTokenModel r = null;
-            var v = new RestClient(c2ddb2d953109253277d43cf06be9122d);
+            var v = new RestClient(TokenAdresi);
             v.Timeout = -1;
             var q = new RestRequest(Method.POST);
             q.AddHeader("content-type", "application/x-www-form-urlencoded");
-            q.AddParameter("grant_type", c3c684507a2e5b2e9fd1d79d78bdc74a6);
-            q.AddParameter("username", cb831a535141cf16b05d8362ddbd3bd5e);
+            q.AddParameter("grant_type", GrantType);
+            q.AddParameter("username", KullaniciAdi);
             q.AddParameter("param_name_placeholder_1", "password");
             q.AddParameter("param_name_placeholder_2", "PARAM_VALUE_PLACEHOLDER");
-            q.AddParameter("scope", c51c089b8540a1c6344971280ddcbaefd);
-            q.AddParameter("password", c7f0cae7f7a30d548eadade7b24aed902);
+            q.AddParameter("scope", Scope);
+            q.AddParameter("password", Sifre);
             IRestResponse p = v.Execute(q);
             switch (p.StatusCode)
             {
@@ -212,7 +212,7 @@ namespace SoldeVan.BL
         /// </summary>
         public void BindToken()
         {
-            BLPlatformToken t = DBIslemleri.PlatformToken.Sec(c382b5b19fa5136c811c2046d79d1ce22);
+            BLPlatformToken t = DBIslemleri.PlatformToken.Sec(Platform);
             if (t != null && !string.IsNullOrEmpty(t.Token))
                 token = JsonConvert.DeserializeObject<LcwTokenModel>(t.Token);
             else
@@ -223,7 +223,7 @@ namespace SoldeVan.BL
                     this.token = u;
                     DBIslemleri.PlatformToken.Kaydet(new BLPlatformToken()
                     {
-                        Platform = c382b5b19fa5136c811c2046d79d1ce22,
+                        Platform = Platform,
                         Token = JsonConvert.SerializeObject(u)
                     });
                 }
@@ -251,7 +251,7 @@ namespace SoldeVan.BL
                     this.token = u;
                     DBIslemleri.PlatformToken.Kaydet(new BLPlatformToken()
                     {
-                        Platform = c382b5b19fa5136c811c2046d79d1ce22,
+                        Platform = Platform,
                         Token = JsonConvert.SerializeObject(u)
                     });
                 }
@@ -269,7 +269,7 @@ namespace SoldeVan.BL
             int page = 0;
             while (true)
             {
-                var v = new RestClient(c56b111592ef20f1df4aacd76a48082eb + "/brands/by-supplier-id");
+                var v = new RestClient(UrunServisAdresi + "/brands/by-supplier-id");
                 v.Timeout = -1;
                 var q = new RestRequest(Method.GET);
                 q.AddHeader("Authorization", "Bearer " + token.access_token);
@@ -319,7 +319,7 @@ namespace SoldeVan.BL
             int page = 0;
             while (true)
             {
-                var v = new RestClient(c56b111592ef20f1df4aacd76a48082eb + "/brands");
+                var v = new RestClient(UrunServisAdresi + "/brands");
                 v.Timeout = -1;
                 var q = new RestRequest(Method.GET);
                 q.AddHeader("Authorization", "Bearer " + token.access_token);
@@ -360,7 +360,7 @@ namespace SoldeVan.BL
             int page = 0;
             while (true)
             {
-                var v = new RestClient(c56b111592ef20f1df4aacd76a48082eb + "/hierarchy-v2");
+                var v = new RestClient(UrunServisAdresi + "/hierarchy-v2");
                 v.Timeout = -1;
                 var q = new RestRequest(Method.GET);
                 q.AddHeader("Authorization", "Bearer " + token.access_token);
@@ -401,7 +401,7 @@ namespace SoldeVan.BL
             List<CategoryAttribute> attrList = new List<CategoryAttribute>();
             while (true)
             {
-                var v = new RestClient(c56b111592ef20f1df4aacd76a48082eb + $"/attributes-by-category-id");
+                var v = new RestClient(UrunServisAdresi + $"/attributes-by-category-id");
                 v.Timeout = -1;
                 var q = new RestRequest(Method.GET);
                 q.AddHeader("Authorization", "Bearer " + token.access_token);
@@ -443,7 +443,7 @@ namespace SoldeVan.BL
         {
             BindToken();
             List<AttributeValues> attrValuesList = new List<AttributeValues>();
-            var v = new RestClient(c56b111592ef20f1df4aacd76a48082eb + $"/attributes-values-by-category-id?categoryId=" + categoryId);
+            var v = new RestClient(UrunServisAdresi + $"/attributes-values-by-category-id?categoryId=" + categoryId);
             v.Timeout = -1;
             var q = new RestRequest(Method.GET);
             q.AddHeader("Authorization", "Bearer " + token.access_token);
@@ -477,7 +477,7 @@ namespace SoldeVan.BL
             int page = 0;
             while (true)
             {
-                var v = new RestClient(c56b111592ef20f1df4aacd76a48082eb + $"/main-colors");
+                var v = new RestClient(UrunServisAdresi + $"/main-colors");
                 v.Timeout = -1;
                 var q = new RestRequest(Method.GET);
                 q.AddHeader("Authorization", "Bearer " + token.access_token);

@@ -32,14 +32,14 @@ namespace SoldeVan.BL
         // The calls read these texts under their own names, in the order they first use them: the
         // token address, grant type, user name, scope and password, then the product and the
         // package service addresses. The platform is this class's integration type.
-        string c2ddb2d953109253277d43cf06be9122d => lcwText1;
-        string c3c684507a2e5b2e9fd1d79d78bdc74a6 => lcwText2;
-        string cb831a535141cf16b05d8362ddbd3bd5e => lcwText3;
-        string c51c089b8540a1c6344971280ddcbaefd => lcwText4;
-        string c7f0cae7f7a30d548eadade7b24aed902 => lcwText5;
-        string c56b111592ef20f1df4aacd76a48082eb => lcwText6;
-        string c94206ab3573dfc0faa6c25ca9ccd50ec => lcwText7;
-        EntegrasyonTipi c382b5b19fa5136c811c2046d79d1ce22 => entegrasyonTipi;
+        string TokenAdresi => lcwText1;
+        string GrantType => lcwText2;
+        string KullaniciAdi => lcwText3;
+        string Scope => lcwText4;
+        string Sifre => lcwText5;
+        string UrunServisAdresi => lcwText6;
+        string PaketServisAdresi => lcwText7;
+        EntegrasyonTipi Platform => entegrasyonTipi;
 
 
 
