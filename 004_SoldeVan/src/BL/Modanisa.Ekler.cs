@@ -17,7 +17,7 @@ namespace SoldeVan.BL
         /// <summary>
         /// Fabric category ids, downloaded by IsNotFabric once and kept for later calls.
         /// </summary>
-        static readonly List<string> c6ef28253942d36c617546089648817db = new List<string>();
+        static readonly List<string> kumasKategoriIdleri = new List<string>();
 
         // StokFiyatGuncelle sends its batches through these two; no file shows the address of
         // Modanisa's stock/price (or supplier stock/price) call, so they fail as unsupported and

@@ -603,7 +603,7 @@ namespace SoldeVan.BL
         /// </summary>
         public bool IsNotFabric(string categoryId)
         {
-            if (c6ef28253942d36c617546089648817db == null || c6ef28253942d36c617546089648817db.Count == 0)
+            if (kumasKategoriIdleri == null || kumasKategoriIdleri.Count == 0)
             {
                 // The endpoint is called without any authentication header.
                 var client = new RestClient(new Uri("https://integration-api.modanisa.com/category/fabrics"));
@@ -617,10 +617,10 @@ namespace SoldeVan.BL
                     // id. The id is stored as a string, so the comparison below is ordinal text
                     // equality with categoryId.
                     foreach (var item in JArray.Parse(res.Content))
-                        c6ef28253942d36c617546089648817db.Add(item["id"].ToString());
+                        kumasKategoriIdleri.Add(item["id"].ToString());
                 }
             }
-            return c6ef28253942d36c617546089648817db.Any(s => s == categoryId);
+            return kumasKategoriIdleri.Any(s => s == categoryId);
 
         }
 
