@@ -5,7 +5,7 @@ namespace SoldeVan.BL
 {
     public partial class Trendyol : BLUrunAktarim
     {
-        private sealed partial class c299ca366824c22a29a6f16eae1f2af2a
+        private sealed partial class BatchFailureClosure
         {
             internal void MarkLogFailed(UrunAktarimLogModel log)
             {
@@ -13,16 +13,16 @@ namespace SoldeVan.BL
                 // and the batch request ID.
                 log.Basarili = false;
                 log.IslemTarih = DateTime.Now;
-                log.HataMesaj = c2ab70e47b2bdf81ee81c412c0ff43795;
+                log.HataMesaj = errorMessage;
                 // A null model gives an empty message instead of a null, so the log never holds
                 // null here.
-                log.Mesaj = (ca8474eb3ca7ed9e23323e70122907a24.c6131aeeb1f842b779725b6daf6f87f4d.c5b86ace0e17360c83b063b2cbb0ecc49.cea0c76891ca52d7e36f5d27f3f8c6e3a.Model
+                log.Mesaj = (outerClosure.batchClosure.resultItem.result.Model
                     != null
-                    ? ca8474eb3ca7ed9e23323e70122907a24.c6131aeeb1f842b779725b6daf6f87f4d.c5b86ace0e17360c83b063b2cbb0ecc49.cea0c76891ca52d7e36f5d27f3f8c6e3a.Model
+                    ? outerClosure.batchClosure.resultItem.result.Model
                         .ToString()
                     : string.Empty);
                 log.IzlemeID =
-                    ca8474eb3ca7ed9e23323e70122907a24.c6131aeeb1f842b779725b6daf6f87f4d.c1381700e4e40dbb430014c31d0c1218b
+                    outerClosure.batchClosure.batchResponse
                         .batchRequestId;
             }
 
@@ -30,7 +30,7 @@ namespace SoldeVan.BL
             {
                 // Compares by product ID, so every log for that product matches, not only the
                 // first.
-                return log.UrunID == c6b51498396c53dad25a50f637c12bc45.ID;
+                return log.UrunID == variation.ID;
             }
         }
 
@@ -64,14 +64,14 @@ namespace SoldeVan.BL
             internal void ApplyResultLog(UrunAktarimLogModel log)
             {
                 log.Basarili =
-                    !resultItem.cea0c76891ca52d7e36f5d27f3f8c6e3a.Hatali;
+                    !resultItem.result.Hatali;
                 log.IslemTarih = DateTime.Now;
                 log.HataMesaj =
-                    resultItem.cea0c76891ca52d7e36f5d27f3f8c6e3a.Mesaj;
-                log.Mesaj = (resultItem.cea0c76891ca52d7e36f5d27f3f8c6e3a
+                    resultItem.result.Mesaj;
+                log.Mesaj = (resultItem.result
                     .Model
                     != null
-                    ? resultItem.cea0c76891ca52d7e36f5d27f3f8c6e3a.Model.ToString()
+                    ? resultItem.result.Model.ToString()
                     : string.Empty);
                 log.IzlemeID = batchResponse.batchRequestId;
             }
