@@ -517,7 +517,7 @@ namespace SoldeVan.BL
                                                 // the record.
                                                 if (siparis.Durum != (int)(WebSiparisDurumlari)8)
                                                 {
-                                                    var setDurum = CalderelServis.SetSiparisDurum(new SetSiparisDurumRequest { SiparisID = siparis.ID, Durum = (WebSiparisDurumlari)8 });
+                                                    var setDurum = CalderelServis.SetSiparisDurum(new SetSiparisDurumRequest { SiparisID = siparis.ID, Durum = WebSiparisDurumlari.Iptal });
                                                 }
                                             }
                                             if (varModanisaSiparis != null)

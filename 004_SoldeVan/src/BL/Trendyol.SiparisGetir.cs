@@ -110,7 +110,7 @@ namespace SoldeVan.BL
                     }
                 }
                 // The store settings are chosen once, before looping over any orders.
-                BLMagazaEslestirme magazaAyar = BLUrunAktarim.MagazaSec((EntegrasyonTipi)7, "");
+                BLMagazaEslestirme magazaAyar = BLUrunAktarim.MagazaSec(EntegrasyonTipi.Trendyol, "");
                 foreach (var siparisListe in responseList)
                 {
 
