@@ -112,7 +112,7 @@ namespace SoldeVan.BL
 
                     // Status 8 or 9 is treated as already cancelled; returning without an error
                     // keeps repeated runs from changing the order again.
-                    if (tsObj.Durum == 8 || tsObj.Durum == 9)
+                    if (tsObj.Durum == (int)MarketPlace.Calderel.CalderelSiparisServis.WebSiparisDurumlari.Iptal || tsObj.Durum == (int)MarketPlace.Calderel.CalderelSiparisServis.WebSiparisDurumlari.Iade)
                     {
                         // Sipariş İptal İse
                         result.Hatali = false;

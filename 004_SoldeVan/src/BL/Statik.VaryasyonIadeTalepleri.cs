@@ -477,7 +477,7 @@ namespace SoldeVan.BL
             filtre.PaketlemeDurumu = -1;
             filtre.TedarikciID = -1;
             filtre.UyeID = -1;
-            filtre.SiparisDurumu = 6;
+            filtre.SiparisDurumu = (int)MarketPlace.Calderel.CalderelSiparisServis.WebSiparisDurumlari.KargoyaVerildi;
             sayfalama.KayitSayisi = 100;
             sayfalama.SiralamaDegeri = "ID";
             sayfalama.SiralamaYonu = "DESC";
