@@ -172,9 +172,7 @@ namespace SoldeVan.BL
                 Formatting = Newtonsoft.Json.Formatting.Indented,
                 MissingMemberHandling = MissingMemberHandling.Ignore
             }), ParameterType.RequestBody);
-            IRestResponse response = client.Execute(request);
-
-            return response;
+            return client.Execute(request);
         }
         /// <summary>
         /// Returns the raw response unchecked. Null properties are left out of the JSON.
@@ -194,9 +192,7 @@ namespace SoldeVan.BL
                 Formatting = Newtonsoft.Json.Formatting.Indented
 
             }), ParameterType.RequestBody);
-            IRestResponse response = client.Execute(request);
-
-            return response;
+            return client.Execute(request);
         }
         /// <summary>
         /// Posts to the combined price-and-stock endpoint and returns the raw response unchecked.
@@ -216,9 +212,7 @@ namespace SoldeVan.BL
                 Formatting = Newtonsoft.Json.Formatting.Indented
 
             }), ParameterType.RequestBody);
-            IRestResponse response = client.Execute(request);
-
-            return response;
+            return client.Execute(request);
         }
         public List<ShippingList> GetOrders(SiparisListeRequestModel siparisListeRequest)
         {

@@ -39,8 +39,7 @@ namespace SoldeVan.BL
             // The request is written by Newtonsoft.Json, but the reply is read by
             // System.Text.Json. Case-insensitive matching lets camelCase JSON fields bind to these
             // PascalCase properties.
-            SellerAnswerResponse model = System.Text.Json.JsonSerializer.Deserialize<SellerAnswerResponse>(result.Model.ToString(), new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
-            return model;
+            return System.Text.Json.JsonSerializer.Deserialize<SellerAnswerResponse>(result.Model.ToString(), new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
         }
 
         /// <summary>
@@ -82,8 +81,7 @@ namespace SoldeVan.BL
             }
             // The search result is returned as deserialized. Its list or PageResponse may be null
             // if the reply leaves them out.
-            ApprovalAnswerSearchResponse model = System.Text.Json.JsonSerializer.Deserialize<ApprovalAnswerSearchResponse>(result.Model.ToString(), new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
-            return model;
+            return System.Text.Json.JsonSerializer.Deserialize<ApprovalAnswerSearchResponse>(result.Model.ToString(), new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
         }
 
         #region Response 

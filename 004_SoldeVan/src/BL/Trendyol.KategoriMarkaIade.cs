@@ -15,8 +15,7 @@ namespace SoldeVan.BL
         #region Product
         public TYCategoryModel GetCategories()
         {
-            TYCategoryModel m = JsonConvert.DeserializeObject<TYCategoryModel>(Statik.CreateWebRequest("https://api.trendyol.com/sapigw/product-categories", "", "GET", "application/json", UserAgentValue));
-            return m;
+            return JsonConvert.DeserializeObject<TYCategoryModel>(Statik.CreateWebRequest("https://api.trendyol.com/sapigw/product-categories", "", "GET", "application/json", UserAgentValue));
         }
         public TYCategoryAttributeModel GetCategoryAttribute(int id, bool deleteKontrol = false)
         {
@@ -204,9 +203,7 @@ namespace SoldeVan.BL
 
         public List<TYShipmentModel> GetCompanyList()
         {
-            var companyLs = JsonConvert.DeserializeObject<List<TYShipmentModel>>(getCompanyListData());
-
-            return companyLs;
+            return JsonConvert.DeserializeObject<List<TYShipmentModel>>(getCompanyListData());
         }
 
         public List<OmniKargoFirmaModel> GetOmniKargoFirmaList()

@@ -45,8 +45,7 @@ namespace SoldeVan.BL
             var request = new RestRequest(Method.PUT);
             CreateHeader( ref request);
             request.AddParameter("application/json", body, ParameterType.RequestBody);
-            IRestResponse response = client.Execute(request);
-            return response;
+            return client.Execute(request);
         }
         
         public IRestResponse GetClaimByOrderNumber(string orderNumber)
@@ -57,8 +56,7 @@ namespace SoldeVan.BL
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
             CreateHeader( ref request);
-            IRestResponse response = client.Execute(request);
-            return response;
+            return client.Execute(request);
         }
 
         /// <summary>
@@ -71,8 +69,7 @@ namespace SoldeVan.BL
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
             CreateHeader( ref request);
-            IRestResponse response = client.Execute(request);
-            return response;
+            return client.Execute(request);
         }
         
         /// <summary>
@@ -319,8 +316,7 @@ namespace SoldeVan.BL
             var request = new RestRequest(Method.PUT);
             CreateHeader( ref request);
             request.AddParameter("application/json", bodyClass, ParameterType.RequestBody);
-            IRestResponse response = client.Execute(request);
-            return response;
+            return client.Execute(request);
         }
         /// <summary>
         /// Adds the headers every marketplace call here sends: a User-Agent built from the supplier
