@@ -61,7 +61,7 @@ namespace SoldeVan.BL
                 ResimDurumu = UrunResimDurumu.ResmiOlan
             };
             if (filtreModel.EklemeTarihBaslangic != null)
-                urunFiltre.EklemeTarihiBaslangic = (DateTime)filtreModel.EklemeTarihBaslangic;
+                urunFiltre.EklemeTarihiBaslangic = filtreModel.EklemeTarihBaslangic;
 
             if (filtreModel.EklemeTarihBitis != null)
                 urunFiltre.EklemeTarihiBitis = filtreModel.EklemeTarihBitis;
@@ -73,13 +73,13 @@ namespace SoldeVan.BL
                 urunFiltre.DuzenlemeTarihiBitis = filtreModel.GuncellemeTarihBitis;
 
             if (filtreModel.ToplamStokAdediBaslangic != null)
-                urunFiltre.ToplamStokAdediBas = filtreModel.ToplamStokAdediBaslangic.HasValue ? (double?)filtreModel.ToplamStokAdediBaslangic.GetValueOrDefault() : null;
+                urunFiltre.ToplamStokAdediBas = filtreModel.ToplamStokAdediBaslangic;
 
             if (filtreModel.ToplamStokAdediBitis != null)
-                urunFiltre.ToplamStokAdediSon = filtreModel.ToplamStokAdediBitis.HasValue ? (double?)filtreModel.ToplamStokAdediBitis.GetValueOrDefault() : null;
+                urunFiltre.ToplamStokAdediSon = filtreModel.ToplamStokAdediBitis;
 
             if (filtreModel.YayinTarihBaslangic != null)
-                urunFiltre.YayinTarihiBaslangic = (DateTime)filtreModel.YayinTarihBaslangic;
+                urunFiltre.YayinTarihiBaslangic = filtreModel.YayinTarihBaslangic;
 
             if (filtreModel.YayinTarihBitis != null)
                 urunFiltre.YayinTarihiBitis = filtreModel.YayinTarihBitis;

@@ -68,7 +68,7 @@ namespace SoldeVan.BL
             // Each date and stock bound is applied only when the filter model supplies it. Unset
             // bounds leave the UrunFiltre defaults in place.
             if (filtreModel.EklemeTarihBaslangic != null)
-                filter.EklemeTarihiBaslangic = (DateTime)filtreModel.EklemeTarihBaslangic;
+                filter.EklemeTarihiBaslangic = filtreModel.EklemeTarihBaslangic;
             if (filtreModel.EklemeTarihBitis != null)
                 filter.EklemeTarihiBitis = filtreModel.EklemeTarihBitis;
             if (filtreModel.GuncellemeTarihBaslangic != null)
@@ -80,7 +80,7 @@ namespace SoldeVan.BL
             if (filtreModel.ToplamStokAdediBitis != null)
                 filter.ToplamStokAdediSon = Convert.ToDouble(filtreModel.ToplamStokAdediBitis);
             if (filtreModel.YayinTarihBaslangic != null)
-                filter.YayinTarihiBaslangic = (DateTime)filtreModel.YayinTarihBaslangic;
+                filter.YayinTarihiBaslangic = filtreModel.YayinTarihBaslangic;
             if (filtreModel.YayinTarihBitis != null)
                 filter.YayinTarihiBitis = filtreModel.YayinTarihBitis;
             filter.StokKoduList = filtreModel.StokKoduList;

@@ -55,7 +55,7 @@ namespace SoldeVan.BL
             urunFiltre.Vitrin = (int)Enums.Webmenu.HepsiDahil;
             urunFiltre.KategoriID = _eslestirme.CalderelKategoriID;
             urunFiltre.MarkaID = Convert.ToInt32(filtre.MarkaID);
-            if (filtre.EklemeTarihBaslangic != null) urunFiltre.EklemeTarihiBaslangic = (DateTime)filtre.EklemeTarihBaslangic;
+            if (filtre.EklemeTarihBaslangic != null) urunFiltre.EklemeTarihiBaslangic = filtre.EklemeTarihBaslangic;
             if (filtre.EklemeTarihBitis != null) urunFiltre.EklemeTarihiBitis = filtre.EklemeTarihBitis;
             if (filtre.GuncellemeTarihBaslangic != null) urunFiltre.DuzenlemeTarihiBaslangic = filtre.GuncellemeTarihBaslangic;
             if (filtre.GuncellemeTarihBitis != null) urunFiltre.DuzenlemeTarihiBitis = filtre.GuncellemeTarihBitis;
