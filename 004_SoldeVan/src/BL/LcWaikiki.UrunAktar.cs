@@ -65,11 +65,11 @@ namespace SoldeVan.BL
 			}
 			if (filtreModel.ToplamStokAdediBaslangic.HasValue)
 			{
-				urunFiltre.ToplamStokAdediBas = ((!filtreModel.ToplamStokAdediBaslangic.HasValue) ? ((double?)null) : new double?(filtreModel.ToplamStokAdediBaslangic.GetValueOrDefault()));
+				urunFiltre.ToplamStokAdediBas = filtreModel.ToplamStokAdediBaslangic;
 			}
 			if (filtreModel.ToplamStokAdediBitis.HasValue)
 			{
-				urunFiltre.ToplamStokAdediSon = ((!filtreModel.ToplamStokAdediBitis.HasValue) ? ((double?)null) : new double?(filtreModel.ToplamStokAdediBitis.GetValueOrDefault()));
+				urunFiltre.ToplamStokAdediSon = filtreModel.ToplamStokAdediBitis;
 			}
 			if (filtreModel.YayinTarihBaslangic.HasValue)
 			{
