@@ -340,7 +340,7 @@ namespace SoldeVan.BL
 								EslestirmeAdi = eslestirme.Tanim,
 								EslestirmeID = eslestirme.ID,
 								SetID = setId,
-								EksiStokAdet = (double)((PazaryeriAyar)ayar.LcwAyar).EksiStokAdedi
+								EksiStokAdet = ayar.LcwAyar.EksiStokAdedi
 							};
 							logKaydedici.LogEkle(barkodHataLog);
 							aktarimLogList.Add(barkodHataLog);
@@ -368,7 +368,7 @@ namespace SoldeVan.BL
 								EslestirmeAdi = eslestirme.Tanim,
 								EslestirmeID = eslestirme.ID,
 								SetID = setId,
-								EksiStokAdet = (double)ayar.PazaramaAyar.EksiStokAdedi
+								EksiStokAdet = ayar.PazaramaAyar.EksiStokAdedi
 							};
 							logKaydedici.LogEkle(tekrarLog);
 							aktarimLogList.Add(tekrarLog);
@@ -393,7 +393,7 @@ namespace SoldeVan.BL
 								EslestirmeAdi = eslestirme.Tanim,
 								EslestirmeID = eslestirme.ID,
 								SetID = setId,
-								EksiStokAdet = (double)ayar.TYEksiStokAdedi
+								EksiStokAdet = ayar.TYEksiStokAdedi
 							};
 							logKaydedici.LogEkle(skuBosLog);
 							aktarimLogList.Add(skuBosLog);
@@ -676,7 +676,7 @@ namespace SoldeVan.BL
 									SetID = setId,
 									ListeFiyat = listeFiyat,
 									IndirimliFiyat = indirimliFiyat,
-									StokAdet = (double)stokAdedi
+									StokAdet = stokAdedi
 								};
 								logKaydedici.LogEkle(ozellikLog);
 								aktarimLogList.Add(ozellikLog);
@@ -761,7 +761,7 @@ namespace SoldeVan.BL
 										SetID = setId,
 										ListeFiyat = listeFiyat,
 										IndirimliFiyat = indirimliFiyat,
-										StokAdet = (double)stokAdedi
+										StokAdet = stokAdedi
 									};
 									logKaydedici.LogEkle(resimLog);
 									aktarimLogList.Add(resimLog);
@@ -783,11 +783,11 @@ namespace SoldeVan.BL
 									PlatformTip = EntegrasyonTipi.LcWaikiki,
 									IslemTarih = DateTime.Now,
 									ListeFiyat = listeFiyat,
-									StokAdet = (double)stokAdedi,
+									StokAdet = stokAdedi,
 									IndirimliFiyat = indirimliFiyat,
 									SetID = setId,
 									EslestirmeID = eslestirme.ID,
-									EksiStokAdet = (double)((PazaryeriAyar)ayar.LcwAyar).EksiStokAdedi
+									EksiStokAdet = ayar.LcwAyar.EksiStokAdedi
 								});
 							}
 							continue;
