@@ -515,7 +515,7 @@ namespace SoldeVan.BL
                                                 // order. The result of SetSiparisDurum is not read,
                                                 // so a failure here leaves no trace in the report or
                                                 // the record.
-                                                if (siparis.Durum != (int)(WebSiparisDurumlari)8)
+                                                if (siparis.Durum != (int)WebSiparisDurumlari.Iptal)
                                                 {
                                                     var setDurum = CalderelServis.SetSiparisDurum(new SetSiparisDurumRequest { SiparisID = siparis.ID, Durum = WebSiparisDurumlari.Iptal });
                                                 }
