@@ -1,4 +1,5 @@
 using MarketPlace.Model;
+using MarketPlace.Model.Enums;
 using MarketPlace.Tools;
 using SoldeVan.Properties;
 using Newtonsoft.Json;
@@ -52,10 +53,10 @@ namespace SoldeVan.BL
             // product, and inactive cards are dropped later in memory.
             var filtre = new UrunFiltre
             {
-                Aktif = Settings.Default.UrunAktiflikSitedenAl == true ? -1 : 1,
-                Firsat = -1,
-                Indirimli = -1,
-                Vitrin = -1,
+                Aktif = Settings.Default.UrunAktiflikSitedenAl == true ? (int)Enums.Webmenu.HepsiDahil : (int)Enums.Webmenu.Aktif,
+                Firsat = (int)Enums.Webmenu.HepsiDahil,
+                Indirimli = (int)Enums.Webmenu.HepsiDahil,
+                Vitrin = (int)Enums.Webmenu.HepsiDahil,
                 KategoriID = p.CalderelKategoriID,
                 MarkaID = Convert.ToInt32(filtreModel.MarkaID)
             };

@@ -1,4 +1,5 @@
 using MarketPlace.Model;
+using MarketPlace.Model.Enums;
 using MarketPlace.Model.CampaignModels;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
@@ -41,10 +42,10 @@ namespace SoldeVan.BL
 			}
 			List<ParaBirimi> paraBirimleri = Statik.GetParaBirimleri(false);
 			UrunFiltre urunFiltre = new UrunFiltre();
-			urunFiltre.Aktif = 1;
-			urunFiltre.Firsat = -1;
-			urunFiltre.Indirimli = -1;
-			urunFiltre.Vitrin = -1;
+			urunFiltre.Aktif = (int)Enums.Webmenu.Aktif;
+			urunFiltre.Firsat = (int)Enums.Webmenu.HepsiDahil;
+			urunFiltre.Indirimli = (int)Enums.Webmenu.HepsiDahil;
+			urunFiltre.Vitrin = (int)Enums.Webmenu.HepsiDahil;
 			urunFiltre.KategoriID = eslestirme.CalderelKategoriID;
 			urunFiltre.MarkaID = Convert.ToInt32(filtreModel.MarkaID);
 			if (filtreModel.EklemeTarihBaslangic.HasValue)

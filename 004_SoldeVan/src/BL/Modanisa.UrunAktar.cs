@@ -2,6 +2,7 @@ using MarketPlace.Calderel;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Tools;
 using MarketPlace.Model;
+using MarketPlace.Model.Enums;
 using MarketPlace.Model.CampaignModels;
 using System;
 using System.Collections.Generic;
@@ -52,10 +53,10 @@ namespace SoldeVan.BL
             // discount and showcase flags unfiltered.
             UrunFiltre urunFiltre = new UrunFiltre()
             {
-                Aktif = 1,
-                Firsat = -1,
-                Indirimli = -1,
-                Vitrin = -1,
+                Aktif = (int)Enums.Webmenu.Aktif,
+                Firsat = (int)Enums.Webmenu.HepsiDahil,
+                Indirimli = (int)Enums.Webmenu.HepsiDahil,
+                Vitrin = (int)Enums.Webmenu.HepsiDahil,
                 KategoriID = eslestirme.CalderelKategoriID,
                 MarkaID = Convert.ToInt32(filtreModel.MarkaID),
                 ResimDurumu = UrunResimDurumu.ResmiOlan

@@ -10,6 +10,7 @@ using System.Net;
 
 
 using MarketPlace.Model;
+using MarketPlace.Model.Enums;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Calderel;
 using SoldeVan.BL;
@@ -58,10 +59,10 @@ namespace SoldeVan.BL
             UrunFiltre filter = new UrunFiltre();
             // Only active products are selected. The value -1 on Firsat, Indirimli and Vitrin
             // leaves those flags out of the filter.
-            filter.Aktif = 1;
-            filter.Firsat = -1;
-            filter.Indirimli = -1;
-            filter.Vitrin = -1;
+            filter.Aktif = (int)Enums.Webmenu.Aktif;
+            filter.Firsat = (int)Enums.Webmenu.HepsiDahil;
+            filter.Indirimli = (int)Enums.Webmenu.HepsiDahil;
+            filter.Vitrin = (int)Enums.Webmenu.HepsiDahil;
             filter.KategoriID = p.CalderelKategoriID;
             // Convert.ToInt32 turns a null MarkaID into 0.
             filter.MarkaID = Convert.ToInt32(filtreModel.MarkaID);

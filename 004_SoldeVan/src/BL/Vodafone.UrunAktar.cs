@@ -8,6 +8,7 @@ using Newtonsoft.Json;
 using RestSharp;
 using System.Net.Http;
 using MarketPlace.Model;
+using MarketPlace.Model.Enums;
 using MarketPlace.Model.CampaignModels;
 using System.Windows;
 using MarketPlace.Tools;
@@ -64,11 +65,11 @@ namespace SoldeVan.BL
 
                 //tüm ürünleri çekiyor
                 Calderel.Urun.UrunFiltre CalderelFiltre = new Calderel.Urun.UrunFiltre();
-                CalderelFiltre.Aktif = 1;
+                CalderelFiltre.Aktif = (int)Enums.Webmenu.Aktif;
                 // -1 leaves the opportunity, discount and showcase flags unfiltered.
-                CalderelFiltre.Firsat = -1;
-                CalderelFiltre.Indirimli = -1;
-                CalderelFiltre.Vitrin = -1;
+                CalderelFiltre.Firsat = (int)Enums.Webmenu.HepsiDahil;
+                CalderelFiltre.Indirimli = (int)Enums.Webmenu.HepsiDahil;
+                CalderelFiltre.Vitrin = (int)Enums.Webmenu.HepsiDahil;
                 CalderelFiltre.KategoriID = p.CalderelKategoriID;
                 CalderelFiltre.MarkaID = Convert.ToInt32(filtreModel.MarkaID);
                 // Only products with variation or product images are fetched.
