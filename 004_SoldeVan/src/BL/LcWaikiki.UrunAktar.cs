@@ -496,7 +496,7 @@ namespace SoldeVan.BL
 							double listeFiyat = 0.0;
 							double vadeFarki = 0.0;
 							KomisyonTip komisyonTip = KomisyonTip.Tutar;
-							Helper.KomisyonTipDegerBul(varyasyon, ayar.LcwAyar.KomisyonMarketPlaceGrupdanAktar, ayar.LcwAyar.MarketPlaceAktif, ayar.LcwAyar.KomisyonTipi, ((PazaryeriAyar)ayar.LcwAyar).KomisyonDegeri.ToDouble(), ref komisyonTip, ref vadeFarki);
+							Helper.KomisyonTipDegerBul(varyasyon, ayar.LcwAyar.KomisyonMarketPlaceGrupdanAktar, ayar.LcwAyar.MarketPlaceAktif, ayar.LcwAyar.KomisyonTipi, ayar.LcwAyar.KomisyonDegeri.ToDouble(), ref komisyonTip, ref vadeFarki);
 							if (ayar.KomisyonHesaplaTLSonrasi)
 							{
 								indirimliFiyat = Extends.KomisyonHesaplaTLSonrasi(paraBirimi.Kur, BLUrunAktarim.FiyatTuruHesapla(varyasyon, ayar.LcwAyar.IndirimliFiyatTur), komisyonTip, vadeFarki);
