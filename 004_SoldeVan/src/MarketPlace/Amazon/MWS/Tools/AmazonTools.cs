@@ -6,7 +6,7 @@ namespace MarketPlace.Amazon.MWS.Tools
 {
     /// <summary>
     /// Stand-in for the Amazon warehouse-status client that the WMS order status handler
-    /// (MainWindow.7) constructs but whose code no file of the project holds. Each member has the
+    /// (MainWindow.BilgilendirCalderel) constructs but whose code no file of the project holds. Each member has the
     /// shape its caller uses and fails with a NotSupportedException naming the missing client;
     /// nothing is sent anywhere.
     /// </summary>
