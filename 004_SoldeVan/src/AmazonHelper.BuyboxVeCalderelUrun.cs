@@ -104,10 +104,10 @@ public partial class AmazonHelper
 
         AmazonDto.Message = messageLists.ToArray();
 
-        string xmlString = c496f80334d1514081453564c0d2592a5.GetXmlRequestString(AmazonDto);
+        string xmlString = amazonApi.GetXmlRequestString(AmazonDto);
         // The whole feed is sent as one request, so the outcome below applies to every item alike;
         // the XML is encoded as UTF-8, as it declares, so non-ASCII characters are kept.
-        var response = c496f80334d1514081453564c0d2592a5.PaketGonderByByte(AmazonFeedType.POST_PRODUCT_PRICING_DATA, Encoding.UTF8.GetBytes(xmlString));
+        var response = amazonApi.PaketGonderByByte(AmazonFeedType.POST_PRODUCT_PRICING_DATA, Encoding.UTF8.GetBytes(xmlString));
 
         if (!response.Hatali)
         {

@@ -7,5 +7,5 @@ namespace SoldeVan.BL;
 public partial class AmazonHelper
 {
     /// <summary>The feed update AmazonHelperDE holds, with this marketplace's envelope, merchant, client and pairings.</summary>
-    public List<BLSonuc> PaketleriGuncelle(BLEslestirme eslestirme, List<AmazonFeedType> paketler, List<UrunKarti> urunler = null, List<ParaBirimi> doviz = null) => Ortak.PaketleriGuncelle(eslestirme, paketler, urunler, doviz, CreateEnvelope, ayar.AZMerchantID, c496f80334d1514081453564c0d2592a5, MarketPlace.Model.EntegrasyonTipi.Amazon);
+    public List<BLSonuc> PaketleriGuncelle(BLEslestirme eslestirme, List<AmazonFeedType> paketler, List<UrunKarti> urunler = null, List<ParaBirimi> doviz = null) => Ortak.PaketleriGuncelle(eslestirme, paketler, urunler, doviz, CreateEnvelope, ayar.AZMerchantID, amazonApi, MarketPlace.Model.EntegrasyonTipi.Amazon);
 }

@@ -35,7 +35,7 @@ public partial class AmazonHelper
     {
         this.digerSku = digerSku;
         this.ayar = ayar;
-        c496f80334d1514081453564c0d2592a5 = api;
+        amazonApi = api;
         this.platform = platform;
         this.paraBirimiKodu = paraBirimiKodu;
     }

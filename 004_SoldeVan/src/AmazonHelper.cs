@@ -13,14 +13,14 @@ public partial class AmazonHelper
 {
 	public BLAyar ayar;
 
-	private AmazonApi.AmazonApi c496f80334d1514081453564c0d2592a5;
+	private AmazonApi.AmazonApi amazonApi;
 
 	public string ConnectionString = DBIslemleri.KatalogConnectionString;
 
 	public AmazonHelper()
 	{
 		ayar = Statik.GetAyarlar();
-		c496f80334d1514081453564c0d2592a5 = new AmazonApi.AmazonApi(EntegrasyonTipi.Amazon);
+		amazonApi = new AmazonApi.AmazonApi(EntegrasyonTipi.Amazon);
 	}
 
 	public AmazonBarkodMuafiyeti GetMuafiyetler()

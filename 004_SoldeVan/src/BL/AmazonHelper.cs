@@ -326,13 +326,13 @@ namespace SoldeVan.BL
                 envelope.Message = AmazonEnvelopeMessages.ToArray();
                 envelopeForStock.Message = AmazonEnvelopeMessagesStock.ToArray();
 
-                string xmlRequestStockString = c496f80334d1514081453564c0d2592a5.GetXmlRequestString(envelopeForStock);
-                string xmlRequestPriceString = c496f80334d1514081453564c0d2592a5.GetXmlRequestString(envelope);
+                string xmlRequestStockString = amazonApi.GetXmlRequestString(envelopeForStock);
+                string xmlRequestPriceString = amazonApi.GetXmlRequestString(envelope);
 				// The stock feed is sent only when it has messages, and its logs are added only
 				// then. The price feed below is sent even when it is empty.
 				if (AmazonEnvelopeMessagesStock.Count > 0)
 				{
-					var sonuc = c496f80334d1514081453564c0d2592a5.PaketGonderByByte(AmazonApi.AmazonFeedType.POST_INVENTORY_AVAILABILITY_DATA, Encoding.UTF8.GetBytes(xmlRequestStockString));
+					var sonuc = amazonApi.PaketGonderByByte(AmazonApi.AmazonFeedType.POST_INVENTORY_AVAILABILITY_DATA, Encoding.UTF8.GetBytes(xmlRequestStockString));
 					SoldeVan.BL.Statik.CalderelLog(Statik.Dil[tlKey.Amazon], Statik.Dil[tlKey.AmazonStokAktarim], xmlRequestStockString);
 					if (!sonuc.Hatali)
 					{
@@ -350,7 +350,7 @@ namespace SoldeVan.BL
 					Aktarimlar.AddRange(LogsStok);
 				}
 
-				var sonuc2 = c496f80334d1514081453564c0d2592a5.PaketGonderByByte(AmazonApi.AmazonFeedType.POST_PRODUCT_PRICING_DATA, Encoding.UTF8.GetBytes(xmlRequestPriceString));
+				var sonuc2 = amazonApi.PaketGonderByByte(AmazonApi.AmazonFeedType.POST_PRODUCT_PRICING_DATA, Encoding.UTF8.GetBytes(xmlRequestPriceString));
 
                 try
                 {                   
