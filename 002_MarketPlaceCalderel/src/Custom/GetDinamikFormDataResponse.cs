@@ -25,7 +25,7 @@ namespace MarketPlace.Calderel.Custom
             }
             set
             {
-                if ((object)FormDataListField != (object)value)
+                if (FormDataListField != value)
                 {
                     FormDataListField = value;
                     RaisePropertyChanged("FormDataList");

@@ -25,7 +25,7 @@ namespace MarketPlace.Calderel.Custom
             }
             set
             {
-                if ((object)MailListesiField != (object)value)
+                if (MailListesiField != value)
                 {
                     MailListesiField = value;
                     RaisePropertyChanged("MailListesi");

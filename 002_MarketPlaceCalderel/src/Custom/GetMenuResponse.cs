@@ -25,7 +25,7 @@ namespace MarketPlace.Calderel.Custom
             }
             set
             {
-                if ((object)MenulerField != (object)value)
+                if (MenulerField != value)
                 {
                     MenulerField = value;
                     RaisePropertyChanged("Menuler");

@@ -25,7 +25,7 @@ namespace MarketPlace.Calderel.Custom
             }
             set
             {
-                if ((object)IadeOdemeListesiField != (object)value)
+                if (IadeOdemeListesiField != value)
                 {
                     IadeOdemeListesiField = value;
                     RaisePropertyChanged("IadeOdemeListesi");

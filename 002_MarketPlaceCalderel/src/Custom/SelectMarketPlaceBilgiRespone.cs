@@ -25,7 +25,7 @@ namespace MarketPlace.Calderel.Custom
             }
             set
             {
-                if ((object)MarketPlaceBilgiListField != (object)value)
+                if (MarketPlaceBilgiListField != value)
                 {
                     MarketPlaceBilgiListField = value;
                     RaisePropertyChanged("MarketPlaceBilgiList");

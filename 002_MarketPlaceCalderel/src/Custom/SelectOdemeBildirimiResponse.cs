@@ -25,7 +25,7 @@ namespace MarketPlace.Calderel.Custom
             }
             set
             {
-                if ((object)OdemeBildirimiListField != (object)value)
+                if (OdemeBildirimiListField != value)
                 {
                     OdemeBildirimiListField = value;
                     RaisePropertyChanged("OdemeBildirimiList");

@@ -25,7 +25,7 @@ namespace MarketPlace.Calderel.Custom
             }
             set
             {
-                if ((object)SilinenUyeListField != (object)value)
+                if (SilinenUyeListField != value)
                 {
                     SilinenUyeListField = value;
                     RaisePropertyChanged("SilinenUyeList");

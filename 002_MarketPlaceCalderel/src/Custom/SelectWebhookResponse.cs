@@ -25,7 +25,7 @@ namespace MarketPlace.Calderel.Custom
             }
             set
             {
-                if ((object)WebhookListField != (object)value)
+                if (WebhookListField != value)
                 {
                     WebhookListField = value;
                     RaisePropertyChanged("WebhookList");

@@ -38,7 +38,7 @@ namespace MarketPlace.Calderel.Custom
 				do
 				{
 					propertyChangedEventHandler2 = propertyChangedEventHandler;
-					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)(object)System.Delegate.Combine((System.Delegate)propertyChangedEventHandler2, (System.Delegate)value);
+					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)System.Delegate.Combine(propertyChangedEventHandler2, value);
 					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
 				}
 				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
@@ -50,7 +50,7 @@ namespace MarketPlace.Calderel.Custom
 				do
 				{
 					propertyChangedEventHandler2 = propertyChangedEventHandler;
-					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)(object)System.Delegate.Remove((System.Delegate)propertyChangedEventHandler2, (Delegate)value);
+					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)System.Delegate.Remove(propertyChangedEventHandler2, value);
 					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
 				}
 				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);

@@ -83,7 +83,7 @@ namespace MarketPlace.Calderel.Custom
 			}
 			set
 			{
-				if ((object)SubjectsField != value)
+				if (SubjectsField != value)
 				{
 					SubjectsField = value;
 					RaisePropertyChanged(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(37382));
@@ -100,7 +100,7 @@ namespace MarketPlace.Calderel.Custom
 				do
 				{
 					propertyChangedEventHandler2 = propertyChangedEventHandler;
-					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)(object)System.Delegate.Combine((System.Delegate)propertyChangedEventHandler2, (System.Delegate)value);
+					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)System.Delegate.Combine(propertyChangedEventHandler2, value);
 					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
 				}
 				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
@@ -112,7 +112,7 @@ namespace MarketPlace.Calderel.Custom
 				do
 				{
 					propertyChangedEventHandler2 = propertyChangedEventHandler;
-					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)(object)System.Delegate.Remove((System.Delegate)propertyChangedEventHandler2, (Delegate)value);
+					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)System.Delegate.Remove(propertyChangedEventHandler2, value);
 					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
 				}
 				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);

@@ -130,7 +130,7 @@ namespace MarketPlace.Calderel.Urun
         do
         {
           comparand = propertyChangedEventHandler;
-          PropertyChangedEventHandler changedEventHandler = (PropertyChangedEventHandler) Delegate.Combine((Delegate) comparand, (Delegate) value);
+          PropertyChangedEventHandler changedEventHandler = (PropertyChangedEventHandler) Delegate.Combine(comparand, value);
           propertyChangedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, changedEventHandler, comparand);
         }
         while (propertyChangedEventHandler != comparand);
@@ -142,7 +142,7 @@ namespace MarketPlace.Calderel.Urun
         do
         {
           comparand = propertyChangedEventHandler;
-          PropertyChangedEventHandler changedEventHandler = (PropertyChangedEventHandler) Delegate.Remove((Delegate) comparand, (Delegate) value);
+          PropertyChangedEventHandler changedEventHandler = (PropertyChangedEventHandler) Delegate.Remove(comparand, value);
           propertyChangedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, changedEventHandler, comparand);
         }
         while (propertyChangedEventHandler != comparand);
@@ -154,7 +154,7 @@ namespace MarketPlace.Calderel.Urun
       PropertyChangedEventHandler propertyChangedEventHandler = this.propertyChanged;
       if (propertyChangedEventHandler == null)
         return;
-      propertyChangedEventHandler((object) this, new PropertyChangedEventArgs(propertyName));
+      propertyChangedEventHandler(this, new PropertyChangedEventArgs(propertyName));
     }
   }
 }

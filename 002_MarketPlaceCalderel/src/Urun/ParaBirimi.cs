@@ -132,7 +132,7 @@ namespace MarketPlace.Calderel.Urun
                 do
                 {
                     m = f;
-                    System.ComponentModel.PropertyChangedEventHandler s = (System.ComponentModel.PropertyChangedEventHandler)(object)System.Delegate.Combine((System.Delegate)m, (System.Delegate)value);
+                    System.ComponentModel.PropertyChangedEventHandler s = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Combine(m, value);
                     f = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref propertyChangedField, s, m);
                 } while ((object)f != (object)m);
             }
@@ -143,7 +143,7 @@ namespace MarketPlace.Calderel.Urun
                 do
                 {
                     m = f;
-                    System.ComponentModel.PropertyChangedEventHandler s = (System.ComponentModel.PropertyChangedEventHandler)(object)System.Delegate.Remove((System.Delegate)m, (System.Delegate)value);
+                    System.ComponentModel.PropertyChangedEventHandler s = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Remove(m, value);
                     f = System.Threading.Interlocked.CompareExchange<System.ComponentModel.PropertyChangedEventHandler>(ref propertyChangedField, s, m);
                 } while ((object)f != (object)m);
             }
