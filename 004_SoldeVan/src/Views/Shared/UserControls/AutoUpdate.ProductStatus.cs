@@ -37,16 +37,15 @@ namespace SoldeVan.Views.Shared.UserControls
             /// </summary>
             internal void Apply()
             {
-                // The numeric cast compares against the underlying enum value rather than a named
-                // member, so the number here must stay equal to the suffix of the control names
-                // used inside the branch.
-                if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)5)
+                // Each branch's value (a member's, or a number where no member has it) must stay
+                // equal to the suffix of the control names used inside the branch: AmazonEU is 5.
+                if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.AmazonEU)
                 {
-                    // The percent is cast to double because RangeBase.Value is a double. The bar's
+                    // The int percent widens to double, as RangeBase.Value is a double. The bar's
                     // own Minimum and Maximum clamp the value when it is set, so a percent outside
                     // that range shows as an empty or full bar while the label below still prints
                     // the raw number.
-                    owner.progressBar5.Value = (double)progress.DoPercent;
+                    owner.progressBar5.Value = progress.DoPercent;
                     // The label is a looked-up prefix followed by the percent formatted with the
                     // current culture, so a percent of 42 shows as that prefix then "42". A
                     // fractional percent keeps its decimals and uses the culture's decimal
@@ -69,11 +68,11 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar5.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)1)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.N11)
                 {
                     // Same pattern as the branch above for the row ending in 1: bar value, percent
                     // label, then count and step only when non-empty.
-                    owner.progressBar1.Value = (double)progress.DoPercent;
+                    owner.progressBar1.Value = progress.DoPercent;
                     owner.percentText1.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -88,7 +87,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)3)
                 {
                     // Row ending in 3; identical handling.
-                    owner.progressBar3.Value = (double)progress.DoPercent;
+                    owner.progressBar3.Value = progress.DoPercent;
                     owner.percentText3.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -103,7 +102,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)12)
                 {
                     // Row ending in 12; identical handling.
-                    owner.progressBar12.Value = (double)progress.DoPercent;
+                    owner.progressBar12.Value = progress.DoPercent;
                     owner.percentText12.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -118,7 +117,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)15)
                 {
                     // Row ending in 15; identical handling.
-                    owner.progressBar15.Value = (double)progress.DoPercent;
+                    owner.progressBar15.Value = progress.DoPercent;
                     owner.percentText15.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -130,10 +129,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar15.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)16)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.SporThemAPI)
                 {
                     // Row ending in 16; identical handling.
-                    owner.progressBar16.Value = (double)progress.DoPercent;
+                    owner.progressBar16.Value = progress.DoPercent;
                     owner.percentText16.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -145,10 +144,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar16.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)13)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.Flo)
                 {
                     // Row ending in 13; identical handling.
-                    owner.progressBar13.Value = (double)progress.DoPercent;
+                    owner.progressBar13.Value = progress.DoPercent;
                     owner.percentText13.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -163,7 +162,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)6)
                 {
                     // Row ending in 6; identical handling.
-                    owner.progressBar6.Value = (double)progress.DoPercent;
+                    owner.progressBar6.Value = progress.DoPercent;
                     owner.percentText6.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -175,10 +174,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar6.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)11)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.Ciceksepeti)
                 {
                     // Row ending in 11; identical handling.
-                    owner.progressBar11.Value = (double)progress.DoPercent;
+                    owner.progressBar11.Value = progress.DoPercent;
                     owner.percentText11.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -190,10 +189,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar11.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)19)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.Pazarama)
                 {
                     // Row ending in 19; identical handling.
-                    owner.progressBar19.Value = (double)progress.DoPercent;
+                    owner.progressBar19.Value = progress.DoPercent;
                     owner.percentText19.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -205,10 +204,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar19.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)18)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.Aliexpress)
                 {
                     // Row ending in 18; identical handling.
-                    owner.progressBar18.Value = (double)progress.DoPercent;
+                    owner.progressBar18.Value = progress.DoPercent;
                     owner.percentText18.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -220,10 +219,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar18.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)20)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.HepsiGlobal)
                 {
                     // Row ending in 20; identical handling.
-                    owner.progressBar20.Value = (double)progress.DoPercent;
+                    owner.progressBar20.Value = progress.DoPercent;
                     owner.percentText20.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -235,10 +234,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar20.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)21)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.Modanisa)
                 {
                     // Row ending in 21; identical handling.
-                    owner.progressBar21.Value = (double)progress.DoPercent;
+                    owner.progressBar21.Value = progress.DoPercent;
                     owner.percentText21.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -250,10 +249,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar21.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)14)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.HepsiExpress)
                 {
                     // Row ending in 14; identical handling.
-                    owner.progressBar14.Value = (double)progress.DoPercent;
+                    owner.progressBar14.Value = progress.DoPercent;
                     owner.percentText14.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -265,10 +264,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar14.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)22)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.Hopi)
                 {
                     // Row ending in 22; identical handling.
-                    owner.progressBar22.Value = (double)progress.DoPercent;
+                    owner.progressBar22.Value = progress.DoPercent;
                     owner.percentText22.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -283,7 +282,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)23)
                 {
                     // Row ending in 23; identical handling.
-                    owner.progressBar23.Value = (double)progress.DoPercent;
+                    owner.progressBar23.Value = progress.DoPercent;
                     owner.percentText23.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -295,10 +294,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar23.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)24)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.Vodafone)
                 {
                     // Row ending in 24; identical handling.
-                    owner.progressBar24.Value = (double)progress.DoPercent;
+                    owner.progressBar24.Value = progress.DoPercent;
                     owner.percentText24.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -310,10 +309,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar24.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)25)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.Beymen)
                 {
                     // Row ending in 25; identical handling.
-                    owner.progressBar25.Value = (double)progress.DoPercent;
+                    owner.progressBar25.Value = progress.DoPercent;
                     owner.percentText25.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -325,11 +324,11 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar25.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)27)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.Dordador)
                 {
                     // Row ending in 27; this branch is tested before the one for 26, which is
                     // harmless because the values are distinct.
-                    owner.progressBar27.Value = (double)progress.DoPercent;
+                    owner.progressBar27.Value = progress.DoPercent;
                     owner.percentText27.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -344,7 +343,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)26)
                 {
                     // Row ending in 26; identical handling.
-                    owner.progressBar26.Value = (double)progress.DoPercent;
+                    owner.progressBar26.Value = progress.DoPercent;
                     owner.percentText26.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -356,10 +355,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar26.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)28)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.Etsy)
                 {
                     // Row ending in 28; identical handling.
-                    owner.progressBar28.Value = (double)progress.DoPercent;
+                    owner.progressBar28.Value = progress.DoPercent;
                     owner.percentText28.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -371,10 +370,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar28.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)29)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.Boyner)
                 {
                     // Row ending in 29; identical handling.
-                    owner.progressBar29.Value = (double)progress.DoPercent;
+                    owner.progressBar29.Value = progress.DoPercent;
                     owner.percentText29.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -390,7 +389,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 {
                     // Row ending in 33; it is tested before 30, 31 and 32, which is harmless
                     // because each branch matches one distinct value.
-                    owner.progressBar33.Value = (double)progress.DoPercent;
+                    owner.progressBar33.Value = progress.DoPercent;
                     owner.percentText33.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -402,10 +401,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar33.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)30)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.PttAVM)
                 {
                     // Row ending in 30; identical handling.
-                    owner.progressBar30.Value = (double)progress.DoPercent;
+                    owner.progressBar30.Value = progress.DoPercent;
                     owner.percentText30.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -417,10 +416,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar30.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)31)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.Emag)
                 {
                     // Row ending in 31; identical handling.
-                    owner.progressBar31.Value = (double)progress.DoPercent;
+                    owner.progressBar31.Value = progress.DoPercent;
                     owner.percentText31.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -432,10 +431,10 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar31.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)32)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.LcWaikiki)
                 {
                     // Row ending in 32; identical handling.
-                    owner.progressBar32.Value = (double)progress.DoPercent;
+                    owner.progressBar32.Value = progress.DoPercent;
                     owner.percentText32.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
@@ -447,11 +446,11 @@ namespace SoldeVan.Views.Shared.UserControls
                         owner.progressBar32.ToolTip = progress.DoProccess;
                     }
                 }
-                else if (progress.Platform == (MarketPlace.Model.EntegrasyonTipi)36)
+                else if (progress.Platform == MarketPlace.Model.EntegrasyonTipi.TrendyolIhracat)
                 {
                     // Row ending in 36, the last branch. A platform value that reaches past this
                     // test updates no control at all.
-                    owner.progressBar36.Value = (double)progress.DoPercent;
+                    owner.progressBar36.Value = progress.DoPercent;
                     owner.percentText36.Text = SoldeVan.BL.Helper.Lang(228631) + progress.DoPercent.ToString();
                     if (!string.IsNullOrEmpty(progress.DoTotalCount))
                     {
