@@ -311,21 +311,21 @@ public partial class AmazonHelperDE
             // result starts empty and can only be filled by the branches below.
             str = eslestirmeler_.DefaultDegerAtanmis ? eslestirmeler_.DefaultDeger : "";
             string varlyasyonOzellikTanimi = string.Empty;
-            bool flag = false;
+            bool ozelAlanVar = false;
             if (eslestirmeler_.DefaultDeger.ToLower().Contains("ozelalan"))
             {
-                flag = true;
+                ozelAlanVar = true;
                 varlyasyonOzellikTanimi = eslestirmeler_.DefaultDeger;
             }
             else if (!string.IsNullOrEmpty(str) && str.ToLower().Contains("ozelalan"))
             {
-                flag = true;
+                ozelAlanVar = true;
                 varlyasyonOzellikTanimi = str;
             }
             // Only the exact names ozelalan1tanim to ozelalan5tanim pull a custom field from the
             // product card. Any other "ozelalan" text is kept as the default value and bypasses
             // the technical-detail and variant lookups.
-            if (flag)
+            if (ozelAlanVar)
             {
                 string lower = varlyasyonOzellikTanimi.ToLower();
                 if (!(lower == "ozelalan1tanim"))

@@ -137,7 +137,7 @@ namespace SoldeVan.Views.Shared
 						// The pre-increment writes the new level back into the result object as
 						// well. A result at level n produces column n+1 and its controls use the
 						// suffix n+1.
-						int num = ++omniKategoriWorkerResult.LbIndex;
+						int lbIndex = ++omniKategoriWorkerResult.LbIndex;
 						Border child2 = new Border
 						{
 							BorderThickness = new Thickness(1.0, 1.0, 1.0, 1.0),
@@ -156,7 +156,7 @@ namespace SoldeVan.Views.Shared
 						stackPanel5.VerticalAlignment = VerticalAlignment.Top;
 						stackPanel5.Height = 40.0;
 						stackPanel5.Background = (SolidColorBrush)new BrushConverter().ConvertFrom("#FFF0F0F0");
-						Label value2 = new Label
+						Label lblSeciniz = new Label
 						{
 							Content = _prefix + "Seçiniz",
 							Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF1E1E1B"),
@@ -164,7 +164,7 @@ namespace SoldeVan.Views.Shared
 							Height = 40.0,
 							VerticalAlignment = VerticalAlignment.Center
 						};
-						stackPanel5.Children.Add(value2);
+						stackPanel5.Children.Add(lblSeciniz);
 						stackPanel4.Children.Add(stackPanel5);
 						StackPanel stackPanel6 = new StackPanel
 						{
@@ -172,9 +172,9 @@ namespace SoldeVan.Views.Shared
 							Orientation = Orientation.Horizontal,
 							Height = 40.0
 						};
-						TextBox obj2 = new TextBox
+						TextBox txtArama = new TextBox
 						{
-							Name = "txtOmniKategorileArama" + num,
+							Name = "txtOmniKategorileArama" + lbIndex,
 							Text = "",
 							Margin = new Thickness(3.0, 0.0, 0.0, 0.0),
 							Width = 150.0,
@@ -187,9 +187,9 @@ namespace SoldeVan.Views.Shared
 							Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF1E1E1B"),
 							FontSize = 13.0
 						};
-						obj2.TextChanged += txtCategorySearch_TextChanged;
-						obj2.GotFocus += TextBoxSearch_GotFocus;
-						stackPanel6.Children.Add(obj2);
+						txtArama.TextChanged += txtCategorySearch_TextChanged;
+						txtArama.GotFocus += TextBoxSearch_GotFocus;
+						stackPanel6.Children.Add(txtArama);
 						PackIcon packIcon2 = new PackIcon();
 						packIcon2.Kind = PackIconKind.Magnify;
 						packIcon2.Height = 30.0;
@@ -208,7 +208,7 @@ namespace SoldeVan.Views.Shared
 						listBox2.BorderBrush = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF123191");
 						listBox2.DisplayMemberPath = "CatName";
 						listBox2.SelectedValuePath = (list2.Any((OmniCategoryModel c) => c.Id == -1) ? "Id" : "CatCode");
-						listBox2.Name = "lbCategoryListOmni" + num;
+						listBox2.Name = "lbCategoryListOmni" + lbIndex;
 						listBox2.ItemsSource = list2.OrderBy((OmniCategoryModel c) => c.CatName);
 						listBox2.SelectionChanged += LbOmni_SelectionChanged;
 						stackPanel4.Children.Add(listBox2);
@@ -216,13 +216,13 @@ namespace SoldeVan.Views.Shared
 						SonKategoriListBoxAdi = listBox2.Name;
 						// Re-selecting a parent replaces the stored list for that level instead of
 						// throwing on a duplicate key.
-						if (OmniCategoryList.ContainsKey(num))
+						if (OmniCategoryList.ContainsKey(lbIndex))
 						{
-							OmniCategoryList[num] = list2.JsonConvertClone();
+							OmniCategoryList[lbIndex] = list2.JsonConvertClone();
 						}
 						else
 						{
-							OmniCategoryList.Add(num, list2.JsonConvertClone());
+							OmniCategoryList.Add(lbIndex, list2.JsonConvertClone());
 						}
 					}
 					else
@@ -237,7 +237,7 @@ namespace SoldeVan.Views.Shared
 							{
 								// If parsing fails, productTypeId stays 0, and both Amazon lookups
 								// below run with 0.
-								bool flag = long.TryParse(omniKategoriWorkerResult.OmniKategori.ToString(), out long productTypeId);
+								long.TryParse(omniKategoriWorkerResult.OmniKategori.ToString(), out long productTypeId);
 								amazonKategori.Text = "Seçili Kategori : " + omniKategoriWorkerResult.OmniKategori?.ToString();
 								List<ProductDefinitions> list3 = amazonApi.GetProductDefinitions(productTypeId, "");
 								if (list3 == null || list3.Count == 0)
