@@ -144,7 +144,7 @@ public partial class AmazonHelperDE
                                     // Main plus PT01 to PT08 slots below; the Swatch default is
                                     // reached only when a variant ID comes up again in another
                                     // card.
-                                    foreach (string item2 in ResimURL.Take(9))
+                                    foreach (string resimUrl in ResimURL.Take(9))
                                     {
                                         AmazonEnvelopeMessage xS = new AmazonEnvelopeMessage();
                                         xS.MessageID = (titemsay + 1).ToString();
@@ -165,8 +165,8 @@ public partial class AmazonHelperDE
                                         {
                                             xPI.SKU = tVarSearch.StokKodu;
                                         }
-                                        string tRimgURL = item2;
-                                        tRimgURL = tRimgURL.ToLower().Contains("https://") ? tRimgURL : "https://" + item2;
+                                        string tRimgURL = resimUrl;
+                                        tRimgURL = tRimgURL.ToLower().Contains("https://") ? tRimgURL : "https://" + resimUrl;
                                         xPI.ImageLocation = tRimgURL;
                                         ProductImageImageType tx = ProductImageImageType.Main;
                                         // The slot is picked by how many images this variant ID

@@ -38,16 +38,16 @@ public partial class AmazonHelperDE
     /// </summary>
     public bool isVaryantExists(VaryantGruplari varyantGrubu, EslestirmeAraclari eslestirmeAraclari)
     {
-        bool valueOrDefault = eslestirmeAraclari.Varyant.Ozellikler.Any<VaryasyonOzellik>(m => string.Equals(m.Tanim, Enum.GetName(typeof(VaryantGruplari), varyantGrubu), StringComparison.Ordinal));
-        if (!valueOrDefault && eslestirmeAraclari.Eslestirmeler != null)
+        bool varyantVar = eslestirmeAraclari.Varyant.Ozellikler.Any<VaryasyonOzellik>(m => string.Equals(m.Tanim, Enum.GetName(typeof(VaryantGruplari), varyantGrubu), StringComparison.Ordinal));
+        if (!varyantVar && eslestirmeAraclari.Eslestirmeler != null)
         {
-            int? nullable = eslestirmeAraclari.Eslestirmeler?.Count<Eslestirmeler_Secenek>();
-            if ((nullable.GetValueOrDefault() > 0) & (nullable != null))
+            int? eslestirmeSayisi = eslestirmeAraclari.Eslestirmeler?.Count<Eslestirmeler_Secenek>();
+            if ((eslestirmeSayisi.GetValueOrDefault() > 0) & (eslestirmeSayisi != null))
             {
-                valueOrDefault = eslestirmeAraclari.Eslestirmeler.Any<Eslestirmeler_Secenek>(m => (object)m.CalderelAlanTipi == null && m.DefaultDeger == Enum.GetName(typeof(VaryantGruplari), varyantGrubu));
+                varyantVar = eslestirmeAraclari.Eslestirmeler.Any<Eslestirmeler_Secenek>(m => (object)m.CalderelAlanTipi == null && m.DefaultDeger == Enum.GetName(typeof(VaryantGruplari), varyantGrubu));
             }
         }
-        return valueOrDefault;
+        return varyantVar;
     }
 
     public string GetColorMap(string search)

@@ -102,29 +102,27 @@ namespace SoldeVan.Views.Shared
                 trendyolFastDeliveryLabel.Width = 220;
 
                 int result4 = EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolFastDeliveryLabel);
-                List<BL.OzellikDeger> list1 = new List<BL.OzellikDeger>();
-
-                list1 = new List<BL.OzellikDeger>();
+                List<BL.OzellikDeger> kargoFirmalari = new List<BL.OzellikDeger>();
 
                 // The first item has an empty display text and Deger "9". Choosing it stores "9"
                 // even though the operator sees a blank entry.
-                list1.Add(new BL.OzellikDeger() { Ozellik = "", Deger = "9" });
-                list1.Add(new BL.OzellikDeger() { Ozellik = "Yurtiçi Kargo", Deger = "38" });
-                list1.Add(new BL.OzellikDeger() { Ozellik = "PTT Kargo", Deger = "805" });
-                list1.Add(new BL.OzellikDeger() { Ozellik = "Aras Kargo", Deger = "10" });
-                list1.Add(new BL.OzellikDeger() { Ozellik = "Sürat Kargo", Deger = "31" });
-                list1.Add(new BL.OzellikDeger() { Ozellik = "MNG Kargo", Deger = "34" });
-                list1.Add(new BL.OzellikDeger() { Ozellik = "HepsiJet", Deger = "116" });
-                list1.Add(new BL.OzellikDeger() { Ozellik = "Kolay Gelsin", Deger = "39" });
+                kargoFirmalari.Add(new BL.OzellikDeger() { Ozellik = "", Deger = "9" });
+                kargoFirmalari.Add(new BL.OzellikDeger() { Ozellik = "Yurtiçi Kargo", Deger = "38" });
+                kargoFirmalari.Add(new BL.OzellikDeger() { Ozellik = "PTT Kargo", Deger = "805" });
+                kargoFirmalari.Add(new BL.OzellikDeger() { Ozellik = "Aras Kargo", Deger = "10" });
+                kargoFirmalari.Add(new BL.OzellikDeger() { Ozellik = "Sürat Kargo", Deger = "31" });
+                kargoFirmalari.Add(new BL.OzellikDeger() { Ozellik = "MNG Kargo", Deger = "34" });
+                kargoFirmalari.Add(new BL.OzellikDeger() { Ozellik = "HepsiJet", Deger = "116" });
+                kargoFirmalari.Add(new BL.OzellikDeger() { Ozellik = "Kolay Gelsin", Deger = "39" });
 
                 // Same version gate and same extra entries as the first carrier list. Keep the two
                 // lists in step if either changes.
                 if (MarketPlace.Tools.Extends.WebSiteVersiyon >= new Version(8, 10, 5, 42))
                 {
-                    list1.Add(new BL.OzellikDeger() { Ozellik = "Boyner", Deger = "638" });
+                    kargoFirmalari.Add(new BL.OzellikDeger() { Ozellik = "Boyner", Deger = "638" });
                     for (int i = 7; i < 21; i++)
                     {
-                        list1.Add(new BL.OzellikDeger() { Ozellik = "Kargo " + i, Deger = i.ToString() });
+                        kargoFirmalari.Add(new BL.OzellikDeger() { Ozellik = "Kargo " + i, Deger = i.ToString() });
                     }
                 }
 
@@ -132,7 +130,7 @@ namespace SoldeVan.Views.Shared
                 trendyolFastDeliveryComboBox.BorderThickness = new System.Windows.Thickness(1, 1, 1, 1);
                 trendyolFastDeliveryComboBox.SelectedValuePath = "Deger";
                 trendyolFastDeliveryComboBox.DisplayMemberPath = "Ozellik";
-                trendyolFastDeliveryComboBox.ItemsSource = list1;
+                trendyolFastDeliveryComboBox.ItemsSource = kargoFirmalari;
                 // Preselects "31" as soon as ItemsSource is set, so a new mapping starts on the
                 // Sürat Kargo item. The saved "DmFastDeliveryCargo" value overrides it below, and
                 // the fallback is the same "31".
@@ -344,12 +342,12 @@ namespace SoldeVan.Views.Shared
                 n11SecenekLabel.Width = 230;
                 n11SecenekLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
                 int n11SecenekResult = EntegrasyonBilgileriComboWrapPanel.Children.Add(n11SecenekLabel);
-                List<BL.OzellikDeger> list3 = new List<BL.OzellikDeger>();
+                List<BL.OzellikDeger> n11SecenekListesi = new List<BL.OzellikDeger>();
 
                 // "0" and "1" are the values saved under "N11EkSecenek". The fallback below is
                 // "0", which matches the "Hayır" item.
-                list3.Add(new BL.OzellikDeger() { Ozellik = "Hayır", Deger = "0" });
-                list3.Add(new BL.OzellikDeger() { Ozellik = "Evet", Deger = "1" });
+                n11SecenekListesi.Add(new BL.OzellikDeger() { Ozellik = "Hayır", Deger = "0" });
+                n11SecenekListesi.Add(new BL.OzellikDeger() { Ozellik = "Evet", Deger = "1" });
 
                 ComboBox n11SecenekComboBox = new ComboBox();
                 n11SecenekComboBox.SelectedValuePath = "Deger";
@@ -361,7 +359,7 @@ namespace SoldeVan.Views.Shared
                 n11SecenekComboBox.Padding = new Thickness(5);
                 n11SecenekComboBox.BorderThickness = new Thickness(1, 1, 1, 1);
                 n11SecenekComboBox.BorderBrush = (SolidColorBrush)new BrushConverter().ConvertFrom("#AAB4BE");
-                n11SecenekComboBox.ItemsSource = list3;
+                n11SecenekComboBox.ItemsSource = n11SecenekListesi;
                 n11SecenekComboBox.SelectedIndex = 0;
                 if (_eslestirme != null)
                 {
@@ -377,18 +375,18 @@ namespace SoldeVan.Views.Shared
                 n11WatantyLabel.Width = 230;
                 n11WatantyLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
                 int n11WatantyResult = EntegrasyonBilgileriComboWrapPanel.Children.Add(n11WatantyLabel);
-                List<BL.OzellikDeger> list2 = new List<BL.OzellikDeger>();
+                List<BL.OzellikDeger> n11GarantiListesi = new List<BL.OzellikDeger>();
 
                 // The values saved under "N11WarrantyPeriodType" are these Deger codes, not month
                 // counts; for example, "6 Ay" is stored as "7". The first item uses "9", which is
                 // also the fallback when nothing is saved.
-                list2.Add(new BL.OzellikDeger() { Ozellik = "Ürün Ayarlarında Belirtilen", Deger = "9" });
-                list2.Add(new BL.OzellikDeger() { Ozellik = "1 Ay", Deger = "1" });
-                list2.Add(new BL.OzellikDeger() { Ozellik = "2 Ay", Deger = "2" });
-                list2.Add(new BL.OzellikDeger() { Ozellik = "3 Ay", Deger = "3" });
-                list2.Add(new BL.OzellikDeger() { Ozellik = "4 Ay", Deger = "4" });
-                list2.Add(new BL.OzellikDeger() { Ozellik = "5 Ay", Deger = "5" });
-                list2.Add(new BL.OzellikDeger() { Ozellik = "6 Ay", Deger = "7" });
+                n11GarantiListesi.Add(new BL.OzellikDeger() { Ozellik = "Ürün Ayarlarında Belirtilen", Deger = "9" });
+                n11GarantiListesi.Add(new BL.OzellikDeger() { Ozellik = "1 Ay", Deger = "1" });
+                n11GarantiListesi.Add(new BL.OzellikDeger() { Ozellik = "2 Ay", Deger = "2" });
+                n11GarantiListesi.Add(new BL.OzellikDeger() { Ozellik = "3 Ay", Deger = "3" });
+                n11GarantiListesi.Add(new BL.OzellikDeger() { Ozellik = "4 Ay", Deger = "4" });
+                n11GarantiListesi.Add(new BL.OzellikDeger() { Ozellik = "5 Ay", Deger = "5" });
+                n11GarantiListesi.Add(new BL.OzellikDeger() { Ozellik = "6 Ay", Deger = "7" });
 
                 ComboBox n11WatantyComboBox = new ComboBox();
                 n11WatantyComboBox.Width = 200;
@@ -399,7 +397,7 @@ namespace SoldeVan.Views.Shared
                 n11WatantyComboBox.BorderBrush = (SolidColorBrush)new BrushConverter().ConvertFrom("#AAB4BE");
                 n11WatantyComboBox.SelectedValuePath = "Deger";
                 n11WatantyComboBox.DisplayMemberPath = "Ozellik";
-                n11WatantyComboBox.ItemsSource = list2;
+                n11WatantyComboBox.ItemsSource = n11GarantiListesi;
                 n11WatantyComboBox.SelectedIndex = 0;
                 if (_eslestirme != null)
                 {
