@@ -19,7 +19,7 @@ namespace SoldeVan
         /// The mapping key of each field of Propertys, by its value: the field's name after the
         /// list prefix (GetEslestirmeDegeri also tries a key without its digits).
         /// </summary>
-        internal static class CalderelScriptRenameClass
+        internal static class VaryantAlanlari
         {
             internal static readonly string[] alanlar = Enum.GetNames(typeof(Propertys)).Select(n => n.Substring("Variant_List_".Length)).ToArray();
         }

@@ -37,19 +37,19 @@ namespace SoldeVan
             // Reads the colour and size option values with field type 1 first. If that finds
             // nothing, the lookup below retries with OzellikAl (99) and then Text (0) against the empty
             // group (Bos). The first non-empty result wins.
-            string rengikodsu = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_Color], (CalderelAlanTipleri)1, AmazonClasses.VaryantGruplari.Renk);
-            string bedenbildirim = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_Size], (CalderelAlanTipleri)1, AmazonClasses.VaryantGruplari.Beden);
+            string rengikodsu = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_Color], (CalderelAlanTipleri)1, AmazonClasses.VaryantGruplari.Renk);
+            string bedenbildirim = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_Size], (CalderelAlanTipleri)1, AmazonClasses.VaryantGruplari.Beden);
 
             if (string.IsNullOrEmpty(rengikodsu))
             {
-                rengikodsu = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_Color], CalderelAlanTipleri.OzellikAl, AmazonClasses.VaryantGruplari.Bos);
-                if (string.IsNullOrEmpty(rengikodsu)) rengikodsu = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_Color], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                rengikodsu = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_Color], CalderelAlanTipleri.OzellikAl, AmazonClasses.VaryantGruplari.Bos);
+                if (string.IsNullOrEmpty(rengikodsu)) rengikodsu = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_Color], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
             }
 
             if (string.IsNullOrEmpty(bedenbildirim))
             {
-                bedenbildirim = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_Size], CalderelAlanTipleri.OzellikAl, AmazonClasses.VaryantGruplari.Bos);
-                if (string.IsNullOrEmpty(bedenbildirim)) bedenbildirim = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_Size], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                bedenbildirim = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_Size], CalderelAlanTipleri.OzellikAl, AmazonClasses.VaryantGruplari.Bos);
+                if (string.IsNullOrEmpty(bedenbildirim)) bedenbildirim = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_Size], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
             }
 
             // rengivarmi and bedenvarmi record whether a colour or size value was found in the
@@ -140,7 +140,7 @@ namespace SoldeVan
 
                         // An empty gender defaults to unisex. A non-empty value must match an enum
                         // member name exactly, otherwise Enum.Parse throws.
-                        string TargetGender = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_TargetGender], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos).ToString();
+                        string TargetGender = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_TargetGender], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos).ToString();
                         clothing.ClassificationData.TargetGender = !string.IsNullOrEmpty(TargetGender) ? (ClothingClassificationDataTargetGender)Enum.Parse(typeof(ClothingClassificationDataTargetGender), TargetGender) : ClothingClassificationDataTargetGender.unisex;
                         // Department, StyleKeywords and MaterialComposition all start as the
                         // clothing type name. The script fields read below overwrite Department
@@ -157,31 +157,31 @@ namespace SoldeVan
                             clothing.ClassificationData.CountryOfOrigin = uretimYeri;
                         }
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_OuterMaterial], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_OuterMaterial], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) clothing.ClassificationData.OuterMaterial = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_LeatherType], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_LeatherType], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) clothing.ClassificationData.LeatherType = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_Season], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_Season], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) clothing.ClassificationData.Season = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_InnerMaterial], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_InnerMaterial], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) clothing.ClassificationData.InnerMaterial = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_SpecialFeature], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_SpecialFeature], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         // Comma-separated input becomes an array without trimming. For example,
                         // "Wasserdicht, Leicht" gives "Wasserdicht" and " Leicht", the second
                         // keeping its leading space.
                         if (!string.IsNullOrEmpty(scriptData)) clothing.ClassificationData.SpecialFeature = scriptData.Split(',').ToArray();
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_MaterialComposition], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_MaterialComposition], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) clothing.ClassificationData.MaterialComposition = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_Department38], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_Department38], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) clothing.ClassificationData.Department = scriptData.Split(',').ToArray();
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_IsAdultProduct], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_IsAdultProduct], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData))
                         {
                             clothing.ClassificationData.IsAdultProductSpecified = true;
@@ -198,32 +198,32 @@ namespace SoldeVan
                             }
                         }
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_OccasionAndLifestyle], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_OccasionAndLifestyle], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData))
                         {
                             clothing.ClassificationData.OccasionAndLifestyle = new string[1];
                             clothing.ClassificationData.OccasionAndLifestyle[0] = scriptData;
                         }
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_StyleName], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_StyleName], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) clothing.ClassificationData.StyleName = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_MaterialType], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_MaterialType], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) clothing.ClassificationData.MaterialType = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_FrameMaterialType], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_FrameMaterialType], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) clothing.ClassificationData.FrameMaterialType = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_LensMaterialType], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_LensMaterialType], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) clothing.ClassificationData.LensMaterialType = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_PolarizationType256], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_PolarizationType256], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) clothing.ClassificationData.PolarizationType = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_ItemLengthDescription], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_ItemLengthDescription], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) clothing.ItemLengthDescription = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_BraBandSize], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_BraBandSize], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData))
                         {
                             // The expected form is "<number> <unit>", for example "75 cm", which
@@ -404,11 +404,11 @@ namespace SoldeVan
                             beautyMisc.VariationData.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? BeautyMiscVariationDataParentage.parent : BeautyMiscVariationDataParentage.child);
                         }
 
-                        string TargetGender = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_TargetGender], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos).ToString();
+                        string TargetGender = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_TargetGender], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos).ToString();
                         beautyMisc.TargetGender = !string.IsNullOrEmpty(TargetGender) ? (BeautyMiscTargetGender)Enum.Parse(typeof(BeautyMiscTargetGender), TargetGender) : BeautyMiscTargetGender.unisex;
                         beautyMisc.TargetGenderSpecified = true;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_BeautyWarning], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_BeautyWarning], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) beautyMisc.Warnings = scriptData;
 
                         // The unit count is fixed at 1 "CT" regardless of product data.
@@ -441,7 +441,7 @@ namespace SoldeVan
                         kitap.PublicationDate = eslestirmeAraclari.Kart.YayinTarihi;
                         kitap.PublicationDateSpecified = true;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_Binding], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_Binding], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData))
                         {
                             // A non-empty binding must match a BindingTypes member name exactly,
@@ -449,7 +449,7 @@ namespace SoldeVan
                             kitap.Binding = (BindingTypes)Enum.Parse(typeof(BindingTypes), scriptData);
                         }
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_Author], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_Author], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData))
                         {
                             kitap.Author = scriptData;
@@ -1745,7 +1745,7 @@ namespace SoldeVan
                             shoe.VariationData.ParentageSpecified = true;
                         }
 
-                        string TargetGender = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_TargetGender], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos).ToString();
+                        string TargetGender = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_TargetGender], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos).ToString();
                         if (!string.IsNullOrEmpty(TargetGender))
                         {
                             shoe.ClassificationData.TargetGender = TargetGender;
@@ -1754,25 +1754,25 @@ namespace SoldeVan
                         {
                             shoe.ClassificationData.CountryOfOrigin = uretimYeri;
                         }
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_LeatherType], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_LeatherType], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) shoe.ClassificationData.LeatherType = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_ShoeCollectionName], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_ShoeCollectionName], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) shoe.ClassificationData.CollectionName = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_Season], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_Season], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) shoe.ClassificationData.Season = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_StyleName], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_StyleName], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) shoe.ClassificationData.StyleName = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_ShoeClosureType], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_ShoeClosureType], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) shoe.ClassificationData.ShoeClosureType = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_OuterMaterial], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_OuterMaterial], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) shoe.ClassificationData.OuterMaterialType = scriptData;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_InnerMaterial], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_InnerMaterial], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) shoe.ClassificationData.InnerMaterial = scriptData;
                         result = shoe;
                     }
@@ -2040,7 +2040,7 @@ namespace SoldeVan
 
                         bool sizevaryant = false;
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_FoodSize], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_FoodSize], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData))
                         {
                             foodItem.VariationData = new FoodVariationData();
@@ -2054,7 +2054,7 @@ namespace SoldeVan
                             sizevaryant = true;
                         }
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_FoodFlavour], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_FoodFlavour], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData))
                         {
                             // A flavour reuses the size variation data when it exists, so a
@@ -2070,11 +2070,11 @@ namespace SoldeVan
                             foodItem.VariationData.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? FoodVariationDataParentage.parent : FoodVariationDataParentage.child);
                         }
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_FoodForm], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_FoodForm], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData)) foodItem.ItemForm = scriptData;
 
                         MarketPlace.Amazon.FoodUnitCount uc = new FoodUnitCount();
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_FoodWeight], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_FoodWeight], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData))
                         {
                             // A weight that is unparseable, or read in a locale with a different
@@ -2083,7 +2083,7 @@ namespace SoldeVan
                         }
                         else { uc.Value = 1; }
 
-                        scriptData = GetCalderelSecenek(eslestirmeAraclari, CalderelScriptRenameClass.alanlar[(int)Propertys.Variant_List_Unit], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
+                        scriptData = GetCalderelSecenek(eslestirmeAraclari, VaryantAlanlari.alanlar[(int)Propertys.Variant_List_Unit], CalderelAlanTipleri.Text, AmazonClasses.VaryantGruplari.Bos);
                         if (!string.IsNullOrEmpty(scriptData))
                         {
                             // Assigning a string here cannot throw, so the catch never runs. An
