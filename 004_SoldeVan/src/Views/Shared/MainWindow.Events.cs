@@ -180,7 +180,7 @@ namespace SoldeVan.Views.Shared
                 System.Windows.Forms.Application.Restart();
                 App.Current.Shutdown();
             }
-            catch (Exception) { MessageBoxResult mBResult1 = MessageBox.Show("Güncelleme başarısız!\r\nLütfen şuanda açık uygulamaları kapatarak tekrar deneyin", "Hata", MessageBoxButton.OK, MessageBoxImage.Warning); }
+            catch (Exception) { MessageBox.Show("Güncelleme başarısız!\r\nLütfen şuanda açık uygulamaları kapatarak tekrar deneyin", "Hata", MessageBoxButton.OK, MessageBoxImage.Warning); }
         }
 
         private void timerMarketplaceApiKontrol_Tick(object sender, EventArgs e)
@@ -204,7 +204,7 @@ namespace SoldeVan.Views.Shared
         private void HepsiExpressSiparisTest()
         {
             var data = DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler() { SiparisNo = "12345", IslemTipi = "Siparis", PlatformTipi = EntegrasyonTipi.HepsiExpress });
-            var resp = SiparisKuyruklari.HepsiExpressOrderCreate(data.FirstOrDefault().RabbitData);
+            SiparisKuyruklari.HepsiExpressOrderCreate(data.FirstOrDefault().RabbitData);
         }
 
 

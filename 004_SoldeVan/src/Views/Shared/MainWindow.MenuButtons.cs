@@ -164,7 +164,7 @@ namespace SoldeVan.Views.Shared
             if (activeMarketPlace == EntegrasyonTipi.TRENDYOL)
             {
                 SoldeVan.Views.Trendyol.NavigationBar navigationBarTrendyol = new SoldeVan.Views.Trendyol.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBarTrendyol);
+                contentPanel.Children.Add(navigationBarTrendyol);
 
                 SoldeVan.Views.Trendyol.Settings trendyolSettingsPage = new SoldeVan.Views.Trendyol.Settings();
                 main.LoadContent(trendyolSettingsPage);
@@ -174,7 +174,7 @@ namespace SoldeVan.Views.Shared
             {
                 SoldeVan.Views.N11.NavigationBar nbTrendyol =
                     new SoldeVan.Views.N11.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(nbTrendyol);
+                contentPanel.Children.Add(nbTrendyol);
 
                 SoldeVan.Views.N11.Settings trendyolSettingsPage =
                     new SoldeVan.Views.N11.Settings();
@@ -202,7 +202,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.RADIUM)
             {
                 SoldeVan.Views.Radium.NavigationBar navigationBarTrendyol = new SoldeVan.Views.Radium.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBarTrendyol);
+                contentPanel.Children.Add(navigationBarTrendyol);
 
                 SoldeVan.Views.Radium.Settings trendyolSettingsPage = new SoldeVan.Views.Radium.Settings();
                 main.LoadContent(trendyolSettingsPage);
@@ -211,7 +211,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.BRADENEX)
             {
                 SoldeVan.Views.BradeNex.NavigationBar navigationBar = new SoldeVan.Views.BradeNex.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.BradeNex.Settings settingsPage = new SoldeVan.Views.BradeNex.Settings();
                 main.LoadContent(settingsPage);
@@ -220,7 +220,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.FLO)
             {
                 SoldeVan.Views.Flo.NavigationBar navigationBar = new SoldeVan.Views.Flo.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.Flo.Settings settingsPage = new SoldeVan.Views.Flo.Settings();
                 main.LoadContent(settingsPage);
@@ -229,7 +229,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.Amazon)
             {
                 SoldeVan.Views.Amazon.NavigationBar navigationBar = new SoldeVan.Views.Amazon.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.Amazon.Settings settingsPage = new SoldeVan.Views.Amazon.Settings();
                 main.LoadContent(settingsPage);
@@ -238,7 +238,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.CicekSepeti)
             {
                 SoldeVan.Views.CicekSepeti.NavigationBar navigationBar = new SoldeVan.Views.CicekSepeti.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.CicekSepeti.Settings settingsPage = new SoldeVan.Views.CicekSepeti.Settings();
                 main.LoadContent(settingsPage);
@@ -247,7 +247,7 @@ namespace SoldeVan.Views.Shared
            else if (activeMarketPlace == EntegrasyonTipi.Aliexpress)
             {
                 SoldeVan.Views.Aliexpress.NavigationBar navigationBar = new SoldeVan.Views.Aliexpress.NavigationBar("Marketplace_Trendyol");
-                var qq = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.Aliexpress.Settings settingsPage = new SoldeVan.Views.Aliexpress.Settings();
                 main.LoadContent(settingsPage);
@@ -256,7 +256,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.HepsiGlobal)
             {
                 SoldeVan.Views.HepsiGlobal.NavigationBar navigationBar = new SoldeVan.Views.HepsiGlobal.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.HepsiGlobal.Settings settingsPage = new SoldeVan.Views.HepsiGlobal.Settings();
                 main.LoadContent(settingsPage);
@@ -283,7 +283,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.HepsiExpress)
             {
                 SoldeVan.Views.HepsiExpress.NavigationBar navigationBar = new SoldeVan.Views.HepsiExpress.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.HepsiExpress.Settings settingsPage = new SoldeVan.Views.HepsiExpress.Settings();
                 main.LoadContent(settingsPage);
@@ -291,7 +291,7 @@ namespace SoldeVan.Views.Shared
             } else if (activeMarketPlace == EntegrasyonTipi.Hopishop)
             {
                 SoldeVan.Views.Hopishop.NavigationBar navigationBar = new SoldeVan.Views.Hopishop.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.Hopishop.Settings settingsPage = new SoldeVan.Views.Hopishop.Settings();
                 main.LoadContent(settingsPage);
@@ -299,7 +299,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.Getir)
             {
                 SoldeVan.Views.Getir.NavigationBar navigationBar = new SoldeVan.Views.Getir.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.Getir.Settings settingsPage = new SoldeVan.Views.Getir.Settings();
                 main.LoadContent(settingsPage);
@@ -307,7 +307,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.Vodafone)
             {
                 SoldeVan.Views.Vodafone.NavigationBar navigationBar = new SoldeVan.Views.Vodafone.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.Vodafone.Settings settingsPage = new SoldeVan.Views.Vodafone.Settings();
                 main.LoadContent(settingsPage);
@@ -315,7 +315,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.Beymen)
             {
                 SoldeVan.Views.Beymen.NavigationBar navigationBar = new SoldeVan.Views.Beymen.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.Beymen.Settings settingsPage = new SoldeVan.Views.Beymen.Settings();
                 main.LoadContent(settingsPage);
@@ -323,7 +323,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.Fruugo)
             {
                 SoldeVan.Views.Fruugo.NavigationBar navigationBar = new SoldeVan.Views.Fruugo.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.Fruugo.Settings settingsPage = new SoldeVan.Views.Fruugo.Settings();
                 main.LoadContent(settingsPage);
@@ -331,7 +331,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.Dordador)
             {
                 SoldeVan.Views.Dordador.NavigationBar navigationBar = new SoldeVan.Views.Dordador.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.Dordador.Settings settingsPage = new SoldeVan.Views.Dordador.Settings();
                 main.LoadContent(settingsPage);
@@ -347,7 +347,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.Boyner)
             {
                 SoldeVan.Views.Boyner.NavigationBar navigationBar = new SoldeVan.Views.Boyner.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.Boyner.Settings settingsPage = new SoldeVan.Views.Boyner.Settings();
                 main.LoadContent(settingsPage);
@@ -355,7 +355,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.AmazonDE)
             {
                 SoldeVan.Views.AmazonDE.NavigationBar navigationBar = new SoldeVan.Views.AmazonDE.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.AmazonDE.Settings settingsPage = new SoldeVan.Views.AmazonDE.Settings();
                 main.LoadContent(settingsPage);
@@ -363,7 +363,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.PttAVM)
             {
                 SoldeVan.Views.PttAVM.NavigationBar navigationBar = new SoldeVan.Views.PttAVM.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.PttAVM.Settings settingsPage = new SoldeVan.Views.PttAVM.Settings();
                 main.LoadContent(settingsPage);
@@ -371,7 +371,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.eMag)
             {
                 SoldeVan.Views.Emag.NavigationBar navigationBar = new SoldeVan.Views.Emag.NavigationBar("Marketplace_Trendyol");
-                int i = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.Emag.Settings settingsPage = new SoldeVan.Views.Emag.Settings();
                 main.LoadContent(settingsPage);
@@ -379,7 +379,7 @@ namespace SoldeVan.Views.Shared
             else if (activeMarketPlace == EntegrasyonTipi.LcWaikiki)
             {
                 SoldeVan.Views.LcWaikiki.NavigationBar navigationBar = new SoldeVan.Views.LcWaikiki.NavigationBar("Marketplace_Trendyol");
-                var qq = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 
                 SoldeVan.Views.LcWaikiki.Settings settingsPage = new SoldeVan.Views.LcWaikiki.Settings();
                 main.LoadContent(settingsPage);
@@ -387,21 +387,21 @@ namespace SoldeVan.Views.Shared
 			else if(activeMarketPlace == EntegrasyonTipi.Skroutz)
 			{
 				var navigationBar = new SoldeVan.Views.Skroutz.NavigationBar("Marketplace_Trendyol");
-                var qq = contentPanel.Children.Add(navigationBar);
+                contentPanel.Children.Add(navigationBar);
 				var settingsPage = new SoldeVan.Views.Skroutz.Settings();
 				main.LoadContent(settingsPage);
 			}
 			else if(activeMarketPlace == EntegrasyonTipi.TrendyolIhracatMerkezi)
 			{
 				var navigationBar = new SoldeVan.Views.TrendyolIhracatMerkezi.NavigationBar("Marketplace_Trendyol");
-				var qq = contentPanel.Children.Add(navigationBar);
+				contentPanel.Children.Add(navigationBar);
 				var settingsPage = new SoldeVan.Views.TrendyolIhracatMerkezi.Settings();
 				main.LoadContent(settingsPage);
 			} 
 			else if(activeMarketPlace == EntegrasyonTipi.Idefix)
 			{
 				var navigationBar = new SoldeVan.Views.Idefix.NavigationBar("Marketplace_Trendyol");
-				var qq = contentPanel.Children.Add(navigationBar);
+				contentPanel.Children.Add(navigationBar);
 				var settingsPage = new SoldeVan.Views.Idefix.Settings();
 				main.LoadContent(settingsPage);
 			}
@@ -436,7 +436,7 @@ namespace SoldeVan.Views.Shared
             contentPanel.Children.Clear();
 
             NavigationBarLogs navigationBarTrendyol = new NavigationBarLogs("OperationLogs");
-            int i = contentPanel.Children.Add(navigationBarTrendyol);
+            contentPanel.Children.Add(navigationBarTrendyol);
 
             SetFormatDefault();
             MenuItem mi = sender as MenuItem;
