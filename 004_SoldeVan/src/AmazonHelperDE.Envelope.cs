@@ -266,7 +266,7 @@ public partial class AmazonHelperDE
 
                             double tKomisyonOran = 0;
                             KomisyonTip tKomisyonTipi = KomisyonTip.Tutar;
-                            SoldeVan.BL.Helper.KomisyonTipDegerBul(tVarSearch, ((PazaryeriAyar)ayar.AmazonDEAyar).KomisyonMarketPlaceGrupdanAktar, ((PazaryeriAyar)ayar.AmazonDEAyar).MarketPlaceAktif, ((PazaryeriAyar)ayar.AmazonDEAyar).KomisyonTipi, ((PazaryeriAyar)ayar.AmazonDEAyar).KomisyonDegeri.ToDouble(), ref tKomisyonTipi, ref tKomisyonOran);
+                            SoldeVan.BL.Helper.KomisyonTipDegerBul(tVarSearch, ayar.AmazonDEAyar.KomisyonMarketPlaceGrupdanAktar, ayar.AmazonDEAyar.MarketPlaceAktif, ayar.AmazonDEAyar.KomisyonTipi, ayar.AmazonDEAyar.KomisyonDegeri.ToDouble(), ref tKomisyonTipi, ref tKomisyonOran);
 
                             double FiyatiTL = 0;
                             double SalePriceTL = 0;
@@ -397,7 +397,7 @@ public partial class AmazonHelperDE
                         // positive.
                         if (tAmazonUrunlerim.Pakette == tools.TUMUNUE && !tAmazonUrunlerim.FBIUrun)
                         {
-                            int tStok = Convert.ToInt32(SoldeVan.BL.Helper.StokAdediBul(Varyasyon, ((PazaryeriAyar)ayar.AmazonDEAyar).EksiStokAdediMarketPlaceGrupdanAktar, ((PazaryeriAyar)ayar.AmazonDEAyar).MarketPlaceAktif, ((PazaryeriAyar)ayar.AmazonDEAyar).EksiStokAdedi));
+                            int tStok = Convert.ToInt32(SoldeVan.BL.Helper.StokAdediBul(Varyasyon, ayar.AmazonDEAyar.EksiStokAdediMarketPlaceGrupdanAktar, ayar.AmazonDEAyar.MarketPlaceAktif, ayar.AmazonDEAyar.EksiStokAdedi));
 
                             // Negative stock values are sent as zero.
                             tStok = tStok < 0 ? 0 : tStok;
@@ -439,7 +439,7 @@ public partial class AmazonHelperDE
                     // fulfilment with the same stock count.
                     if (tAmazonUrunlerim != null && tAmazonUrunlerim.Pakette == tools.TUMUNUE && tAmazonUrunlerim.FBIUrun)
                     {
-                        int tStok = Convert.ToInt32(SoldeVan.BL.Helper.StokAdediBul(Varyasyon, ((PazaryeriAyar)ayar.AmazonDEAyar).EksiStokAdediMarketPlaceGrupdanAktar, ((PazaryeriAyar)ayar.AmazonDEAyar).MarketPlaceAktif, ((PazaryeriAyar)ayar.AmazonDEAyar).EksiStokAdedi));
+                        int tStok = Convert.ToInt32(SoldeVan.BL.Helper.StokAdediBul(Varyasyon, ayar.AmazonDEAyar.EksiStokAdediMarketPlaceGrupdanAktar, ayar.AmazonDEAyar.MarketPlaceAktif, ayar.AmazonDEAyar.EksiStokAdedi));
 
                         tStok = tStok < 0 ? 0 : tStok;
                         AmazonEnvelopeMessage t = new AmazonEnvelopeMessage()

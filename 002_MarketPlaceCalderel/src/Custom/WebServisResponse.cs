@@ -82,7 +82,7 @@ namespace MarketPlace.Calderel.Custom
             }
             set
             {
-                if ((object)ErrorMessageField != (object)value)
+                if ((object)ErrorMessageField != value)
                 {
                     ErrorMessageField = value;
                     RaisePropertyChanged("ErrorMessage");

@@ -76,9 +76,9 @@ namespace SoldeVan.Views.Shared
                         OmniCategoryModel yeniAltKategori = new OmniCategoryModel();
                         // Dalrolor id and parentId are cast to long to fit the shared model's
                         // fields.
-                        yeniAltKategori.id = (long)altKat.id;
+                        yeniAltKategori.id = altKat.id;
                         yeniAltKategori.name = altKat.name;
-                        yeniAltKategori.parentId = (long)altKat.parentId;
+                        yeniAltKategori.parentId = altKat.parentId;
                         yeniAltKategori.subCategories = new List<OmniCategoryModel>();
                         AddSubCategory3Dalrolor(ref yeniAltKategori, altKat.subCategories);
                         ustKategori.subCategories.Add(yeniAltKategori);
