@@ -28,7 +28,7 @@ namespace SoldeVan.Views.Shared
 				OmniKategoriWorkerResult omniKategoriWorkerResult = (OmniKategoriWorkerResult)e.Result;
 				if (omniKategoriWorkerResult.LbTip == KategoriWorkerIslemTipi.UstKategoriListeleme)
 				{
-					List<OmniCategoryModel> list = (List<OmniCategoryModel>)omniKategoriWorkerResult.Sonuc;
+					List<OmniCategoryModel> kategoriler = (List<OmniCategoryModel>)omniKategoriWorkerResult.Sonuc;
 					gridContainer.Children.Clear();
 					OmniCategoryList.Clear();
 					Border child = new Border
@@ -38,18 +38,18 @@ namespace SoldeVan.Views.Shared
 						Width = 240.0,
 						HorizontalAlignment = HorizontalAlignment.Left
 					};
-					StackPanel stackPanel = new StackPanel();
-					stackPanel.Name = "stPanel" + 0;
-					stackPanel.Width = 240.0;
-					stackPanel.VerticalAlignment = VerticalAlignment.Top;
-					stackPanel.HorizontalAlignment = HorizontalAlignment.Left;
-					stackPanel.Margin = new Thickness(15.0, 5.0, 5.0, 5.0);
-					StackPanel stackPanel2 = new StackPanel();
-					stackPanel2.Name = "stLblPanel" + 0;
-					stackPanel2.VerticalAlignment = VerticalAlignment.Top;
-					stackPanel2.Height = 40.0;
-					stackPanel2.Background = (SolidColorBrush)new BrushConverter().ConvertFrom("#FFF0F0F0");
-					Label value = new Label
+					StackPanel kolonPanel = new StackPanel();
+					kolonPanel.Name = "stPanel" + 0;
+					kolonPanel.Width = 240.0;
+					kolonPanel.VerticalAlignment = VerticalAlignment.Top;
+					kolonPanel.HorizontalAlignment = HorizontalAlignment.Left;
+					kolonPanel.Margin = new Thickness(15.0, 5.0, 5.0, 5.0);
+					StackPanel baslikPanel = new StackPanel();
+					baslikPanel.Name = "stLblPanel" + 0;
+					baslikPanel.VerticalAlignment = VerticalAlignment.Top;
+					baslikPanel.Height = 40.0;
+					baslikPanel.Background = (SolidColorBrush)new BrushConverter().ConvertFrom("#FFF0F0F0");
+					Label lblSeciniz = new Label
 					{
 						Content = _prefix + "Seçiniz",
 						Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF1E1E1B"),
@@ -57,15 +57,15 @@ namespace SoldeVan.Views.Shared
 						Height = 40.0,
 						VerticalAlignment = VerticalAlignment.Center
 					};
-					stackPanel2.Children.Add(value);
-					stackPanel.Children.Add(stackPanel2);
-					StackPanel stackPanel3 = new StackPanel
+					baslikPanel.Children.Add(lblSeciniz);
+					kolonPanel.Children.Add(baslikPanel);
+					StackPanel aramaPanel = new StackPanel
 					{
 						VerticalAlignment = VerticalAlignment.Top,
 						Orientation = Orientation.Horizontal,
 						Height = 40.0
 					};
-					TextBox obj = new TextBox
+					TextBox txtArama = new TextBox
 					{
 						Name = "txtOmniKategorileArama" + 0,
 						Text = "",
@@ -80,58 +80,58 @@ namespace SoldeVan.Views.Shared
 						HorizontalAlignment = HorizontalAlignment.Left,
 						Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF1E1E1B")
 					};
-					obj.TextChanged += txtCategorySearch_TextChanged;
-					obj.GotFocus += TextBoxSearch_GotFocus;
-					stackPanel3.Children.Add(obj);
-					PackIcon packIcon = new PackIcon();
-					packIcon.Kind = PackIconKind.Magnify;
-					packIcon.Height = 30.0;
-					packIcon.Width = 30.0;
-					packIcon.HorizontalAlignment = HorizontalAlignment.Left;
-					packIcon.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF3A4765");
-					packIcon.Margin = new Thickness(-27.0, 0.0, 0.0, 0.0);
-					stackPanel3.Children.Add(packIcon);
-					stackPanel.Children.Add(stackPanel3);
-					ListBox listBox = new ListBox();
-					listBox.HorizontalAlignment = HorizontalAlignment.Left;
-					listBox.VerticalAlignment = VerticalAlignment.Top;
-					listBox.Height = 200.0;
-					listBox.Margin = new Thickness(2.0);
-					listBox.BorderThickness = new Thickness(1.0);
-					listBox.BorderBrush = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF123191");
-					listBox.DisplayMemberPath = "CatName";
+					txtArama.TextChanged += txtCategorySearch_TextChanged;
+					txtArama.GotFocus += TextBoxSearch_GotFocus;
+					aramaPanel.Children.Add(txtArama);
+					PackIcon aramaIkon = new PackIcon();
+					aramaIkon.Kind = PackIconKind.Magnify;
+					aramaIkon.Height = 30.0;
+					aramaIkon.Width = 30.0;
+					aramaIkon.HorizontalAlignment = HorizontalAlignment.Left;
+					aramaIkon.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF3A4765");
+					aramaIkon.Margin = new Thickness(-27.0, 0.0, 0.0, 0.0);
+					aramaPanel.Children.Add(aramaIkon);
+					kolonPanel.Children.Add(aramaPanel);
+					ListBox lbKategoriler = new ListBox();
+					lbKategoriler.HorizontalAlignment = HorizontalAlignment.Left;
+					lbKategoriler.VerticalAlignment = VerticalAlignment.Top;
+					lbKategoriler.Height = 200.0;
+					lbKategoriler.Margin = new Thickness(2.0);
+					lbKategoriler.BorderThickness = new Thickness(1.0);
+					lbKategoriler.BorderBrush = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF123191");
+					lbKategoriler.DisplayMemberPath = "CatName";
 					// Any item with Id -1 switches the whole list to select by Id rather than
 					// CatCode, so selection handlers must handle both kinds of value.
-					listBox.SelectedValuePath = ((list.Any((OmniCategoryModel c) => c.Id == -1) ? "Id" : "CatCode"));
-					listBox.Name = "lbCategoryListOmni" + 0;
+					lbKategoriler.SelectedValuePath = ((kategoriler.Any((OmniCategoryModel c) => c.Id == -1) ? "Id" : "CatCode"));
+					lbKategoriler.Name = "lbCategoryListOmni" + 0;
 					// The list is sorted by CatName for display only. OmniCategoryList keeps the
 					// unsorted clone, so positions in the ListBox do not match positions in the
 					// stored list.
-					listBox.ItemsSource = list.OrderBy((OmniCategoryModel c) => c.CatName);
-					listBox.SelectionChanged += LbOmni_SelectionChanged;
-					stackPanel.Children.Add(listBox);
-					gridContainer.Children.Add(stackPanel);
+					lbKategoriler.ItemsSource = kategoriler.OrderBy((OmniCategoryModel c) => c.CatName);
+					lbKategoriler.SelectionChanged += LbOmni_SelectionChanged;
+					kolonPanel.Children.Add(lbKategoriler);
+					gridContainer.Children.Add(kolonPanel);
 					// SonKategoriListBoxAdi always points at the newest column, which search and selection
 					// code can use to find the active list.
-					SonKategoriListBoxAdi = listBox.Name;
+					SonKategoriListBoxAdi = lbKategoriler.Name;
 					// Level 0 is overwritten on each reload, so a stale top list never survives a
 					// refresh. The stored copy is a JSON clone, separate from the ListBox source.
 					if (OmniCategoryList.ContainsKey(0))
 					{
-						OmniCategoryList[0] = list.JsonConvertClone();
+						OmniCategoryList[0] = kategoriler.JsonConvertClone();
 					}
 					else
 					{
-						OmniCategoryList.Add(0, list.JsonConvertClone());
+						OmniCategoryList.Add(0, kategoriler.JsonConvertClone());
 					}
 				}
 				else if (omniKategoriWorkerResult.LbTip == KategoriWorkerIslemTipi.AltKategoriListeleme)
 				{
-					List<OmniCategoryModel> list2 = (List<OmniCategoryModel>)omniKategoriWorkerResult.Sonuc;
+					List<OmniCategoryModel> kategoriler = (List<OmniCategoryModel>)omniKategoriWorkerResult.Sonuc;
 					// Only the lower container is cleared here; new sub lists are appended to
 					// gridContainer, so earlier levels stay visible beside the new one.
 					gridContainerAlt.Children.Clear();
-					if (list2 != null && list2.Count > 0)
+					if (kategoriler != null && kategoriler.Count > 0)
 					{
 						_Sonkategoriwrklst = false;
 						// The pre-increment writes the new level back into the result object as
@@ -145,17 +145,17 @@ namespace SoldeVan.Views.Shared
 							Width = 240.0,
 							HorizontalAlignment = HorizontalAlignment.Left
 						};
-						StackPanel stackPanel4 = new StackPanel();
-						stackPanel4.Name = "stPanel" + 0;
-						stackPanel4.Width = 240.0;
-						stackPanel4.VerticalAlignment = VerticalAlignment.Top;
-						stackPanel4.HorizontalAlignment = HorizontalAlignment.Left;
-						stackPanel4.Margin = new Thickness(5.0);
-						StackPanel stackPanel5 = new StackPanel();
-						stackPanel5.Name = "stLblPanel" + 0;
-						stackPanel5.VerticalAlignment = VerticalAlignment.Top;
-						stackPanel5.Height = 40.0;
-						stackPanel5.Background = (SolidColorBrush)new BrushConverter().ConvertFrom("#FFF0F0F0");
+						StackPanel kolonPanel = new StackPanel();
+						kolonPanel.Name = "stPanel" + 0;
+						kolonPanel.Width = 240.0;
+						kolonPanel.VerticalAlignment = VerticalAlignment.Top;
+						kolonPanel.HorizontalAlignment = HorizontalAlignment.Left;
+						kolonPanel.Margin = new Thickness(5.0);
+						StackPanel baslikPanel = new StackPanel();
+						baslikPanel.Name = "stLblPanel" + 0;
+						baslikPanel.VerticalAlignment = VerticalAlignment.Top;
+						baslikPanel.Height = 40.0;
+						baslikPanel.Background = (SolidColorBrush)new BrushConverter().ConvertFrom("#FFF0F0F0");
 						Label lblSeciniz = new Label
 						{
 							Content = _prefix + "Seçiniz",
@@ -164,9 +164,9 @@ namespace SoldeVan.Views.Shared
 							Height = 40.0,
 							VerticalAlignment = VerticalAlignment.Center
 						};
-						stackPanel5.Children.Add(lblSeciniz);
-						stackPanel4.Children.Add(stackPanel5);
-						StackPanel stackPanel6 = new StackPanel
+						baslikPanel.Children.Add(lblSeciniz);
+						kolonPanel.Children.Add(baslikPanel);
+						StackPanel aramaPanel = new StackPanel
 						{
 							VerticalAlignment = VerticalAlignment.Top,
 							Orientation = Orientation.Horizontal,
@@ -189,40 +189,40 @@ namespace SoldeVan.Views.Shared
 						};
 						txtArama.TextChanged += txtCategorySearch_TextChanged;
 						txtArama.GotFocus += TextBoxSearch_GotFocus;
-						stackPanel6.Children.Add(txtArama);
-						PackIcon packIcon2 = new PackIcon();
-						packIcon2.Kind = PackIconKind.Magnify;
-						packIcon2.Height = 30.0;
-						packIcon2.Width = 30.0;
-						packIcon2.HorizontalAlignment = HorizontalAlignment.Left;
-						packIcon2.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF3A4765");
-						packIcon2.Margin = new Thickness(-27.0, 0.0, 0.0, 0.0);
-						stackPanel6.Children.Add(packIcon2);
-						stackPanel4.Children.Add(stackPanel6);
-						ListBox listBox2 = new ListBox();
-						listBox2.HorizontalAlignment = HorizontalAlignment.Left;
-						listBox2.VerticalAlignment = VerticalAlignment.Top;
-						listBox2.Height = 200.0;
-						listBox2.Margin = new Thickness(2.0);
-						listBox2.BorderThickness = new Thickness(1.0);
-						listBox2.BorderBrush = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF123191");
-						listBox2.DisplayMemberPath = "CatName";
-						listBox2.SelectedValuePath = (list2.Any((OmniCategoryModel c) => c.Id == -1) ? "Id" : "CatCode");
-						listBox2.Name = "lbCategoryListOmni" + lbIndex;
-						listBox2.ItemsSource = list2.OrderBy((OmniCategoryModel c) => c.CatName);
-						listBox2.SelectionChanged += LbOmni_SelectionChanged;
-						stackPanel4.Children.Add(listBox2);
-						gridContainer.Children.Add(stackPanel4);
-						SonKategoriListBoxAdi = listBox2.Name;
+						aramaPanel.Children.Add(txtArama);
+						PackIcon aramaIkon = new PackIcon();
+						aramaIkon.Kind = PackIconKind.Magnify;
+						aramaIkon.Height = 30.0;
+						aramaIkon.Width = 30.0;
+						aramaIkon.HorizontalAlignment = HorizontalAlignment.Left;
+						aramaIkon.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF3A4765");
+						aramaIkon.Margin = new Thickness(-27.0, 0.0, 0.0, 0.0);
+						aramaPanel.Children.Add(aramaIkon);
+						kolonPanel.Children.Add(aramaPanel);
+						ListBox lbKategoriler = new ListBox();
+						lbKategoriler.HorizontalAlignment = HorizontalAlignment.Left;
+						lbKategoriler.VerticalAlignment = VerticalAlignment.Top;
+						lbKategoriler.Height = 200.0;
+						lbKategoriler.Margin = new Thickness(2.0);
+						lbKategoriler.BorderThickness = new Thickness(1.0);
+						lbKategoriler.BorderBrush = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF123191");
+						lbKategoriler.DisplayMemberPath = "CatName";
+						lbKategoriler.SelectedValuePath = (kategoriler.Any((OmniCategoryModel c) => c.Id == -1) ? "Id" : "CatCode");
+						lbKategoriler.Name = "lbCategoryListOmni" + lbIndex;
+						lbKategoriler.ItemsSource = kategoriler.OrderBy((OmniCategoryModel c) => c.CatName);
+						lbKategoriler.SelectionChanged += LbOmni_SelectionChanged;
+						kolonPanel.Children.Add(lbKategoriler);
+						gridContainer.Children.Add(kolonPanel);
+						SonKategoriListBoxAdi = lbKategoriler.Name;
 						// Re-selecting a parent replaces the stored list for that level instead of
 						// throwing on a duplicate key.
 						if (OmniCategoryList.ContainsKey(lbIndex))
 						{
-							OmniCategoryList[lbIndex] = list2.JsonConvertClone();
+							OmniCategoryList[lbIndex] = kategoriler.JsonConvertClone();
 						}
 						else
 						{
-							OmniCategoryList.Add(lbIndex, list2.JsonConvertClone());
+							OmniCategoryList.Add(lbIndex, kategoriler.JsonConvertClone());
 						}
 					}
 					else
@@ -239,31 +239,31 @@ namespace SoldeVan.Views.Shared
 								// below run with 0.
 								long.TryParse(omniKategoriWorkerResult.OmniKategori.ToString(), out long productTypeId);
 								amazonKategori.Text = "Seçili Kategori : " + omniKategoriWorkerResult.OmniKategori?.ToString();
-								List<ProductDefinitions> list3 = amazonApi.GetProductDefinitions(productTypeId, "");
-								if (list3 == null || list3.Count == 0)
+								List<ProductDefinitions> urunTanimlari = amazonApi.GetProductDefinitions(productTypeId, "");
+								if (urunTanimlari == null || urunTanimlari.Count == 0)
 								{
 									// Falls back to a lookup by browse node id when no product
 									// definitions come back for the value used as a product type.
-									list3 = amazonApi.GetProductDefinationByBrowseNodeId(productTypeId);
+									urunTanimlari = amazonApi.GetProductDefinationByBrowseNodeId(productTypeId);
 								}
 								List<ComboboxPairs> standardProductIDTypes = amazonApi.GetStandardProductIDTypes();
 								amazonProperties.Visibility = Visibility.Visible;
 								cbxProductDefination.SelectedValuePath = "DefinitionName";
 								cbxProductDefination.DisplayMemberPath = "DisplayName";
-								cbxProductDefination.ItemsSource = list3;
+								cbxProductDefination.ItemsSource = urunTanimlari;
 								cbxStandardProductType.SelectedValuePath = "_Key";
 								cbxStandardProductType.DisplayMemberPath = "_Value";
 								cbxStandardProductType.ItemsSource = standardProductIDTypes;
 								// With a stored mapping, the saved definition is reselected only
 								// if it is still offered; otherwise nothing is selected. A new
 								// mapping defaults to the first definition.
-								if (list3.Count > 0)
+								if (urunTanimlari.Count > 0)
 								{
 									if (_apiKategori != null)
 									{
-										if (list3.Any((ProductDefinitions a) => a.DefinitionName == _apiKategori.KeyValue2))
+										if (urunTanimlari.Any((ProductDefinitions a) => a.DefinitionName == _apiKategori.KeyValue2))
 										{
-											cbxProductDefination.SelectedItem = list3.Where((ProductDefinitions a) => a.DefinitionName == _apiKategori.KeyValue2).FirstOrDefault();
+											cbxProductDefination.SelectedItem = urunTanimlari.Where((ProductDefinitions a) => a.DefinitionName == _apiKategori.KeyValue2).FirstOrDefault();
 										}
 									}
 									else
