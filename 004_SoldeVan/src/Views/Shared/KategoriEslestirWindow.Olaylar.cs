@@ -210,7 +210,7 @@ namespace SoldeVan.Views.Shared
                         };
                         txtSearch.TextChanged += txtCategorySearch_TextChanged;
                         txtSearch.GotFocus += TextBoxSearch_GotFocus;
-                        int stkIndex = stkFilter.Children.Add(txtSearch);
+                        stkFilter.Children.Add(txtSearch);
                         MaterialDesignThemes.Wpf.PackIcon packIconSarj = new PackIcon()
                         {
                             Kind = PackIconKind.Search,
@@ -220,8 +220,8 @@ namespace SoldeVan.Views.Shared
                             Foreground = ((System.Windows.Media.SolidColorBrush)new BrushConverter().ConvertFrom("#FF3D86C5")),
                             Margin = new Thickness(-27, 0, 0, 0),
                         };
-                        int stkIndex2 = stkFilter.Children.Add(packIconSarj);
-                        int stkIndex3 = stkMain.Children.Add(stkFilter);
+                        stkFilter.Children.Add(packIconSarj);
+                        stkMain.Children.Add(stkFilter);
                         // SelectedValuePath switches on the data. If any item has an id other than
                         // -1, selections yield omniOtherValue (the remote id). If every id is -1,
                         // the id is used.
@@ -239,8 +239,8 @@ namespace SoldeVan.Views.Shared
                             ItemsSource = liste.OrderBy(x => x.name),
                         };
                         lbA.SelectionChanged += LbOmni_SelectionChanged;
-                        int stkIndex4 = stkMain.Children.Add(lbA);
-                        int stkIndex5 = spMarketplaceCategory.Children.Add(stkMain);
+                        stkMain.Children.Add(lbA);
+                        spMarketplaceCategory.Children.Add(stkMain);
                         // The list box name is kept so that later selection handling can find this
                         // list.
                         _cbListboxName = lbA.Name;

@@ -43,7 +43,7 @@ namespace SoldeVan.Views.Shared
                 trendyolLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
                 trendyolLabel.Width = 220;
 
-                int result = EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolLabel);
                 List<BL.OzellikDeger> list = new List<BL.OzellikDeger>();
 
                 list = new List<BL.OzellikDeger>();
@@ -92,7 +92,7 @@ namespace SoldeVan.Views.Shared
                 EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolComboBox);
                 
 
-                int result3 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
                 #region FastDelivery
                 EntegrasyonBilgileriComboWrapPanel = new WrapPanel() { Margin = new Thickness(0, 0, 0, 5), Name = "wpComboEntegrasyonBilgileriFastDelivery" };
                 Label trendyolFastDeliveryLabel = new Label();
@@ -101,7 +101,7 @@ namespace SoldeVan.Views.Shared
                 trendyolFastDeliveryLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
                 trendyolFastDeliveryLabel.Width = 220;
 
-                int result4 = EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolFastDeliveryLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolFastDeliveryLabel);
                 List<BL.OzellikDeger> kargoFirmalari = new List<BL.OzellikDeger>();
 
                 // The first item has an empty display text and Deger "9". Choosing it stores "9"
@@ -148,8 +148,8 @@ namespace SoldeVan.Views.Shared
                     // only from the value "31".
                     trendyolFastDeliveryComboBox.SelectedValue = first != null ? first.Deger : "31";
                 }
-                int result5 = EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolFastDeliveryComboBox);
-                int result6 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolFastDeliveryComboBox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
                 #endregion
                 #region Barcode
                 EntegrasyonBilgileriComboWrapPanel = new WrapPanel() { Margin = new Thickness(0, 0, 0, 5), Name = "wpTuketilecekBarcodeTaniSecBilgileri" };
@@ -159,7 +159,7 @@ namespace SoldeVan.Views.Shared
                 tuketilecekBarcodeTaniSecBilgileriLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
                 tuketilecekBarcodeTaniSecBilgileriLabel.Width = 220;
 
-                int result7 = EntegrasyonBilgileriComboWrapPanel.Children.Add(tuketilecekBarcodeTaniSecBilgileriLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(tuketilecekBarcodeTaniSecBilgileriLabel);
                 List<BL.OzellikDeger> lst = new List<BL.OzellikDeger>();
 
                 lst = new List<BL.OzellikDeger>();
@@ -187,8 +187,8 @@ namespace SoldeVan.Views.Shared
                     trendyolBarcodeComboBox.SelectedValue = first != null ? first.Deger : "2";
                 }
 
-                int result8 = EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolBarcodeComboBox);
-                int result9 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolBarcodeComboBox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
 
                 #endregion
                 #region EkDeger
@@ -199,7 +199,7 @@ namespace SoldeVan.Views.Shared
                 ekDegerLabel.Width = 220;
                 ekDegerLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
 
-                int result10 = EntegrasyonBilgileriComboWrapPanel.Children.Add(ekDegerLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(ekDegerLabel);
 
                 TextBox ekDegerTextBox = new TextBox();
                 ekDegerTextBox.BorderThickness = new Thickness(1, 1, 1, 1);
@@ -216,8 +216,8 @@ namespace SoldeVan.Views.Shared
                     ekDegerTextBox.Text = first != null ? first.Deger : "";
                 }
 
-                int result11 = EntegrasyonBilgileriComboWrapPanel.Children.Add(ekDegerTextBox);
-                int result12 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(ekDegerTextBox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
                 #endregion
             }
             // This is the start of the if/else chain, so exactly one branch runs for a given
@@ -249,7 +249,7 @@ namespace SoldeVan.Views.Shared
                 n11Label.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
                 n11Label.Width = 220;
 
-                int result2 = EntegrasyonBilgileriComboWrapPanel.Children.Add(n11Label);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(n11Label);
                 // The combo and the text box save under different keys. The combo reads
                 // "N11Sablon", while the text box reads "Sablon". A value saved through one mode
                 // is not preselected in the other.
@@ -276,7 +276,7 @@ namespace SoldeVan.Views.Shared
                     }
                     else
                         aliexpressComboBox.SelectedIndex = 0;
-                    int result22 = EntegrasyonBilgileriComboWrapPanel.Children.Add(aliexpressComboBox);
+                    EntegrasyonBilgileriComboWrapPanel.Children.Add(aliexpressComboBox);
                 }
                 else
                 {
@@ -289,7 +289,7 @@ namespace SoldeVan.Views.Shared
                         var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "Sablon");
                         n11TextBox.Text = first != null ? first.Deger : "";
                     }
-                    int result22 = EntegrasyonBilgileriComboWrapPanel.Children.Add(n11TextBox);
+                    EntegrasyonBilgileriComboWrapPanel.Children.Add(n11TextBox);
                 }
 
                 // The "?" label only carries a tooltip pointing the operator to where templates
@@ -304,11 +304,11 @@ namespace SoldeVan.Views.Shared
                     ToolTip = "Entegrasyonlar bölümünden siz şablon oluşturabilsiniz. Eğer burada boş geliyorsa lütfen N11 hesabı için Teslimat Şablonu Entegrasyonu tanımlayın ya da N11 de teslimat şablonu ayarlarınızda şablon oluşturun."
                 };
 
-                int result222 = EntegrasyonBilgileriComboWrapPanel.Children.Add(n11SablonBilgisi);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(n11SablonBilgisi);
                 // This panel reuses the name "wpComboEntegrasyonBilgileri", which the first N11
                 // block already gave to an earlier panel. For N11, gbOzellik therefore holds two
                 // panels with the same Name.
-                int result3 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
                 EntegrasyonBilgileriComboWrapPanel = new WrapPanel() { Margin = new Thickness(0, 0, 0, 5), Name = "wpTextBoxSiparisNumarasiPrefix" };
                 Label n11SablonPrefixLabel = new Label();
                 n11SablonPrefixLabel.Content = "(Opsiyonel)Sipariş Numarası Prefix";
@@ -316,7 +316,7 @@ namespace SoldeVan.Views.Shared
                 n11SablonPrefixLabel.Width = 212;
                 n11SablonPrefixLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
 
-                int n11PrefixResult = EntegrasyonBilgileriComboWrapPanel.Children.Add(n11SablonPrefixLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(n11SablonPrefixLabel);
 
                 TextBox n11TextBoxSiparisNumarasiPrefix = new TextBox();
                 n11TextBoxSiparisNumarasiPrefix.BorderThickness = new Thickness(1, 1, 1, 1);
@@ -333,15 +333,15 @@ namespace SoldeVan.Views.Shared
                     n11TextBoxSiparisNumarasiPrefix.Text = first != null ? first.Deger : "";
                 }
 
-                int result223 = EntegrasyonBilgileriComboWrapPanel.Children.Add(n11TextBoxSiparisNumarasiPrefix);
-                int result5 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(n11TextBoxSiparisNumarasiPrefix);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
                 EntegrasyonBilgileriComboWrapPanel = new WrapPanel() { Margin = new Thickness(0, 0, 0, 5), Name = "wpComboN11EkSecenek" };
                 Label n11SecenekLabel = new Label();
                 n11SecenekLabel.Content = "N11 Ek Seçenek";
                 n11SecenekLabel.Margin = new Thickness(0, 5, 0, 0);
                 n11SecenekLabel.Width = 230;
                 n11SecenekLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
-                int n11SecenekResult = EntegrasyonBilgileriComboWrapPanel.Children.Add(n11SecenekLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(n11SecenekLabel);
                 List<BL.OzellikDeger> n11SecenekListesi = new List<BL.OzellikDeger>();
 
                 // "0" and "1" are the values saved under "N11EkSecenek". The fallback below is
@@ -366,15 +366,15 @@ namespace SoldeVan.Views.Shared
                     var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "N11EkSecenek");
                     n11SecenekComboBox.SelectedValue = first != null ? first.Deger : "0";
                 }
-                int n11SecenekComboResult = EntegrasyonBilgileriComboWrapPanel.Children.Add(n11SecenekComboBox);
-                int result7 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(n11SecenekComboBox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
                 EntegrasyonBilgileriComboWrapPanel = new WrapPanel() { Margin = new Thickness(0, 0, 0, 5), Name = "wpComboWarrantyType" };
                 Label n11WatantyLabel = new Label();
                 n11WatantyLabel.Content = "Bir Satıcının Ürüne Vereceği Garanti Süresi Tipi";
                 n11WatantyLabel.Margin = new Thickness(0, 5, 0, 0);
                 n11WatantyLabel.Width = 230;
                 n11WatantyLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
-                int n11WatantyResult = EntegrasyonBilgileriComboWrapPanel.Children.Add(n11WatantyLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(n11WatantyLabel);
                 List<BL.OzellikDeger> n11GarantiListesi = new List<BL.OzellikDeger>();
 
                 // The values saved under "N11WarrantyPeriodType" are these Deger codes, not month
@@ -404,8 +404,8 @@ namespace SoldeVan.Views.Shared
                     var first = _eslestirme.Ozellikler.FirstOrDefault(c => c.Ozellik == "N11WarrantyPeriodType");
                     n11WatantyComboBox.SelectedValue = first != null ? first.Deger : "9";
                 }
-                int result222222 = EntegrasyonBilgileriComboWrapPanel.Children.Add(n11WatantyComboBox);
-                int result6 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(n11WatantyComboBox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
             }
             else if (pazaryeri == MarketPlace.Model.EntegrasyonTipi.Trendyol)
             {
@@ -415,7 +415,7 @@ namespace SoldeVan.Views.Shared
                 trendyolLabel.Margin = new Thickness(5, 5, 5, 0);
                 trendyolLabel.Width = 220;
                 trendyolLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
-                int result = EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolLabel);
 
                 List<BL.OzellikDeger> trendyolKargolar = new List<BL.OzellikDeger>();
                 // A live call to Trendyol runs while the screen is built. The carrier name is
@@ -443,8 +443,8 @@ namespace SoldeVan.Views.Shared
                     trendyolCombox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
-                int xxy = EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolCombox);
-                int result4 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolCombox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
 
                 EntegrasyonBilgileriComboWrapPanel = new WrapPanel() { Margin = new Thickness(0, 0, 0, 5), Name = "wpTextBoxSiparisNumarasiPrefix" };
                 Label prefixLabel = new Label();
@@ -467,7 +467,7 @@ namespace SoldeVan.Views.Shared
                 }
 
                 EntegrasyonBilgileriComboWrapPanel.Children.Add(prefixTextBox);
-                int result5 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
             }
             else if (pazaryeri == MarketPlace.Model.EntegrasyonTipi.QNB)
             {
@@ -477,7 +477,7 @@ namespace SoldeVan.Views.Shared
                 qnbLabel.Margin = new Thickness(0, 5, 0, 0);
                 qnbLabel.Width = 220;
                 qnbLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
-                int result = EntegrasyonBilgileriComboWrapPanel.Children.Add(qnbLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(qnbLabel);
 
                 TextBox qnbTextBox = new TextBox();
                 qnbTextBox.BorderThickness = new Thickness(1, 1, 1, 1);
@@ -493,8 +493,8 @@ namespace SoldeVan.Views.Shared
                     qnbTextBox.Text = first != null ? first.Deger : "";
                 }
 
-                int xxx = EntegrasyonBilgileriComboWrapPanel.Children.Add(qnbTextBox);
-                int result3 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(qnbTextBox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
             }
             else if (pazaryeri == MarketPlace.Model.EntegrasyonTipi.Ciceksepeti)
             {
@@ -506,7 +506,7 @@ namespace SoldeVan.Views.Shared
                 labelCiceksepetiPrefix.Margin = new Thickness(0, 5, 0, 0);
                 labelCiceksepetiPrefix.Width = 220;
                 labelCiceksepetiPrefix.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
-                int resultCiceksepetiPrefix = EntegrasyonBilgileriComboWrapPanel.Children.Add(labelCiceksepetiPrefix);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(labelCiceksepetiPrefix);
 
                 TextBox textBoxCiceksepetiPrefix = new TextBox();
                 textBoxCiceksepetiPrefix.BorderThickness = new Thickness(1, 1, 1, 1);
@@ -520,7 +520,7 @@ namespace SoldeVan.Views.Shared
                     textBoxCiceksepetiPrefix.Text = first != null ? first.Deger : "";
                 }
 
-                int resultPrefixTextBox = EntegrasyonBilgileriComboWrapPanel.Children.Add(textBoxCiceksepetiPrefix);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(textBoxCiceksepetiPrefix);
                 gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
 
                 EntegrasyonBilgileriComboWrapPanel = new WrapPanel() { Margin = new Thickness(0, 0, 0, 5), Name = "wpComboEntegrasyonBilgileri" };
@@ -530,7 +530,7 @@ namespace SoldeVan.Views.Shared
                 labelCiceksepetiSablon.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
                 labelCiceksepetiSablon.Width = 230;
 
-                int resultCiceksepetiSablon = EntegrasyonBilgileriComboWrapPanel.Children.Add(labelCiceksepetiSablon);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(labelCiceksepetiSablon);
 
                 List<BL.OzellikDeger> listCiceksepetiSablon = new List<BL.OzellikDeger>();
 
@@ -558,9 +558,9 @@ namespace SoldeVan.Views.Shared
                     comboBoxCiceksepetiSablon.SelectedValue = first != null ? first.Deger : "9";
                 }
 
-                int resultxxxx = EntegrasyonBilgileriComboWrapPanel.Children.Add(comboBoxCiceksepetiSablon);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(comboBoxCiceksepetiSablon);
 
-                int result3 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
             }
             else if (pazaryeri == MarketPlace.Model.EntegrasyonTipi.PttAVM)
             {
@@ -570,7 +570,7 @@ namespace SoldeVan.Views.Shared
                 pttTipLabel.Margin = new Thickness(5, 5, 5, 0);
                 pttTipLabel.Width = 220;
                 pttTipLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
-                int result7 = EntegrasyonBilgileriComboWrapPanel.Children.Add(pttTipLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(pttTipLabel);
 
                 List<BL.OzellikDeger> pttTipleri = new List<BL.OzellikDeger>();
 
@@ -598,7 +598,7 @@ namespace SoldeVan.Views.Shared
                     pttTipCombox.SelectedValue = first != null ? first.Deger : "2";
                 }
 
-                int xxz = EntegrasyonBilgileriComboWrapPanel.Children.Add(pttTipCombox);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(pttTipCombox);
                 gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
 
                 EntegrasyonBilgileriComboWrapPanel = new WrapPanel() { Margin = new Thickness(0, 0, 0, 5), Name = "wpComboEntegrasyonBilgileri" };
@@ -607,7 +607,7 @@ namespace SoldeVan.Views.Shared
                 pttLabel.Margin = new Thickness(5, 5, 5, 0);
                 pttLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
                 pttLabel.Width = 220;
-                int result8 = EntegrasyonBilgileriComboWrapPanel.Children.Add(pttLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(pttLabel);
 
                 List<BL.OzellikDeger> pttCarries = new List<BL.OzellikDeger>();
 
@@ -645,8 +645,8 @@ namespace SoldeVan.Views.Shared
                     pttCombox.SelectedValue = first != null ? first.Deger : "30";
                 }
 
-                int xxy = EntegrasyonBilgileriComboWrapPanel.Children.Add(pttCombox);
-                int result4 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(pttCombox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
             }
             else if (pazaryeri == MarketPlace.Model.EntegrasyonTipi.AliExpress)
             {
@@ -656,7 +656,7 @@ namespace SoldeVan.Views.Shared
                 aliexpressLabel.Width = 220;
                 aliexpressLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
                 aliexpressLabel.Margin = new Thickness(5, 5, 5, 0);
-                int result = EntegrasyonBilgileriComboWrapPanel.Children.Add(aliexpressLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(aliexpressLabel);
 
                 List<BL.OzellikDeger> aliexpressSablonlar = new List<BL.OzellikDeger>();
                 // This is a live AliExpress call. TemplateId is converted to a string, so the
@@ -681,8 +681,8 @@ namespace SoldeVan.Views.Shared
                     aliexpressComboBox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
-                int result2 = EntegrasyonBilgileriComboWrapPanel.Children.Add(aliexpressComboBox);
-                int result3 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(aliexpressComboBox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
 
                 EntegrasyonBilgileriComboWrapPanel = new WrapPanel() { Margin = new Thickness(0, 0, 0, 5), Name = "wpComboAliExpressServis" };
                 Label aliexpressServisLabel = new Label();
@@ -690,7 +690,7 @@ namespace SoldeVan.Views.Shared
                 aliexpressServisLabel.Margin = new Thickness(5, 5, 5, 0);
                 aliexpressServisLabel.Width = 220;
                 aliexpressServisLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
-                int result4 = EntegrasyonBilgileriComboWrapPanel.Children.Add(aliexpressServisLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(aliexpressServisLabel);
 
                 List<BL.OzellikDeger> aliexpressServisler = new List<BL.OzellikDeger>();
                 // Each service's Key becomes the saved value and its Value becomes the displayed
@@ -715,8 +715,8 @@ namespace SoldeVan.Views.Shared
                     aliexpressServisComboBox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
-                int result5 = EntegrasyonBilgileriComboWrapPanel.Children.Add(aliexpressServisComboBox);
-                int result6 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(aliexpressServisComboBox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
             }
             else if (pazaryeri == MarketPlace.Model.EntegrasyonTipi.Maximum)
             {
@@ -767,8 +767,8 @@ namespace SoldeVan.Views.Shared
                     maximumCombox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
-                int xxy = EntegrasyonBilgileriComboWrapPanel.Children.Add(maximumCombox);
-                int result4 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(maximumCombox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
             }
             else if (pazaryeri == MarketPlace.Model.EntegrasyonTipi.Hepsiexpress)
             {
@@ -793,7 +793,7 @@ namespace SoldeVan.Views.Shared
                 hopiLabel.Margin = new Thickness(5, 5, 5, 0);
                 hopiLabel.Width = 220;
                 hopiLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
-                int result = EntegrasyonBilgileriComboWrapPanel.Children.Add(hopiLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(hopiLabel);
 
                 List<BL.OzellikDeger> hopiMarkalar = new List<BL.OzellikDeger>();
                 BL.Hopi hopi = new BL.Hopi();
@@ -819,8 +819,8 @@ namespace SoldeVan.Views.Shared
                     hopiCombox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
-                int xxy = EntegrasyonBilgileriComboWrapPanel.Children.Add(hopiCombox);
-                int result4 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(hopiCombox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
 
                 EntegrasyonBilgileriComboWrapPanel = new WrapPanel() { Margin = new Thickness(0, 0, 0, 5), Name = "wpTextBoxSiparisNumarasiPrefix" };
                 Label prefixLabel = new Label();
@@ -854,7 +854,7 @@ namespace SoldeVan.Views.Shared
                 barkodLabel.Content = "Barkod Öneki";
                 barkodLabel.Margin = new Thickness(0, 5, 0, 0);
                 barkodLabel.Width = 160;
-                int result = EntegrasyonBilgileriComboWrapPanel.Children.Add(barkodLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(barkodLabel);
 
                 TextBox barkodPrefix = new TextBox();
                 barkodPrefix.Width = 147;
@@ -867,7 +867,7 @@ namespace SoldeVan.Views.Shared
                     barkodPrefix.Text = first != null ? first.Deger : "";
                 }
 
-                int xxx = EntegrasyonBilgileriComboWrapPanel.Children.Add(barkodPrefix);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(barkodPrefix);
                 gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
 
                 EntegrasyonBilgileriComboWrapPanel = new WrapPanel() { Name = "wpTextBoxSaticiKodu" };
@@ -875,7 +875,7 @@ namespace SoldeVan.Views.Shared
                 saticiKoduLabel.Content = "Satıcı Kodu";
                 saticiKoduLabel.Margin = new Thickness(0, 5, 0, 0);
                 saticiKoduLabel.Width = 160;
-                int result2 = EntegrasyonBilgileriComboWrapPanel.Children.Add(saticiKoduLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(saticiKoduLabel);
 
                 TextBox saticiKodu = new TextBox();
                 saticiKodu.Width = 147;
@@ -885,8 +885,8 @@ namespace SoldeVan.Views.Shared
                     saticiKodu.Text = first != null ? first.Deger : "";
                 }
 
-                int xxy = EntegrasyonBilgileriComboWrapPanel.Children.Add(saticiKodu);
-                int result3 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(saticiKodu);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
             }
             else if (pazaryeri == MarketPlace.Model.EntegrasyonTipi.Etsy)
             {
@@ -896,7 +896,7 @@ namespace SoldeVan.Views.Shared
                 etsyLabel.Margin = new Thickness(5, 5, 5, 0);
                 etsyLabel.Width = 220;
                 etsyLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
-                int result = EntegrasyonBilgileriComboWrapPanel.Children.Add(etsyLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(etsyLabel);
 
                 List<BL.OzellikDeger> etsyCarries = new List<BL.OzellikDeger>();
                 BL.EtsyShipmentsRespons r = etsyBL.GetShipments();
@@ -936,7 +936,7 @@ namespace SoldeVan.Views.Shared
 
                 // This line is reached only when at least one profile exists, because the empty
                 // case returns above.
-                int result8 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
             }
             else if (pazaryeri == MarketPlace.Model.EntegrasyonTipi.Billur)
             {
@@ -946,7 +946,7 @@ namespace SoldeVan.Views.Shared
                 pttLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#5cb3e8");
                 pttLabel.Margin = new Thickness(5, 5, 5, 0);
                 pttLabel.Width = 160;
-                int result = EntegrasyonBilgileriComboWrapPanel.Children.Add(pttLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(pttLabel);
 
                 List<BL.OzellikDeger> carries = new List<BL.OzellikDeger>();
                 BL.Vodafone kargoApi = new BL.Vodafone();
@@ -969,15 +969,15 @@ namespace SoldeVan.Views.Shared
                     combox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
-                int xxy = EntegrasyonBilgileriComboWrapPanel.Children.Add(combox);
-                int result4 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(combox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
 
                 EntegrasyonBilgileriComboWrapPanel = new WrapPanel() { Name = "wpTextBoxBarkodPrefix" };
                 Label barkodLabel = new Label();
                 barkodLabel.Content = "Barkod Öneki";
                 barkodLabel.Margin = new Thickness(0, 5, 0, 0);
                 barkodLabel.Width = 160;
-                int result2 = EntegrasyonBilgileriComboWrapPanel.Children.Add(barkodLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(barkodLabel);
 
                 TextBox barkodPrefix = new TextBox();
                 barkodPrefix.Width = 147;
@@ -990,8 +990,8 @@ namespace SoldeVan.Views.Shared
                     barkodPrefix.Text = first != null ? first.Deger : "";
                 }
 
-                int xxx = EntegrasyonBilgileriComboWrapPanel.Children.Add(barkodPrefix);
-                int result33 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(barkodPrefix);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
             }
             else if (pazaryeri == MarketPlace.Model.EntegrasyonTipi.Boyner)
             {
@@ -1001,7 +1001,7 @@ namespace SoldeVan.Views.Shared
                 pttLabel.Margin = new Thickness(5, 5, 5, 0);
                 pttLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
                 pttLabel.Width = 220;
-                int result = EntegrasyonBilgileriComboWrapPanel.Children.Add(pttLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(pttLabel);
 
                 List<BL.OzellikDeger> carries = new List<BL.OzellikDeger>();
                 BL.Boyner bboyner = new BL.Boyner();
@@ -1027,8 +1027,8 @@ namespace SoldeVan.Views.Shared
                     combox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
-                int xxy = EntegrasyonBilgileriComboWrapPanel.Children.Add(combox);
-                int result4 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(combox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
             }
             else if (pazaryeri == MarketPlace.Model.EntegrasyonTipi.Idefix)
             {
@@ -1040,7 +1040,7 @@ namespace SoldeVan.Views.Shared
                 etsyLabel.Margin = new Thickness(5, 5, 5, 0);
                 etsyLabel.Width = 150;
                 etsyLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
-                int result = EntegrasyonBilgileriComboWrapPanel.Children.Add(etsyLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(etsyLabel);
 
 
                 // This is a live Idefix call on the calling thread. Carriers are matched and saved
@@ -1066,8 +1066,8 @@ namespace SoldeVan.Views.Shared
                     combox.SelectedValue = first != null ? first.Deger : "Seçiniz";
                 }
 
-                int result2 = EntegrasyonBilgileriComboWrapPanel.Children.Add(combox);
-                int result8 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(combox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
 
                 EntegrasyonBilgileriComboWrapPanel = new WrapPanel() { Margin = new Thickness(0, 0, 0, 5), Name = "wpComboIdefixEkSecenek" };
                 Label idefixSecenekLabel = new Label();
@@ -1075,7 +1075,7 @@ namespace SoldeVan.Views.Shared
                 idefixSecenekLabel.Margin = new Thickness(10, 5, 0, 0);
                 idefixSecenekLabel.Width = 150;
                 idefixSecenekLabel.Foreground = (SolidColorBrush)new BrushConverter().ConvertFrom("#FF000000");
-                int result3 = EntegrasyonBilgileriComboWrapPanel.Children.Add(idefixSecenekLabel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(idefixSecenekLabel);
 
                 List<BL.OzellikDeger> idefixSecenekler = new List<BL.OzellikDeger>();
                 // "0" stands for the "Seçiniz" entry and is also the fallback when
@@ -1103,8 +1103,8 @@ namespace SoldeVan.Views.Shared
                     idefixSecenekComboBox.SelectedValue = first != null ? first.Deger : "0";
                 }
 
-                int result4 = EntegrasyonBilgileriComboWrapPanel.Children.Add(idefixSecenekComboBox);
-                int result5 = gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
+                EntegrasyonBilgileriComboWrapPanel.Children.Add(idefixSecenekComboBox);
+                gbOzellik.Children.Add(EntegrasyonBilgileriComboWrapPanel);
             }
         }
     }

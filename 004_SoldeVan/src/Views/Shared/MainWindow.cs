@@ -53,7 +53,7 @@ namespace SoldeVan.Views.Shared
                         // The grid layout starts the link 5 pixels further left than the
                         // plain-button layout below.
                         btnSubjectLink.Margin = new Thickness(-05, 10, 00, 00);
-                        var btnSubjectLinkIndex = gridHelpSubject.Children.Add(btnSubjectLink);
+                        gridHelpSubject.Children.Add(btnSubjectLink);
                         Grid.SetColumn(btnSubjectLink, 0);
 
                         // Only rows whose own topic has a video link get the icon; the others
@@ -81,11 +81,11 @@ namespace SoldeVan.Views.Shared
                             // The negative left margin pulls the icon back toward the subject text
                             // within its 50-pixel column.
                             btnVideo.Margin = new Thickness(-35, 10, 00, 00);
-                            var btnVideoIndex = gridHelpSubject.Children.Add(btnVideo);
+                            gridHelpSubject.Children.Add(btnVideo);
                             Grid.SetColumn(btnVideo, 1);
                         }
 
-                        var gridHelpSubjectIndex = stackPanel_HelpSubject.Children.Add(gridHelpSubject);
+                        stackPanel_HelpSubject.Children.Add(gridHelpSubject);
 
                     }
                     else
@@ -99,7 +99,7 @@ namespace SoldeVan.Views.Shared
                         btnSubjectLink.Background = null;
                         btnSubjectLink.HorizontalAlignment = HorizontalAlignment.Left;
                         btnSubjectLink.Margin = new Thickness(0, 10, 00, 00);
-                        var btnSubjectLinkIndex = stackPanel_HelpSubject.Children.Add(btnSubjectLink);
+                        stackPanel_HelpSubject.Children.Add(btnSubjectLink);
                     }
                 }
             }
