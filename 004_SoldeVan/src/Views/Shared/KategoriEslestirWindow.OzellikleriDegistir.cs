@@ -45,8 +45,6 @@ namespace SoldeVan.Views.Shared
 
                 EntegrasyonBilgileriComboWrapPanel.Children.Add(trendyolLabel);
                 List<BL.OzellikDeger> list = new List<BL.OzellikDeger>();
-
-                list = new List<BL.OzellikDeger>();
                 list.Add(new BL.OzellikDeger() { Ozellik = "PTT Kargo", Deger = "805" });
                 list.Add(new BL.OzellikDeger() { Ozellik = "Yurtiçi Kargo", Deger = "38" });
                 list.Add(new BL.OzellikDeger() { Ozellik = "Aras Kargo", Deger = "10" });
@@ -161,8 +159,6 @@ namespace SoldeVan.Views.Shared
 
                 EntegrasyonBilgileriComboWrapPanel.Children.Add(tuketilecekBarcodeTaniSecBilgileriLabel);
                 List<BL.OzellikDeger> lst = new List<BL.OzellikDeger>();
-
-                lst = new List<BL.OzellikDeger>();
 
                 // Deger "1" and "2" are what get saved under "UrunBarcodeKullanacakMiktarda". The
                 // display texts can be changed freely, but these values must stay stable.
