@@ -25,7 +25,7 @@ using BarcodeStandard;
 
 namespace A
 {
-    internal partial class cbe48ce44ca2b95adfacd04ec46fc7c88 : SoldeVan.BL.BLUrunAktarim
+    internal partial class AliExpressUrunAktarim : SoldeVan.BL.BLUrunAktarim
     {
         /// <summary>
         /// Builds the shop's packages from marketplace orders in the window set by item.Saat (last
@@ -149,8 +149,7 @@ namespace A
                         {
                             if (!package.email.Contains("@temp.com.tr"))
                             {
-                                var _email = package.email.Replace("@m", "-") + "@m.aliexpress.com";
-                                package.email = _email;
+                                package.email = package.email.Replace("@m", "-") + "@m.aliexpress.com";
                             }
                         }
                         package.isCorporate = false;
@@ -203,7 +202,7 @@ namespace A
                         {
                             orderId = p.ProductId.ToString(),
                             productName = p.ProductName.Trim(),
-                            quantity = (double)p.ProductCount,
+                            quantity = p.ProductCount,
                             sellerCode = p.SkuCode,
                             price = new SSPrice()
                             {

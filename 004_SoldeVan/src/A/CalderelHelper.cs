@@ -43,11 +43,9 @@ namespace A
             // Store stocks are loaded once before the loop, and only when stock is taken from a
             // store.
             List<WebMagazaStok> magazaStoklari = Ayarlar.CSStoguMagadanAktar ? Statik.MagazaStokListGetir(Ayarlar.CSStokMagaza) : null;
-            foreach(Varyasyon item in varyasyonlar)
+            foreach(Varyasyon varyasyon in varyasyonlar)
             {
                 sayac++;
-
-                var varyasyon = item;
 
 
                 // Progress reads as total/current, for example "300/12".
@@ -209,7 +207,7 @@ namespace A
                             PlatformTip = EntegrasyonTipi.Calderel,
                             IslemTarih = DateTime.Now,
                             SetID = setId,
-                            EksiStokAdet = (double)Ayarlar.CSEksiStokAdedi,
+                            EksiStokAdet = Ayarlar.CSEksiStokAdedi,
                         };
 
                         urunTransfer.UrunStokFiyatAktarimLog(logModel);
@@ -252,7 +250,7 @@ namespace A
                                     IslemTarih = DateTime.Now,
                                     StokKod = varyasyon.StokKodu,
                                     SetID = setId,
-                                    EksiStokAdet = (double)Ayarlar.CSEksiStokAdedi,
+                                    EksiStokAdet = Ayarlar.CSEksiStokAdedi,
                                     HataMesaj = "Aktif kampanya var!",
                                     Basarili = false
                                 };
@@ -294,7 +292,7 @@ namespace A
                             Basarili = true,
                             StokKod = varyasyon.StokKodu,
                             SetID = setId,
-                            EksiStokAdet = (double)Ayarlar.CSEksiStokAdedi,
+                            EksiStokAdet = Ayarlar.CSEksiStokAdedi,
                         };
                         stokLoglari.Add(logModel);
                     }
@@ -347,7 +345,7 @@ namespace A
                             Basarili = true,
                             StokKod = varyasyon.StokKodu,
                             SetID = setId,
-                            EksiStokAdet = (double)Ayarlar.CSEksiStokAdedi,
+                            EksiStokAdet = Ayarlar.CSEksiStokAdedi,
                         };
                         fiyatLoglari.Add(logModel);
                     }
@@ -450,7 +448,7 @@ namespace A
                                     {
                                         // The quantity the platform reports is stored, rather than
                                         // the quantity that was sent.
-                                        guncellenecekUrun.PlatformStokAdet = (double)item.data.stockQuantity;
+                                        guncellenecekUrun.PlatformStokAdet = item.data.stockQuantity;
                                         SoldeVan.BL.DBIslemleri.PlatformUrun.Update(guncellenecekUrun);
                                     }
                                 }

@@ -13,16 +13,16 @@ using System.Threading.Tasks;
 using System.Timers;
 using static SoldeVan.BL.Statik;
 using Task = System.Threading.Tasks.Task;
-using SFUrunler = A.c158835e6c412c1986d6c2670e59342b4.c929baafcf5b5d36bd34f2ee1bb476c18;
-using SFUrunlerImages = A.c158835e6c412c1986d6c2670e59342b4.c55da77d48e3bf86c4489498d5e5c1132;
-using SFUrunler_Options = A.c158835e6c412c1986d6c2670e59342b4.c2ce5eea22f886a0c318eb092a5a815b0;
-using SFUrunler_Attributes = A.c158835e6c412c1986d6c2670e59342b4.c8306b7f662f8950aaf8f08b074737d10;
-using SFPostModel = A.c158835e6c412c1986d6c2670e59342b4.c5b376a3f16ad61ffb0ccd812f6246c9a;
-using SFUrunlerBarkod = A.c158835e6c412c1986d6c2670e59342b4.cb30d7bf1db9f9aaf497a382574c0b9e9;
+using SFUrunler = A.SFUrunAktarim.SFProduct;
+using SFUrunlerImages = A.SFUrunAktarim.ProductImage;
+using SFUrunler_Options = A.SFUrunAktarim.ProductOption;
+using SFUrunler_Attributes = A.SFUrunAktarim.ProductAttribute;
+using SFPostModel = A.SFUrunAktarim.ProductPostModel;
+using SFUrunlerBarkod = A.SFUrunAktarim.BarkodAdet;
 
 namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
 {
-    partial class BLUrunAktarim : A.c158835e6c412c1986d6c2670e59342b4
+    partial class BLUrunAktarim : A.SFUrunAktarim
     {
         /// <summary>
         /// Builds the marketplace payload for every active product matched to this mapping's
@@ -94,7 +94,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
             if (filtre.ToplamStokAdediBaslangic != null)
                 urunFiltre.ToplamStokAdediBas = filtre.ToplamStokAdediBaslangic == null ? (double?)null : (double)filtre.ToplamStokAdediBaslangic;
             if (filtre.ToplamStokAdediBitis != null)
-                urunFiltre.ToplamStokAdediSon = filtre.ToplamStokAdediBitis == null ? (double?)null : (double?)filtre.ToplamStokAdediBitis;
+                urunFiltre.ToplamStokAdediSon = filtre.ToplamStokAdediBitis == null ? (double?)null : filtre.ToplamStokAdediBitis;
             if (filtre.YayinTarihBaslangic != null)
                 urunFiltre.YayinTarihiBaslangic = filtre.YayinTarihBaslangic.Value;
             if (filtre.YayinTarihBitis != null)
@@ -462,7 +462,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                             // exactly one hyphen before a numeric id.
                             tekli.stockCode = string.Format("P-{0}", varyasyon.ID);
                             // Convert.ToInt16 throws when the merchant id is above 32767.
-                            tekli.merchantId = Convert.ToInt16(A.c158835e6c412c1986d6c2670e59342b4.merchantId);
+                            tekli.merchantId = Convert.ToInt16(A.SFUrunAktarim.merchantId);
 
                             tekli.images = new List<SFUrunlerImages>();
                             List<SFUrunlerImages> imgList = new List<SFUrunlerImages>();
@@ -545,7 +545,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                             double indirimliIndirim = 0;
                             // With this setting on, commission is applied after conversion to TL
                             // through the rate. Otherwise it is applied in the original currency,
-                            // and the rate is multiplied in later at step 510.
+                            // and the rate is multiplied in further below.
                             if (Ayarlar.KomisyonHesaplaTLSonrasi)
                             {
                                 normalFiyatHesapla = paraBirimi.Kur.KomisyonHesaplaTLSonrasi(FiyatTuruHesapla(varyasyonKarti, "ListeFiyati"), komisyonTip, komisyon);
@@ -879,7 +879,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
                     // Uses the card id, so ids read back from the code on response are card ids
                     // for this path.
                     tekli.stockCode = string.Format("P-{0}", urun.ID);
-                    tekli.merchantId = Convert.ToInt16(A.c158835e6c412c1986d6c2670e59342b4.merchantId);
+                    tekli.merchantId = Convert.ToInt16(A.SFUrunAktarim.merchantId);
 
 
 
@@ -1163,7 +1163,7 @@ namespace SoldeVan.BL.EntegrasyonAraclari.SivaFrigoEntegre
 
                                         var itemvalue = batchitem;
 
-                                        var message = json[stockcode]["error_message"] != null ? ((object)json[stockcode]["error_message"]).ToString() : string.Empty;
+                                        var message = json[stockcode]["error_message"] != null ? json[stockcode]["error_message"].ToString() : string.Empty;
 
                                         // A "pending" reply is still recorded locally as a
                                         // platform product, so the next run treats it as existing
