@@ -57,11 +57,11 @@ namespace SoldeVan.BL
                 if (omniID > 0)
                 {
                     // Zero-based page index sent to N11.
-                    int num = 0;
-                    bool flag = true;
+                    int sayfa = 0;
+                    bool devam = true;
                     // Pages are requested one after another until a stop condition clears the
                     // flag.
-                    while (flag)
+                    while (devam)
                     {
                         // Requests 100 values per page for this attribute within the mapped
                         // category. Credentials come from the static settings.
@@ -75,7 +75,7 @@ namespace SoldeVan.BL
                             categoryProductAttributeId = omniID,
                             pagingData = new RequestPagingData()
                             {
-                                currentPage = new int?(num),
+                                currentPage = new int?(sayfa),
                                 pageSize = new int?(100)
                             },
                             categoryId = Convert.ToInt64(prms.OmniKategori)
@@ -86,19 +86,19 @@ namespace SoldeVan.BL
                         if (value.result.status.Equals("N0_0_8_0_Sistem_Basarili"))
                         {
                             int? pageCount = value.pagingData.pageCount;
-                            int num1 = num;
+                            int mevcutSayfa = sayfa;
                             // The stop check runs before the current page is read, so the page
                             // whose index equals pageCount is still processed. For example, with
                             // pageCount 3, pages 0, 1, 2 and 3 are requested.
-                            if (pageCount.GetValueOrDefault() == num1 && pageCount.HasValue)
+                            if (pageCount.GetValueOrDefault() == mevcutSayfa && pageCount.HasValue)
                             {
-                                flag = false;
+                                devam = false;
                             }
                             // A null or empty value list also ends paging. This keeps the loop
                             // from running forever when pageCount is missing.
                             if (value.categoryProductAttributeValueList == null)
                             {
-                                flag = false;
+                                devam = false;
                             }
                             else if (value.categoryProductAttributeValueList.Length != 0)
                             {
@@ -122,14 +122,14 @@ namespace SoldeVan.BL
                             }
                             else
                             {
-                                flag = false;
+                                devam = false;
                             }
                         }
                         else
                         {
                             // On an unsuccessful response, paging stops and the values are taken
                             // from the locally stored N11 attribute list instead.
-                            flag = false;
+                            devam = false;
                             try
                             {
                                 List<BLOmniOzellik> bLOmniOzellikList = DBIslemleri.OmniOzellikSec(EntegrasyonTipi.N11, SecilenSecenek.OmniID.ToString());
@@ -171,7 +171,7 @@ namespace SoldeVan.BL
                         }
                         // Advances to the next page even after a stop flag is set. The loop
                         // condition is what ends the iteration.
-                        num++;
+                        sayfa++;
                     }
                 }
             }
@@ -179,14 +179,14 @@ namespace SoldeVan.BL
             {
                 // The Amazon lookup is done by option ID and main category. The category ID
                 // argument is passed as -1.
-                List<RefinementName> list1 = (
+                List<RefinementName> secenekler = (
                     from x in (new AmazonApi.AmazonApi(prms.Tip))
                     .GetKategoriSecenekler(-1, "", SecilenSecenek.OmniID, prms.AnaKategori)
                     select x).ToList<RefinementName>();
                 // A null or empty result adds nothing, so the later save step is skipped.
-                if (list1 != null)
+                if (secenekler != null)
                 {
-                    foreach (RefinementName refinementName in list1)
+                    foreach (RefinementName refinementName in secenekler)
                     {
                         // Null entries in the returned list are skipped rather than failing the
                         // whole refresh.
@@ -828,23 +828,23 @@ namespace SoldeVan.BL
                 // lists in which each text is also its OmniID.
                 if (SecilenSecenek.OmniID == "materials")
                 {
-                    List<string> strs = new List<string>()
+                    List<string> malzemeler = new List<string>()
                     {
                         "Polyester",
                         "Dacron",
                         "Merino"
                     };
-                    foreach (string str4 in strs)
+                    foreach (string malzeme in malzemeler)
                     {
                         Eslestirmeler_Deger eslestirmeler_Deger28 = new Eslestirmeler_Deger()
                         {
                             DegerID = 0,
                             SecenekID = SecilenSecenek.SecenekID,
                             CalderelDegerAdi = "",
-                            OmniTanim = str4,
+                            OmniTanim = malzeme,
                             CalderelAlanTipi = CalderelAlanTipleri.Varsayilan,
                             CalderelID = 0,
-                            OmniID = str4
+                            OmniID = malzeme
                         };
                         eslestirmeler_DegerList.Add(eslestirmeler_Deger28);
                         list.Add(eslestirmeler_Deger28.OmniID);
@@ -852,7 +852,7 @@ namespace SoldeVan.BL
                 }
                 else if (SecilenSecenek.OmniID == "fabric_type")
                 {
-                    List<string> strs1 = new List<string>()
+                    List<string> kumasTipleri = new List<string>()
                     {
                         "Bag Tag",
                         "Book Jacket",
@@ -874,17 +874,17 @@ namespace SoldeVan.BL
                         "Brooch Clip",
                         "Button"
                     };
-                    foreach (string str5 in strs1)
+                    foreach (string kumasTipi in kumasTipleri)
                     {
                         Eslestirmeler_Deger eslestirmeler_Deger29 = new Eslestirmeler_Deger()
                         {
                             DegerID = 0,
                             SecenekID = SecilenSecenek.SecenekID,
                             CalderelDegerAdi = "",
-                            OmniTanim = str5,
+                            OmniTanim = kumasTipi,
                             CalderelAlanTipi = CalderelAlanTipleri.Varsayilan,
                             CalderelID = 0,
-                            OmniID = str5
+                            OmniID = kumasTipi
                         };
                         eslestirmeler_DegerList.Add(eslestirmeler_Deger29);
                         list.Add(eslestirmeler_Deger29.OmniID);
@@ -969,17 +969,17 @@ namespace SoldeVan.BL
                         CharacteristicModel characteristicModel = categoryModel.characteristics.FirstOrDefault<CharacteristicModel>((CharacteristicModel x) => x.id.ToString() == SecilenSecenek.OmniID);
                         if (characteristicModel != null && characteristicModel.values != null)
                         {
-                            foreach (string value1 in characteristicModel.values)
+                            foreach (string deger in characteristicModel.values)
                             {
                                 Eslestirmeler_Deger eslestirmeler_Deger32 = new Eslestirmeler_Deger()
                                 {
                                     DegerID = 0,
                                     SecenekID = SecilenSecenek.SecenekID,
                                     CalderelDegerAdi = "",
-                                    OmniTanim = value1,
+                                    OmniTanim = deger,
                                     CalderelAlanTipi = CalderelAlanTipleri.Varsayilan,
                                     CalderelID = 0,
-                                    OmniID = value1
+                                    OmniID = deger
                                 };
                                 eslestirmeler_DegerList.Add(eslestirmeler_Deger32);
                                 list.Add(eslestirmeler_Deger32.OmniID);
@@ -1085,17 +1085,17 @@ namespace SoldeVan.BL
                     {
                         if (originLookUp.items.Count > 0)
                         {
-                            foreach (LookUp.Item item1 in originLookUp.items)
+                            foreach (LookUp.Item origin in originLookUp.items)
                             {
                                 Eslestirmeler_Deger eslestirmeler_Deger36 = new Eslestirmeler_Deger()
                                 {
                                     DegerID = 0,
                                     SecenekID = SecilenSecenek.SecenekID,
                                     CalderelDegerAdi = "",
-                                    OmniTanim = item1.name,
+                                    OmniTanim = origin.name,
                                     CalderelAlanTipi = CalderelAlanTipleri.Varsayilan,
                                     CalderelID = 0,
-                                    OmniID = item1.name
+                                    OmniID = origin.name
                                 };
                                 eslestirmeler_DegerList.Add(eslestirmeler_Deger36);
                                 list.Add(eslestirmeler_Deger36.OmniID);
@@ -1110,17 +1110,17 @@ namespace SoldeVan.BL
                     {
                         if (compositionLookUp.items.Count > 0)
                         {
-                            foreach (LookUp.Item item2 in compositionLookUp.items)
+                            foreach (LookUp.Item composition in compositionLookUp.items)
                             {
                                 Eslestirmeler_Deger eslestirmeler_Deger37 = new Eslestirmeler_Deger()
                                 {
                                     DegerID = 0,
                                     SecenekID = SecilenSecenek.SecenekID,
                                     CalderelDegerAdi = "",
-                                    OmniTanim = item2.name,
+                                    OmniTanim = composition.name,
                                     CalderelAlanTipi = CalderelAlanTipleri.Varsayilan,
                                     CalderelID = 0,
-                                    OmniID = item2.name
+                                    OmniID = composition.name
                                 };
                                 eslestirmeler_DegerList.Add(eslestirmeler_Deger37);
                                 list.Add(eslestirmeler_Deger37.OmniID);
@@ -1165,11 +1165,11 @@ namespace SoldeVan.BL
                 // Stored values of this option whose OmniID is non-empty and not "-1" are removed
                 // from the insert list, so only new values are upserted. Stored entries with "-1"
                 // or an empty ID never block a fetched value.
-                using (List<Eslestirmeler_Deger>.Enumerator enumerator1 = DBLocal.SelectEslestirmeDeger(SecilenSecenek.SecenekID, "", "", false, true).GetEnumerator())
+                using (List<Eslestirmeler_Deger>.Enumerator enumerator = DBLocal.SelectEslestirmeDeger(SecilenSecenek.SecenekID, "", "", false, true).GetEnumerator())
                 {
-                    while (enumerator1.MoveNext())
+                    while (enumerator.MoveNext())
                     {
-                        Eslestirmeler_Deger current = enumerator1.Current;
+                        Eslestirmeler_Deger current = enumerator.Current;
                         if (!string.IsNullOrEmpty(current.OmniID))
                         {
                             if (current.OmniID != "-1")
@@ -1444,17 +1444,17 @@ namespace SoldeVan.BL
                 {
                     foreach (CSCategoryAttribute categoryAttribute2 in cSAttributeModel.categoryAttributes)
                     {
-                        string item1 = string.Empty;
+                        string varsayilanDeger = string.Empty;
                         if (prms.Ozellikler != null)
                         {
                             OzellikDeger ozellikDeger1 = prms.Ozellikler.FirstOrDefault<OzellikDeger>((OzellikDeger x) => x.Ozellik.Trim().ToUpper() == categoryAttribute2.attributeName.Trim().ToUpper());
                             if (ozellikDeger1 != null)
                             {
-                                item1 = ozellikDeger1.Deger;
+                                varsayilanDeger = ozellikDeger1.Deger;
                             }
-                            if (item1 == "-1" || item1 == "Lütfen Seçim Yapınız")
+                            if (varsayilanDeger == "-1" || varsayilanDeger == "Lütfen Seçim Yapınız")
                             {
-                                item1 = "";
+                                varsayilanDeger = "";
                             }
                         }
                         Eslestirmeler_Secenek eslestirmeler_Secenek8 = new Eslestirmeler_Secenek()
@@ -1472,7 +1472,7 @@ namespace SoldeVan.BL
                         eslestirmeler_Secenek8.AllowCustom = true;
                         omniID = categoryAttribute2.attributeId.ToString();
                         eslestirmeler_Secenek8.OmniID = omniID;
-                        eslestirmeler_Secenek8.DefaultDeger = item1;
+                        eslestirmeler_Secenek8.DefaultDeger = varsayilanDeger;
                         eslestirmeler_Secenek8.EslestirmeID = prms.ID;
                         eslestirmeler_Secenek8.OmniFieldAttributeType = (categoryAttribute2.attributeValues != null && categoryAttribute2.attributeValues.Count != 0 ? OmniFieldAttributeType.Value : OmniFieldAttributeType.Text);
                         Eslestirmeler_Secenek eslestirmeler_Secenek9 = eslestirmeler_Secenek8;
@@ -1568,17 +1568,17 @@ namespace SoldeVan.BL
                     {
                         foreach (SFCategoryAttributeModel categoryAttribute3 in categoryAttributes2)
                         {
-                            string item2 = "";
+                            string varsayilanDeger = "";
                             if (prms.Ozellikler != null)
                             {
                                 OzellikDeger ozellikDeger4 = prms.Ozellikler.FirstOrDefault<OzellikDeger>((OzellikDeger x) => x.Ozellik.Trim().ToUpper() == categoryAttribute3.name.Trim().ToUpper());
                                 if (ozellikDeger4 != null)
                                 {
-                                    item2 = ozellikDeger4.Deger;
+                                    varsayilanDeger = ozellikDeger4.Deger;
                                 }
-                                if (item2 == "-1" || item2 == "Lütfen Seçim Yapınız")
+                                if (varsayilanDeger == "-1" || varsayilanDeger == "Lütfen Seçim Yapınız")
                                 {
-                                    item2 = "";
+                                    varsayilanDeger = "";
                                 }
                             }
                             Eslestirmeler_Secenek eslestirmeler_Secenek13 = new Eslestirmeler_Secenek()
@@ -1598,7 +1598,7 @@ namespace SoldeVan.BL
                             omniID = categoryAttribute3.group_id.ToString();
                             eslestirmeler_Secenek13.OmniID = omniID;
                             eslestirmeler_Secenek13.EslestirmeID = prms.ID;
-                            eslestirmeler_Secenek13.DefaultDeger = item2;
+                            eslestirmeler_Secenek13.DefaultDeger = varsayilanDeger;
                             Eslestirmeler_Secenek eslestirmeler_Secenek14 = eslestirmeler_Secenek13;
                             eslestirmeler_Seceneks.Add(eslestirmeler_Secenek14);
                             list.Add(eslestirmeler_Secenek14.OmniID);
@@ -1616,17 +1616,17 @@ namespace SoldeVan.BL
                         {
                             foreach (SFOptionGroup optionGroup in optionGroups.option_groups)
                             {
-                                string item3 = "";
+                                string varsayilanDeger = "";
                                 if (prms.Ozellikler != null)
                                 {
                                     OzellikDeger ozellikDeger5 = prms.Ozellikler.FirstOrDefault<OzellikDeger>((OzellikDeger x) => x.Ozellik.Trim().ToUpper() == optionGroup.name.Trim().ToUpper());
                                     if (ozellikDeger5 != null)
                                     {
-                                        item3 = ozellikDeger5.Deger;
+                                        varsayilanDeger = ozellikDeger5.Deger;
                                     }
-                                    if (item3 == "-1" || item3 == "Lütfen Seçim Yapınız")
+                                    if (varsayilanDeger == "-1" || varsayilanDeger == "Lütfen Seçim Yapınız")
                                     {
-                                        item3 = "";
+                                        varsayilanDeger = "";
                                     }
                                 }
                                 Eslestirmeler_Secenek eslestirmeler_Secenek15 = new Eslestirmeler_Secenek()
@@ -1643,7 +1643,7 @@ namespace SoldeVan.BL
                                 omniID = optionGroup.group_id.ToString();
                                 eslestirmeler_Secenek15.OmniID = omniID;
                                 eslestirmeler_Secenek15.EslestirmeID = prms.ID;
-                                eslestirmeler_Secenek15.DefaultDeger = item3;
+                                eslestirmeler_Secenek15.DefaultDeger = varsayilanDeger;
                                 Eslestirmeler_Secenek eslestirmeler_Secenek16 = eslestirmeler_Secenek15;
                                 eslestirmeler_Seceneks.Add(eslestirmeler_Secenek16);
                                 list.Add(eslestirmeler_Secenek16.OmniID);
@@ -1659,17 +1659,17 @@ namespace SoldeVan.BL
                 {
                     foreach (AliexpressCategoryRedefiningGetchildattributesresultbypostcateidandpathResponse.AeopAttributeDtoDomain aeopAttributeDtoDomain in cacheLeafPostAttributes)
                     {
-                        string item4 = "";
+                        string varsayilanDeger = "";
                         if (prms.Ozellikler != null)
                         {
                             OzellikDeger ozellikDeger6 = prms.Ozellikler.FirstOrDefault<OzellikDeger>((OzellikDeger x) => x.Ozellik.Trim().ToUpper() == aeopAttributeDtoDomain.Names.Trim().ToUpper());
                             if (ozellikDeger6 != null)
                             {
-                                item4 = ozellikDeger6.Deger;
+                                varsayilanDeger = ozellikDeger6.Deger;
                             }
-                            if (item4 == "-1" || item4 == "Lütfen Seçim Yapınız")
+                            if (varsayilanDeger == "-1" || varsayilanDeger == "Lütfen Seçim Yapınız")
                             {
-                                item4 = "";
+                                varsayilanDeger = "";
                             }
                         }
                         Eslestirmeler_Secenek eslestirmeler_Secenek17 = new Eslestirmeler_Secenek()
@@ -1683,7 +1683,7 @@ namespace SoldeVan.BL
                             IsVariant = aeopAttributeDtoDomain.Sku,
                             AllowCustom = aeopAttributeDtoDomain.CustomizedName,
                             OmniID = aeopAttributeDtoDomain.Id.ToString(),
-                            DefaultDeger = item4,
+                            DefaultDeger = varsayilanDeger,
                             EslestirmeID = prms.ID,
                             OmniFieldAttributeType = (aeopAttributeDtoDomain.Values != null && aeopAttributeDtoDomain.Values.Count != 0 ? OmniFieldAttributeType.Value : OmniFieldAttributeType.Text)
                         };
@@ -1700,17 +1700,17 @@ namespace SoldeVan.BL
                 {
                     foreach (MaximumAttribute attribute1 in categoryAttributes3.data.attributes)
                     {
-                        string item5 = "";
+                        string varsayilanDeger = "";
                         if (prms.Ozellikler != null)
                         {
                             OzellikDeger ozellikDeger7 = prms.Ozellikler.FirstOrDefault<OzellikDeger>((OzellikDeger x) => x.Ozellik.Trim().ToUpper() == attribute1.name.Trim().ToUpper());
                             if (ozellikDeger7 != null)
                             {
-                                item5 = ozellikDeger7.Deger;
+                                varsayilanDeger = ozellikDeger7.Deger;
                             }
-                            if (item5 == "-1" || item5 == "Lütfen Seçim Yapınız")
+                            if (varsayilanDeger == "-1" || varsayilanDeger == "Lütfen Seçim Yapınız")
                             {
-                                item5 = "";
+                                varsayilanDeger = "";
                             }
                         }
                         Eslestirmeler_Secenek eslestirmeler_Secenek18 = new Eslestirmeler_Secenek()
@@ -1724,7 +1724,7 @@ namespace SoldeVan.BL
                             IsVariant = attribute1.isVariantable,
                             AllowCustom = false,
                             OmniID = attribute1.id.ToString(),
-                            DefaultDeger = item5,
+                            DefaultDeger = varsayilanDeger,
                             EslestirmeID = prms.ID,
                             OmniFieldAttributeType = OmniFieldAttributeType.Value
                         };
@@ -1800,17 +1800,17 @@ namespace SoldeVan.BL
                         {
                             foreach (Modanisa.ModanisaAttributesList attribute in modanisaOzellikler.data.category.attributes)
                             {
-                                string item6 = "";
+                                string varsayilanDeger = "";
                                 if (prms.Ozellikler != null)
                                 {
                                     OzellikDeger ozellikDeger9 = prms.Ozellikler.FirstOrDefault<OzellikDeger>((OzellikDeger x) => x.Ozellik.Trim().ToUpper() == attribute.name.Trim().ToUpper());
                                     if (ozellikDeger9 != null)
                                     {
-                                        item6 = ozellikDeger9.Deger;
+                                        varsayilanDeger = ozellikDeger9.Deger;
                                     }
-                                    if (item6 == "-1" || item6 == "Lütfen Seçim Yapınız")
+                                    if (varsayilanDeger == "-1" || varsayilanDeger == "Lütfen Seçim Yapınız")
                                     {
-                                        item6 = "";
+                                        varsayilanDeger = "";
                                     }
                                 }
                                 Eslestirmeler_Secenek eslestirmeler_Secenek21 = new Eslestirmeler_Secenek()
@@ -1826,7 +1826,7 @@ namespace SoldeVan.BL
                                 eslestirmeler_Secenek21.AllowCustom = false;
                                 omniID = attribute.id.ToString();
                                 eslestirmeler_Secenek21.OmniID = omniID;
-                                eslestirmeler_Secenek21.DefaultDeger = item6;
+                                eslestirmeler_Secenek21.DefaultDeger = varsayilanDeger;
                                 eslestirmeler_Secenek21.EslestirmeID = prms.ID;
                                 eslestirmeler_Secenek21.OmniFieldAttributeType = OmniFieldAttributeType.Value;
                                 Eslestirmeler_Secenek eslestirmeler_Secenek22 = eslestirmeler_Secenek21;
@@ -1866,17 +1866,17 @@ namespace SoldeVan.BL
                         {
                             foreach (Modanisa.ModanisaVariantAttributesList variantAttribute in modanisaVaryantOzellikler.data.category.variant_attributes)
                             {
-                                string item7 = "";
+                                string varsayilanDeger = "";
                                 if (prms.Ozellikler != null)
                                 {
                                     OzellikDeger ozellikDeger10 = prms.Ozellikler.FirstOrDefault<OzellikDeger>((OzellikDeger x) => x.Ozellik.Trim().ToUpper() == variantAttribute.name.Trim().ToUpper());
                                     if (ozellikDeger10 != null)
                                     {
-                                        item7 = ozellikDeger10.Deger;
+                                        varsayilanDeger = ozellikDeger10.Deger;
                                     }
-                                    if (item7 == "-1" || item7 == "Lütfen Seçim Yapınız")
+                                    if (varsayilanDeger == "-1" || varsayilanDeger == "Lütfen Seçim Yapınız")
                                     {
-                                        item7 = "";
+                                        varsayilanDeger = "";
                                     }
                                 }
                                 Eslestirmeler_Secenek eslestirmeler_Secenek23 = new Eslestirmeler_Secenek()
@@ -1892,7 +1892,7 @@ namespace SoldeVan.BL
                                 eslestirmeler_Secenek23.AllowCustom = false;
                                 omniID = variantAttribute.id.ToString();
                                 eslestirmeler_Secenek23.OmniID = omniID;
-                                eslestirmeler_Secenek23.DefaultDeger = item7;
+                                eslestirmeler_Secenek23.DefaultDeger = varsayilanDeger;
                                 eslestirmeler_Secenek23.EslestirmeID = prms.ID;
                                 eslestirmeler_Secenek23.OmniFieldAttributeType = OmniFieldAttributeType.Value;
                                 Eslestirmeler_Secenek eslestirmeler_Secenek24 = eslestirmeler_Secenek23;
@@ -2259,17 +2259,17 @@ namespace SoldeVan.BL
                     {
                         foreach (DordadorCategoryAttributesRespons.Attribute attribute2 in categoryAttributes4.attributes)
                         {
-                            string item8 = null;
+                            string varsayilanDeger = null;
                             if (prms.Ozellikler != null)
                             {
                                 OzellikDeger ozellikDeger11 = prms.Ozellikler.FirstOrDefault<OzellikDeger>((OzellikDeger x) => x.Ozellik.Trim().ToUpper() == attribute2.label.Trim().ToUpper());
                                 if (ozellikDeger11 != null)
                                 {
-                                    item8 = ozellikDeger11.Deger;
+                                    varsayilanDeger = ozellikDeger11.Deger;
                                 }
-                                if (item8 == "-1" || item8 == "Lütfen Seçim Yapınız")
+                                if (varsayilanDeger == "-1" || varsayilanDeger == "Lütfen Seçim Yapınız")
                                 {
-                                    item8 = "";
+                                    varsayilanDeger = "";
                                 }
                             }
                             // Sale quantity fields, barcode fields and the listed system codes are
@@ -2299,7 +2299,7 @@ namespace SoldeVan.BL
                                         };
                                         omniID = string.Concat(attribute2.code, "|", (type_Parameter == null ? "" : type_Parameter.value));
                                         eslestirmeler_Secenek37.OmniID = omniID;
-                                        eslestirmeler_Secenek37.DefaultDeger = item8;
+                                        eslestirmeler_Secenek37.DefaultDeger = varsayilanDeger;
                                         eslestirmeler_Secenek37.EslestirmeID = prms.ID;
                                         // Only "amenities" types are value lists. All other Koçtaş
                                         // types are free text and allow custom input.
@@ -2326,17 +2326,17 @@ namespace SoldeVan.BL
                     {
                         foreach (EtsyCategoryAttributesRespons.Result result in categoryAttributes5.results)
                         {
-                            string item9 = "";
+                            string varsayilanDeger = "";
                             if (prms.Ozellikler != null)
                             {
                                 OzellikDeger ozellikDeger12 = prms.Ozellikler.FirstOrDefault<OzellikDeger>((OzellikDeger x) => x.Ozellik.Trim().ToUpper() == result.name.Trim().ToUpper());
                                 if (ozellikDeger12 != null)
                                 {
-                                    item9 = ozellikDeger12.Deger;
+                                    varsayilanDeger = ozellikDeger12.Deger;
                                 }
-                                if (item9 == "-1" || item9 == "Lütfen Seçim Yapınız")
+                                if (varsayilanDeger == "-1" || varsayilanDeger == "Lütfen Seçim Yapınız")
                                 {
-                                    item9 = "";
+                                    varsayilanDeger = "";
                                 }
                             }
                             Eslestirmeler_Secenek eslestirmeler_Secenek39 = new Eslestirmeler_Secenek()
@@ -2350,7 +2350,7 @@ namespace SoldeVan.BL
                                 IsVariant = result.supports_variations,
                                 AllowCustom = result.is_multivalued,
                                 OmniID = result.property_id.ToString(),
-                                DefaultDeger = item9,
+                                DefaultDeger = varsayilanDeger,
                                 EslestirmeID = prms.ID,
                                 OmniFieldAttributeType = (result.is_multivalued ? OmniFieldAttributeType.Text : OmniFieldAttributeType.Value)
                             };
@@ -2533,17 +2533,17 @@ namespace SoldeVan.BL
                             {
                                 continue;
                             }
-                            string item10 = "";
+                            string varsayilanDeger = "";
                             if (prms.Ozellikler != null)
                             {
                                 OzellikDeger ozellikDeger13 = prms.Ozellikler.FirstOrDefault<OzellikDeger>((OzellikDeger x) => x.Ozellik.Trim().ToUpper() == attributeValue1.values[0].value.Trim().ToUpper());
                                 if (ozellikDeger13 != null)
                                 {
-                                    item10 = ozellikDeger13.Deger;
+                                    varsayilanDeger = ozellikDeger13.Deger;
                                 }
-                                if (item10 == "-1" || item10 == "Lütfen Seçim Yapınız")
+                                if (varsayilanDeger == "-1" || varsayilanDeger == "Lütfen Seçim Yapınız")
                                 {
-                                    item10 = "";
+                                    varsayilanDeger = "";
                                 }
                             }
                             Eslestirmeler_Secenek eslestirmeler_Secenek46 = new Eslestirmeler_Secenek()
@@ -2559,7 +2559,7 @@ namespace SoldeVan.BL
                             eslestirmeler_Secenek46.AllowCustom = categoryAttribute6.allowCustom;
                             omniID = categoryAttribute6.attributeId.ToString();
                             eslestirmeler_Secenek46.OmniID = omniID;
-                            eslestirmeler_Secenek46.DefaultDeger = item10;
+                            eslestirmeler_Secenek46.DefaultDeger = varsayilanDeger;
                             eslestirmeler_Secenek46.EslestirmeID = prms.ID;
                             Eslestirmeler_Secenek eslestirmeler_Secenek47 = eslestirmeler_Secenek46;
                             eslestirmeler_Secenek47.OmniFieldAttributeType = OmniFieldAttributeType.Value;
