@@ -44,22 +44,22 @@ namespace SoldeVan.BL {
         public static int GetPaketLimit() {
             // Zero is returned when there is no row, when the column is NULL, or when its text is
             // empty, so 0 also means "no limit recorded".
-            int num = 0;
+            int paketLimit = 0;
             using (SQLiteConnection sqLiteConnection = new SQLiteConnection(DBIslemleri.ConnectionString)) {
                 SQLiteCommand SQLiteCommand = new SQLiteCommand(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603793), sqLiteConnection);
                 sqLiteConnection.Open();
                 SQLiteDataReader SQLiteDataReader = SQLiteCommand.ExecuteReader();
                 if (SQLiteDataReader.Read()) {
-                    object obj1 = ((DbDataReader) SQLiteDataReader)[A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603866)];
-                    object obj2 = DBNull.Value;
+                    object limitDegeri = ((DbDataReader) SQLiteDataReader)[A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603866)];
+                    object bosDeger = DBNull.Value;
                     // The value is checked against DBNull before Convert.ToInt32, because
                     // converting DBNull would throw.
-                    if (!obj1.Equals(obj2)) {
-                        obj1 = ((DbDataReader) SQLiteDataReader)[A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603866)];
+                    if (!limitDegeri.Equals(bosDeger)) {
+                        limitDegeri = ((DbDataReader) SQLiteDataReader)[A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603866)];
                         // An empty string is checked as well, since Convert.ToInt32 on empty text
                         // throws a FormatException.
-                        if (!String.IsNullOrEmpty(obj1.ToString()))
-                            num = Convert.ToInt32(((DbDataReader) SQLiteDataReader)[A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603866)]);
+                        if (!String.IsNullOrEmpty(limitDegeri.ToString()))
+                            paketLimit = Convert.ToInt32(((DbDataReader) SQLiteDataReader)[A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603866)]);
                     }
                 }
                 SQLiteDataReader.Close();
@@ -67,7 +67,7 @@ namespace SoldeVan.BL {
                 sqLiteConnection.Close();
                 sqLiteConnection.Dispose();
             }
-            return num;
+            return paketLimit;
         }
 
         /// <summary>
@@ -293,15 +293,15 @@ namespace SoldeVan.BL {
                     SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609054), node._ParentNodeId);
                     SQLiteParameterCollection parameters = SQLiteCommand.Parameters;
                     string parameterName = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609093);
-                    object obj;
+                    object nodeAdi;
                     // A node with parent id 0 is a root and takes its name from the full browse
                     // path; every other node uses its store context name.
                     if (node._ParentNodeId != 0L) {
-                        obj = node.BrowseNodeStoreContextName;
+                        nodeAdi = node.BrowseNodeStoreContextName;
                     }
                     else
-                        obj = node.BrowsePathByName;
-                    parameters.AddWithValue(parameterName, obj);
+                        nodeAdi = node.BrowsePathByName;
+                    parameters.AddWithValue(parameterName, nodeAdi);
                     SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609128), node.BrowseNodeStoreContextName);
                     SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609183), (!node.HasChildren) ? 0 : 1);
                     SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609208), node.ProductTypeDefinitions);

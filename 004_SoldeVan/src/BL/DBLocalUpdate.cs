@@ -235,7 +235,7 @@ namespace SoldeVan.BL
                     try
                     {
                         cmd.CommandText = "PRAGMA table_info(CalderelFiyatTipleri)";
-                        bool flag = false;
+                        bool bigintKolonVar = false;
                         using (var dr = cmd.ExecuteReader())
                         {
                         while (dr.Read())
@@ -247,7 +247,7 @@ namespace SoldeVan.BL
                             {
                                 if (dr["type"].ToString() == "bigint")
                                 {
-                                    flag = true;
+                                    bigintKolonVar = true;
                                     break;
                                 }
                             }
@@ -257,7 +257,7 @@ namespace SoldeVan.BL
                         dr.Close();
                         }
 
-                        if (flag)
+                        if (bigintKolonVar)
                         {
                             // The rename must come before the ADD COLUMN, because two columns
                             // named Degeri1 cannot coexist. tempDegeri1 keeps the old values.
@@ -280,7 +280,7 @@ namespace SoldeVan.BL
                     try
                     {
                         cmd.CommandText = "PRAGMA table_info(UrunResim)";
-                        bool flag = false;
+                        bool bigintKolonVar = false;
                         var dr = cmd.ExecuteReader();
                         while (dr.Read())
                         {
@@ -288,7 +288,7 @@ namespace SoldeVan.BL
                             {
                                 if (dr["type"].ToString() == "bigint")
                                 {
-                                    flag = true;
+                                    bigintKolonVar = true;
                                     break;
                                 }
                             }
@@ -296,7 +296,7 @@ namespace SoldeVan.BL
 
                         dr.Close();
 
-                        if (flag)
+                        if (bigintKolonVar)
                         {
                             cmd.CommandText = @"ALTER TABLE UrunResim RENAME COLUMN Degeri1 TO tempDegeri1";
                             cmd.ExecuteNonQuery();
