@@ -280,15 +280,15 @@ namespace SoldeVan.BL
                                             reasons = "Platformda ürün bulunamadı";
                                         }
                                     }
-                                    var flag = false;
+                                    var basarili = false;
                                     // Items reporting INFO count as successful as well as SUCCESS.
                                     if (item.status.ToUpper().Contains("SUCCESS") || item.status.ToUpper().Contains("INFO"))
-                                        flag = true;
+                                        basarili = true;
 
                                     logList.ForEach(x =>
                                     {
                                         x.ErrorMessage = reasons;
-                                        x.Basarili = flag;
+                                        x.Basarili = basarili;
                                     });
                                 }
                                 tamamlandi = true;

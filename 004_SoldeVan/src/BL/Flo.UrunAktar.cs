@@ -628,10 +628,10 @@ namespace SoldeVan.BL
                             {
                                 FLAttribute flAttribute = new FLAttribute();
                                 flAttribute.attributeId = Convert.ToInt32(s.OmniID);
-                                int result2 = 0;
-                                if (int.TryParse(en.Sonuc, out result2))
+                                int degerId = 0;
+                                if (int.TryParse(en.Sonuc, out degerId))
                                 {
-                                    flAttribute.attributeValueId = result2;
+                                    flAttribute.attributeValueId = degerId;
                                 }
                                 if (flAttribute.attributeValueId != null || en.IsCustomValue)
                                 {
@@ -646,10 +646,10 @@ namespace SoldeVan.BL
                                         // win over a value from the earlier loops.
                                         if (!en.IsDefaultValue)
                                         {
-                                            result2 = 0;
-                                            if (int.TryParse(en.Sonuc, out result2))
+                                            degerId = 0;
+                                            if (int.TryParse(en.Sonuc, out degerId))
                                             {
-                                                existAttribute.attributeValueId = result2;
+                                                existAttribute.attributeValueId = degerId;
                                             }
                                         }
                                         else
@@ -770,14 +770,14 @@ namespace SoldeVan.BL
                         try
                         {
                             FLMultyProductResponse FLResponse = JsonConvert.DeserializeObject<FLMultyProductResponse>(response.Model.ToString());
-                            WebResponse webResponse2;
+                            WebResponse yuklemeSonucuCevabi;
                             while (true)
                             {
                                 // Results are polled every 3 seconds with the same batch ID. The
                                 // counter check comes before the response is read, so a batch is
                                 // given up after the seventh unusable poll, about 21 seconds in.
                                 Thread.Sleep(3000);
-                                webResponse2 = WebServiceResponseData("items/inventory-upload/result?batchRequestId=" + FLResponse.batchRequestId,
+                                yuklemeSonucuCevabi = WebServiceResponseData("items/inventory-upload/result?batchRequestId=" + FLResponse.batchRequestId,
                                     json, "GET", 100000);
                                 if (updateErrorCount > 5)
                                 {
@@ -790,19 +790,19 @@ namespace SoldeVan.BL
                                     result.AddRange(logListesi);
                                     break;
                                 }
-                                if (webResponse2.Hatali)
+                                if (yuklemeSonucuCevabi.Hatali)
                                     break;
 
-                                FLMultyProductResponse response2 = JsonConvert.DeserializeObject<FLMultyProductResponse>(webResponse2.Model.ToString());
+                                FLMultyProductResponse yuklemeSonucu = JsonConvert.DeserializeObject<FLMultyProductResponse>(yuklemeSonucuCevabi.Model.ToString());
                                 // A result is accepted on an in-progress, success or GET status
                                 // text. It is also accepted when items have statuses other than
                                 // NONE, but only after 3 failed polls. An accepted result with no
                                 // items counts as another failed poll.
-                                if (response2.status.Contains("Devam") || response2.status.Contains("BASARI") || response2.status.Contains("GET") || (((response2.itemCount != 0 && response2.items.Any(q => q.status != "NONE")) && updateErrorCount >= 3)))
+                                if (yuklemeSonucu.status.Contains("Devam") || yuklemeSonucu.status.Contains("BASARI") || yuklemeSonucu.status.Contains("GET") || (((yuklemeSonucu.itemCount != 0 && yuklemeSonucu.items.Any(q => q.status != "NONE")) && updateErrorCount >= 3)))
                                 {
-                                    if (response2.items?.Count > 0)
+                                    if (yuklemeSonucu.items?.Count > 0)
                                     {
-                                        foreach (var webItem in response2.items)
+                                        foreach (var webItem in yuklemeSonucu.items)
                                         {
                                             // Log rows are matched to result items by stock code
                                             // within this matching and the product transfer type.
@@ -882,7 +882,7 @@ namespace SoldeVan.BL
                                     else
                                         updateErrorCount++;
                                 }
-                                else if (response2.status.Contains("Geçersiz API erişim izni"))
+                                else if (yuklemeSonucu.status.Contains("Geçersiz API erişim izni"))
                                 {
                                     logListesi.ForEach(new Action<MarketPlace.Model.UrunAktarimLogModel>(delegate (UrunAktarimLogModel kvp)
                                     {
@@ -994,14 +994,14 @@ namespace SoldeVan.BL
                             FLMultyProductResponse FLResponse = JsonConvert.DeserializeObject<FLMultyProductResponse>(response.Model.ToString());
                             try
                             {
-                                WebResponse webResponse2;
+                                WebResponse yuklemeSonucuCevabi;
                                 while (true)
                                 {
                                     // Creation results are polled every 4 seconds, with an empty
                                     // body. Here any item status other than NONE is accepted at
                                     // once, without waiting for failed polls first.
                                     Thread.Sleep(4000);
-                                    webResponse2 = WebServiceResponseData("items/inventory-upload/result?batchRequestId=" + FLResponse.batchRequestId,
+                                    yuklemeSonucuCevabi = WebServiceResponseData("items/inventory-upload/result?batchRequestId=" + FLResponse.batchRequestId,
                                     "", "GET", 100000);
                                     if (updateErrorCount > 5)
                                     {
@@ -1014,15 +1014,15 @@ namespace SoldeVan.BL
                                         break;
                                     }
 
-                                    if (webResponse2.Hatali)
+                                    if (yuklemeSonucuCevabi.Hatali)
                                         break;
 
-                                    FLMultyProductResponse response2 = JsonConvert.DeserializeObject<FLMultyProductResponse>(webResponse2.Model.ToString());
-                                    if (response2.status.Contains("Devam") || response2.status.Contains("BASARI") || response2.status.Contains("GET") || (response2.itemCount != 0 && response2.items.Any(q => q.status != "NONE")))
+                                    FLMultyProductResponse yuklemeSonucu = JsonConvert.DeserializeObject<FLMultyProductResponse>(yuklemeSonucuCevabi.Model.ToString());
+                                    if (yuklemeSonucu.status.Contains("Devam") || yuklemeSonucu.status.Contains("BASARI") || yuklemeSonucu.status.Contains("GET") || (yuklemeSonucu.itemCount != 0 && yuklemeSonucu.items.Any(q => q.status != "NONE")))
                                     {
                                         updateErrorCount = 0;
                                         List<FLUrunler> newProductIDs = new List<FLUrunler>();
-                                        foreach (var webItem in response2.items)
+                                        foreach (var webItem in yuklemeSonucu.items)
                                         {
                                             var success = webItem.status.ToUpper().Contains("BASARI");
                                             var varyant = allVaryasyonlar.Where(Q => Q.StokKodu == webItem.requestItem.product.stock_code).FirstOrDefault();
@@ -1110,7 +1110,7 @@ namespace SoldeVan.BL
                                         }
                                         break;
                                     }
-                                    else if (response2.status.Contains("Geçersiz API erişim izni"))
+                                    else if (yuklemeSonucu.status.Contains("Geçersiz API erişim izni"))
                                     {
                                         logListesi.ForEach(new Action<MarketPlace.Model.UrunAktarimLogModel>(delegate (UrunAktarimLogModel kvp)
                                         {

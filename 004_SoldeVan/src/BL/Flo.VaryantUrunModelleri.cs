@@ -24,19 +24,19 @@ namespace SoldeVan.BL
                 if (eslestirme != null)
                 {
                     string value = string.Empty;
-                    bool flag = false;
+                    bool ozelAlanSecimi = false;
                     if (eslestirme.DefaultDeger.ToLower().Contains("selection_field"))
                     {
-                        flag = true;
+                        ozelAlanSecimi = true;
                         value = eslestirme.DefaultDeger;
                     }
                     else if (!string.IsNullOrEmpty(result.Sonuc) && result.Sonuc.ToLower().Contains("selection_field"))
                     {
-                        flag = true;
+                        ozelAlanSecimi = true;
                         value = result.Sonuc;
                     }
 
-                    if (flag)
+                    if (ozelAlanSecimi)
                     {
                         string productAttributeValue = "";
                         // Only these five keys read a custom field, and they are compared in lower
