@@ -186,21 +186,21 @@ namespace SoldeVan.BL.AmazonApi
 
             // The body is parsed before the status check because the error branch below reads its
             // "error" field.
-            var result2 = JObject.Parse(response.Content);
+            var tokenJson = JObject.Parse(response.Content);
             if (response.StatusCode == System.Net.HttpStatusCode.OK)
             {
-                if (result2["access_token"] != null)
+                if (tokenJson["access_token"] != null)
                 {
                     newToken = new AmazonTokenModel
                     {
-                        access_token = result2["access_token"].ToString(),
-                        refresh_token = result2["refresh_token"].ToString(),
-                        expires_in = result2["expires_in"].ToString(),
-                        tokenTime = DateTime.Now.AddSeconds(Convert.ToInt32(result2["expires_in"].ToString()))
+                        access_token = tokenJson["access_token"].ToString(),
+                        refresh_token = tokenJson["refresh_token"].ToString(),
+                        expires_in = tokenJson["expires_in"].ToString(),
+                        tokenTime = DateTime.Now.AddSeconds(Convert.ToInt32(tokenJson["expires_in"].ToString()))
                     };
                 }
             }
-            else if (result2["error"].ToString() == "invalid_grant")
+            else if (tokenJson["error"].ToString() == "invalid_grant")
             {
                 ErrorLog.LogDB(new ErrorLog.ErrorLogEntry
                 {
@@ -372,10 +372,10 @@ namespace SoldeVan.BL.AmazonApi
                     {
                         StringBuilder sbAddress = null;
                         StringBuilder sb = null;
-                        var result2 = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-                        if (!string.IsNullOrEmpty(result2))
+                        var responseText = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+                        if (!string.IsNullOrEmpty(responseText))
                         {
-                            var orderResponse = JsonConvert.DeserializeObject<OrderResponse>(result2);
+                            var orderResponse = JsonConvert.DeserializeObject<OrderResponse>(responseText);
                             if (orderResponse != null)
                             {
                                 if (orderResponse.payload != null)
@@ -700,11 +700,11 @@ namespace SoldeVan.BL.AmazonApi
                     var response = client.SendAsync(request).ConfigureAwait(false).GetAwaiter().GetResult();
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
-                        var result2 = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+                        var responseText = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
 
-                        if (!string.IsNullOrEmpty(result2))
+                        if (!string.IsNullOrEmpty(responseText))
                         {
-                            var orderResponse = JsonConvert.DeserializeObject<OrderResponse>(result2);
+                            var orderResponse = JsonConvert.DeserializeObject<OrderResponse>(responseText);
                             if (orderResponse != null)
                             {
                                 if (orderResponse.payload != null)
@@ -932,10 +932,10 @@ namespace SoldeVan.BL.AmazonApi
 
             var client = new HttpClient();
             var response = client.SendAsync(request).ConfigureAwait(false).GetAwaiter().GetResult();
-            var result2 = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+            var responseText = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
             // The body is deserialized whatever the status. Callers treat a response without a url
             // as a failure.
-            return JsonConvert.DeserializeObject<CreateDocumentResponse>(result2);
+            return JsonConvert.DeserializeObject<CreateDocumentResponse>(responseText);
         }
 
         public bool UploadXmlContent(CreateDocumentResponse createDocumentResponse, byte[] bytes)
@@ -989,8 +989,8 @@ namespace SoldeVan.BL.AmazonApi
             // refreshed here, so callers refresh it first, as CreateFeedDocument does.
             if (response.StatusCode == HttpStatusCode.Accepted)
             {
-                var result2 = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-                Feed = JsonConvert.DeserializeObject<CreateFeedResponse>(result2);
+                var responseText = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+                Feed = JsonConvert.DeserializeObject<CreateFeedResponse>(responseText);
             }
 
             return Feed;
@@ -1014,10 +1014,10 @@ namespace SoldeVan.BL.AmazonApi
 
             if (response.StatusCode == HttpStatusCode.OK)
             {
-                var result2 = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-                if (!string.IsNullOrEmpty(result2))
+                var responseText = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+                if (!string.IsNullOrEmpty(responseText))
                 {
-                    GetFeed = JsonConvert.DeserializeObject<GetFeedResponse>(result2);
+                    GetFeed = JsonConvert.DeserializeObject<GetFeedResponse>(responseText);
                 }
             }
             return GetFeed;
@@ -1041,10 +1041,10 @@ namespace SoldeVan.BL.AmazonApi
 
             if (response.StatusCode == HttpStatusCode.OK)
             {
-                var result2 = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-                if (!string.IsNullOrEmpty(result2))
+                var responseText = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+                if (!string.IsNullOrEmpty(responseText))
                 {
-                    GetFeedDocument = JsonConvert.DeserializeObject<CreateDocumentResponse>(result2);
+                    GetFeedDocument = JsonConvert.DeserializeObject<CreateDocumentResponse>(responseText);
                 }
             }
             return GetFeedDocument;
@@ -1892,10 +1892,10 @@ namespace SoldeVan.BL.AmazonApi
             // returns "".
             if (response.StatusCode == System.Net.HttpStatusCode.Accepted)
             {
-                var result2 = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-                if (!string.IsNullOrEmpty(result2))
+                var responseText = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+                if (!string.IsNullOrEmpty(responseText))
                 {
-                    var jsonObj = JObject.Parse(result2);
+                    var jsonObj = JObject.Parse(responseText);
                     if (jsonObj["reportId"] != null)
                     {
                         return jsonObj["reportId"].ToString();
@@ -1928,10 +1928,10 @@ namespace SoldeVan.BL.AmazonApi
             // yet" or a failed call.
             if (response.StatusCode == System.Net.HttpStatusCode.OK)
             {
-                var result2 = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-                if (!string.IsNullOrEmpty(result2))
+                var responseText = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+                if (!string.IsNullOrEmpty(responseText))
                 {
-                    var jsonObj = JObject.Parse(result2);
+                    var jsonObj = JObject.Parse(responseText);
                     if (jsonObj["reportDocumentId"] != null)
                     {
                         return jsonObj["reportDocumentId"].ToString();
@@ -1955,10 +1955,10 @@ namespace SoldeVan.BL.AmazonApi
             var response = client.SendAsync(request).ConfigureAwait(false).GetAwaiter().GetResult();
             if (response.StatusCode != System.Net.HttpStatusCode.OK)
                 return "";
-            var result2 = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-            if (string.IsNullOrEmpty(result2))
+            var responseText = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+            if (string.IsNullOrEmpty(responseText))
                 return "";
-            var jsonObj = JObject.Parse(result2);
+            var jsonObj = JObject.Parse(responseText);
             return jsonObj["processingStatus"] != null ? jsonObj["processingStatus"].ToString() : "";
         }
 
@@ -1981,10 +1981,10 @@ namespace SoldeVan.BL.AmazonApi
 
             if (response.StatusCode == System.Net.HttpStatusCode.OK)
             {
-                var result2 = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-                if (!string.IsNullOrEmpty(result2))
+                var responseText = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+                if (!string.IsNullOrEmpty(responseText))
                 {
-                    _liste = JsonConvert.DeserializeObject<ReportRespons.Root>(result2);
+                    _liste = JsonConvert.DeserializeObject<ReportRespons.Root>(responseText);
                 }
             }
             return _liste;
@@ -2023,10 +2023,10 @@ namespace SoldeVan.BL.AmazonApi
                 var response = client.SendAsync(request).ConfigureAwait(false).GetAwaiter().GetResult();
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
-                    var result2 = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-                    if (!string.IsNullOrEmpty(result2))
+                    var responseText = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+                    if (!string.IsNullOrEmpty(responseText))
                     {
-                        var orderResponse = JsonConvert.DeserializeObject<OrderResponse>(result2);
+                        var orderResponse = JsonConvert.DeserializeObject<OrderResponse>(responseText);
                         if (orderResponse != null)
                         {
                             if (orderResponse.payload != null)
@@ -2264,10 +2264,10 @@ namespace SoldeVan.BL.AmazonApi
 
             if (response.StatusCode == HttpStatusCode.OK)
             {
-                var result2 = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
-                if (!string.IsNullOrEmpty(result2))
+                var responseText = response.Content.ReadAsStringAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+                if (!string.IsNullOrEmpty(responseText))
                 {
-                    EasyshipGetRespons.Root get = JsonConvert.DeserializeObject<EasyshipGetRespons.Root>(result2);
+                    EasyshipGetRespons.Root get = JsonConvert.DeserializeObject<EasyshipGetRespons.Root>(responseText);
                     if (get.trackingDetails.trackingId != null)
                     {
                         // The tracking id is drawn as a 250×75 CODE128 barcode. null is returned
