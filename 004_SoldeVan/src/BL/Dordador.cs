@@ -1527,14 +1527,14 @@ namespace SoldeVan.BL
             var response = client.Execute(request);
             if (response.StatusCode == HttpStatusCode.OK || response.StatusCode == HttpStatusCode.NoContent)
             {
-                var client2 = new RestClient(RequestAdress + "/v1/orders/" + OrderId + "/ship");
-                client2.Timeout = -1;
-                var request2 = new RestRequest(Method.PUT);
-                request2.AddHeader("Authorization", ApiKey);
+                var shipClient = new RestClient(RequestAdress + "/v1/orders/" + OrderId + "/ship");
+                shipClient.Timeout = -1;
+                var shipRequest = new RestRequest(Method.PUT);
+                shipRequest.AddHeader("Authorization", ApiKey);
 
-                var response2 = client2.Execute(request2);
+                var shipResponse = shipClient.Execute(shipRequest);
 
-                if (response2.StatusCode == HttpStatusCode.OK || response2.StatusCode == HttpStatusCode.NoContent)
+                if (shipResponse.StatusCode == HttpStatusCode.OK || shipResponse.StatusCode == HttpStatusCode.NoContent)
                 {
                     webResponse.Hatali = false;
                     webResponse.Model = "Gönderme Başarılı";
@@ -1542,7 +1542,7 @@ namespace SoldeVan.BL
                 else
                 {
                     webResponse.Hatali = true;
-                    webResponse.Mesaj = "Gönderme Başarısız " + response2.Content;
+                    webResponse.Mesaj = "Gönderme Başarısız " + shipResponse.Content;
                 }
             }
             else

@@ -80,17 +80,17 @@ namespace SoldeVan.BL
             {
                 var correlationId = response.Headers.FirstOrDefault(x => x.Name == "x-fruugo-msg-correlation-id")?.Value?.ToString();
                 var queueContent = correlationId == null ? null : OrderQueueConnect(correlationId);
-                var response2 = string.IsNullOrEmpty(queueContent) ? null : JsonConvert.DeserializeObject<OrderRespons>(queueContent);
+                var queueResponse = string.IsNullOrEmpty(queueContent) ? null : JsonConvert.DeserializeObject<OrderRespons>(queueContent);
 
-                if (response2 != null)
+                if (queueResponse != null)
                 {
-                    if (response2.payload != null)
+                    if (queueResponse.payload != null)
                     {
-                        if (response2.payload.orders != null)
+                        if (queueResponse.payload.orders != null)
                         {
-                            if (response2.payload.orders.Count > 0)
+                            if (queueResponse.payload.orders.Count > 0)
                             {
-                                return response2.payload.orders.FirstOrDefault();
+                                return queueResponse.payload.orders.FirstOrDefault();
                             }
                         }
                     }
@@ -224,12 +224,12 @@ namespace SoldeVan.BL
 
                 if (!string.IsNullOrEmpty(webHook))
                 {
-                    var client2 = new RestClient(webHook);
-                    var request2 = new RestRequest(Method.GET);
-                    var response2 = client2.Execute(request2);
-                    if (response2.StatusCode == HttpStatusCode.OK)
+                    var webHookClient = new RestClient(webHook);
+                    var webHookRequest = new RestRequest(Method.GET);
+                    var webHookResponse = webHookClient.Execute(webHookRequest);
+                    if (webHookResponse.StatusCode == HttpStatusCode.OK)
                     {
-                        all = JsonConvert.DeserializeObject<FruugoAllProduct>(response2.Content);
+                        all = JsonConvert.DeserializeObject<FruugoAllProduct>(webHookResponse.Content);
                     }
                 }
             }

@@ -35,12 +35,12 @@ namespace SoldeVan.BL
                     // The first product of a group stands for the whole package.
                     foreach (var item in s.Urunler.GroupBy(x => x.KargoPaketID).ToList())
                     {
-                        WebSiparisUrun item1 = item.FirstOrDefault();
+                        WebSiparisUrun ilkUrun = item.FirstOrDefault();
                         // The cargo package is matched to the product by its ID, the product's KargoPaketID. The tracking
                         // number and link come from this package, not from the order.
-                        WebKargoPaket paket1 = paketler.Where(x => x.ID == item1.KargoPaketID).FirstOrDefault();
+                        WebKargoPaket paket1 = paketler.Where(x => x.ID == ilkUrun.KargoPaketID).FirstOrDefault();
 
-                        OmniChannelOrderProduct omniChannelOrderProduct = JsonConvert.DeserializeObject<OmniChannelOrderProduct>(item1.MarketplaceParams);
+                        OmniChannelOrderProduct omniChannelOrderProduct = JsonConvert.DeserializeObject<OmniChannelOrderProduct>(ilkUrun.MarketplaceParams);
                         // Products without a marketplace PackageNumber are skipped without any
                         // error entry.
                         if(!string.IsNullOrEmpty(omniChannelOrderProduct.PackageNumber))
@@ -52,7 +52,7 @@ namespace SoldeVan.BL
                             var cargoModel = new CargoTrackingRequest();
                             // An empty KargoFirmaID becomes -1. Otherwise it is narrowed to Int16
                             // for the mapping lookup.
-                            var eslestirmeFiltre = new BLKargoEslestirmeFiltre { EntegrasyonTipi = EntegrasyonTipi.HepsiBuradaV2, CalderelKargoFirmaID = string.IsNullOrEmpty(item1.KargoFirmaID.ToString()) ? -1 : Convert.ToInt16(item1.KargoFirmaID), FiltreTipi = FiltreTipi.Aktif };
+                            var eslestirmeFiltre = new BLKargoEslestirmeFiltre { EntegrasyonTipi = EntegrasyonTipi.HepsiBuradaV2, CalderelKargoFirmaID = string.IsNullOrEmpty(ilkUrun.KargoFirmaID.ToString()) ? -1 : Convert.ToInt16(ilkUrun.KargoFirmaID), FiltreTipi = FiltreTipi.Aktif };
                             var eslestirme = DBIslemleri.KargoFirmaEslestirmeSec(eslestirmeFiltre).FirstOrDefault();
                             if (eslestirme == null)
                             {
@@ -85,22 +85,22 @@ namespace SoldeVan.BL
                             cargoModel.deci = 0;
                             var body = new StringContent(JsonConvert.SerializeObject(cargoModel), Encoding.UTF8, "application/json");
                             // Result blocks the calling thread until the marketplace answers.
-                            var response1 = httpClient.PostAsync(url, body).Result;
-                            string content = response1.Content.ReadAsStringAsync().Result;
+                            var response = httpClient.PostAsync(url, body).Result;
+                            string content = response.Content.ReadAsStringAsync().Result;
                             // Only status 200 counts as success. Any other status, including other
                             // 2xx codes, is returned as an error with the raw body as the message.
-                            if (response1.StatusCode == System.Net.HttpStatusCode.OK)
+                            if (response.StatusCode == System.Net.HttpStatusCode.OK)
                             {
                                 resp.Hatali = false;
                                 resp.Mesaj = "Hepsiburada API'den başarıyla cevap alındı";
                                 resp.Model = content;
-                                resp.Status = response1.StatusCode;
+                                resp.Status = response.StatusCode;
                             }
                             else
                             {
                                 resp.Hatali = true;
                                 resp.Mesaj = content;
-                                resp.Status = response1.StatusCode;
+                                resp.Status = response.StatusCode;
                             }
                         }
                     }
@@ -141,20 +141,20 @@ namespace SoldeVan.BL
                     cargoModel.cost = 0;
                     cargoModel.deci = 0;
                     var body = new StringContent(JsonConvert.SerializeObject(cargoModel), Encoding.UTF8, "application/json");
-                    var response1 = httpClient.PostAsync(url, body).Result;
-                    string content = response1.Content.ReadAsStringAsync().Result;
-                    if (response1.StatusCode == System.Net.HttpStatusCode.OK)
+                    var response = httpClient.PostAsync(url, body).Result;
+                    string content = response.Content.ReadAsStringAsync().Result;
+                    if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     {
                         resp.Hatali = false;
                         resp.Mesaj = "Hepsiburada API'den başarıyla cevap alındı";
                         resp.Model = content;
-                        resp.Status = response1.StatusCode;
+                        resp.Status = response.StatusCode;
                     }
                     else
                     {
                         resp.Hatali = true;
                         resp.Mesaj = content;
-                        resp.Status = response1.StatusCode;
+                        resp.Status = response.StatusCode;
                     }
                 }
             }
@@ -185,10 +185,10 @@ namespace SoldeVan.BL
                     List<WebKargoPaket> paketler = CalderelServis.SelectSiparisKargoPaket(new WebSiparisKargoPaketFiltre { SiparisID = s.ID, KargoTakipNoDurum = -1, SiparisKargoPaketID = -1 });
                     foreach (var item in s.Urunler.GroupBy(x => x.KargoPaketID).ToList())
                     {
-                        WebSiparisUrun item1 = item.FirstOrDefault();
-                        WebKargoPaket paket1 = paketler.Where(x => x.ID == item1.KargoPaketID).FirstOrDefault();
+                        WebSiparisUrun ilkUrun = item.FirstOrDefault();
+                        WebKargoPaket paket1 = paketler.Where(x => x.ID == ilkUrun.KargoPaketID).FirstOrDefault();
 
-                        OmniChannelOrderProduct omniChannelOrderProduct = JsonConvert.DeserializeObject<OmniChannelOrderProduct>(item1.MarketplaceParams);
+                        OmniChannelOrderProduct omniChannelOrderProduct = JsonConvert.DeserializeObject<OmniChannelOrderProduct>(ilkUrun.MarketplaceParams);
                         if (!string.IsNullOrEmpty(omniChannelOrderProduct.PackageNumber))
                         {
                             HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://oms-external.hepsiburada.com/packages/merchantid/" + Guid + "/packagenumber/" + omniChannelOrderProduct.PackageNumber + "/delivered");

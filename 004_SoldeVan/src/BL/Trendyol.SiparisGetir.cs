@@ -97,15 +97,15 @@ namespace SoldeVan.BL
                         // A page that fails is logged and skipped, so the result can be partial.
                         // The other pages are still collected, and the method does not fail as a
                         // whole.
-                        var response2 = MT(url + "&page=" + i.ToString());
-                        if (!response2.Hatali)
+                        var pageResponse = MT(url + "&page=" + i.ToString());
+                        if (!pageResponse.Hatali)
                         {
-                            var orders2 = JsonConvert.DeserializeObject<Trendyol.orders.Response>(response2.Model.ToString());
-                            responseList.Add(orders2);
+                            var pageOrders = JsonConvert.DeserializeObject<Trendyol.orders.Response>(pageResponse.Model.ToString());
+                            responseList.Add(pageOrders);
                         }
                         else
                         {
-                            ErrorLogger.CreateErrorLog(new ErrorModel() { IsError = true, Code = "TRENDYOL_SIPARIS_GETIR", Message = response2.Mesaj, Pazaryeri = EntegrasyonTipi.Trendyol.GetStringValue2() });
+                            ErrorLogger.CreateErrorLog(new ErrorModel() { IsError = true, Code = "TRENDYOL_SIPARIS_GETIR", Message = pageResponse.Mesaj, Pazaryeri = EntegrasyonTipi.Trendyol.GetStringValue2() });
                         }
                     }
                 }
@@ -410,11 +410,11 @@ namespace SoldeVan.BL
                     responseList.Add(Trendyolorders);
                     for (int i = 1; i < Trendyolorders.totalPages; i++)
                     {
-                        var response2 = MT(url + "&page=" + i.ToString());
-                        if (!response2.Hatali)
+                        var pageResponse = MT(url + "&page=" + i.ToString());
+                        if (!pageResponse.Hatali)
                         {
-                            var orders2 = JsonConvert.DeserializeObject<Trendyol.orders.Response>(response2.Model.ToString());
-                            responseList.Add(orders2);
+                            var pageOrders = JsonConvert.DeserializeObject<Trendyol.orders.Response>(pageResponse.Model.ToString());
+                            responseList.Add(pageOrders);
                         }
                     }
                 }
