@@ -74,10 +74,10 @@ namespace SoldeVan.BL
                 filtre.DuzenlemeTarihiBitis = filtreModel.GuncellemeTarihBitis;
 
             if (filtreModel.ToplamStokAdediBaslangic != null)
-                filtre.ToplamStokAdediBas = filtreModel.ToplamStokAdediBaslangic != null ? ((double?)filtreModel.ToplamStokAdediBaslangic) : null;
+                filtre.ToplamStokAdediBas = filtreModel.ToplamStokAdediBaslangic != null ? filtreModel.ToplamStokAdediBaslangic : null;
 
             if (filtreModel.ToplamStokAdediBitis != null)
-                filtre.ToplamStokAdediSon = filtreModel.ToplamStokAdediBitis != null ? ((double?)filtreModel.ToplamStokAdediBitis) : null;
+                filtre.ToplamStokAdediSon = filtreModel.ToplamStokAdediBitis != null ? filtreModel.ToplamStokAdediBitis : null;
 
             if (filtreModel.YayinTarihBaslangic != null)
                 filtre.YayinTarihiBaslangic = filtreModel.YayinTarihBaslangic.Value;
@@ -736,7 +736,7 @@ namespace SoldeVan.BL
                 var lastX = products.Count;
                 int all = 500;
                 var ikUcYuz = all;
-                int totalX = (int)(lastX / ikUcYuz);
+                int totalX = lastX / ikUcYuz;
                 if (lastX % ikUcYuz != 0)
                     totalX += 1;
                 int ipc = 0;
@@ -840,7 +840,7 @@ namespace SoldeVan.BL
                 var lastX = productsUpdate.Count;
                 int all = 500;
                 var ikUcYuz = all;
-                int totalX = (int)(lastX / ikUcYuz);
+                int totalX = lastX / ikUcYuz;
                 if (lastX % ikUcYuz != 0)
                     totalX += 1;
                 int ipc = 0;

@@ -271,7 +271,7 @@ namespace SoldeVan.BL
                         {
                             // Without a batchId, no entry in this batch may stay marked as
                             // successful.
-                            productsLogLimit.Where(x => (bool)x.Basarili).ToList().ForEach(x => x.Basarili = false);
+                            productsLogLimit.Where(x => x.Basarili).ToList().ForEach(x => x.Basarili = false);
                         }
                     }
                     else

@@ -205,7 +205,7 @@ namespace SoldeVan.BL
                         else
                         {
                             result.Hatali = true;
-                            result.Mesaj = "İstenilen İptal Durumlarında Değildir. " + (int)tsObj.Durum;
+                            result.Mesaj = "İstenilen İptal Durumlarında Değildir. " + tsObj.Durum;
                             return result;
                         }
                     }

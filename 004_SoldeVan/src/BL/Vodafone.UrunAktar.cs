@@ -92,11 +92,11 @@ namespace SoldeVan.BL
                 }
                 if (filtreModel.ToplamStokAdediBaslangic != null)
                 {
-                    CalderelFiltre.ToplamStokAdediBas = filtreModel.ToplamStokAdediBaslangic == null ? null : (double?)filtreModel.ToplamStokAdediBaslangic;
+                    CalderelFiltre.ToplamStokAdediBas = filtreModel.ToplamStokAdediBaslangic == null ? null : filtreModel.ToplamStokAdediBaslangic;
                 }
                 if (filtreModel.ToplamStokAdediBitis != null)
                 {
-                    CalderelFiltre.ToplamStokAdediSon = filtreModel.ToplamStokAdediBitis == null ? null : (double?)filtreModel.ToplamStokAdediBitis;
+                    CalderelFiltre.ToplamStokAdediSon = filtreModel.ToplamStokAdediBitis == null ? null : filtreModel.ToplamStokAdediBitis;
 
                 }
                 if (filtreModel.YayinTarihBaslangic != null)
