@@ -25,9 +25,9 @@ public static partial class DBIslemleri
 			{
 				CommandText = "UPDATE KullaniciAyar SET AlanAdi = @p1, KullaniciAdi = @p2"
 			};
-			SQLiteParameter value = sQLiteCommand.Parameters.AddWithValue("@p1", alanAdi);
-			SQLiteParameter value2 = sQLiteCommand.Parameters.AddWithValue("@p2", kullaniciAdi);
-			int num = sQLiteCommand.ExecuteNonQuery();
+			sQLiteCommand.Parameters.AddWithValue("@p1", alanAdi);
+			sQLiteCommand.Parameters.AddWithValue("@p2", kullaniciAdi);
+			sQLiteCommand.ExecuteNonQuery();
 			sQLiteCommand.Dispose();
 			sQLiteConnection.Close();
 			sQLiteConnection.Dispose();
@@ -51,8 +51,8 @@ public static partial class DBIslemleri
 			{
 				CommandText = "UPDATE Version SET Surum = @Surum"
 			};
-			SQLiteParameter value = sQLiteCommand.Parameters.AddWithValue("@Surum", Helper.GetVersion());
-			int num = sQLiteCommand.ExecuteNonQuery();
+			sQLiteCommand.Parameters.AddWithValue("@Surum", Helper.GetVersion());
+			sQLiteCommand.ExecuteNonQuery();
 			sQLiteCommand.Dispose();
 			sQLiteConnection.Close();
 			sQLiteConnection.Dispose();
@@ -77,7 +77,7 @@ public static partial class DBIslemleri
 				CommandText = "UPDATE PazaryeriOtomatikAktarimlar SET PazaryeriJson = @PazaryeriJson"
 			};
 			sQLiteCommand.Parameters.AddWithValue("@PazaryeriJson", PazaryerleriJson);
-			int num = sQLiteCommand.ExecuteNonQuery();
+			sQLiteCommand.ExecuteNonQuery();
 			sQLiteCommand.Dispose();
 			sQLiteConnection.Close();
 			sQLiteConnection.Dispose();
@@ -370,9 +370,9 @@ public static partial class DBIslemleri
 				sQLiteCommand.CommandText = "UPDATE PazaryeriAyarDurum SET Durum = @p2, OrtakAyarKayitEdildi = @p3 WHERE PazaryeriId = @p1";
 				// The parameters are created once and only their values are replaced per item, so
 				// the same command is reused for every row.
-				SQLiteParameter sQLiteParameter = sQLiteCommand.Parameters.Add("p1", System.Data.DbType.Int32);
-				SQLiteParameter sQLiteParameter2 = sQLiteCommand.Parameters.Add("p2", System.Data.DbType.String);
-				SQLiteParameter sQLiteParameter3 = sQLiteCommand.Parameters.Add("p3", System.Data.DbType.Int32);
+				sQLiteCommand.Parameters.Add("p1", System.Data.DbType.Int32);
+				sQLiteCommand.Parameters.Add("p2", System.Data.DbType.String);
+				sQLiteCommand.Parameters.Add("p3", System.Data.DbType.Int32);
 				foreach (AyarDurumModel item in list)
 				{
 					// Each row has its own try, so one failing update does not stop the remaining
@@ -382,7 +382,7 @@ public static partial class DBIslemleri
 						sQLiteCommand.Parameters["p1"].Value = (int)item.PlatformTipi;
 						sQLiteCommand.Parameters["p2"].Value = JsonConvert.SerializeObject(item.Durum);
 						sQLiteCommand.Parameters["p3"].Value = (item.OrtakAyarKayitEdildi ? 1 : 0);
-						int num = sQLiteCommand.ExecuteNonQuery();
+						sQLiteCommand.ExecuteNonQuery();
 					}
 					catch
 					{
@@ -415,8 +415,8 @@ public static partial class DBIslemleri
 			{
 				CommandText = "UPDATE PazaryeriOtomatikAktarimlar SET PazaryeriJson = @PazaryeriJson"
 			};
-			SQLiteParameter value = sQLiteCommand.Parameters.AddWithValue("@PazaryeriJson", JsonConvert.SerializeObject(list));
-			int num = sQLiteCommand.ExecuteNonQuery();
+			sQLiteCommand.Parameters.AddWithValue("@PazaryeriJson", JsonConvert.SerializeObject(list));
+			sQLiteCommand.ExecuteNonQuery();
 			sQLiteCommand.Dispose();
 			sQLiteConnection.Close();
 			sQLiteConnection.Dispose();

@@ -209,7 +209,7 @@ select * from (select 'CiceksepetiAPI' as Platform from BLEslestirme e where Tip
                 // Records when the last transfer status was written, in local time.
                 unitCmd.Parameters.Add("@SonAktarimTarih", DbType.DateTime).Value = DateTime.Now;
                 unitCmd.Parameters.Add("@ID", DbType.String).Value = EslestirmeID;
-                var result = unitCmd.ExecuteNonQuery();
+                unitCmd.ExecuteNonQuery();
             }
             finally
             {
@@ -385,7 +385,7 @@ select * from (select 'CiceksepetiAPI' as Platform from BLEslestirme e where Tip
                         // remaining orders.
                         try
                         {
-                            var result = unitCmd.ExecuteNonQuery();
+                            unitCmd.ExecuteNonQuery();
                         }
                         catch (Exception ex)
                         {

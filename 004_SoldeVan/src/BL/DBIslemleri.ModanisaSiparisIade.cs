@@ -204,7 +204,7 @@ namespace SoldeVan.BL {
                 // that matches no row or throws looks the same to the caller as a successful
                 // update.
                 try {
-                    int num = SQLiteCommand.ExecuteNonQuery();
+                    SQLiteCommand.ExecuteNonQuery();
                     SQLiteCommand.Dispose();
                     sqLiteConnection.Close();
                     sqLiteConnection.Dispose();
@@ -232,7 +232,7 @@ namespace SoldeVan.BL {
                 // As with the update, errors and a zero row count are not reported back. The
                 // current time is passed together with the two keys.
                 try {
-                    int num = SQLiteCommand.ExecuteNonQuery();
+                    SQLiteCommand.ExecuteNonQuery();
                     SQLiteCommand.Dispose();
                     sqLiteConnection.Close();
                     sqLiteConnection.Dispose();
@@ -253,7 +253,7 @@ namespace SoldeVan.BL {
                 SQLiteCommand SQLiteCommand = new SQLiteCommand(string.Empty, SqLiteConnection);
                 SQLiteCommand.CommandText = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608157);
                 SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608248), AZMerchantID);
-                int num = SQLiteCommand.ExecuteNonQuery();
+                SQLiteCommand.ExecuteNonQuery();
                 SQLiteCommand.Dispose();
                 // This close is skipped when an exception is thrown above; the connection is not
                 // in a using block.
@@ -283,7 +283,7 @@ namespace SoldeVan.BL {
                 SQLiteCommand.CommandText = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608454);
                 // This statement runs once before any node is written, so it always runs ahead of
                 // the inserts in the loop below.
-                int num = SQLiteCommand.ExecuteNonQuery();
+                SQLiteCommand.ExecuteNonQuery();
                 // Each insert commits on its own with no enclosing transaction. If one node fails,
                 // the nodes before it stay written, the rest are skipped and false is returned.
                 foreach (AmazonApi.AmazonTreeXmlResultCalderel.node node in tres.Nodes) {
@@ -364,7 +364,7 @@ namespace SoldeVan.BL {
                     SQLiteParameter4.Value = Convert.ToInt32(IadeDurum.EntegrasyonKaydedildi);
                     SQLiteParameter SQLiteParameter5 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(611909), DbType.DateTime);
                     SQLiteParameter5.Value = DateTime.Now;
-                    int num = SQLiteCommand.ExecuteNonQuery();
+                    SQLiteCommand.ExecuteNonQuery();
                 }
                 // This close is also skipped on an exception, because the connection is not in a
                 // using block.

@@ -58,7 +58,7 @@ namespace SoldeVan.BL
                     cmd.Parameters.Add("CalderelSiparisId", DbType.Int32).Value = siparisDurum.CalderelSiparisId;
                     cmd.Parameters.Add("TeslimEdildi", DbType.Int32).Value = siparisDurum.TeslimEdildi;
 
-                    int result = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
 
                     //ID bilgisi geliyor mu diye bakalım
                     cmd.CommandText = "SELECT Id FROM SiparisDurum WHERE PackageNumber = @PackageNumber AND Platform = @Platform";
@@ -87,7 +87,7 @@ namespace SoldeVan.BL
                             cmd.CommandText = "UPDATE SiparisDurum SET SiparisAktarildi = 0 WHERE PackageNumber = @PackageNumber AND Platform <> @Platform";
                             cmd.Parameters.Add("PackageNumber", DbType.String).Value = siparisDurum.PackageNumber;
                             cmd.Parameters.Add("Platform", DbType.String).Value = siparisDurum.Platform;
-                            var sonuc = cmd.ExecuteNonQuery();
+                            cmd.ExecuteNonQuery();
                         }
                     }
                 }
@@ -102,7 +102,7 @@ namespace SoldeVan.BL
                         cmd.CommandText = "UPDATE SiparisDurum SET SiparisAktarildi = 0 WHERE PackageNumber = @PackageNumber AND Platform <> @Platform";
                         cmd.Parameters.Add("PackageNumber", DbType.String).Value = siparisDurum.PackageNumber;
                         cmd.Parameters.Add("Platform", DbType.String).Value = siparisDurum.Platform;
-                        var sonuc = cmd.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                     }
                 }
 
@@ -235,7 +235,7 @@ namespace SoldeVan.BL
                 // stays unchanged.
                 try
                 {
-                    int result = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     cmd.Dispose();
                 }
                 catch
@@ -262,7 +262,7 @@ namespace SoldeVan.BL
 
                 try
                 {
-                    int result = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     cmd.Dispose();
                 }
                 catch
@@ -294,7 +294,7 @@ namespace SoldeVan.BL
                     // stored column value.
                     cmd.Parameters.Add("SonGuncelleme", DbType.String).Value = "2099-09-13 09:44:56";
                     cmd.Parameters.Add("AmazonAsinID", DbType.String).Value = asinID;
-                    int result = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     cmd.Dispose();
                     con.Close();
                     con.Dispose();
@@ -388,7 +388,7 @@ namespace SoldeVan.BL
                         CommandText = "UPDATE Eslestirme SET AmazonSilinsin = 0 WHERE SanalKategoriID = @SanalKategoriID"
                     };
                     cmd.Parameters.Add("SanalKategoriID", DbType.Int32).Value = eslestirmeID;
-                    int result = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     cmd.Dispose();
                     con.Close();
                     con.Dispose();

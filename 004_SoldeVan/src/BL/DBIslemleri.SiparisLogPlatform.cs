@@ -107,7 +107,7 @@ namespace SoldeVan.BL
                     // caller.
                     try
                     {
-                        var result = command.ExecuteNonQuery();
+                        command.ExecuteNonQuery();
                         command.Dispose();
                         sqlConnection1.Close();
                     }

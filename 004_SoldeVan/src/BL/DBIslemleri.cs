@@ -438,7 +438,7 @@ ON CONFLICT (EslestirmeID, UrunID) DO UPDATE SET Silindi = excluded.Silindi, Uru
                 // columns in this order. Each value is a fresh uppercase GUID without dashes, cut
                 // by CropLetter with 8.
                 CM.CommandText = "INSERT INTO image VALUES('" + Statik.CropLetter(Guid.NewGuid().ToString().ToUpper().Replace("-", ""), 8) + "','" + Statik.CropLetter(Guid.NewGuid().ToString().ToUpper().Replace("-", ""), 8) + "','" + Statik.CropLetter(Guid.NewGuid().ToString().ToUpper().Replace("-", ""), 8) + "','" + Statik.CropLetter(Guid.NewGuid().ToString().ToUpper().Replace("-", ""), 8) + "','" + Statik.CropLetter(Guid.NewGuid().ToString().ToUpper().Replace("-", ""), 8) + "','" + Statik.CropLetter(Guid.NewGuid().ToString().ToUpper().Replace("-", ""), 8) + "','" + Statik.CropLetter(Guid.NewGuid().ToString().ToUpper().Replace("-", ""), 8) + "','" + Statik.CropLetter(Guid.NewGuid().ToString().ToUpper().Replace("-", ""), 8) + "','" + Statik.CropLetter(Guid.NewGuid().ToString().ToUpper().Replace("-", ""), 8) + "','" + Statik.CropLetter(Guid.NewGuid().ToString().ToUpper().Replace("-", ""), 8) + "','" + Statik.CropLetter(Guid.NewGuid().ToString().ToUpper().Replace("-", ""), 8) + "','" + Statik.CropLetter(Guid.NewGuid().ToString().ToUpper().Replace("-", ""), 8) + "')";
-                int i = CM.ExecuteNonQuery();
+                CM.ExecuteNonQuery();
             }
             catch (Exception)
             {

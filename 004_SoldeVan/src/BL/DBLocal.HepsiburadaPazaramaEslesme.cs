@@ -143,7 +143,7 @@ namespace SoldeVan.BL
                     // This is the literal status value, not Urun.EslesmeDurumu.
                     cmd.Parameters.AddWithValue("@EslestirmeDurumu", "Eslesmedi");
                     cmd.Parameters.AddWithValue("@CalderelKategoriId", Urun.CalderelKategoriId);
-                    int sonuc = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
 
                     con.Close();
                 }
@@ -175,7 +175,7 @@ namespace SoldeVan.BL
                     // readers must compare against this string.
                     cmd.Parameters.AddWithValue("@HepsiBuradaGonderildi", "True");
                     cmd.Parameters.AddWithValue("@Barkod", Barkod);
-                    int sonuc = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
 
                     con.Close();
                 }
@@ -204,7 +204,7 @@ namespace SoldeVan.BL
                     string Query = "Delete from CalderelHepsiBuradaTahtaUrunleri where CalderelKategoriId=@CalderelKategoriId";
                     SQLiteCommand cmd = new SQLiteCommand(Query, con);
                     cmd.Parameters.AddWithValue("@CalderelKategoriId", CalderelKategorId);
-                    int sonuc = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     con.Close();
                 }
             }
@@ -439,7 +439,7 @@ namespace SoldeVan.BL
                     cmd.Parameters.AddWithValue("@CalderelKategoriId", Urun.CalderelKategoriId);
                     cmd.Parameters.AddWithValue("@PlatformProductId", Urun.PlatformProductId);
 
-                    int sonuc = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     cmd.Dispose();
                     con.Close();
                     con.Dispose();
@@ -544,7 +544,7 @@ namespace SoldeVan.BL
                     SQLiteCommand cmd = new SQLiteCommand(Query, con);
                     cmd.Parameters.AddWithValue("@VaryasyonId", VaryasyonId);
 
-                    int sonuc = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     con.Close();
                 }
             }

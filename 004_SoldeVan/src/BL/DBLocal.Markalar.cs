@@ -51,7 +51,7 @@ namespace SoldeVan.BL
                             if(markaExist == null)
                             {
                                 cmd.CommandText = "INSERT INTO YB_BradeNexMarkalar(id, value) values (@id, @value)";
-                                int result = cmd.ExecuteNonQuery();
+                                cmd.ExecuteNonQuery();
                             }
                             else if(markaExist != null)
                             {
@@ -61,7 +61,7 @@ namespace SoldeVan.BL
                                 if(markaExist.name != brand.name)
                                 {
                                     cmd.CommandText = "UPDATE YB_BradeNexMarkalar set value = @value where id = @id";
-                                    int result = cmd.ExecuteNonQuery();
+                                    cmd.ExecuteNonQuery();
                                 }
                             }
                         }
@@ -182,7 +182,7 @@ namespace SoldeVan.BL
                             if (markaExist == null)
                             {
                                 cmd.CommandText = "INSERT INTO YB_FloMarkalar(id, value) values (@id, @value)";
-                                int result = cmd.ExecuteNonQuery();
+                                cmd.ExecuteNonQuery();
                             }
                             else if (markaExist != null)
                             {
@@ -191,7 +191,7 @@ namespace SoldeVan.BL
                                 if (markaExist.name != brand.name)
                                 {
                                     cmd.CommandText = "UPDATE YB_FloMarkalar set value = @value where id = @id";
-                                    int result = cmd.ExecuteNonQuery();
+                                    cmd.ExecuteNonQuery();
                                 }
                             }
                         }
@@ -291,14 +291,14 @@ namespace SoldeVan.BL
                             if (markaExist == null)
                             {
                                 cmd.CommandText = "INSERT INTO YB_MaximumMarkalar(id, value) values (@id, @value)";
-                                int result = cmd.ExecuteNonQuery();
+                                cmd.ExecuteNonQuery();
                             }
                             else if (markaExist != null)
                             {
                                 if (markaExist.name != brand.name)
                                 {
                                     cmd.CommandText = "UPDATE YB_MaximumMarkalar set value = @value where id = @id";
-                                    int result = cmd.ExecuteNonQuery();
+                                    cmd.ExecuteNonQuery();
                                 }
                             }
                         }
@@ -397,14 +397,14 @@ namespace SoldeVan.BL
                             if (markaExist == null)
                             {
                                 cmd.CommandText = "INSERT INTO YB_ModanisaMarkalar(id, value) values (@id, @value)";
-                                int result = cmd.ExecuteNonQuery();
+                                cmd.ExecuteNonQuery();
                             }
                             else if (markaExist != null)
                             {
                                 if (markaExist.name != brand.name)
                                 {
                                     cmd.CommandText = "UPDATE YB_ModanisaMarkalar set value = @value where id = @id";
-                                    int result = cmd.ExecuteNonQuery();
+                                    cmd.ExecuteNonQuery();
                                 }
                             }
                         }

@@ -117,7 +117,7 @@ namespace SoldeVan.BL
 		                    ,IsDeleted BIT DEFAULT(0)
 		                    ,IsActive BIT DEFAULT(1) NOT NULL 
                         );";
-                    int i = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
 
                     cmd.CommandText = @"CREATE TABLE Changelog
                         (
@@ -128,7 +128,7 @@ namespace SoldeVan.BL
 		                    ,IsDeleted BIT DEFAULT(0)
 		                    ,IsActive BIT DEFAULT(1) NOT NULL 
                         );";
-                    int ii = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
 
                     cmd.CommandText = @"CREATE TABLE SiteURunIliskisi
                         (
@@ -203,12 +203,12 @@ namespace SoldeVan.BL
 		                        ,DurumID INT NULL
                             )
                         ";
-                        int i = cmd.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
 
                         // Newly created rows start with DurumKodu set to 'Aktif'. At creation the
                         // table is empty, so this statement changes nothing.
                         cmd.CommandText = @"update CalderelTeknikDetayOzellik set DurumKodu = 'Aktif'";
-                        int ii = cmd.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                     }
 
                     try
@@ -262,7 +262,7 @@ namespace SoldeVan.BL
                             // The rename must come before the ADD COLUMN, because two columns
                             // named Degeri1 cannot coexist. tempDegeri1 keeps the old values.
                             cmd.CommandText = @"ALTER TABLE CalderelFiyatTipleri RENAME COLUMN Degeri1 TO tempDegeri1";
-                            int i = cmd.ExecuteNonQuery();
+                            cmd.ExecuteNonQuery();
 
                             cmd.CommandText = "ALTER TABLE CalderelFiyatTipleri ADD COLUMN Degeri1 VARCHAR(50) NULL;";
                             cmd.ExecuteNonQuery();
@@ -270,7 +270,7 @@ namespace SoldeVan.BL
                             // Old numbers are copied back as trimmed text. For example, 42 becomes
                             // '42'. tempDegeri1 stays in the table.
                             cmd.CommandText = @"UPDATE CalderelFiyatTipleri SET Degeri1 = TRIM(CAST(tempDegeri1 AS VARCHAR))";
-                            int ii = cmd.ExecuteNonQuery();
+                            cmd.ExecuteNonQuery();
                         }
                     }
                     catch (Exception)
@@ -302,12 +302,12 @@ namespace SoldeVan.BL
                             cmd.ExecuteNonQuery();
 
                             cmd.CommandText = "ALTER TABLE UrunResim ADD COLUMN Degeri1 VARCHAR(50) NULL;";
-                            int i = cmd.ExecuteNonQuery();
+                            cmd.ExecuteNonQuery();
 
                             // Unlike CalderelFiyatTipleri, the old image rows are not copied. After
                             // retyping, every UrunResim row is removed.
                             cmd.CommandText = @"DELETE FROM [dbo].[UrunResim]";
-                            int ii = cmd.ExecuteNonQuery();
+                            cmd.ExecuteNonQuery();
                         }
                     }
                     catch (Exception)
@@ -326,7 +326,7 @@ namespace SoldeVan.BL
 		                    ,SonGuncellemeTarihi DATETIME DEFAULT(GETDATE()) NOT NULL
 	                    )
                     ";
-                    int i = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                 }
 
                 try
@@ -348,12 +348,12 @@ namespace SoldeVan.BL
 		                    ,DilKodu VARCHAR(50) NULL
                         )
                     ";
-                    int i = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
 
                     // Indexes are created only along with the table. An existing table without
                     // them is left as is.
                     cmd.CommandText = "CREATE INDEX INDEX_CalderelTeknikDetayDeger_ID ON CalderelTeknikDetayDeger(ID)";
-                    int ii = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
 
                     cmd.CommandText = "CREATE INDEX INDEX_CalderelTeknikDetayDeger_OzellikID ON CalderelTeknikDetayDeger(TeknikDetayOzellikID)";
                     int iii = cmd.ExecuteNonQuery();
@@ -384,7 +384,7 @@ namespace SoldeVan.BL
 		                    ,Kod VARCHAR(50) NULL
 		                    ,Tanim VARCHAR(50) NULL
                         )";
-                    int i = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
 
                 }
 
@@ -409,7 +409,7 @@ namespace SoldeVan.BL
 		                    ,LastUpdateDate DATETIME NOT NULL
                         )
                     ";
-                    int i = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                 }
 
                 try
@@ -427,7 +427,7 @@ namespace SoldeVan.BL
 		                    ,StokKodu VARCHAR(300) NULL
                         )
                     ";
-                    int i = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                 }
 
                 try
@@ -444,7 +444,7 @@ namespace SoldeVan.BL
 		                    ,ParentID INT NOT NULL
 		                    ,Name VARCHAR(500) NULL
                         ); ";
-                    int i = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                 }
 
                 try
@@ -460,7 +460,7 @@ namespace SoldeVan.BL
 		                    ,ID INT NOT NULL
 		                    ,Name VARCHAR(500) NULL
                         ); ";
-                    int i = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                 }
             }
             catch (Exception)
@@ -527,7 +527,7 @@ namespace SoldeVan.BL
                         cmd.Parameters.AddWithValue("@IsCalderelTable", isCalderelTable ? 1 : 0);
                         cmd.Parameters.AddWithValue("@GundeBirKereGuncelle", gundeBirGuncellenecek);
                         cmd.Parameters.AddWithValue("@SonGuncellemeTarihi", DateTime.Now);
-                        int i = cmd.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                     }
                     else
                     {
@@ -540,7 +540,7 @@ namespace SoldeVan.BL
                         cmd.Parameters.AddWithValue("@Aciklama", aciklama);
                         cmd.Parameters.AddWithValue("@GundeBirKereGuncelle", gundeBirGuncellenecek);
                         cmd.Parameters.AddWithValue("@SonGuncellemeTarihi", DateTime.Now);
-                        int i = cmd.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                     }
                 }
                 cnn.Close();
