@@ -1183,7 +1183,7 @@ namespace SoldeVan.BL
                 {
                     // The upsert is called with false here. omniOzellikleriGuncelle calls the same
                     // method with true.
-                    bool flag1 = DBLocal.EslestirmeDeger_Upsert(eslestirmeler_DegerList, false);
+                    DBLocal.EslestirmeDeger_Upsert(eslestirmeler_DegerList, false);
                 }
                 // Runs after the upsert. It removes stored values of this option whose OmniID is
                 // not in list, which holds every fetched ID, both new and already stored.
@@ -2778,7 +2778,7 @@ namespace SoldeVan.BL
             // stored options.
             if (list.Count > 0 && eslestirmeler_Seceneks.Count > 0)
             {
-                bool flag1 = DBLocal.EslestirmeSecenek_Upsert(eslestirmeler_Seceneks);
+                DBLocal.EslestirmeSecenek_Upsert(eslestirmeler_Seceneks);
                 // Runs after the upsert. It deletes stored options of this marketplace and
                 // category whose OmniID is not in list.
                 DBLocal.EslestirmeSecenekDelete(prms.Tip, prms.CalderelKategoriID, list);
@@ -2808,7 +2808,7 @@ namespace SoldeVan.BL
                 {
                     // All collected values are saved in one call with true, unlike the per-option
                     // refresh, which passes false.
-                    bool flag2 = DBLocal.EslestirmeDeger_Upsert(eslestirmeler_Degers, true);
+                    DBLocal.EslestirmeDeger_Upsert(eslestirmeler_Degers, true);
                 }
             }
         }

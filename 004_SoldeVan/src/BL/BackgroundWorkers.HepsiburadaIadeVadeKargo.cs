@@ -202,7 +202,7 @@ namespace SoldeVan.BL
                                                 // is then treated as already imported.
                                                 dbIadeTalep.Add(iadeDurum);
 
-                                                var result2 = DBIslemleri.IadeDurumGuncelle(iadeDurum);
+                                                DBIslemleri.IadeDurumGuncelle(iadeDurum);
                                             }
                                         }
                                     }

@@ -220,7 +220,7 @@ namespace SoldeVan.BL
                                                                 mp3.CreatePackageDate = DateTime.Now;
                                                                 mp3.MarketplaceCampainCode = tysiparis.cargoTrackingNumber == null ? "" : Convert.ToString(tysiparis.cargoTrackingNumber);
                                                                 mp3.isMarketplacePackaged = true;
-                                                                string response2 = CalderelServis.MarketplaceParamsIslem(new MarketPlaceParamsRequest
+                                                                CalderelServis.MarketplaceParamsIslem(new MarketPlaceParamsRequest
                                                                 {
                                                                     Id = urun.KargoPaketID,
                                                                     SiparisId = siparis.ID,
@@ -328,7 +328,7 @@ namespace SoldeVan.BL
                                         mp3.CreatePackageDate = mp2.CreatePackageDate;
                                         mp3.MarketplaceCampainCode = mp2.MarketplaceCampainCode;
                                         mp3.isMarketplacePackaged = true;
-                                        string response2 = CalderelServis.MarketplaceParamsIslem(new MarketPlaceParamsRequest
+                                        CalderelServis.MarketplaceParamsIslem(new MarketPlaceParamsRequest
                                         {
                                             Id = ilkurun.KargoPaketID,
                                             SiparisId = siparis.ID,
@@ -401,7 +401,7 @@ namespace SoldeVan.BL
                                     // package numbers end up in one text field.
                                     mp2.PackageNumber = mp1 != null ? string.Join(", ", mp1.PackageNumber) : "";
                                     mp2.isMarketplacePackaged = true;
-                                    string response2 = CalderelServis.MarketplaceParamsIslem(new MarketPlaceParamsRequest
+                                    CalderelServis.MarketplaceParamsIslem(new MarketPlaceParamsRequest
                                     {
                                         Id = siparis.Urunler.First().KargoPaketID,
                                         SiparisId = siparis.ID,

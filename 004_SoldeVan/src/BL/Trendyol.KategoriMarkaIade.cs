@@ -85,8 +85,8 @@ namespace SoldeVan.BL
                 // A timeout of -1 lets the request wait without a client-side limit.
                 request.Timeout = -1;
                 request.AddHeader("Content-Type", "application/json");
-                var response26 = request.AddHeader("Accept", "application/json");
-                var response25 = request.AddHeader("User-Agent", UserAgentValue);
+                request.AddHeader("Accept", "application/json");
+                request.AddHeader("User-Agent", UserAgentValue);
                 IRestResponse response = client.Execute(request);
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                 {
@@ -452,14 +452,14 @@ namespace SoldeVan.BL
             var client2 = new RestClient(string.Format("https://api.trendyol.com/integration/order/sellers/1/claims/{0}/items/{2}/create-shipment?sku=0|{3}&sizeId={1}", claimId, productSizeId, lineItemId, merchantSku));
             var request = new RestRequest();
             request.Method = Method.POST;
-            var response25 = request.AddHeader(
+            request.AddHeader(
                             "Authorization",
                             "Basic " + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes($"{Username}:{Password}")));
-            var response26 = request.AddHeader("Content-Type", "application/json");
+            request.AddHeader("Content-Type", "application/json");
             if (productSizeId != 1651)
             {
                 // The file bytes are sent as a form part named "formFile".
-                var response27 = request.AddFile("formFile", data, "formFile", "application/json");
+                request.AddFile("formFile", data, "formFile", "application/json");
             }
             var response = client2.Execute(request);
 
