@@ -2061,10 +2061,9 @@ namespace SoldeVan.BL
                                 };
                                 // Zorunlu is set to true only when the choice type name is exactly
                                 // "MultiSelect".
-                                bool flag = parameter.choiceType != null
+                                eslestirmeler_Secenek30.Zorunlu = parameter.choiceType != null
                                     && !string.IsNullOrEmpty(parameter.choiceType.name)
                                     && parameter.choiceType.name == "MultiSelect";
-                                eslestirmeler_Secenek30.Zorunlu = flag;
                                 eslestirmeler_Secenek30.IsVariant = parameter.isVariant;
                                 eslestirmeler_Secenek30.AllowCustom = false;
                                 // Stored as "id|code".

@@ -318,8 +318,7 @@ namespace SoldeVan.BL
             /// </summary>
             internal bool TeknikDetayEslesir(UrunKartiTeknikDetay teknikDetay)
             {
-                int num = teknikDetay.OzellikID;
-                return num.Equals(this.secenek.CalderelID);
+                return teknikDetay.OzellikID.Equals(this.secenek.CalderelID);
             }
 
             /// <summary>
