@@ -165,8 +165,7 @@ namespace SoldeVan.BL
             try
             {
                 dateTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-                DateTime dateTime2 = dateTime.AddMilliseconds(unixTimeStamp);
-                dateTime = dateTime2.ToLocalTime();
+                dateTime = dateTime.AddMilliseconds(unixTimeStamp).ToLocalTime();
             }
             catch (Exception)
             {

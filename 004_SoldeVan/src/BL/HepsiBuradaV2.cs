@@ -526,13 +526,11 @@ namespace SoldeVan.BL
 		/// </summary>
 		public string CreateBarcode(BLAyar ayar, MarketPlace.Calderel.Urun.Varyasyon urun)
 		{
-			string text = string.Empty;
 			// When the setting is off, the barcode is the trimmed prefix followed by the product
 			// ID. For example, a prefix of " AB " and ID 15 gives "AB15". A null prefix throws
 			// here. When the setting is on, the stored barcode is returned as is, including null
 			// or empty.
-			text = ((!ayar.HBBarkodaGoreAktar) ? (ayar.HBPrefix.Trim() + urun.ID) : urun.Barkod);
-			return text;
+			return (!ayar.HBBarkodaGoreAktar) ? (ayar.HBPrefix.Trim() + urun.ID) : urun.Barkod;
 		}
 	}
 }
