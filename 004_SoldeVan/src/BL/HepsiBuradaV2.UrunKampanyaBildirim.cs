@@ -65,12 +65,11 @@ namespace SoldeVan.BL
                 WebResponse webResponse = new WebResponse();
                 // A null link is turned into an empty string before the client is built. The same
                 // URL is used for every product, and the product is identified only in the body.
-                string text = ((WaitingActionDeleteProductLink == null) ? "" : WaitingActionDeleteProductLink);
-                RestClient restClient = new RestClient(text);
+                RestClient restClient = new RestClient((WaitingActionDeleteProductLink == null) ? "" : WaitingActionDeleteProductLink);
                 restClient.Timeout = -1;
                 restClient.UserAgent = "Mozilla/5.0 (Macintosh; Intel Mac OS X 10_13_3) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/65.0.3325.162 Safari/537.36";
                 RestRequest request = new RestRequest(Method.POST);
-                JObject value2 = new JObject
+                JObject urunBilgisi = new JObject
         {
             {
                 "listingId",
@@ -83,7 +82,7 @@ namespace SoldeVan.BL
         };
                 // Each product is sent alone as a one-element array, so there is one request and
                 // one result per selected product.
-                JArray value = new JArray { value2 };
+                JArray value = new JArray { urunBilgisi };
                 request.AddParameter("application/json", value, ParameterType.RequestBody);
                 string authorization = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + ":" + Password));
                 request.AddHeader("Authorization", authorization);
@@ -313,8 +312,7 @@ namespace SoldeVan.BL
         {
             // A null link becomes an empty string, so the client is still constructed and the
             // request fails at execution instead of at construction.
-            string text = ((CampainCategoryLink == null) ? "" : CampainCategoryLink);
-            RestClient client = new RestClient(text);
+            RestClient client = new RestClient((CampainCategoryLink == null) ? "" : CampainCategoryLink);
             client.Timeout = -1;
             client.UserAgent = "Mozilla/5.0 (Macintosh; Intel Mac OS X 10_13_3) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/65.0.3325.162 Safari/537.36";
             RestRequest request = new RestRequest(Method.GET);
