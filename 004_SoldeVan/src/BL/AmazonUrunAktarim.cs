@@ -407,9 +407,7 @@ namespace SoldeVan.BL
                 var reader = new StreamReader(httpResponse.GetResponseStream());
 
 
-                string text = reader.ReadToEnd();
-
-                productData = JsonConvert.DeserializeObject<ProductData>(text);
+                productData = JsonConvert.DeserializeObject<ProductData>(reader.ReadToEnd());
 
                 // When more than one page is reported, pages 1 through totalPages are requested in
                 // turn and their content is appended to the first response's list. With totalPages
@@ -425,16 +423,16 @@ namespace SoldeVan.BL
                         // parameter, so every iteration requests exactly one page.
                         string sayfaUrl = url + "&page=" + i;
 
-                        HttpWebRequest request2 = (HttpWebRequest)WebRequest.Create(sayfaUrl);
-                        request2.Method = "GET";
-                        request2.Accept = "application/json";
-                        request2.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(Username + ":" + Password)));
-                        request2.Credentials = new NetworkCredential(Username, Password);
+                        HttpWebRequest pageRequest = (HttpWebRequest)WebRequest.Create(sayfaUrl);
+                        pageRequest.Method = "GET";
+                        pageRequest.Accept = "application/json";
+                        pageRequest.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(Username + ":" + Password)));
+                        pageRequest.Credentials = new NetworkCredential(Username, Password);
 
-                        HttpWebResponse httpResponse2 = (HttpWebResponse)request2.GetResponse();
-                        var reader2 = new StreamReader(httpResponse2.GetResponseStream());
+                        HttpWebResponse pageResponse = (HttpWebResponse)pageRequest.GetResponse();
+                        var pageReader = new StreamReader(pageResponse.GetResponseStream());
 
-                        var content = reader2.ReadToEnd();
+                        var content = pageReader.ReadToEnd();
 
                         var receiveData2 = JsonConvert.DeserializeObject<ProductData>(content);
 
