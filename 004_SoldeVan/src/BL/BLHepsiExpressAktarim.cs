@@ -96,7 +96,7 @@ namespace SoldeVan.BL
             foreach (var item in urunler)
                 varyasyonlar.AddRange(item.Varyasyonlar);
 
-            var list2 = new List<HepsiExpressStokStokKodModel>();
+            var tekrarlananBarkodlar = new List<HepsiExpressStokStokKodModel>();
             // Collects every barcode that appears on more than one selected variant, with how
             // often it appears. A variant whose product code matches one of these barcodes is
             // rejected below with a BarkodHatasi log.
@@ -104,7 +104,7 @@ namespace SoldeVan.BL
             {
                 foreach (var item in varyasyonlar.GroupBy(x => x.Barkod).Where(x => x.Count() > 1).Select(x => new { barkod = x.Key, adet = x.Count() }).ToList())
                 {
-                    list2.Add(new HepsiExpressStokStokKodModel()
+                    tekrarlananBarkodlar.Add(new HepsiExpressStokStokKodModel()
                     {
                         Adet = item.adet,
                         Barkod = item.barkod
@@ -226,9 +226,9 @@ namespace SoldeVan.BL
                     {
                         if (Ayarlar.HepsiExpressBarkodaGoreAktar)
                         {
-                            if (list2.Any(x => x.Barkod == item))
+                            if (tekrarlananBarkodlar.Any(x => x.Barkod == item))
                             {
-                                HepsiExpressStokStokKodModel model = list2.Where(x => x.Barkod == item).FirstOrDefault();
+                                HepsiExpressStokStokKodModel model = tekrarlananBarkodlar.Where(x => x.Barkod == item).FirstOrDefault();
                                 var logModel = new UrunAktarimLogModel
                                 {
                                     UrunID = varyasyon.ID,

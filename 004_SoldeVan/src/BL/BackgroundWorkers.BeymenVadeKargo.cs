@@ -35,15 +35,15 @@ namespace SoldeVan.BL
                     SiparisKaynagi = "Beymen"
                 };
 
-                var response2 = client.SelectSiparisMarketplaceBilgi(Statik.YetkiKodu, selectMarketPlaceBilgiRequest);
+                var siparisBilgileri = client.SelectSiparisMarketplaceBilgi(Statik.YetkiKodu, selectMarketPlaceBilgiRequest);
                 // A failed order query is logged and ends the run, since there is nothing to match
                 // invoices against.
-                if (response2.IsError)
+                if (siparisBilgileri.IsError)
                 {
-                    Statik.LogKaydet(new Log() { Code = Enums.LogCodes.Beymen_OdemeBilgileri, IsError = true, Message = response2.ErrorMessage });
+                    Statik.LogKaydet(new Log() { Code = Enums.LogCodes.Beymen_OdemeBilgileri, IsError = true, Message = siparisBilgileri.ErrorMessage });
                     return;
                 }
-                var siparisler2 = response2.MarketPlaceBilgiList;
+                var siparisler2 = siparisBilgileri.MarketPlaceBilgiList;
                 var beymenInvoiceGetDetails = new List<GetInvoiceDetailResponse>();
 
                 // Beymenin fatura detaylarını çeker tarih aralığı 60 gün fatura numaraları ile birlikte

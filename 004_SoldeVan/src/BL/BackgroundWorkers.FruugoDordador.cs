@@ -309,11 +309,11 @@ namespace SoldeVan.BL
                     {
                         DordadorOrderAcceptRequest req = new DordadorOrderAcceptRequest();
                         req.order_lines = new List<DordadorOrderAcceptRequest.OrderLine>();
-                        foreach (var item1 in item.order_lines)
+                        foreach (var orderLine in item.order_lines)
                         {
                             DordadorOrderAcceptRequest.OrderLine order_Lines = new DordadorOrderAcceptRequest.OrderLine();
                             order_Lines.accepted = true;
-                            order_Lines.id = item1.order_line_id;
+                            order_Lines.id = orderLine.order_line_id;
                             req.order_lines.Add(order_Lines);
                         }
 

@@ -336,9 +336,9 @@ WHERE ID = @ID";
                         // true and the raw product type is shown.
                         if (list != null)
                         {
-                            AmazonClasses.ProductDefinitions result3 = list.Where(p => p.DefinitionName == item.AmazonProductType).FirstOrDefault();
-                            item.AmazonProductTypeTR = (result3 != null ? result3.DefinitionNameTR : item.AmazonProductType);
-                            item.Eslestirmevar = result3 != null ? result3.EslestirmeVar : false;
+                            AmazonClasses.ProductDefinitions urunTanimi = list.Where(p => p.DefinitionName == item.AmazonProductType).FirstOrDefault();
+                            item.AmazonProductTypeTR = (urunTanimi != null ? urunTanimi.DefinitionNameTR : item.AmazonProductType);
+                            item.Eslestirmevar = urunTanimi != null ? urunTanimi.EslestirmeVar : false;
                         }
                     }
                     item.EslesmeDurumuAciklama = reader["EslesmeDurumuAciklama"].ToString();

@@ -286,12 +286,12 @@ namespace SoldeVan.BL
                         CommandText = "SELECT FBIUrun FROM AmazonUrunler WHERE UrunID = @UrunID LIMIT 1"
                     };
                     cmd.Parameters.AddWithValue("@UrunID", UrunID);
-                    object obj = cmd.ExecuteScalar();
+                    object fbiUrun = cmd.ExecuteScalar();
                     con.Close();
                     con.Dispose();
 
-                    if (obj != null)
-                        sonuc = Convert.ToBoolean(obj);
+                    if (fbiUrun != null)
+                        sonuc = Convert.ToBoolean(fbiUrun);
                 }
             }
             catch (Exception) { }
@@ -335,13 +335,13 @@ namespace SoldeVan.BL
                 using (SQLiteConnection con = new SQLiteConnection(DBIslemleri.ConnectionString))
                 {
                     con.Open();
-                    object obj = new SQLiteCommand()
+                    object urunSayisi = new SQLiteCommand()
                     {
                         Connection = con,
                         CommandText = "SELECT Count(Id) FROM AmazonUrunler WHERE IsBuyBox = @IsBuyBox"
                     }.ExecuteScalar();
-                    if (obj != null)
-                        count = Convert.ToInt32(obj);
+                    if (urunSayisi != null)
+                        count = Convert.ToInt32(urunSayisi);
                     con.Close();
                     con.Dispose();
                 }

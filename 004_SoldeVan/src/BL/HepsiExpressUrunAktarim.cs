@@ -402,19 +402,19 @@ namespace SoldeVan.BL
             {
                 // For HTTP errors the response body is read and logged, and the default response
                 // object, with success unset, is returned.
-                string text = "";
+                string hataGovdesi = "";
                 if (wex.Response != null)
                 {
                     using (var stream = wex.Response.GetResponseStream())
                     using (var reader = new System.IO.StreamReader(stream, Encoding.UTF8))
                     {
-                        text = reader.ReadToEnd();
+                        hataGovdesi = reader.ReadToEnd();
                     }
                 }
                 Statik.LogKaydet(new MarketPlace.Model.Log()
                 {
                     Code = "HepsiExpressUyeOl",
-                    Message = "HepsiExpress Üye Ol Hatası : " + text + " ---- " + wex.Message,
+                    Message = "HepsiExpress Üye Ol Hatası : " + hataGovdesi + " ---- " + wex.Message,
                     IsError = true,
                     Pazaryeri = BL.Statik.GetStringValue2(EntegrasyonTipi.HepsiExpress)
                 });

@@ -798,7 +798,7 @@ namespace SoldeVan.BL
                             // active. Otherwise it is 0.
                             int StokAdet = StokKodu.UrunKartiAktif && StokKodu.Aktif ? Convert.ToInt32(Helper.StokAdediBul(StokKodu, Ayarlar.IdefixAyar.EksiStokAdediMarketPlaceGrupdanAktar, Ayarlar.IdefixAyar.MarketPlaceAktif, Ayarlar.IdefixAyar.EksiStokAdedi)) : 0;
 
-                            UpdateInventoryProductModel item00 = new UpdateInventoryProductModel
+                            UpdateInventoryProductModel envanterKalemi = new UpdateInventoryProductModel
                             {
                                 price = SatisFiyati,
                                 comparePrice = ListeFiyat,
@@ -821,7 +821,7 @@ namespace SoldeVan.BL
                             UrunAktarimLogModel itemLog1 = new UrunAktarimLogModel() { UrunID = StokKodu.ID, UrunKartiID = StokKodu.UrunKartiID, AktarimTip = AktarimTip.FiyatGuncelle, Barkod = Barcode, StokAdet = StokAdet, IndirimliFiyat = SatisFiyati, ListeFiyat = ListeFiyat, Platform = "Idefix", PlatformTip = EntegrasyonTipi.idefix, IslemTarih = DateTime.Now, Basarili = true, StokKod = StokKodu.StokKodu, SetID = SetId, EksiStokAdet = Ayarlar.IdefixAyar.EksiStokAdedi };
 
                             UrunAktarimLogList.Add(itemLog1);
-                            updateInventoryProductRequest.items.Add(item00);
+                            updateInventoryProductRequest.items.Add(envanterKalemi);
                         }
                     }
                 }

@@ -1245,11 +1245,11 @@ namespace SoldeVan.BL
                 {
                     // Items are converted and filtered, so a batch can be sent with fewer items
                     // than it collected.
-                    UpdateRequest request1 = new UpdateRequest
+                    UpdateRequest request = new UpdateRequest
                     {
                         items = gonderilecekUrunler.Select(UpdateItemOlustur).Where(UpdateItemGecerli).ToList()
                     };
-                    var json = JsonConvert.SerializeObject(request1);
+                    var json = JsonConvert.SerializeObject(request);
                     var webResult = PostRequest(Statik.GetText(298194), json, Statik.GetText(294343), 100000);
                     if (!webResult.Hatali)
                     {
@@ -1303,7 +1303,7 @@ namespace SoldeVan.BL
                                                 PlatformTip = MarketPlace.Model.EntegrasyonTipi.Trendyol,
                                                 IslemTarih = DateTime.Now,
                                                 Basarili = true,
-                                                HataMesaj = request1.items.FirstOrDefault().productMainId + Statik.GetText(739464) + webResult2.Model.ToString() + Statik.GetText(358878),
+                                                HataMesaj = request.items.FirstOrDefault().productMainId + Statik.GetText(739464) + webResult2.Model.ToString() + Statik.GetText(358878),
                                                 EslestirmeAdi = _eslestirme.Tanim,
                                                 EslestirmeID = _eslestirme.ID,
                                                 SetID = setid,
@@ -1321,7 +1321,7 @@ namespace SoldeVan.BL
                                                 PlatformTip = MarketPlace.Model.EntegrasyonTipi.Trendyol,
                                                 IslemTarih = DateTime.Now,
                                                 Basarili = true,
-                                                HataMesaj = request1.items.FirstOrDefault().productMainId + Statik.GetText(739555) + webResult2.Model.ToString() + Statik.GetText(358878),
+                                                HataMesaj = request.items.FirstOrDefault().productMainId + Statik.GetText(739555) + webResult2.Model.ToString() + Statik.GetText(358878),
                                                 EslestirmeAdi = _eslestirme.Tanim,
                                                 EslestirmeID = _eslestirme.ID,
                                                 SetID = setid,
@@ -1458,7 +1458,7 @@ namespace SoldeVan.BL
                             PlatformTip = MarketPlace.Model.EntegrasyonTipi.Trendyol,
                             IslemTarih = DateTime.Now,
                             Basarili = false,
-                            HataMesaj = webResult.Mesaj = request1.items.FirstOrDefault().productMainId + Statik.GetText(358789) + webResult.Mesaj + Statik.GetText(358878),
+                            HataMesaj = webResult.Mesaj = request.items.FirstOrDefault().productMainId + Statik.GetText(358789) + webResult.Mesaj + Statik.GetText(358878),
                             EslestirmeID = _eslestirme.ID,
                             EslestirmeAdi = _eslestirme.Tanim,
                             SetID = setid,
@@ -1475,7 +1475,7 @@ namespace SoldeVan.BL
                             PlatformTip = MarketPlace.Model.EntegrasyonTipi.Trendyol,
                             IslemTarih = DateTime.Now,
                             Basarili = false,
-                            HataMesaj = webResult.Mesaj = request1.items.FirstOrDefault().productMainId + Statik.GetText(358789) + webResult.Mesaj + Statik.GetText(358878),
+                            HataMesaj = webResult.Mesaj = request.items.FirstOrDefault().productMainId + Statik.GetText(358789) + webResult.Mesaj + Statik.GetText(358878),
                             EslestirmeID = _eslestirme.ID,
                             EslestirmeAdi = _eslestirme.Tanim,
                             SetID = setid,
@@ -1507,11 +1507,11 @@ namespace SoldeVan.BL
                 int hatalisayac = 0;
                 if (gonderilecekUrunler.Count > 0)
                 {
-                    Request request1 = new Request
+                    Request request = new Request
                     {
                         items = gonderilecekUrunler
                     };
-                    var json = JsonConvert.SerializeObject(request1);
+                    var json = JsonConvert.SerializeObject(request);
                     var webResult = PostRequest(Statik.GetText(298194), json, Statik.GetText(294334), 100000);
                     if (!webResult.Hatali)
                     {
@@ -1558,7 +1558,7 @@ namespace SoldeVan.BL
                                                 PlatformTip = MarketPlace.Model.EntegrasyonTipi.Trendyol,
                                                 IslemTarih = DateTime.Now,
                                                 Basarili = true,
-                                                HataMesaj = request1.items.FirstOrDefault().productMainId + Statik.GetText(739464) + webResult2.Model.ToString() + Statik.GetText(358878),
+                                                HataMesaj = request.items.FirstOrDefault().productMainId + Statik.GetText(739464) + webResult2.Model.ToString() + Statik.GetText(358878),
                                                 EslestirmeAdi = _eslestirme.Tanim,
                                                 EslestirmeID = _eslestirme.ID,
                                                 SetID = setid,
@@ -1576,7 +1576,7 @@ namespace SoldeVan.BL
                                                 PlatformTip = MarketPlace.Model.EntegrasyonTipi.Trendyol,
                                                 IslemTarih = DateTime.Now,
                                                 Basarili = true,
-                                                HataMesaj = request1.items.FirstOrDefault().productMainId + Statik.GetText(739464) + webResult2.Model.ToString() + Statik.GetText(358878),
+                                                HataMesaj = request.items.FirstOrDefault().productMainId + Statik.GetText(739464) + webResult2.Model.ToString() + Statik.GetText(358878),
                                                 EslestirmeAdi = _eslestirme.Tanim,
                                                 EslestirmeID = _eslestirme.ID,
                                                 SetID = setid,
@@ -1697,7 +1697,7 @@ namespace SoldeVan.BL
                             PlatformTip = MarketPlace.Model.EntegrasyonTipi.Trendyol,
                             IslemTarih = DateTime.Now,
                             Basarili = false,
-                            HataMesaj = webResult.Mesaj = request1.items.FirstOrDefault().productMainId + Statik.GetText(358789) + webResult.Mesaj + Statik.GetText(358878),
+                            HataMesaj = webResult.Mesaj = request.items.FirstOrDefault().productMainId + Statik.GetText(358789) + webResult.Mesaj + Statik.GetText(358878),
                             EslestirmeID = _eslestirme.ID,
                             EslestirmeAdi = _eslestirme.Tanim,
                             SetID = setid,
