@@ -94,15 +94,15 @@ namespace SoldeVan
                 var response = new MarketPlace.Model.WebResponse();
                 if (SoldeVan.BL.Statik.GetStringValue2(EntegrasyonTipi.Flo) == entegrasyonTipi)
                 {
-                    HttpWebRequest request2 = (HttpWebRequest)WebRequest.Create("https://gop.goflo.co.uk/apigateway/" + batchId);
-                    request2.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(
+                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://gop.goflo.co.uk/apigateway/" + batchId);
+                    request.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(
                     _ayarlar.FLUsername + ":" + _ayarlar.FLPassword)));
-                    request2.Method = "GET";
-                    request2.ContentType = "application/json";
-                    request2.Timeout = -1;
+                    request.Method = "GET";
+                    request.ContentType = "application/json";
+                    request.Timeout = -1;
                     try
                     {
-                        using (HttpWebResponse httpresponse = (HttpWebResponse)request2.GetResponse())
+                        using (HttpWebResponse httpresponse = (HttpWebResponse)request.GetResponse())
                         {
                             // Both 200 and 201 count as success here. The message set below is
                             // kept only if no body stream follows.
@@ -262,20 +262,20 @@ namespace SoldeVan
 
                     // The supplier id is part of the path, so a batch id is only looked up under
                     // the account configured in the settings.
-                    HttpWebRequest request2 = (HttpWebRequest)WebRequest.Create("https://api.trendyol.com/sapigw/suppliers/" + _ayarlar.TYSupplierID + "/products/batch-requests/" + batchId);
-                    request2.UserAgent = userAgent;
+                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://api.trendyol.com/sapigw/suppliers/" + _ayarlar.TYSupplierID + "/products/batch-requests/" + batchId);
+                    request.UserAgent = userAgent;
                     // Basic authentication encodes "username:password" as UTF-8 bytes and then
                     // Base64, as in the other branches.
-                    request2.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(
+                    request.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(
                     _ayarlar.TYUsername + ":" + _ayarlar.TYPassword)));
-                    request2.Method = "GET";
-                    request2.ContentType = "application/json";
+                    request.Method = "GET";
+                    request.ContentType = "application/json";
                     // A timeout of -1 means the request waits with no time limit. The window's
                     // constructor blocks until the call returns.
-                    request2.Timeout = -1;
+                    request.Timeout = -1;
                     try
                     {
-                        using (HttpWebResponse httpresponse = (HttpWebResponse)request2.GetResponse())
+                        using (HttpWebResponse httpresponse = (HttpWebResponse)request.GetResponse())
                         {
                             if (httpresponse.StatusCode != HttpStatusCode.OK && httpresponse.StatusCode != HttpStatusCode.Created)
                             {
@@ -383,7 +383,7 @@ namespace SoldeVan
                     // become spaces that Trim then drops. For example, {"batchRequestId":"abc"}
                     // becomes """abc" after the removals, then "   abc " after the quote swap, and
                     // finally "abc". A bare id such as abc passes through unchanged.
-                    HttpWebRequest request2 = (HttpWebRequest)WebRequest.Create("https://api.trendyol.com/sapigw/suppliers/" + _ayarlar.TYGOSupplierID + "/products/batch-requests/" + batchId.Replace("{", "")
+                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://api.trendyol.com/sapigw/suppliers/" + _ayarlar.TYGOSupplierID + "/products/batch-requests/" + batchId.Replace("{", "")
                         .Replace("}", "")
                         .Replace(":", "")
                         .Replace("batchRequestId", "")
@@ -392,14 +392,14 @@ namespace SoldeVan
 
                     // The Trendyol Go block uses its own supplier id and credentials (the TYGO
                     // settings), separate from the main Trendyol account.
-                    request2.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(
+                    request.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(
                     _ayarlar.TYGOUsername + ":" + _ayarlar.TYGOPassword)));
-                    request2.Method = "GET";
-                    request2.ContentType = "application/json";
-                    request2.Timeout = -1;
+                    request.Method = "GET";
+                    request.ContentType = "application/json";
+                    request.Timeout = -1;
                     try
                     {
-                        using (HttpWebResponse httpresponse = (HttpWebResponse)request2.GetResponse())
+                        using (HttpWebResponse httpresponse = (HttpWebResponse)request.GetResponse())
                         {
                             // The nested checks match the other branches: only a status that is
                             // neither 200 nor 201 sets the failure flag.
@@ -522,8 +522,8 @@ namespace SoldeVan
 
                             foreach (var item in items)
                             {
-                                JArray items2 = JArray.Parse(item["items"].ToString());
-                                foreach (var item2 in items2)
+                                JArray innerItems = JArray.Parse(item["items"].ToString());
+                                foreach (var innerItem in innerItems)
                                 {
                                     try
                                     {
@@ -531,9 +531,9 @@ namespace SoldeVan
                                         {
                                             Platform = MarketPlaceName.HepsiBurada,
                                             IzlemeID = batchId,
-                                            Barkod = item2["barcode"].ToString(),
-                                            HataMesaj = item2["importMessages"].ToString(),
-                                            AktarimDurumuIkon = item2["importStatus"].ToString()
+                                            Barkod = innerItem["barcode"].ToString(),
+                                            HataMesaj = innerItem["importMessages"].ToString(),
+                                            AktarimDurumuIkon = innerItem["importStatus"].ToString()
                                         };
                                         dataSource.Add(aktarimLog);
                                     }
@@ -680,8 +680,8 @@ namespace SoldeVan
                                 // Other statuses add nothing for that id.
                                 if (jsonObject["status"].ToString() == "DONE_SUCCESS")
                                 {
-                                    JArray item2 = JArray.Parse(jsonObject["items"].ToString());
-                                    foreach (var item in item2)
+                                    JArray items = JArray.Parse(jsonObject["items"].ToString());
+                                    foreach (var item in items)
                                     {
                                         UrunAktarimLogModel aktarimLog = new UrunAktarimLogModel
                                         {
