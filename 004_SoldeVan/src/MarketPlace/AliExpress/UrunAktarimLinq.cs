@@ -305,32 +305,32 @@ namespace MarketPlace.AliExpress
                 if (string.IsNullOrEmpty(barkodformat))
                 {
                     AliexpressSolutionProductPostRequest req = new AliexpressSolutionProductPostRequest();
-                    AliexpressSolutionProductPostRequest.PostProductRequestDtoDomain obj1 = new AliexpressSolutionProductPostRequest.PostProductRequestDtoDomain();
-                    obj1.Language = UrunKartlari.Key;
+                    AliexpressSolutionProductPostRequest.PostProductRequestDtoDomain postProductRequest = new AliexpressSolutionProductPostRequest.PostProductRequestDtoDomain();
+                    postProductRequest.Language = UrunKartlari.Key;
                     // 100000015 is the fallback unit. Each line below that matches overwrites
-                    // obj1.ProductUnit, so if two names map to the same unit text, the later line
+                    // postProductRequest.ProductUnit, so if two names map to the same unit text, the later line
                     // wins. ToLower throws when SatisBirimi is null.
-                    obj1.ProductUnit = 100000015L;
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253630)) { obj1.ProductUnit = 100000015L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253639) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253650)) { obj1.ProductUnit = 100000000L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253661)) { obj1.ProductUnit = 100000002L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253672)) { obj1.ProductUnit = 100078580L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(2770) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253685)) { obj1.ProductUnit = 100078581L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253706)) { obj1.ProductUnit = 100000003L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253727)) { obj1.ProductUnit = 100000004L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253740)) { obj1.ProductUnit = 100078584L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253749)) { obj1.ProductUnit = 100000005L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253760) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253769)) { obj1.ProductUnit = 100000006L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253774)) { obj1.ProductUnit = 100078587L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253783) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253788)) { obj1.ProductUnit = 100000007L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253805) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253810)) { obj1.ProductUnit = 100078589L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253829) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253834)) { obj1.ProductUnit = 100000008L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253853) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253858)) { obj1.ProductUnit = 100078559L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253869) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253874)) { obj1.ProductUnit = 100000010L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253885)) { obj1.ProductUnit = 100000014L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253896)) { obj1.ProductUnit = 100000017L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253905)) { obj1.ProductUnit = 100078603L; }
-                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253918)) { obj1.ProductUnit = 100000020L; }
+                    postProductRequest.ProductUnit = 100000015L;
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253630)) { postProductRequest.ProductUnit = 100000015L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253639) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253650)) { postProductRequest.ProductUnit = 100000000L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253661)) { postProductRequest.ProductUnit = 100000002L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253672)) { postProductRequest.ProductUnit = 100078580L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(2770) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253685)) { postProductRequest.ProductUnit = 100078581L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253706)) { postProductRequest.ProductUnit = 100000003L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253727)) { postProductRequest.ProductUnit = 100000004L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253740)) { postProductRequest.ProductUnit = 100078584L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253749)) { postProductRequest.ProductUnit = 100000005L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253760) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253769)) { postProductRequest.ProductUnit = 100000006L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253774)) { postProductRequest.ProductUnit = 100078587L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253783) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253788)) { postProductRequest.ProductUnit = 100000007L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253805) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253810)) { postProductRequest.ProductUnit = 100078589L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253829) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253834)) { postProductRequest.ProductUnit = 100000008L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253853) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253858)) { postProductRequest.ProductUnit = 100078559L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253869) || urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253874)) { postProductRequest.ProductUnit = 100000010L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253885)) { postProductRequest.ProductUnit = 100000014L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253896)) { postProductRequest.ProductUnit = 100000017L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253905)) { postProductRequest.ProductUnit = 100078603L; }
+                    if (urun.SatisBirimi.ToLower() == Statik.MessageBox.SelectMessage(253918)) { postProductRequest.ProductUnit = 100000020L; }
 
                     List<AliexpressSolutionProductPostRequest.SingleLanguageTitleDtoDomain> multiLanguageSubjectList = new List<AliexpressSolutionProductPostRequest.SingleLanguageTitleDtoDomain>();
                     multiLanguageSubjectList.Add(new AliexpressSolutionProductPostRequest.SingleLanguageTitleDtoDomain() { Language = UrunKartlari.Key, Subject = UrunAdi });
@@ -366,28 +366,28 @@ namespace MarketPlace.AliExpress
                     #endregion
 
 
-                    obj1.MultiLanguageSubjectList = multiLanguageSubjectList;
-                    obj1.MultiLanguageDescriptionList = multiLanguageDescriptionList;
-                    obj1.AliexpressCategoryId = Convert.ToInt32(Eslestirme.OmniKategori.ToString());
+                    postProductRequest.MultiLanguageSubjectList = multiLanguageSubjectList;
+                    postProductRequest.MultiLanguageDescriptionList = multiLanguageDescriptionList;
+                    postProductRequest.AliexpressCategoryId = Convert.ToInt32(Eslestirme.OmniKategori.ToString());
                     // A group is sent only when the value is not empty and is not the excluded
                     // marker. Other text must be numeric, or long.Parse throws.
-                    if (string.IsNullOrEmpty(GroupId) == false) { if (GroupId != Statik.MessageBox.SelectMessage(39936)) { obj1.GroupId = long.Parse(GroupId); } }
+                    if (string.IsNullOrEmpty(GroupId) == false) { if (GroupId != Statik.MessageBox.SelectMessage(39936)) { postProductRequest.GroupId = long.Parse(GroupId); } }
 
-                    obj1.BrandName = urun.Marka;
-                    obj1.InventoryDeductionStrategy = Statik.MessageBox.SelectMessage(253925);
+                    postProductRequest.BrandName = urun.Marka;
+                    postProductRequest.InventoryDeductionStrategy = Statik.MessageBox.SelectMessage(253925);
                     // Any number raised to the power 0 is 1, so boyut is always 1 whatever Desi
                     // is. For example, Desi 2.5 gives Math.Pow(7500, 0) = 1. The package is sent
                     // as 1 x 1 x 1, and the weight is 1 when the variant has no weight of its own.
                     var boyut = Math.Pow((urun.Varyasyonlar.First().Desi * 3000), 0);
-                    obj1.Weight = urun.Varyasyonlar[0].UrunAgirligi <= 0.00 ? ((double)boyut).ToString().ToPrice() : ((double)urun.Varyasyonlar[0].UrunAgirligi).ToString().ToPrice();
+                    postProductRequest.Weight = urun.Varyasyonlar[0].UrunAgirligi <= 0.00 ? ((double)boyut).ToString().ToPrice() : ((double)urun.Varyasyonlar[0].UrunAgirligi).ToString().ToPrice();
 
                     // boyut is 1.0, and 1.0.ToString() is "1", so long.Parse succeeds. If the
                     // exponent ever changes and the value gets a fraction or a comma decimal
                     // separator, this parse throws.
-                    obj1.PackageLength = long.Parse(((double)boyut).ToString());
-                    obj1.PackageHeight = long.Parse(((double)boyut).ToString());
-                    obj1.PackageWidth = long.Parse(((double)boyut).ToString());
-                    obj1.AttributeList = new List<AliexpressSolutionProductPostRequest.AttributeDtoDomain>();
+                    postProductRequest.PackageLength = long.Parse(((double)boyut).ToString());
+                    postProductRequest.PackageHeight = long.Parse(((double)boyut).ToString());
+                    postProductRequest.PackageWidth = long.Parse(((double)boyut).ToString());
+                    postProductRequest.AttributeList = new List<AliexpressSolutionProductPostRequest.AttributeDtoDomain>();
                     // This check looks at the source image lists, not at how many uploads worked.
                     // A product whose images all failed to upload still gets posted, with an empty
                     // image list.
@@ -414,7 +414,7 @@ namespace MarketPlace.AliExpress
                         // mapping is written, so the next run treats the product as new again.
                         continue;
                     }
-                    obj1.MainImageUrlsList = urunresimleri;
+                    postProductRequest.MainImageUrlsList = urunresimleri;
 
                     List<AliexpressSolutionProductPostRequest.SkuInfoDtoDomain> SkuInfoList = new List<AliexpressSolutionProductPostRequest.SkuInfoDtoDomain>();
                     AliexpressSolutionProductPostRequest.MultiCountryPriceConfigurationDtoDomain MultiCountryPriceConfiguration = new AliexpressSolutionProductPostRequest.MultiCountryPriceConfigurationDtoDomain();
@@ -573,10 +573,10 @@ namespace MarketPlace.AliExpress
                                         // later variant cannot replace a value set by an earlier
                                         // one. Values that are not in the category's value list
                                         // are dropped.
-                                        if (obj1.AttributeList.Where(x => x.AttributeName == cat_field.Names).FirstOrDefault() == null)
+                                        if (postProductRequest.AttributeList.Where(x => x.AttributeName == cat_field.Names).FirstOrDefault() == null)
                                         {
                                             var af = cat_field.Values.Where(k => k.Names == Ozellik.Deger).FirstOrDefault();
-                                            if (af != null) { if (af != null) { obj1.AttributeList.Add(new AliexpressSolutionProductPostRequest.AttributeDtoDomain() { AttributeName = cat_field.Names, AttributeValue = af.Names, AliexpressAttributeNameId = cat_field.Id, AliexpressAttributeValueId = af.Id }); } }
+                                            if (af != null) { if (af != null) { postProductRequest.AttributeList.Add(new AliexpressSolutionProductPostRequest.AttributeDtoDomain() { AttributeName = cat_field.Names, AttributeValue = af.Names, AliexpressAttributeNameId = cat_field.Id, AliexpressAttributeValueId = af.Id }); } }
                                         }
                                     }
                                 }
@@ -600,13 +600,13 @@ namespace MarketPlace.AliExpress
                                     {
                                         if (string.IsNullOrEmpty(tdd.Tanim) == false)
                                         {
-                                            if (obj1.AttributeList.Where(x => x.AttributeName == cat_field.Names).FirstOrDefault() == null)
+                                            if (postProductRequest.AttributeList.Where(x => x.AttributeName == cat_field.Names).FirstOrDefault() == null)
                                             {
                                                 var af = cat_field.Values.Where(k => k.Names == tdd.Tanim).FirstOrDefault();
                                                 // For technical details, the name ID is the
                                                 // attribute's ID and the value ID is the value's
                                                 // ID.
-                                                if (af != null) { obj1.AttributeList.Add(new AliexpressSolutionProductPostRequest.AttributeDtoDomain() { AttributeName = cat_field.Names, AttributeValue = af.Names.ToString(), AliexpressAttributeNameId = cat_field.Id, AliexpressAttributeValueId = af.Id }); }
+                                                if (af != null) { postProductRequest.AttributeList.Add(new AliexpressSolutionProductPostRequest.AttributeDtoDomain() { AttributeName = cat_field.Names, AttributeValue = af.Names.ToString(), AliexpressAttributeNameId = cat_field.Id, AliexpressAttributeValueId = af.Id }); }
                                             }
                                         }
                                     }
@@ -650,7 +650,7 @@ namespace MarketPlace.AliExpress
                                     }
                                     else
                                     {
-                                        if (obj1.AttributeList.Where(x => x.AttributeName == eslestirme.Tanim).FirstOrDefault() == null)
+                                        if (postProductRequest.AttributeList.Where(x => x.AttributeName == eslestirme.Tanim).FirstOrDefault() == null)
                                         {
                                             AliexpressSolutionProductPostRequest.AttributeDtoDomain attributelist = new AliexpressSolutionProductPostRequest.AttributeDtoDomain();
                                             attributelist.AttributeName = sonucfiyat.Tanim;
@@ -667,7 +667,7 @@ namespace MarketPlace.AliExpress
                                                 long.TryParse(sonucfiyat.Sonuc, out temp);
                                                 attributelist.AliexpressAttributeValueId = sonucfiyat.IsCustomValue ? 0 : temp;
                                             }
-                                            obj1.AttributeList.Add(attributelist);
+                                            postProductRequest.AttributeList.Add(attributelist);
                                         }
                                     }
                                 }
@@ -685,20 +685,20 @@ namespace MarketPlace.AliExpress
                         SkuInfo.Inventory = miktar;
                         SkuInfoList.Add(SkuInfo);
                     }
-                    obj1.SkuInfoList = SkuInfoList;
+                    postProductRequest.SkuInfoList = SkuInfoList;
                     // An empty country list is left out of the request rather than sent empty.
                     if (MultiCountryPriceConfiguration.CountryPriceList.Count > 0)
-                    { obj1.MultiCountryPriceConfiguration = MultiCountryPriceConfiguration; }
+                    { postProductRequest.MultiCountryPriceConfiguration = MultiCountryPriceConfiguration; }
                     // long.Parse throws on an empty or non-numeric freight template value. The
                     // exception leaves Aktar, so the products after this one are not sent and the
                     // bulk log insert at the end does not run.
-                    obj1.FreightTemplateId = long.Parse(FreightTemplateid);
-                    obj1.ShippingLeadTime = AppSettings.ALCargoTeminSuresi;
-                    obj1.ServicePolicyId = 0;
+                    postProductRequest.FreightTemplateId = long.Parse(FreightTemplateid);
+                    postProductRequest.ShippingLeadTime = AppSettings.ALCargoTeminSuresi;
+                    postProductRequest.ServicePolicyId = 0;
                     // The service policy is always 0 and the size chart is always 100 here. The
                     // ServicePolicyId read above is not used.
-                    obj1.SizeChartId = 100;
-                    req.PostProductRequest_ = obj1;
+                    postProductRequest.SizeChartId = 100;
+                    req.PostProductRequest_ = postProductRequest;
                     var response = client.Execute(req, AppSettings.ALToken.access_token);
                     if (response.IsError == false)
                     {
