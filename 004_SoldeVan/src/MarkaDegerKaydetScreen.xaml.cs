@@ -132,24 +132,24 @@ namespace SoldeVan
                 // letters compare the same way on both sides. For example, a search for "ab" and a
                 // brand named "ABC" both reduce to the same form.
                 string arananKelime = Statik.ReplaceTrChar(txtAranacakKelime.Text.ToLower());
-                List<Eslestirmeler_Deger> list2;
+                List<Eslestirmeler_Deger> bulunanlar;
                 if (s.Contains("ILE"))
                 {
-                    list2 = (from st in tumEslestirmeler
+                    bulunanlar = (from st in tumEslestirmeler
                              where Statik.ReplaceTrChar(st.OmniTanim.ToLower()).StartsWith(Statik.ReplaceTrChar(arananKelime)) || st.OmniID == arananKelime
                              select st).Take(250).ToList();
                 }
                 else
                 {
-                    list2 = (from st in tumEslestirmeler
+                    bulunanlar = (from st in tumEslestirmeler
                              where Statik.ReplaceTrChar(st.OmniTanim.ToLower()).Contains(Statik.ReplaceTrChar(arananKelime)) || st.OmniID == arananKelime
                              select st).Take(250).ToList();
                 }
 
                 // The button shows how many rows are listed, capped at 250, for example "Ara(s)
                 // (250)".
-                btnAra.Content = $"Ara(s) ({list2.Count})";
-                dgEslesmeDegerler.ItemsSource = list2;
+                btnAra.Content = $"Ara(s) ({bulunanlar.Count})";
+                dgEslesmeDegerler.ItemsSource = bulunanlar;
                 grpMarkaSecenekleri.Visibility = Visibility.Visible;
             }
         }
@@ -174,20 +174,20 @@ namespace SoldeVan
             if (tumEslestirmeler.Count > 0)
             {
                 string s = cmbIliskiTipi.SelectedValue.ToString();
-                List<Eslestirmeler_Deger> list2;
+                List<Eslestirmeler_Deger> bulunanlar;
                 if (s.Contains("ILE"))
                 {
-                    list2 = (from st in tumEslestirmeler
+                    bulunanlar = (from st in tumEslestirmeler
                              where Statik.ReplaceTrChar(st.OmniTanim.ToLower()).StartsWith(Statik.ReplaceTrChar(arananKelime)) || st.OmniID == arananKelime
                              select st).Take(250).ToList();
                 }
                 else
                 {
-                    list2 = (from st in tumEslestirmeler
+                    bulunanlar = (from st in tumEslestirmeler
                              where Statik.ReplaceTrChar(st.OmniTanim.ToLower()).Contains(Statik.ReplaceTrChar(arananKelime)) || st.OmniID == arananKelime
                              select st).Take(250).ToList();
                 }
-                if (list2.Count < 250)
+                if (bulunanlar.Count < 250)
                 {
                     // Only runs when the local matches number fewer than the 250-row cap. The
                     // remote brand list is fetched with the search word, and each brand is added
@@ -213,12 +213,12 @@ namespace SoldeVan
                     // The list is rebuilt with a "contains" match whatever the relation type. So
                     // after a remote fetch, "ILE BASLAYAN" also returns brands that only contain
                     // the word, and the count can differ from the first filter.
-                    list2 = (from st in tumEslestirmeler
+                    bulunanlar = (from st in tumEslestirmeler
                              where Statik.ReplaceTrChar(st.OmniTanim.ToLower()).Contains(Statik.ReplaceTrChar(arananKelime)) || st.OmniID == arananKelime
                              select st).Take(250).ToList();
                 }
-                btnAraTrendyol.Content = $"Ara(T) ({list2.Count})";
-                dgEslesmeDegerler.ItemsSource = list2;
+                btnAraTrendyol.Content = $"Ara(T) ({bulunanlar.Count})";
+                dgEslesmeDegerler.ItemsSource = bulunanlar;
                 grpMarkaSecenekleri.Visibility = Visibility.Visible;
             }
         }
