@@ -107,24 +107,24 @@ namespace A
                 }
             }
 
-            foreach (var item1 in Orders)
+            foreach (var siparis in Orders)
             {
-                if (item1.ProductList.Count() > 0)
+                if (siparis.ProductList.Count() > 0)
                 {
-                    if (item1.OrderId > 0)
+                    if (siparis.OrderId > 0)
                     {
                         AliexpressSolutionOrderInfoGetRequest Info = new AliexpressSolutionOrderInfoGetRequest();
                         AliexpressSolutionOrderInfoGetRequest.OrderDetailQueryDomain orderinfo = new AliexpressSolutionOrderInfoGetRequest.OrderDetailQueryDomain();
-                        orderinfo.OrderId = item1.OrderId;
+                        orderinfo.OrderId = siparis.OrderId;
                         Info.Param1_ = orderinfo;
                         AliexpressSolutionOrderInfoGetResponse infoRsp = client.Execute(Info, ayarlar.ALToken.access_token);
 
                         // Orders whose status holds both AWAITING and SELLER_PART_SEND_GOODS are
                         // skipped. This check comes after the detail call, so that request is
                         // still made for them.
-                        if (item1.OrderStatus.Contains("AWAITING"))
+                        if (siparis.OrderStatus.Contains("AWAITING"))
                         {
-                            if (item1.OrderStatus.Contains("SELLER_PART_SEND_GOODS"))
+                            if (siparis.OrderStatus.Contains("SELLER_PART_SEND_GOODS"))
                                 continue;
 
                         }
@@ -143,8 +143,8 @@ namespace A
                         package.taxOffice = "";
                         Regex emailRegex = new Regex(@"^[a-zA-Z0-9.!#$%&'*+\/=?^_`{|}~-]+@[a-zA-Z0-9](?:[a-zA-Z0-9-]{0,61}[a-zA-Z0-9])?(?:\.[a-zA-Z0-9](?:[a-zA-Z0-9-]{0,61}[a-zA-Z0-9])?)*$");
 
-                        package.emailEski = item1.BuyerLoginId + "@m.aliexpress.com";
-                        package.email = item1.BuyerLoginId + "@m.aliexpress.com";
+                        package.emailEski = siparis.BuyerLoginId + "@m.aliexpress.com";
+                        package.email = siparis.BuyerLoginId + "@m.aliexpress.com";
                         if (!ayarlar.MailGonderilsin)
                         {
                             if (!package.email.Contains("@temp.com.tr"))
@@ -153,13 +153,13 @@ namespace A
                             }
                         }
                         package.isCorporate = false;
-                        package.packageNumber = item1.OrderId.ToString().Trim();
-                        package.orderNumber = item1.OrderId.ToString().Trim();
+                        package.packageNumber = siparis.OrderId.ToString().Trim();
+                        package.orderNumber = siparis.OrderId.ToString().Trim();
                         package.phoneNumber = !string.IsNullOrEmpty(infoRsp.Result.Data.ReceiptAddress.MobileNo) ? infoRsp.Result.Data.ReceiptAddress.PhoneCountry + infoRsp.Result.Data.ReceiptAddress.MobileNo : "";
                         package.omniMame = "Aliexpress";
                         package.omniPlatform = MarketPlace.Model.EntegrasyonTipi.Aliexpress;
                         package.OzelAlan1 = "";
-                        package.orderDate = Convert.ToDateTime(item1.GmtCreate);
+                        package.orderDate = Convert.ToDateTime(siparis.GmtCreate);
                         package.shippingCountryCode = infoRsp.Result.Data.ReceiptAddress.Country;
                         package.shippingAddressDetail = infoRsp.Result.Data.ReceiptAddress.DetailAddress;
                         if (string.IsNullOrEmpty(package.billingAddress))
@@ -196,9 +196,9 @@ namespace A
 
                             ProductAttributes += opr.Id.ToString() + "-" + opr.ChildOrderId + " ,";
                         }
-                        package.currencyCode = item1.ProductList.FirstOrDefault().TotalProductAmount.CurrencyCode;
+                        package.currencyCode = siparis.ProductList.FirstOrDefault().TotalProductAmount.CurrencyCode;
                         package.barcode = string.Empty;
-                        package.items = item1.ProductList.Where(x => x.ProductCount > 0).Select(p => new SSItem()
+                        package.items = siparis.ProductList.Where(x => x.ProductCount > 0).Select(p => new SSItem()
                         {
                             orderId = p.ProductId.ToString(),
                             productName = p.ProductName.Trim(),
