@@ -24,7 +24,7 @@ namespace A
                     // The merchant id comes from the caller here. The status check and the store
                     // lookup use the configured HepsiExpressMerchantID instead, so the two can
                     // differ.
-                    var result1 = new RestClient(listingUrl + merchantId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(312840));
+                    var client = new RestClient(listingUrl + merchantId + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(312840));
                     var request = new RestRequest(Method.POST);
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                     var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(312877));
@@ -36,7 +36,7 @@ namespace A
                     // The JSON body is sent exactly as the caller built it. No serialization or
                     // checking happens in this method.
                     var bodyParameter = request.AddParameter(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(312877), jsonBody, ParameterType.RequestBody);
-                    result = JsonConvert.DeserializeObject<SoldeVan.BL.HepsiExpressUrunGuncelleResponse>(result1.Execute(request).Content);
+                    result = JsonConvert.DeserializeObject<SoldeVan.BL.HepsiExpressUrunGuncelleResponse>(client.Execute(request).Content);
                 }
             }
             catch(WebException exc)
@@ -66,12 +66,12 @@ namespace A
             {
                 // The tracking id is appended directly to the URL, so it must already be safe to
                 // use in a URL path.
-                var result1 = new RestClient(listingUrl + ayarlar.HepsiExpressMerchantID + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(311877) + trackingId);
+                var client = new RestClient(listingUrl + ayarlar.HepsiExpressMerchantID + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(311877) + trackingId);
                 var request = new RestRequest(Method.GET);
                 request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                 var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(303149));
                 var authorizationHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309908), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80747) + Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80760) + Password)));
-                result = JsonConvert.DeserializeObject<SoldeVan.BL.UrunGuncelleKontrol>(result1.Execute(request).Content);
+                result = JsonConvert.DeserializeObject<SoldeVan.BL.UrunGuncelleKontrol>(client.Execute(request).Content);
             }
             catch (WebException exc)
             {
@@ -104,12 +104,12 @@ namespace A
                 
                 do
                 {
-                    var result1 = new RestClient(apiUrl3 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313240) + page.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313333) + ayarlar.HepsiExpressMerchantID+ c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313396));
+                    var client = new RestClient(apiUrl3 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313240) + page.ToString() + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313333) + ayarlar.HepsiExpressMerchantID+ c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313396));
                     var request = new RestRequest(Method.GET);
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                     var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(303149));
                     var authorizationHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309908), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80747) + Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80760) + Password)));
-                    result = JsonConvert.DeserializeObject<SoldeVan.BL.HepsiExpressEslesenUrunler>(result1.Execute(request).Content);
+                    result = JsonConvert.DeserializeObject<SoldeVan.BL.HepsiExpressEslesenUrunler>(client.Execute(request).Content);
                     
                     // When the service reports one page or fewer, that single response is taken
                     // and the loop exits at once. Otherwise the exit test below would compare page
@@ -161,7 +161,7 @@ namespace A
             try
             {
                 {
-                    var result1 = new RestClient(apiUrl3 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313657));
+                    var client = new RestClient(apiUrl3 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(313657));
                     var request = new RestRequest(Method.POST);
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                     var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770));
@@ -174,7 +174,7 @@ namespace A
 
                     var json = JsonConvert.SerializeObject(products);
                     var _ = request.AddParameter(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770), json, ParameterType.RequestBody);
-                    result = JsonConvert.DeserializeObject<SoldeVan.BL.HepsiExpressHizliUrunResponse>(result1.Execute(request).Content);
+                    result = JsonConvert.DeserializeObject<SoldeVan.BL.HepsiExpressHizliUrunResponse>(client.Execute(request).Content);
                 }
             }
             catch (WebException exc)
@@ -217,7 +217,7 @@ namespace A
 
                 var json = JsonConvert.SerializeObject(items);
                 var _ = request.AddParameter(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770), json, ParameterType.RequestBody);
-                var result1 = client.Execute(request);
+                client.Execute(request);
             }
             catch (WebException exc)
             {
@@ -239,12 +239,12 @@ namespace A
                 {
                     // The store lookup uses its own base address and the configured merchant id,
                     // not a parameter.
-                    var result1 = new RestClient(apiUrl4 + ayarlar.HepsiExpressMerchantID + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314148));
+                    var client = new RestClient(apiUrl4 + ayarlar.HepsiExpressMerchantID + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314148));
                     var request = new RestRequest(Method.GET);
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                     var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(303149));
                     var authorizationHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309908), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80747) + Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80760) + Password)));
-                    result = JsonConvert.DeserializeObject<SoldeVan.BL.HepsiExpressMagaza>(result1.Execute(request).Content);
+                    result = JsonConvert.DeserializeObject<SoldeVan.BL.HepsiExpressMagaza>(client.Execute(request).Content);
                 }
             }
             catch (WebException exc)
@@ -270,13 +270,13 @@ namespace A
                     // The discount-price update and the discount list share this base address and
                     // path segment. The merchant id is appended last for the update, and is
                     // followed by the paging query for the list.
-                    var result1 = new RestClient(apiUrl5 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314329) + merchantId);
+                    var client = new RestClient(apiUrl5 + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(314329) + merchantId);
                     var request = new RestRequest(Method.POST);
                     request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309864), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309891));
                     var contentTypeHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(301578), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770));
                     var authorizationHeader = request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(309908), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80747) + Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80760) + Password)));
                     var bodyParameter = request.AddParameter(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770), jsonBody, ParameterType.RequestBody);
-                    result = JsonConvert.DeserializeObject<SoldeVan.BL.HepsiExpressDiscountPriceResponse>(result1.Execute(request).Content);
+                    result = JsonConvert.DeserializeObject<SoldeVan.BL.HepsiExpressDiscountPriceResponse>(client.Execute(request).Content);
                 }
             }
             catch (WebException exc)
@@ -301,7 +301,7 @@ namespace A
             var result = new HepsiExpressDiscountPricesGet();
             // This accumulator is what gets returned. If the very first request throws a
             // WebException, it stays as this empty object.
-            var result1 = new HepsiExpressDiscountPricesGet();
+            var allDiscounts = new HepsiExpressDiscountPricesGet();
 
             try
             {
@@ -326,14 +326,14 @@ namespace A
                     // requests are always made. Its discounts list has to be non-null for later
                     // pages to be appended to it.
                     if (offset == 0)
-                        result1 = result;
+                        allDiscounts = result;
                     else
                     {
                         // An empty page ends paging. A null discounts list throws a
                         // NullReferenceException here instead, and the WebException handler does
                         // not catch it.
                         if (result.discounts.Count > 0)
-                            result1.discounts.AddRange(result.discounts);
+                            allDiscounts.discounts.AddRange(result.discounts);
                         else
                             break;
                     }
@@ -354,7 +354,7 @@ namespace A
             }
 
             // The merged result is returned, not the last page.
-            return result1;
+            return allDiscounts;
         }
 
         /// <summary>
