@@ -214,7 +214,7 @@ namespace A
         public HepsiExpressUrunler GetUrunler(string sku)
         {
             var result = new HepsiExpressUrunler();
-            var result2 = new HepsiExpressUrunler();
+            var allListings = new HepsiExpressUrunler();
             try
             {
                 // The offset advances by 100 to match the page size in the URL; the loop has no
@@ -234,7 +234,7 @@ namespace A
                     // items throws and the catch below does not handle that.
                     if (i == 0)
                     {
-                        result2 = result;
+                        allListings = result;
                     }
                     else
                     {
@@ -244,7 +244,7 @@ namespace A
 
                         if (result.listings.Count > 0)
                         {
-                            result2.listings.AddRange(result.listings);
+                            allListings.listings.AddRange(result.listings);
                         }
                         else
                         {
@@ -267,7 +267,7 @@ namespace A
             }
             // After a logged failure this is whatever was collected so far, or an empty object if
             // the first page failed.
-            return result2;
+            return allListings;
         }
     }
 }
