@@ -288,7 +288,7 @@ public partial class AmazonHelperDE
 
     internal string GetEslestirmeDegeri(EslestirmeAraclari eslestirmeAraclari, string eslestirmeDegeri, CalderelAlanTipleri calderelTipi = CalderelAlanTipleri.Manuel, VaryantGruplari varyantGrubu = VaryantGruplari.Bos)
     {
-        string str = "";
+        string bulunanDeger = "";
         // Trying the exact mapping key first, then the key with its digits removed, lets numbered
         // fields share one mapping. For example, "bullet_point3" falls back to the "bullet_point"
         // entry. Eslestirmeler must not be null, or the query throws.
@@ -309,7 +309,7 @@ public partial class AmazonHelperDE
         {
             // The default value is used only when one was explicitly assigned. Otherwise the
             // result starts empty and can only be filled by the branches below.
-            str = eslestirmeler_.DefaultDegerAtanmis ? eslestirmeler_.DefaultDeger : "";
+            bulunanDeger = eslestirmeler_.DefaultDegerAtanmis ? eslestirmeler_.DefaultDeger : "";
             string varlyasyonOzellikTanimi = string.Empty;
             bool ozelAlanVar = false;
             if (eslestirmeler_.DefaultDeger.ToLower().Contains("ozelalan"))
@@ -317,10 +317,10 @@ public partial class AmazonHelperDE
                 ozelAlanVar = true;
                 varlyasyonOzellikTanimi = eslestirmeler_.DefaultDeger;
             }
-            else if (!string.IsNullOrEmpty(str) && str.ToLower().Contains("ozelalan"))
+            else if (!string.IsNullOrEmpty(bulunanDeger) && bulunanDeger.ToLower().Contains("ozelalan"))
             {
                 ozelAlanVar = true;
-                varlyasyonOzellikTanimi = str;
+                varlyasyonOzellikTanimi = bulunanDeger;
             }
             // Only the exact names ozelalan1tanim to ozelalan5tanim pull a custom field from the
             // product card. Any other "ozelalan" text is kept as the default value and bypasses
@@ -338,27 +338,27 @@ public partial class AmazonHelperDE
                             {
                                 if (lower == "ozelalan5tanim")
                                 {
-                                    str = eslestirmeAraclari.Kart.OzelAlan5;
+                                    bulunanDeger = eslestirmeAraclari.Kart.OzelAlan5;
                                 }
                             }
                             else
                             {
-                                str = eslestirmeAraclari.Kart.OzelAlan4;
+                                bulunanDeger = eslestirmeAraclari.Kart.OzelAlan4;
                             }
                         }
                         else
                         {
-                            str = eslestirmeAraclari.Kart.OzelAlan3;
+                            bulunanDeger = eslestirmeAraclari.Kart.OzelAlan3;
                         }
                     }
                     else
                     {
-                        str = eslestirmeAraclari.Kart.OzelAlan2;
+                        bulunanDeger = eslestirmeAraclari.Kart.OzelAlan2;
                     }
                 }
                 else
                 {
-                    str = eslestirmeAraclari.Kart.OzelAlan1;
+                    bulunanDeger = eslestirmeAraclari.Kart.OzelAlan1;
                 }
             }
             else if (CalderelAlanTipleri.TeknikDetay.Equals(eslestirmeler_.CalderelAlanTipi))
@@ -373,7 +373,7 @@ public partial class AmazonHelperDE
                                                                select m).FirstOrDefault<Eslestirmeler_Deger>();
                     if (eslestirmeler_Deger != null)
                     {
-                        str = eslestirmeler_Deger.OmniTanim;
+                        bulunanDeger = eslestirmeler_Deger.OmniTanim;
                     }
                     else
                     {
@@ -382,7 +382,7 @@ public partial class AmazonHelperDE
                                                              select m).FirstOrDefault<TeknikDetayDeger>();
                         if (teknikDetayDeger != null)
                         {
-                            str = teknikDetayDeger.Tanim;
+                            bulunanDeger = teknikDetayDeger.Tanim;
                         }
                     }
                 }
@@ -399,11 +399,11 @@ public partial class AmazonHelperDE
                                                                 select m).FirstOrDefault<Eslestirmeler_Deger>();
                     if (eslestirmeler_Deger1 != null)
                     {
-                        str = eslestirmeler_Deger1.OmniTanim;
+                        bulunanDeger = eslestirmeler_Deger1.OmniTanim;
                     }
                     else
                     {
-                        str = varyasyonOzellik.Deger;
+                        bulunanDeger = varyasyonOzellik.Deger;
                     }
                 }
                 else
@@ -411,7 +411,7 @@ public partial class AmazonHelperDE
                     string deger = GetVaryantDeger(varyantGrubu, eslestirmeAraclari).Value;
                     if (!string.IsNullOrEmpty(deger))
                     {
-                        str = deger;
+                        bulunanDeger = deger;
                     }
                 }
             }
@@ -421,11 +421,11 @@ public partial class AmazonHelperDE
             string value = GetVaryantDeger(varyantGrubu, eslestirmeAraclari).Value;
             if (!string.IsNullOrEmpty(value))
             {
-                str = value;
+                bulunanDeger = value;
             }
         }
         // A single space is treated as no value, so callers get an empty string instead.
-        return str != " " ? str : "";
+        return bulunanDeger != " " ? bulunanDeger : "";
     }
 
 
@@ -437,7 +437,7 @@ public partial class AmazonHelperDE
     /// </summary>
     public string GetCountryCode(string ulkeAdi)
     {
-        string str = ulkeAdi;
+        string ulkeKodu = ulkeAdi;
         string json = "[\r\n  {\r\n    \"country_code\": \"AU\",\r\n    \"name\": \"Australia\"\r\n  },\r\n  {\r\n    \"country_code\": \"AT\",\r\n    \"name\": \"Austria\"\r\n  },\r\n  {\r\n    \"country_code\": \"BE\",\r\n    \"name\": \"Belgium\"\r\n  },\r\n  {\r\n    \"country_code\": \"BR\",\r\n    \"name\": \"Brazil\"\r\n  },\r\n  {\r\n    \"country_code\": \"CA\",\r\n    \"name\": \"Canada\"\r\n  },\r\n  {\r\n    \"country_code\": \"CN\",\r\n    \"name\": \"China\"\r\n  },\r\n  {\r\n    \"country_code\": \"DK\",\r\n    \"name\": \"Denmark\"\r\n  },\r\n  {\r\n    \"country_code\": \"FI\",\r\n    \"name\": \"Finland\"\r\n  },\r\n  {\r\n    \"country_code\": \"FR\",\r\n    \"name\": \"France\"\r\n  },\r\n  {\r\n    \"country_code\": \"DE\",\r\n    \"name\": \"Germany\"\r\n  },\r\n  {\r\n    \"country_code\": \"HK\",\r\n    \"name\": \"Hong Kong\"\r\n  },\r\n  {\r\n    \"country_code\": \"IN\",\r\n    \"name\": \"India\"\r\n  },\r\n  {\r\n    \"country_code\": \"IE\",\r\n    \"name\": \"Ireland\"\r\n  },\r\n  {\r\n    \"country_code\": \"IT\",\r\n    \"name\": \"Italy\"\r\n  },\r\n  {\r\n    \"country_code\": \"JP\",\r\n    \"name\": \"Japan\"\r\n  },\r\n  {\r\n    \"country_code\": \"LU\",\r\n    \"name\": \"Luxembourg\"\r\n  },\r\n  {\r\n    \"country_code\": \"MX\",\r\n    \"name\": \"Mexico\"\r\n  },\r\n  {\r\n    \"country_code\": \"NL\",\r\n    \"name\": \"Netherlands\"\r\n  },\r\n  {\r\n    \"country_code\": \"NO\",\r\n    \"name\": \"Norway\"\r\n  },\r\n  {\r\n    \"country_code\": \"NZ\",\r\n    \"name\": \"New Zealand\"\r\n  },\r\n  {\r\n    \"country_code\": \"PL\",\r\n    \"name\": \"Poland\"\r\n  },\r\n  {\r\n    \"country_code\": \"PT\",\r\n    \"name\": \"Portugal\"\r\n  },\r\n  {\r\n    \"country_code\": \"SG\",\r\n    \"name\": \"Singapore\"\r\n  },\r\n  {\r\n    \"country_code\": \"ZA\",\r\n    \"name\": \"South Africa\"\r\n  },\r\n  {\r\n    \"country_code\": \"ES\",\r\n    \"name\": \"Spain\"\r\n  },\r\n  {\r\n    \"country_code\": \"SE\",\r\n    \"name\": \"Sweden\"\r\n  },\r\n  {\r\n    \"country_code\": \"CH\",\r\n    \"name\": \"Switzerland\"\r\n  },\r\n  {\r\n    \"country_code\": \"GB\",\r\n    \"name\": \"Turkey\"\r\n  },\r\n  {\r\n    \"country_code\": \"GB\",\r\n    \"name\": \"United Kingdom\"\r\n  },\r\n  {\r\n    \"country_code\": \"GB\",\r\n    \"name\": \"United States\"\r\n  }\r\n]";
         List<country> countryList = new List<country>();
         // The list is parsed again on every call. Each entry's name and country_code must be
@@ -447,8 +447,8 @@ public partial class AmazonHelperDE
         _country = countryList.Where<country>((r => string.Equals(r.country_name, ulkeAdi, StringComparison.Ordinal))).FirstOrDefault<country>() ?? countryList.Where<country>((r => r.country_name.ToLower().Contains(ulkeAdi.ToLower()))).FirstOrDefault<country>() ?? countryList.Where<country>((r => r.country_code.ToLower().Contains(ulkeAdi.ToLower()))).FirstOrDefault<country>();
         if (_country != null)
         {
-            str = _country.country_code;
+            ulkeKodu = _country.country_code;
         }
-        return str;
+        return ulkeKodu;
     }
 }
