@@ -82,13 +82,13 @@ namespace A
 		public WebResponse ReviseInventoryControlStatusForListedItem(string StockCode, string FixedQuantity, string token)
 		{
 			string Path = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(362936) + FixedQuantity;
-			string str = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763);
+			string method = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80763);
 			WebResponse webResponse = new WebResponse();
 			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(SFUrunAktarim.RequestAdress + Path);
 			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363003), token);
 			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363024), c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363041));
 			httpWebRequest.ContentType = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770);
-			httpWebRequest.Method = str;
+			httpWebRequest.Method = method;
 			httpWebRequest.Host = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363062);
 			httpWebRequest.Headers.Add(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133338), FixedQuantity.ToString());
 			httpWebRequest.KeepAlive = true;
@@ -289,11 +289,11 @@ namespace A
 				// is not used.
 				if (ex.Response != null)
 				{
-					using (HttpWebResponse httpWebResponse2 = (HttpWebResponse)ex.Response)
+					using (HttpWebResponse httpWebResponse = (HttpWebResponse)ex.Response)
 					{
-						using (StreamReader streamReader2 = new StreamReader(httpWebResponse2.GetResponseStream()))
+						using (StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream()))
 						{
-							string hataGovdesi = streamReader2.ReadToEnd();
+							string hataGovdesi = streamReader.ReadToEnd();
 							webResponse.Mesaj = ((hataGovdesi.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80885)) || hataGovdesi.Contains(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(363140))) ? c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80896) : hataGovdesi);
 						}
 						return webResponse;
