@@ -54,17 +54,17 @@ namespace A
             {
                 // Stays empty when the failure produced no HTTP response, such as a DNS or timeout
                 // error, so the log then carries only the exception message.
-                string str = "";
+                string responseText = "";
                 // A non-success status still comes with a response whose body holds the supplier's
                 // error text; it is read here so the log shows why the call failed.
                 if (e.Response != null)
                     using (Stream responseStream = e.Response.GetResponseStream())
-                        str = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
+                        responseText = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
                 // The literal "\\n" writes a backslash and the letter n, not a line break, so the
                 // code and the message stay on one log line.
                 SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = "DROPSHIP-HATA",
-                    Message = "Code: " + str + "\\nMessage: " + e.Message,
+                    Message = "Code: " + responseText + "\\nMessage: " + e.Message,
                     IsError = true,
                     Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.DropShip)
                 });
@@ -107,15 +107,15 @@ namespace A
             }
             catch (WebException e)
             {
-                string str = "";
+                string responseText = "";
                 if (e.Response != null)
                     using (Stream responseStream = e.Response.GetResponseStream())
-                        str = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
+                        responseText = new StreamReader(responseStream, Encoding.UTF8).ReadToEnd();
                 // Uses a separate log code from the lookup so that cancel failures can be told
                 // apart from lookup failures.
                 SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
                     Code = "DROPSHIP-HATA-250325",
-                    Message = "Code: " + str + "\\nMessage: " + e.Message,
+                    Message = "Code: " + responseText + "\\nMessage: " + e.Message,
                     IsError = true,
                     Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.DropShip)
                 });
