@@ -88,18 +88,18 @@ namespace SoldeVan
             }
 
             btnSecilenleriAktar.IsEnabled = false;
-            string str = "";
+            string mesaj = "";
             var resultItems = Statik.SiparisleriAktar(selectedPackage);
             // Success count is rows without IsError, e.g. 5 results with 2 errors report 3 added,
             // then one line per failed order.
             int basari = resultItems.Where(i => !i.IsError).Count();
             var hatalar = resultItems.Where(i => i.IsError).ToList();
-            str = string.Format("Toplam Eklenen Sipariş Sayısı: {0} {1}", basari, System.Environment.NewLine);
+            mesaj = string.Format("Toplam Eklenen Sipariş Sayısı: {0} {1}", basari, System.Environment.NewLine);
             if (hatalar.Count > 0)
                 foreach (var item in hatalar)
-                    str += item.OrderNumber + " - " + item.ErrorMessage + System.Environment.NewLine;
+                    mesaj += item.OrderNumber + " - " + item.ErrorMessage + System.Environment.NewLine;
 
-            MessageBox.Show(str, "Sipariş Aktarım Sonucu");
+            MessageBox.Show(mesaj, "Sipariş Aktarım Sonucu");
             btnSecilenleriAktar.IsEnabled = true;
         }
 
