@@ -27,9 +27,9 @@ namespace SoldeVan
 			amazonEnvelope.PurgeAndReplace = false;
 			amazonEnvelope.PurgeAndReplaceSpecified = false;
 			amazonEnvelope.MessageType = AmazonEnvelopeMessageType.Product;
-			int num = 0;
+			int mesajSayisi = 0;
 			List<AmazonEnvelopeMessage> list = new List<AmazonEnvelopeMessage>();
-			List<UrunKarti> list2 = CalderelServis.SelectUrun(new UrunFiltre
+			List<UrunKarti> urunKartlari = CalderelServis.SelectUrun(new UrunFiltre
 			{
 				Aktif = 1,
 				Firsat = -1,
@@ -38,11 +38,11 @@ namespace SoldeVan
 				KategoriID = kategoriNo,
 				MarkaID = -1
 			}, null).Where((UrunKarti x) => x.UyeKodu != null).ToList();
-			if (list2 != null && list2.Count() > 0)
+			if (urunKartlari != null && urunKartlari.Count() > 0)
 			{
 				foreach (MarketPlace.Model.AmazonUrunler allProduct in AmazonUrunler)
 				{
-					UrunKarti urunKarti = list2.Where((UrunKarti x) => x.UyeKodu == allProduct.UyeKodu).FirstOrDefault();
+					UrunKarti urunKarti = urunKartlari.Where((UrunKarti x) => x.UyeKodu == allProduct.UyeKodu).FirstOrDefault();
 					if (urunKarti != null)
 					{
 						// Stays null when no variant has the listing's StokKodu, and is passed to
@@ -50,7 +50,7 @@ namespace SoldeVan
 						Varyasyon varyasyon = urunKarti.Varyasyonlar.Where((Varyasyon x) => x.StokKodu == allProduct.StokKodu).FirstOrDefault();
 						list.Add(new AmazonEnvelopeMessage
 						{
-							MessageID = (num + 1).ToString(),
+							MessageID = (mesajSayisi + 1).ToString(),
 							OperationType = AmazonEnvelopeMessageOperationType.Delete,
 							OperationTypeSpecified = true,
 							Item = new Product
@@ -58,7 +58,7 @@ namespace SoldeVan
 								SKU = GetSKU(varyasyon)
 							}
 						});
-						num++;
+						mesajSayisi++;
 					}
 				}
 			}
