@@ -176,26 +176,26 @@ namespace SoldeVan
                                     // FormatException, which the per-package catch reports while
                                     // the loop goes on to the next package.
                                     byte[] bytes = System.Convert.FromBase64String(result.data);
-                                    string text = "C:\\HepsiBurada\\";
-                                    System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(text);
+                                    string klasor = "C:\\HepsiBurada\\";
+                                    System.IO.DirectoryInfo directoryInfo = new System.IO.DirectoryInfo(klasor);
                                     if(!directoryInfo.Exists)
                                     {
                                         directoryInfo.Create();
                                     }
                                        
-                                    string text2 = System.IO.Path.Combine(text, tokens[0] + ".pdf");
+                                    string dosyaYolu = System.IO.Path.Combine(klasor, tokens[0] + ".pdf");
                                     // An existing PDF with the same key is reused, not
                                     // overwritten, so reprinting a package prints the file saved
                                     // the first time.
-                                    if (!new System.IO.FileInfo(text2).Exists)
+                                    if (!new System.IO.FileInfo(dosyaYolu).Exists)
                                     {
-                                        using (System.IO.FileStream fileStream = new System.IO.FileStream(text2, System.IO.FileMode.Create))
+                                        using (System.IO.FileStream fileStream = new System.IO.FileStream(dosyaYolu, System.IO.FileMode.Create))
                                         {
                                             fileStream.Write(bytes, 0, bytes.Length);
                                             fileStream.Flush();
                                         }
                                     }
-                                    BL.RawPrinterHelper.PrintImage(text2, PrinterName, yazicikodu);
+                                    BL.RawPrinterHelper.PrintImage(dosyaYolu, PrinterName, yazicikodu);
                                     
                                 }
                             }
