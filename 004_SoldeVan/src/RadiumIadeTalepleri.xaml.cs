@@ -135,11 +135,11 @@ namespace SoldeVan
                             iadeSiparisModel.claimDate = HepsiBuradaModels.FromUnixTime(item.claimDate).ToString("yyyy-MM-dd") + "T" + HepsiBuradaModels.FromUnixTime(item.claimDate).ToString("HH:mm:ss") + "+03:00";
                             iadeSiparisModel.orderDate = HepsiBuradaModels.FromUnixTime(item.orderDate).ToString("yyyy-MM-dd") + "T" + HepsiBuradaModels.FromUnixTime(item.orderDate).ToString("HH:mm:ss") + "+03:00";
                             iadeSiparisModel.lines = new List<IadeSiparisLineModel>();
-                            foreach (IadeSiparisLineModel item2 in iadeSiparisModel.lines)
+                            foreach (IadeSiparisLineModel satir in iadeSiparisModel.lines)
                             {
-                                List<PlatformUrunModel> platformUrunModels = PlatformUrun.Sec(new PlatformUrunFiltreModel() { PlatformTipi = EntegrasyonTipi.N11, PlatformStokKodu = item2.merchantSku });
+                                List<PlatformUrunModel> platformUrunModels = PlatformUrun.Sec(new PlatformUrunFiltreModel() { PlatformTipi = EntegrasyonTipi.N11, PlatformStokKodu = satir.merchantSku });
                                 PlatformUrunModel platformUrunModel = platformUrunModels.FirstOrDefault();
-                                iadeSiparisModel.lines.Add(new IadeSiparisLineModel() { merchantSku = platformUrunModel.UrunID.ToString(), productName = item2.productName, quantity = item2.quantity });
+                                iadeSiparisModel.lines.Add(new IadeSiparisLineModel() { merchantSku = platformUrunModel.UrunID.ToString(), productName = satir.productName, quantity = satir.quantity });
                             }
                             lstIadeSiparisModel.Add(iadeSiparisModel);
                         }
@@ -216,7 +216,7 @@ namespace SoldeVan
                         // property changes what the back office receives.
                         string result = JsonConvert.SerializeObject(iadeSiparisModel);
                         A.RadiumEntegrasyon radiumApiModul = new A.RadiumEntegrasyon();
-                        Result result1 = radiumApiModul.IadeGonder(result);
+                        radiumApiModul.IadeGonder(result);
                     }
                 }
                 else
