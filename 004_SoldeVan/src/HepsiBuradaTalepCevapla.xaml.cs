@@ -289,7 +289,7 @@ namespace SoldeVan
                     // other than the empty placeholder.
                     if (cmbAcceptCategoryAttributeQuestion.SelectedValue.ToString() == "")
                     {
-                        MessageBoxResult result1 = MessageBox.Show("Talebin yanıtlanmış olduğu ürün seçilebilir olduğu bilgisine ulaşılmıştır.Revize ürün için bilgi almak isterseniz değerlendirme incelemeye açılmadığı için incelenen ürün revize edilemiyor seçmek gerekiyor.Hatalı ürünün geri gönderilip yerine doğru bilgilerin içerdiği koli açılmış olup bu sonucun Hepsiburada ya gönderir. Hepsiburada'dan onay alındır Talebin yanıtlanmış olduğu ürün seçilebilir olduğu bilgisine ulaşılmıştır.Revize ürün için bilgi almak isterseniz değerlendirme incelemeye açılmaması bilgisine ulaşılmıştır.");
+                        MessageBox.Show("Talebin yanıtlanmış olduğu ürün seçilebilir olduğu bilgisine ulaşılmıştır.Revize ürün için bilgi almak isterseniz değerlendirme incelemeye açılmadığı için incelenen ürün revize edilemiyor seçmek gerekiyor.Hatalı ürünün geri gönderilip yerine doğru bilgilerin içerdiği koli açılmış olup bu sonucun Hepsiburada ya gönderir. Hepsiburada'dan onay alındır Talebin yanıtlanmış olduğu ürün seçilebilir olduğu bilgisine ulaşılmıştır.Revize ürün için bilgi almak isterseniz değerlendirme incelemeye açılmaması bilgisine ulaşılmıştır.");
                         return;
                     }
                 }
@@ -308,7 +308,7 @@ namespace SoldeVan
                 }
                 if (cmbRejectContent.SelectedValue.ToString() == "")
                 {
-                    MessageBoxResult result1 = MessageBox.Show("Seçim için alanlardan birini seçiniz");
+                    MessageBox.Show("Seçim için alanlardan birini seçiniz");
                     return;
                 }
                 // On rejection this variable carries the reason code, not an equivalent-product
