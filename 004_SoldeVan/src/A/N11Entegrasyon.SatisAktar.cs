@@ -63,9 +63,9 @@ namespace A {
                     // group.
                     if (ayarlar.N11StokKodunaGoreAktar == 1)
                     {
-                        foreach (MarketPlace.Calderel.Urun.Varyasyon item3 in urunGrup)
+                        foreach (MarketPlace.Calderel.Urun.Varyasyon varyasyon in urunGrup)
                         {
-                            varsayilanStokKodu = item3.StokKodu;
+                            varsayilanStokKodu = varyasyon.StokKodu;
                             platformUrun = platformUrunler.FirstOrDefault(pu => pu.UrunAdi == varsayilanStokKodu.ToString());
 
                             if (platformUrun == null)
@@ -79,9 +79,9 @@ namespace A {
                     }
                     else
                     {
-                        foreach (MarketPlace.Calderel.Urun.Varyasyon item3 in urunGrup)
+                        foreach (MarketPlace.Calderel.Urun.Varyasyon varyasyon in urunGrup)
                         {
-                            varsayilanStokKodu = item3.ID.ToString();
+                            varsayilanStokKodu = varyasyon.ID.ToString();
                             platformUrun = platformUrunler.FirstOrDefault(pu => pu.UrunAdi == varsayilanStokKodu.ToString());
 
                             if (platformUrun == null)
