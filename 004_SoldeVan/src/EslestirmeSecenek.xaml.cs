@@ -482,13 +482,13 @@ namespace SoldeVan
         {
             // One handler serves both Checked and Unchecked. The checkbox is two-state, so
             // IsChecked is true or false here, never null.
-            CheckBox obj = (CheckBox)sender;
+            CheckBox checkBox = (CheckBox)sender;
             Eslestirmeler_Secenek_Grid eslestirmeSecenek = ((FrameworkElement)sender).DataContext as Eslestirmeler_Secenek_Grid;
             // Variant rows are always stored as not being group attributes, whatever the checkbox
             // shows.
             if (!eslestirmeSecenek.IsVariant)
             {
-                DBLocal.SetIsGroupAttribute(eslestirmeSecenek.SecenekID, (bool)obj.IsChecked);
+                DBLocal.SetIsGroupAttribute(eslestirmeSecenek.SecenekID, (bool)checkBox.IsChecked);
             }
             else
             {
