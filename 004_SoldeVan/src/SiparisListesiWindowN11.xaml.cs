@@ -88,9 +88,9 @@ namespace SoldeVan
 
                     foreach (var item in selectedItems)
                     {
-                        foreach (dynamic item2 in item.orderItemList)
+                        foreach (dynamic orderItem in item.orderItemList)
                         {
-                            OrderItemDataRequests.Add(new OrderItemDataRequest() { id = item2.id });
+                            OrderItemDataRequests.Add(new OrderItemDataRequest() { id = orderItem.id });
                         }
                     }
 
