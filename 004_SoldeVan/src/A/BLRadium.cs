@@ -1167,10 +1167,10 @@ namespace A
             if (filtre.YayinTarihBitis != null)
                 url1.YayinTarihiBitis = filtre.YayinTarihBitis;
             url1.StokKoduList = filtre.StokKoduList;
-            int result2 = ayarlar.RadiumMarketplaceAktif;
+            int marketPlaceAktif = ayarlar.RadiumMarketplaceAktif;
             // The setting picks which of five marketplace flags the product filter requires. Any
             // value outside 1–5 sets none of them.
-            switch (result2)
+            switch (marketPlaceAktif)
             {
                 case 1:
                     url1.MarketPlaceAktif = true;
