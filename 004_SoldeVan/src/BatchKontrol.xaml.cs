@@ -617,7 +617,7 @@ namespace SoldeVan
                         }
                         // This summary row is used when the response has no data or no
                         // transactions. A non-empty message is shown as SUCCESS.
-                        UrunAktarimLogModel aktarimLog2 = new UrunAktarimLogModel
+                        UrunAktarimLogModel ozetSatiri = new UrunAktarimLogModel
                         {
                             Platform = entegrasyonTipi,
                             IzlemeID = batch,
@@ -625,7 +625,7 @@ namespace SoldeVan
                             HataMesaj = transactions?.message,
                             AktarimDurumuIkon = !string.IsNullOrEmpty(transactions?.message) ? "SUCCESS" : "FAIL"
                         };
-                        dataSource.Add(aktarimLog2);
+                        dataSource.Add(ozetSatiri);
                     }
                     dgKontrol.ItemsSource = dataSource;
                 }
@@ -738,13 +738,13 @@ namespace SoldeVan
                         }
                         // This fallback row carries only the batch status, for results without
                         // items.
-                        UrunAktarimLogModel aktarimLog2 = new UrunAktarimLogModel
+                        UrunAktarimLogModel ozetSatiri = new UrunAktarimLogModel
                         {
                             Platform = entegrasyonTipi,
                             IzlemeID = batch,
                             AktarimDurumuIkon = batchResult?.status
                         };
-                        dataSource.Add(aktarimLog2);
+                        dataSource.Add(ozetSatiri);
                     }
                     dgKontrol.ItemsSource = dataSource;
                 }
