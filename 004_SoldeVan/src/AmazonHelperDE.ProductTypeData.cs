@@ -1096,24 +1096,24 @@ namespace SoldeVan
 
                             if ((varyant) && (rengivarmi || bedenvarmi))
                             {
-                                HomeProductTypeHomeVariationData type2 = new HomeProductTypeHomeVariationData();
+                                HomeProductTypeHomeVariationData variationData = new HomeProductTypeHomeVariationData();
 
                                 if (rengivarmi)
                                 {
-                                    type2.Color = rengikodsu;
+                                    variationData.Color = rengikodsu;
                                 }
                                 if (bedenvarmi)
                                 {
-                                    type2.Size = bedenbildirim;
+                                    variationData.Size = bedenbildirim;
                                 }
                                 // Numeric theme positions again: 39 when both colour and size
                                 // exist, 1 for colour only, 0 for size only. Kitchen uses 37 for
                                 // its combined theme.
-                                type2.VariationTheme = (HomeProductTypeHomeVariationDataVariationTheme)(rengivarmi && bedenvarmi ? 39 : rengivarmi ? 1 : 0);
-                                type2.VariationThemeSpecified = true;
+                                variationData.VariationTheme = (HomeProductTypeHomeVariationDataVariationTheme)(rengivarmi && bedenvarmi ? 39 : rengivarmi ? 1 : 0);
+                                variationData.VariationThemeSpecified = true;
                                 home.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? HomeParentage.parent : HomeParentage.child);
                                 home.ParentageSpecified = rengivarmi || bedenvarmi; ;
-                                type.VariationData = type2;
+                                type.VariationData = variationData;
                             }
                             home.ProductType.Item = type;
                         }
@@ -1124,19 +1124,19 @@ namespace SoldeVan
 
                             if ((varyant) && (rengivarmi || bedenvarmi))
                             {
-                                ArtVariationData type2 = new ArtVariationData();
+                                ArtVariationData variationData = new ArtVariationData();
 
                                 if (rengivarmi)
                                 {
-                                    type2.Color = rengikodsu;
+                                    variationData.Color = rengikodsu;
                                 }
                                 if (bedenvarmi)
                                 {
-                                    type2.Size = bedenbildirim;
+                                    variationData.Size = bedenbildirim;
                                 }
-                                type2.VariationTheme = (ArtVariationDataVariationTheme)(rengivarmi && bedenvarmi ? 39 : rengivarmi ? 1 : 0);
-                                type2.VariationThemeSpecified = true;
-                                art.VariationData = type2;
+                                variationData.VariationTheme = (ArtVariationDataVariationTheme)(rengivarmi && bedenvarmi ? 39 : rengivarmi ? 1 : 0);
+                                variationData.VariationThemeSpecified = true;
+                                art.VariationData = variationData;
                                 home.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? HomeParentage.parent : HomeParentage.child);
                                 home.ParentageSpecified = rengivarmi || bedenvarmi; ;
                             }
@@ -1149,19 +1149,19 @@ namespace SoldeVan
 
                             if ((varyant) && (rengivarmi || bedenvarmi))
                             {
-                                BedAndBathVariationData type2 = new BedAndBathVariationData();
+                                BedAndBathVariationData variationData = new BedAndBathVariationData();
 
                                 if (rengivarmi)
                                 {
-                                    type2.Color = rengikodsu;
+                                    variationData.Color = rengikodsu;
                                 }
                                 if (bedenvarmi)
                                 {
-                                    type2.Size = bedenbildirim;
+                                    variationData.Size = bedenbildirim;
                                 }
-                                type2.VariationTheme = (BedAndBathVariationDataVariationTheme)(rengivarmi && bedenvarmi ? 39 : rengivarmi ? 1 : 0);
-                                type2.VariationThemeSpecified = true;
-                                type.VariationData = type2;
+                                variationData.VariationTheme = (BedAndBathVariationDataVariationTheme)(rengivarmi && bedenvarmi ? 39 : rengivarmi ? 1 : 0);
+                                variationData.VariationThemeSpecified = true;
+                                type.VariationData = variationData;
                                 home.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? HomeParentage.parent : HomeParentage.child);
                                 home.ParentageSpecified = rengivarmi || bedenvarmi; ;
                             }
@@ -1174,19 +1174,19 @@ namespace SoldeVan
 
                             if ((varyant) && (rengivarmi || bedenvarmi))
                             {
-                                FurnitureAndDecorVariationData type2 = new FurnitureAndDecorVariationData();
+                                FurnitureAndDecorVariationData variationData = new FurnitureAndDecorVariationData();
 
                                 if (rengivarmi)
                                 {
-                                    type2.Color = rengikodsu;
+                                    variationData.Color = rengikodsu;
                                 }
                                 if (bedenvarmi)
                                 {
-                                    type2.Size = bedenbildirim;
+                                    variationData.Size = bedenbildirim;
                                 }
-                                type2.VariationTheme = (FurnitureAndDecorVariationDataVariationTheme)(rengivarmi && bedenvarmi ? 39 : rengivarmi ? 1 : 0);
-                                type2.VariationThemeSpecified = true;
-                                type.VariationData = type2;
+                                variationData.VariationTheme = (FurnitureAndDecorVariationDataVariationTheme)(rengivarmi && bedenvarmi ? 39 : rengivarmi ? 1 : 0);
+                                variationData.VariationThemeSpecified = true;
+                                type.VariationData = variationData;
                                 home.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? HomeParentage.parent : HomeParentage.child);
                                 home.ParentageSpecified = rengivarmi || bedenvarmi; ;
                             }
@@ -1199,19 +1199,19 @@ namespace SoldeVan
 
                             if ((varyant) && (rengivarmi || bedenvarmi))
                             {
-                                KitchenVariationData type2 = new KitchenVariationData();
+                                KitchenVariationData variationData = new KitchenVariationData();
 
                                 if (rengivarmi)
                                 {
-                                    type2.Color = rengikodsu;
+                                    variationData.Color = rengikodsu;
                                 }
                                 if (bedenvarmi)
                                 {
-                                    type2.Size = bedenbildirim;
+                                    variationData.Size = bedenbildirim;
                                 }
-                                type2.VariationTheme = (KitchenVariationDataVariationTheme)(rengivarmi && bedenvarmi ? 37 : rengivarmi ? 1 : 0);
-                                type2.VariationThemeSpecified = true;
-                                type.VariationData = type2;
+                                variationData.VariationTheme = (KitchenVariationDataVariationTheme)(rengivarmi && bedenvarmi ? 37 : rengivarmi ? 1 : 0);
+                                variationData.VariationThemeSpecified = true;
+                                type.VariationData = variationData;
                                 home.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? HomeParentage.parent : HomeParentage.child);
                                 home.ParentageSpecified = rengivarmi || bedenvarmi; ;
                             }
@@ -1229,19 +1229,19 @@ namespace SoldeVan
 
                             if ((varyant) && (rengivarmi || bedenvarmi))
                             {
-                                HomeProductTypeHomeVariationData type2 = new HomeProductTypeHomeVariationData();
+                                HomeProductTypeHomeVariationData variationData = new HomeProductTypeHomeVariationData();
 
                                 if (rengivarmi)
                                 {
-                                    type2.Color = rengikodsu;
+                                    variationData.Color = rengikodsu;
                                 }
                                 if (bedenvarmi)
                                 {
-                                    type2.Size = bedenbildirim;
+                                    variationData.Size = bedenbildirim;
                                 }
-                                type2.VariationTheme = (HomeProductTypeHomeVariationDataVariationTheme)(rengivarmi && bedenvarmi ? 39 : rengivarmi ? 1 : 0);
-                                type2.VariationThemeSpecified = true;
-                                type.VariationData = type2;
+                                variationData.VariationTheme = (HomeProductTypeHomeVariationDataVariationTheme)(rengivarmi && bedenvarmi ? 39 : rengivarmi ? 1 : 0);
+                                variationData.VariationThemeSpecified = true;
+                                type.VariationData = variationData;
                                 home.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? HomeParentage.parent : HomeParentage.child);
                                 home.ParentageSpecified = rengivarmi || bedenvarmi; ;
 
@@ -1274,7 +1274,7 @@ namespace SoldeVan
 
                             if ((varyant) && (rengivarmi || bedenvarmi))
                             {
-                                BuildingMaterialsVariationData type2 = new BuildingMaterialsVariationData();
+                                BuildingMaterialsVariationData variationData = new BuildingMaterialsVariationData();
                                 if (rengivarmi)
                                 {
                                     // Colour and size here go on the sub-type itself, and
@@ -1291,10 +1291,10 @@ namespace SoldeVan
                                 {
                                     type.Size = bedenbildirim;
                                 }
-                                type2.VariationTheme = (rengivarmi && bedenvarmi ? BuildingMaterialsVariationDataVariationTheme.ColorNameSizeName : rengivarmi ? BuildingMaterialsVariationDataVariationTheme.ColorName : BuildingMaterialsVariationDataVariationTheme.SizeName);
-                                type2.VariationThemeSpecified = true;
-                                type2.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? BuildingMaterialsVariationDataParentage.parent : BuildingMaterialsVariationDataParentage.child);
-                                type.VariationData = type2;
+                                variationData.VariationTheme = (rengivarmi && bedenvarmi ? BuildingMaterialsVariationDataVariationTheme.ColorNameSizeName : rengivarmi ? BuildingMaterialsVariationDataVariationTheme.ColorName : BuildingMaterialsVariationDataVariationTheme.SizeName);
+                                variationData.VariationThemeSpecified = true;
+                                variationData.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? BuildingMaterialsVariationDataParentage.parent : BuildingMaterialsVariationDataParentage.child);
+                                type.VariationData = variationData;
                             }
                             homeImprovement.ProductType.Item = type;
                         }
@@ -1305,7 +1305,7 @@ namespace SoldeVan
 
                             if ((varyant) && (rengivarmi || bedenvarmi))
                             {
-                                HardwareVariationData type2 = new HardwareVariationData();
+                                HardwareVariationData variationData = new HardwareVariationData();
                                 if (rengivarmi)
                                 {
                                     type.Color = rengikodsu;
@@ -1318,10 +1318,10 @@ namespace SoldeVan
                                 {
                                     type.Size = bedenbildirim;
                                 }
-                                type2.VariationTheme = (rengivarmi && bedenvarmi ? HardwareVariationDataVariationTheme.ColorNameSizeName : rengivarmi ? HardwareVariationDataVariationTheme.ColorName : HardwareVariationDataVariationTheme.SizeName);
-                                type2.VariationThemeSpecified = true;
-                                type2.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? HardwareVariationDataParentage.parent : HardwareVariationDataParentage.child);
-                                type.VariationData = type2;
+                                variationData.VariationTheme = (rengivarmi && bedenvarmi ? HardwareVariationDataVariationTheme.ColorNameSizeName : rengivarmi ? HardwareVariationDataVariationTheme.ColorName : HardwareVariationDataVariationTheme.SizeName);
+                                variationData.VariationThemeSpecified = true;
+                                variationData.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? HardwareVariationDataParentage.parent : HardwareVariationDataParentage.child);
+                                type.VariationData = variationData;
                             }
                             homeImprovement.ProductType.Item = type;
                         }
@@ -1332,7 +1332,7 @@ namespace SoldeVan
 
                             if ((varyant) && (rengivarmi || bedenvarmi))
                             {
-                                OrganizersAndStorageVariationData type2 = new OrganizersAndStorageVariationData();
+                                OrganizersAndStorageVariationData variationData = new OrganizersAndStorageVariationData();
                                 if (rengivarmi)
                                 {
                                     type.Color = rengikodsu;
@@ -1345,10 +1345,10 @@ namespace SoldeVan
                                 {
                                     type.Size = bedenbildirim;
                                 }
-                                type2.VariationTheme = (rengivarmi && bedenvarmi ? OrganizersAndStorageVariationDataVariationTheme.ColorNameSizeName : rengivarmi ? OrganizersAndStorageVariationDataVariationTheme.ColorName : OrganizersAndStorageVariationDataVariationTheme.SizeName);
-                                type2.VariationThemeSpecified = true;
-                                type2.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? OrganizersAndStorageVariationDataParentage.parent : OrganizersAndStorageVariationDataParentage.child);
-                                type.VariationData = type2;
+                                variationData.VariationTheme = (rengivarmi && bedenvarmi ? OrganizersAndStorageVariationDataVariationTheme.ColorNameSizeName : rengivarmi ? OrganizersAndStorageVariationDataVariationTheme.ColorName : OrganizersAndStorageVariationDataVariationTheme.SizeName);
+                                variationData.VariationThemeSpecified = true;
+                                variationData.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? OrganizersAndStorageVariationDataParentage.parent : OrganizersAndStorageVariationDataParentage.child);
+                                type.VariationData = variationData;
                             }
                             homeImprovement.ProductType.Item = type;
                         }
@@ -1359,7 +1359,7 @@ namespace SoldeVan
 
                             if ((varyant) && (rengivarmi || bedenvarmi))
                             {
-                                PlumbingFixturesVariationData type2 = new PlumbingFixturesVariationData();
+                                PlumbingFixturesVariationData variationData = new PlumbingFixturesVariationData();
                                 if (rengivarmi)
                                 {
                                     type.Color = rengikodsu;
@@ -1372,10 +1372,10 @@ namespace SoldeVan
                                 {
                                     type.Size = bedenbildirim;
                                 }
-                                type2.VariationTheme = (rengivarmi && bedenvarmi ? PlumbingFixturesVariationDataVariationTheme.ColorNameSizeName : rengivarmi ? PlumbingFixturesVariationDataVariationTheme.ColorName : PlumbingFixturesVariationDataVariationTheme.SizeName);
-                                type2.VariationThemeSpecified = true;
-                                type2.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? PlumbingFixturesVariationDataParentage.parent : PlumbingFixturesVariationDataParentage.child);
-                                type.VariationData = type2;
+                                variationData.VariationTheme = (rengivarmi && bedenvarmi ? PlumbingFixturesVariationDataVariationTheme.ColorNameSizeName : rengivarmi ? PlumbingFixturesVariationDataVariationTheme.ColorName : PlumbingFixturesVariationDataVariationTheme.SizeName);
+                                variationData.VariationThemeSpecified = true;
+                                variationData.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? PlumbingFixturesVariationDataParentage.parent : PlumbingFixturesVariationDataParentage.child);
+                                type.VariationData = variationData;
                             }
                             homeImprovement.ProductType.Item = type;
                         }
@@ -1386,7 +1386,7 @@ namespace SoldeVan
 
                             if ((varyant) && (rengivarmi || bedenvarmi))
                             {
-                                SecurityElectronicsVariationData type2 = new SecurityElectronicsVariationData();
+                                SecurityElectronicsVariationData variationData = new SecurityElectronicsVariationData();
                                 if (rengivarmi)
                                 {
                                     type.Color = rengikodsu;
@@ -1399,10 +1399,10 @@ namespace SoldeVan
                                 {
                                     type.Size = bedenbildirim;
                                 }
-                                type2.VariationTheme = (rengivarmi && bedenvarmi ? SecurityElectronicsVariationDataVariationTheme.ColorNameSizeName : rengivarmi ? SecurityElectronicsVariationDataVariationTheme.ColorName : SecurityElectronicsVariationDataVariationTheme.SizeName);
-                                type2.VariationThemeSpecified = true;
-                                type2.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? SecurityElectronicsVariationDataParentage.parent : SecurityElectronicsVariationDataParentage.child);
-                                type.VariationData = type2;
+                                variationData.VariationTheme = (rengivarmi && bedenvarmi ? SecurityElectronicsVariationDataVariationTheme.ColorNameSizeName : rengivarmi ? SecurityElectronicsVariationDataVariationTheme.ColorName : SecurityElectronicsVariationDataVariationTheme.SizeName);
+                                variationData.VariationThemeSpecified = true;
+                                variationData.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? SecurityElectronicsVariationDataParentage.parent : SecurityElectronicsVariationDataParentage.child);
+                                type.VariationData = variationData;
                             }
                             homeImprovement.ProductType.Item = type;
                         }
@@ -1414,7 +1414,7 @@ namespace SoldeVan
 
                             if ((varyant) && (rengivarmi || bedenvarmi))
                             {
-                                HardwareVariationData type2 = new HardwareVariationData();
+                                HardwareVariationData variationData = new HardwareVariationData();
                                 if (rengivarmi)
                                 {
                                     type.Color = rengikodsu;
@@ -1427,10 +1427,10 @@ namespace SoldeVan
                                 {
                                     type.Size = bedenbildirim;
                                 }
-                                type2.VariationTheme = (rengivarmi && bedenvarmi ? HardwareVariationDataVariationTheme.ColorNameSizeName : rengivarmi ? HardwareVariationDataVariationTheme.ColorName : HardwareVariationDataVariationTheme.SizeName);
-                                type2.VariationThemeSpecified = true;
-                                type2.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? HardwareVariationDataParentage.parent : HardwareVariationDataParentage.child);
-                                type.VariationData = type2;
+                                variationData.VariationTheme = (rengivarmi && bedenvarmi ? HardwareVariationDataVariationTheme.ColorNameSizeName : rengivarmi ? HardwareVariationDataVariationTheme.ColorName : HardwareVariationDataVariationTheme.SizeName);
+                                variationData.VariationThemeSpecified = true;
+                                variationData.Parentage = (eslestirmeAraclari.Varyant.ID == 0 ? HardwareVariationDataParentage.parent : HardwareVariationDataParentage.child);
+                                type.VariationData = variationData;
                             }
                             homeImprovement.ProductType.Item = type;
                         }
