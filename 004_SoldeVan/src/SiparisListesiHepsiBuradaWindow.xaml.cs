@@ -51,7 +51,7 @@ namespace SoldeVan
             // Default label type; "ZPL" is compared case-insensitively in the print loop.
             cbcbYazicilar2.SelectedValue = "Görsel";
 
-            int index2 = cbYaziciAdi.Items.Add("Otomatik");
+            cbYaziciAdi.Items.Add("Otomatik");
             cbYaziciAdi.Items.Add("Yonetim Kurulu-Yazici1");
             cbYaziciAdi.Items.Add("P50 Printer-Depo");
             cbYaziciAdi.SelectedValue = "Otomatik";
