@@ -60,16 +60,16 @@ namespace SoldeVan
  }
  else
  {
- List<HPEUrunlerGridList> siparisler2 = DBLocal.SelectCalderelHepsiExpressEslesmemisUrunler(secilenKategori.CalderelKategoriID);
+ List<HPEUrunlerGridList> eslesmemisUrunler = DBLocal.SelectCalderelHepsiExpressEslesmemisUrunler(secilenKategori.CalderelKategoriID);
 
- siparisleriListele.ItemsSource = siparisler2.ToList();
+ siparisleriListele.ItemsSource = eslesmemisUrunler.ToList();
  }
  }
  else
  {
- List<HPEUrunlerGridList> siparisler2 = DBLocal.SelectCalderelHepsiExpressEslesmemisUrunler(secilenKategori.CalderelKategoriID);
+ List<HPEUrunlerGridList> eslesmemisUrunler = DBLocal.SelectCalderelHepsiExpressEslesmemisUrunler(secilenKategori.CalderelKategoriID);
 
- siparisleriListele.ItemsSource = siparisler2.ToList();
+ siparisleriListele.ItemsSource = eslesmemisUrunler.ToList();
  }
  }
 
