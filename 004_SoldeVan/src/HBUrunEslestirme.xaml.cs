@@ -65,8 +65,8 @@ namespace SoldeVan
                 }
                 else
                 {
-                    List<HBUrunlerGridList> urunler2 = DBLocal.SelectCalderelHepsiBuradaEslesmemisUrunler(secilenKategori.CalderelKategoriID);
-                    gridUrund_Listesi.ItemsSource = urunler2.ToList();
+                    List<HBUrunlerGridList> eslesmemisUrunler = DBLocal.SelectCalderelHepsiBuradaEslesmemisUrunler(secilenKategori.CalderelKategoriID);
+                    gridUrund_Listesi.ItemsSource = eslesmemisUrunler.ToList();
                 }
             }
             catch (Exception ex)
