@@ -56,10 +56,10 @@ namespace SoldeVan
                 cmbMagazalar.DisplayMemberPath = "Tanim";
                 // Adds a "Tümü" entry with ID 0 at the end of the loaded store list; it goes into
                 // the list returned in result.Model before it is bound.
-                var liste2 = new WebMagaza();
-                liste2.Tanim = "Tümü";
-                liste2.ID = 0;
-                liste.Add(liste2);
+                var tumuSecenegi = new WebMagaza();
+                tumuSecenegi.Tanim = "Tümü";
+                tumuSecenegi.ID = 0;
+                liste.Add(tumuSecenegi);
                 cmbMagazalar.ItemsSource = liste;
             }
 
