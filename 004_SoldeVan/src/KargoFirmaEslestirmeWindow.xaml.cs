@@ -371,16 +371,16 @@ namespace SoldeVan
         {
             // SelectedValue is the numeric string from Deger. Enum.Parse accepts a numeric string
             // and gives the matching enum member.
-            EntegrasyonTipi platform2 = (EntegrasyonTipi)Enum.Parse(typeof(EntegrasyonTipi), cmbPlatform.SelectedValue.ToString());
-            lblPazaryeriKargoFirmaYukle.Content = Statik.GetStringValue2(platform2) + " firmaları yükleniyor...";
+            EntegrasyonTipi platform = (EntegrasyonTipi)Enum.Parse(typeof(EntegrasyonTipi), cmbPlatform.SelectedValue.ToString());
+            lblPazaryeriKargoFirmaYukle.Content = Statik.GetStringValue2(platform) + " firmaları yükleniyor...";
             // The carrier list is fetched off the UI thread because it calls the marketplace
             // service. The label text is cleared again in the completion handler.
             if (workerPazaryeriKargoFirmaListele.IsBusy)
             {
-                bekleyenPlatform = platform2;
+                bekleyenPlatform = platform;
                 return;
             }
-            workerPazaryeriKargoFirmaListele.RunWorkerAsync(platform2);
+            workerPazaryeriKargoFirmaListele.RunWorkerAsync(platform);
         }
 
         private async void btnSecilenleriSil_Click(object sender, RoutedEventArgs e)
