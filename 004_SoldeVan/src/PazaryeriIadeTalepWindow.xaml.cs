@@ -148,7 +148,7 @@ namespace SoldeVan
 
                                 if (urunSiparis != null)
                                 {
-                                    SetSiparisUrunDurumResponse s1 = BL.CalderelServis.SetSiparisUrunDurum(new SetSiparisUrunDurumRequest
+                                    BL.CalderelServis.SetSiparisUrunDurum(new SetSiparisUrunDurumRequest
                                     {
                                         SiparisID = ilgili.ID,
                                         SiparisUrunID = urunSiparis.ID,
@@ -162,7 +162,7 @@ namespace SoldeVan
 
                             // The order status is set after its lines, and it is set even when
                             // none of the lines matched.
-                            SetSiparisDurumResponse s2 = BL.CalderelServis.SetSiparisDurum(new SetSiparisDurumRequest
+                            BL.CalderelServis.SetSiparisDurum(new SetSiparisDurumRequest
                             {
                                 SiparisID = ilgili.ID,
                                 Durum = WebSiparisDurumlari.Iade
