@@ -23,8 +23,8 @@ namespace Entegrasyon.Trendyol
             try
             {
                 var pazaryeri = BLUrunAktarim.MagazaSec(EntegrasyonTipi.Calderel, "");
-                Stopwatch s1 = new Stopwatch();
-                s1.Start();
+                Stopwatch stopwatch = new Stopwatch();
+                stopwatch.Start();
                 List<WebOrder> web = WebSiparisleriGetir(requestModel);
                 foreach (var item in web)
                 {
@@ -137,8 +137,8 @@ namespace Entegrasyon.Trendyol
 						}
 					}
                 }
-				s1.Stop();
-				Statik.SqlKayitEkle(new IslemKaydiModel { Code = "10002", Message = $"Calderel Entegratör üzerinden {packages.Count} adet sipariş alındı.", SureSaniye = (long)s1.Elapsed.TotalSeconds });
+				stopwatch.Stop();
+				Statik.SqlKayitEkle(new IslemKaydiModel { Code = "10002", Message = $"Calderel Entegratör üzerinden {packages.Count} adet sipariş alındı.", SureSaniye = (long)stopwatch.Elapsed.TotalSeconds });
 			}
 			catch (Exception ex)
             {
