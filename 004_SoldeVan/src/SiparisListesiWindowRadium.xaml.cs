@@ -125,8 +125,7 @@ namespace SoldeVan
                 UyeID = -1,
             });
 
-            List<MarketPlace.Calderel.CalderelSiparisServis.WebSiparis> tumsiparisler = siparisler;
-            dg_Siparisler.ItemsSource = tumsiparisler;
+            dg_Siparisler.ItemsSource = siparisler;
         }
 
         #endregion
