@@ -194,8 +194,7 @@ namespace SoldeVan
         {
             // The whole object, with both lists, is written as one JSON string and replaces the
             // stored value.
-            string gson = JsonConvert.SerializeObject(Muafiyetler);
-            DBLocal.AmazonMuafiyetUpdate(gson);
+            DBLocal.AmazonMuafiyetUpdate(JsonConvert.SerializeObject(Muafiyetler));
             PopupWindow pw = new PopupWindow("Bilgi", "Barkod muafiyet ayarları kaydedildi.", MarketPlace.Model.InfoStatus.Success);
             pw.ShowDialog();
             this.Close();
