@@ -293,7 +293,7 @@ namespace SoldeVan
         private void btnIadeEslestir_Click(object sender, RoutedEventArgs e)
         {
             UrunIadeEslestirme ed = new UrunIadeEslestirme();
-            bool? x = ed.ShowDialog();
+            ed.ShowDialog();
 
         }
 
