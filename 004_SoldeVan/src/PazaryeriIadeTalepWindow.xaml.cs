@@ -132,7 +132,7 @@ namespace SoldeVan
                         // Status 9 is the value this method writes to the order further down. An
                         // order already at 9 is skipped whole, so approving the same claim again
                         // does not re-mark its lines.
-                        if (ilgili.Durum == 9)
+                        if (ilgili.Durum == (int)WebSiparisDurumlari.Iade)
                         {
                             continue;
                         }
