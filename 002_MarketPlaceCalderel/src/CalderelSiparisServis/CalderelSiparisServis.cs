@@ -430,23 +430,23 @@ namespace MarketPlace.Calderel.CalderelSiparisServis {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChangedField;
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged2;
+                System.ComponentModel.PropertyChangedEventHandler original;
                 do {
-                    propertyChanged2 = propertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler propertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(propertyChanged2, value)));
-                    propertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, propertyChanged3, propertyChanged2);
+                    original = propertyChanged;
+                    System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(original, value)));
+                    propertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, combined, original);
                 }
-                while ((object)propertyChanged != (object)propertyChanged2);
+                while ((object)propertyChanged != (object)original);
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChangedField;
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged2;
+                System.ComponentModel.PropertyChangedEventHandler original;
                 do {
-                    propertyChanged2 = propertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler propertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(propertyChanged2, value)));
-                    propertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, propertyChanged3, propertyChanged2);
+                    original = propertyChanged;
+                    System.ComponentModel.PropertyChangedEventHandler reduced = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(original, value)));
+                    propertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, reduced, original);
                 }
-                while ((object)propertyChanged != (object)propertyChanged2);
+                while ((object)propertyChanged != (object)original);
             }
         }
         
@@ -858,23 +858,23 @@ namespace MarketPlace.Calderel.CalderelSiparisServis {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChangedField;
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged2;
+                System.ComponentModel.PropertyChangedEventHandler original;
                 do {
-                    propertyChanged2 = propertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler propertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(propertyChanged2, value)));
-                    propertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, propertyChanged3, propertyChanged2);
+                    original = propertyChanged;
+                    System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(original, value)));
+                    propertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, combined, original);
                 }
-                while ((object)propertyChanged != (object)propertyChanged2);
+                while ((object)propertyChanged != (object)original);
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChangedField;
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged2;
+                System.ComponentModel.PropertyChangedEventHandler original;
                 do {
-                    propertyChanged2 = propertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler propertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(propertyChanged2, value)));
-                    propertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, propertyChanged3, propertyChanged2);
+                    original = propertyChanged;
+                    System.ComponentModel.PropertyChangedEventHandler reduced = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(original, value)));
+                    propertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, reduced, original);
                 }
-                while ((object)propertyChanged != (object)propertyChanged2);
+                while ((object)propertyChanged != (object)original);
             }
         }
         

@@ -171,23 +171,23 @@ namespace MarketPlace.Calderel.CalderelSiparisServis {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler handler2;
+                System.ComponentModel.PropertyChangedEventHandler original;
                 do {
-                    handler2 = handler;
-                    System.ComponentModel.PropertyChangedEventHandler handler3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, handler3, handler2);
+                    original = handler;
+                    System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(original, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, combined, original);
                 }
-                while ((object.ReferenceEquals(handler, handler2) != true));
+                while ((object.ReferenceEquals(handler, original) != true));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler handler2;
+                System.ComponentModel.PropertyChangedEventHandler original;
                 do {
-                    handler2 = handler;
-                    System.ComponentModel.PropertyChangedEventHandler handler3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, handler3, handler2);
+                    original = handler;
+                    System.ComponentModel.PropertyChangedEventHandler reduced = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(original, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, reduced, original);
                 }
-                while ((object.ReferenceEquals(handler, handler2) != true));
+                while ((object.ReferenceEquals(handler, original) != true));
             }
         }
         

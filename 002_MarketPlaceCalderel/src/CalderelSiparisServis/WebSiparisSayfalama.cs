@@ -94,24 +94,24 @@ namespace MarketPlace.Calderel.CalderelSiparisServis {
             add {
                 System.ComponentModel.PropertyChangedEventHandler propertyChanged;
                 propertyChanged = this.propertyChanged;
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged2;
+                System.ComponentModel.PropertyChangedEventHandler original;
                 do {
-                    propertyChanged2 = propertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(propertyChanged2, value)));
-                    propertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, combined, propertyChanged2);
+                    original = propertyChanged;
+                    System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(original, value)));
+                    propertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, combined, original);
                 }
-                    while (((object)propertyChanged != (object)propertyChanged2));
+                    while (((object)propertyChanged != (object)original));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler propertyChanged;
                 propertyChanged = this.propertyChanged;
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged2;
+                System.ComponentModel.PropertyChangedEventHandler original;
                 do {
-                    propertyChanged2 = propertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler removed = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(propertyChanged2, value)));
-                    propertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, removed, propertyChanged2);
+                    original = propertyChanged;
+                    System.ComponentModel.PropertyChangedEventHandler removed = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(original, value)));
+                    propertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, removed, original);
                 }
-                    while (((object)propertyChanged != (object)propertyChanged2));
+                    while (((object)propertyChanged != (object)original));
             }
         }
         

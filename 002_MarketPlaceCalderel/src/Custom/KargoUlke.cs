@@ -55,19 +55,19 @@ namespace MarketPlace.Calderel.Custom
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler h;
-                System.ComponentModel.PropertyChangedEventHandler h2;
+                System.ComponentModel.PropertyChangedEventHandler combined;
                 do {
                     h = this.propertyChangedEvent;
-                    h2 = (System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Combine(h, value);
-                } while ((object)System.Threading.Interlocked.CompareExchange(ref this.propertyChangedEvent, h2, h) != (object)h);
+                    combined = (System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Combine(h, value);
+                } while ((object)System.Threading.Interlocked.CompareExchange(ref this.propertyChangedEvent, combined, h) != (object)h);
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler h;
-                System.ComponentModel.PropertyChangedEventHandler h2;
+                System.ComponentModel.PropertyChangedEventHandler reduced;
                 do {
                     h = this.propertyChangedEvent;
-                    h2 = (System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Remove(h, value);
-                } while ((object)System.Threading.Interlocked.CompareExchange(ref this.propertyChangedEvent, h2, h) != (object)h);
+                    reduced = (System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Remove(h, value);
+                } while ((object)System.Threading.Interlocked.CompareExchange(ref this.propertyChangedEvent, reduced, h) != (object)h);
             }
         }
         

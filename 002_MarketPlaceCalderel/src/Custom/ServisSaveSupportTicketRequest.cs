@@ -135,26 +135,26 @@ namespace MarketPlace.Calderel.Custom
 			add
 			{
 				PropertyChangedEventHandler propertyChangedEventHandler = propertyChangedHandler;
-				PropertyChangedEventHandler propertyChangedEventHandler2;
+				PropertyChangedEventHandler original;
 				do
 				{
-					propertyChangedEventHandler2 = propertyChangedEventHandler;
-					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)System.Delegate.Combine(propertyChangedEventHandler2, value);
-					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
+					original = propertyChangedEventHandler;
+					PropertyChangedEventHandler combined = (PropertyChangedEventHandler)System.Delegate.Combine(original, value);
+					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, combined, original);
 				}
-				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+				while ((object)propertyChangedEventHandler != original);
 			}
 			remove
 			{
 				PropertyChangedEventHandler propertyChangedEventHandler = propertyChangedHandler;
-				PropertyChangedEventHandler propertyChangedEventHandler2;
+				PropertyChangedEventHandler original;
 				do
 				{
-					propertyChangedEventHandler2 = propertyChangedEventHandler;
-					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)System.Delegate.Remove(propertyChangedEventHandler2, value);
-					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler2);
+					original = propertyChangedEventHandler;
+					PropertyChangedEventHandler reduced = (PropertyChangedEventHandler)System.Delegate.Remove(original, value);
+					propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref propertyChangedHandler, reduced, original);
 				}
-				while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+				while ((object)propertyChangedEventHandler != original);
 			}
 		}
 

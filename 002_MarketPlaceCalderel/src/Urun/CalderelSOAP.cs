@@ -237,8 +237,8 @@ namespace MarketPlace.Calderel.Urun
 				do
 				{
 					newHandler = handler;
-					System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Combine(newHandler, value)));
-					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, value2, newHandler);
+					System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Combine(newHandler, value)));
+					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, combined, newHandler);
 				}
 				while ((object.ReferenceEquals(handler, newHandler) != true));
 			}
@@ -249,8 +249,8 @@ namespace MarketPlace.Calderel.Urun
 				do
 				{
 					newHandler = handler;
-					System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Remove(newHandler, value)));
-					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, value2, newHandler);
+					System.ComponentModel.PropertyChangedEventHandler reduced = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Remove(newHandler, value)));
+					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, reduced, newHandler);
 				}
 				while ((object.ReferenceEquals(handler, newHandler) != true));
 			}
@@ -426,8 +426,8 @@ namespace MarketPlace.Calderel.Urun
 				do
 				{
 					newHandler = handler;
-					System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Combine(newHandler, value)));
-					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, value2, newHandler);
+					System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Combine(newHandler, value)));
+					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, combined, newHandler);
 				}
 				while ((object.ReferenceEquals(handler, newHandler) != true));
 			}
@@ -438,8 +438,8 @@ namespace MarketPlace.Calderel.Urun
 				do
 				{
 					newHandler = handler;
-					System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Remove(newHandler, value)));
-					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, value2, newHandler);
+					System.ComponentModel.PropertyChangedEventHandler reduced = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Remove(newHandler, value)));
+					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, reduced, newHandler);
 				}
 				while ((object.ReferenceEquals(handler, newHandler) != true));
 			}
@@ -555,8 +555,8 @@ namespace MarketPlace.Calderel.Urun
 				do
 				{
 					newHandler = handler;
-					System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Combine(newHandler, value)));
-					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, value2, newHandler);
+					System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Combine(newHandler, value)));
+					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, combined, newHandler);
 				}
 				while ((object.ReferenceEquals(handler, newHandler) != true));
 			}
@@ -567,8 +567,8 @@ namespace MarketPlace.Calderel.Urun
 				do
 				{
 					newHandler = handler;
-					System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Remove(newHandler, value)));
-					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, value2, newHandler);
+					System.ComponentModel.PropertyChangedEventHandler reduced = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Remove(newHandler, value)));
+					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, reduced, newHandler);
 				}
 				while ((object.ReferenceEquals(handler, newHandler) != true));
 			}
@@ -784,8 +784,8 @@ namespace MarketPlace.Calderel.Urun
 				do
 				{
 					newHandler = handler;
-					System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Combine(newHandler, value)));
-					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, value2, newHandler);
+					System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Combine(newHandler, value)));
+					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, combined, newHandler);
 				}
 				while ((object.ReferenceEquals(handler, newHandler) != true));
 			}
@@ -796,8 +796,8 @@ namespace MarketPlace.Calderel.Urun
 				do
 				{
 					newHandler = handler;
-					System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Remove(newHandler, value)));
-					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, value2, newHandler);
+					System.ComponentModel.PropertyChangedEventHandler reduced = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Remove(newHandler, value)));
+					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, reduced, newHandler);
 				}
 				while ((object.ReferenceEquals(handler, newHandler) != true));
 			}
@@ -953,8 +953,8 @@ namespace MarketPlace.Calderel.Urun
 				do
 				{
 					newHandler = handler;
-					System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Combine(newHandler, value)));
-					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, value2, newHandler);
+					System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Combine(newHandler, value)));
+					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, combined, newHandler);
 				}
 				while ((object.ReferenceEquals(handler, newHandler) != true));
 			}
@@ -965,8 +965,8 @@ namespace MarketPlace.Calderel.Urun
 				do
 				{
 					newHandler = handler;
-					System.ComponentModel.PropertyChangedEventHandler value2 = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Remove(newHandler, value)));
-					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, value2, newHandler);
+					System.ComponentModel.PropertyChangedEventHandler reduced = ((System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Remove(newHandler, value)));
+					handler = global::System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, reduced, newHandler);
 				}
 				while ((object.ReferenceEquals(handler, newHandler) != true));
 			}

@@ -123,8 +123,8 @@ namespace MarketPlace.Calderel.Urun {
                 global::System.ComponentModel.PropertyChangedEventHandler comparand;
                 do {
                     comparand = propertyChanged;
-                    global::System.ComponentModel.PropertyChangedEventHandler propertyChanged2 = (global::System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Combine(comparand, value);
-                    propertyChanged = global::System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, propertyChanged2, comparand);
+                    global::System.ComponentModel.PropertyChangedEventHandler combined = (global::System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Combine(comparand, value);
+                    propertyChanged = global::System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, combined, comparand);
                 } while ((object)propertyChanged != (object)comparand);
             }
             remove {
@@ -132,8 +132,8 @@ namespace MarketPlace.Calderel.Urun {
                 global::System.ComponentModel.PropertyChangedEventHandler comparand;
                 do {
                     comparand = propertyChanged;
-                    global::System.ComponentModel.PropertyChangedEventHandler propertyChanged3 = (global::System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Remove(comparand, value);
-                    propertyChanged = global::System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, propertyChanged3, comparand);
+                    global::System.ComponentModel.PropertyChangedEventHandler reduced = (global::System.ComponentModel.PropertyChangedEventHandler)global::System.Delegate.Remove(comparand, value);
+                    propertyChanged = global::System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, reduced, comparand);
                 } while ((object)propertyChanged != (object)comparand);
             }
         }

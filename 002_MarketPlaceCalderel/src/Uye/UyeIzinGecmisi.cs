@@ -140,23 +140,23 @@ namespace MarketPlace.Calderel.Uye
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
                 System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedField;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
+                System.ComponentModel.PropertyChangedEventHandler original;
                 do {
-                    propertyChangedHandler2 = propertyChangedHandler;
-                    System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(propertyChangedHandler2, value)));
-                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, propertyChangedHandler3, propertyChangedHandler2);
+                    original = propertyChangedHandler;
+                    System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(original, value)));
+                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, combined, original);
                 }
-                while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
+                while ((object.ReferenceEquals(propertyChangedHandler, original) != true));
             }
             remove {
                 System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedField;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
+                System.ComponentModel.PropertyChangedEventHandler original;
                 do {
-                    propertyChangedHandler2 = propertyChangedHandler;
-                    System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(propertyChangedHandler2, value)));
-                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, propertyChangedHandler3, propertyChangedHandler2);
+                    original = propertyChangedHandler;
+                    System.ComponentModel.PropertyChangedEventHandler reduced = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(original, value)));
+                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, reduced, original);
                 }
-                while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
+                while ((object.ReferenceEquals(propertyChangedHandler, original) != true));
             }
         }
         
