@@ -77,11 +77,11 @@ namespace MarketPlace.Calderel
                 CalderelSiparisServis.SiparisServisClient siparisclient = CalderelClientHeaderHelper.AddSiparisServisHeader(Alan_Adi, version);
                 // The three filters are set to -1, which the code passes for every field, so no
                 // store is filtered out on these flags.
-                CalderelSiparisServis.WebMagazaFiltre filter1 = new CalderelSiparisServis.WebMagazaFiltre();
-                filter1.Aktif = -1;
-                filter1.IletisimdeGoster = -1;
-                filter1.SiparisAdimindaGoster = -1;
-                System.Collections.Generic.List<CalderelSiparisServis.WebMagaza> magazalar = siparisclient.GetMagazalar(Yeki_Kodu, filter1);
+                CalderelSiparisServis.WebMagazaFiltre magazaFiltre = new CalderelSiparisServis.WebMagazaFiltre();
+                magazaFiltre.Aktif = -1;
+                magazaFiltre.IletisimdeGoster = -1;
+                magazaFiltre.SiparisAdimindaGoster = -1;
+                System.Collections.Generic.List<CalderelSiparisServis.WebMagaza> magazalar = siparisclient.GetMagazalar(Yeki_Kodu, magazaFiltre);
                 if (magazalar != null)
                 {
                     result = new Result
