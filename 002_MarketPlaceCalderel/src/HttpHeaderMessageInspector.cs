@@ -25,12 +25,12 @@ namespace MarketPlace.Calderel
         public object BeforeSendRequest(ref Message request, IClientChannel channel)
         {
             HttpRequestMessageProperty httpRequestMessage;
-            object obj;
+            object property;
             // An existing HTTP property is reused, so headers set elsewhere on the same message
             // are kept rather than replaced.
-            if (request.Properties.TryGetValue(HttpRequestMessageProperty.Name, out obj))
+            if (request.Properties.TryGetValue(HttpRequestMessageProperty.Name, out property))
             {
-                httpRequestMessage = obj as HttpRequestMessageProperty;
+                httpRequestMessage = property as HttpRequestMessageProperty;
                 if (httpRequestMessage != null)
                 {
                     foreach (var item in _headers)
