@@ -31,13 +31,13 @@ namespace Top.Api
             {
                 object value = property.GetValue(this);
                 if (value == null || value is FileItem) continue;
-                string text;
-                if (value is string s) text = s;
-                else if (value is DateTime d) text = d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-                else if (value is bool b) text = b ? "true" : "false";
-                else if (value is IFormattable f && !(value is IEnumerable)) text = f.ToString(null, CultureInfo.InvariantCulture);
-                else text = JToken.FromObject(value, WireNames.Serializer).ToString(Formatting.None);
-                parameters[WireNames.Of(property.Name)] = text;
+                string wireValue;
+                if (value is string s) wireValue = s;
+                else if (value is DateTime d) wireValue = d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+                else if (value is bool b) wireValue = b ? "true" : "false";
+                else if (value is IFormattable f && !(value is IEnumerable)) wireValue = f.ToString(null, CultureInfo.InvariantCulture);
+                else wireValue = JToken.FromObject(value, WireNames.Serializer).ToString(Formatting.None);
+                parameters[WireNames.Of(property.Name)] = wireValue;
             }
             return parameters;
         }

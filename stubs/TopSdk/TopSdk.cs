@@ -52,11 +52,11 @@ namespace TopSdk
             if (!system) all["method"] = apiName;
             if (!string.IsNullOrEmpty(accessToken)) all["access_token"] = accessToken;
 
-            var text = new StringBuilder(system ? apiName : "");
+            var toSign = new StringBuilder(system ? apiName : "");
             foreach (var p in all.Where(p => !string.IsNullOrEmpty(p.Value)).OrderBy(p => p.Key, StringComparer.Ordinal))
-                text.Append(p.Key).Append(p.Value);
+                toSign.Append(p.Key).Append(p.Value);
             using (var hmac = new HMACSHA256(Encoding.UTF8.GetBytes(_appSecret)))
-                all["sign"] = string.Concat(hmac.ComputeHash(Encoding.UTF8.GetBytes(text.ToString())).Select(b => b.ToString("X2")));
+                all["sign"] = string.Concat(hmac.ComputeHash(Encoding.UTF8.GetBytes(toSign.ToString())).Select(b => b.ToString("X2")));
 
             string url = _serverUrl + (system ? "/rest" + apiName : "/sync");
             return new ApiResponse { original = new WebUtils().DoPost(url, all) };
