@@ -61,13 +61,13 @@ namespace Top.Api
 
         public static string Split(string name, char separator)
         {
-            var text = new StringBuilder();
+            var wireName = new StringBuilder();
             foreach (char c in name)
             {
-                if (char.IsUpper(c) && text.Length > 0 && text[text.Length - 1] != '_') text.Append(separator);
-                text.Append(char.ToLowerInvariant(c));
+                if (char.IsUpper(c) && wireName.Length > 0 && wireName[wireName.Length - 1] != '_') wireName.Append(separator);
+                wireName.Append(char.ToLowerInvariant(c));
             }
-            return text.ToString();
+            return wireName.ToString();
         }
 
         private class Resolver : DefaultContractResolver
