@@ -41,7 +41,7 @@ namespace SoldeVan.Views.Radium
             this.cmbsiparisis.ItemsSource = source;
             // Preselects the first entry; the list handler has no branch for it, so listing
             // without changing the source shows the message instead of data.
-            this.cmbsiparisis.SelectedItem = (object)SoldeVan.BL.Helper.Lang(39936);
+            this.cmbsiparisis.SelectedItem = SoldeVan.BL.Helper.Lang(39936);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace SoldeVan.Views.Radium
                     List<HepsiBuradaV2.HBIadeOrder> hbIadeOrderList1 = hepsiBuradaV2iade.HBOrderReturnList(beginDate, endDate, "");
                     if (hbIadeOrderList1.Count == 0)
                     {
-                        int num = (int)MessageBox.Show(SoldeVan.BL.Helper.Lang(49792), SoldeVan.BL.Helper.Lang(38095));
+                        MessageBox.Show(SoldeVan.BL.Helper.Lang(49792), SoldeVan.BL.Helper.Lang(38095));
                     }
                     else
                     {
@@ -138,7 +138,7 @@ namespace SoldeVan.Views.Radium
                     // gives an empty grid with no message.
                     if (cevap.content == null)
                     {
-                        int num = (int)MessageBox.Show(SoldeVan.BL.Helper.Lang(49792), SoldeVan.BL.Helper.Lang(38095));
+                        MessageBox.Show(SoldeVan.BL.Helper.Lang(49792), SoldeVan.BL.Helper.Lang(38095));
                     }
                     else
                     {
@@ -203,14 +203,8 @@ namespace SoldeVan.Views.Radium
                             foreach (IadeTalepUrun iadeTalepUrun in Statik.CalderelIadeTalepUrunleri(iadeTalep.ID))
                             {
                                 IadeSiparisModel iadeSiparisModel1 = new IadeSiparisModel();
-                                IadeSiparisModel iadeSiparisModel2 = iadeSiparisModel1;
-                                int num = iadeTalep.ID;
-                                string str1 = SoldeVan.BL.Helper.Lang(49531) + num.ToString();
-                                iadeSiparisModel2.claimNumber = str1;
-                                IadeSiparisModel iadeSiparisModel3 = iadeSiparisModel1;
-                                num = iadeTalepUrun.SiparisID;
-                                string str2 = num.ToString();
-                                iadeSiparisModel3.orderNumber = str2;
+                                iadeSiparisModel1.claimNumber = SoldeVan.BL.Helper.Lang(49531) + iadeTalep.ID.ToString();
+                                iadeSiparisModel1.orderNumber = iadeTalepUrun.SiparisID.ToString();
                                 iadeSiparisModel1.type = SoldeVan.BL.Helper.Lang(49875);
                                 iadeSiparisModel1.typeDescription = SoldeVan.BL.Helper.Lang(49888);
                                 iadeSiparisModel1.customerName = iadeTalep.IbanIsimSoyisim;
@@ -227,11 +221,11 @@ namespace SoldeVan.Views.Radium
                                 iadeSiparisModel1.lines = new List<IadeSiparisLineModel>();
                                 List<IadeSiparisLineModel> lines = iadeSiparisModel1.lines;
                                 IadeSiparisLineModel iadeSiparisLineModel = new IadeSiparisLineModel();
-                                num = iadeTalepUrun.UrunID;
+                                int urunID = iadeTalepUrun.UrunID;
                                 // The shop's own product id is used directly as merchantSku, while
                                 // the marketplace branches map platform sku to UrunID through the
                                 // database.
-                                iadeSiparisLineModel.merchantSku = num.ToString();
+                                iadeSiparisLineModel.merchantSku = urunID.ToString();
                                 iadeSiparisLineModel.productName = iadeTalepUrun.UrunAd;
                                 iadeSiparisLineModel.quantity = iadeTalepUrun.Adet;
                                 lines.Add(iadeSiparisLineModel);
@@ -241,12 +235,12 @@ namespace SoldeVan.Views.Radium
                     }
                     else
                     {
-                        int num = (int)MessageBox.Show(SoldeVan.BL.Helper.Lang(49792), SoldeVan.BL.Helper.Lang(38095));
+                        MessageBox.Show(SoldeVan.BL.Helper.Lang(49792), SoldeVan.BL.Helper.Lang(38095));
                     }
                 }
                 else
                 {
-                    int num = (int)MessageBox.Show(SoldeVan.BL.Helper.Lang(49951), SoldeVan.BL.Helper.Lang(38095));
+                    MessageBox.Show(SoldeVan.BL.Helper.Lang(49951), SoldeVan.BL.Helper.Lang(38095));
                 }
                 // The grid is rebound on every path that reaches here, so an empty result or an
                 // unhandled source clears the earlier listing.
@@ -254,7 +248,7 @@ namespace SoldeVan.Views.Radium
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message, SoldeVan.BL.Helper.Lang(38095));
+                MessageBox.Show(ex.Message, SoldeVan.BL.Helper.Lang(38095));
             }
         }
 
@@ -278,17 +272,17 @@ namespace SoldeVan.Views.Radium
                         // The result of each call is not checked, so a rejected request shows no
                         // message and the loop goes on to the next row; an exception stops the
                         // remaining rows.
-                        Result result = new A.RadiumEntegrasyon().IadeGonder(json);
+                        new A.RadiumEntegrasyon().IadeGonder(json);
                     }
                 }
                 else
                 {
-                    int num = (int)MessageBox.Show(SoldeVan.BL.Helper.Lang(50012), SoldeVan.BL.Helper.Lang(38095));
+                    MessageBox.Show(SoldeVan.BL.Helper.Lang(50012), SoldeVan.BL.Helper.Lang(38095));
                 }
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message, SoldeVan.BL.Helper.Lang(38095));
+                MessageBox.Show(ex.Message, SoldeVan.BL.Helper.Lang(38095));
             }
         }
 
@@ -301,7 +295,7 @@ namespace SoldeVan.Views.Radium
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message, SoldeVan.BL.Helper.Lang(38095));
+                MessageBox.Show(ex.Message, SoldeVan.BL.Helper.Lang(38095));
             }
         }
     }
