@@ -35,12 +35,12 @@ namespace SoldeVan.Views.Modanisa
 			this.workerSiparisListele.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.WorkerSiparisListele_RunWorkerCompleted);
 			this.dtpBaslangic.SelectedDate = new DateTime?(DateTime.Now.AddDays(-1.0));
 			this.dtpBitis.SelectedDate = new DateTime?(DateTime.Now.AddDays(1.0));
-			List<OzellikDeger> o = new List<OzellikDeger>();
-			for (int num = 0; num < StaticVariables.activePlatforms.Count; num++) {
-				EntegrasyonTipi entegrasyonTipi = StaticVariables.activePlatforms[num];
+			List<OzellikDeger> platformSecenekleri = new List<OzellikDeger>();
+			for (int i = 0; i < StaticVariables.activePlatforms.Count; i++) {
+				EntegrasyonTipi entegrasyonTipi = StaticVariables.activePlatforms[i];
 				string comboboxValue = entegrasyonTipi.GetComboboxValue();
 				if (!string.IsNullOrEmpty(comboboxValue)) {
-					o.Add(new OzellikDeger {
+					platformSecenekleri.Add(new OzellikDeger {
 						Ozellik = comboboxValue,
 						Deger = entegrasyonTipi.ToString()
 					});
@@ -107,8 +107,7 @@ namespace SoldeVan.Views.Modanisa
 							// With MailGonderilsin off, the stored email is rewritten so that the
 							// real address is not used as-is.
 							if (!this.ayarlar.MailGonderilsin) {
-								string str = companyinfo.email.Replace(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133638), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2176)) + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166324);
-								modanisaSiparisModel1.email = str;
+								modanisaSiparisModel1.email = companyinfo.email.Replace(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(133638), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(2176)) + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166324);
 							}
 							// An order counts as corporate only when the tax number has exactly 10
 							// characters; a null or shorter value counts as individual.
@@ -239,44 +238,44 @@ namespace SoldeVan.Views.Modanisa
             saveFileDialog.Filter = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166610);
             // The dialog is shown before the try block, so if the user cancels nothing is created
             // and no Excel instance starts.
-            bool? nullable = saveFileDialog.ShowDialog();
+            bool? dialogResult = saveFileDialog.ShowDialog();
             try
             {
-                if (nullable == true)
+                if (dialogResult == true)
                 {
                     string fileName = saveFileDialog.FileName;
                     Application application = new Application();
                     Workbook workbook = application.Workbooks.Add(true);
-                    Worksheet target1 = (Worksheet)workbook.ActiveSheet;
+                    Worksheet worksheet = (Worksheet)workbook.ActiveSheet;
                     // An Excel window whose title contains the chosen file's name (text before the
                     // first dot) counts as the file being open; saving over it is aborted with a
                     // message. For "orders.2024.xlsx" the compared text is "orders".
                     Process[] processesByName = Process.GetProcessesByName(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166742));
-                    string str = saveFileDialog.SafeFileName.Split('.')[0];
+                    string fileTitle = saveFileDialog.SafeFileName.Split('.')[0];
                     foreach (Process process in processesByName)
                     {
-                        if (process.MainWindowTitle.Contains(str))
+                        if (process.MainWindowTitle.Contains(fileTitle))
                             throw new Exception(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(120588) + fileName + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(166753));
                     }
                     // Excel cells are 1-based: row 1 holds the headers and data row n goes to
                     // sheet row n + 1.
-                    int num1 = 0;
+                    int headerColumn = 0;
                     foreach (DataColumn column in dt.Columns)
                     {
-                        ++num1;
-                        target1.Cells[1, num1] = column.ColumnName;
+                        ++headerColumn;
+                        worksheet.Cells[1, headerColumn] = column.ColumnName;
                     }
-                    int num2 = 0;
+                    int rowIndex = 0;
                     foreach (DataRow row in dt.Rows)
                     {
-                        ++num2;
-                        int num3 = 0;
+                        ++rowIndex;
+                        int columnIndex = 0;
                         foreach (DataColumn column in dt.Columns)
                         {
-                            ++num3;
+                            ++columnIndex;
                             // Every value is written as text, so prices and quantities end up as
                             // strings in the workbook.
-                            target1.Cells[num2 + 1, num3] = row[column].ToString();
+                            worksheet.Cells[rowIndex + 1, columnIndex] = row[column].ToString();
                         }
                     }
                     // The file is always saved as .xlsx (Open XML), whatever extension the chosen
