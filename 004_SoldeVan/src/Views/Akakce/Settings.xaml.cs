@@ -107,13 +107,13 @@ namespace SoldeVan.Views.Akakce
 			}
 			if (string.IsNullOrEmpty(txtUsername.Text.Trim()))
 			{
-				var result = MessageBox.Show("Kullanıcı Adı Alanı Boş Geçilemez!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
+				MessageBox.Show("Kullanıcı Adı Alanı Boş Geçilemez!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
 				var isFocused = txtUsername.Focus();
 				return;
 			}
 			if (string.IsNullOrEmpty(txtPassword.Text.Trim()))
 			{
-				var result = MessageBox.Show("Şifre Alanı Boş Geçilemez!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
+				MessageBox.Show("Şifre Alanı Boş Geçilemez!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
 				var isFocused = txtPassword.Focus();
 				return;
 			}

@@ -116,7 +116,7 @@ namespace SoldeVan.Views.Amazon
             }
             else
             {
-                var msgg = MessageBox.Show("Lütfen Sipariş Detaylarını kontrol ederek tekrar deneyiniz.");
+                MessageBox.Show("Lütfen Sipariş Detaylarını kontrol ederek tekrar deneyiniz.");
 
             }
         }
@@ -130,7 +130,7 @@ namespace SoldeVan.Views.Amazon
             // again. Refresh redraws the checkbox to match.
             if (item.easyShipShipmentStatus == "READY_FOR_PICKUP")
             {
-                var msg = MessageBox.Show("Teslimat alınamaz. Bu sipariş zaten paketleme için tanımlanmış olduğundan teslimat alınamaz.");
+                MessageBox.Show("Teslimat alınamaz. Bu sipariş zaten paketleme için tanımlanmış olduğundan teslimat alınamaz.");
                 item.IsChecked = false;
                 dgProducts.Items.Refresh();
             }
@@ -169,7 +169,7 @@ namespace SoldeVan.Views.Amazon
             var tmpList = SecilenSiparisMi(dgProducts);
             if (tmpList.Count != 1)
             {
-                var msg = MessageBox.Show("Tekli Eylemler Seçili Olarak Bulunan Sipariş Sayısı: ");
+                MessageBox.Show("Tekli Eylemler Seçili Olarak Bulunan Sipariş Sayısı: ");
                 return;
             }
             // The old slots and any previous data are cleared before the fetch. Otherwise the

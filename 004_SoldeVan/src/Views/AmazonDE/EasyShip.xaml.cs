@@ -62,7 +62,7 @@ namespace SoldeVan.Views.AmazonDE
         {
             if (dpBaslangıcTarihi.SelectedDate == null)
             {
-                var wew = MessageBox.Show("Başlangıç tarihi seçmelisiniz!");
+                MessageBox.Show("Başlangıç tarihi seçmelisiniz!");
                 return;
             }
             // The button stays disabled until RunWorkerCompleted, which prevents a second
@@ -107,7 +107,7 @@ namespace SoldeVan.Views.AmazonDE
             // slot was chosen.
             if (cbSlotDate.Text == "Seçim Yap...." || (cbSlotDate.Text == "" || cbSlotDate.SelectedIndex == 0))
             {
-                var cvv = MessageBox.Show("Lütfen slot seçimi yapınız!");
+                MessageBox.Show("Lütfen slot seçimi yapınız!");
                 return;
             }
             // The combo box can still show entries while the response is null only if Clear was
@@ -122,7 +122,7 @@ namespace SoldeVan.Views.AmazonDE
             // while the slots are added in timeSlots order after Clear.
             if (apiAmazon.EasyShipCreate(EasyShipTimeSlotRespons.amazonOrderId, EasyShipTimeSlotRespons.timeSlots[cbSlotDate.SelectedIndex - 1].slotId))
             {
-                var weq = MessageBox.Show($"Amazon siparişi EasyShip'e başarı ile aktarılmıştır.");
+                MessageBox.Show($"Amazon siparişi EasyShip'e başarı ile aktarılmıştır.");
                 btnYazdir.Visibility = Visibility.Hidden;
                 // Passing null sender and args is fine because btnListele_Click reads neither; it
                 // re-queries the grid so the new "Created" status shows. It is skipped while the
@@ -147,7 +147,7 @@ namespace SoldeVan.Views.AmazonDE
             // back to false and the grid refreshed so the check box clears too.
             if(s.easyShipShipmentStatus == "Created")
             {
-                var g = MessageBox.Show("Sipariş Easyship'e işlenmiş. Tekrardan işlemek istermisiniz?");
+                MessageBox.Show("Sipariş Easyship'e işlenmiş. Tekrardan işlemek istermisiniz?");
                 s.IsChecked = false;
                 dtSiparisler.Items.Refresh();
                 return;
@@ -195,7 +195,7 @@ namespace SoldeVan.Views.AmazonDE
             // amazonOrderId) is kept per screen.
             if (selectedFile.Count != 1)
             {
-                var g = MessageBox.Show("Lütfen en az ve en çok bir siparişi seçin!");
+                MessageBox.Show("Lütfen en az ve en çok bir siparişi seçin!");
                 return;
             }
             // Clearing before the call resets the placeholder row at index 0, which the index
@@ -204,7 +204,7 @@ namespace SoldeVan.Views.AmazonDE
             this.EasyShipTimeSlotRespons = apiAmazon.EasyShipTimeSlot(selectedFile.First().orderNumber);
             if (EasyShipTimeSlotRespons.timeSlots is null)
             {
-                var gg = MessageBox.Show("Apiden slot bilgisi geldi fakat ekleyemedi!");
+                MessageBox.Show("Apiden slot bilgisi geldi fakat ekleyemedi!");
                 return;
             }
             string handoverMethodText = "";
@@ -282,7 +282,7 @@ namespace SoldeVan.Views.AmazonDE
                     return;
                 }
             }
-            var aaa = MessageBox.Show($"Sipariş Easyship'e işlenmiş değil. Lütfen siparişi aktarınız!");
+            MessageBox.Show($"Sipariş Easyship'e işlenmiş değil. Lütfen siparişi aktarınız!");
             return;
         }
         public static ImageSource ConvertImage(System.Drawing.Image image)

@@ -68,7 +68,7 @@ namespace SoldeVan.Views.AmazonDE
 
             if(paketler.Count <= 0)
             {
-                MessageBoxResult sonuc = MessageBox.Show(@"Gelen sipariş bulunamadı.
+                MessageBox.Show(@"Gelen sipariş bulunamadı.
 Aradığınız kayıtların size gelmemesinin muhtemel sebepleri:
 
 1- Ayarlar ekranından girilen Entegratör Hesap ID'si yanlış olabilir.

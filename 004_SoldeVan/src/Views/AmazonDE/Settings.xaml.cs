@@ -530,7 +530,7 @@ namespace SoldeVan.Views.AmazonDE
             {
                 timer.Stop();
                 driver.Quit();
-                MessageBoxResult result = MessageBox.Show(Statik.Dil[tlKey.IslemTamamlanamadi]);
+                MessageBox.Show(Statik.Dil[tlKey.IslemTamamlanamadi]);
 
                 SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log
                 {

@@ -245,7 +245,7 @@ namespace SoldeVan.Views.Boyner
             }
             if (string.IsNullOrEmpty(tbApiKey.Text.Trim()))
             {
-                var welcome = MessageBox.Show("ApiKey Değerinizi boş geçmeyiniz", "Uyarı", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("ApiKey Değerinizi boş geçmeyiniz", "Uyarı", MessageBoxButton.OK, MessageBoxImage.Warning);
                 tbApiKey.Focus();
                 return;
 
@@ -259,7 +259,7 @@ namespace SoldeVan.Views.Boyner
             }
             if (string.IsNullOrEmpty(tbSupplierId.Text.Trim()))
             {
-                var welcome = MessageBox.Show("SupplierId Değerinizi boş geçmeyiniz", "Uyarı", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("SupplierId Değerinizi boş geçmeyiniz", "Uyarı", MessageBoxButton.OK, MessageBoxImage.Warning);
                 tbSupplierId.Focus();
                 return;
 

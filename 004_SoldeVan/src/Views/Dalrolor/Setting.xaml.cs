@@ -188,19 +188,19 @@ namespace SoldeVan.Views.Dalrolor
 
             if (string.IsNullOrEmpty(txtLisansKodu.Text.Trim()))
             {
-                MessageBoxResult result = MessageBox.Show("Lütfen lisans kodunu giriniz!", "Bilgi", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                MessageBox.Show("Lütfen lisans kodunu giriniz!", "Bilgi", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 txtLisansKodu.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(txtEmail.Text.Trim()))
             {
-                MessageBoxResult result = MessageBox.Show("Lütfen email giriniz!", "Bilgi", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                MessageBox.Show("Lütfen email giriniz!", "Bilgi", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 txtEmail.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(txtPassword.Text.Trim()))
             {
-                MessageBoxResult result = MessageBox.Show("Lütfen şifre giriniz!", "Bilgi", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                MessageBox.Show("Lütfen şifre giriniz!", "Bilgi", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 txtPassword.Focus();
                 return;
             }

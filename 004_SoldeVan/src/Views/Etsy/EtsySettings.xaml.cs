@@ -153,7 +153,7 @@ namespace SoldeVan.Views.Etsy
             }
             if (string.IsNullOrEmpty(txtSellerID.Text.Trim()))
             {
-                MessageBoxResult dialogResult = MessageBox.Show(SoldeVan.Properties.Resources.ErrorMessageEtsySellerId, SoldeVan.Properties.Resources.ErrorCaption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                MessageBox.Show(SoldeVan.Properties.Resources.ErrorMessageEtsySellerId, SoldeVan.Properties.Resources.ErrorCaption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 txtSellerID.Focus();
                 return;
             }
@@ -162,14 +162,14 @@ namespace SoldeVan.Views.Etsy
             // before settings can be saved.
             if (!ayar.EtsyAyar.Yetkilendirme)
             {
-                MessageBoxResult dialogResult = MessageBox.Show(SoldeVan.Properties.Resources.ErrorMessageEtsyAuth, SoldeVan.Properties.Resources.ErrorCaption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                MessageBox.Show(SoldeVan.Properties.Resources.ErrorMessageEtsyAuth, SoldeVan.Properties.Resources.ErrorCaption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 btnEtsyAuth.Focus();
                 return;
             }
 
             if (cmb_ListingDil.SelectedValue == null || cmb_ListingDil.SelectedValue.ToString() == SoldeVan.Properties.Resources.cmb_default_value)
             {
-                MessageBoxResult dialogResult = MessageBox.Show(SoldeVan.Properties.Resources.ErrorMessageEtsyLanguage, SoldeVan.Properties.Resources.ErrorCaption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                MessageBox.Show(SoldeVan.Properties.Resources.ErrorMessageEtsyLanguage, SoldeVan.Properties.Resources.ErrorCaption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 btnEtsyAuth.Focus();
                 return;
 
@@ -274,7 +274,7 @@ namespace SoldeVan.Views.Etsy
                 }
                 else
                 {
-                    var result = MessageBox.Show(SoldeVan.Properties.Resources.EventOtomatikBusyWarning);
+                    MessageBox.Show(SoldeVan.Properties.Resources.EventOtomatikBusyWarning);
                     btnSaveSettings.IsEnabled = true;
                     btnSaveSettings.Content = SoldeVan.Properties.Resources.ButtonSaveDisable;
                 }
@@ -426,7 +426,7 @@ namespace SoldeVan.Views.Etsy
             {
                 _timer.Stop();
                 _driver.Quit();
-                var result = MessageBox.Show(SoldeVan.Properties.Resources.EtsyAuthErrorMessage);
+                MessageBox.Show(SoldeVan.Properties.Resources.EtsyAuthErrorMessage);
                 SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { Code = "Timer_Tick", IsError = true, Message = ex.Message, LogDate = DateTime.Now });
             }
         }

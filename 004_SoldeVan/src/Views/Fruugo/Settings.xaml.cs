@@ -203,28 +203,28 @@ namespace SoldeVan.Views.Fruugo
 
             if (string.IsNullOrEmpty(txtFRLicenseKey.Text.Trim()))
             {
-                var result = MessageBox.Show((string)FindResource("lisansNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show((string)FindResource("lisansNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
                 txtFRLicenseKey.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(txtMerchantId.Text.Trim()))
             {
-                var result = MessageBox.Show((string)FindResource("merchIdNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show((string)FindResource("merchIdNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
                 var Merchantfocus = txtMerchantId.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(txtFRUsername.Text.Trim()))
             {
-                var result = MessageBox.Show((string)FindResource("fruugoUserNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show((string)FindResource("fruugoUserNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
                 var comFocus = txtFRUsername.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(txtFRPassword.Text.Trim()))
             {
-                var result = MessageBox.Show((string)FindResource("fruugoPassNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show((string)FindResource("fruugoPassNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
                 var focus = txtFRPassword.Focus();
                 return;
             }
@@ -355,7 +355,7 @@ namespace SoldeVan.Views.Fruugo
                 }
                 else
                 {
-                    var msg = MessageBox.Show((string)FindResource("aktarimYapmaCunku"));
+                    MessageBox.Show((string)FindResource("aktarimYapmaCunku"));
                     btnSaveSettings.IsEnabled = true;
                     btnSaveSettings.Content = (string)FindResource("Kaydet");
                 }

@@ -226,35 +226,35 @@ namespace SoldeVan.Views.Getir
 
             if (string.IsNullOrEmpty(txtLicenceMPGetir.Text.Trim()))
             {
-                MessageBoxResult result1 = MessageBox.Show("Lisans Anahtarını boş bırakmayınız!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Lisans Anahtarını boş bırakmayınız!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
                 bool focus = txtLicenceMPGetir.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(txtMagazaIdGetir.Text.Trim()))
             {
-                MessageBoxResult result1 = MessageBox.Show("Mağaza Id'sini boş bırakmayınız!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Mağaza Id'sini boş bırakmayınız!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
                 bool focus = txtMagazaIdGetir.Focus();
                 return;
             }
 
             if (cbcMagazaTipi.SelectedValue == null)
             {
-                MessageBoxResult result1 = MessageBox.Show("Mağaza tipini seçmelisiniz!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Mağaza tipini seçmelisiniz!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
                 bool focus = cbcMagazaTipi.Focus();
                 return;
             }
 
             if (cbcFiyatTuru.SelectedValue == null)
             {
-                MessageBoxResult result1 = MessageBox.Show("Fiyat türünü seçmelisiniz!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Fiyat türünü seçmelisiniz!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
                 bool focus = cbcFiyatTuru.Focus();
                 return;
             }
 
             if (cbcIndirimliFiyatTuru.SelectedValue == null)
             {
-                MessageBoxResult result1 = MessageBox.Show("İndirimli fiyat türünü seçmelisiniz!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("İndirimli fiyat türünü seçmelisiniz!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
                 bool focus = cbcIndirimliFiyatTuru.Focus();
                 return;
             }
@@ -377,7 +377,7 @@ namespace SoldeVan.Views.Getir
                     }
                     else
                     {
-                        MessageBoxResult result2 = MessageBox.Show("Şu an Mevcuttaki Ürünler eşleştiriliyor. Lütfen işlemin bitmesini bekleyiniz.");
+                        MessageBox.Show("Şu an Mevcuttaki Ürünler eşleştiriliyor. Lütfen işlemin bitmesini bekleyiniz.");
                         btnSaveSettings.IsEnabled = true;
                         btnSaveSettings.Content = "AYARLARI KAYDET";
                     }
@@ -413,7 +413,7 @@ namespace SoldeVan.Views.Getir
             }
             else
             {
-                MessageBoxResult result3 = MessageBox.Show("Ayarlar Kaydedilemedi! Nedeni : " + webResponse.Mesaj, "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show("Ayarlar Kaydedilemedi! Nedeni : " + webResponse.Mesaj, "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Error);
                 return;
             }
         }

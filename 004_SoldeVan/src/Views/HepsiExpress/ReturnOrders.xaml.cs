@@ -123,7 +123,7 @@ namespace SoldeVan.Views.HepsiExpress
             }
             catch (Exception ex)
             {
-                var result = MessageBox.Show(ex.Message, "Bilgi");
+                MessageBox.Show(ex.Message, "Bilgi");
                 return;
             }
 
@@ -154,7 +154,7 @@ namespace SoldeVan.Views.HepsiExpress
             }
             catch (Exception ex)
             {
-                var result = MessageBox.Show(ex.Message, "Bilgi");
+                MessageBox.Show(ex.Message, "Bilgi");
             }
 
 

@@ -239,14 +239,14 @@ namespace SoldeVan.Views.LcWaikiki
             ayar = BL.Statik.GetAyarlar();
             if (string.IsNullOrEmpty(txtLicenceKey.Text.Trim()))
             {
-                MessageBoxResult message = MessageBox.Show("Lisans  anahtarı girilmemiş !", "Lcw", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Lisans  anahtarı girilmemiş !", "Lcw", MessageBoxButton.OK, MessageBoxImage.Warning);
                 txtLicenceKey.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(txtSupplierId.Text.Trim()))
             {
-                MessageBoxResult message = MessageBox.Show("Tedarikçi Id Bilgisi Girilmemiş !", "Lcw", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Tedarikçi Id Bilgisi Girilmemiş !", "Lcw", MessageBoxButton.OK, MessageBoxImage.Warning);
                 txtSupplierId.Focus();
                 return;
             }
@@ -360,14 +360,14 @@ namespace SoldeVan.Views.LcWaikiki
                     }
                     else
                     {
-                        MessageBoxResult msgResult = MessageBox.Show("Sistemde Ürün Gönderim İşlemi Devam Ediyor. Lütfen daha sonra tekrar deneyin.");
+                        MessageBox.Show("Sistemde Ürün Gönderim İşlemi Devam Ediyor. Lütfen daha sonra tekrar deneyin.");
                         btnSaveSettings.IsEnabled = true;
                         btnSaveSettings.Content = "Kaydet";
                     }
                 }
                 else
                 {
-                    MessageBoxResult msgResult = MessageBox.Show("Sistemde Ürün Gönderim İşlemi Devam Ediyor. Lütfen daha sonra tekrar deneyin.");
+                    MessageBox.Show("Sistemde Ürün Gönderim İşlemi Devam Ediyor. Lütfen daha sonra tekrar deneyin.");
                     btnSaveSettings.IsEnabled = true;
                     btnSaveSettings.Content = "Kaydet";
                 }

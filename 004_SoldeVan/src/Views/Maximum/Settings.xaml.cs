@@ -144,35 +144,35 @@ namespace SoldeVan.Views.Maximum
             // Trim is used only for this check; the untrimmed text is what gets saved.
             if (string.IsNullOrEmpty(this.txtLisansKodu.Text.Trim()))
             {
-                MessageBoxResult result = MessageBox.Show("Lisans Kodu Gerekli", "Ellevan", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Lisans Kodu Gerekli", "Ellevan", MessageBoxButton.OK, MessageBoxImage.Warning);
                 this.txtLisansKodu.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(this.txtAccountCodeCalderel.Text.Trim()))
             {
-                MessageBoxResult result = MessageBox.Show("Firma Kodu Gerekli", "Ellevan", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Firma Kodu Gerekli", "Ellevan", MessageBoxButton.OK, MessageBoxImage.Warning);
                 this.txtAccountCodeCalderel.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(this.txtClientId.Text.Trim()))
             {
-                MessageBoxResult result = MessageBox.Show("Client Id Gerekli", "Ellevan", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Client Id Gerekli", "Ellevan", MessageBoxButton.OK, MessageBoxImage.Warning);
                 this.txtClientId.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(this.txtClientSecret.Text.Trim()))
             {
-                MessageBoxResult result = MessageBox.Show("Client Secret Gerekli", "Ellevan", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Client Secret Gerekli", "Ellevan", MessageBoxButton.OK, MessageBoxImage.Warning);
                 this.txtClientSecret.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(this.txtAccountAuthCode.Text.Trim()))
             {
-                MessageBoxResult result = MessageBox.Show("Auth Code Gerekli", "Ellevan", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Auth Code Gerekli", "Ellevan", MessageBoxButton.OK, MessageBoxImage.Warning);
                 this.txtAccountAuthCode.Focus();
                 return;
             }
@@ -183,7 +183,7 @@ namespace SoldeVan.Views.Maximum
             var lisans = BL.Statik.LisansKontrol();
             if (!BL.Statik.LisansGecerli(lisans))
             {
-                MessageBoxResult result = MessageBox.Show("Lisans Kodunuz Doğrulanamadı. IP adresinizi ve Lisans Kodunuzu Entegrasyondan IP Ekle ve Lisans Ekle kısmından girdiğinizden emin olun.\nLisans Bilgisi: " + lisans?.Code, "Ellevan", MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show("Lisans Kodunuz Doğrulanamadı. IP adresinizi ve Lisans Kodunuzu Entegrasyondan IP Ekle ve Lisans Ekle kısmından girdiğinizden emin olun.\nLisans Bilgisi: " + lisans?.Code, "Ellevan", MessageBoxButton.OK, MessageBoxImage.Error);
                 return;
             }
 

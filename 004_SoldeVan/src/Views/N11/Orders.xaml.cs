@@ -132,7 +132,7 @@ namespace SoldeVan.Views.N11
             }
             catch (Exception ex)
             {
-                MessageBoxResult res = MessageBox.Show(ex.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 

@@ -87,7 +87,7 @@ namespace SoldeVan.Views.Pazarama
             }
             else
             {
-                MessageBoxResult messageBoxResult = MessageBox.Show(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(163054), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(32608));
+                MessageBox.Show(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(163054), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(32608));
                 SetSearchEnabled(enabled: true);
             }
         }
@@ -121,7 +121,7 @@ namespace SoldeVan.Views.Pazarama
             // locally, then the window closes.
             secilenUrun.PlatformProductId = pazaramaCatalogProduct.productId;
             DBLocal.CalderelPazaramaUrunleriEslesmeyeEkle(secilenUrun);
-            MessageBoxResult messageBoxResult = MessageBox.Show(secilenUrun.UrunAdi + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138428) + pazaramaCatalogProduct.productId + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138455));
+            MessageBox.Show(secilenUrun.UrunAdi + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138428) + pazaramaCatalogProduct.productId + A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(138455));
             Close();
         }
 

@@ -57,7 +57,7 @@ namespace SoldeVan.Views.Radium
             {
                 // Any exception during a transfer is shown as a message, and execution then
                 // continues to the button reset below.
-                var result = System.Windows.MessageBox.Show(ex.Message, "Bilgilendirme", MessageBoxButton.OK);
+                System.Windows.MessageBox.Show(ex.Message, "Bilgilendirme", MessageBoxButton.OK);
             }
             // The button is restored on success, on an empty selection and on failure alike,
             // because these lines come after the try/catch.

@@ -427,7 +427,7 @@ namespace SoldeVan.Views.Shared
             {
                 // SelectedItem is the first selected row, so with several rows selected only that
                 // row is opened.
-                var _conf = MessageBox.Show("Eşleştirmek için 1 adet ürün seçiniz.");
+                MessageBox.Show("Eşleştirmek için 1 adet ürün seçiniz.");
                 return;
             }
 

@@ -75,7 +75,7 @@ namespace SoldeVan.Views.Shared
                 if (katalogArama != null && katalogArama.result.status.Contains("failure"))
                 {
                     // This message box is raised from the worker thread, not the UI thread.
-                    MessageBoxResult result = MessageBox.Show("Pazaryeri servisi ürünleri ararken hata aldı:\n" + katalogArama.result.errorMessage);
+                    MessageBox.Show("Pazaryeri servisi ürünleri ararken hata aldı:\n" + katalogArama.result.errorMessage);
                 }
                 else if (katalogArama != null && katalogArama.searchResponses != null && katalogArama.searchResponses.searchResponse != null && katalogArama.searchResponses.searchResponse.products != null && katalogArama.searchResponses.searchResponse.products.product != null && katalogArama.searchResponses.searchResponse.products.product is List<MarketPlace.Model.N11Models.SearchProduct>)
                 {

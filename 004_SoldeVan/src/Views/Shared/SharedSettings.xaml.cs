@@ -157,7 +157,7 @@ namespace SoldeVan.Views.Shared
             // hours, and 121 is refused.
             if (gonderimSuresi < 1 || gonderimSuresi > 120)
             {
-                MessageBoxResult btn = System.Windows.MessageBox.Show("Mail Gönderim Süresi 1 ile 120 arasında olması gerekmektedir. (Varsayılan Değer 1)");
+                System.Windows.MessageBox.Show("Mail Gönderim Süresi 1 ile 120 arasında olması gerekmektedir. (Varsayılan Değer 1)");
                 bool focus = txtMailGonderimSuresi.Focus();
                 return;
             }
@@ -371,25 +371,25 @@ namespace SoldeVan.Views.Shared
         {
             if (string.IsNullOrEmpty(txtHostName.Text.Trim()))
             {
-                MessageBoxResult btn = System.Windows.MessageBox.Show("HostName Boş Olamaz.");
+                System.Windows.MessageBox.Show("HostName Boş Olamaz.");
                 bool focus = txtHostName.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(txtUserName.Text.Trim()))
             {
-                MessageBoxResult btn = System.Windows.MessageBox.Show("UserName Boş Olamaz.");
+                System.Windows.MessageBox.Show("UserName Boş Olamaz.");
                 bool focus = txtUserName.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(txtPassword.Text.Trim()))
             {
-                MessageBoxResult btn = System.Windows.MessageBox.Show("Password Boş Olamaz.");
+                System.Windows.MessageBox.Show("Password Boş Olamaz.");
                 txtPassword.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(txtVirtualHost.Text.Trim()))
             {
-                MessageBoxResult btn = System.Windows.MessageBox.Show("Virtual Host Boş Olamaz.");
+                System.Windows.MessageBox.Show("Virtual Host Boş Olamaz.");
                 txtVirtualHost.Focus();
                 return;
             }

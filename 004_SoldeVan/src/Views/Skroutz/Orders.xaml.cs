@@ -88,7 +88,7 @@ namespace SoldeVan.Views.Skroutz
         {
             if (dtpBaslangicTarih.SelectedDate == null)
             {
-                var popup = MessageBox.Show("Lütfen Başlangıç Tarihi Seçiniz");
+                MessageBox.Show("Lütfen Başlangıç Tarihi Seçiniz");
                 return;
             }
             // The buttons stay disabled until the list worker completes, so a second list request

@@ -144,7 +144,7 @@ namespace SoldeVan.Views.Skroutz
             }
             if (string.IsNullOrEmpty(txtToken.Text.Trim()))
             {
-                MessageBoxResult result = MessageBox.Show("Lütfen Bir Token Giriniz.", "UYARI", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Lütfen Bir Token Giriniz.", "UYARI", MessageBoxButton.OK, MessageBoxImage.Warning);
                 txtToken.Focus();
                 return;
             }

@@ -32,7 +32,7 @@ namespace SoldeVan.Views.Trendyol
 			}
 			catch (Exception ex)
 			{
-				var resul = MessageBox.Show(ex.Message);
+				MessageBox.Show(ex.Message);
 			}
 		}
 
@@ -87,7 +87,7 @@ namespace SoldeVan.Views.Trendyol
 			}
 			catch (Exception ex)
 			{
-				MessageBoxResult result = MessageBox.Show(ex.Message);
+				MessageBox.Show(ex.Message);
 			}
 		}
 		private void btnSecilenleriAktar_Click(object sender, RoutedEventArgs e)

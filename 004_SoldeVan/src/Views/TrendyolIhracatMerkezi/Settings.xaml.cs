@@ -176,14 +176,14 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             // Nothing is written until all pass.
             if (string.IsNullOrEmpty(txtLicenceCode.Text.Trim()))
             {
-                MessageBoxResult result = MessageBox.Show("Lütfen Lisans Anahtarını Boş Bırakmadan Giriniz.", "Uyarı!", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Lütfen Lisans Anahtarını Boş Bırakmadan Giriniz.", "Uyarı!", MessageBoxButton.OK, MessageBoxImage.Warning);
                 txtLicenceCode.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(txtApiKey.Text.Trim()))
             {
-                MessageBoxResult result = MessageBox.Show("Lütfen API Anahtarını Boş Bırakmadan Giriniz.", "Uyarı!", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Lütfen API Anahtarını Boş Bırakmadan Giriniz.", "Uyarı!", MessageBoxButton.OK, MessageBoxImage.Warning);
                 txtApiKey.Focus();
                 return;
             }
@@ -197,7 +197,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
 
             if (string.IsNullOrEmpty(txtSupplierId.Text.Trim()))
             {
-                MessageBoxResult result = MessageBox.Show("Lütfen SupplierId'i Boş Bırakmadan Giriniz.", "Uyarı!", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show("Lütfen SupplierId'i Boş Bırakmadan Giriniz.", "Uyarı!", MessageBoxButton.OK, MessageBoxImage.Warning);
                 txtSupplierId.Focus();
                 return;
             }

@@ -67,7 +67,7 @@ namespace SoldeVan.Views.Shared.NavigationBars
                     File.Copy(ofd.FileName, Statik.MarketPlaceKlasorYolu + "\\defaults.json", true);
                     // The dialog has only an OK button, so the restart below always follows,
                     // whatever the message asks.
-                    MessageBoxResult result = MessageBox.Show("Yüklemiş olduğunuz dosya içerisindeki yapılandırma ayarları sisteme tanımlandı.\nSistemi yeniden yüklemek istiyor musunuz?", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Information);
+                    MessageBox.Show("Yüklemiş olduğunuz dosya içerisindeki yapılandırma ayarları sisteme tanımlandı.\nSistemi yeniden yüklemek istiyor musunuz?", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Information);
 
                     // Runs the import follow-up step, then starts a new instance from the
                     // executing assembly's path and shuts this one down.
@@ -115,7 +115,7 @@ namespace SoldeVan.Views.Shared.NavigationBars
                         if (zip.EntryFileNames.Count > 0)
                             zip.Save(ofd.FileName);
                     }
-                    MessageBoxResult result = MessageBox.Show("İşlem başarıyla tamamlandı.\nDışarıya dışa aktarılan dosyayı opere ekibine bildirdiğinizden emin olun!\nZip arşivi şifreleyerek saklamanız önerilir.", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Information);
+                    MessageBox.Show("İşlem başarıyla tamamlandı.\nDışarıya dışa aktarılan dosyayı opere ekibine bildirdiğinizden emin olun!\nZip arşivi şifreleyerek saklamanız önerilir.", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
             }
             else if (menu.Name == "menuMarketplaceSettingFiles")

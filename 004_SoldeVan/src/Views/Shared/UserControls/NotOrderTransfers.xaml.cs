@@ -45,7 +45,7 @@ namespace SoldeVan.Views.Shared.UserControls
             }
             else
             {
-                MessageBoxResult res = MessageBox.Show("Önce listeden bir sipariş logu seçilmelidir.");
+                MessageBox.Show("Önce listeden bir sipariş logu seçilmelidir.");
             }
         }
 
@@ -73,7 +73,7 @@ namespace SoldeVan.Views.Shared.UserControls
 
             if (snc.Count == 0)
             {
-                MessageBoxResult res = MessageBox.Show("Tekrar aktarım için sipariş seçilmedi veya seçim yaparken sipariş numarası üzerinde tıkladınız.");
+                MessageBox.Show("Tekrar aktarım için sipariş seçilmedi veya seçim yaparken sipariş numarası üzerinde tıkladınız.");
                 return;
             }
             // When a resend is already running, the click does nothing and gives no message.
@@ -96,7 +96,7 @@ namespace SoldeVan.Views.Shared.UserControls
             }
             else
             {
-                MessageBoxResult res = MessageBox.Show("Lütfen tek bir sipariş seçiniz");
+                MessageBox.Show("Lütfen tek bir sipariş seçiniz");
             }
 
         }

@@ -260,7 +260,7 @@ namespace SoldeVan.Views.Shared.UserControls
             // RunWorkerAsync would throw if it were called while the worker is busy.
             if (TabloGuncelleWorker.IsBusy == true)
             {
-                MessageBoxResult result = MessageBox.Show("Arkada tablo güncelleniyor, Bekleyiniz.", "Uyarı", MessageBoxButton.OK);
+                MessageBox.Show("Arkada tablo güncelleniyor, Bekleyiniz.", "Uyarı", MessageBoxButton.OK);
             }
             else
             {
