@@ -108,13 +108,13 @@ namespace SoldeVan.Views.Akakce
 			if (string.IsNullOrEmpty(txtUsername.Text.Trim()))
 			{
 				MessageBox.Show("Kullanıcı Adı Alanı Boş Geçilemez!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
-				var isFocused = txtUsername.Focus();
+				txtUsername.Focus();
 				return;
 			}
 			if (string.IsNullOrEmpty(txtPassword.Text.Trim()))
 			{
 				MessageBox.Show("Şifre Alanı Boş Geçilemez!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
-				var isFocused = txtPassword.Focus();
+				txtPassword.Focus();
 				return;
 			}
 

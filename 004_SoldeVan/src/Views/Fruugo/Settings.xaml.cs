@@ -211,21 +211,21 @@ namespace SoldeVan.Views.Fruugo
             if (string.IsNullOrEmpty(txtMerchantId.Text.Trim()))
             {
                 MessageBox.Show((string)FindResource("merchIdNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
-                var Merchantfocus = txtMerchantId.Focus();
+                txtMerchantId.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(txtFRUsername.Text.Trim()))
             {
                 MessageBox.Show((string)FindResource("fruugoUserNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
-                var comFocus = txtFRUsername.Focus();
+                txtFRUsername.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(txtFRPassword.Text.Trim()))
             {
                 MessageBox.Show((string)FindResource("fruugoPassNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
-                var focus = txtFRPassword.Focus();
+                txtFRPassword.Focus();
                 return;
             }
 

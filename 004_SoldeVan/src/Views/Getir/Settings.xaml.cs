@@ -227,35 +227,35 @@ namespace SoldeVan.Views.Getir
             if (string.IsNullOrEmpty(txtLicenceMPGetir.Text.Trim()))
             {
                 MessageBox.Show("Lisans Anahtarını boş bırakmayınız!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
-                bool focus = txtLicenceMPGetir.Focus();
+                txtLicenceMPGetir.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(txtMagazaIdGetir.Text.Trim()))
             {
                 MessageBox.Show("Mağaza Id'sini boş bırakmayınız!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
-                bool focus = txtMagazaIdGetir.Focus();
+                txtMagazaIdGetir.Focus();
                 return;
             }
 
             if (cbcMagazaTipi.SelectedValue == null)
             {
                 MessageBox.Show("Mağaza tipini seçmelisiniz!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
-                bool focus = cbcMagazaTipi.Focus();
+                cbcMagazaTipi.Focus();
                 return;
             }
 
             if (cbcFiyatTuru.SelectedValue == null)
             {
                 MessageBox.Show("Fiyat türünü seçmelisiniz!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
-                bool focus = cbcFiyatTuru.Focus();
+                cbcFiyatTuru.Focus();
                 return;
             }
 
             if (cbcIndirimliFiyatTuru.SelectedValue == null)
             {
                 MessageBox.Show("İndirimli fiyat türünü seçmelisiniz!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
-                bool focus = cbcIndirimliFiyatTuru.Focus();
+                cbcIndirimliFiyatTuru.Focus();
                 return;
             }
 

@@ -158,7 +158,7 @@ namespace SoldeVan.Views.Shared
             if (gonderimSuresi < 1 || gonderimSuresi > 120)
             {
                 System.Windows.MessageBox.Show("Mail Gönderim Süresi 1 ile 120 arasında olması gerekmektedir. (Varsayılan Değer 1)");
-                bool focus = txtMailGonderimSuresi.Focus();
+                txtMailGonderimSuresi.Focus();
                 return;
             }
             ayar.MailGonderilsin = Convert.ToBoolean(cbMailGonderilsin.IsChecked);
@@ -372,13 +372,13 @@ namespace SoldeVan.Views.Shared
             if (string.IsNullOrEmpty(txtHostName.Text.Trim()))
             {
                 System.Windows.MessageBox.Show("HostName Boş Olamaz.");
-                bool focus = txtHostName.Focus();
+                txtHostName.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(txtUserName.Text.Trim()))
             {
                 System.Windows.MessageBox.Show("UserName Boş Olamaz.");
-                bool focus = txtUserName.Focus();
+                txtUserName.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(txtPassword.Text.Trim()))
