@@ -428,7 +428,7 @@ namespace SoldeVan.Views.Aliexpress
         {
             markalar = Statik.GetMarkalar();
             MarkaAraWindow markaAraWindow = new MarkaAraWindow(markalar);
-            var result = markaAraWindow.ShowDialog();
+            markaAraWindow.ShowDialog();
             // SeciliMarka is read whatever the dialog returns. An ID of zero or less leaves the
             // current brand choice as it was.
             if (markaAraWindow.SeciliMarka.ID > 0)

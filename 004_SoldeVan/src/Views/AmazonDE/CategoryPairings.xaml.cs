@@ -293,7 +293,7 @@ namespace SoldeVan.Views.AmazonDE
         {
             markalar = Statik.GetMarkalar();
             MarkaAraWindow window = new MarkaAraWindow(markalar);
-            var res = window.ShowDialog();
+            window.ShowDialog();
             // Only an ID above zero fills the brand filter; closing the dialog otherwise leaves
             // the previous choice in place.
             if (window.SeciliMarka.ID > 0)

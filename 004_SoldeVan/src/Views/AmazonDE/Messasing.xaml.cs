@@ -92,7 +92,7 @@ Aradığınız kayıtların size gelmemesinin muhtemel sebepleri:
         private void btnAnswer_Click(object sender, RoutedEventArgs e)
         {
             AmazonSoruSor soruSor = new AmazonSoruSor((MarketPlace.Model.Package)((FrameworkElement)sender).DataContext, EntegrasyonTipi.AmazonDE);
-            var result = soruSor.ShowDialog();
+            soruSor.ShowDialog();
         }
         /// <summary>
         /// The button stays disabled from here until the worker completes. Every early return must

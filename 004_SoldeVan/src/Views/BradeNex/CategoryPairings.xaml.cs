@@ -430,7 +430,7 @@ namespace SoldeVan.Views.BradeNex
             markalar = Statik.GetMarkalar();
 
             MarkaAraWindow markaAraWindow = new MarkaAraWindow(markalar);
-            bool? sonuc = markaAraWindow.ShowDialog();
+            markaAraWindow.ShowDialog();
 
             // Only an ID above zero is applied, so closing the dialog without a choice keeps the
             // previous brand.

@@ -484,7 +484,7 @@ namespace SoldeVan.Views.Dordador
             
                 List<CalderelMarka> markalar = BL.Statik.GetMarkalar();
                 var winMarkaVer = new MarkaAraWindow(markalar);
-                var dresult = winMarkaVer.ShowDialog();
+                winMarkaVer.ShowDialog();
                 // An ID above zero means a brand was picked. The hidden txtMarka holds the ID that
                 // the filters read.
                 if (winMarkaVer.SeciliMarka.ID>0)

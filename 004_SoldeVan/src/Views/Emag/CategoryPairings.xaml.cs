@@ -553,7 +553,7 @@ namespace SoldeVan.Views.Emag
         {
             this.tmarkalar = Statik.GetMarkalar();
             MarkaAraWindow markaAra = new MarkaAraWindow(this.tmarkalar);
-            var result = markaAra.ShowDialog();
+            markaAra.ShowDialog();
             // Assumes the dialog always exposes a non-null SeciliMarka; an ID of 0 or below is
             // treated as no selection and leaves the earlier brand in place.
             if (markaAra.SeciliMarka.ID > 0)

@@ -512,7 +512,7 @@ namespace SoldeVan.Views.Flo
             tMarkalar = Statik.GetMarkalar();
 
             var marka = new MarkaAraWindow(tMarkalar);
-            var dialog = marka.ShowDialog();
+            marka.ShowDialog();
 
             // The brand filter changes only when the picker returns an ID above zero. Otherwise
             // the earlier choice stays.

@@ -483,7 +483,7 @@ namespace SoldeVan.Views.Getir
         {
             markalar = Statik.GetMarkalar();
             MarkaAraWindow markaAraWindow = new MarkaAraWindow(markalar);
-            var result = markaAraWindow.ShowDialog();
+            markaAraWindow.ShowDialog();
 
             // This check reads SeciliMarka whether the dialog was confirmed or cancelled. Only a
             // positive ID is treated as a real selection.

@@ -79,7 +79,7 @@ namespace SoldeVan.Views.HepsiBurada
                 HepsiBuradaSoruCevapla win = new HepsiBuradaSoruCevapla((IssuesDatum)((FrameworkElement)sender).DataContext);
                 // The grid is not reloaded after the dialog closes; Refresh fetches the current
                 // list.
-                bool? result = win.ShowDialog();
+                win.ShowDialog();
             }
         }
 

@@ -469,7 +469,7 @@ namespace SoldeVan.Views.HepsiBurada
         {
             _Markalar = Statik.GetMarkalar();
             MarkaAraWindow maw = new MarkaAraWindow(_Markalar);
-            var sonuc = maw.ShowDialog();
+            maw.ShowDialog();
 
             // A brand is applied only when the chosen ID is positive; closing the dialog without a
             // choice keeps the previous brand.

@@ -93,7 +93,7 @@ namespace SoldeVan.Views.HepsiBurada
             // The claim comes from the row whose button raised the click.
             var claim = (ClaimsRespons)((FrameworkElement)sender).DataContext;
             HepsiBuradaTalepCevapla sw = new HepsiBuradaTalepCevapla(claim);
-            var ss = sw.ShowDialog();
+            sw.ShowDialog();
         }
 
         private void btnhbTaleplistele_Click(object sender, RoutedEventArgs e)

@@ -478,7 +478,7 @@ namespace SoldeVan.Views.HepsiExpress
         {
             CalderelMarkaList = Statik.GetMarkalar();
             var wn = new MarkaAraWindow(CalderelMarkaList);
-            var ext = wn.ShowDialog();
+            wn.ShowDialog();
             // A brand is applied only when the picker returns a positive ID. Closing it without a
             // choice keeps the earlier brand.
             if (wn.SeciliMarka.ID > 0)

@@ -333,7 +333,7 @@ namespace SoldeVan.Views.Idefix
         {
             MarkaList = Statik.GetMarkalar();
             MarkaAraWindow window = new MarkaAraWindow(MarkaList);
-            var dialog = window.ShowDialog();
+            window.ShowDialog();
             if (window.SeciliMarka.ID > 0)
             {
                 tbMarkaID.Text = window.SeciliMarka.ID.ToString();

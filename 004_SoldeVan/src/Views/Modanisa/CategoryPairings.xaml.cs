@@ -429,7 +429,7 @@ namespace SoldeVan.Views.Modanisa
         {
             Markalar = Statik.GetMarkalar();
             MarkaAraWindow frm = new MarkaAraWindow(Markalar);
-            var result = frm.ShowDialog();
+            frm.ShowDialog();
             // The dialog's selected brand is read after the dialog closes. An ID of 0 or less
             // leaves the current brand unchanged.
             if (frm.SeciliMarka.ID > 0)

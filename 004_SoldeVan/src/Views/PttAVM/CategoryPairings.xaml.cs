@@ -354,7 +354,7 @@ namespace SoldeVan.Views.PttAVM
         {
             markalar = Statik.GetMarkalar();
             MarkaAraWindow markaAra = new MarkaAraWindow(markalar);
-            bool? result = markaAra.ShowDialog();
+            markaAra.ShowDialog();
             // Reads SeciliMarka whatever the dialog result was, so a closed dialog keeps the last
             // chosen brand only if its ID is above zero.
             if (markaAra.SeciliMarka.ID > 0)

@@ -207,7 +207,7 @@ namespace SoldeVan.Views.Shared
 
             //UYARI MESAJI
             PopupWindow popUpWindow = new PopupWindow("Bilgi", "Ana güncellemeniz başarı ile kaydedildi.", MarketPlace.Model.InfoStatus.Success);
-            var showPopUp = popUpWindow.ShowDialog();
+            popUpWindow.ShowDialog();
             // The left menu is rebuilt after the settings status is stored, so it reflects the
             // newly saved shared settings.
             MainWindow.main.BindLeftMenu();
@@ -408,7 +408,7 @@ namespace SoldeVan.Views.Shared
 
             //UYARI MESAJI
             PopupWindow popUpWindow = new PopupWindow("Bilgi", "Ana güncellemeniz başarı ile kaydedildi.", MarketPlace.Model.InfoStatus.Success);
-            var showPopUp = popUpWindow.ShowDialog();
+            popUpWindow.ShowDialog();
         }
 
         private void btnMailSettingsSave_Click(object sender, RoutedEventArgs e)
@@ -431,7 +431,7 @@ namespace SoldeVan.Views.Shared
 
             //UYARI MESAJI
             PopupWindow popUpWindow = new PopupWindow("Bilgi", "Ana güncellemeniz başarı ile kaydedildi.", MarketPlace.Model.InfoStatus.Success);
-            var showPopUp = popUpWindow.ShowDialog();
+            popUpWindow.ShowDialog();
 
             // Demo users never start or stop the shutdown notification timer.
             if (!SessionInfo.UserName.EndsWith("caldereldemo"))

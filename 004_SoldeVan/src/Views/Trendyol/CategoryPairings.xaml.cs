@@ -426,7 +426,7 @@ namespace SoldeVan.Views.Trendyol
 
             MarkaAraWindow markaAraWindow = new MarkaAraWindow(markalar);
 
-            var isMarkaSelect = markaAraWindow.ShowDialog();
+            markaAraWindow.ShowDialog();
             // Only a brand with a positive ID is applied. A closed dialog or an ID of zero leaves
             // the current brand filter as it was.
             if (markaAraWindow.SeciliMarka.ID > 0)

@@ -57,7 +57,7 @@ namespace SoldeVan.Views.TrendyolGO
             if (_selectedStoreId < 1 || this.cmbStores.SelectedValue != null)
                 _selectedStoreId = Helper.ToLong(this.cmbStores.SelectedValue.ToString());
             TrendyolGoUpsertTimeSlot trendyolGoUpsertTimeSlot = new TrendyolGoUpsertTimeSlot(this._selectedStoreId, null);
-            var dialogResult = trendyolGoUpsertTimeSlot.ShowDialog();
+            trendyolGoUpsertTimeSlot.ShowDialog();
             btnListele_Click(sender, e);
         }
         private List<TimeSlotResponse> GetTimeSlots()

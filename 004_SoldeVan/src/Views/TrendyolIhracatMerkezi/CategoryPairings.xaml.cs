@@ -422,7 +422,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             markalar = Statik.GetMarkalar();
 
             MarkaAraWindow window = new MarkaAraWindow(markalar);
-            var dr = window.ShowDialog();
+            window.ShowDialog();
 
             // SeciliMarka is read whether or not the dialog was confirmed. An ID of 0 or less
             // leaves the current brand unchanged.

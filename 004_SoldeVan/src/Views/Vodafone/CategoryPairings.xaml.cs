@@ -401,7 +401,7 @@ namespace SoldeVan.Views.Vodafone
             // The brand list is fetched again every time the picker opens.
             markalar = Statik.GetMarkalar();
             MarkaAraWindow seciliMarka = new MarkaAraWindow(markalar);
-            var sec = seciliMarka.ShowDialog();
+            seciliMarka.ShowDialog();
 
             // A brand is only applied when the chosen ID is positive. Closing the picker without a
             // choice leaves the earlier brand in place.

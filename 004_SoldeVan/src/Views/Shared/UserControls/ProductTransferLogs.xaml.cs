@@ -351,7 +351,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 return;
             }
             UrunAktarimLogDetayWindow urunAktarimLogDetail = new UrunAktarimLogDetayWindow(model.ID);
-            var dialogResult = urunAktarimLogDetail.ShowDialog();
+            urunAktarimLogDetail.ShowDialog();
         }
     }
 }
