@@ -233,7 +233,7 @@ namespace SoldeVan.Views.AmazonDE
         public void Clear()
         {
             cbSlotDate.Items.Clear();
-            var s = cbSlotDate.Items.Add("Seçim Yap....");
+            cbSlotDate.Items.Add("Seçim Yap....");
             cbSlotDate.SelectedIndex = 0;
             this.spSlotBilgileri.Visibility = Visibility.Hidden;
             this.btnYazdir.Visibility = Visibility.Hidden;

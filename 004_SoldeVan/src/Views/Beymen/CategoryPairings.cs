@@ -87,7 +87,7 @@ namespace SoldeVan.Views.Beymen
         {
 
             MainWindow.main.SetDurumLabel("Kategori Listesi Getiriliyor..");
-            bool getir = DBLocal.SqlExec("");
+            DBLocal.SqlExec("");
             EntegrasyonTipi et = EntegrasyonTipi.Beymen;
             int eslesmetipi = 0;
             // A null argument, as on the first load and on plain refreshes, becomes an empty

@@ -83,7 +83,7 @@ namespace SoldeVan.Views.Boyner
             MainWindow.main.ShowMessage("Trendyol kategori tanımları listesi yükleniyor...");
             // This ALTER runs on every list load. It fails once the column already exists, and the
             // result is ignored.
-            var sonuc = DBLocal.SqlExec("Alter Table Marka_Tanimlari Add KategoriID INTEGER");
+            DBLocal.SqlExec("Alter Table Marka_Tanimlari Add KategoriID INTEGER");
             EntegrasyonTipi et = EntegrasyonTipi.Boyner;
             int kategoriid = 0;
             // A null argument means a plain refresh, and is treated as an empty search text.

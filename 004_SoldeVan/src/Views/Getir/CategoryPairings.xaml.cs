@@ -61,7 +61,7 @@ namespace SoldeVan.Views.Getir
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
             MainWindow.main.SetDurumLabel("Eşleştirme cache temizleniyor lütfen bekleyiniz");
-            bool clearCachedMapping = DBLocal.SqlExec(@"UPDATE GetirCategory SET KategoriEslestirmeCacheTemizle = null");
+            DBLocal.SqlExec(@"UPDATE GetirCategory SET KategoriEslestirmeCacheTemizle = null");
             List<BLEslestirme> test = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Getir, 0, e.Argument != null ? e.Argument.ToString() : "", 0, "", 0);
             e.Result = test;
         }

@@ -46,7 +46,7 @@ namespace SoldeVan.Views.Shared
         private void BtnBrand_Click(object sender, RoutedEventArgs e)
         {
             // Hands the URL to the shell, which opens it with the default handler.
-            var brandUrl = System.Diagnostics.Process.Start(BtnBrand_clickUrl);
+            System.Diagnostics.Process.Start(BtnBrand_clickUrl);
         }
     }
 }

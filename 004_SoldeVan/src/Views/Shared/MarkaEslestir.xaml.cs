@@ -455,7 +455,7 @@ namespace SoldeVan.Views.Shared
                 cmd.Parameters.AddWithValue("@tanim", item.CalderelDegerAdi);
 
                 con.Open();
-                int rowsaffacted = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 con.Close();
                 con.Dispose();
             }
@@ -588,7 +588,7 @@ namespace SoldeVan.Views.Shared
                 }
 
                 con.Open();
-                int rowsaffacted = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 con.Close();
                 con.Dispose();
             }

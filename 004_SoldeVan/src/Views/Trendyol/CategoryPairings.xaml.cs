@@ -82,7 +82,7 @@ namespace SoldeVan.Views.Trendyol
             MainWindow.main.AppDurumGoster($"Kategori Eşleştirmeleri listeleniyor!");
             // The local database is vacuumed before every listing, including every refresh after a
             // search keystroke. Its result is ignored.
-            bool result = DBLocal.SqlExec($@"vacuum;");
+            DBLocal.SqlExec($@"vacuum;");
             var tipi = EntegrasyonTipi.Trendyol;
             var kategoriID = 0;
             // A null argument means no search filter; any other argument is used through its text.

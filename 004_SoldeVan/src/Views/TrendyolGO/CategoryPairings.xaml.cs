@@ -86,7 +86,7 @@ namespace SoldeVan.Views.TrendyolGO
         {
             MainWindow.main.TopMesaj(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(109107));
 
-            var spres = DBLocal.SqlExec(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90157));
+            DBLocal.SqlExec(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(90157));
             var eslestirilen = EntegrasyonTipi.TrendyolGo;
             int marka = 0;
             var sonaramm =  e.Argument == null ? "" : e.Argument.ToString();
