@@ -420,7 +420,7 @@ namespace SoldeVan.Views.Aliexpress
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            var dialog3 = new PopupWindow(SoldeVan.BL.Helper.Lang(164867), SoldeVan.BL.Helper.Lang(91515), InfoStatus.Warning).ShowDialog();
+            new PopupWindow(SoldeVan.BL.Helper.Lang(164867), SoldeVan.BL.Helper.Lang(91515), InfoStatus.Warning).ShowDialog();
         }
 
         List<CalderelMarka> markalar = new List<CalderelMarka>();

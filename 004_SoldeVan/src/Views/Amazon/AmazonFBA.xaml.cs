@@ -58,7 +58,7 @@ namespace SoldeVan.Views.Amazon
                 var urunler = result.Where(x => x.totalQuantity > 0);
                 if (urunler.Count() <= 0)
                 {
-                    var ls = MessageBox.Show("Son veri alma tarihiyle Amazon FBA stoklu ürün bulunamadı.");
+                    MessageBox.Show("Son veri alma tarihiyle Amazon FBA stoklu ürün bulunamadı.");
                 }
                 grdFBAUrunler.ItemsSource = urunler;
 

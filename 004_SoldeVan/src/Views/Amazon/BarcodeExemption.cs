@@ -142,7 +142,7 @@ public partial class BarcodeExemption : UserControl
         }
         else
         {
-            var pop2 = new PopupWindow("Attention_3", "Help_6", InfoStatus.Success).ShowDialog();
+            new PopupWindow("Attention_3", "Help_6", InfoStatus.Success).ShowDialog();
 
         }
 

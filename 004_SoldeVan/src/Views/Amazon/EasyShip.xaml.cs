@@ -250,7 +250,7 @@ namespace SoldeVan.Views.Amazon
                         // FileStream.
                         doc.Close();
 
-                        var msgg = MessageBox.Show("Lütfen 'uTorrent' Uygulaması ile Açınız ve 'Ayarlar=>Tercihler=>İleri=>GUI Alanının Sonuna '&SaveTorrentFiles=true&OverwriteSameTorrent=false' yapıştırınız Sonrasında Torrent Ayarlarını kaydedip uTorrent Uygulamasını kapatıp açınız.");
+                        MessageBox.Show("Lütfen 'uTorrent' Uygulaması ile Açınız ve 'Ayarlar=>Tercihler=>İleri=>GUI Alanının Sonuna '&SaveTorrentFiles=true&OverwriteSameTorrent=false' yapıştırınız Sonrasında Torrent Ayarlarını kaydedip uTorrent Uygulamasını kapatıp açınız.");
                         System.Diagnostics.Process.Start("C:\\Program Files (x86)\\uTorrent\\uTorrent.exe", Direc + item.orderNumber + ".bmp");
                         
                     }

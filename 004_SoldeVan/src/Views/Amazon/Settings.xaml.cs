@@ -372,7 +372,7 @@ namespace SoldeVan.Views.Amazon
                 DBIslemleri.AyarDurumKaydet(item);
                 btnSaveSettings.IsEnabled = true;
                 btnSaveSettings.Content = "Kaydet";
-                bool? popResult = new PopupWindow("Ayarlarınız Kaydedilmiştir. Ayarlarınızın platformlarda geçerli olabilmesi için bütün ürünlerinizi güncellemeliyiz, manuel olarak işlem yapmak için Amazon tarafındaki Ürün Listeleme sayfasında Listelenen Ürünlerimiz bölümünden, listelenmiş ürünlerinizin ayarlarını özelleştirerek, aktarıma dahil edebilirsiniz.", "Bilgi", InfoStatus.Info).ShowDialog();
+                new PopupWindow("Ayarlarınız Kaydedilmiştir. Ayarlarınızın platformlarda geçerli olabilmesi için bütün ürünlerinizi güncellemeliyiz, manuel olarak işlem yapmak için Amazon tarafındaki Ürün Listeleme sayfasında Listelenen Ürünlerimiz bölümünden, listelenmiş ürünlerinizin ayarlarını özelleştirerek, aktarıma dahil edebilirsiniz.", "Bilgi", InfoStatus.Info).ShowDialog();
             }
 
         }

@@ -68,7 +68,7 @@ namespace SoldeVan.Views.AmazonDE
 					select x;
 				if (item.Count() <= 0)
 				{
-					MessageBoxResult messageBoxResult = MessageBox.Show("FBA stoğnuza dahil ürün bulunamadı");
+					MessageBox.Show("FBA stoğnuza dahil ürün bulunamadı");
 				}
 				// The source is a deferred query, so the filter runs again whenever the grid
 				// re-enumerates, for example on Items.Refresh.

@@ -221,7 +221,7 @@ namespace SoldeVan.Views.AmazonDE
                 }
                 // Each entry is numbered from 1 so that its number matches its combo index, the
                 // placeholder being 0.
-                var dene = cbSlotDate.Items.Add(++cc + "-" + item.startTime + "-" + item.endTime + "-" + handoverMethodText + "-" + EasyShipTimeSlotRespons.amazonOrderId);
+                cbSlotDate.Items.Add(++cc + "-" + item.startTime + "-" + item.endTime + "-" + handoverMethodText + "-" + EasyShipTimeSlotRespons.amazonOrderId);
             }
             btnYazdir.Visibility = Visibility.Visible;
             spSlotBilgileri.Visibility = Visibility.Visible;
@@ -260,15 +260,15 @@ namespace SoldeVan.Views.AmazonDE
                         // only logged.
                         PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(@"c:\MarketPlace\" + t.orderNumber + @"-Barkod.pdf", System.IO.FileMode.Create));
                         document.Open();
-                        bool aut = document.AddAuthor("AppAmazon");
-                        bool tit = document.AddTitle("Calderel Market Yeri");
+                        document.AddAuthor("AppAmazon");
+                        document.AddTitle("Calderel Market Yeri");
                         Paragraph p = new Paragraph($"Calderel Market Yeri Amazon Satıcı Takip E-BarkodlarınDetay Bilgileri.\r\n\r\n" +
                             $"-Alıcı:{t.recipientName}\r\n" +
                             $"-Sipariş Nosu:{t.orderNumber}");
                         document.Add(p);
-                        bool result = document.Add(pdfImages);
+                        document.Add(pdfImages);
                         document.Close();
-                        var gg = MessageBox.Show("Lütfen Barkod Yolunu Kontrol Ediniz. Dosyanız başarılı bir şekilde oluşturuldu.");
+                        MessageBox.Show("Lütfen Barkod Yolunu Kontrol Ediniz. Dosyanız başarılı bir şekilde oluşturuldu.");
                         System.Diagnostics.Process.Start("explorer", @"c:\MarketPlace\");
                         return;
                     }
@@ -297,7 +297,7 @@ namespace SoldeVan.Views.AmazonDE
                     bitmapImage.BeginInit();
                     MemoryStream memoryStream = new MemoryStream();
                     image.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Png);
-                    long num = memoryStream.Seek(0L, SeekOrigin.Begin);
+                    memoryStream.Seek(0L, SeekOrigin.Begin);
                     bitmapImage.StreamSource = memoryStream;
                     bitmapImage.EndInit();
                     return bitmapImage;

@@ -632,7 +632,7 @@ namespace SoldeVan.Views.AmazonDE
                             // turns the authorization button green.
                             DBIslemleri.AyarKaydet(magazaAyar, true);
                             LoadSettings();
-                            MessageBoxResult result2 = MessageBox.Show(Statik.Dil[tlKey.YetkilendirmeBasariliMesaji]);
+                            MessageBox.Show(Statik.Dil[tlKey.YetkilendirmeBasariliMesaji]);
                         }
                         else
                         {

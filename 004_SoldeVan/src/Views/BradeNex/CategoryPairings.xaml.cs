@@ -229,7 +229,7 @@ namespace SoldeVan.Views.BradeNex
             }
             else
             {
-                var sonuc = new PopupWindow(Statik.Dil[tlKey.CftpUrunleriAktariliyor], Statik.Dil[tlKey.AktarimDevamEdiyor], InfoStatus.Basarisiz).ShowDialog();
+                new PopupWindow(Statik.Dil[tlKey.CftpUrunleriAktariliyor], Statik.Dil[tlKey.AktarimDevamEdiyor], InfoStatus.Basarisiz).ShowDialog();
             }
             
          

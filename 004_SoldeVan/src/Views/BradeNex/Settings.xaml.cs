@@ -416,7 +416,7 @@ namespace SoldeVan.Views.BradeNex
                 }
 
                 // In this branch the settings are not saved; only the button is restored.
-                MessageBoxResult hasproduct = MessageBox.Show("Ürün listeleme aktarım devam etmekte olduğu için enfazla 60 saniye sonra ayarlara kaydedilebilmektedir");
+                MessageBox.Show("Ürün listeleme aktarım devam etmekte olduğu için enfazla 60 saniye sonra ayarlara kaydedilebilmektedir");
                 btnSaveSettings.IsEnabled = true;
                 btnSaveSettings.Content = "Ayarları Kaydet";
                 return;

@@ -161,7 +161,7 @@ namespace SoldeVan.Views.Dalrolor
             // An export needs at least one ticked or selected pairing.
             if (AktarilacakUrunler.Count == 0)
             {
-                var popup2 = new PopupWindow("Bilgi", "Aktarılacak herhangi bir kategori eşleşmesi seçilmemiş", InfoStatus.Warning).ShowDialog();
+                new PopupWindow("Bilgi", "Aktarılacak herhangi bir kategori eşleşmesi seçilmemiş", InfoStatus.Warning).ShowDialog();
                 return;
             }
 
@@ -321,7 +321,7 @@ namespace SoldeVan.Views.Dalrolor
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            var ss = new PopupWindow("Inbox", "", MarketPlace.Model.InfoStatus.Warning).ShowDialog();
+            new PopupWindow("Inbox", "", MarketPlace.Model.InfoStatus.Warning).ShowDialog();
         }
 
         private void btnMarkaSec_Click(object sender, RoutedEventArgs e)

@@ -330,7 +330,7 @@ namespace SoldeVan.Views.Dordador
       marketPlaceDurum.PlatformTipi = EntegrasyonTipi.Dordador;
       marketPlaceDurum.Durum.AyarKayitEdildi = true;
       DBIslemleri.AyarDurumKaydet(marketPlaceDurum);
-      var msg = new PopupWindow("Ayarlar Kaydedildi", "Ayarlarınız başarıyla kaydedildi.", InfoStatus.Success).ShowDialog();
+      new PopupWindow("Ayarlar Kaydedildi", "Ayarlarınız başarıyla kaydedildi.", InfoStatus.Success).ShowDialog();
     }
     /// <summary>
     /// Runs for both Checked and Unchecked, because the summary text has to be recounted on every

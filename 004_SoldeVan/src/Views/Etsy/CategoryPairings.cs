@@ -228,7 +228,7 @@ namespace SoldeVan.Views.Etsy
             }
             else
             {
-                var czxc = new PopupWindow("Uyari", "Aktarım şu an meşgul lütfen daha sonra deneyiniz.", InfoStatus.Alert).ShowDialog();
+                new PopupWindow("Uyari", "Aktarım şu an meşgul lütfen daha sonra deneyiniz.", InfoStatus.Alert).ShowDialog();
             }
         }
         private void EtsyWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -402,7 +402,7 @@ namespace SoldeVan.Views.Etsy
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            var asdsd = new PopupWindow("Nasıl Kullanılır", "Mevcutta olan hazır markaları görmek için 'Marka Seç' alanına tıklamanız yeterli. Ana Kategori Ara yazan alana yazdığınız anahtar kelimeyi kaynak kategorilerin isimlerinde arar. Marka Sec alanına markanızı yazdığınızda markanızı bulan ve hazır marka olan ürünleri aktarabilir. Stok Kodu Seç yazdığınız alana virigül ile ayırarak aktarımı birleştirebilirsiniz.", InfoStatus.Alert).ShowDialog();
+            new PopupWindow("Nasıl Kullanılır", "Mevcutta olan hazır markaları görmek için 'Marka Seç' alanına tıklamanız yeterli. Ana Kategori Ara yazan alana yazdığınız anahtar kelimeyi kaynak kategorilerin isimlerinde arar. Marka Sec alanına markanızı yazdığınızda markanızı bulan ve hazır marka olan ürünleri aktarabilir. Stok Kodu Seç yazdığınız alana virigül ile ayırarak aktarımı birleştirebilirsiniz.", InfoStatus.Alert).ShowDialog();
         }
 
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)

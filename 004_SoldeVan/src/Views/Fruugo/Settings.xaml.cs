@@ -237,7 +237,7 @@ namespace SoldeVan.Views.Fruugo
             var response = fruugo.TestServis(txtFRUsername.Text.Trim(), txtFRPassword.Text.Trim());
             if (response.StatusCode != System.Net.HttpStatusCode.OK)
             {
-                bool? result = new PopupWindow((string)FindResource("fruugoHata"), (string)FindResource("fruugoServisRes") + response.Content, InfoStatus.Error).ShowDialog();
+                new PopupWindow((string)FindResource("fruugoHata"), (string)FindResource("fruugoServisRes") + response.Content, InfoStatus.Error).ShowDialog();
                 return;
             }
 
@@ -371,7 +371,7 @@ namespace SoldeVan.Views.Fruugo
             durum.PlatformTipi = EntegrasyonTipi.FromFruugo;
             durum.Durum.AyarKayitEdildi = true;
             DBIslemleri.AyarDurumKaydet(durum);
-            bool? popupResult = new PopupWindow((string)FindResource("fruugoKayitRes"), (string)FindResource("fruugoKayitResAcik"), InfoStatus.Success).ShowDialog();
+            new PopupWindow((string)FindResource("fruugoKayitRes"), (string)FindResource("fruugoKayitResAcik"), InfoStatus.Success).ShowDialog();
         }
 
         /// <summary>

@@ -436,7 +436,7 @@ namespace SoldeVan.Views.Getir
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            var popup = new PopupWindow("Bilgi", "Eşleştirme ekranında birden fazla filtreyi aynı anda kullanabilirsiniz.\r\nHerhangi bir fitreleme işlemi sonrası kategori eşleştirme cache temizlenecektir. Bu işlemden dolayı filtreleme sonrası bekleme süreciniz uzuyabilir.", InfoStatus.Busy).ShowDialog();
+            new PopupWindow("Bilgi", "Eşleştirme ekranında birden fazla filtreyi aynı anda kullanabilirsiniz.\r\nHerhangi bir fitreleme işlemi sonrası kategori eşleştirme cache temizlenecektir. Bu işlemden dolayı filtreleme sonrası bekleme süreciniz uzuyabilir.", InfoStatus.Busy).ShowDialog();
         }
         private void btnMagazaEslestir_Click(object sender, RoutedEventArgs e)
         {

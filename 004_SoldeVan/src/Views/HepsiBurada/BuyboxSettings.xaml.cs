@@ -221,7 +221,7 @@ namespace SoldeVan.Views.HepsiBurada
             {
                 _timer.timerHbBuybox.Stop();
             }
-            var lcrResult1 = new PopupWindow("Bilgilendirme", "Hepsiburada için buybox ayarları başarıyla kaydedildi.", InfoStatus.Info).ShowDialog();
+            new PopupWindow("Bilgilendirme", "Hepsiburada için buybox ayarları başarıyla kaydedildi.", InfoStatus.Info).ShowDialog();
         }
 
         private void Txt_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)

@@ -105,7 +105,7 @@ namespace SoldeVan.Views.HepsiBurada
                     {
                         message = "Lütfen kargoya vereceğiniz paketleri seçin";
                     }
-                    MessageBoxResult mess = MessageBox.Show(message, "Sipariş Bilgi", MessageBoxButton.OK, MessageBoxImage.Information);
+                    MessageBox.Show(message, "Sipariş Bilgi", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
                 catch
                 { }

@@ -68,10 +68,10 @@ namespace SoldeVan.Views.HepsiBurada
             #endregion
 
             cbNumberOfRecords.Items.Add("30");
-            int x30 = cbNumberOfRecords.Items.Add("50");
-            int x100 = cbNumberOfRecords.Items.Add("100");
-            int x200 = cbNumberOfRecords.Items.Add("200");
-            int x500= cbNumberOfRecords.Items.Add("500");
+            cbNumberOfRecords.Items.Add("50");
+            cbNumberOfRecords.Items.Add("100");
+            cbNumberOfRecords.Items.Add("200");
+            cbNumberOfRecords.Items.Add("500");
 
             // Selecting "500" raises cbNumberOfRecords_SelectionChanged, which runs Pagination(5)
             // and sets numberOfRecords to 500, overriding the field's initial 100.
@@ -199,7 +199,7 @@ namespace SoldeVan.Views.HepsiBurada
                         }
                     }
 
-                    MessageBoxResult res = System.Windows.MessageBox.Show(message, "Silme Bilgilendirmesi", MessageBoxButton.OK, MessageBoxImage.Information);
+                    System.Windows.MessageBox.Show(message, "Silme Bilgilendirmesi", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
                 catch
                 {

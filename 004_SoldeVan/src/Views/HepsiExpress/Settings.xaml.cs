@@ -195,13 +195,13 @@ namespace SoldeVan.Views.HepsiExpress
             // enabled.
             if (string.IsNullOrEmpty(txtHepsiExpressLisansAdi.Text.Trim()))
             {
-                MessageBoxResult messageFirmaBosMuKontrol = System.Windows.MessageBox.Show(Statik.Dil[tlKey.LisansKodu], Statik.Dil[tlKey.Uyari], MessageBoxButton.OK, MessageBoxImage.Warning);
+                System.Windows.MessageBox.Show(Statik.Dil[tlKey.LisansKodu], Statik.Dil[tlKey.Uyari], MessageBoxButton.OK, MessageBoxImage.Warning);
                 txtHepsiExpressLisansAdi.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(txtHepsiExpressMerchantID.Text.Trim()))
             {
-                MessageBoxResult messageMerchantBosMuKontrol = System.Windows.MessageBox.Show(Statik.Dil[tlKey.MerchantIDEmptyWarn], Statik.Dil[tlKey.Uyari], MessageBoxButton.OK, MessageBoxImage.Warning);
+                System.Windows.MessageBox.Show(Statik.Dil[tlKey.MerchantIDEmptyWarn], Statik.Dil[tlKey.Uyari], MessageBoxButton.OK, MessageBoxImage.Warning);
                 txtHepsiExpressMerchantID.Focus();
                 return;
             }
@@ -209,7 +209,7 @@ namespace SoldeVan.Views.HepsiExpress
             var tryCheck = Statik.LisansGecerli(Statik.LisansKontrol());
             if (!tryCheck)
             {
-                var popup = new PopupWindow(Statik.Dil[tlKey.Warning], Statik.Dil[tlKey.LicenceCodeError], InfoStatus.Warning).ShowDialog();
+                new PopupWindow(Statik.Dil[tlKey.Warning], Statik.Dil[tlKey.LicenceCodeError], InfoStatus.Warning).ShowDialog();
                 return;
             }
 
@@ -259,7 +259,7 @@ namespace SoldeVan.Views.HepsiExpress
                 // This informational message is shown only when barcode transfer is unchecked.
                 if (chkHepsiExpressBarkodaGoreAktar.IsChecked == false)
                 {
-                    MessageBoxResult messageBarkouda = System.Windows.MessageBox.Show(Statik.Dil[tlKey.CalderelBarkodayaGore], Statik.Dil[tlKey.Bilgi], MessageBoxButton.OK);
+                    System.Windows.MessageBox.Show(Statik.Dil[tlKey.CalderelBarkodayaGore], Statik.Dil[tlKey.Bilgi], MessageBoxButton.OK);
                 }
             }
             //Barkoda göre aktarım
@@ -283,7 +283,7 @@ namespace SoldeVan.Views.HepsiExpress
             ayardurum.Durum.AyarKayitEdildi = true;
             SoldeVan.BL.DBIslemleri.AyarDurumKaydet(ayardurum);
 
-            var resultPopup2 = new PopupWindow(Statik.Dil[tlKey.Attention], Statik.Dil[tlKey.AyarlarKaydedildi], InfoStatus.Success).ShowDialog();
+            new PopupWindow(Statik.Dil[tlKey.Attention], Statik.Dil[tlKey.AyarlarKaydedildi], InfoStatus.Success).ShowDialog();
 
         }
         /// <summary>

@@ -424,7 +424,7 @@ namespace SoldeVan.Views.Idefix
                         }
                     }
 
-                    var result2 = MessageBox.Show("İdefix Ürünler Aktarılıyor.\nİşlemin bitmesini isterseniz \"Tamam\" butonuna basınız.\nArkaplanda işlemin devam etmesini isterseniz \"İptal\" butonuna basınız.");
+                    MessageBox.Show("İdefix Ürünler Aktarılıyor.\nİşlemin bitmesini isterseniz \"Tamam\" butonuna basınız.\nArkaplanda işlemin devam etmesini isterseniz \"İptal\" butonuna basınız.");
                     btnTest.IsEnabled = true;
                     btnTest.Content = "Kaydet";
                 }

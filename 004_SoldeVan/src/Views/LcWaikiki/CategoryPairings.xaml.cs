@@ -228,7 +228,7 @@ namespace SoldeVan.Views.LcWaikiki
                 if (SoldeVan.BL.CurrentSession.UserName.EndsWith(@"!8Ar@S@tinAl#"))
                 {
                     // bu kullanıcılara toplu aktarmaya izin verilmiyor.
-                    var dialog1 = new PopupWindow("Uyarı", "Bu işleme izniniz bulunmamaktadır. Stok kodu aramayı kullanarak işlem yapabilirsiniz.", InfoStatus.Warning).ShowDialog();
+                    new PopupWindow("Uyarı", "Bu işleme izniniz bulunmamaktadır. Stok kodu aramayı kullanarak işlem yapabilirsiniz.", InfoStatus.Warning).ShowDialog();
                     return;
                 }
             }

@@ -202,7 +202,7 @@ namespace SoldeVan.Views.Maximum
             }
             else
             {
-                var b = new PopupWindow("Bilgi", "Pazaryerine Ürün Post Etme işlemi zaten devam ediyor. \nÖnce mevcut olanın tamamlanmasını lütfen bekleyin.", InfoStatus.Info).ShowDialog();
+                new PopupWindow("Bilgi", "Pazaryerine Ürün Post Etme işlemi zaten devam ediyor. \nÖnce mevcut olanın tamamlanmasını lütfen bekleyin.", InfoStatus.Info).ShowDialog();
             }
         }
 

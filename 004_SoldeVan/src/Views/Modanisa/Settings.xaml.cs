@@ -292,7 +292,7 @@ namespace SoldeVan.Views.Modanisa
                     }
                     else
                     {
-                        var dialogResult = MessageBox.Show("Otomasyon metodlarından en az biri çalıştığı için şuanda ürünleri Modanisa'ya aktaramazsınız. Lütfen daha sonra tekrar deneyiniz.");
+                        MessageBox.Show("Otomasyon metodlarından en az biri çalıştığı için şuanda ürünleri Modanisa'ya aktaramazsınız. Lütfen daha sonra tekrar deneyiniz.");
                         BtnAyarlariKaydet.IsEnabled = true;
                         BtnAyarlariKaydet.Content = "Ayarları Kaydet";
                     }

@@ -66,7 +66,7 @@ namespace SoldeVan.Views.N11
             }
             catch (Exception ex)
             {
-                MessageBoxResult res =  MessageBox.Show("Siparişler Gelirken Bir Sorun Oluştu.Hata\r\n"+ex.Message.ToString()); 
+                MessageBox.Show("Siparişler Gelirken Bir Sorun Oluştu.Hata\r\n"+ex.Message.ToString()); 
             }
         }
         class NewOrders

@@ -103,7 +103,7 @@ namespace SoldeVan.Views.Pazarama
                 urunListesi = pazarama.PazaramaEslesenUrunlerList(barkod, urunAdi);
                 if (!urunListesi.Any())
                 {
-                    MessageBoxResult messageBoxResult = MessageBox.Show(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(163173), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(32608));
+                    MessageBox.Show(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(163173), A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(32608));
                 }
             }
             catch (Exception ex)

@@ -40,7 +40,7 @@ namespace SoldeVan.Views.Shared
             // runs without it.
             if (!IsAuthorizeForCatMap)
             {
-                MessageBoxResult rslt2 = MessageBox.Show("Bu ayarı yapmak için yetkiniz bulunmamaktadır", "Yetki Hatası", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                MessageBox.Show("Bu ayarı yapmak için yetkiniz bulunmamaktadır", "Yetki Hatası", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 return;
             }
 
@@ -771,7 +771,7 @@ namespace SoldeVan.Views.Shared
                         int.TryParse(OzellikLang.Deger, out dilKodu);
                         if (dilKodu < 2)
                         {
-                            MessageBoxResult rsltDil = MessageBox.Show("Geçerli bir Dil Kodu seçmelisiniz", "Uyarı Mesajı", MessageBoxButton.OK, MessageBoxImage.Error);
+                            MessageBox.Show("Geçerli bir Dil Kodu seçmelisiniz", "Uyarı Mesajı", MessageBoxButton.OK, MessageBoxImage.Error);
                             btnEslestir.IsEnabled = true;
                             return;
                         }

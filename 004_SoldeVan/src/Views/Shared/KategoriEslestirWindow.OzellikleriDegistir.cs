@@ -731,7 +731,7 @@ namespace SoldeVan.Views.Shared
                 MarketPlace.Model.MaximumGetSellersResultModel sellerSonuc = maximum.GetSellerDelivery();
                 if (!sellerSonuc.success)
                 {
-                    MessageBoxResult maximumMesaj = System.Windows.MessageBox.Show("Maximum teslimat bilgileri alınamadı: " + sellerSonuc.message);
+                    System.Windows.MessageBox.Show("Maximum teslimat bilgileri alınamadı: " + sellerSonuc.message);
                     return;
                 }
 
@@ -901,7 +901,7 @@ namespace SoldeVan.Views.Shared
                 // before mapping.
                 if (r.results == null || r.results.Count <= 0)
                 {
-                    MessageBoxResult resultxxx = System.Windows.MessageBox.Show("Kargo Şablonu bulunamadı. Lütfen Etsy üzerinden bir kargo şablonu oluşturun.");
+                    System.Windows.MessageBox.Show("Kargo Şablonu bulunamadı. Lütfen Etsy üzerinden bir kargo şablonu oluşturun.");
                     return;
                 }
                 else

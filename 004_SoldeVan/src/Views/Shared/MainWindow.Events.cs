@@ -152,7 +152,7 @@ namespace SoldeVan.Views.Shared
 
                     mi.Click += RestartApp;
 
-                    int index = MainMenu.Items.Add(mi);
+                    MainMenu.Items.Add(mi);
                     // Stopping the timer after the item is added keeps the menu from gaining a
                     // second restart entry. If an exception is thrown before this point, the timer
                     // keeps ticking and the check is retried.

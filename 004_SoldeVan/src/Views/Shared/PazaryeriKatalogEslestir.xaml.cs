@@ -66,11 +66,11 @@ namespace SoldeVan.Views.Shared
             // Setting SelectedValue to "250" raises SelectionChanged, which sets recordsPerPage to
             // 250 before Loaded fills the grid. recordsPerPage starts at 0, and Take(0) would show
             // an empty first page, so these lines must stay ahead of the Loaded handler.
-            int a75 = cbNumberOfRecords.Items.Add("75");
-            int a100 = cbNumberOfRecords.Items.Add("100");
-            int a150 = cbNumberOfRecords.Items.Add("150");
+            cbNumberOfRecords.Items.Add("75");
+            cbNumberOfRecords.Items.Add("100");
+            cbNumberOfRecords.Items.Add("150");
             cbNumberOfRecords.Items.Add("200");
-            int a250 = cbNumberOfRecords.Items.Add("250");
+            cbNumberOfRecords.Items.Add("250");
             cbNumberOfRecords.SelectedValue = "250";
 
             this.Loaded += MainWindow_Loaded;

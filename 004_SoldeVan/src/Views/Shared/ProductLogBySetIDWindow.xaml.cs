@@ -63,7 +63,7 @@ namespace SoldeVan.Views.Shared
                         if (dlg.ShowDialog() == true)
                         {
                             BL.BLExcelExport.DonwloadExcel(BL.Statik.ConvertToDataTable(result), "UrunLog", dlg.FileName);
-                            MessageBoxResult resultMb = MessageBox.Show("Loglar Excele Aktarıldı. Dosyayı açmak istermisiniz? ", "Bilgi Ekranı", MessageBoxButton.OK, MessageBoxImage.Information);
+                            MessageBox.Show("Loglar Excele Aktarıldı. Dosyayı açmak istermisiniz? ", "Bilgi Ekranı", MessageBoxButton.OK, MessageBoxImage.Information);
                         }
                     }
                     else
@@ -73,7 +73,7 @@ namespace SoldeVan.Views.Shared
                 }
                 catch (Exception ex)
                 {
-                    MessageBoxResult resultHata = MessageBox.Show("Hata oluştu: " + ex.Message);
+                    MessageBox.Show("Hata oluştu: " + ex.Message);
                 }
             });
         }

@@ -81,7 +81,7 @@ namespace SoldeVan.Views.Skroutz
                     return;
                 }
             }
-            var popup = new PopupWindow("Başarısız", $"Skroutz Sistemine Sipariş Bilgileri Aktarılamadı, Tekrar Deneyin...", MarketPlace.Model.InfoStatus.Error).ShowDialog();
+            new PopupWindow("Başarısız", $"Skroutz Sistemine Sipariş Bilgileri Aktarılamadı, Tekrar Deneyin...", MarketPlace.Model.InfoStatus.Error).ShowDialog();
         }
 
         private void btnListele_Click(object sender, RoutedEventArgs e)

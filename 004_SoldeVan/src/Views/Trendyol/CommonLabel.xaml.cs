@@ -47,12 +47,12 @@ namespace SoldeVan.Views.Trendyol
 			}
 			cbYazicilar.SelectedValue = "Dosyaya Yaz";
 			var CommonLabel = cbTipi.Items.Add("KARGO ETİKET");
-			var AwbPdf = cbTipi.Items.Add("AWB");
+			cbTipi.Items.Add("AWB");
 			cbTipi.SelectedValue = "KARGO ETİKET";
 
-			var Png = CommonLabelType.Items.Add("PNG");
-			var pb = CommonLabelType.Items.Add("PNG (b64)");
-			var pg = CommonLabelType.Items.Add("PDF (b64)");
+			CommonLabelType.Items.Add("PNG");
+			CommonLabelType.Items.Add("PNG (b64)");
+			CommonLabelType.Items.Add("PDF (b64)");
 			CommonLabelType.SelectedValue = "PNG";
 		}
 		private void btnListele_Click(object sender, RoutedEventArgs e)
@@ -168,7 +168,7 @@ namespace SoldeVan.Views.Trendyol
 						{
 							// An exception for one package is shown at once, and the loop
 							// continues with the remaining packages.
-							var mest = MessageBox.Show(ex.Message);
+							MessageBox.Show(ex.Message);
 						}
 					}
 					// All collected failures are shown together in one box after every package has

@@ -517,7 +517,7 @@ namespace SoldeVan.Views.TrendyolGO
 				DBIslemleri.AyarDurumKaydet(ayarDurum);
 
 				PopupWindow popupWindow = new PopupWindow("Bilgi", "Ayarlarınız başarı ile kaydedilmiştir.", InfoStatus.Info);
-				bool? dialogResult = popupWindow.ShowDialog();
+				popupWindow.ShowDialog();
 			}
 		}
 

@@ -395,7 +395,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            var page = new PopupWindow(Statik.Dil[tlKey.uyari], Statik.Dil[tlKey.tanimlamalarUyari], InfoStatus.Error).ShowDialog();
+            new PopupWindow(Statik.Dil[tlKey.uyari], Statik.Dil[tlKey.tanimlamalarUyari], InfoStatus.Error).ShowDialog();
         }
 
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)

@@ -79,11 +79,11 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             {
                 if (dateBas.SelectedDate == null)
                 {
-                    bool? basdategirilmedi = new PopupWindow("Dikkat", "Başlangıç tarihi girilmedi.", InfoStatus.Information).ShowDialog();
+                    new PopupWindow("Dikkat", "Başlangıç tarihi girilmedi.", InfoStatus.Information).ShowDialog();
                 }
                 else if (dateBit.SelectedDate == null)
                 {
-                    bool? bitdateegirilmedi = new PopupWindow("Dikkat", "Bitiş tarihi girilmedi.", InfoStatus.Information).ShowDialog();
+                    new PopupWindow("Dikkat", "Bitiş tarihi girilmedi.", InfoStatus.Information).ShowDialog();
                 }
                 else
                 {
@@ -154,7 +154,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
                 if (result == true)
                 {
                     BLExcelExport.DonwloadExcel(Statik.ConvertToDataTable(toExcelList), Statik.Dil[tlKey.PackageListDataTable], saveFileDialog.FileName);
-                    MessageBoxResult donwloadInfo = MessageBox.Show("Excel indirme işlemi tamamlandı.", "Bilgi", MessageBoxButton.OK, MessageBoxImage.Information);
+                    MessageBox.Show("Excel indirme işlemi tamamlandı.", "Bilgi", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
             }
             else

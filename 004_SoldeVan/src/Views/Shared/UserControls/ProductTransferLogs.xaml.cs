@@ -328,7 +328,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 }
                 catch (Exception ex)
                 {
-                    var dialogResult = MessageBox.Show("Exporta aktarılırken bir hata oluştu " + ex.Message);
+                    MessageBox.Show("Exporta aktarılırken bir hata oluştu " + ex.Message);
                 }
 
             });
