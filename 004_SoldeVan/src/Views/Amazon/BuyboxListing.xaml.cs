@@ -155,10 +155,10 @@ namespace SoldeVan.Views.Amazon
             // show the same "nothing selected" message.
             if (list.Count == 0 || list.Count > this.buyboxLimit - this.buyboxCount)
             {
-                bool? result = new PopupWindow("Uyarı", "Aktarılacak Ürün Seçilmedi", InfoStatus.Error).ShowDialog();
+                new PopupWindow("Uyarı", "Aktarılacak Ürün Seçilmedi", InfoStatus.Error).ShowDialog();
                 return;
             }
-            List<AmazonUrunler> list2 = DBLocal.SelectAmazonUrunler(0, 0, "", "", "", 0, 0, "", false, null).ToList<AmazonUrunler>();
+            DBLocal.SelectAmazonUrunler(0, 0, "", "", "", 0, 0, "", false, null).ToList<AmazonUrunler>();
             list.ForEach(delegate (AmazonUrunler x)
             {
                 // The flag is set in memory before the database update, so the grid shows Buybox

@@ -91,7 +91,7 @@ namespace SoldeVan.Views.Shared.NavigationBars
                     using (ZipFile zip = new ZipFile())
                     {
                         // An empty directory-in-archive puts defaults.json at the zip root.
-                        ZipEntry e0 = zip.AddFile(Statik.MarketPlaceKlasorYolu + "\\defaults.json", "");
+                        zip.AddFile(Statik.MarketPlaceKlasorYolu + "\\defaults.json", "");
                         // Saves only if an entry was added.
                         if (zip.EntryFileNames.Count > 0)
                             zip.Save(ofd.FileName);
@@ -111,7 +111,7 @@ namespace SoldeVan.Views.Shared.NavigationBars
                     {
                         // Packs AppLogs.txt at the zip root; the same filter as the settings
                         // export is reused.
-                        ZipEntry e0 = zip.AddFile(Statik.MarketPlaceKlasorYolu + "\\AppLogs.txt", "");
+                        zip.AddFile(Statik.MarketPlaceKlasorYolu + "\\AppLogs.txt", "");
                         if (zip.EntryFileNames.Count > 0)
                             zip.Save(ofd.FileName);
                     }
