@@ -72,7 +72,7 @@ namespace SoldeVan.Views.Pazarama
 			// The button stays disabled until the worker completes, so a second run cannot start
 			// while the worker is busy.
 			btnhbTaleplistele.IsEnabled = false;
-			this.lblListelenenSayisi.Content = (string)SoldeVan.BL.Statik.Dil[SoldeVan.BL.tlKey.ToLoadedTheList];
+			this.lblListelenenSayisi.Content = SoldeVan.BL.Statik.Dil[SoldeVan.BL.tlKey.ToLoadedTheList];
 			if (this.dpSoruTarihi.SelectedDate is null)
 			{
 				new Shared.PopupWindow(SoldeVan.BL.Statik.Dil[SoldeVan.BL.tlKey.PleaseEnterTheDateForTheFilter],
