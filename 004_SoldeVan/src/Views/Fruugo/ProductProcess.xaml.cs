@@ -65,21 +65,21 @@ namespace SoldeVan.Views.Fruugo
             {
                 foreach (var item in productStatusList)
                 {
-                    foreach (var item2 in item.Products)
+                    foreach (var product in item.Products)
                     {
                         // Products with no SKU map add no rows.
-                        if (item2.Value.Skus != null)
+                        if (product.Value.Skus != null)
                         {
                             // One row per SKU: a response holding two products with three SKUs
                             // each yields six rows, each repeating its product's id.
-                            foreach (var item3 in item2.Value.Skus)
+                            foreach (var sku in product.Value.Skus)
                             {
                                 itemProd = new ProductStatusDetail();
-                                itemProd.Status = item3.Value.Status;
-                                itemProd.Error = item3.Value.Reason;
-                                itemProd.ProductCartId = item2.Value.ProductId;
+                                itemProd.Status = sku.Value.Status;
+                                itemProd.Error = sku.Value.Reason;
+                                itemProd.ProductCartId = product.Value.ProductId;
                                 // The SKU dictionary key is shown as the stock code.
-                                itemProd.ProductStockCode = item3.Key;
+                                itemProd.ProductStockCode = sku.Key;
                                 listProd.Add(itemProd);
                             }
                         }

@@ -273,10 +273,10 @@ namespace SoldeVan.Views.HepsiBurada
                     }
                 }
 
-                HepsiBuradaV2.StatusProduct item2 = dataGrid.Items[i] as HepsiBuradaV2.StatusProduct;
-                if (item2.IsChecked)
+                HepsiBuradaV2.StatusProduct statusProduct = dataGrid.Items[i] as HepsiBuradaV2.StatusProduct;
+                if (statusProduct.IsChecked)
                 {
-                    selectedItems.Add(item2);
+                    selectedItems.Add(statusProduct);
                 }
             }
 

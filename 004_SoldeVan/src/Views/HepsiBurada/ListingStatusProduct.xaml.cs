@@ -199,8 +199,8 @@ namespace SoldeVan.Views.HepsiBurada
                 }
                 else
                 {
-                    HepsiBuradaV2.ListingClass.Listing item2 = dt.Items[i] as HepsiBuradaV2.ListingClass.Listing;
-                    if (item2.IsChecked) { secilenurunler.Add(item2); }
+                    HepsiBuradaV2.ListingClass.Listing item = dt.Items[i] as HepsiBuradaV2.ListingClass.Listing;
+                    if (item.IsChecked) { secilenurunler.Add(item); }
                 }
             }
             // If nothing is ticked, the grid's current selection is used instead.

@@ -69,8 +69,8 @@ namespace SoldeVan.Views.HepsiBurada
             ayarlar.HepsiBuradaIadeSiparisSuresi = ayarSure;
             BL.DBIslemleri.AyarKaydet(ayarlar, true);
             ayarlariGetir();
-            var result2 = new Shared.PopupWindow("Basarili", "Islem Basarili", InfoStatus.success);
-            result2.ShowDialog();
+            var popup = new Shared.PopupWindow("Basarili", "Islem Basarili", InfoStatus.success);
+            popup.ShowDialog();
         }
 
 

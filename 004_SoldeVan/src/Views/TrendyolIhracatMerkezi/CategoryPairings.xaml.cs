@@ -400,19 +400,19 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
 
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
-            var text = (TextBox)sender;
+            var textBox = (TextBox)sender;
             // Starts a search only when the text differs from the last one searched. Text typed
             // while a load is running is searched when that load completes.
-            if (sonarama == "" || sonarama != text.Text)
+            if (sonarama == "" || sonarama != textBox.Text)
             {
                 if (!worker.IsBusy)
                 {
-                    sonarama = text.Text;
-                    worker.RunWorkerAsync(text.Text);
+                    sonarama = textBox.Text;
+                    worker.RunWorkerAsync(textBox.Text);
                 }
                 else
                 {
-                    bekleyenArama = text.Text;
+                    bekleyenArama = textBox.Text;
                 }
             }
         }
