@@ -132,7 +132,7 @@ namespace SoldeVan
                         // Status 9 is the value this method writes to the order further down. An
                         // order already at 9 is skipped whole, so approving the same claim again
                         // does not re-mark its lines.
-                        if (ilgili.Durum == 9)
+                        if (ilgili.Durum == (int)WebSiparisDurumlari.Iade)
                         {
                             continue;
                         }
@@ -148,7 +148,7 @@ namespace SoldeVan
 
                                 if (urunSiparis != null)
                                 {
-                                    SetSiparisUrunDurumResponse s1 = BL.CalderelServis.SetSiparisUrunDurum(new SetSiparisUrunDurumRequest
+                                    BL.CalderelServis.SetSiparisUrunDurum(new SetSiparisUrunDurumRequest
                                     {
                                         SiparisID = ilgili.ID,
                                         SiparisUrunID = urunSiparis.ID,
@@ -162,7 +162,7 @@ namespace SoldeVan
 
                             // The order status is set after its lines, and it is set even when
                             // none of the lines matched.
-                            SetSiparisDurumResponse s2 = BL.CalderelServis.SetSiparisDurum(new SetSiparisDurumRequest
+                            BL.CalderelServis.SetSiparisDurum(new SetSiparisDurumRequest
                             {
                                 SiparisID = ilgili.ID,
                                 Durum = WebSiparisDurumlari.Iade
@@ -293,7 +293,7 @@ namespace SoldeVan
         private void btnIadeEslestir_Click(object sender, RoutedEventArgs e)
         {
             UrunIadeEslestirme ed = new UrunIadeEslestirme();
-            bool? x = ed.ShowDialog();
+            ed.ShowDialog();
 
         }
 

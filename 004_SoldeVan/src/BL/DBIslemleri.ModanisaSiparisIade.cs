@@ -44,22 +44,22 @@ namespace SoldeVan.BL {
         public static int GetPaketLimit() {
             // Zero is returned when there is no row, when the column is NULL, or when its text is
             // empty, so 0 also means "no limit recorded".
-            int num = 0;
+            int paketLimit = 0;
             using (SQLiteConnection sqLiteConnection = new SQLiteConnection(DBIslemleri.ConnectionString)) {
                 SQLiteCommand SQLiteCommand = new SQLiteCommand(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603793), sqLiteConnection);
                 sqLiteConnection.Open();
                 SQLiteDataReader SQLiteDataReader = SQLiteCommand.ExecuteReader();
                 if (SQLiteDataReader.Read()) {
-                    object obj1 = ((DbDataReader) SQLiteDataReader)[A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603866)];
-                    object obj2 = DBNull.Value;
+                    object limitDegeri = ((DbDataReader) SQLiteDataReader)[A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603866)];
+                    object bosDeger = DBNull.Value;
                     // The value is checked against DBNull before Convert.ToInt32, because
                     // converting DBNull would throw.
-                    if (!obj1.Equals(obj2)) {
-                        obj1 = ((DbDataReader) SQLiteDataReader)[A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603866)];
+                    if (!limitDegeri.Equals(bosDeger)) {
+                        limitDegeri = ((DbDataReader) SQLiteDataReader)[A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603866)];
                         // An empty string is checked as well, since Convert.ToInt32 on empty text
                         // throws a FormatException.
-                        if (!String.IsNullOrEmpty(obj1.ToString()))
-                            num = Convert.ToInt32(((DbDataReader) SQLiteDataReader)[A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603866)]);
+                        if (!String.IsNullOrEmpty(limitDegeri.ToString()))
+                            paketLimit = Convert.ToInt32(((DbDataReader) SQLiteDataReader)[A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(603866)]);
                     }
                 }
                 SQLiteDataReader.Close();
@@ -67,7 +67,7 @@ namespace SoldeVan.BL {
                 sqLiteConnection.Close();
                 sqLiteConnection.Dispose();
             }
-            return num;
+            return paketLimit;
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace SoldeVan.BL {
                 // that matches no row or throws looks the same to the caller as a successful
                 // update.
                 try {
-                    int num = SQLiteCommand.ExecuteNonQuery();
+                    SQLiteCommand.ExecuteNonQuery();
                     SQLiteCommand.Dispose();
                     sqLiteConnection.Close();
                     sqLiteConnection.Dispose();
@@ -232,7 +232,7 @@ namespace SoldeVan.BL {
                 // As with the update, errors and a zero row count are not reported back. The
                 // current time is passed together with the two keys.
                 try {
-                    int num = SQLiteCommand.ExecuteNonQuery();
+                    SQLiteCommand.ExecuteNonQuery();
                     SQLiteCommand.Dispose();
                     sqLiteConnection.Close();
                     sqLiteConnection.Dispose();
@@ -253,7 +253,7 @@ namespace SoldeVan.BL {
                 SQLiteCommand SQLiteCommand = new SQLiteCommand(string.Empty, SqLiteConnection);
                 SQLiteCommand.CommandText = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608157);
                 SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608248), AZMerchantID);
-                int num = SQLiteCommand.ExecuteNonQuery();
+                SQLiteCommand.ExecuteNonQuery();
                 SQLiteCommand.Dispose();
                 // This close is skipped when an exception is thrown above; the connection is not
                 // in a using block.
@@ -283,7 +283,7 @@ namespace SoldeVan.BL {
                 SQLiteCommand.CommandText = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(608454);
                 // This statement runs once before any node is written, so it always runs ahead of
                 // the inserts in the loop below.
-                int num = SQLiteCommand.ExecuteNonQuery();
+                SQLiteCommand.ExecuteNonQuery();
                 // Each insert commits on its own with no enclosing transaction. If one node fails,
                 // the nodes before it stay written, the rest are skipped and false is returned.
                 foreach (AmazonApi.AmazonTreeXmlResultCalderel.node node in tres.Nodes) {
@@ -293,15 +293,15 @@ namespace SoldeVan.BL {
                     SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609054), node._ParentNodeId);
                     SQLiteParameterCollection parameters = SQLiteCommand.Parameters;
                     string parameterName = A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609093);
-                    object obj;
+                    object nodeAdi;
                     // A node with parent id 0 is a root and takes its name from the full browse
                     // path; every other node uses its store context name.
                     if (node._ParentNodeId != 0L) {
-                        obj = node.BrowseNodeStoreContextName;
+                        nodeAdi = node.BrowseNodeStoreContextName;
                     }
                     else
-                        obj = node.BrowsePathByName;
-                    parameters.AddWithValue(parameterName, obj);
+                        nodeAdi = node.BrowsePathByName;
+                    parameters.AddWithValue(parameterName, nodeAdi);
                     SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609128), node.BrowseNodeStoreContextName);
                     SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609183), (!node.HasChildren) ? 0 : 1);
                     SQLiteCommand.Parameters.AddWithValue(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(609208), node.ProductTypeDefinitions);
@@ -364,7 +364,7 @@ namespace SoldeVan.BL {
                     SQLiteParameter4.Value = Convert.ToInt32(IadeDurum.EntegrasyonKaydedildi);
                     SQLiteParameter SQLiteParameter5 = SQLiteCommand.Parameters.Add(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(611909), DbType.DateTime);
                     SQLiteParameter5.Value = DateTime.Now;
-                    int num = SQLiteCommand.ExecuteNonQuery();
+                    SQLiteCommand.ExecuteNonQuery();
                 }
                 // This close is also skipped on an exception, because the connection is not in a
                 // using block.

@@ -107,14 +107,14 @@ namespace SoldeVan.Views.Akakce
 			}
 			if (string.IsNullOrEmpty(txtUsername.Text.Trim()))
 			{
-				var result = MessageBox.Show("Kullanıcı Adı Alanı Boş Geçilemez!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
-				var isFocused = txtUsername.Focus();
+				MessageBox.Show("Kullanıcı Adı Alanı Boş Geçilemez!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
+				txtUsername.Focus();
 				return;
 			}
 			if (string.IsNullOrEmpty(txtPassword.Text.Trim()))
 			{
-				var result = MessageBox.Show("Şifre Alanı Boş Geçilemez!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
-				var isFocused = txtPassword.Focus();
+				MessageBox.Show("Şifre Alanı Boş Geçilemez!", "Bilgilendirme", MessageBoxButton.OK, MessageBoxImage.Warning);
+				txtPassword.Focus();
 				return;
 			}
 

@@ -62,7 +62,7 @@ namespace SoldeVan.Views.AmazonDE
         {
             if (dpBaslangıcTarihi.SelectedDate == null)
             {
-                var wew = MessageBox.Show("Başlangıç tarihi seçmelisiniz!");
+                MessageBox.Show("Başlangıç tarihi seçmelisiniz!");
                 return;
             }
             // The button stays disabled until RunWorkerCompleted, which prevents a second
@@ -107,7 +107,7 @@ namespace SoldeVan.Views.AmazonDE
             // slot was chosen.
             if (cbSlotDate.Text == "Seçim Yap...." || (cbSlotDate.Text == "" || cbSlotDate.SelectedIndex == 0))
             {
-                var cvv = MessageBox.Show("Lütfen slot seçimi yapınız!");
+                MessageBox.Show("Lütfen slot seçimi yapınız!");
                 return;
             }
             // The combo box can still show entries while the response is null only if Clear was
@@ -122,7 +122,7 @@ namespace SoldeVan.Views.AmazonDE
             // while the slots are added in timeSlots order after Clear.
             if (apiAmazon.EasyShipCreate(EasyShipTimeSlotRespons.amazonOrderId, EasyShipTimeSlotRespons.timeSlots[cbSlotDate.SelectedIndex - 1].slotId))
             {
-                var weq = MessageBox.Show($"Amazon siparişi EasyShip'e başarı ile aktarılmıştır.");
+                MessageBox.Show($"Amazon siparişi EasyShip'e başarı ile aktarılmıştır.");
                 btnYazdir.Visibility = Visibility.Hidden;
                 // Passing null sender and args is fine because btnListele_Click reads neither; it
                 // re-queries the grid so the new "Created" status shows. It is skipped while the
@@ -147,7 +147,7 @@ namespace SoldeVan.Views.AmazonDE
             // back to false and the grid refreshed so the check box clears too.
             if(s.easyShipShipmentStatus == "Created")
             {
-                var g = MessageBox.Show("Sipariş Easyship'e işlenmiş. Tekrardan işlemek istermisiniz?");
+                MessageBox.Show("Sipariş Easyship'e işlenmiş. Tekrardan işlemek istermisiniz?");
                 s.IsChecked = false;
                 dtSiparisler.Items.Refresh();
                 return;
@@ -195,7 +195,7 @@ namespace SoldeVan.Views.AmazonDE
             // amazonOrderId) is kept per screen.
             if (selectedFile.Count != 1)
             {
-                var g = MessageBox.Show("Lütfen en az ve en çok bir siparişi seçin!");
+                MessageBox.Show("Lütfen en az ve en çok bir siparişi seçin!");
                 return;
             }
             // Clearing before the call resets the placeholder row at index 0, which the index
@@ -204,7 +204,7 @@ namespace SoldeVan.Views.AmazonDE
             this.EasyShipTimeSlotRespons = apiAmazon.EasyShipTimeSlot(selectedFile.First().orderNumber);
             if (EasyShipTimeSlotRespons.timeSlots is null)
             {
-                var gg = MessageBox.Show("Apiden slot bilgisi geldi fakat ekleyemedi!");
+                MessageBox.Show("Apiden slot bilgisi geldi fakat ekleyemedi!");
                 return;
             }
             string handoverMethodText = "";
@@ -221,7 +221,7 @@ namespace SoldeVan.Views.AmazonDE
                 }
                 // Each entry is numbered from 1 so that its number matches its combo index, the
                 // placeholder being 0.
-                var dene = cbSlotDate.Items.Add(++cc + "-" + item.startTime + "-" + item.endTime + "-" + handoverMethodText + "-" + EasyShipTimeSlotRespons.amazonOrderId);
+                cbSlotDate.Items.Add(++cc + "-" + item.startTime + "-" + item.endTime + "-" + handoverMethodText + "-" + EasyShipTimeSlotRespons.amazonOrderId);
             }
             btnYazdir.Visibility = Visibility.Visible;
             spSlotBilgileri.Visibility = Visibility.Visible;
@@ -233,7 +233,7 @@ namespace SoldeVan.Views.AmazonDE
         public void Clear()
         {
             cbSlotDate.Items.Clear();
-            var s = cbSlotDate.Items.Add("Seçim Yap....");
+            cbSlotDate.Items.Add("Seçim Yap....");
             cbSlotDate.SelectedIndex = 0;
             this.spSlotBilgileri.Visibility = Visibility.Hidden;
             this.btnYazdir.Visibility = Visibility.Hidden;
@@ -260,15 +260,15 @@ namespace SoldeVan.Views.AmazonDE
                         // only logged.
                         PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(@"c:\MarketPlace\" + t.orderNumber + @"-Barkod.pdf", System.IO.FileMode.Create));
                         document.Open();
-                        bool aut = document.AddAuthor("AppAmazon");
-                        bool tit = document.AddTitle("Calderel Market Yeri");
+                        document.AddAuthor("AppAmazon");
+                        document.AddTitle("Calderel Market Yeri");
                         Paragraph p = new Paragraph($"Calderel Market Yeri Amazon Satıcı Takip E-BarkodlarınDetay Bilgileri.\r\n\r\n" +
                             $"-Alıcı:{t.recipientName}\r\n" +
                             $"-Sipariş Nosu:{t.orderNumber}");
                         document.Add(p);
-                        bool result = document.Add(pdfImages);
+                        document.Add(pdfImages);
                         document.Close();
-                        var gg = MessageBox.Show("Lütfen Barkod Yolunu Kontrol Ediniz. Dosyanız başarılı bir şekilde oluşturuldu.");
+                        MessageBox.Show("Lütfen Barkod Yolunu Kontrol Ediniz. Dosyanız başarılı bir şekilde oluşturuldu.");
                         System.Diagnostics.Process.Start("explorer", @"c:\MarketPlace\");
                         return;
                     }
@@ -282,7 +282,7 @@ namespace SoldeVan.Views.AmazonDE
                     return;
                 }
             }
-            var aaa = MessageBox.Show($"Sipariş Easyship'e işlenmiş değil. Lütfen siparişi aktarınız!");
+            MessageBox.Show($"Sipariş Easyship'e işlenmiş değil. Lütfen siparişi aktarınız!");
             return;
         }
         public static ImageSource ConvertImage(System.Drawing.Image image)
@@ -297,7 +297,7 @@ namespace SoldeVan.Views.AmazonDE
                     bitmapImage.BeginInit();
                     MemoryStream memoryStream = new MemoryStream();
                     image.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Png);
-                    long num = memoryStream.Seek(0L, SeekOrigin.Begin);
+                    memoryStream.Seek(0L, SeekOrigin.Begin);
                     bitmapImage.StreamSource = memoryStream;
                     bitmapImage.EndInit();
                     return bitmapImage;

@@ -203,29 +203,29 @@ namespace SoldeVan.Views.Fruugo
 
             if (string.IsNullOrEmpty(txtFRLicenseKey.Text.Trim()))
             {
-                var result = MessageBox.Show((string)FindResource("lisansNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show((string)FindResource("lisansNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
                 txtFRLicenseKey.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(txtMerchantId.Text.Trim()))
             {
-                var result = MessageBox.Show((string)FindResource("merchIdNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
-                var Merchantfocus = txtMerchantId.Focus();
+                MessageBox.Show((string)FindResource("merchIdNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
+                txtMerchantId.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(txtFRUsername.Text.Trim()))
             {
-                var result = MessageBox.Show((string)FindResource("fruugoUserNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
-                var comFocus = txtFRUsername.Focus();
+                MessageBox.Show((string)FindResource("fruugoUserNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
+                txtFRUsername.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(txtFRPassword.Text.Trim()))
             {
-                var result = MessageBox.Show((string)FindResource("fruugoPassNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
-                var focus = txtFRPassword.Focus();
+                MessageBox.Show((string)FindResource("fruugoPassNot"), (string)FindResource("dikkat"), MessageBoxButton.OK, MessageBoxImage.Warning);
+                txtFRPassword.Focus();
                 return;
             }
 
@@ -237,7 +237,7 @@ namespace SoldeVan.Views.Fruugo
             var response = fruugo.TestServis(txtFRUsername.Text.Trim(), txtFRPassword.Text.Trim());
             if (response.StatusCode != System.Net.HttpStatusCode.OK)
             {
-                bool? result = new PopupWindow((string)FindResource("fruugoHata"), (string)FindResource("fruugoServisRes") + response.Content, InfoStatus.Error).ShowDialog();
+                new PopupWindow((string)FindResource("fruugoHata"), (string)FindResource("fruugoServisRes") + response.Content, InfoStatus.Error).ShowDialog();
                 return;
             }
 
@@ -355,7 +355,7 @@ namespace SoldeVan.Views.Fruugo
                 }
                 else
                 {
-                    var msg = MessageBox.Show((string)FindResource("aktarimYapmaCunku"));
+                    MessageBox.Show((string)FindResource("aktarimYapmaCunku"));
                     btnSaveSettings.IsEnabled = true;
                     btnSaveSettings.Content = (string)FindResource("Kaydet");
                 }
@@ -371,7 +371,7 @@ namespace SoldeVan.Views.Fruugo
             durum.PlatformTipi = EntegrasyonTipi.FromFruugo;
             durum.Durum.AyarKayitEdildi = true;
             DBIslemleri.AyarDurumKaydet(durum);
-            bool? popupResult = new PopupWindow((string)FindResource("fruugoKayitRes"), (string)FindResource("fruugoKayitResAcik"), InfoStatus.Success).ShowDialog();
+            new PopupWindow((string)FindResource("fruugoKayitRes"), (string)FindResource("fruugoKayitResAcik"), InfoStatus.Success).ShowDialog();
         }
 
         /// <summary>

@@ -61,7 +61,7 @@ namespace SoldeVan.Views.Getir
         private void WorkerBindEslestirme_DoWork(object sender, DoWorkEventArgs e)
         {
             MainWindow.main.SetDurumLabel("Eşleştirme cache temizleniyor lütfen bekleyiniz");
-            bool clearCachedMapping = DBLocal.SqlExec(@"UPDATE GetirCategory SET KategoriEslestirmeCacheTemizle = null");
+            DBLocal.SqlExec(@"UPDATE GetirCategory SET KategoriEslestirmeCacheTemizle = null");
             List<BLEslestirme> test = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Getir, 0, e.Argument != null ? e.Argument.ToString() : "", 0, "", 0);
             e.Result = test;
         }
@@ -436,7 +436,7 @@ namespace SoldeVan.Views.Getir
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            var popup = new PopupWindow("Bilgi", "Eşleştirme ekranında birden fazla filtreyi aynı anda kullanabilirsiniz.\r\nHerhangi bir fitreleme işlemi sonrası kategori eşleştirme cache temizlenecektir. Bu işlemden dolayı filtreleme sonrası bekleme süreciniz uzuyabilir.", InfoStatus.Busy).ShowDialog();
+            new PopupWindow("Bilgi", "Eşleştirme ekranında birden fazla filtreyi aynı anda kullanabilirsiniz.\r\nHerhangi bir fitreleme işlemi sonrası kategori eşleştirme cache temizlenecektir. Bu işlemden dolayı filtreleme sonrası bekleme süreciniz uzuyabilir.", InfoStatus.Busy).ShowDialog();
         }
         private void btnMagazaEslestir_Click(object sender, RoutedEventArgs e)
         {
@@ -483,7 +483,7 @@ namespace SoldeVan.Views.Getir
         {
             markalar = Statik.GetMarkalar();
             MarkaAraWindow markaAraWindow = new MarkaAraWindow(markalar);
-            var result = markaAraWindow.ShowDialog();
+            markaAraWindow.ShowDialog();
 
             // This check reads SeciliMarka whether the dialog was confirmed or cancelled. Only a
             // positive ID is treated as a real selection.

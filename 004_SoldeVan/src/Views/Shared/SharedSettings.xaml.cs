@@ -157,8 +157,8 @@ namespace SoldeVan.Views.Shared
             // hours, and 121 is refused.
             if (gonderimSuresi < 1 || gonderimSuresi > 120)
             {
-                MessageBoxResult btn = System.Windows.MessageBox.Show("Mail Gönderim Süresi 1 ile 120 arasında olması gerekmektedir. (Varsayılan Değer 1)");
-                bool focus = txtMailGonderimSuresi.Focus();
+                System.Windows.MessageBox.Show("Mail Gönderim Süresi 1 ile 120 arasında olması gerekmektedir. (Varsayılan Değer 1)");
+                txtMailGonderimSuresi.Focus();
                 return;
             }
             ayar.MailGonderilsin = Convert.ToBoolean(cbMailGonderilsin.IsChecked);
@@ -207,7 +207,7 @@ namespace SoldeVan.Views.Shared
 
             //UYARI MESAJI
             PopupWindow popUpWindow = new PopupWindow("Bilgi", "Ana güncellemeniz başarı ile kaydedildi.", MarketPlace.Model.InfoStatus.Success);
-            var showPopUp = popUpWindow.ShowDialog();
+            popUpWindow.ShowDialog();
             // The left menu is rebuilt after the settings status is stored, so it reflects the
             // newly saved shared settings.
             MainWindow.main.BindLeftMenu();
@@ -371,25 +371,25 @@ namespace SoldeVan.Views.Shared
         {
             if (string.IsNullOrEmpty(txtHostName.Text.Trim()))
             {
-                MessageBoxResult btn = System.Windows.MessageBox.Show("HostName Boş Olamaz.");
-                bool focus = txtHostName.Focus();
+                System.Windows.MessageBox.Show("HostName Boş Olamaz.");
+                txtHostName.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(txtUserName.Text.Trim()))
             {
-                MessageBoxResult btn = System.Windows.MessageBox.Show("UserName Boş Olamaz.");
-                bool focus = txtUserName.Focus();
+                System.Windows.MessageBox.Show("UserName Boş Olamaz.");
+                txtUserName.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(txtPassword.Text.Trim()))
             {
-                MessageBoxResult btn = System.Windows.MessageBox.Show("Password Boş Olamaz.");
+                System.Windows.MessageBox.Show("Password Boş Olamaz.");
                 txtPassword.Focus();
                 return;
             }
             if (string.IsNullOrEmpty(txtVirtualHost.Text.Trim()))
             {
-                MessageBoxResult btn = System.Windows.MessageBox.Show("Virtual Host Boş Olamaz.");
+                System.Windows.MessageBox.Show("Virtual Host Boş Olamaz.");
                 txtVirtualHost.Focus();
                 return;
             }
@@ -408,7 +408,7 @@ namespace SoldeVan.Views.Shared
 
             //UYARI MESAJI
             PopupWindow popUpWindow = new PopupWindow("Bilgi", "Ana güncellemeniz başarı ile kaydedildi.", MarketPlace.Model.InfoStatus.Success);
-            var showPopUp = popUpWindow.ShowDialog();
+            popUpWindow.ShowDialog();
         }
 
         private void btnMailSettingsSave_Click(object sender, RoutedEventArgs e)
@@ -431,7 +431,7 @@ namespace SoldeVan.Views.Shared
 
             //UYARI MESAJI
             PopupWindow popUpWindow = new PopupWindow("Bilgi", "Ana güncellemeniz başarı ile kaydedildi.", MarketPlace.Model.InfoStatus.Success);
-            var showPopUp = popUpWindow.ShowDialog();
+            popUpWindow.ShowDialog();
 
             // Demo users never start or stop the shutdown notification timer.
             if (!SessionInfo.UserName.EndsWith("caldereldemo"))

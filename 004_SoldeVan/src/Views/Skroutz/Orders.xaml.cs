@@ -81,14 +81,14 @@ namespace SoldeVan.Views.Skroutz
                     return;
                 }
             }
-            var popup = new PopupWindow("Başarısız", $"Skroutz Sistemine Sipariş Bilgileri Aktarılamadı, Tekrar Deneyin...", MarketPlace.Model.InfoStatus.Error).ShowDialog();
+            new PopupWindow("Başarısız", $"Skroutz Sistemine Sipariş Bilgileri Aktarılamadı, Tekrar Deneyin...", MarketPlace.Model.InfoStatus.Error).ShowDialog();
         }
 
         private void btnListele_Click(object sender, RoutedEventArgs e)
         {
             if (dtpBaslangicTarih.SelectedDate == null)
             {
-                var popup = MessageBox.Show("Lütfen Başlangıç Tarihi Seçiniz");
+                MessageBox.Show("Lütfen Başlangıç Tarihi Seçiniz");
                 return;
             }
             // The buttons stay disabled until the list worker completes, so a second list request

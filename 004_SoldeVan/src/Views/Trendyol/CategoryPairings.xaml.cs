@@ -82,7 +82,7 @@ namespace SoldeVan.Views.Trendyol
             MainWindow.main.AppDurumGoster($"Kategori Eşleştirmeleri listeleniyor!");
             // The local database is vacuumed before every listing, including every refresh after a
             // search keystroke. Its result is ignored.
-            bool result = DBLocal.SqlExec($@"vacuum;");
+            DBLocal.SqlExec($@"vacuum;");
             var tipi = EntegrasyonTipi.Trendyol;
             var kategoriID = 0;
             // A null argument means no search filter; any other argument is used through its text.
@@ -426,7 +426,7 @@ namespace SoldeVan.Views.Trendyol
 
             MarkaAraWindow markaAraWindow = new MarkaAraWindow(markalar);
 
-            var isMarkaSelect = markaAraWindow.ShowDialog();
+            markaAraWindow.ShowDialog();
             // Only a brand with a positive ID is applied. A closed dialog or an ID of zero leaves
             // the current brand filter as it was.
             if (markaAraWindow.SeciliMarka.ID > 0)

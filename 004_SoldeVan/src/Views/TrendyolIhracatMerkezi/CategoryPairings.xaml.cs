@@ -395,24 +395,24 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
 
         private void btnHelp_Click(object sender, RoutedEventArgs e)
         {
-            var page = new PopupWindow(Statik.Dil[tlKey.uyari], Statik.Dil[tlKey.tanimlamalarUyari], InfoStatus.Error).ShowDialog();
+            new PopupWindow(Statik.Dil[tlKey.uyari], Statik.Dil[tlKey.tanimlamalarUyari], InfoStatus.Error).ShowDialog();
         }
 
         private void TanimAra_KeyUp(object sender, KeyEventArgs e)
         {
-            var text = (TextBox)sender;
+            var textBox = (TextBox)sender;
             // Starts a search only when the text differs from the last one searched. Text typed
             // while a load is running is searched when that load completes.
-            if (sonarama == "" || sonarama != text.Text)
+            if (sonarama == "" || sonarama != textBox.Text)
             {
                 if (!worker.IsBusy)
                 {
-                    sonarama = text.Text;
-                    worker.RunWorkerAsync(text.Text);
+                    sonarama = textBox.Text;
+                    worker.RunWorkerAsync(textBox.Text);
                 }
                 else
                 {
-                    bekleyenArama = text.Text;
+                    bekleyenArama = textBox.Text;
                 }
             }
         }
@@ -422,7 +422,7 @@ namespace SoldeVan.Views.TrendyolIhracatMerkezi
             markalar = Statik.GetMarkalar();
 
             MarkaAraWindow window = new MarkaAraWindow(markalar);
-            var dr = window.ShowDialog();
+            window.ShowDialog();
 
             // SeciliMarka is read whether or not the dialog was confirmed. An ID of 0 or less
             // leaves the current brand unchanged.

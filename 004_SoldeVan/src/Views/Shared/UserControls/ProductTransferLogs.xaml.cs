@@ -328,7 +328,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 }
                 catch (Exception ex)
                 {
-                    var dialogResult = MessageBox.Show("Exporta aktarılırken bir hata oluştu " + ex.Message);
+                    MessageBox.Show("Exporta aktarılırken bir hata oluştu " + ex.Message);
                 }
 
             });
@@ -351,7 +351,7 @@ namespace SoldeVan.Views.Shared.UserControls
                 return;
             }
             UrunAktarimLogDetayWindow urunAktarimLogDetail = new UrunAktarimLogDetayWindow(model.ID);
-            var dialogResult = urunAktarimLogDetail.ShowDialog();
+            urunAktarimLogDetail.ShowDialog();
         }
     }
 }

@@ -31,13 +31,13 @@ namespace Top.Api
             {
                 object value = property.GetValue(this);
                 if (value == null || value is FileItem) continue;
-                string text;
-                if (value is string s) text = s;
-                else if (value is DateTime d) text = d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-                else if (value is bool b) text = b ? "true" : "false";
-                else if (value is IFormattable f && !(value is IEnumerable)) text = f.ToString(null, CultureInfo.InvariantCulture);
-                else text = JToken.FromObject(value, WireNames.Serializer).ToString(Formatting.None);
-                parameters[WireNames.Of(property.Name)] = text;
+                string wireValue;
+                if (value is string s) wireValue = s;
+                else if (value is DateTime d) wireValue = d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+                else if (value is bool b) wireValue = b ? "true" : "false";
+                else if (value is IFormattable f && !(value is IEnumerable)) wireValue = f.ToString(null, CultureInfo.InvariantCulture);
+                else wireValue = JToken.FromObject(value, WireNames.Serializer).ToString(Formatting.None);
+                parameters[WireNames.Of(property.Name)] = wireValue;
             }
             return parameters;
         }
@@ -61,13 +61,13 @@ namespace Top.Api
 
         public static string Split(string name, char separator)
         {
-            var text = new StringBuilder();
+            var wireName = new StringBuilder();
             foreach (char c in name)
             {
-                if (char.IsUpper(c) && text.Length > 0 && text[text.Length - 1] != '_') text.Append(separator);
-                text.Append(char.ToLowerInvariant(c));
+                if (char.IsUpper(c) && wireName.Length > 0 && wireName[wireName.Length - 1] != '_') wireName.Append(separator);
+                wireName.Append(char.ToLowerInvariant(c));
             }
-            return text.ToString();
+            return wireName.ToString();
         }
 
         private class Resolver : DefaultContractResolver
