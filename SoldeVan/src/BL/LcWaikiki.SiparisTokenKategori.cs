@@ -212,7 +212,7 @@ namespace SoldeVan.BL
         /// </summary>
         public void BindToken()
         {
-            BLPlatformToken t = DBIslemleri.PlatformToken.Sec(Platform);
+            BLPlatformToken t = DBIslemleri.PlatformToken.Sec(platformTipi);
             if (t != null && !string.IsNullOrEmpty(t.Token))
                 token = JsonConvert.DeserializeObject<LcwTokenModel>(t.Token);
             else
@@ -223,7 +223,7 @@ namespace SoldeVan.BL
                     this.token = u;
                     DBIslemleri.PlatformToken.Kaydet(new BLPlatformToken()
                     {
-                        Platform = Platform,
+                        Platform = platformTipi,
                         Token = JsonConvert.SerializeObject(u)
                     });
                 }
@@ -251,7 +251,7 @@ namespace SoldeVan.BL
                     this.token = u;
                     DBIslemleri.PlatformToken.Kaydet(new BLPlatformToken()
                     {
-                        Platform = Platform,
+                        Platform = platformTipi,
                         Token = JsonConvert.SerializeObject(u)
                     });
                 }

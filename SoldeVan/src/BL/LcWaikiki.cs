@@ -39,7 +39,7 @@ namespace SoldeVan.BL
         string Sifre => lcwText5;
         string UrunServisAdresi => lcwText6;
         string PaketServisAdresi => lcwText7;
-        EntegrasyonTipi Platform => entegrasyonTipi;
+        EntegrasyonTipi platformTipi => entegrasyonTipi;
 
 
 

@@ -36,7 +36,7 @@ namespace SoldeVan.BL
         }
 
         // Base address of the Trendyol Go order/branch calls (TrendyolGOV2.SiparisVeTeslimat); no file shows it.
-        private string siparisAdresi => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolGOV2) + " order address");
+        private string orderUrl => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolGOV2) + " order address");
 
         // No file shows Trendyol Go's product list or product create address.
         public void LocalDbUrunGuncelle() => throw DesteklenmeyenPazaryeri.Hata(nameof(TrendyolGOV2) + "." + nameof(LocalDbUrunGuncelle));

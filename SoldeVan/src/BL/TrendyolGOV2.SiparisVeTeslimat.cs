@@ -27,7 +27,7 @@ namespace SoldeVan.BL
         /// </summary>
         private IRestResponse GetOrder(Dictionary<string, string> parametreler, ref List<MarketPlace.Model.TrendyolGOModels.Response.Order> siparisler)
         {
-            string url = $"{siparisAdresi}orders?supplierId={SiteAyar.TYGOSupplierID}&";
+            string url = $"{orderUrl}orders?supplierId={SiteAyar.TYGOSupplierID}&";
             if (parametreler.Count > 0)
                 foreach (KeyValuePair<string, string> itemparametre in parametreler)
                     url = url + itemparametre.Key + "=" + itemparametre.Value + "&";
@@ -166,7 +166,7 @@ namespace SoldeVan.BL
         public WebResponse UpdatePicked(string packageId)
         {
             WebResponse trendyolresult = new WebResponse();
-            var client = new RestClient($"{siparisAdresi}{SiteAyar.TYGOSupplierID}/shipment-packages/{packageId}/picked");
+            var client = new RestClient($"{orderUrl}{SiteAyar.TYGOSupplierID}/shipment-packages/{packageId}/picked");
             client.Timeout = -1;
             var request = new RestRequest(Method.PUT);
             CreateHeader(ref request);
@@ -188,7 +188,7 @@ namespace SoldeVan.BL
             param["totalAmount"] = totalAmaount;
             param["taxNumber"] = null;
             param["invoiceLink"] = null;
-            var client = new RestClient($"{siparisAdresi}{SiteAyar.TYGOSupplierID}/shipment-packages/{packageId}/invoice-link");
+            var client = new RestClient($"{orderUrl}{SiteAyar.TYGOSupplierID}/shipment-packages/{packageId}/invoice-link");
             client.Timeout = -1;
             var request = new RestRequest(Method.PUT);
             CreateHeader(ref request);
@@ -319,7 +319,7 @@ namespace SoldeVan.BL
         /// </summary>
         public void UpdateDeliveryAreaNotification(long branchId, DeliveryAreaNotificationRequest request)
         {
-            var client = new RestClient($"{siparisAdresi}{SiteAyar.TYGOSupplierID}/branch/{branchId}/delivery-area-notification");
+            var client = new RestClient($"{orderUrl}{SiteAyar.TYGOSupplierID}/branch/{branchId}/delivery-area-notification");
             client.Timeout = -1;
             var restRequest = new RestRequest(Method.PUT);
             CreateHeader(ref restRequest);
@@ -346,7 +346,7 @@ namespace SoldeVan.BL
         /// </summary>
         public GetDeliveryAreaResponse GetDeliveryArea(long branchId)
         {
-            var client = new RestClient($"{siparisAdresi}{SiteAyar.TYGOSupplierID}/branch/{branchId}/delivery-area-notification");
+            var client = new RestClient($"{orderUrl}{SiteAyar.TYGOSupplierID}/branch/{branchId}/delivery-area-notification");
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
             CreateHeader(ref request);
@@ -366,7 +366,7 @@ namespace SoldeVan.BL
 
         public void UpsertTimeSlot(long branchId, SlotNotificationRequest request)
         {
-            var client = new RestClient($"{siparisAdresi}{SiteAyar.TYGOSupplierID}/branch/{branchId}/time-slots-notification");
+            var client = new RestClient($"{orderUrl}{SiteAyar.TYGOSupplierID}/branch/{branchId}/time-slots-notification");
             client.Timeout = -1;
             var restRequest = new RestRequest(Method.PUT);
             CreateHeader(ref restRequest);
@@ -393,7 +393,7 @@ namespace SoldeVan.BL
         /// </summary>
         public List<TimeSlotResponse> GetTimeSlots(long branchId)
         {
-            var client = new RestClient($"{siparisAdresi}{SiteAyar.TYGOSupplierID}/branch/{branchId}/time-slots-notification");
+            var client = new RestClient($"{orderUrl}{SiteAyar.TYGOSupplierID}/branch/{branchId}/time-slots-notification");
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
             CreateHeader(ref request);
@@ -417,7 +417,7 @@ namespace SoldeVan.BL
         public GetWorkingStatusResponse GetWorkingStatus()
         {
             // The supplier id fills both the account segment and the seller segment of the path.
-            var client = new RestClient($"{siparisAdresi}{SiteAyar.TYGOSupplierID}/sellers/{SiteAyar.TYGOSupplierID}/working-status");
+            var client = new RestClient($"{orderUrl}{SiteAyar.TYGOSupplierID}/sellers/{SiteAyar.TYGOSupplierID}/working-status");
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
             CreateHeader(ref request);
@@ -437,7 +437,7 @@ namespace SoldeVan.BL
         /// </summary>
         public void UpdateWorkingStatus(long branchId, WorkingStatusUpdateRequest request)
         {
-            var client = new RestClient($"{siparisAdresi}{SiteAyar.TYGOSupplierID}/sellers/{SiteAyar.TYGOSupplierID}/working-status");
+            var client = new RestClient($"{orderUrl}{SiteAyar.TYGOSupplierID}/sellers/{SiteAyar.TYGOSupplierID}/working-status");
             client.Timeout = -1;
             var restRequest = new RestRequest(Method.PUT);
             CreateHeader(ref restRequest);
