@@ -61,7 +61,7 @@ namespace A
                 {
                     if (AliExpressUrunAktarim.ParaBirimiKosullari.UlkeFiyatiTryKosulu == null)
                     {
-                        AliExpressUrunAktarim.ParaBirimiKosullari.UlkeFiyatiTryKosulu = new Func<ParaBirimi, bool>(AliExpressUrunAktarim.ParaBirimiKosullari.Ornek.UlkeFiyatiTryMi);
+                        AliExpressUrunAktarim.ParaBirimiKosullari.UlkeFiyatiTryKosulu = new Func<ParaBirimi, bool>(AliExpressUrunAktarim.ParaBirimiKosullari.Instance.UlkeFiyatiTryMi);
                     }
                     para = paraBirimleri.FirstOrDefault(AliExpressUrunAktarim.ParaBirimiKosullari.UlkeFiyatiTryKosulu);
                     // Non-TRY country prices are divided by the selected currency's rate and
@@ -119,7 +119,7 @@ namespace A
                 {
                     if (AliExpressUrunAktarim.ParaBirimiKosullari.VaryantTryKosulu == null)
                     {
-                        AliExpressUrunAktarim.ParaBirimiKosullari.VaryantTryKosulu = new Func<ParaBirimi, bool>(AliExpressUrunAktarim.ParaBirimiKosullari.Ornek.VaryantTryMi);
+                        AliExpressUrunAktarim.ParaBirimiKosullari.VaryantTryKosulu = new Func<ParaBirimi, bool>(AliExpressUrunAktarim.ParaBirimiKosullari.Instance.VaryantTryMi);
                     }
                     paraBirimi2 = paraBirimleri.FirstOrDefault(AliExpressUrunAktarim.ParaBirimiKosullari.VaryantTryKosulu);
                 }

@@ -63,7 +63,7 @@ namespace A
         /// </summary>
         private sealed class ParaBirimiKosullari
         {
-            public static readonly ParaBirimiKosullari Ornek = new ParaBirimiKosullari();
+            public static readonly ParaBirimiKosullari Instance = new ParaBirimiKosullari();
 
             public static System.Func<MarketPlace.Calderel.Urun.ParaBirimi, bool> UlkeFiyatiTryKosulu;
 

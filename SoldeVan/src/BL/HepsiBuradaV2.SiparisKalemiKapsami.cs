@@ -40,7 +40,7 @@ namespace SoldeVan.BL
                     vat = item.vat,
                     barkodaGore = this.hepsiBurada.ayarlar.HBBarkodaGoreAktar,
                     omnLineId = item.id.ToString(),
-                    storeId = ((this.magaza != null) ? this.magaza.CalderelMagazaID : 0),
+                    storeId = ((this.magazaEslestirme != null) ? this.magazaEslestirme.CalderelMagazaID : 0),
                     OmniChannel = new MarketPlace.Model.OmniChannelOrderProduct
                     {
                         PackageNumber = item.packageNumber.ToString(),
