@@ -136,7 +136,7 @@ namespace MarketPlace.Tools
                         yeniFiyat = fiyat + komisyonDegeri;
                         break;
                     case KomisyonTip.Yok:
-                        yeniFiyat = fiyat + komisyonDegeri;
+                        yeniFiyat = fiyat;
                         break;
                     default:
                         // Any other enum value leaves the price unchanged.

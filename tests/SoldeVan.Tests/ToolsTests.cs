@@ -43,7 +43,7 @@ namespace SoldeVan.Tests
         [Theory]
         [InlineData(KomisyonTip.Yuzde, 18, 236)]
         [InlineData(KomisyonTip.SabitTutar, 15, 215)]
-        [InlineData(KomisyonTip.Yok, 5, 205)]
+        [InlineData(KomisyonTip.Yok, 5, 200)]
         [InlineData(KomisyonTip.Net, 40, 200)]
         public void CommissionIsAddedByItsType(KomisyonTip tip, double deger, double beklenen)
         {
