@@ -100,11 +100,9 @@ public partial class AmazonHelper
                                 List<string> resim_urls = new List<string>();
                                 try
                                 {
-                                    // This filters the variants by the first variant's own ID, so
-                                    // the count is at least one whenever the list has items and
-                                    // the card-level images are not added then. An empty variant
-                                    // list throws, and the catch swallows it.
-                                    if (uk.Varyasyonlar.Where(a => a.ID == uk.Varyasyonlar[0].ID).ToList().Count == 0)
+                                    // Card-level images are used only when no variant of the
+                                    // card has its own images.
+                                    if (uk.Varyasyonlar.Where(a => a.Resimler != null && a.Resimler.Count > 0).ToList().Count == 0)
                                     {
                                         foreach (var resim_url in uk.Resimler)
                                         {

@@ -166,6 +166,24 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public async Task ImageFeedSendsTheCardImagesWhenNoVariantHasItsOwn()
+        {
+            var eslestirme = new BLEslestirme { ID = new Random().Next(1000, 100000), CalderelKategoriID = 5, OmniKategori = 0, AmazonProductType = "" };
+            var kart = new UrunKarti
+            {
+                ID = 3, UrunAdi = "Kupa", Marka = "B", ParaBirimi = "TRY",
+                Resimler = new List<string> { "http://magaza-amazon.test/r/3.jpg" },
+                Varyasyonlar = new List<Varyasyon> { new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = "8690000000007", StokAdedi = 7, Aktif = true, Resimler = new List<string>(), Ozellikler = new List<VaryasyonOzellik>() } }
+            };
+
+            var zarf = await PaketGuncelle(eslestirme, kart, AmazonFeedType.POST_PRODUCT_IMAGE_DATA);
+
+            var resim = Assert.Single(zarf.Elements("Message")).Element("ProductImage");
+            Assert.Equal("3-7", (string)resim.Element("SKU"));
+            Assert.Equal("https://magaza-amazon.test/r/3.jpg", (string)resim.Element("ImageLocation"));
+        }
+
+        [Fact]
         public async Task FoodChildKeepsItsSizeBesideItsFlavour()
         {
             int no = new Random().Next(1000, 100000);
