@@ -16,6 +16,7 @@ public class country {
         }
     }
     
+    [Newtonsoft.Json.JsonProperty("name")]
     public string country_name {
         get {
             return this._countryName;

@@ -219,6 +219,15 @@ namespace SoldeVan.Tests
             Assert.Equal("FlavorSize", (string)varyasyon.Element("VariationTheme"));
         }
 
+        [Theory]
+        [InlineData("Turkey", "TR")]
+        [InlineData("United States", "US")]
+        [InlineData("Germany", "DE")]
+        public void OriginCountryNameGivesItsOwnCode(string ulke, string kod)
+        {
+            Assert.Equal(kod, new AmazonHelperDE().GetCountryCode(ulke));
+        }
+
         [Fact]
         public void PairingWindowListsTheCataloguesTopCategories()
         {
