@@ -431,9 +431,10 @@ public partial class AmazonHelperDE
 
     /// <summary>
     /// The lookup goes in three stages: exact case-sensitive name, then a case-insensitive part of
-    /// the name, then part of the code. For example, "germ" gives "DE" and "Germany" gives "DE". If
-    /// nothing matches, the input is returned unchanged. An empty input matches the first entry in
-    /// the partial-name stage, giving "AU". A null input throws at ToLower.
+    /// the code, then part of the name. For example, "TR" gives "TR", "germ" gives "DE" and
+    /// "Germany" gives "DE". If nothing matches, the input is returned unchanged. An empty input
+    /// matches the first entry in the partial-code stage, giving "AU". A null input throws at
+    /// ToLower.
     /// </summary>
     public string GetCountryCode(string ulkeAdi)
     {
@@ -444,7 +445,7 @@ public partial class AmazonHelperDE
         // non-null for the Contains stages.
         countryList = JsonConvert.DeserializeObject<List<country>>(json);
         country _country = null;
-        _country = countryList.Where<country>((r => string.Equals(r.country_name, ulkeAdi, StringComparison.Ordinal))).FirstOrDefault<country>() ?? countryList.Where<country>((r => r.country_name.ToLower().Contains(ulkeAdi.ToLower()))).FirstOrDefault<country>() ?? countryList.Where<country>((r => r.country_code.ToLower().Contains(ulkeAdi.ToLower()))).FirstOrDefault<country>();
+        _country = countryList.Where<country>((r => string.Equals(r.country_name, ulkeAdi, StringComparison.Ordinal))).FirstOrDefault<country>() ?? countryList.Where<country>((r => r.country_code.ToLower().Contains(ulkeAdi.ToLower()))).FirstOrDefault<country>() ?? countryList.Where<country>((r => r.country_name.ToLower().Contains(ulkeAdi.ToLower()))).FirstOrDefault<country>();
         if (_country != null)
         {
             ulkeKodu = _country.country_code;

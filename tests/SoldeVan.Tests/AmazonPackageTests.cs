@@ -229,6 +229,31 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public async Task FoodOriginIsSentAsItsCountryCode()
+        {
+            int no = new Random().Next(1000, 100000);
+            using (var cn = new SQLiteConnection(new AmazonHelper().ConnectionString))
+            using (var cm = new SQLiteCommand("INSERT INTO ProductDefinitions (DefinitionName, MainCategoryName, SubCategoryName, IsMainCategory) VALUES (@ad, 'FoodAndBeverages', 'Food', '1')", cn))
+            {
+                cm.Parameters.AddWithValue("@ad", "FOOD_" + no);
+                cn.Open();
+                cm.ExecuteNonQuery();
+            }
+            var eslestirme = new BLEslestirme { ID = no, CalderelKategoriID = no, OmniKategori = 0, AmazonProductType = "FOOD_" + no };
+            // The store gives the product's origin country with its two-letter code.
+            var kart = new UrunKarti
+            {
+                ID = 3, UrunAdi = "Kek", Marka = "B", ParaBirimi = "TRY", MenseiUlke = new Ulke { Alpha2Code = "TR" }, TeknikDetaylar = new List<UrunKartiTeknikDetay>(),
+                Varyasyonlar = new List<Varyasyon> { new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = "8690000000007", StokAdedi = 7, Aktif = true, Resimler = new List<string>(), Ozellikler = new List<VaryasyonOzellik>() } }
+            };
+
+            var zarf = await PaketGuncelle(eslestirme, kart, AmazonFeedType.POST_PRODUCT_DATA);
+
+            Assert.NotEmpty(zarf.Descendants("CountryOfOrigin"));
+            Assert.All(zarf.Descendants("CountryOfOrigin"), c => Assert.Equal("TR", (string)c));
+        }
+
+        [Fact]
         public void PairingWindowListsTheCataloguesTopCategories()
         {
             long id = new Random().Next(1000, 100000);
