@@ -330,13 +330,14 @@ namespace A
                                         logs.Where(e6.IsSuccessLogOfStockCode).ToList().ForEach(e6.MarkLogSucceeded);
                                 }
                             }
+                            DBIslemleri.PlatformUrun.Update(platformUrunlerListem);
                         }
                     }
                     catch
                     {
                         // A parse or processing failure marks the whole batch failed. Local
-                        // platform records are written back only on this path, and only when the
-                        // request itself was not flagged as failed.
+                        // platform records are still written back when the request itself was not
+                        // flagged as failed.
                         logs.ForEach(e2.MarkLogFailed);
                         if (!e2.Result.Hatali)
                         {
@@ -443,6 +444,7 @@ namespace A
                                     }
                                 }
                             }
+                            DBIslemleri.PlatformUrun.Update(platformUrunlerListem);
                         }
                     }
                     catch (Exception)
