@@ -44,6 +44,8 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://marketplace-api.bilbenimdukkanim.com/api/sale", yonlendirici);
             // The address the Radium order status job reads the in-transit packages from.
             WebRequest.RegisterPrefix("https://oms-external.hepsiburada.com/", yonlendirici);
+            // The address Hepsiburada's cancellations are listed from.
+            WebRequest.RegisterPrefix("https://mpop.hepsiburada.com/", yonlendirici);
             MonoWcfContracts.Register(typeof(BackgroundWorkers).Assembly);
             MonoWcfContracts.Register(typeof(MarketPlace.Calderel.CalderelSiparisServis.SiparisServisClient).Assembly);
         }
@@ -316,6 +318,31 @@ namespace SoldeVan.Tests
                 var talepler = n11.Gelen("/ws/ClaimCancelService/");
                 Assert.Equal(new[] { "CARGO", "SELLER" }, talepler.Select(t => Deger(t.Govde, "executer")));
                 Assert.Equal("Cancelled", Deger(n11.Gelen("/ws/OrderService/").Single().Govde, "status"));
+            }
+        }
+
+        [Fact]
+        public void OrderCancelJobListsHepsiburadasCancellationsAndHandsThemOn()
+        {
+            // Hepsiburada's settings page's merchant and password.
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.HBMerchantID = "magaza-iptal";
+            ayar.HBPassword = "sifre";
+            DBIslemleri.AyarKaydet(ayar, true);
+            AyarlarKaydedildi(EntegrasyonTipi.Hepsiburada);
+            // The order cancel page's start button with Hepsiburada ticked.
+            Kaydet(new SeciliPazaryerleri { AktarimTip = "SiparisIptal", AktarimAktif = true, Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.Hepsiburada } });
+            string siparisNo = "HB" + Guid.NewGuid().ToString("N").Substring(0, 10);
+
+            Acilis();
+            using (var hb = new Dinleyici((yol, govde) => yol.EndsWith("/cancels")
+                ? "{\"pageCount\":1,\"items\":[{\"orderNumber\":\"" + siparisNo + "\",\"cancelReasonCode\":\"CUSTOMER\",\"merchantSku\":\"SK-7\",\"sku\":\"HBV7\",\"quantity\":1}]}" : ""))
+            {
+                DoWork(Workers.siparisIptalEtWorker, null);
+
+                // The merchant's cancellations are asked for once, and the cancelled order goes on to the store's cancel step.
+                Assert.Single(hb.Gelen("/api/orders/merchantid/magaza-iptal/cancels?offset=0&limit=50"));
+                Assert.Single(DBIslemleri.AktarilanSiparisler.Sec(new DLAktarilanSiparisler { SiparisNo = siparisNo, IslemTipi = "iptal", PlatformTipi = EntegrasyonTipi.Hepsiburada }));
             }
         }
 

@@ -186,7 +186,7 @@ namespace SoldeVan.BL
                 string auth = "Basic " + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(UserName + ":" + Password));
                 // Dates are sent as day-month-year with a 24-hour time, so a start of 1 March
                 // 2024, 14:05 becomes "01-03-2024 14:05:00".
-                var istemci = new RestClient(string.Format("api/orders/merchantid/{0}/cancels?offset={1}&limit=50&startDate={2}&endDate={3}",
+                var istemci = new RestClient(string.Format("https://mpop.hepsiburada.com/api/orders/merchantid/{0}/cancels?offset={1}&limit=50&startDate={2}&endDate={3}",
                     Guid, offset, islemtarihiBasla.ToString("dd-MM-yyyy HH:mm:ss"), islemtarihiBitis.ToString("dd-MM-yyyy HH:mm:ss"))) { Timeout = -1 };
                 istemci.UserAgent = "PostmanRuntime/7.26.8";
                 var request = new RestRequest(Method.GET);
