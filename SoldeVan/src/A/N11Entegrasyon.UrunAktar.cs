@@ -1521,7 +1521,7 @@ namespace A
 
                                         // Only the rows of this colour group are marked. Rows of
                                         // other groups keep their own result.
-                                        durumlar.Where(a => grupStokKodlari.Contains(a.StokKod)).ToList()
+                                        durumlar.Where(a => grupStokKodlari.Contains(ayarlar.N11StokKodunaGoreAktar == 1 ? a.StokKod : a.UrunID.ToString())).ToList()
                                             .ForEach(a => a.Basarili = true);
                                         urunGonderildi = true;
                                     }
@@ -1531,7 +1531,7 @@ namespace A
                                             response.result.errorCode,
                                             response.result.errorMessage, save);
 
-                                        durumlar.Where(a => grupStokKodlari.Contains(a.StokKod)).ToList()
+                                        durumlar.Where(a => grupStokKodlari.Contains(ayarlar.N11StokKodunaGoreAktar == 1 ? a.StokKod : a.UrunID.ToString())).ToList()
                                             .ForEach(a =>
                                             {
                                                 a.Basarili = false;
@@ -1561,7 +1561,7 @@ namespace A
                                         continue;
                                     }
 
-                                    durumlar.Where(a => grupStokKodlari.Contains(a.StokKod)).ToList()
+                                    durumlar.Where(a => grupStokKodlari.Contains(ayarlar.N11StokKodunaGoreAktar == 1 ? a.StokKod : a.UrunID.ToString())).ToList()
                                         .ForEach(a =>
                                         {
                                             a.Basarili = false;
@@ -1795,7 +1795,7 @@ namespace A
                                         response.result.errorCode,
                                         response.result.errorMessage, save);
 
-                                    durumlar.Where(a => a.StokKod == st.sellerStockCode).ToList()
+                                    durumlar.Where(a => (ayarlar.N11StokKodunaGoreAktar == 1 ? a.StokKod : a.UrunID.ToString()) == st.sellerStockCode).ToList()
                                         .ForEach(a =>
                                         {
                                             a.Basarili = false;
