@@ -72,15 +72,18 @@ namespace SoldeVan.BL
                         if (ayarlar.TYOmniChannel)
                         {
                             // In omni-channel mode each group of products sharing a HavaleID is
-                            // one package, and the link is sent once per package. Only the last
-                            // package's response is kept in cevap.
+                            // one package, and the link is sent once per package. A failed
+                            // package's response is kept over later ones, so the order is recorded
+                            // as failed and sent again.
                             foreach (var group in sipEtiketi.Urunler.GroupBy(i => i.KargoPaketID).ToList())
                             {
                                 // MarketplaceParams is read from the first product of the group
                                 // only; all products in a group are taken to share the same
                                 // package number.
                                 var marketplaceParams = JsonConvert.DeserializeObject<OmniChannelOrderProduct>(group.FirstOrDefault().MarketplaceParams);
-                                cevap = servis.SetFaturaLink(marketplaceParams.PackageNumber, url, sipEtiketi.FaturaNo, sipEtiketi.FaturaTarihi);
+                                var paketCevap = servis.SetFaturaLink(marketplaceParams.PackageNumber, url, sipEtiketi.FaturaNo, sipEtiketi.FaturaTarihi);
+                                if (cevap == null || !cevap.Hatali)
+                                    cevap = paketCevap;
                             }
                         }
                         else
