@@ -351,6 +351,42 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void HepsiExpressSendRecordsTheErrorsOfTheUploadAndKeepsOnlyTheRefusedListingUnchanged()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.HepsiExpressSatisFiyatiTuru = "Fiyat1";
+            ayar.HepsiExpressIndirimliFiyatTuru = "Hiçbiri";
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            int magazaID = new Random().Next(100000, 900000);
+            DBIslemleri.MagazaEslestirmeEkle(new BLMagazaEslestirme { CalderelMagazaID = magazaID, CalderelMagazaTanim = "Merkez", Platform = EntegrasyonTipi.HepsiExpress, OmniMagazaID = "M-" + magazaID });
+            // Two variants of the store, each listed with stock 1 under its ID, as the listing refresh stores them.
+            var varyasyonlar = new[] { magazaID, magazaID + 1 }.Select(id => { Varyasyon v = Urun(Barkod()); v.ID = id; v.UyeId = magazaID; return v; }).ToList();
+            DBIslemleri.PlatformUrun.Ekle(varyasyonlar.Select(v => new PlatformUrunModel { PlatformID = EntegrasyonTipi.HepsiExpress, PlatformTipi = EntegrasyonTipi.HepsiExpress, PlatformStokKod = v.ID.ToString(), PlatformUrunID = "HBV" + v.ID, PlatformStokAdet = 1 }).ToList());
+            var urunler = varyasyonlar.Select(v => new MagazaProductModel { MagazaId = magazaID, stokadeti = 4, urunler = v }).ToList();
+            object gonderim = Activator.CreateInstance(typeof(Statik).Assembly.GetType("SoldeVan.BL.BLHepsiExpress"));
+            // The stock and discount addresses are hidden strings: pointed at the listener.
+            Type api = typeof(Statik).Assembly.GetType("A.HepsiExpressApi");
+            api.GetField("listingUrl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gonderim, "https://magaza-worker.test/listings/");
+            api.GetField("apiUrl5", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gonderim, "https://magaza-worker.test/indirim/");
+            string reddedilen = (magazaID + 1).ToString();
+
+            // The upload is taken, and its state then names the second variant as refused.
+            Calistir((islem, yol, govde) => yol.StartsWith("/indirim/") ? "{\"discounts\":[]}" : islem == "POST" ? "{\"id\":\"U-1\"}"
+                : "{\"id\":\"U-1\",\"status\":\"RESCONFLICT\",\"errors\":[{\"hepsiburadaSku\":\"HBV" + reddedilen + "\",\"merchantSku\":\"" + reddedilen + "\",\"merchantId\":\"M-" + magazaID + "\",\"errors\":[\"Stok gecersiz\"]}]}",
+                () => gonderim.GetType().GetMethod("AktarimListesineEkimi").Invoke(gonderim, new object[] { urunler, new List<ParaBirimi>(),
+                    DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.HepsiExpress }) }));
+
+            // The refused variant's log carries the marketplace's error and its listing keeps its stock; the other listing takes the sent stock.
+            var loglar = DBIslemleri.UrunAktarimLogSec(urunId: magazaID + 1, platform: EntegrasyonTipi.HepsiExpress);
+            Assert.NotEmpty(loglar);
+            Assert.All(loglar, l => Assert.Equal("Stok gecersiz", l.HataMesaj));
+            var kayitlar = DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.HepsiExpress });
+            Assert.Equal(1, kayitlar.Single(k => k.PlatformStokKod == reddedilen).PlatformStokAdet);
+            Assert.Equal(4, kayitlar.Single(k => k.PlatformStokKod == magazaID.ToString()).PlatformStokAdet);
+        }
+
+        [Fact]
         public void HepsiExpressProductSendRefreshesItsListingsUnderThePairedStoresMerchantId()
         {
             int no = new Random().Next(100000, 900000);

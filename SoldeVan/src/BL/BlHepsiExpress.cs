@@ -208,7 +208,7 @@ namespace SoldeVan.BL
                                 logs.ForEach(p => p.Islem += "Talep Tamamlandı. Hatalar Var.");
                                 foreach (var e in rspont.errors)
                                 {
-                                    var log = logs.Where(p => p.TalepId == e.merchantId + "_" + e.hepsiburadaSku).FirstOrDefault();
+                                    var log = logs.Where(p => pp.hepsiExPressUpdateProducts.Any(u => u.CalderelVaryasyon.ID == p.UrunID && u.MerchantSku == e.merchantSku)).FirstOrDefault();
                                     if (log != null)
                                     {
                                         log.Basarili = false;
