@@ -280,8 +280,8 @@ namespace A
 
         /// <summary>
         /// Every status update waits six seconds first, which spaces out the per-order PUT calls.
-        /// On a non-OK status the transport error message is returned instead of the body; for an
-        /// HTTP error response that message can be null or empty.
+        /// On a non-OK status the transport error message is returned instead of the body; an
+        /// HTTP error response, which has no such message, returns its body.
         /// </summary>
         private static string DurumGuncellemeGonder(string MethodName, string jsonDataBody)
         {
@@ -292,7 +292,7 @@ namespace A
             request.AddParameter(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(80770), jsonDataBody, ParameterType.RequestBody);
             request.AddHeader(c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(81162), Apikey);
             IRestResponse response = client.Execute(request);
-            return response.StatusCode == HttpStatusCode.OK ? response.Content : response.ErrorMessage;
+            return response.StatusCode == HttpStatusCode.OK ? response.Content : response.ErrorMessage ?? response.Content;
         }
 
         /// <summary>
