@@ -99,5 +99,32 @@ namespace SoldeVan.Tests
             Assert.Equal(5, sonra.PlatformStokAdet);
             Assert.Equal(88d, sonra.PlatformSatisFiyat);
         }
+
+        [Fact]
+        public async Task IdefixPriceStockUpdateSendsThePriceOfTheChosenPriceList()
+        {
+            Statik.Ayarlar = null;
+            BLAyar ayar = Statik.GetAyarlar();
+            // The compare price from the store's tenth price list.
+            ayar.IdefixAyar = new IdefixAyar { SatıcıID = "55", ApiKey = "k", SecretKey = "s", SatisFiyatTuru = "Fiyat10Kdv", IndirimliFiyatTur = "IndirimliFiyat", EksiStokAdedi = 2 };
+            DBIslemleri.AyarKaydet(ayar, true);
+            string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var kayitli = new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Idefix, PlatformUrunID = barkod, PlatformBarkod = barkod, PlatformStokAdet = 1, PlatformSatisFiyat = 1, PlatformListeFiyat = 1 } };
+            var urun = new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, IndirimliFiyati = 80, SatisFiyati10 = 150, SatisFiyati11 = 170, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimiID = 1, UrunBarkodlar = new List<UrunBarkod>() };
+
+            var govdeler = new List<string>();
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                if (ctx.Request.HttpMethod == "POST") lock (govdeler) govdeler.Add(govde);
+                return ctx.Request.HttpMethod == "POST" ? "{\"batchId\":\"b-1\"}" : "{\"batchRequestId\":\"b-1\",\"items\":[]}";
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
+                await Task.Run(() => new Idefix().StokFiyatGuncelle(new List<Varyasyon> { urun }, kayitli, new List<ParaBirimi> { new ParaBirimi { ID = 1, Tanim = "TRY", Kur = 1 } }));
+            }
+
+            var item = (JObject)JObject.Parse(govdeler.Single())["items"].Single();
+            Assert.Equal(150d, (double)item["comparePrice"]);
+        }
     }
 }

@@ -248,34 +248,34 @@ namespace SoldeVan.BL
 					satisFiyat = !v.KdvDahil ? v.SatisFiyati9 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati9) : v.SatisFiyati9;
 					break;
 				case "Fiyat10Kdv":
-					satisFiyat = !v.KdvDahil ? v.SatisFiyati11 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati11) : v.SatisFiyati11;
+					satisFiyat = !v.KdvDahil ? v.SatisFiyati10 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati10) : v.SatisFiyati10;
 					break;
 				case "Fiyat11Kdv":
-					satisFiyat = !v.KdvDahil ? v.SatisFiyati12 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati12) : v.SatisFiyati12;
+					satisFiyat = !v.KdvDahil ? v.SatisFiyati11 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati11) : v.SatisFiyati11;
 					break;
 				case "Fiyat12Kdv":
-					satisFiyat = !v.KdvDahil ? v.SatisFiyati13 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati13) : v.SatisFiyati13;
+					satisFiyat = !v.KdvDahil ? v.SatisFiyati12 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati12) : v.SatisFiyati12;
 					break;
 				case "Fiyat13Kdv":
-					satisFiyat = !v.KdvDahil ? v.SatisFiyati14 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati14) : v.SatisFiyati14;
+					satisFiyat = !v.KdvDahil ? v.SatisFiyati13 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati13) : v.SatisFiyati13;
 					break;
 				case "Fiyat14Kdv":
-					satisFiyat = !v.KdvDahil ? v.SatisFiyati15 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati15) : v.SatisFiyati15;
+					satisFiyat = !v.KdvDahil ? v.SatisFiyati14 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati14) : v.SatisFiyati14;
 					break;
 				case "Fiyat15Kdv":
-					satisFiyat = !v.KdvDahil ? v.SatisFiyati16 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati16) : v.SatisFiyati16;
+					satisFiyat = !v.KdvDahil ? v.SatisFiyati15 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati15) : v.SatisFiyati15;
 					break;
 				case "Fiyat16Kdv":
-					satisFiyat = !v.KdvDahil ? v.SatisFiyati17 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati17) : v.SatisFiyati17;
+					satisFiyat = !v.KdvDahil ? v.SatisFiyati16 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati16) : v.SatisFiyati16;
 					break;
 				case "Fiyat17Kdv":
-					satisFiyat = !v.KdvDahil ? v.SatisFiyati18 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati18) : v.SatisFiyati18;
+					satisFiyat = !v.KdvDahil ? v.SatisFiyati17 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati17) : v.SatisFiyati17;
 					break;
 				case "Fiyat18Kdv":
-					satisFiyat = !v.KdvDahil ? v.SatisFiyati19 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati19) : v.SatisFiyati19;
+					satisFiyat = !v.KdvDahil ? v.SatisFiyati18 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati18) : v.SatisFiyati18;
 					break;
 				case "Fiyat19Kdv":
-					satisFiyat = !v.KdvDahil ? v.SatisFiyati20 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati20) : v.SatisFiyati20;
+					satisFiyat = !v.KdvDahil ? v.SatisFiyati19 + Statik.KDVHesapla(v.KdvOrani, v.SatisFiyati19) : v.SatisFiyati19;
 					break;
 				// An unknown or null price type uses the base sale price, so a price is always
 				// returned.
