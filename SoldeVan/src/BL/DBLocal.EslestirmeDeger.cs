@@ -428,7 +428,7 @@ WHERE 1=1 ";
                     foreach (DataRow dataReader in dt.Rows)
                     {
                         HBUrunlerGridList item = new HBUrunlerGridList();
-                        item.ID = Convert.ToInt32(dataReader["Id"].ToString());
+                        item.ID = Convert.ToInt32(dataReader["UrunId"].ToString());
                         item.StokKodu = dataReader["StokKodu"].ToString();
                         item.Barkod = dataReader["Barkod"].ToString();
                         item.Marka = dataReader["Marka"].ToString();
