@@ -134,5 +134,35 @@ namespace SoldeVan.Tests
             }
             finally { Statik.AlanAdi = alanAdi; }
         }
+
+        [Fact]
+        public async Task EmagOrderListReadsEveryPageOfAStatusWhenALaterStatusHasNone()
+        {
+            Statik.Ayarlar = new BLAyar { EmagAyar = new EmagAyar { UserName = "u", Password = "p" } };
+            var sorgular = new List<(int Durum, int Sayfa)>();
+            // The default statuses 2 and 3: status 2 holds 101 orders (a full page of 100 and one
+            // more), status 3 none; order/read answers each status and page as eMAG does.
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                var istek = JObject.Parse(govde);
+                int durum = (int)istek["status"], sayfa = (int)istek["currentPage"], ilk = (sayfa - 1) * (int)istek["itemsPerPage"];
+                lock (sorgular) sorgular.Add((durum, sayfa));
+                var siparisler = Enumerable.Range(ilk + 1, durum == 2 ? Math.Max(0, Math.Min(100, 101 - ilk)) : 0).Select(id => new JObject
+                {
+                    ["id"] = id, ["date"] = "2024-05-02 10:00:00", ["status"] = durum, ["shipping_tax"] = 0,
+                    ["customer"] = new JObject { ["id"] = 900 + id, ["name"] = "Ana Pop", ["email"] = "ana@example.ro", ["billing_country"] = "RO", ["billing_city"] = "Cluj", ["billing_street"] = "Str. 1", ["shipping_contact"] = "Ana Pop", ["shipping_country"] = "RO", ["shipping_city"] = "Cluj", ["shipping_street"] = "Str. 1", ["shipping_phone"] = "0722000000" },
+                    ["products"] = new JArray(new JObject { ["product_id"] = 501, ["name"] = "n", ["ean"] = "8690000000007", ["part_number"] = "SK-7", ["currency"] = "RON", ["quantity"] = 1, ["initial_quantity"] = 1, ["sale_price"] = 50, ["vat"] = 19 })
+                });
+                return new JObject { ["isError"] = false, ["messages"] = new JArray(), ["results"] = new JArray(siparisler) }.ToString();
+            }))
+            {
+                var emag = new Emag { RequestAdress = dinleyici.Adres + "api-3/" };
+                List<Package> paketler = await Task.Run(() => emag.SiparisGetir(new SiparisListeRequestModel { Saat = 24, Status = "", SiparisNo = "" }));
+
+                // Page 2 of status 2 is read although status 3 was empty on page 1.
+                Assert.Contains((2, 2), sorgular);
+                Assert.Equal(Enumerable.Range(1, 101).Select(i => i.ToString()), paketler.Select(p => p.packageNumber));
+            }
+        }
     }
 }

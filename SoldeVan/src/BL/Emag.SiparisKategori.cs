@@ -42,13 +42,15 @@ namespace SoldeVan.BL
             int page = 0;
             Stopwatch stopwatch = new Stopwatch();
             stopwatch.Start();
-            // The page loop runs until the last status queried in a page returns an empty or null
-            // result list, or an error. Because croot is overwritten for each status, only the
-            // last status's result decides whether another page is fetched.
+            // The page loop runs until no status queried in a page returns an order, or an error.
+            // croot is overwritten for each status, so sonrakiSayfa keeps whether any status of
+            // the page returned orders.
             EmagResultModel<List<OrderModel>> croot;
+            bool sonrakiSayfa;
             do
             {
                 page++;
+                sonrakiSayfa = false;
                 JObject o = new JObject();
                 o["currentPage"] = page;
                 o["itemsPerPage"] = 100;
@@ -114,6 +116,7 @@ namespace SoldeVan.BL
                             SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { IsError = true, Code = "998", Message = response.Content, Pazaryeri = Statik.GetStringValue2(platform) });
                             break;
                         }
+                        sonrakiSayfa |= croot.results?.Count > 0;
 
                         // A failure in one order is swallowed by the inner catch, so that order is
                         // left out and the rest are still returned.
@@ -211,14 +214,13 @@ namespace SoldeVan.BL
                         break;
                     }
                 }
-                // Ends paging after an error. The loop condition alone would throw if results were
-                // null.
+                // Ends paging after an error, or when no status reply was read.
                 if (croot.isError)
                     break;
                 if (croot.results == null)
                     break;
 
-            } while (croot.results.Count > 0);
+            } while (sonrakiSayfa);
 
             stopwatch.Stop();
             // The elapsed time is truncated to whole seconds. A run of 2.9 s is reported as 2.
@@ -242,9 +244,11 @@ namespace SoldeVan.BL
             Stopwatch stopwatch = new Stopwatch();
             stopwatch.Start();
             EmagResultModel<List<OrderModel>> croot;
+            bool sonrakiSayfa;
             do
             {
                 page++;
+                sonrakiSayfa = false;
                 JObject o = new JObject();
                 o["currentPage"] = page;
                 o["itemsPerPage"] = 100;
@@ -294,6 +298,7 @@ namespace SoldeVan.BL
                             // Unlike in SiparisGetir, this message carries no marketplace name.
                             SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { IsError = true, Code = "998", Message = hata.Message });
                         }
+                        sonrakiSayfa |= croot.results?.Count > 0;
 
 
                         // Only id, number, platform and status are filled. These packages carry
@@ -320,17 +325,17 @@ namespace SoldeVan.BL
                     else
                     {
                         SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log { IsError = true, Code = "-9998", Message = response.Content });
-                        // Stops the remaining statuses for this page. Paging then continues or
-                        // ends according to croot as it stands.
+                        // Stops the remaining statuses for this page. Paging then continues if an
+                        // earlier status of the page returned orders.
                         break;
                     }
                 }
 
-                // Without this check, the loop condition would throw on a null result list.
+                // Ends paging when no status reply was read.
                 if (croot.results == null)
                     break;
 
-            } while (croot.results.Count > 0);
+            } while (sonrakiSayfa);
 
             return packages;
         }
