@@ -131,5 +131,56 @@ namespace SoldeVan.Tests
             Assert.Equal(11, alt.id);
             Assert.Equal("Spor Ayakkabı", alt.name);
         }
+
+        /// <summary>A cancelled one-line package of Flo's order list, as delivery/orders/packages gives it.</summary>
+        static JObject IptalPaket(int id, string paketDurumu) => new JObject
+        {
+            ["id"] = id, ["orderNumber"] = "F" + id, ["orderDate"] = 1714640000, ["customerId"] = 5, ["customerFirstName"] = "Ayse", ["customerLastName"] = "Kaya", ["customerEmail"] = "ayse@example.com",
+            ["cargoTrackingNumber"] = "7" + id, ["packageStatus"] = paketDurumu, ["cancelReasonList"] = new JArray("Stok yok"),
+            ["packageHistories"] = new JArray(new JObject { ["status"] = "Created" }, new JObject { ["status"] = "CollectionAreaCancelled" }),
+            ["invoiceAddress"] = new JObject { ["fullAddress"] = "Cad. 1", ["city"] = "Izmir", ["district"] = "Bornova" },
+            ["shipmentAddress"] = new JObject { ["fullAddress"] = "Cad. 1", ["city"] = "Izmir", ["district"] = "Bornova" },
+            ["lines"] = new JArray(new JObject { ["id"] = id * 10, ["barcode"] = "869" + id, ["merchantSku"] = "SK-" + id, ["productName"] = "Ayakkabi", ["quantity"] = "1", ["sellerDiscountedPrice"] = 100, ["vatRate"] = 20 })
+        };
+
+        [Fact]
+        public async Task FloCancelledOrdersAreReadFromEveryPageOfTheSameList()
+        {
+            Statik.Ayarlar = null;
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.FLMerchantID = 42;
+            ayar.FLUsername = "u";
+            ayar.FLPassword = "p";
+            DBIslemleri.AyarKaydet(ayar, true);
+
+            var istekler = new List<(string Yol, string Sorgu)>();
+            int ilk = new Random().Next(100000, 900000);
+            List<Package> paketler;
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                string sorgu = Uri.UnescapeDataString(ctx.Request.Url.Query);
+                lock (istekler) istekler.Add((ctx.Request.Url.AbsolutePath, sorgu));
+                if (ctx.Request.Url.AbsolutePath != "/mpop-infragistics/42/delivery/orders/packages")
+                {
+                    ctx.Response.StatusCode = 404;
+                    return "";
+                }
+                // Two pages of the cancelled packages; the page parameter is zero-based.
+                bool ikinci = sorgu.Contains("&page=1");
+                return new JObject { ["totalPages"] = 2, ["page"] = ikinci ? 1 : 0, ["size"] = 1, ["totalElements"] = 2, ["content"] = new JArray(IptalPaket(ikinci ? ilk + 1 : ilk, "CollectionAreaCancelled")) }.ToString();
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
+
+                paketler = await Task.Run(() => new Flo().IptalParcaliSiparisGetir(new SiparisListeRequestModel { Saat = 24 }));
+            }
+
+            // The second page is asked for at the same list, with its statuses and order.
+            var sonraki = istekler.Single(i => i.Sorgu.Contains("&page=1"));
+            Assert.Equal("/mpop-infragistics/42/delivery/orders/packages", sonraki.Yol);
+            Assert.Contains("status=IN_PROGRESS,WAITING,CREATED,ASSIGNED,B2C_CRITICAL,REFUNDED,REDIRECTED,AT_COLLECTION_POINT,DELIVERED&orderByFieldName=id&orderByDirection=ASC&orderDate[gte]=", sonraki.Sorgu);
+            Assert.Equal(new[] { ilk + "|F" + ilk, (ilk + 1) + "|F" + (ilk + 1) }, paketler.Select(p => p.packageNumber));
+            Assert.All(paketler, p => Assert.Equal("İptal", p.status));
+        }
     }
 }

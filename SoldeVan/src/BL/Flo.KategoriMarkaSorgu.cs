@@ -89,7 +89,7 @@ namespace SoldeVan.BL
                     for (int i = 1; i < strResponse.totalPages; i++)
                     {
                         var option = $"{filterParameter}&page={i.ToString()}";
-                        var nextResponse = WebServiceResponseData($"orders/packages?{option}", "", "GET");
+                        var nextResponse = WebServiceResponseData($"{SupplierID}/delivery/orders/packages?status=IN_PROGRESS,WAITING,CREATED,ASSIGNED,B2C_CRITICAL,REFUNDED,REDIRECTED,AT_COLLECTION_POINT,DELIVERED&orderByFieldName=id&orderByDirection=ASC&{option}", "", "GET");
 
                         // A failed page is skipped silently, so the result can be incomplete
                         // without any sign to the caller.
