@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Model;
@@ -94,6 +95,49 @@ namespace SoldeVan.Tests
             var sonra = DBIslemleri.PlatformUrun.Sec(filtre).Single(p => p.PlatformUrunID == barkod);
             Assert.Equal(5, sonra.PlatformStokAdet);
             Assert.Equal(88d, sonra.PlatformSatisFiyat);
+        }
+
+        [Fact]
+        public async Task FloStockUpdateKeepsPollingTheBatchAfterAFailedPoll()
+        {
+            Statik.Ayarlar = null;
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.FLMerchantID = 42;
+            ayar.FLUsername = "u";
+            ayar.FLPassword = "p";
+            ayar.FLBarkodaGoreAktar = true;
+            ayar.FLFiyatTuru = "Fiyat1";
+            ayar.FLIndirimliFiyat = "IndirimliFiyat";
+            DBIslemleri.AyarKaydet(ayar, true);
+
+            string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var kayitli = new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Flo, PlatformUrunID = barkod, PlatformBarkod = barkod } };
+            var urun = new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, IndirimliFiyati = 80, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimi = "TRY", UrunBarkodlar = new List<UrunBarkod>() };
+
+            int yoklama = 0;
+            List<UrunAktarimLogModel> log;
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                if (ctx.Request.HttpMethod == "POST")
+                    return "{\"batchRequestId\":\"b-2\"}";
+                // The first look at the queued batch fails at the gateway; the next one finds it done.
+                if (Interlocked.Increment(ref yoklama) == 1)
+                {
+                    ctx.Response.StatusCode = 503;
+                    return "Service Unavailable";
+                }
+                return "{\"status\":\"COMPLETED\",\"itemCount\":1,\"items\":[{\"requestItem\":{\"product\":{\"barcode\":\"" + barkod + "\"}},\"status\":\"SUCCESS\"}]}";
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
+
+                log = await Task.Run(() => new Flo().StokGuncelle(new List<Varyasyon> { urun }, kayitli, new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", Kur = 1 } }));
+            }
+
+            Assert.Equal(2, yoklama);
+            UrunAktarimLogModel satir = Assert.Single(log);
+            Assert.Equal(barkod, satir.Barkod);
+            Assert.True(satir.Basarili);
         }
 
         [Fact]

@@ -258,11 +258,13 @@ namespace SoldeVan.BL
                         // of waiting), before giving up.
                         while (true)
                         {
-                            var batchRes = JsonConvert.DeserializeObject<FLMultyProductResponse>(WebServiceResponseData("/inventory/api/updatesPriceAndInventory?batchRequestId=" + myRes["batchRequestId"].ToString(), "", "GET", 100000).Model.ToString());
+                            var batchCevap = WebServiceResponseData("/inventory/api/updatesPriceAndInventory?batchRequestId=" + myRes["batchRequestId"].ToString(), "", "GET", 100000);
+                            var batchRes = batchCevap.Hatali ? null : JsonConvert.DeserializeObject<FLMultyProductResponse>(batchCevap.Model.ToString());
 
                             // A non-zero itemCount is also treated as finished, even while the
-                            // status is still pending.
-                            if (batchRes.status.Contains("COMPLETED") || batchRes.status.Contains("SUCCESS") || batchRes.itemCount != 0)
+                            // status is still pending. A failed or empty poll counts as not
+                            // finished yet.
+                            if (batchRes != null && (batchRes.status.Contains("COMPLETED") || batchRes.status.Contains("SUCCESS") || batchRes.itemCount != 0))
                             {
                                 foreach (var item in batchRes.items)
                                 {
