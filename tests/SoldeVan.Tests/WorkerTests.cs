@@ -14,6 +14,7 @@ using MarketPlace.Calderel.CalderelSiparisServis;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Model;
 using MarketPlace.Tools;
+using Newtonsoft.Json.Linq;
 using SoldeVan.BL;
 using SoldeVan.PttAVMServis;
 using SoldeVan.Views.Shared.UserControls.Repository;
@@ -679,6 +680,58 @@ namespace SoldeVan.Tests
             var ozellik = Newtonsoft.Json.Linq.JObject.Parse(gonderilen.Govde)["items"].Single()["attributes"].Single();
             Assert.Equal(47, (int)ozellik["attributeId"]);
             Assert.Equal(702, (int)ozellik["attributeValueId"]);
+        }
+
+        [Fact]
+        public void FloProductSendReturnsTheCreationOutcomeOfANewProduct()
+        {
+            // Flo's settings by barcode, with the prefix "FL" that the store's stock codes carry too.
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.FLMerchantID = 42;
+            ayar.FLUsername = "u";
+            ayar.FLPassword = "p";
+            ayar.FLFiyatTuru = ayar.FLIndirimliFiyat = "Fiyat1";
+            ayar.FLPrefix = "FL";
+            ayar.FLBarkodaGoreAktar = true;
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            var rastgele = new Random();
+            int kategoriID = rastgele.Next(100000, 900000), markaID = rastgele.Next(100000, 900000);
+            DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = markaID, Tanim = "Lumen", Aktif = true } });
+            string listelenen = Barkod();
+            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Flo, PlatformUrunID = listelenen, PlatformBarkod = listelenen } });
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Flo, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "411" });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Flo, kategoriID).Single();
+            string barkod = Barkod();
+            Varyasyon varyasyon = Urun(barkod);
+            varyasyon.StokKodu = "FL7";
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon }, TeknikDetaylar = new List<UrunKartiTeknikDetay>() };
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(eslestirme);
+            string gonderilen = null;
+            var calisma = Calistir((islem, yol, govde) =>
+            {
+                if (islem == "POST")
+                {
+                    gonderilen = govde;
+                    return "{\"batchRequestId\":\"b-1\"}";
+                }
+                // Flo's creation result echoes each product sent, with its outcome.
+                if (islem == "GET" && !yol.EndsWith("/attributes"))
+                    return new JObject
+                    {
+                        ["status"] = "BASARILI", ["itemCount"] = 1,
+                        ["items"] = new JArray(JObject.Parse(gonderilen)["items"].Select(u => new JObject { ["requestItem"] = new JObject { ["product"] = new JObject { ["barcode"] = u["barcode"], ["stock_code"] = u["stockCode"] } }, ["status"] = "BASARILI" }))
+                    }.ToString();
+                return islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) : islem == "GET" ? "{\"categoryAttributes\":[]}" : Soap(islem);
+            }, () => DoWork(Workers.flWorker, filtre));
+
+            Assert.Equal("FL7", (string)JObject.Parse(gonderilen)["items"].Single()["stockCode"]);
+            // The new product's outcome is logged and returned, and the listing is kept for later updates.
+            UrunAktarimLogModel log = Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc);
+            Assert.Equal(7, log.UrunID);
+            Assert.True(log.Basarili);
+            Assert.Contains(DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Flo }), u => u.PlatformUrunID == barkod);
         }
 
         [Fact]

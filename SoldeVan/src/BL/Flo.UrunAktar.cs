@@ -973,7 +973,7 @@ namespace SoldeVan.BL
                             newItem.SetID = aktarimID;
                             newItem.EslestirmeAdi = p.Tanim;
                             newItem.EslestirmeID = p.ID;
-                            newItem.AktarimTip = AktarimTip.Kampanyadaki_urunler;
+                            newItem.AktarimTip = AktarimTip.Urun_Aktarim;
                             newItem.EksiStokAdet = Settings.Default.FLEksiStokAdedi;
                             newItem.UrunKartiID = var.UrunKartiID;
                             logListesi.Add(newItem);
