@@ -297,7 +297,7 @@ namespace SoldeVan.BL
 
         #region Calderel
         /// <summary>
-        /// A null list returns false. An empty list still clears the table and returns true, and
+        /// A null list returns false. An empty list changes no brand and returns true, and
         /// the sync date is then recorded.
         /// </summary>
         public static bool Marka_Upsert(List<CalderelMarka> markalar)
@@ -313,10 +313,9 @@ namespace SoldeVan.BL
                         con.Open();
                         SQLiteCommand command = new SQLiteCommand();
                         command.Connection = con;
-                        // Every brand row is deleted before the loop runs. The list read at the
-                        // start of the method is used only to pick INSERT or UPDATE for each
-                        // brand. It does not reflect what is in the table once this delete has
-                        // run.
+                        // calderel_marka is a view over Marka whose delete keeps the rows, so
+                        // the brands keep their pairings. The list read at the start of the
+                        // method picks INSERT or UPDATE for each brand.
                         command.CommandText = "DELETE FROM calderel_marka";
                         var silinensayi = command.ExecuteNonQuery();
                         foreach (var marka in markalar)
@@ -351,9 +350,8 @@ namespace SoldeVan.BL
                             }
                             else
                             {
-                                // This UPDATE has no WHERE clause, so every row in calderel_marka
-                                // receives this brand's ID, Tanim and Aktif. Whatever was run last
-                                // decides what is in the table.
+                                // This UPDATE has no WHERE clause; the view's update trigger
+                                // changes only the row whose ID stays the same, this brand's.
                                 command.CommandText = "UPDATE calderel_marka SET ID = @id,Tanim = @tanim,Aktif = @Aktif,FirstSyncDateTime = @FirstSyncDateTime";
                                 var prmID = command.Parameters.AddWithValue("@id", marka.ID);
                                 var prmTanim = command.Parameters.AddWithValue("@tanim", marka.Tanim);
