@@ -146,5 +146,18 @@ namespace SoldeVan.Tests
             // Stock 7 less the reserve of 2.
             Assert.Equal(5d, (double)item["quantity"]);
         }
+
+        [Fact]
+        public async Task RadiumLoginCheckReportsTheInvalidCredentialsAnswerAsUnauthorized()
+        {
+            // Radium answers the product list call of a wrong user with its error text.
+            using (var dinleyici = new YerelDinleyici((ctx, govde) => "{\"errors\":[{\"message\":\"Geçersiz kullanıcı bilgileri\"}]}"))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
+                object radium = Activator.CreateInstance(typeof(Statik).Assembly.GetType("A.BLRadium"), true);
+                var sonuc = (MarketPlace.Model.WebResponse)await Task.Run(() => radium.GetType().GetMethod("CheckLogin").Invoke(radium, new object[] { "u", "yanlis" }));
+                Assert.Equal(HttpStatusCode.Unauthorized, sonuc.Status);
+            }
+        }
     }
 }

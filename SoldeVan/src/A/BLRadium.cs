@@ -1798,7 +1798,7 @@ namespace A
                 request.Headers["Authorization"] = "Basic " + svcCredentials;
                 var response = (HttpWebResponse)request.GetResponse();
                 var result = new StreamReader(response.GetResponseStream()).ReadToEnd();
-                if (result.ToLower().Contains("errors") && result.ToLower().Contains("Geçersiz kullanıcı bilgileri"))
+                if (result.ToLower().Contains("errors") && result.ToLower().Contains("geçersiz kullanıcı bilgileri"))
                 {
                     model.Mesaj = System.Text.RegularExpressions.Regex.Unescape(result);
                     model.Status = HttpStatusCode.Unauthorized;
