@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using MarketPlace.Calderel.Urun;
 using MarketPlace.Model;
 using SoldeVan.BL;
 using Xunit;
@@ -145,6 +147,24 @@ namespace SoldeVan.Tests
             CalderelMarka marka = Assert.Single(DBLocal.SelectCalderelMarka(), m => m.ID == markaID);
             Assert.Equal("55", marka.sfValue);
             Assert.Equal("LUMEN", marka.sfName);
+        }
+
+        [Fact]
+        public void BradeNexCustomFieldDefaultSendsTheFieldsTextAndNothingWhenItIsEmpty()
+        {
+            // A BradeNex field whose saved default names the card's first custom field.
+            var secenek = new Eslestirmeler_Secenek { OmniID = "12", OmniTanim = "Renk", DefaultDeger = "BradeNex Özel Alan1", AllowCustom = true };
+            Type tip = typeof(Statik).Assembly.GetType("ProductTransfer.MarketplaceProductTransfer");
+            object aktarim = Activator.CreateInstance(tip, true);
+            Func<string, EslestirmeSonuc> degerBul = ozelAlan => (EslestirmeSonuc)tip.GetMethod("EslestirmeSonucuGetir", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(aktarim, new object[]
+            {
+                new EslestirmeAraclari { Kart = new UrunKarti { ID = 3, OzelAlan1 = ozelAlan }, Eslestirmeler = new List<Eslestirmeler_Secenek> { secenek }, BradeNexKategoriOzellikler = new List<SFCategoryAttributeModel>() },
+                CalderelAlanTipleri.Yok, "Renk", secenek
+            });
+
+            Assert.Equal("Kırmızı", degerBul("Kırmızı").Sonuc);
+            // The label itself is no value of the field.
+            Assert.True(string.IsNullOrEmpty(degerBul("").Sonuc));
         }
 
         [Fact]

@@ -66,8 +66,8 @@ namespace ProductTransfer
                     {
                         string ozelAlanDegeri = "";
                         // Only the five exact labels, compared in lower case, select a custom
-                        // field. Any other text containing the store name leaves the value empty
-                        // and falls through to the saved default below.
+                        // field. Any other text containing the store name leaves the value empty,
+                        // and the label is not taken as the saved default below.
                         switch (ozelAlanAdi.ToLower())
                         {
                             case "bradenex özel alan1":
@@ -98,7 +98,8 @@ namespace ProductTransfer
                         }
 
                         // An empty custom field does not blank the result. It falls back to the
-                        // mapping's default, and only when that default is neither empty nor "-".
+                        // mapping's default, and only when that default is neither empty, "-"
+                        // nor the custom-field label itself, which is never sent as a value.
                         if (! string.IsNullOrEmpty(ozelAlanDegeri))
                         {
                             eslestirmeKapsami.MappingContext.MappingResult.Sonuc =
@@ -140,7 +141,7 @@ namespace ProductTransfer
                             {
                                 // A default of "-" is the stored way of saying "no default". It is
                                 // treated like an empty string here and in every other branch.
-                                if (eslestirmeKapsami.MappingOption.DefaultDeger != "-")
+                                if (eslestirmeKapsami.MappingOption.DefaultDeger != "-" && eslestirmeKapsami.MappingOption.DefaultDeger != ozelAlanAdi)
                                 {
                                     eslestirmeKapsami.MappingContext.MappingResult.Sonuc =
                                             eslestirmeKapsami.MappingOption.DefaultDeger;
