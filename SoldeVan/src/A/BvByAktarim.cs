@@ -75,9 +75,8 @@ namespace A
                 foreach (var varyasyon in urun.Varyasyonlar)
                 {
                     sayi++;
-                    // The flag is reset for each variation, so after the loop it only reflects the
-                    // last variation of the product. The product upload below is gated on that
-                    // value, not on all its variations.
+                    // The flag is reset for each variation and only decides whether this
+                    // variation is added to the product list.
                     varyasyonHatali = false;
                     var product = new ProductImport.Product();
                     barcode = AktarimBarkodGetir(ayar, varyasyon);
@@ -325,9 +324,9 @@ namespace A
 
                 istek.Products = urunListesi;
                 var jsonString = JsonConvert.SerializeObject(istek);
-                // When the last variation failed, the whole product is skipped without sending,
-                // even if earlier variations were added to the list.
-                if (!varyasyonHatali)
+                // The product is sent when at least one of its variations passed the checks;
+                // failed variations were left out of the list and have their own results.
+                if (urunListesi.Count > 0)
                 {
                     var snc = TRequest(SoldeVan.BL.Helper.Lang(718648), jsonString, SoldeVan.BL.Helper.Lang(294334));
                     Statik.SetDurumLabel(String.Format(SoldeVan.BL.Helper.Lang(718691) + Environment.NewLine + SoldeVan.BL.Helper.Lang(349280),
