@@ -258,6 +258,46 @@ namespace SoldeVan.Tests
                 Assert.Equal("LIVE", sonuc.Single().Products[aktarilan.ToString()].Status);
             }
         }
+
+        /// <summary>
+        /// Runs a method of AliExpress's class against a listener of the test's own that answers
+        /// as the platform does: a call without the seller's session gets an error, any other the
+        /// reply that answer gives for its API method.
+        /// </summary>
+        async Task<object> AliExpressCagir(string yontem, object[] parametreler, Func<string, string> answer)
+        {
+            Statik.Ayarlar = new BLAyar { ALApiKey = "k", ALApiScreet = "s", MailGonderilsin = true, ALToken = new AliexpressTokenModel { access_token = "oturum", user_id = "satici" } };
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                var form = govde.Split('&').Select(p => p.Split(new[] { '=' }, 2)).ToDictionary(p => WebUtility.UrlDecode(p[0]), p => WebUtility.UrlDecode(p[1]));
+                return form.TryGetValue("session", out string oturum) && oturum == "oturum" ? answer(form["method"]) : "{\"error_response\":{\"code\":26,\"msg\":\"Missing session\"}}";
+            }))
+            {
+                Type tip = typeof(Statik).Assembly.GetType("A.AliExpressUrunAktarim");
+                object aliexpress = Activator.CreateInstance(tip, true);
+                tip.GetProperty("RequestAdress").SetValue(null, dinleyici.Adres);
+                return await Task.Run(() => tip.GetMethod(yontem).Invoke(aliexpress, parametreler));
+            }
+        }
+
+        // An order of two lamps at 40 and one shade at 60, with a discount of 10 on the order.
+        static string AliExpressSiparisCevabi(string yontem) => yontem == "aliexpress.solution.order.get"
+            ? "{\"aliexpress_solution_order_get_response\":{\"result\":{\"total_page\":1,\"target_list\":[{\"order_id\":8001,\"order_status\":\"WAIT_SELLER_SEND_GOODS\",\"buyer_login_id\":\"alici\",\"gmt_create\":\"2024-05-02 10:00:00\",\"product_list\":["
+              + "{\"product_id\":1,\"child_order_id\":11,\"product_name\":\"Lamba\",\"sku_id\":\"SK-1\",\"sku_code\":\"SK-1\",\"product_count\":2,\"product_unit_price\":{\"amount\":\"40\",\"currency_code\":\"USD\"},\"total_product_amount\":{\"amount\":\"80\",\"currency_code\":\"USD\"}},"
+              + "{\"product_id\":2,\"child_order_id\":12,\"product_name\":\"Abajur\",\"sku_id\":\"SK-2\",\"sku_code\":\"SK-2\",\"product_count\":1,\"product_unit_price\":{\"amount\":\"60\",\"currency_code\":\"USD\"},\"total_product_amount\":{\"amount\":\"60\",\"currency_code\":\"USD\"}}]}]}}}"
+            : "{\"aliexpress_solution_order_info_get_response\":{\"result\":{\"data\":{\"buyer_signer_fullname\":\"Ayse Yilmaz\",\"buyer_info\":{\"first_name\":\"Ayse\",\"last_name\":\"Yilmaz\"},"
+              + "\"receipt_address\":{\"contact_person\":\"Ayse Yilmaz\",\"address\":\"Cicek Sok. 1\",\"detail_address\":\"Cicek Sok. 1\",\"city\":\"Ankara\",\"province\":\"Cankaya\",\"country\":\"TR\",\"zip\":\"06000\",\"phone_number\":\"5550000000\",\"phone_country\":\"+90\",\"mobile_no\":\"5550000000\"},"
+              + "\"logistics_amount\":{\"amount\":\"0\"},\"order_discount_info\":{\"amount\":\"10\"},\"logistic_info_list\":[],\"child_order_list\":[{\"id\":8001,\"child_order_id\":11,\"buyer_memo\":\"\"},{\"id\":8001,\"child_order_id\":12,\"buyer_memo\":\"\"}]}}}}";
+
+        [Fact]
+        public async Task AliExpressOrderDiscountIsSpreadOverTheLinesWithTheirQuantities()
+        {
+            var paketler = (List<Package>)await AliExpressCagir("SiparisListele", new object[] { new SiparisListeRequestModel { Saat = 24, Status = "WAIT_SELLER_SEND_GOODS" } }, AliExpressSiparisCevabi);
+
+            // The lines of 80 and 60 less the discount of 10.
+            var kalemler = Assert.Single(paketler).items;
+            Assert.Equal(130d, kalemler.Sum(k => k.price.amount * k.quantity), 6);
+        }
     }
     /// <summary>
     /// Modanisa's listing refresh: the product list is read page by page from the address the

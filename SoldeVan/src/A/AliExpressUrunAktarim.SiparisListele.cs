@@ -218,11 +218,11 @@ namespace A
                         // unit price, so the lines carry the discounted prices.
                         if (DiscountPrice > 0)//Toplam İndirim Varsa ürünlere Yay
                         {
-                            var ToplamUrunTutar = package.items.Sum(x => x.price.amount);
-                            // The ratio is taken against the sum of unit prices, not unit price
-                            // times quantity. For example, a discount of 10 over unit prices 40
-                            // and 60 gives a ratio of 0.1, so the prices become 36 and 54. If
-                            // every unit price is zero the ratio is infinite or NaN.
+                            var ToplamUrunTutar = package.items.Sum(x => x.price.amount * x.quantity);
+                            // The ratio is taken against the sum of unit price times quantity.
+                            // For example, a discount of 10 over two units at 40 and one at 60
+                            // gives a ratio of 10/140, so the lines then total 130. If every unit
+                            // price is zero the ratio is infinite or NaN.
                             var IndirimOrani = DiscountPrice / ToplamUrunTutar;
                             foreach (var itx in package.items)
                             {
