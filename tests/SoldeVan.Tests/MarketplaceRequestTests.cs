@@ -298,6 +298,26 @@ namespace SoldeVan.Tests
             var kalemler = Assert.Single(paketler).items;
             Assert.Equal(130d, kalemler.Sum(k => k.price.amount * k.quantity), 6);
         }
+
+        [Fact]
+        public async Task AliExpressOrderListReadsEachOrdersDetail()
+        {
+            var paketler = (List<Package>)await AliExpressCagir("SiparisListesi", new object[] { new SiparisListeRequestModel { Saat = 24 } }, AliExpressSiparisCevabi);
+
+            Assert.Equal(2, Assert.Single(paketler).items.Count);
+        }
+
+        [Fact]
+        public async Task AliExpressProductRefreshReadsEachProductsDetail()
+        {
+            var urunler = (List<Top.Api.Response.AliexpressSolutionProductInfoGetResponse.GlobalAeopFindProductResultDtoDomain>)await AliExpressCagir("UrunleriGetir", null, yontem =>
+                yontem == "aliexpress.solution.product.list.get"
+                    ? "{\"aliexpress_solution_product_list_get_response\":{\"result\":{\"total_page\":1,\"aeop_a_e_product_display_d_t_o_list\":[{\"product_id\":5}]}}}"
+                    : "{\"aliexpress_solution_product_info_get_response\":{\"result\":{\"subject\":\"Masa Lambasi\"}}}");
+
+            Assert.NotEmpty(urunler);
+            Assert.All(urunler, u => Assert.Equal("Masa Lambasi", u.Subject));
+        }
     }
     /// <summary>
     /// Modanisa's listing refresh: the product list is read page by page from the address the

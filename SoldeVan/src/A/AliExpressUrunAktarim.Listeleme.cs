@@ -104,9 +104,8 @@ namespace A
                         AliexpressSolutionOrderInfoGetRequest.OrderDetailQueryDomain param1 = new AliexpressSolutionOrderInfoGetRequest.OrderDetailQueryDomain();
                         param1.OrderId = item.OrderId;
                         req1.Param1_ = param1;
-                        // The detail request is sent with an empty session string, unlike the list
-                        // request, which passes the stored access token.
-                        AliexpressSolutionOrderInfoGetResponse responses = client.Execute(req1, "");
+                        // The detail request passes the stored access token, as the list request does.
+                        AliexpressSolutionOrderInfoGetResponse responses = client.Execute(req1, ayarlar.ALToken.access_token);
                         // Both conditions must hold to skip an order: it is dropped only when its
                         // status contains both tested values; an order matching just one of them
                         // still becomes a package.

@@ -235,7 +235,7 @@ namespace A
                 AliexpressSolutionProductInfoGetRequest AliProduct = new AliexpressSolutionProductInfoGetRequest();
                 AliProduct.ProductId = item.ProductId;
 
-                var res = client.Execute<AliexpressSolutionProductInfoGetResponse>(AliProduct);
+                var res = client.Execute<AliexpressSolutionProductInfoGetResponse>(AliProduct, ayarlar.ALToken.access_token);
                 // A product whose detail call returns an error code is left out of the result. It
                 // is not retried.
                 if (res.ErrorCode != null)
