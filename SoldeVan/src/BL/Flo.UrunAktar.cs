@@ -1143,7 +1143,7 @@ namespace SoldeVan.BL
                                 UrunID = -1,
                                 StokKod = "",
                                 Barkod = "",
-                                AktarimTip = AktarimTip.Kampanyadaki_urunler,
+                                AktarimTip = AktarimTip.Urun_Aktarim,
                                 Platform = "FLO",
                                 PlatformTip = EntegrasyonTipi.Flo,
                                 IslemTarih = DateTime.Now,
