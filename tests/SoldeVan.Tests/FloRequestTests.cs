@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using MarketPlace.Calderel.Urun;
 using MarketPlace.Model;
@@ -97,6 +98,49 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public async Task FloStockUpdateKeepsPollingTheBatchAfterAFailedPoll()
+        {
+            Statik.Ayarlar = null;
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.FLMerchantID = 42;
+            ayar.FLUsername = "u";
+            ayar.FLPassword = "p";
+            ayar.FLBarkodaGoreAktar = true;
+            ayar.FLFiyatTuru = "Fiyat1";
+            ayar.FLIndirimliFiyat = "IndirimliFiyat";
+            DBIslemleri.AyarKaydet(ayar, true);
+
+            string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var kayitli = new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Flo, PlatformUrunID = barkod, PlatformBarkod = barkod } };
+            var urun = new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, IndirimliFiyati = 80, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimi = "TRY", UrunBarkodlar = new List<UrunBarkod>() };
+
+            int yoklama = 0;
+            List<UrunAktarimLogModel> log;
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                if (ctx.Request.HttpMethod == "POST")
+                    return "{\"batchRequestId\":\"b-2\"}";
+                // The first look at the queued batch fails at the gateway; the next one finds it done.
+                if (Interlocked.Increment(ref yoklama) == 1)
+                {
+                    ctx.Response.StatusCode = 503;
+                    return "Service Unavailable";
+                }
+                return "{\"status\":\"COMPLETED\",\"itemCount\":1,\"items\":[{\"requestItem\":{\"product\":{\"barcode\":\"" + barkod + "\"}},\"status\":\"SUCCESS\"}]}";
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
+
+                log = await Task.Run(() => new Flo().StokGuncelle(new List<Varyasyon> { urun }, kayitli, new List<ParaBirimi> { new ParaBirimi { Tanim = "TRY", Kur = 1 } }));
+            }
+
+            Assert.Equal(2, yoklama);
+            UrunAktarimLogModel satir = Assert.Single(log);
+            Assert.Equal(barkod, satir.Barkod);
+            Assert.True(satir.Basarili);
+        }
+
+        [Fact]
         public async Task FloCategoriesComeWithTheirChildrenForThePairingWindow()
         {
             Statik.Ayarlar = null;
@@ -130,6 +174,57 @@ namespace SoldeVan.Tests
             var alt = ust.subCategories.Single();
             Assert.Equal(11, alt.id);
             Assert.Equal("Spor Ayakkabı", alt.name);
+        }
+
+        /// <summary>A cancelled one-line package of Flo's order list, as delivery/orders/packages gives it.</summary>
+        static JObject IptalPaket(int id, string paketDurumu) => new JObject
+        {
+            ["id"] = id, ["orderNumber"] = "F" + id, ["orderDate"] = 1714640000, ["customerId"] = 5, ["customerFirstName"] = "Ayse", ["customerLastName"] = "Kaya", ["customerEmail"] = "ayse@example.com",
+            ["cargoTrackingNumber"] = "7" + id, ["packageStatus"] = paketDurumu, ["cancelReasonList"] = new JArray("Stok yok"),
+            ["packageHistories"] = new JArray(new JObject { ["status"] = "Created" }, new JObject { ["status"] = "CollectionAreaCancelled" }),
+            ["invoiceAddress"] = new JObject { ["fullAddress"] = "Cad. 1", ["city"] = "Izmir", ["district"] = "Bornova" },
+            ["shipmentAddress"] = new JObject { ["fullAddress"] = "Cad. 1", ["city"] = "Izmir", ["district"] = "Bornova" },
+            ["lines"] = new JArray(new JObject { ["id"] = id * 10, ["barcode"] = "869" + id, ["merchantSku"] = "SK-" + id, ["productName"] = "Ayakkabi", ["quantity"] = "1", ["sellerDiscountedPrice"] = 100, ["vatRate"] = 20 })
+        };
+
+        [Fact]
+        public async Task FloCancelledOrdersAreReadFromEveryPageOfTheSameList()
+        {
+            Statik.Ayarlar = null;
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.FLMerchantID = 42;
+            ayar.FLUsername = "u";
+            ayar.FLPassword = "p";
+            DBIslemleri.AyarKaydet(ayar, true);
+
+            var istekler = new List<(string Yol, string Sorgu)>();
+            int ilk = new Random().Next(100000, 900000);
+            List<Package> paketler;
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                string sorgu = Uri.UnescapeDataString(ctx.Request.Url.Query);
+                lock (istekler) istekler.Add((ctx.Request.Url.AbsolutePath, sorgu));
+                if (ctx.Request.Url.AbsolutePath != "/mpop-infragistics/42/delivery/orders/packages")
+                {
+                    ctx.Response.StatusCode = 404;
+                    return "";
+                }
+                // Two pages of the cancelled packages; the page parameter is zero-based.
+                bool ikinci = sorgu.Contains("&page=1");
+                return new JObject { ["totalPages"] = 2, ["page"] = ikinci ? 1 : 0, ["size"] = 1, ["totalElements"] = 2, ["content"] = new JArray(IptalPaket(ikinci ? ilk + 1 : ilk, "CollectionAreaCancelled")) }.ToString();
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
+
+                paketler = await Task.Run(() => new Flo().IptalParcaliSiparisGetir(new SiparisListeRequestModel { Saat = 24 }));
+            }
+
+            // The second page is asked for at the same list, with its statuses and order.
+            var sonraki = istekler.Single(i => i.Sorgu.Contains("&page=1"));
+            Assert.Equal("/mpop-infragistics/42/delivery/orders/packages", sonraki.Yol);
+            Assert.Contains("status=IN_PROGRESS,WAITING,CREATED,ASSIGNED,B2C_CRITICAL,REFUNDED,REDIRECTED,AT_COLLECTION_POINT,DELIVERED&orderByFieldName=id&orderByDirection=ASC&orderDate[gte]=", sonraki.Sorgu);
+            Assert.Equal(new[] { ilk + "|F" + ilk, (ilk + 1) + "|F" + (ilk + 1) }, paketler.Select(p => p.packageNumber));
+            Assert.All(paketler, p => Assert.Equal("İptal", p.status));
         }
     }
 }
