@@ -226,6 +226,9 @@ namespace A
                     new List<VaryantOzellik>();
 
                 List<UrunAktarimLogModel> durumlar = new List<UrunAktarimLogModel>();
+                // A status row is found by the code its variant is sent under: the stock code, or
+                // the variant id.
+                Func<UrunAktarimLogModel, string> durumKodu = a => ayarlar.N11StokKodunaGoreAktar == 1 ? a.StokKod : a.UrunID.ToString();
 
                 // These four values are shared by all of the card's attribute sources: options,
                 // technical details and variant attributes. The last source that sets them wins,
@@ -1521,7 +1524,7 @@ namespace A
 
                                         // Only the rows of this colour group are marked. Rows of
                                         // other groups keep their own result.
-                                        durumlar.Where(a => grupStokKodlari.Contains(ayarlar.N11StokKodunaGoreAktar == 1 ? a.StokKod : a.UrunID.ToString())).ToList()
+                                        durumlar.Where(a => grupStokKodlari.Contains(durumKodu(a))).ToList()
                                             .ForEach(a => a.Basarili = true);
                                         urunGonderildi = true;
                                     }
@@ -1531,7 +1534,7 @@ namespace A
                                             response.result.errorCode,
                                             response.result.errorMessage, save);
 
-                                        durumlar.Where(a => grupStokKodlari.Contains(ayarlar.N11StokKodunaGoreAktar == 1 ? a.StokKod : a.UrunID.ToString())).ToList()
+                                        durumlar.Where(a => grupStokKodlari.Contains(durumKodu(a))).ToList()
                                             .ForEach(a =>
                                             {
                                                 a.Basarili = false;
@@ -1561,7 +1564,7 @@ namespace A
                                         continue;
                                     }
 
-                                    durumlar.Where(a => grupStokKodlari.Contains(ayarlar.N11StokKodunaGoreAktar == 1 ? a.StokKod : a.UrunID.ToString())).ToList()
+                                    durumlar.Where(a => grupStokKodlari.Contains(durumKodu(a))).ToList()
                                         .ForEach(a =>
                                         {
                                             a.Basarili = false;
@@ -1795,7 +1798,7 @@ namespace A
                                         response.result.errorCode,
                                         response.result.errorMessage, save);
 
-                                    durumlar.Where(a => (ayarlar.N11StokKodunaGoreAktar == 1 ? a.StokKod : a.UrunID.ToString()) == st.sellerStockCode).ToList()
+                                    durumlar.Where(a => durumKodu(a) == st.sellerStockCode).ToList()
                                         .ForEach(a =>
                                         {
                                             a.Basarili = false;

@@ -68,7 +68,8 @@ namespace SoldeVan.BL
 
             // The status list in the path and the optional Status filter are both sent; a Status
             // value adds a second status parameter to the same query.
-            var response = WebServiceResponseData($"{SupplierID}/delivery/orders/packages?status=IN_PROGRESS,WAITING,CREATED,ASSIGNED,B2C_CRITICAL,REFUNDED,REDIRECTED,AT_COLLECTION_POINT,DELIVERED&orderByFieldName=id&orderByDirection=ASC&{filterParameter}", "", "GET");
+            string paketAdresi = $"{SupplierID}/delivery/orders/packages?status=IN_PROGRESS,WAITING,CREATED,ASSIGNED,B2C_CRITICAL,REFUNDED,REDIRECTED,AT_COLLECTION_POINT,DELIVERED&orderByFieldName=id&orderByDirection=ASC&";
+            var response = WebServiceResponseData(paketAdresi + filterParameter, "", "GET");
             if (!response.Hatali)
             {
                 var strResponse = JsonConvert.DeserializeObject<global::SoldeVan.BL.Flo.orders.Response>(response.Model.ToString());
@@ -89,7 +90,7 @@ namespace SoldeVan.BL
                     for (int i = 1; i < strResponse.totalPages; i++)
                     {
                         var option = $"{filterParameter}&page={i.ToString()}";
-                        var nextResponse = WebServiceResponseData($"{SupplierID}/delivery/orders/packages?status=IN_PROGRESS,WAITING,CREATED,ASSIGNED,B2C_CRITICAL,REFUNDED,REDIRECTED,AT_COLLECTION_POINT,DELIVERED&orderByFieldName=id&orderByDirection=ASC&{option}", "", "GET");
+                        var nextResponse = WebServiceResponseData(paketAdresi + option, "", "GET");
 
                         // A failed page is skipped silently, so the result can be incomplete
                         // without any sign to the caller.
