@@ -183,11 +183,13 @@ namespace SoldeVan.Tests
             Assert.Equal("https://magaza-amazon.test/r/3.jpg", (string)resim.Element("ImageLocation"));
         }
 
-        [Fact]
-        public async Task FoodChildKeepsItsSizeBesideItsFlavour()
+        /// <summary>
+        /// A category paired with a food product type of Amazon's catalogue, which the catalogue
+        /// database holds and no file of the program has.
+        /// </summary>
+        static BLEslestirme GidaEslestirmesi()
         {
             int no = new Random().Next(1000, 100000);
-            // A food product type of Amazon's catalogue, which the catalogue database holds and no file of the program has.
             using (var cn = new SQLiteConnection(new AmazonHelper().ConnectionString))
             using (var cm = new SQLiteCommand("INSERT INTO ProductDefinitions (DefinitionName, MainCategoryName, SubCategoryName, IsMainCategory) VALUES (@ad, 'FoodAndBeverages', 'Food', '1')", cn))
             {
@@ -196,6 +198,14 @@ namespace SoldeVan.Tests
                 cm.ExecuteNonQuery();
             }
             var eslestirme = new BLEslestirme { ID = no, CalderelKategoriID = no, OmniKategori = 0, AmazonProductType = "FOOD_" + no };
+            return eslestirme;
+        }
+
+        [Fact]
+        public async Task FoodChildKeepsItsSizeBesideItsFlavour()
+        {
+            var eslestirme = GidaEslestirmesi();
+            int no = eslestirme.ID;
             // The size and flavour options as the option fetch stores them, with the values the
             // default value window picks for them.
             Assert.True(DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek>
@@ -231,15 +241,7 @@ namespace SoldeVan.Tests
         [Fact]
         public async Task FoodOriginIsSentAsItsCountryCode()
         {
-            int no = new Random().Next(1000, 100000);
-            using (var cn = new SQLiteConnection(new AmazonHelper().ConnectionString))
-            using (var cm = new SQLiteCommand("INSERT INTO ProductDefinitions (DefinitionName, MainCategoryName, SubCategoryName, IsMainCategory) VALUES (@ad, 'FoodAndBeverages', 'Food', '1')", cn))
-            {
-                cm.Parameters.AddWithValue("@ad", "FOOD_" + no);
-                cn.Open();
-                cm.ExecuteNonQuery();
-            }
-            var eslestirme = new BLEslestirme { ID = no, CalderelKategoriID = no, OmniKategori = 0, AmazonProductType = "FOOD_" + no };
+            var eslestirme = GidaEslestirmesi();
             // The store gives the product's origin country with its two-letter code.
             var kart = new UrunKarti
             {

@@ -630,10 +630,13 @@ namespace SoldeVan.Tests
             Assert.True(Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc).Basarili);
         }
 
-        [Fact]
-        public void FloProductSendSendsTheValuePairedForAPickedOption()
+        /// <summary>
+        /// Flo's settings as its page saves them (by barcode, stock codes with the prefix "FL"), a
+        /// store brand, a product of Flo's listing as its listing refresh writes it (the send
+        /// refreshes an empty listing from an address the files hide) and a paired category.
+        /// </summary>
+        static BLEslestirme FloKategorisi(out int kategoriID, out int markaID)
         {
-            // Flo's settings as its page saves them: by barcode, stock codes with the prefix "FL".
             BLAyar ayar = Statik.GetAyarlar();
             ayar.FLMerchantID = 42;
             ayar.FLUsername = "u";
@@ -644,14 +647,19 @@ namespace SoldeVan.Tests
             DBIslemleri.AyarKaydet(ayar, true);
             Statik.Ayarlar = null;
             var rastgele = new Random();
-            int kategoriID = rastgele.Next(100000, 900000), markaID = rastgele.Next(100000, 900000);
+            kategoriID = rastgele.Next(100000, 900000);
+            markaID = rastgele.Next(100000, 900000);
             DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = markaID, Tanim = "Lumen", Aktif = true } });
-            // A product of Flo's listing as its listing refresh writes it (the send refreshes an empty
-            // listing from an address the files hide).
             string listelenen = Barkod();
             DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Flo, PlatformUrunID = listelenen, PlatformBarkod = listelenen } });
             DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Flo, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "411" });
-            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Flo, kategoriID).Single();
+            return DBIslemleri.EslestirmeSec(EntegrasyonTipi.Flo, kategoriID).Single();
+        }
+
+        [Fact]
+        public void FloProductSendSendsTheValuePairedForAPickedOption()
+        {
+            BLEslestirme eslestirme = FloKategorisi(out int kategoriID, out int markaID);
             // Flo's attribute "Renk" and its values as the option window's fetch stores them; the
             // store's colour option (as the store sync keeps its options) picked for it, and the
             // value window's save pairs the store's red with Flo's.
@@ -685,25 +693,10 @@ namespace SoldeVan.Tests
         [Fact]
         public void FloProductSendReturnsTheCreationOutcomeOfANewProduct()
         {
-            // Flo's settings by barcode, with the prefix "FL" that the store's stock codes carry too.
-            BLAyar ayar = Statik.GetAyarlar();
-            ayar.FLMerchantID = 42;
-            ayar.FLUsername = "u";
-            ayar.FLPassword = "p";
-            ayar.FLFiyatTuru = ayar.FLIndirimliFiyat = "Fiyat1";
-            ayar.FLPrefix = "FL";
-            ayar.FLBarkodaGoreAktar = true;
-            DBIslemleri.AyarKaydet(ayar, true);
-            Statik.Ayarlar = null;
-            var rastgele = new Random();
-            int kategoriID = rastgele.Next(100000, 900000), markaID = rastgele.Next(100000, 900000);
-            DBLocal.Marka_Upsert(new List<CalderelMarka> { new CalderelMarka { ID = markaID, Tanim = "Lumen", Aktif = true } });
-            string listelenen = Barkod();
-            DBIslemleri.PlatformUrun.Ekle(new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Flo, PlatformUrunID = listelenen, PlatformBarkod = listelenen } });
-            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Flo, Tanim = "Lamba", CalderelKategoriID = kategoriID, OmniKategori = "411" });
-            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Flo, kategoriID).Single();
+            BLEslestirme eslestirme = FloKategorisi(out int kategoriID, out int markaID);
             string barkod = Barkod();
             Varyasyon varyasyon = Urun(barkod);
+            // A store stock code that carries Flo's prefix "FL" too.
             varyasyon.StokKodu = "FL7";
             var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon }, TeknikDetaylar = new List<UrunKartiTeknikDetay>() };
             var filtre = new EslestirmeUrunFiltreModel();
