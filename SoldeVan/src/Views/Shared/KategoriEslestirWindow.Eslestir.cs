@@ -182,7 +182,7 @@ namespace SoldeVan.Views.Shared
                             }
                             // Idefix items are cast to FLAttribute, and their id is used even when
                             // it is 0.
-                            if (_entegrasyonTipi == EntegrasyonTipi.Idefix)
+                            else if (_entegrasyonTipi == EntegrasyonTipi.Idefix)
                             {
                                 var selectedItem = ((System.Windows.Controls.ComboBox)grd.Children[1]).SelectedItem;
                                 try
@@ -202,7 +202,7 @@ namespace SoldeVan.Views.Shared
                                 }
                             }
                             // N11 items are CSAttributeValue. Only positive ids count as a value.
-                            if (_entegrasyonTipi == EntegrasyonTipi.N11)
+                            else if (_entegrasyonTipi == EntegrasyonTipi.N11)
                             {
                                 var selectedItem = ((System.Windows.Controls.ComboBox)grd.Children[1]).SelectedItem;
                                 try
