@@ -118,6 +118,26 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
+        public void PairingEditedWhileAnotherWriterHoldsTheDatabaseIsReportedNotSaved()
+        {
+            int kategoriID = new Random().Next(100000, 900000);
+            DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.Idefix, Tanim = "Elbise", CalderelKategoriID = kategoriID, OmniKategori = "812" });
+            BLEslestirme eslestirme = DBIslemleri.EslestirmeSec(EntegrasyonTipi.Idefix, kategoriID).Single();
+            eslestirme.OmniKategori = "813";
+
+            // The category window saves the edited pairing while another connection holds the
+            // database's write lock, so the update cannot be written.
+            using (SQLiteConnection kilit = new SQLiteConnection(DBIslemleri.ConnectionString))
+            {
+                kilit.Open();
+                using (kilit.BeginTransaction())
+                    Assert.False(DBIslemleri.EslestirmeUpsert(eslestirme));
+            }
+
+            Assert.Equal("812", DBIslemleri.EslestirmeSec(EntegrasyonTipi.Idefix, kategoriID).Single().OmniKategori);
+        }
+
+        [Fact]
         public void N11CatalogueWindowListsItsPairingsProducts()
         {
             int kategoriID = new Random().Next(100000, 900000);

@@ -82,11 +82,10 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
-        /// Updates the row when ID is positive, otherwise inserts a new one. Every failure,
-        /// including a failed open or a constraint error, is swallowed, so callers get no signal
-        /// that nothing was saved.
+        /// Updates the row when ID is positive, otherwise inserts a new one. Returns false when
+        /// anything fails, including a failed open or a constraint error, so nothing was saved.
         /// </summary>
-        public static void EslestirmeUpsert(BLEslestirme p)
+        public static bool EslestirmeUpsert(BLEslestirme p)
         {
             try
             {
@@ -127,21 +126,23 @@ WHERE ID = @ID";
 
                     int rows = cmd.ExecuteNonQuery();
                 }
-                // Disposal happens only on the success path; when an exception is swallowed the
+                // Disposal happens only on the success path; when an exception is caught the
                 // command and connection are left to the finaliser.
                 cmd.Dispose();
                 conn.Close();
                 conn.Dispose();
+                return true;
             }
             catch
             {
+                return false;
             }
         }
 
         /// <summary>
         /// Saves a mapping the category screen built. A new mapping (ID 0) for a shop category
         /// that already has one of this type (and HepsiGlobal marketplace) is not saved and gives
-        /// Yes; a saved mapping gives None.
+        /// Yes; a saved mapping gives None, and one that could not be written gives No.
         /// </summary>
         public static System.Windows.MessageBoxResult EslestirmeKaydet(BLEslestirme p)
         {
@@ -158,7 +159,8 @@ WHERE ID = @ID";
                         return System.Windows.MessageBoxResult.Yes;
                 }
             }
-            EslestirmeUpsert(p);
+            if (!EslestirmeUpsert(p))
+                return System.Windows.MessageBoxResult.No;
             return System.Windows.MessageBoxResult.None;
         }
 
