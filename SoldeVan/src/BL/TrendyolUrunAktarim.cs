@@ -1441,7 +1441,13 @@ namespace SoldeVan.BL
                                 }
                             }
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            // A batch result that can't be read fails the batch, so the run is not taken as transferred.
+                            var hata = new UrunAktarimLogModel { UrunKartiID = -1, UrunID = -1, StokKod = "", Barkod = "", AktarimTip = AktarimTip.StokSatisFiyat, Platform = Statik.GetText(46148), PlatformTip = MarketPlace.Model.EntegrasyonTipi.Trendyol, IslemTarih = DateTime.Now, Basarili = false, HataMesaj = ex.Message, EslestirmeID = _eslestirme.ID, EslestirmeAdi = _eslestirme.Tanim, SetID = setid, EksiStokAdet = Statik.TYEksiStokAdedi };
+                            new BLRaporlama().UrunStokFiyatAktarimLog(hata);
+                            sonuc.Add(hata);
+                        }
                     }
                     else
                     {
@@ -1682,7 +1688,13 @@ namespace SoldeVan.BL
                                 }
                             }
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            // A batch result that can't be read fails the batch, so the run is not taken as transferred.
+                            var hata = new UrunAktarimLogModel { UrunKartiID = -1, UrunID = -1, StokKod = "", Barkod = "", AktarimTip = AktarimTip.Resim, Platform = Statik.GetText(46148), PlatformTip = MarketPlace.Model.EntegrasyonTipi.Trendyol, IslemTarih = DateTime.Now, Basarili = false, HataMesaj = ex.Message, EslestirmeID = _eslestirme.ID, EslestirmeAdi = _eslestirme.Tanim, SetID = setid, EksiStokAdet = Statik.TYEksiStokAdedi };
+                            new BLRaporlama().UrunStokFiyatAktarimLog(hata);
+                            sonuc.Add(hata);
+                        }
                     }
                     else
                     {
