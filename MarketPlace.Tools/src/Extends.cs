@@ -421,7 +421,7 @@ namespace MarketPlace.Tools
 
         public static string DoHttps(this string Text)
         {
-            return Text.Replace("http", "https");
+            return Text.StartsWith("http://", StringComparison.Ordinal) ? "https" + Text.Substring(4) : Text;
         }
 
         public static long DateTimeToUnixDate(DateTime dt)

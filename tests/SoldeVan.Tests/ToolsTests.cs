@@ -8,8 +8,8 @@ using Xunit;
 namespace SoldeVan.Tests
 {
     /// <summary>
-    /// The Tools rules the marketplace jobs rest on: price text and commission, VAT and the text
-    /// clean-up of order numbers.
+    /// The Tools rules the marketplace jobs rest on: price text and commission, VAT, image
+    /// addresses and the text clean-up of order numbers.
     /// </summary>
     public class ToolsTests
     {
@@ -78,6 +78,15 @@ namespace SoldeVan.Tests
             Assert.Equal(0, kdv, 6);
 
             Assert.Equal(18, Extends.KDVHesapla(18, 100), 6);
+        }
+
+        [Theory]
+        [InlineData("http://magaza.test/r/7.jpg", "https://magaza.test/r/7.jpg")]
+        [InlineData("https://magaza.test/r/7.jpg", "https://magaza.test/r/7.jpg")]
+        [InlineData("http://magaza.test/httpdocs/7.jpg", "https://magaza.test/httpdocs/7.jpg")]
+        public void ImageAddressIsSentOverHttps(string adres, string beklenen)
+        {
+            Assert.Equal(beklenen, adres.DoHttps());
         }
 
         [Fact]
