@@ -62,9 +62,9 @@ namespace SoldeVan.BL
 					pb = v.ParaBirimi4Id;
 					break;
 				case "Fiyat5":
-					satisFiyat = v.KdvDahil1 ? v.SatisFiyati1 + Statik.KDVHesapla(v.KdvOrani1, v.SatisFiyati1) : v.SatisFiyati1;
-					indirimliFiyat = v.KdvDahil1 ? v.IndirimliFiyati1 + Statik.KDVHesapla(v.KdvOrani5, v.IndirimliFiyati1) : v.IndirimliFiyati1;
-					pb = v.ParaBirimi1Id;
+					satisFiyat = v.KdvDahil5 ? v.SatisFiyati5 + Statik.KDVHesapla(v.KdvOrani5, v.SatisFiyati5) : v.SatisFiyati5;
+					indirimliFiyat = v.KdvDahil5 ? v.IndirimliFiyati5 + Statik.KDVHesapla(v.KdvOrani5, v.IndirimliFiyati5) : v.IndirimliFiyati5;
+					pb = v.ParaBirimi5Id;
 					break;
 				case "Fiyat6":
 					satisFiyat = v.KdvDahil6 ? v.SatisFiyati6 + Statik.KDVHesapla(v.KdvOrani6, v.SatisFiyati6) : v.SatisFiyati6;
@@ -72,9 +72,9 @@ namespace SoldeVan.BL
 					pb = v.ParaBirimi6Id;
 					break;
 				case "Fiyat7":
-					satisFiyat = v.KdvDahil1 ? v.SatisFiyati1 + Statik.KDVHesapla(v.KdvOrani1, v.SatisFiyati1) : v.SatisFiyati1;
-					indirimliFiyat = v.KdvDahil1 ? v.IndirimliFiyati1 + Statik.KDVHesapla(v.KdvOrani7, v.IndirimliFiyati1) : v.IndirimliFiyati1;
-					pb = v.ParaBirimi1Id;
+					satisFiyat = v.KdvDahil7 ? v.SatisFiyati7 + Statik.KDVHesapla(v.KdvOrani7, v.SatisFiyati7) : v.SatisFiyati7;
+					indirimliFiyat = v.KdvDahil7 ? v.IndirimliFiyati7 + Statik.KDVHesapla(v.KdvOrani7, v.IndirimliFiyati7) : v.IndirimliFiyati7;
+					pb = v.ParaBirimi7Id;
 					break;
 				case "Fiyat8":
 					satisFiyat = v.KdvDahil8 ? v.SatisFiyati8 + Statik.KDVHesapla(v.KdvOrani8, v.SatisFiyati8) : v.SatisFiyati8;
@@ -134,12 +134,12 @@ namespace SoldeVan.BL
 				case "Fiyat19":
 					satisFiyat = v.KdvDahil19 ? v.SatisFiyati19 + Statik.KDVHesapla(v.KdvOrani19, v.SatisFiyati19) : v.SatisFiyati19;
 					indirimliFiyat = v.KdvDahil19 ? v.IndirimliFiyati19 + Statik.KDVHesapla(v.KdvOrani19, v.IndirimliFiyati19) : v.IndirimliFiyati19;
-					pb = v.ParaBirimi1Id;
+					pb = v.ParaBirimi19Id;
 					break;
 				case "Fiyat20":
 					satisFiyat = v.KdvDahil20 ? v.SatisFiyati20 + Statik.KDVHesapla(v.KdvOrani20, v.SatisFiyati20) : v.SatisFiyati20;
 					indirimliFiyat = v.KdvDahil20 ? v.IndirimliFiyati20 + Statik.KDVHesapla(v.KdvOrani20, v.IndirimliFiyati20) : v.IndirimliFiyati20;
-					pb = v.ParaBirimi1Id;
+					pb = v.ParaBirimi20Id;
 					break;
 			}
 		}
