@@ -307,6 +307,25 @@ namespace SoldeVan.Tests
             Assert.Equal(2, Assert.Single(paketler).items.Count);
         }
 
+        [Theory]
+        [InlineData("SiparisListele")]
+        [InlineData("SiparisListesi")]
+        public async Task AliExpressOrderListKeepsTheOtherOrdersWhenOneOrdersDetailFails(string yontem)
+        {
+            // The order is listed twice, as 8001 and 8002; the detail of 8001 is answered with an error.
+            var liste = JObject.Parse(AliExpressSiparisCevabi("aliexpress.solution.order.get"));
+            var siparisler = (JArray)liste.SelectToken("aliexpress_solution_order_get_response.result.target_list");
+            var ikinci = siparisler[0].DeepClone();
+            ikinci["order_id"] = 8002;
+            siparisler.Add(ikinci);
+            int detay = 0;
+
+            var paketler = (List<Package>)await AliExpressCagir(yontem, new object[] { new SiparisListeRequestModel { Saat = 24, Status = "WAIT_SELLER_SEND_GOODS" } }, m =>
+                m == "aliexpress.solution.order.get" ? liste.ToString() : ++detay == 1 ? "{\"error_response\":{\"code\":15,\"msg\":\"Remote service error\"}}" : AliExpressSiparisCevabi(m));
+
+            Assert.Equal("8002", Assert.Single(paketler).orderNumber);
+        }
+
         [Fact]
         public async Task AliExpressProductRefreshReadsEachProductsDetail()
         {

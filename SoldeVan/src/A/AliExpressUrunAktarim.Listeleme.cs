@@ -106,6 +106,8 @@ namespace A
                         req1.Param1_ = param1;
                         // The detail request passes the stored access token, as the list request does.
                         AliexpressSolutionOrderInfoGetResponse responses = client.Execute(req1, ayarlar.ALToken.access_token);
+                        if (responses.IsError)
+                            continue;
                         // Both conditions must hold to skip an order: it is dropped only when its
                         // status contains both tested values; an order matching just one of them
                         // still becomes a package.

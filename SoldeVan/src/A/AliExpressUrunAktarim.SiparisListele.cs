@@ -29,8 +29,8 @@ namespace A
     {
         /// <summary>
         /// Builds the shop's packages from marketplace orders in the window set by item.Saat (last
-        /// N hours) or by the start and end dates. Orders with no products, a non-positive id, or
-        /// no line left after filtering are dropped.
+        /// N hours) or by the start and end dates. Orders with no products, a non-positive id, a
+        /// detail that cannot be read, or no line left after filtering are dropped.
         /// </summary>
         public List<Package> SiparisListele(SiparisListeRequestModel item)
         {
@@ -118,6 +118,8 @@ namespace A
                         orderinfo.OrderId = siparis.OrderId;
                         Info.Param1_ = orderinfo;
                         AliexpressSolutionOrderInfoGetResponse infoRsp = client.Execute(Info, ayarlar.ALToken.access_token);
+                        if (infoRsp.IsError)
+                            continue;
 
                         // Orders whose status holds both AWAITING and SELLER_PART_SEND_GOODS are
                         // skipped. This check comes after the detail call, so that request is
