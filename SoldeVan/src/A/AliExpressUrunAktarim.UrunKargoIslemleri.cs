@@ -269,7 +269,7 @@ namespace A
                     PlatformID = ayarlar.ALId,
                     PlatformTipi = EntegrasyonTipi.AliExpress, PlatformUrunID = x.SkuId.ToString(), PlatformStokKod = x.Sku_Code, PlatformBarkod = x.CnOuterSkuId ?? x.Sku_Code, PlatformStokAdet = x.Sku_Stock ?? 0,
                     Resim = urun.AeopAEProductPropertys.FirstOrDefault(p => p.AttrNameId != null) == null ? (urun.ImageURLs.Split(';')[0]) : "",
-                    Satilabilir = Convert.ToInt32(Convert.ToDecimal(x.Sku_Stock ?? 0) - ayarlar.KritikStok) < 1,
+                    Satilabilir = Convert.ToInt32(Convert.ToDecimal(x.Sku_Stock ?? 0) - ayarlar.KritikStok) >= 1,
                     UrunAdi = urun.Subject,
                     UyariMesaji = "",
 
