@@ -476,6 +476,27 @@ namespace SoldeVan.Tests
             Assert.False(Assert.Single(sonuc, l => l.UrunID == varyasyon.ID).Basarili);
         }
 
+        [Fact]
+        public void BvByProductSendGoesOnPastACardWhoseCurrencyIsNotInTheList()
+        {
+            int no = new Random().Next(100000, 900000);
+            // A card priced in euro, which the store's currency list does not hold; its variation
+            // has no size, so it is refused before anything is sent.
+            Varyasyon varyasyon = Urun(Barkod());
+            varyasyon.ParaBirimi = "EUR";
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Lamba", Aktif = true, Kategoriler = new List<int> { no }, Resimler = new List<string>(), TeknikDetaylar = new List<UrunKartiTeknikDetay>(), Varyasyonlar = new List<Varyasyon> { varyasyon } };
+            object aktarim = Activator.CreateInstance(typeof(Statik).Assembly.GetType("A.BvByAktarim"), true);
+
+            var sonuc = (List<BLSonuc>)Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                islem == "SelectParaBirimi" ? Soap(islem, new List<ParaBirimi> { new ParaBirimi { ID = 1, Tanim = "TL", DovizKodu = "TL", Kur = 1 } }) :
+                Soap(islem), () => aktarim.GetType().GetMethod("UrunlerPazaryeri").Invoke(aktarim, new object[] { new BLEslestirme { Tip = EntegrasyonTipi.Kelepir, Tanim = "Lamba", CalderelKategoriID = no } })).Sonuc;
+
+            // The run ends with the card's refusal instead of stopping at its currency.
+            Assert.NotEmpty(sonuc);
+            Assert.All(sonuc, s => { Assert.False(s.Basarili); Assert.Equal(3, s.UrunKartID); });
+        }
+
         /// <summary>
         /// eMAG's product send of card 3 with the given technical details (colour 5 = red 9, material
         /// 6 = metal 10), in a category paired as the category window saves it with eMAG's 411, whose

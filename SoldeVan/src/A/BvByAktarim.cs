@@ -249,7 +249,7 @@ namespace A
                     int satilabilirStok = (int)varyasyon.StokAdedi - (int)varyasyon.EksiStokAdedi - ayar.BvByEksiStokAdedi;
                     product.ProductStock = satilabilirStok < 0 ? 0 : satilabilirStok;
 
-                    var parabirimi = paraBirimleri.FirstOrDefault(c => c.Tanim.ToUpper() == urun.Varyasyonlar[0].ParaBirimi.ToUpper());
+                    var parabirimi = paraBirimleri.FirstOrDefault(c => c.Tanim.ToUpper() == urun.Varyasyonlar[0].ParaBirimi.ToUpper()) ?? new ParaBirimi { Kur = 1 };
                     double satisFiyati = BLUrunAktarim.FiyatTuruHesapla(varyasyon, SoldeVan.BL.Helper.Lang(2179));
                     double satisKomisyonlu = BLUrunAktarim.KomisyonHesapla(satisFiyati, ayar.BvByKomisyonTipi.ToString(), ayar.BvByKomisyonDegeri);
                     double secilenFiyat = BLUrunAktarim.FiyatTuruHesapla(varyasyon, ayar.BvByFiyatTuru);
@@ -286,7 +286,8 @@ namespace A
                     }
                     // Conversion happens after commission, so the commission is worked out in the
                     // source currency. The currency is looked up from the first variation only,
-                    // and a currency name with no match in the list leaves parabirimi null.
+                    // and a currency name with no match in the list gives a rate of 1, so the
+                    // prices go out unconverted.
                     alisFiyati *= parabirimi.Kur;
                     listeFiyati *= parabirimi.Kur;
                     product.ProductPurchasePrice = alisFiyati;
