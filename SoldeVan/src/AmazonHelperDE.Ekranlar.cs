@@ -45,7 +45,7 @@ public partial class AmazonHelperDE
             CoklananStokKodlar = varyasyonlar.GroupBy(v => (v.StokKodu ?? "").Trim()).Where(g => g.Count() > 1).Select(g => new AmazonClasses.CoklananBarkod { StokKodu = g.Key, Adet = g.Count() }).ToList(),
             KategoriEslestirme = eslestirme,
             CalderelTedarikci = new List<Tedarikci>(),
-            Eslestirmeler = DBLocal.SelectEslestirmeSecenek(platform, "", eslestirme.CalderelKategoriID),
+            Eslestirmeler = DBLocal.SelectEslestirmeSecenek(platform, "", eslestirme.CalderelKategoriID, true),
         };
         // The builder finds a variant's Amazon row by StokID (the variant, UrunID of the local
         // rows) on the "AmazonTR" platform, the one it builds for.

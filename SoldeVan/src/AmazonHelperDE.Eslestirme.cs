@@ -390,12 +390,12 @@ public partial class AmazonHelperDE
             else if (CalderelAlanTipleri.Varyant.Equals(eslestirmeler_.CalderelAlanTipi))
             {
                 VaryasyonOzellik varyasyonOzellik = (from m in eslestirmeAraclari.Varyant.Ozellikler
-                                                     where m.Tanim.Equals(eslestirmeler_.CalderelAlanTipi)
+                                                     where m.Tanim.Equals(eslestirmeler_.CalderelAlanAdi)
                                                      select m).FirstOrDefault<VaryasyonOzellik>();
                 if (varyasyonOzellik != null)
                 {
                     Eslestirmeler_Deger eslestirmeler_Deger1 = (from m in eslestirmeler_.DegerlerList
-                                                                where m.Deger.Equals(varyasyonOzellik.Deger)
+                                                                where m.CalderelDegerAdi.Equals(varyasyonOzellik.Deger)
                                                                 select m).FirstOrDefault<Eslestirmeler_Deger>();
                     if (eslestirmeler_Deger1 != null)
                     {
