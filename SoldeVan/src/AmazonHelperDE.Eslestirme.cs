@@ -364,7 +364,7 @@ public partial class AmazonHelperDE
             else if (CalderelAlanTipleri.TeknikDetay.Equals(eslestirmeler_.CalderelAlanTipi))
             {
                 UrunKartiTeknikDetay urunKartiTeknikDetay = (from m in eslestirmeAraclari.Kart.TeknikDetaylar
-                                                             where m.DegerID.Equals(eslestirmeler_.CalderelAlanId)
+                                                             where m.OzellikID.Equals(eslestirmeler_.CalderelAlanId)
                                                              select m).FirstOrDefault<UrunKartiTeknikDetay>();
                 if (urunKartiTeknikDetay != null)
                 {

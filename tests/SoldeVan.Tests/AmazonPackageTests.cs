@@ -229,6 +229,31 @@ namespace SoldeVan.Tests
             Assert.Equal("FlavorSize", (string)varyasyon.Element("VariationTheme"));
         }
 
+        /// <summary>
+        /// Amazon's flavour option of the food pairing and its values as the option fetch stores
+        /// them, the store's field picked for it and the value window's pairing of the store's value
+        /// (degerID, "Vanilya") with "Vanilla"; then the flavour of the cake's child in the product
+        /// feed, the cake's variant and card carrying the given attributes and technical details.
+        /// </summary>
+        static async Task<string> EslesenAroma(BLEslestirme eslestirme, EslestirmeAlanlari alan, int degerID, List<VaryasyonOzellik> ozellikler, List<UrunKartiTeknikDetay> detaylar)
+        {
+            int no = eslestirme.ID;
+            var secenek = new Eslestirmeler_Secenek { OmniTanim = "FoodFlavour", PlatformTipi = (int)EntegrasyonTipi.Amazon, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = no, OmniID = "flavour_" + no, DefaultDeger = "", EslestirmeID = no, OmniFieldAttributeType = OmniFieldAttributeType.Value };
+            Assert.True(DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { secenek }));
+            DBLocal.EslestirmeDeger_Upsert(new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, OmniTanim = "Chocolate", OmniID = "chocolate" }, new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, OmniTanim = "Vanilla", OmniID = "vanilla" } }, true);
+            PairingTests.AlanSec(eslestirme, EntegrasyonTipi.Amazon, secenek.OmniTanim, secenek.SecenekID, alan);
+            PairingTests.DegerKaydet(new Eslestirmeler_Deger { CalderelID = degerID, CalderelDegerAdi = "Vanilya" }, DBLocal.SelectEslestirmeDeger(secenek.SecenekID).Single(d => d.OmniID == "vanilla"));
+            var kart = new UrunKarti
+            {
+                ID = 3, UrunAdi = "Kek", Marka = "B", ParaBirimi = "TRY", TeknikDetaylar = detaylar,
+                Varyasyonlar = new List<Varyasyon> { new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = "8690000000007", StokAdedi = 7, Aktif = true, Resimler = new List<string>(), Ozellikler = ozellikler } }
+            };
+
+            var zarf = await PaketGuncelle(eslestirme, kart, AmazonFeedType.POST_PRODUCT_DATA);
+
+            return (string)zarf.Descendants("VariationData").Single(v => (string)v.Element("Parentage") == "child").Element("Flavor");
+        }
+
         [Fact]
         public async Task FoodChildSendsTheFlavourPairedWithItsVariantsOptionValue()
         {
@@ -237,23 +262,26 @@ namespace SoldeVan.Tests
             // The store's option "Aroma" and its value "Vanilya", as the store sync keeps them.
             DBLocal.EkSecenekTipi_Upsert(new List<EkSecenekGrup> { new EkSecenekGrup { ID = no, Tanim = "Aroma" } });
             DBLocal.EkSecenekDeger_Upsert(new List<EkSecenekDeger> { new EkSecenekDeger { ID = no, GrupID = no, Tanim = "Vanilya" } });
-            // Amazon's flavour option and its values as the option fetch stores them, the store's
-            // option picked for it, and the value window's pairing of "Vanilya" with "Vanilla".
-            var secenek = new Eslestirmeler_Secenek { OmniTanim = "FoodFlavour", PlatformTipi = (int)EntegrasyonTipi.Amazon, CalderelAlanTipi = CalderelAlanTipleri.Varsayilan, CalderelKategoriID = no, OmniID = "flavour_" + no, DefaultDeger = "", EslestirmeID = no, OmniFieldAttributeType = OmniFieldAttributeType.Value };
-            Assert.True(DBLocal.EslestirmeSecenek_Upsert(new List<Eslestirmeler_Secenek> { secenek }));
-            DBLocal.EslestirmeDeger_Upsert(new List<Eslestirmeler_Deger> { new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, OmniTanim = "Chocolate", OmniID = "chocolate" }, new Eslestirmeler_Deger { SecenekID = secenek.SecenekID, OmniTanim = "Vanilla", OmniID = "vanilla" } }, true);
-            PairingTests.AlanSec(eslestirme, EntegrasyonTipi.Amazon, secenek.OmniTanim, secenek.SecenekID, new EslestirmeAlanlari { Name = "Aroma (ID:" + no + ")", Category = "Ek Seçenek", CategoryNo = "5", Value = no.ToString() });
-            PairingTests.DegerKaydet(new Eslestirmeler_Deger { CalderelID = no, CalderelDegerAdi = "Vanilya" }, DBLocal.SelectEslestirmeDeger(secenek.SecenekID).Single(d => d.OmniID == "vanilla"));
-            var kart = new UrunKarti
-            {
-                ID = 3, UrunAdi = "Kek", Marka = "B", ParaBirimi = "TRY", TeknikDetaylar = new List<UrunKartiTeknikDetay>(),
-                Varyasyonlar = new List<Varyasyon> { new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = "8690000000007", StokAdedi = 7, Aktif = true, Resimler = new List<string>(), Ozellikler = new List<VaryasyonOzellik> { new VaryasyonOzellik { Tanim = "Aroma", Deger = "Vanilya" } } } }
-            };
 
-            var zarf = await PaketGuncelle(eslestirme, kart, AmazonFeedType.POST_PRODUCT_DATA);
+            string aroma = await EslesenAroma(eslestirme, new EslestirmeAlanlari { Name = "Aroma (ID:" + no + ")", Category = "Ek Seçenek", CategoryNo = "5", Value = no.ToString() }, no,
+                new List<VaryasyonOzellik> { new VaryasyonOzellik { Tanim = "Aroma", Deger = "Vanilya" } }, new List<UrunKartiTeknikDetay>());
 
-            var varyasyon = zarf.Descendants("VariationData").Single(v => (string)v.Element("Parentage") == "child");
-            Assert.Equal("Vanilla", (string)varyasyon.Element("Flavor"));
+            Assert.Equal("Vanilla", aroma);
+        }
+
+        [Fact]
+        public async Task FoodChildSendsTheFlavourPairedWithItsCardsTechnicalDetailValue()
+        {
+            var eslestirme = GidaEslestirmesi();
+            int no = eslestirme.ID;
+            // The store's technical detail "Aroma" and its value "Vanilya" (another ID), as the store sync keeps them.
+            DBLocal.TeknikDetayOzellik_Upsert(new List<TeknikDetayOzellik> { new TeknikDetayOzellik { ID = no, Tanim = "Aroma" } }, true);
+            DBLocal.TeknikDetayDeger_Upsert(new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = no + 1, OzellikID = no, Tanim = "Vanilya" } }, true);
+
+            string aroma = await EslesenAroma(eslestirme, new EslestirmeAlanlari { Name = "Aroma (ID:" + no + ")", Category = "Teknik Detay Özelliği", CategoryNo = "4", Value = no.ToString() }, no + 1,
+                new List<VaryasyonOzellik>(), new List<UrunKartiTeknikDetay> { new UrunKartiTeknikDetay { OzellikID = no, DegerID = no + 1 } });
+
+            Assert.Equal("Vanilla", aroma);
         }
 
         [Theory]
