@@ -45,6 +45,7 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://marketplace-smg-api-eu.emag.bg/", yonlendirici);
             WebRequest.RegisterPrefix("https://apiecommerce.vodafone.com.tr/", yonlendirici);
             WebRequest.RegisterPrefix("https://api.n11.com/ws/", yonlendirici);
+            WebRequest.RegisterPrefix("https://127.0.0.1/ws/OrderService/", yonlendirici);
             WebRequest.RegisterPrefix("https://mpop-sit.helloflo.com.tr/", yonlendirici);
             WebRequest.RegisterPrefix("https://api.trendyol.com/", yonlendirici);
             WebRequest.RegisterPrefix("https://sandbox-integration-mpop.dsmcdn.com/", yonlendirici);
@@ -1062,6 +1063,29 @@ namespace SoldeVan.Tests
             Assert.Contains("\"trackingNumber\": \"TR456\"", istek.Govde);
             Assert.Equal("TR456", DBIslemleri.SiparisDurumBilgisi(siparisNo, "VODAFONE").KargoTakipNo);
             Assert.Contains("takip numarası aktarımı tamamlandı", (string)sonuc);
+        }
+
+        [Fact]
+        public void N11TrackingNumberOfAnOrderWhoseDetailN11DoesNotGiveIsReportedAndNotKept()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.N11ApiKey = "anahtar";
+            ayar.N11SecretKey = "gizli";
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            string siparisNo = "N" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var siparisler = new List<WebSiparis> { new WebSiparis { ID = 44, SiparisNo = siparisNo, SiparisKaynagi = "N11.COM", KargoTakipNo = "TR789", KargoFirmaTanim = "Aras Kargo" } };
+
+            // N11 finds the order by its number but gives no detail for it (its replies unqualified, in the form Mono's client writes its requests).
+            string n11(string ad, string icerik) => "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><" + ad + ">" + icerik + "</" + ad + "></s:Body></s:Envelope>";
+            var (sonuc, istekler) = Calistir((islem, yol, govde) => govde.Contains("OrderDetailRequest")
+                ? n11("OrderDetailResponse", "<result><status>failure</status><errorCode>E1</errorCode><errorMessage>detay yok</errorMessage></result>")
+                : n11("OrderListResponse", "<result><status>success</status></result><orderList><order><id>9001</id></order></orderList>"), () => DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler));
+
+            // No shipment is sent; the order is reported as not sent and its number is not kept, so the next run tries it again.
+            Assert.DoesNotContain(istekler, i => i.Govde.Contains("MakeOrderItemShipmentRequest"));
+            Assert.Contains("44 ID numaralı sipariş için gönderimi tamalanamadı", (string)sonuc);
+            Assert.Equal("", DBIslemleri.SiparisDurumBilgisi(siparisNo, "N11.COM").KargoTakipNo ?? "");
         }
 
         [Fact]

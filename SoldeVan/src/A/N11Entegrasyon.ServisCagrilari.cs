@@ -184,8 +184,10 @@ namespace A
                     }
                     else
                     {
-                        // An order whose detail cannot be loaded returns with Hatali left at its
-                        // default and no message.
+                        // An order whose detail cannot be loaded is a failure, with the generic
+                        // message below and the service's own error text when it gave one.
+                        response.Hatali = true;
+                        response.Mesaj = c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(721974) + r12?.result?.errorMessage;
                         return response;
                     }
                 }
