@@ -1787,9 +1787,9 @@ namespace A
                                         }
                                     }
 
-                                    // Success marks every status row of the card, not only this
-                                    // item, so a later failure only overrides its own item.
-                                    durumlar.ForEach(a => a.Basarili = true);
+                                    // Success marks only this item's status rows, so an earlier
+                                    // item's failure keeps its own result.
+                                    durumlar.Where(a => durumKodu(a) == st.sellerStockCode).ToList().ForEach(a => a.Basarili = true);
                                     urunGonderildi = true;
                                 }
                                 else
