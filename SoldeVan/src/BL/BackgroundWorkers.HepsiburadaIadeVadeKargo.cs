@@ -85,6 +85,9 @@ namespace SoldeVan.BL
                                                     SiparisDurumu = -1,
                                                     IptalEdilmisUrunler=true
                                                 }).FirstOrDefault();
+                                            // An order the query does not return skips only this
+                                            // claim, which is retried on later runs.
+                                            if (resultOrder == null) continue;
 
 
                                             WebIadeTalepGuncelleRequest updateIade = new WebIadeTalepGuncelleRequest();
