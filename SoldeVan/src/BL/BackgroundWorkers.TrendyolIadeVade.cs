@@ -152,10 +152,10 @@ namespace SoldeVan.BL
                             updateRequest.Talep.SiparisID = siparisDurum.CalderelSiparisId;
                             updateRequest.Talep.PazaryeriIadeId = claim.id;
                             updateRequest.UrunleriGuncelle = true;
-                            // The request total is the sum of every package item price, not only
-                            // the claimed items. For example, a package with items at 100 and 50
-                            // gives a total of 150 even when one item is returned.
-                            updateRequest.Talep.Tutar = package.items.Sum(x => x.price.amount);
+                            // The request total is the value of the claimed items only: each
+                            // claimed order line's price once for every claim item. For example, a
+                            // package with items at 100 and 50 gives 50 when the second is returned.
+                            updateRequest.Talep.Tutar = claim.items.Sum(x => x.orderLine.price * x.claimItems.Count);
                             updateRequest.Talep.OlusturmaTarihi = BLUrunAktarim.UnixDateToDateTime(claim.claimDate);
                             updateRequest.Talep.KargoCagriKodu = claim.cargoTrackingNumber;
                             updateRequest.IadeKoduOlustur = true;
