@@ -176,19 +176,21 @@ namespace SoldeVan.Tests
             Assert.Equal("Spor Ayakkabı", alt.name);
         }
 
-        /// <summary>A cancelled one-line package of Flo's order list, as delivery/orders/packages gives it.</summary>
+        /// <summary>A one-line package of Flo's order list, cancelled or refunded as its status says, as delivery/orders/packages gives it.</summary>
         static JObject IptalPaket(int id, string paketDurumu) => new JObject
         {
             ["id"] = id, ["orderNumber"] = "F" + id, ["orderDate"] = 1714640000, ["customerId"] = 5, ["customerFirstName"] = "Ayse", ["customerLastName"] = "Kaya", ["customerEmail"] = "ayse@example.com",
             ["cargoTrackingNumber"] = "7" + id, ["packageStatus"] = paketDurumu, ["cancelReasonList"] = new JArray("Stok yok"),
-            ["packageHistories"] = new JArray(new JObject { ["status"] = "Created" }, new JObject { ["status"] = "CollectionAreaCancelled" }),
+            ["packageHistories"] = new JArray(new JObject { ["status"] = "Created" }, new JObject { ["status"] = paketDurumu }),
             ["invoiceAddress"] = new JObject { ["fullAddress"] = "Cad. 1", ["city"] = "Izmir", ["district"] = "Bornova" },
             ["shipmentAddress"] = new JObject { ["fullAddress"] = "Cad. 1", ["city"] = "Izmir", ["district"] = "Bornova" },
             ["lines"] = new JArray(new JObject { ["id"] = id * 10, ["barcode"] = "869" + id, ["merchantSku"] = "SK-" + id, ["productName"] = "Ayakkabi", ["quantity"] = "1", ["sellerDiscountedPrice"] = 100, ["vatRate"] = 20 })
         };
 
-        [Fact]
-        public async Task FloCancelledOrdersAreReadFromEveryPageOfTheSameList()
+        [Theory]
+        [InlineData("CollectionAreaCancelled")]
+        [InlineData("Refunded")]
+        public async Task FloCancelledOrdersAreReadFromEveryPageOfTheSameList(string paketDurumu)
         {
             Statik.Ayarlar = null;
             BLAyar ayar = Statik.GetAyarlar();
@@ -209,9 +211,9 @@ namespace SoldeVan.Tests
                     ctx.Response.StatusCode = 404;
                     return "";
                 }
-                // Two pages of the cancelled packages; the page parameter is zero-based.
+                // Two pages of the cancelled (or refunded) packages; the page parameter is zero-based.
                 bool ikinci = sorgu.Contains("&page=1");
-                return new JObject { ["totalPages"] = 2, ["page"] = ikinci ? 1 : 0, ["size"] = 1, ["totalElements"] = 2, ["content"] = new JArray(IptalPaket(ikinci ? ilk + 1 : ilk, "CollectionAreaCancelled")) }.ToString();
+                return new JObject { ["totalPages"] = 2, ["page"] = ikinci ? 1 : 0, ["size"] = 1, ["totalElements"] = 2, ["content"] = new JArray(IptalPaket(ikinci ? ilk + 1 : ilk, paketDurumu)) }.ToString();
             }))
             {
                 yonlendirici.Hedef = dinleyici.Adres;

@@ -73,9 +73,9 @@ namespace SoldeVan.BL
             if (!response.Hatali)
             {
                 var strResponse = JsonConvert.DeserializeObject<global::SoldeVan.BL.Flo.orders.Response>(response.Model.ToString());
-                // Only packages with exactly one cancel reason and exactly one line are kept from
-                // the first page; a package with two lines is discarded even if one of them was
-                // cancelled.
+                // Only packages with exactly one cancel reason and exactly one line are kept, on
+                // this page and on every later one; a package with two lines is discarded even if
+                // one of them was cancelled.
                 strResponse.content = strResponse.content.Where(z=> z.cancelReasonList.Count == 1 && z.lines.Count == 1).ToList();
 
                 if (strResponse.totalPages == 1)
@@ -97,10 +97,8 @@ namespace SoldeVan.BL
                         if (!nextResponse.Hatali)
                         {
                             var _nextResponse = JsonConvert.DeserializeObject<global::SoldeVan.BL.Flo.orders.Response>(nextResponse.Model.ToString());
-                            // Pages after the first keep only packages whose current packageStatus
-                            // is CollectionAreaCancelled, which is a different rule from the one
-                            // applied to the first page.
-                            _nextResponse.content = _nextResponse.content.Where(p => p.packageStatus == "CollectionAreaCancelled").ToList();
+                            // Pages after the first keep the packages the first page's rule keeps.
+                            _nextResponse.content = _nextResponse.content.Where(p => p.cancelReasonList.Count == 1 && p.lines.Count == 1).ToList();
                             siparisResponse.Add(_nextResponse);
                         }
                     }
