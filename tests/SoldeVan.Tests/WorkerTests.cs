@@ -775,6 +775,32 @@ namespace SoldeVan.Tests
             Assert.Equal(702, (int)ozellik["attributeValueId"]);
         }
 
+        /// <summary>
+        /// Runs Flo's product send of the card in the paired category: each upload is taken, and its
+        /// result echoes every product of the last upload, with a success.
+        /// </summary>
+        static (object Sonuc, List<(string Islem, string Yol, string Govde)> Istekler) FloGonder(BLEslestirme eslestirme, UrunKarti kart)
+        {
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(eslestirme);
+            string gonderilen = null;
+            return Calistir((islem, yol, govde) =>
+            {
+                if (islem == "POST")
+                {
+                    gonderilen = govde;
+                    return "{\"batchRequestId\":\"b-1\"}";
+                }
+                if (islem == "GET" && !yol.EndsWith("/attributes"))
+                    return new JObject
+                    {
+                        ["status"] = "BASARILI", ["itemCount"] = 1,
+                        ["items"] = new JArray(JObject.Parse(gonderilen)["items"].Select(u => new JObject { ["requestItem"] = new JObject { ["product"] = new JObject { ["barcode"] = u["barcode"], ["stock_code"] = u["stockCode"] } }, ["status"] = "BASARILI" }))
+                    }.ToString();
+                return islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) : islem == "GET" ? "{\"categoryAttributes\":[]}" : Soap(islem);
+            }, () => DoWork(Workers.flWorker, filtre));
+        }
+
         [Fact]
         public void FloProductSendReturnsTheCreationOutcomeOfANewProduct()
         {
@@ -784,32 +810,33 @@ namespace SoldeVan.Tests
             // A store stock code that carries Flo's prefix "FL" too.
             varyasyon.StokKodu = "FL7";
             var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon }, TeknikDetaylar = new List<UrunKartiTeknikDetay>() };
-            var filtre = new EslestirmeUrunFiltreModel();
-            filtre.EslesenKategori.Add(eslestirme);
-            string gonderilen = null;
-            var calisma = Calistir((islem, yol, govde) =>
-            {
-                if (islem == "POST")
-                {
-                    gonderilen = govde;
-                    return "{\"batchRequestId\":\"b-1\"}";
-                }
-                // Flo's creation result echoes each product sent, with its outcome.
-                if (islem == "GET" && !yol.EndsWith("/attributes"))
-                    return new JObject
-                    {
-                        ["status"] = "BASARILI", ["itemCount"] = 1,
-                        ["items"] = new JArray(JObject.Parse(gonderilen)["items"].Select(u => new JObject { ["requestItem"] = new JObject { ["product"] = new JObject { ["barcode"] = u["barcode"], ["stock_code"] = u["stockCode"] } }, ["status"] = "BASARILI" }))
-                    }.ToString();
-                return islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) : islem == "GET" ? "{\"categoryAttributes\":[]}" : Soap(islem);
-            }, () => DoWork(Workers.flWorker, filtre));
+            var calisma = FloGonder(eslestirme, kart);
 
-            Assert.Equal("FL7", (string)JObject.Parse(gonderilen)["items"].Single()["stockCode"]);
+            Assert.Equal("FL7", (string)JObject.Parse(calisma.Istekler.Single(i => i.Islem == "POST").Govde)["items"].Single()["stockCode"]);
             // The new product's outcome is logged and returned, and the listing is kept for later updates.
             UrunAktarimLogModel log = Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc);
             Assert.Equal(7, log.UrunID);
             Assert.True(log.Basarili);
             Assert.Contains(DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Flo }), u => u.PlatformUrunID == barkod);
+        }
+
+        [Theory]
+        [InlineData("FL")]
+        public void FloProductSendReturnsTheOutcomesOfAListedAndANewVariant(string stokKoduOnEki)
+        {
+            BLEslestirme eslestirme = FloKategorisi(out int kategoriID, out int markaID);
+            // Two variants whose store stock codes are the given prefix and their IDs: the first already listed on Flo under its barcode, the second new.
+            Varyasyon listelenen = Urun(Barkod()), yeni = Urun(Barkod());
+            yeni.ID = 8;
+            listelenen.StokKodu = stokKoduOnEki + 7;
+            yeni.StokKodu = stokKoduOnEki + 8;
+            DBIslemleri.PlatformUrun.Ekle(new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Flo, PlatformUrunID = listelenen.Barkod, PlatformBarkod = listelenen.Barkod });
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { listelenen, yeni }, TeknikDetaylar = new List<UrunKartiTeknikDetay>() };
+            var sonuc = (List<UrunAktarimLogModel>)FloGonder(eslestirme, kart).Sonuc;
+
+            // The listed variant's update and the new one's creation are each logged and returned, and the listing takes its variant.
+            Assert.Equal(new[] { (7, true), (8, true) }, sonuc.Select(l => (l.UrunID, l.Basarili)));
+            Assert.Contains(DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Flo }), u => u.PlatformUrunID == listelenen.Barkod && u.UrunID == 7);
         }
 
         [Fact]

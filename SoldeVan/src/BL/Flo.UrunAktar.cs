@@ -778,7 +778,7 @@ namespace SoldeVan.BL
                                 // given up after the seventh unusable poll, about 21 seconds in.
                                 Thread.Sleep(3000);
                                 yuklemeSonucuCevabi = WebServiceResponseData("items/inventory-upload/result?batchRequestId=" + FLResponse.batchRequestId,
-                                    json, "GET", 100000);
+                                    "", "GET", 100000);
                                 if (updateErrorCount > 5)
                                 {
                                     logListesi.ForEach(new Action<MarketPlace.Model.UrunAktarimLogModel>(delegate (UrunAktarimLogModel kvp)
