@@ -822,6 +822,7 @@ namespace SoldeVan.Tests
 
         [Theory]
         [InlineData("FL")]
+        [InlineData("SK-")]
         public void FloProductSendReturnsTheOutcomesOfAListedAndANewVariant(string stokKoduOnEki)
         {
             BLEslestirme eslestirme = FloKategorisi(out int kategoriID, out int markaID);

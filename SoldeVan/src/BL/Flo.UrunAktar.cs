@@ -371,8 +371,8 @@ namespace SoldeVan.BL
                     FLItem.dimensionalWeight = eslestirmeAraclari.Varyant.Desi;
                     FLItem.cargoCompanyId = 0;
                     // The stock code is the prefix plus the variant ID. The lookups further down
-                    // reverse this by removing the prefix and parsing the rest as a variant ID,
-                    // when the stock code alone finds no variant.
+                    // find the variant by it, and fall back to removing the prefix from the
+                    // barcode and parsing the rest as a variant ID.
                     FLItem.stockCode = Settings.Default.FLPrefix + eslestirmeAraclari.Varyant.ID;
                     FLItem.barcode = barcode;
                     FLItem.productMainId = productMainID;
@@ -712,10 +712,10 @@ namespace SoldeVan.BL
                     FLItem requestItem = eskiUrunlerItems[index];
                     postProducts.Add(requestItem);
 
-                    // The variant is matched by stock code first. The fallback strips the prefix
-                    // from the barcode and parses a variant ID. A result of 0 means no match, so
-                    // no log row is made for this item.
-                    var var = allVaryasyonlar.Where(q => q.StokKodu == requestItem.stockCode).FirstOrDefault();
+                    // The variant is matched by the stock code sent first. The fallback strips the
+                    // prefix from the barcode and parses a variant ID. A result of 0 means no
+                    // match, so no log row is made for this item.
+                    var var = allVaryasyonlar.Where(q => Settings.Default.FLPrefix + q.ID == requestItem.stockCode).FirstOrDefault();
                     if (var is null)
                     {
                         int varyasyonID = 0;
@@ -804,12 +804,13 @@ namespace SoldeVan.BL
                                     {
                                         foreach (var webItem in yuklemeSonucu.items)
                                         {
-                                            // Log rows are matched to result items by stock code
+                                            // Log rows are matched to result items by the stock
+                                            // code sent (the prefix plus the row's variant ID)
                                             // within this matching and the product transfer type.
                                             // A stock code the platform echoes back that was not
                                             // in the batch updates no row.
-                                            List<UrunAktarimLogModel> logItems = logListesi.Where(q => q.EslestirmeID == p.ID && q.AktarimTip == AktarimTip.Urun_Aktarim && q.StokKod == webItem.requestItem.product.stock_code).ToList();
-                                            var varyant = allVaryasyonlar.Where(Q => Q.StokKodu == webItem.requestItem.product.stock_code).FirstOrDefault();
+                                            List<UrunAktarimLogModel> logItems = logListesi.Where(q => q.EslestirmeID == p.ID && q.AktarimTip == AktarimTip.Urun_Aktarim && Settings.Default.FLPrefix + q.UrunID == webItem.requestItem.product.stock_code).ToList();
+                                            var varyant = allVaryasyonlar.Where(Q => Settings.Default.FLPrefix + Q.ID == webItem.requestItem.product.stock_code).FirstOrDefault();
                                             if (varyant is null)
                                             {
                                                 int varyasyonID = 0;
@@ -950,7 +951,7 @@ namespace SoldeVan.BL
                         percentage += carpan;
                         FLItem requestItem = FLItems[index];
                         postProducts.Add(requestItem);
-                        var var = allVaryasyonlar.Where(q => q.StokKodu == requestItem.stockCode).FirstOrDefault();
+                        var var = allVaryasyonlar.Where(q => Settings.Default.FLPrefix + q.ID == requestItem.stockCode).FirstOrDefault();
                         if (var is null)
                         {
                             int varyasyonID = 0;
@@ -1025,7 +1026,7 @@ namespace SoldeVan.BL
                                         foreach (var webItem in yuklemeSonucu.items)
                                         {
                                             var success = webItem.status.ToUpper().Contains("BASARI");
-                                            var varyant = allVaryasyonlar.Where(Q => Q.StokKodu == webItem.requestItem.product.stock_code).FirstOrDefault();
+                                            var varyant = allVaryasyonlar.Where(Q => Settings.Default.FLPrefix + Q.ID == webItem.requestItem.product.stock_code).FirstOrDefault();
                                             if (varyant is null)
                                             {
                                                 int varyasyonID = 0;
@@ -1039,7 +1040,7 @@ namespace SoldeVan.BL
                                             // by barcode, which gives the values that were posted
                                             // for it.
                                             var f = FLItems.FirstOrDefault(q => q.barcode == webItem.requestItem.product.barcode);
-                                            List<UrunAktarimLogModel> logItems = logListesi.Where(q => q.EslestirmeID == p.ID && q.AktarimTip == AktarimTip.Urun_Aktarim && q.StokKod == webItem.requestItem.product.stock_code).ToList();
+                                            List<UrunAktarimLogModel> logItems = logListesi.Where(q => q.EslestirmeID == p.ID && q.AktarimTip == AktarimTip.Urun_Aktarim && Settings.Default.FLPrefix + q.UrunID == webItem.requestItem.product.stock_code).ToList();
                                             if (webItem.failureReasons != null)
                                             {
                                                 webItem.hatalar = JsonConvert.SerializeObject(webItem.failureReasons);
