@@ -1823,9 +1823,9 @@ namespace A
                                     continue;
                                 }
 
-                                // An exception that is not retried marks every row of the card as
-                                // failed. An item that succeeded earlier is not restored.
-                                durumlar.ForEach(a =>
+                                // An exception that is not retried marks only this item's rows as
+                                // failed, so an item that succeeded earlier keeps its result.
+                                durumlar.Where(a => durumKodu(a) == st.sellerStockCode).ToList().ForEach(a =>
                                 {
                                     a.Basarili = false;
                                     a.HataMesaj = ex.Message;
