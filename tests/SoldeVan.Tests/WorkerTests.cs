@@ -45,6 +45,7 @@ namespace SoldeVan.Tests
             WebRequest.RegisterPrefix("https://marketplace-smg-api-eu.emag.bg/", yonlendirici);
             WebRequest.RegisterPrefix("https://apiecommerce.vodafone.com.tr/", yonlendirici);
             WebRequest.RegisterPrefix("https://api.n11.com/ws/", yonlendirici);
+            WebRequest.RegisterPrefix("https://127.0.0.1/ws/OrderService/", yonlendirici);
             WebRequest.RegisterPrefix("https://mpop-sit.helloflo.com.tr/", yonlendirici);
             WebRequest.RegisterPrefix("https://api.trendyol.com/", yonlendirici);
             WebRequest.RegisterPrefix("https://sandbox-integration-mpop.dsmcdn.com/", yonlendirici);
@@ -476,6 +477,27 @@ namespace SoldeVan.Tests
             Assert.False(Assert.Single(sonuc, l => l.UrunID == varyasyon.ID).Basarili);
         }
 
+        [Fact]
+        public void BvByProductSendGoesOnPastACardWhoseCurrencyIsNotInTheList()
+        {
+            int no = new Random().Next(100000, 900000);
+            // A card priced in euro, which the store's currency list does not hold; its variation
+            // has no size, so it is refused before anything is sent.
+            Varyasyon varyasyon = Urun(Barkod());
+            varyasyon.ParaBirimi = "EUR";
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Lamba", Aktif = true, Kategoriler = new List<int> { no }, Resimler = new List<string>(), TeknikDetaylar = new List<UrunKartiTeknikDetay>(), Varyasyonlar = new List<Varyasyon> { varyasyon } };
+            object aktarim = Activator.CreateInstance(typeof(Statik).Assembly.GetType("A.BvByAktarim"), true);
+
+            var sonuc = (List<BLSonuc>)Calistir((islem, yol, govde) =>
+                islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) :
+                islem == "SelectParaBirimi" ? Soap(islem, new List<ParaBirimi> { new ParaBirimi { ID = 1, Tanim = "TL", DovizKodu = "TL", Kur = 1 } }) :
+                Soap(islem), () => aktarim.GetType().GetMethod("UrunlerPazaryeri").Invoke(aktarim, new object[] { new BLEslestirme { Tip = EntegrasyonTipi.Kelepir, Tanim = "Lamba", CalderelKategoriID = no } })).Sonuc;
+
+            // The run ends with the card's refusal instead of stopping at its currency.
+            Assert.NotEmpty(sonuc);
+            Assert.All(sonuc, s => { Assert.False(s.Basarili); Assert.Equal(3, s.UrunKartID); });
+        }
+
         /// <summary>
         /// eMAG's product send of card 3 with the given technical details (colour 5 = red 9, material
         /// 6 = metal 10), in a category paired as the category window saves it with eMAG's 411, whose
@@ -753,6 +775,32 @@ namespace SoldeVan.Tests
             Assert.Equal(702, (int)ozellik["attributeValueId"]);
         }
 
+        /// <summary>
+        /// Runs Flo's product send of the card in the paired category: each upload is taken, and its
+        /// result echoes every product of the last upload, with a success.
+        /// </summary>
+        static (object Sonuc, List<(string Islem, string Yol, string Govde)> Istekler) FloGonder(BLEslestirme eslestirme, UrunKarti kart)
+        {
+            var filtre = new EslestirmeUrunFiltreModel();
+            filtre.EslesenKategori.Add(eslestirme);
+            string gonderilen = null;
+            return Calistir((islem, yol, govde) =>
+            {
+                if (islem == "POST")
+                {
+                    gonderilen = govde;
+                    return "{\"batchRequestId\":\"b-1\"}";
+                }
+                if (islem == "GET" && !yol.EndsWith("/attributes"))
+                    return new JObject
+                    {
+                        ["status"] = "BASARILI", ["itemCount"] = 1,
+                        ["items"] = new JArray(JObject.Parse(gonderilen)["items"].Select(u => new JObject { ["requestItem"] = new JObject { ["product"] = new JObject { ["barcode"] = u["barcode"], ["stock_code"] = u["stockCode"] } }, ["status"] = "BASARILI" }))
+                    }.ToString();
+                return islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) : islem == "GET" ? "{\"categoryAttributes\":[]}" : Soap(islem);
+            }, () => DoWork(Workers.flWorker, filtre));
+        }
+
         [Fact]
         public void FloProductSendReturnsTheCreationOutcomeOfANewProduct()
         {
@@ -762,32 +810,34 @@ namespace SoldeVan.Tests
             // A store stock code that carries Flo's prefix "FL" too.
             varyasyon.StokKodu = "FL7";
             var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { varyasyon }, TeknikDetaylar = new List<UrunKartiTeknikDetay>() };
-            var filtre = new EslestirmeUrunFiltreModel();
-            filtre.EslesenKategori.Add(eslestirme);
-            string gonderilen = null;
-            var calisma = Calistir((islem, yol, govde) =>
-            {
-                if (islem == "POST")
-                {
-                    gonderilen = govde;
-                    return "{\"batchRequestId\":\"b-1\"}";
-                }
-                // Flo's creation result echoes each product sent, with its outcome.
-                if (islem == "GET" && !yol.EndsWith("/attributes"))
-                    return new JObject
-                    {
-                        ["status"] = "BASARILI", ["itemCount"] = 1,
-                        ["items"] = new JArray(JObject.Parse(gonderilen)["items"].Select(u => new JObject { ["requestItem"] = new JObject { ["product"] = new JObject { ["barcode"] = u["barcode"], ["stock_code"] = u["stockCode"] } }, ["status"] = "BASARILI" }))
-                    }.ToString();
-                return islem == "SelectUrun" ? Soap(islem, new List<UrunKarti> { kart }) : islem == "GET" ? "{\"categoryAttributes\":[]}" : Soap(islem);
-            }, () => DoWork(Workers.flWorker, filtre));
+            var calisma = FloGonder(eslestirme, kart);
 
-            Assert.Equal("FL7", (string)JObject.Parse(gonderilen)["items"].Single()["stockCode"]);
+            Assert.Equal("FL7", (string)JObject.Parse(calisma.Istekler.Single(i => i.Islem == "POST").Govde)["items"].Single()["stockCode"]);
             // The new product's outcome is logged and returned, and the listing is kept for later updates.
             UrunAktarimLogModel log = Assert.Single((List<UrunAktarimLogModel>)calisma.Sonuc);
             Assert.Equal(7, log.UrunID);
             Assert.True(log.Basarili);
             Assert.Contains(DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Flo }), u => u.PlatformUrunID == barkod);
+        }
+
+        [Theory]
+        [InlineData("FL")]
+        [InlineData("SK-")]
+        public void FloProductSendReturnsTheOutcomesOfAListedAndANewVariant(string stokKoduOnEki)
+        {
+            BLEslestirme eslestirme = FloKategorisi(out int kategoriID, out int markaID);
+            // Two variants whose store stock codes are the given prefix and their IDs: the first already listed on Flo under its barcode, the second new.
+            Varyasyon listelenen = Urun(Barkod()), yeni = Urun(Barkod());
+            yeni.ID = 8;
+            listelenen.StokKodu = stokKoduOnEki + 7;
+            yeni.StokKodu = stokKoduOnEki + 8;
+            DBIslemleri.PlatformUrun.Ekle(new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Flo, PlatformUrunID = listelenen.Barkod, PlatformBarkod = listelenen.Barkod });
+            var kart = new UrunKarti { ID = 3, UrunAdi = "Masa Lambasi", MarkaID = markaID, Aktif = true, Kategoriler = new List<int> { kategoriID }, Resimler = new List<string>(), Varyasyonlar = new List<Varyasyon> { listelenen, yeni }, TeknikDetaylar = new List<UrunKartiTeknikDetay>() };
+            var sonuc = (List<UrunAktarimLogModel>)FloGonder(eslestirme, kart).Sonuc;
+
+            // The listed variant's update and the new one's creation are each logged and returned, and the listing takes its variant.
+            Assert.Equal(new[] { (7, true), (8, true) }, sonuc.Select(l => (l.UrunID, l.Basarili)));
+            Assert.Contains(DBIslemleri.PlatformUrun.Sec(new DBIslemleri.PlatformUrunFiltreModel { PlatformTipi = EntegrasyonTipi.Flo }), u => u.PlatformUrunID == listelenen.Barkod && u.UrunID == 7);
         }
 
         [Fact]
@@ -1041,6 +1091,29 @@ namespace SoldeVan.Tests
             Assert.Contains("\"trackingNumber\": \"TR456\"", istek.Govde);
             Assert.Equal("TR456", DBIslemleri.SiparisDurumBilgisi(siparisNo, "VODAFONE").KargoTakipNo);
             Assert.Contains("takip numarası aktarımı tamamlandı", (string)sonuc);
+        }
+
+        [Fact]
+        public void N11TrackingNumberOfAnOrderWhoseDetailN11DoesNotGiveIsReportedAndNotKept()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.N11ApiKey = "anahtar";
+            ayar.N11SecretKey = "gizli";
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
+            string siparisNo = "N" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var siparisler = new List<WebSiparis> { new WebSiparis { ID = 44, SiparisNo = siparisNo, SiparisKaynagi = "N11.COM", KargoTakipNo = "TR789", KargoFirmaTanim = "Aras Kargo" } };
+
+            // N11 finds the order by its number but gives no detail for it (its replies unqualified, in the form Mono's client writes its requests).
+            string n11(string ad, string icerik) => "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><" + ad + ">" + icerik + "</" + ad + "></s:Body></s:Envelope>";
+            var (sonuc, istekler) = Calistir((islem, yol, govde) => govde.Contains("OrderDetailRequest")
+                ? n11("OrderDetailResponse", "<result><status>failure</status><errorCode>E1</errorCode><errorMessage>detay yok</errorMessage></result>")
+                : n11("OrderListResponse", "<result><status>success</status></result><orderList><order><id>9001</id></order></orderList>"), () => DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler));
+
+            // No shipment is sent; the order is reported as not sent and its number is not kept, so the next run tries it again.
+            Assert.DoesNotContain(istekler, i => i.Govde.Contains("MakeOrderItemShipmentRequest"));
+            Assert.Contains("44 ID numaralı sipariş için gönderimi tamalanamadı", (string)sonuc);
+            Assert.Equal("", DBIslemleri.SiparisDurumBilgisi(siparisNo, "N11.COM").KargoTakipNo ?? "");
         }
 
         [Fact]
