@@ -274,9 +274,8 @@ namespace SoldeVan.Tests
         {
             var eslestirme = GidaEslestirmesi();
             int no = eslestirme.ID;
-            // The store's technical detail "Aroma" and its value "Vanilya" (another ID), as the store sync keeps them.
-            DBLocal.TeknikDetayOzellik_Upsert(new List<TeknikDetayOzellik> { new TeknikDetayOzellik { ID = no, Tanim = "Aroma" } }, true);
-            DBLocal.TeknikDetayDeger_Upsert(new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = no + 1, OzellikID = no, Tanim = "Vanilya" } }, true);
+            // The store's technical detail values as its sync keeps them: red (9) of colour (5), which the other sends read, and "Vanilya" (another ID) of "Aroma".
+            DBLocal.TeknikDetayDeger_Upsert(new List<TeknikDetayDeger> { new TeknikDetayDeger { ID = 9, OzellikID = 5, Tanim = "Kirmizi" }, new TeknikDetayDeger { ID = no + 1, OzellikID = no, Tanim = "Vanilya" } }, true);
 
             string aroma = await EslesenAroma(eslestirme, new EslestirmeAlanlari { Name = "Aroma (ID:" + no + ")", Category = "Teknik Detay Özelliği", CategoryNo = "4", Value = no.ToString() }, no + 1,
                 new List<VaryasyonOzellik>(), new List<UrunKartiTeknikDetay> { new UrunKartiTeknikDetay { OzellikID = no, DegerID = no + 1 } });
