@@ -159,7 +159,7 @@ namespace SoldeVan.Tests
 
         /// <summary>N11's refusal of any SOAP call: its response element, named and qualified as the
         /// request's, with a failure result.</summary>
-        static string N11Basarisiz(string govde)
+        internal static string N11Basarisiz(string govde)
         {
             XElement istek = XDocument.Parse(govde).Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
             var yanit = new XElement(istek.Name.Namespace + istek.Name.LocalName.Replace("Request", "Response"), new XElement("result", new XElement("status", "failure")));

@@ -103,7 +103,7 @@ namespace SoldeVan.Tests
         }
 
         /// <summary>N11's successful answer to a call: its response element, named and qualified as the request's, holding icerik.</summary>
-        static string N11Yanit(XElement istek, string icerik)
+        internal static string N11Yanit(XElement istek, string icerik)
         {
             var yanit = XElement.Parse("<yanit><result><status>success</status><currencyType>TL</currencyType></result>" + icerik + "</yanit>");
             yanit.Name = istek.Name.Namespace + istek.Name.LocalName.Replace("Request", "Response");

@@ -1104,11 +1104,10 @@ namespace SoldeVan.Tests
             string siparisNo = "N" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var siparisler = new List<WebSiparis> { new WebSiparis { ID = 44, SiparisNo = siparisNo, SiparisKaynagi = "N11.COM", KargoTakipNo = "TR789", KargoFirmaTanim = "Aras Kargo" } };
 
-            // N11 finds the order by its number but gives no detail for it (its replies unqualified, in the form Mono's client writes its requests).
-            string n11(string ad, string icerik) => "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><" + ad + ">" + icerik + "</" + ad + "></s:Body></s:Envelope>";
+            // N11 finds the order by its number but refuses its detail.
             var (sonuc, istekler) = Calistir((islem, yol, govde) => govde.Contains("OrderDetailRequest")
-                ? n11("OrderDetailResponse", "<result><status>failure</status><errorCode>E1</errorCode><errorMessage>detay yok</errorMessage></result>")
-                : n11("OrderListResponse", "<result><status>success</status></result><orderList><order><id>9001</id></order></orderList>"), () => DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler));
+                ? AutomaticJobTests.N11Basarisiz(govde)
+                : N11RequestTests.N11Yanit(XDocument.Parse(govde).Descendants().First(e => e.Name.LocalName == "Body").Elements().First(), "<orderList><order><id>9001</id></order></orderList>"), () => DoWork(Workers.kargoTakipnoGuncelleWorker, siparisler));
 
             // No shipment is sent; the order is reported as not sent and its number is not kept, so the next run tries it again.
             Assert.DoesNotContain(istekler, i => i.Govde.Contains("MakeOrderItemShipmentRequest"));
