@@ -263,13 +263,13 @@ namespace SoldeVan.BL
         }
 
         /// <summary>
-        /// Returns ("", "") when the variant has no properties or none match. Otherwise Key is the
-        /// property's Tanim and Value is its Deger.
+        /// Returns ("", "") when there is no mapping, the variant has no properties or none match.
+        /// Otherwise Key is the property's Tanim and Value is its Deger.
         /// </summary>
         public static KeyValuePair<string, string> GetVaryantDeger(EslestirmeAraclari eslestirmeAraclari, Eslestirmeler_Secenek esle)
         {
             KeyValuePair<string, string> result = new KeyValuePair<string, string>("", "");
-            var productVariantField = eslestirmeAraclari.Varyant.Ozellikler != null ? eslestirmeAraclari.Varyant.Ozellikler.Where(a => a.Deger == esle.ZorunluAlanAdi).FirstOrDefault() : null;
+            var productVariantField = eslestirmeAraclari.Varyant.Ozellikler != null && esle != null ? eslestirmeAraclari.Varyant.Ozellikler.Where(a => a.Deger == esle.ZorunluAlanAdi).FirstOrDefault() : null;
             if (productVariantField != null)
             {
                 result = new KeyValuePair<string, string>(productVariantField.Tanim, productVariantField.Deger);
