@@ -6,7 +6,7 @@ namespace SoldeVan.BL
     /// <summary>
     /// The transport and logs of the OmniChannel package reads. No file shows the package and
     /// order addresses or the request helper, so a call fails with DesteklenmeyenPazaryeri's
-    /// NotSupportedException (the reads catch it and return what they have).
+    /// NotSupportedException (the package reads pass it on; the label read logs it).
     /// </summary>
     partial class OmniChannel
     {

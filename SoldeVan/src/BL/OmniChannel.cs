@@ -71,9 +71,8 @@ namespace SoldeVan.BL
 
                                 packageItem.isCorporate = string.IsNullOrEmpty(packageItem.taxOffice) == false;
                                 // Only the first item's order number is used. If a package has no
-                                // items this throws, and the outer catch ends the whole loop;
-                                // packages collected before that point are still logged and
-                                // returned.
+                                // items this throws, and the outer catch passes the exception on
+                                // to the caller.
                                 packageItem.orderNumber = packageItem.items.FirstOrDefault().orderNumber.Trim();
 
                                 if (ayarlar.HBOmniChannel)
@@ -130,10 +129,11 @@ namespace SoldeVan.BL
             }
             catch
             {
+                throw;
             }
 
-            // Timing is saved even after an exception was swallowed. The cast truncates, so 2.9
-            // seconds is stored as 2.
+            // Timing is saved when the read finished. The cast truncates, so 2.9 seconds is stored
+            // as 2.
             stopWatch.Stop();
             DetailLogTimeService.SaveDetailLog(new DetailLogTimeService.DetailLog()
             {
@@ -288,6 +288,7 @@ namespace SoldeVan.BL
             }
             catch (Exception)
             {
+                throw;
             }
 
 
