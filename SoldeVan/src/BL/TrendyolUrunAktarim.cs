@@ -1336,10 +1336,10 @@ namespace SoldeVan.BL
                                             foreach (var item2 in cevapgenel2.items)
                                             {
                                                 // The returned barcode is matched against variant
-                                                // stock codes first. If that fails, the prefix is
+                                                // barcodes first. If that fails, the prefix is
                                                 // stripped and the remaining number is tried as a
                                                 // variant id.
-                                                var varyasyon = tumVaryasyonlar.Where(e => e.StokKodu == item2.requestItem.product.barcode).FirstOrDefault();
+                                                var varyasyon = tumVaryasyonlar.Where(e => e.Barkod == item2.requestItem.product.barcode).FirstOrDefault();
                                                 if (varyasyon == null)
                                                 {
                                                     int barkod = 0;
@@ -1395,7 +1395,7 @@ namespace SoldeVan.BL
                                                 // unchanged.
                                                 if (basarili)
                                                 {
-                                                    var istekItem = gonderilecekUrunler.FirstOrDefault(e => e.stockCode == item2.requestItem.product.barcode);
+                                                    var istekItem = gonderilecekUrunler.FirstOrDefault(e => e.barcode == item2.requestItem.product.barcode);
                                                     var platformUrun = mscUrunler.Where(e => e.PlatformUrunID == item2.requestItem.product.barcode).FirstOrDefault();
                                                     if (platformUrun != null)
                                                     {
@@ -1597,7 +1597,7 @@ namespace SoldeVan.BL
                                             foreach (var item2 in cevapgenel2.items)
                                             {
                                                 bool basarili = item2.status.ToUpper().Contains(Statik.GetText(288178));
-                                                var varyasyon = tumVaryasyonlar.Where(e => e.StokKodu == item2.requestItem.product.barcode).FirstOrDefault();
+                                                var varyasyon = tumVaryasyonlar.Where(e => e.Barkod == item2.requestItem.product.barcode).FirstOrDefault();
                                                 if (varyasyon == null)
                                                 {
                                                     int barkod = 0;
@@ -1610,8 +1610,8 @@ namespace SoldeVan.BL
                                                 var hataMesaji = string.Empty;
                                                 var mesaj = string.Empty;
                                                 // The sent product is looked up across the whole
-                                                // create list by stock code.
-                                                var istekItem = requestList.Where(e => e.stockCode == item2.requestItem.product.barcode).FirstOrDefault();
+                                                // create list by barcode.
+                                                var istekItem = requestList.Where(e => e.barcode == item2.requestItem.product.barcode).FirstOrDefault();
                                                 if (item2.failureReasons != null)
                                                 {
                                                     hataMesaji = JsonConvert.SerializeObject(item2.failureReasons);
