@@ -33,8 +33,11 @@ namespace SoldeVan.Tests
 
         public IdefixRequestTests() => TestAyarlari.Sifirla();
 
-        [Fact]
-        public async Task IdefixPriceStockUpdateSendsBarcodeStockAndCommissionedPrices()
+        // An item that Idefix's batch result rejects is logged failed.
+        [Theory]
+        [InlineData("SUCCESS", true)]
+        [InlineData("ITEM_REJECTED", false)]
+        public async Task IdefixPriceStockUpdateSendsBarcodeStockAndCommissionedPrices(string durum, bool basarili)
         {
             Statik.Ayarlar = null;
             BLAyar ayar = Statik.GetAyarlar();
@@ -68,7 +71,7 @@ namespace SoldeVan.Tests
                 lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, ctx.Request.Headers["Authorization"], govde));
                 return ctx.Request.HttpMethod == "POST"
                     ? "{\"batchId\":\"b-1\"}"
-                    : "{\"batchRequestId\":\"b-1\",\"items\":[{\"barcode\":\"" + barkod + "\",\"status\":\"SUCCESS\"}]}";
+                    : "{\"batchRequestId\":\"b-1\",\"items\":[{\"barcode\":\"" + barkod + "\",\"status\":\"" + durum + "\"}]}";
             }))
             {
                 yonlendirici.Hedef = dinleyici.Adres;
@@ -88,7 +91,7 @@ namespace SoldeVan.Tests
             Assert.Equal(110d, (double)item["comparePrice"]);
             // The batch's outcome is read back by its id.
             Assert.Contains(istekler, i => i.Method == "GET" && i.Yol == "/integration/seller/55/price-and-stock/b-1");
-            Assert.True(log.Single().Basarili);
+            Assert.Equal(basarili, log.Single().Basarili);
             // The transfer log lists the send's row; its detail window (UrunAktarimLogDetayWindow)
             // reads the row by ID and hands its batch id to the batch check (BatchKontrol).
             int id = new PrTransferQuery().GetPrTransferLogsWithPagination(new PrPaginationUrunAktarimLog { SetID = log.Single().SetID }).Single().ID;

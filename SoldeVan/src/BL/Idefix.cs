@@ -900,7 +900,7 @@ namespace SoldeVan.BL
                                             logItem.IzlemeID = getInventoryBatch.batchRequestId.ToString();
                                             logItem.Mesaj = "";
 
-                                            if (item.status == "SUCCESS" || item.status == "ITEM_REJECTED")
+                                            if (item.status == "SUCCESS")
                                                 logItem.Basarili = true;
                                             else
                                                 logItem.Basarili = false;
