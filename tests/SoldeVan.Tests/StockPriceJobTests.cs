@@ -226,20 +226,23 @@ namespace SoldeVan.Tests
         }
 
         [Fact]
-        public void LcWaikikiStockSendOfSeveralGroupsLogsEachVariantOnce()
+        public void LcWaikikiStockSendOfSeveralGroupsLogsEachVariantOnceWithItsGroupsOutcome()
         {
             LcwAyari();
-            // 101 listed variants: a group of 100 and a group of one.
+            // 101 listed variants: a group of 100, whose stock batch LC Waikiki refuses, and a group
+            // of one, whose batch it takes.
             var urunler = Enumerable.Range(1, 101).Select(i => Urun(i, "SK-" + i, Barkod())).ToList();
             DBIslemleri.PlatformUrun.Ekle(urunler.Select(u => new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.LcWaikiki, PlatformUrunID = "9" + u.ID, PlatformStokKodu = u.Barkod, PlatformStokKod = u.Barkod }).ToList());
             using (var taraflar = new Dinleyici((islem, yol, govde) =>
-                yol.EndsWith("/update-stock") ? "{\"batchRequestId\":\"b-1\"}" : yol.EndsWith("/check-update-stock-status") ? "{\"batchCount\":1}" : null))
+                yol.EndsWith("/update-stock") ? "{\"batchRequestId\":\"" + (govde.Contains(urunler[100].Barkod) ? "b-2" : "b-1") + "\"}" :
+                yol.EndsWith("/check-update-stock-status") ? "{\"batchCount\":" + (govde.Contains("b-2") ? 1 : 0) + "}" : null))
             {
                 List<UrunAktarimLogModel> sonuc = LcwStokGonder("https://magaza-stok.test", urunler);
 
                 Assert.Equal(2, taraflar.Gelen("POST").Count(r => r.Yol.EndsWith("/update-stock")));
                 Assert.Equal(101, sonuc.Count);
                 Assert.Equal(101, DBIslemleri.UrunAktarimLogSec(setId: sonuc[0].SetID).Count);
+                Assert.Equal(urunler.Select(u => u.ID == 101), sonuc.Select(l => l.Basarili));
             }
         }
 

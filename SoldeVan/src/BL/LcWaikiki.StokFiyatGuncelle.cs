@@ -395,10 +395,9 @@ namespace SoldeVan.BL
                                 var stockBatchResponseModel = GetStockBatch(jobAnswer["batchRequestId"].ToString());
                                 try
                                 {
-                                    // The batch result is written to every stock log collected so
-                                    // far, not only to this group's rows.
+                                    // The batch result is written to this group's stock rows.
                                     bool isProgress = stockBatchResponseModel.batchCount > 0;
-                                    sonucListesi.Where(x => x.AktarimTip == AktarimTip.Stok).ToList().ForEach(x =>
+                                    sonucListesi.Where(x => x.AktarimTip == AktarimTip.Stok && items.items.Any(i => i.barcode == x.Barkod)).ToList().ForEach(x =>
                                     {
                                         x.IslemTarih = DateTime.Now;
                                         x.Basarili = isProgress;
@@ -416,7 +415,7 @@ namespace SoldeVan.BL
                     }
                     else
                     {
-                        sonucListesi.Where(x => x.AktarimTip == AktarimTip.Stok).ToList().ForEach(x =>
+                        sonucListesi.Where(x => x.AktarimTip == AktarimTip.Stok && items.items.Any(i => i.barcode == x.Barkod)).ToList().ForEach(x =>
                         {
                             // On a non-OK reply, the status code and body are stored as the error
                             // text and the row is marked failed.
@@ -445,7 +444,7 @@ namespace SoldeVan.BL
                                         // The price batch reports success as the string "true".
                                         // Any other value counts as failed.
                                         bool isProgress = priceBatchResponseModel.isSuccessful == "true" ? true : false;
-                                        sonucListesi.Where(x => x.AktarimTip == AktarimTip.Fiyat).ToList().ForEach(x =>
+                                        sonucListesi.Where(x => x.AktarimTip == AktarimTip.Fiyat && items.items.Any(i => i.barcode == x.Barkod)).ToList().ForEach(x =>
                                         {
                                             x.IslemTarih = DateTime.Now;
                                             x.Basarili = isProgress;
@@ -464,7 +463,7 @@ namespace SoldeVan.BL
                         }
                         else
                         {
-                            sonucListesi.Where(x => x.AktarimTip == AktarimTip.Fiyat).ToList().ForEach(x =>
+                            sonucListesi.Where(x => x.AktarimTip == AktarimTip.Fiyat && items.items.Any(i => i.barcode == x.Barkod)).ToList().ForEach(x =>
                             {
                                 x.HataMesaj = (int)priceResponse.StatusCode + Environment.NewLine + priceResponse.Content;
                                 x.Basarili = false;
