@@ -707,7 +707,7 @@ namespace SoldeVan.BL
                 BL.UrunStokFiyatAktarimLog(LogOlustururken);
 
                 // LogListesi is filled only after saving. When a WebException is thrown, the
-                // returned list stays empty and the failure marks stay on the unsaved local list.
+                // catch below saves and returns the rows marked failed.
                 LogListesi.AddRange(LogOlustururken);
                 #region Aktarım Durum Güncelleme
                 // The transfer status becomes 1 only when every log row succeeded and there was at
@@ -733,7 +733,11 @@ namespace SoldeVan.BL
                     {
                         f.Basarili = false;
                         f.Mesaj = w.Message;
+                        f.LogGrupID = LogGrupID;
                     });
+                    BL.UrunStokFiyatAktarimLog(LogOlustururken);
+                    LogListesi.AddRange(LogOlustururken);
+                    DBIslemleri.SetEslestirmeAktarimDurum(0, p.ID);
                 }
             }
             return LogListesi;
