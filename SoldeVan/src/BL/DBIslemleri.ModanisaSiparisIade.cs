@@ -176,11 +176,13 @@ namespace SoldeVan.BL {
                     sqLiteConnection.Dispose();
                     // When the failure message contains this text, the whole insert runs again
                     // from the top, including the duplicate check, so a row written in the
-                    // meantime is not added twice. Any other exception is swallowed and the line
-                    // is silently not stored. Each retry opens a new connection because this one
+                    // meantime is not added twice. Any other exception is logged and the line
+                    // is not stored. Each retry opens a new connection because this one
                     // has already been disposed.
                     if (ex.Message.ToLower().Contains(A.c44c1a73e1f7063388ee7ce70636a6b98.c964f8e731e31c29c37f9c1ba8acb71a4(575897)))
                         DBIslemleri.ModanisaSiparisEkle(p);
+                    else
+                        ErrorLogger.CreateErrorLog(new ErrorModel { Code = "DBIslemleri Modanisa Siparis Ekle", Message = "", ErrorException = ex, IsError = true, Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.Modanisa) });
                 }
             }
         }
