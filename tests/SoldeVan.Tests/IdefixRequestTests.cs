@@ -129,5 +129,30 @@ namespace SoldeVan.Tests
             var item = (JObject)JObject.Parse(govdeler.Single())["items"].Single();
             Assert.Equal(150d, (double)item["comparePrice"]);
         }
+
+        [Fact]
+        public async Task IdefixPriceStockUpdateOfSeveralBatchesLogsEachVariantOnceWithItsBatchsOutcome()
+        {
+            Statik.Ayarlar = null;
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.IdefixAyar = new IdefixAyar { SatıcıID = "55", ApiKey = "k", SecretKey = "s", SatisFiyatTuru = "Fiyat1", IndirimliFiyatTur = "IndirimliFiyat", EksiStokAdedi = 2 };
+            DBIslemleri.AyarKaydet(ayar, true);
+            // 101 listed variants: a batch of 100, which Idefix refuses, and a batch of one.
+            var urunler = Enumerable.Range(1, 101).Select(i => StockPriceJobTests.Urun(i, "SK-" + i, "869" + Guid.NewGuid().ToString("N").Substring(0, 10))).ToList();
+            var kayitli = urunler.Select(u => new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Idefix, PlatformUrunID = u.Barkod, PlatformBarkod = u.Barkod }).ToList();
+            List<UrunAktarimLogModel> log;
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                if (govde.Contains(urunler[0].Barkod)) ctx.Response.StatusCode = 400;
+                return ctx.Request.HttpMethod == "POST" ? "{\"batchId\":\"b-1\"}" : "{\"batchRequestId\":\"b-1\",\"items\":[]}";
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
+                log = await Task.Run(() => new Idefix().StokFiyatGuncelle(urunler, kayitli, new List<ParaBirimi>()));
+            }
+
+            Assert.Equal(101, DBIslemleri.UrunAktarimLogSec(setId: log[0].SetID).Count);
+            Assert.Equal(urunler.Select(u => u.ID == 101), log.Select(l => l.Basarili));
+        }
     }
 }

@@ -915,14 +915,13 @@ namespace SoldeVan.BL
                         }
                     }
                     else
-                        UrunAktarimLogList.Where(x => x.AktarimTip == AktarimTip.FiyatGuncelle).ToList().ForEach(u => { u.Basarili = false; u.HataMesaj = r.Content; });
+                        UrunAktarimLogList.Where(x => x.AktarimTip == AktarimTip.FiyatGuncelle && olusturulacakProduct00.items.Any(i => i.barcode == x.Barkod)).ToList().ForEach(u => { u.Basarili = false; u.HataMesaj = r.Content; });
                 }
 
                 if (UrunAktarimLogList.Count > 0)
                 {
-                    // The whole list is written after every batch, so entries from earlier batches
-                    // are written again each time.
-                    productTransferLog.UrunStokFiyatAktarimLog(UrunAktarimLogList);
+                    // After every batch, the entries of that batch's barcodes are written.
+                    productTransferLog.UrunStokFiyatAktarimLog(UrunAktarimLogList.Where(x => olusturulacakProduct00.items.Any(i => i.barcode == x.Barkod)).ToList());
                 }
 
             }
