@@ -488,5 +488,22 @@ namespace SoldeVan.Tests
             Assert.Equal(EntegrasyonTipi.N11, Assert.Single(sonuc.Platformlar));
             Assert.Equal("SK-7", Assert.Single(sonuc.Urunler).StokKodu);
         }
+
+        [Fact]
+        public void ProductJobKeepsItsMarketplacesWhenTheStoreStockJobWasStartedWithOthers()
+        {
+            AyarlarKaydedildi(EntegrasyonTipi.Trendyol);
+            AyarlarKaydedildi(EntegrasyonTipi.N11);
+            // The store stock switch started while Trendyol was ticked, then N11 alone ticked and
+            // the product switch started.
+            Kaydet(new SeciliPazaryerleri { AktarimTip = "storeProductTimerAPI", AktarimAktif = true, Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.Trendyol } });
+            Kaydet(new SeciliPazaryerleri { AktarimTip = "productTimerAPI", AktarimAktif = true, Pazaryeri = new List<EntegrasyonTipi> { EntegrasyonTipi.N11 } });
+
+            MarketplaceTimers timers = Acilis();
+            Assert.True(Calisiyor(timers, "timerUrunAktar"));
+            Assert.True(Calisiyor(timers, "timerMagazaUrunAktar"));
+            // What the product timer's tick hands the listing worker.
+            Assert.Equal(EntegrasyonTipi.N11, Assert.Single(StaticVariables.autoProductPlatforms));
+        }
     }
 }

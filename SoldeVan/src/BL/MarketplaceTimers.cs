@@ -306,9 +306,10 @@ namespace SoldeVan.BL
             timerMagazaUrunAktar.Tick += new EventHandler(MagazaurunListele_Click);
             if (StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "storeProductTimerAPI" && m.AktarimAktif == true))
             {
-                // This assignment overwrites autoProductPlatforms set by the "productTimerAPI" block
-                // above. When both kinds are active, both timers use this selection's platforms.
-                StaticVariables.autoProductPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "storeProductTimerAPI" && m.AktarimAktif == true).Pazaryeri;
+                // The store stock job follows the product platform list, so its own saved list is
+                // used only when the "productTimerAPI" block above has not set that list.
+                if (!StaticVariables.Pazaryerleri.Any(m => m.AktarimTip == "productTimerAPI" && m.AktarimAktif == true))
+                    StaticVariables.autoProductPlatforms = StaticVariables.Pazaryerleri.FirstOrDefault(m => m.AktarimTip == "storeProductTimerAPI" && m.AktarimAktif == true).Pazaryeri;
                 StaticVariables.isEnableTimerMagazaUrunWorker = true;
 
                 // The range here is 3 to 32767 minutes. It uses the same setting as the
