@@ -72,13 +72,13 @@ namespace SoldeVan.BL
             if (urunDegeri == 5) { if (!string.IsNullOrEmpty(ticiUrun.OzelAlan5)) { urunAciklamasi = ticiUrun.OzelAlan5; } }
             if (urunDegeri == 6) { if (!string.IsNullOrEmpty(ticiUrun.OnYazi)) { urunAciklamasi = ticiUrun.OnYazi; } }
             if (urunDegeri == 7) { if (!string.IsNullOrEmpty(ticiUrun.Aciklama)) { urunAciklamasi = ticiUrun.Aciklama; } }
-            // The group description is compared after ToString(), so a group setting must be
-            // present for values 8-12.
-            if (urunDegeri == 8) { if (!string.IsNullOrEmpty(ticiUrun.MarketPlaceGrup1Ayar.Aciklama.ToString())) { urunAciklamasi = ticiUrun.MarketPlaceGrup1Ayar.Aciklama.ToString(); } }
-            if (urunDegeri == 9) { if (!string.IsNullOrEmpty(ticiUrun.MarketPlaceGrup2Ayar.Aciklama.ToString())) { urunAciklamasi = ticiUrun.MarketPlaceGrup2Ayar.Aciklama.ToString(); } }
-            if (urunDegeri == 10) { if (!string.IsNullOrEmpty(ticiUrun.MarketPlaceGrup3Ayar.Aciklama.ToString())) { urunAciklamasi = ticiUrun.MarketPlaceGrup3Ayar.Aciklama.ToString(); } }
-            if (urunDegeri == 11) { if (!string.IsNullOrEmpty(ticiUrun.MarketPlaceGrup4Ayar.Aciklama.ToString())) { urunAciklamasi = ticiUrun.MarketPlaceGrup4Ayar.Aciklama.ToString(); } }
-            if (urunDegeri == 12) { if (!string.IsNullOrEmpty(ticiUrun.MarketPlaceGrup5Ayar.Aciklama.ToString())) { urunAciklamasi = ticiUrun.MarketPlaceGrup5Ayar.Aciklama.ToString(); } }
+            // A group setting must be present for values 8-12; an empty or missing group
+            // description keeps the earlier value.
+            if (urunDegeri == 8) { if (!string.IsNullOrEmpty(ticiUrun.MarketPlaceGrup1Ayar.Aciklama)) { urunAciklamasi = ticiUrun.MarketPlaceGrup1Ayar.Aciklama; } }
+            if (urunDegeri == 9) { if (!string.IsNullOrEmpty(ticiUrun.MarketPlaceGrup2Ayar.Aciklama)) { urunAciklamasi = ticiUrun.MarketPlaceGrup2Ayar.Aciklama; } }
+            if (urunDegeri == 10) { if (!string.IsNullOrEmpty(ticiUrun.MarketPlaceGrup3Ayar.Aciklama)) { urunAciklamasi = ticiUrun.MarketPlaceGrup3Ayar.Aciklama; } }
+            if (urunDegeri == 11) { if (!string.IsNullOrEmpty(ticiUrun.MarketPlaceGrup4Ayar.Aciklama)) { urunAciklamasi = ticiUrun.MarketPlaceGrup4Ayar.Aciklama; } }
+            if (urunDegeri == 12) { if (!string.IsNullOrEmpty(ticiUrun.MarketPlaceGrup5Ayar.Aciklama)) { urunAciklamasi = ticiUrun.MarketPlaceGrup5Ayar.Aciklama; } }
             // If every candidate was empty, fall back to the product name so callers rarely get an
             // empty description.
             if (string.IsNullOrEmpty(urunAciklamasi)) { urunAciklamasi = ticiUrun.UrunAdi; }
