@@ -23,6 +23,7 @@ namespace MarketPlace.Model.EmagModels
     {
         public int id { get; set; }
         public string name { get; set; }
+        public int? parent_id { get; set; }
         public List<CharacteristicModel> characteristics { get; set; }
     }
 

@@ -310,7 +310,8 @@ namespace SoldeVan.Views.Shared
                     omni = result.hierarchies.Select(p => new MarketPlace.Model.OmniCategoryModel
                     {
                         name = p.label,
-                        id = Convert.ToInt64(p.code)
+                        id = Convert.ToInt64(p.code),
+                        parentId = string.IsNullOrEmpty(p.parent_code) ? (long?)null : Convert.ToInt64(p.parent_code)
                     }).ToList();
                     answer.Sonuc = omni;
                 }
@@ -449,7 +450,8 @@ namespace SoldeVan.Views.Shared
                     omni = list.Select(p => new MarketPlace.Model.OmniCategoryModel
                     {
                         id = p.id,
-                        name = p.name
+                        name = p.name,
+                        parentId = p.parent_id
                     }).ToList();
                 }
                 else if (param.Tip == MarketPlace.Model.EntegrasyonTipi.Idefix)
