@@ -364,8 +364,9 @@ namespace SoldeVan.Views.Shared
                 
 
                 // BackgroundWorker.RunWorkerAsync throws InvalidOperationException if the worker
-                // is still busy. Closing a dropdown while an earlier load is running hits this.
-                OmniKategoriWorker.RunWorkerAsync(paramOluk);
+                // is still busy, so closing a dropdown while an earlier load is running starts none.
+                if (!OmniKategoriWorker.IsBusy)
+                    OmniKategoriWorker.RunWorkerAsync(paramOluk);
 
             });
         }
@@ -399,10 +400,10 @@ namespace SoldeVan.Views.Shared
                     IsFirstDropdown = false,
                     CmbOluk = cbOmniKategoriOluikUst,
                     CmbTip = cbOmniKategoriTipUst,
-                    UstKategori = omni.Where(k => k.Categoryname.Replace("&#39;", "'") == cbOmniKategoriUst.Text).FirstOrDefault().Categoryid,
+                    UstKategori = omni.Where(k => k.Categoryname?.Replace("&#39;", "'") == cbOmniKategoriUst.Text).FirstOrDefault()?.Categoryid,
                     OmniKategori = cbOmniKategoriOluikUst.SelectedItem as OmniCategoryModel,
                     DuzenlemeModu = _eslestirme != null,
-                    OmniSecilenKategori = omni.Where(k => k.Categoryname.Replace("&#39;", "'") == cbOmniKategoriUst.Text).FirstOrDefault()
+                    OmniSecilenKategori = omni.Where(k => k.Categoryname?.Replace("&#39;", "'") == cbOmniKategoriUst.Text).FirstOrDefault()
                 };
                 try
                 {
@@ -420,7 +421,8 @@ namespace SoldeVan.Views.Shared
                 }
                 
 
-                OmniKategoriWorker.RunWorkerAsync(paramTip);
+                if (!OmniKategoriWorker.IsBusy)
+                    OmniKategoriWorker.RunWorkerAsync(paramTip);
             });
         }
 
