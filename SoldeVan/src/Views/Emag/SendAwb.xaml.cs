@@ -236,8 +236,8 @@ namespace SoldeVan.Views.Emag
         }
 
         /// <summary>
-        /// The checks stop at the first empty field or unselected company. Nothing is saved until
-        /// all of them pass.
+        /// The checks stop at the first empty field, non-numeric location id or unselected company.
+        /// Nothing is saved until all of them pass.
         /// </summary>
         private void btnSaveSettings_Click(object sender, RoutedEventArgs e)
         {
@@ -265,6 +265,14 @@ namespace SoldeVan.Views.Emag
                 popup.ShowDialog();
                 return;
             }
+            // The input filter lets '.' and '-' through and does not see pasted text.
+            int lokasyonId;
+            if (!int.TryParse(txtLocationId.Text, out lokasyonId))
+            {
+                PopupWindow popup = new PopupWindow("Uyarı", "Lokasyon Id Sayı Olmalıdır!", InfoStatus.Error);
+                popup.ShowDialog();
+                return;
+            }
             // SelectedValue holds the string from Deger, so "-1" is converted to a number before
             // it is compared.
             if (Convert.ToDouble(cmbCargoCompany.SelectedValue) == -1)
@@ -285,7 +293,7 @@ namespace SoldeVan.Views.Emag
             ayar.EmagAyar.AwbSettings.CompanyPhone = txtCompanyPhone.Text;
             ayar.EmagAyar.AwbSettings.CompanyStreet = txtCompanyStreet.Text;
             // The location text is limited by the input filters below to digits, '.' and '-'.
-            ayar.EmagAyar.AwbSettings.CompanyLocationId = Convert.ToInt32(txtLocationId.Text);
+            ayar.EmagAyar.AwbSettings.CompanyLocationId = lokasyonId;
             ayar.EmagAyar.AwbSettings.CourierAccountId = Convert.ToInt32(cmbCargoCompany.SelectedValue);
             ayar.EmagAyar.AwbSettings.PickupAccountId = Convert.ToInt32(cmbPickupCompany.SelectedValue);
             // The whole settings object loaded in BindCommandSettings is saved, not just the label
