@@ -19,7 +19,7 @@ namespace SoldeVan
         public SiparisListesiWindowRadium()
         {
             this.InitializeComponent();
-            dp_Satis_Baslangic.SelectedDate = DateTime.Now;
+            dp_Satis_Baslangic.SelectedDate = DateTime.Now.AddDays(-5);
             dp_Satis_Bitis.SelectedDate = DateTime.Now.AddDays(5);
             BindComboBoxes();
         }

@@ -16,9 +16,9 @@ namespace SoldeVan.Views.Radium
         {
             InitializeComponent();
 
-            // The default range runs from now to five days ahead. For example, opening the page on
-            // the 10th gives the 10th to the 15th.
-            dtSiparisTarihiBas.SelectedDate = DateTime.Now;
+            // The default range runs from five days back to five days ahead. For example, opening
+            // the page on the 10th gives the 5th to the 15th.
+            dtSiparisTarihiBas.SelectedDate = DateTime.Now.AddDays(-5);
             dtSiparisTarihiSon.SelectedDate = DateTime.Now.AddDays(5);
             BindComboBoxes();
         }
