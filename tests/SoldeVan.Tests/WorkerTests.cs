@@ -498,6 +498,19 @@ namespace SoldeVan.Tests
             Assert.All(sonuc, s => { Assert.False(s.Basarili); Assert.Equal(3, s.UrunKartID); });
         }
 
+        [Fact]
+        public void BvByOrderItemTakesTheVariationIdFromABarcodeSentWithTheStoresEmptyPrefix()
+        {
+            // The store's settings as the schema leaves them: no prefix, barcodes not sent as they
+            // are, so variation 7 went out with barcode "7"; its order item as the order list reads it.
+            object aktarim = Activator.CreateInstance(typeof(Statik).Assembly.GetType("A.BvByAktarim"), true);
+            object kalem = Newtonsoft.Json.JsonConvert.DeserializeObject("{\"ProductBarcode\":\"7\",\"ProductQuantity\":1,\"OrderItemPrice\":100}", aktarim.GetType().GetNestedType("OrderResponse").GetNestedType("OrderItem"));
+
+            var item = (SSItem)aktarim.GetType().GetMethod("SiparisKalemiDonustur", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(aktarim, new[] { kalem });
+
+            Assert.Equal("7", item.merchantSku);
+        }
+
         /// <summary>
         /// eMAG's product send of card 3 with the given technical details (colour 5 = red 9, material
         /// 6 = metal 10), in a category paired as the category window saves it with eMAG's 411, whose

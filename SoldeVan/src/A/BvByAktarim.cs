@@ -688,20 +688,21 @@ namespace A
         }
 
         /// <summary>
-        /// The barcode is mapped back to the shop SKU with the same rule as AktarimBarkodGetir.
-        /// Replace removes the prefix wherever it appears, not only at the start.
+        /// The barcode is mapped back to the shop SKU with the same rule as AktarimBarkodGetir:
+        /// the trimmed prefix is removed from the start only.
         /// </summary>
         private SSItem SiparisKalemiDonustur(OrderResponse.OrderItem kalem)
         {
+            string prefix = ayar.BvByPrefix.Trim();
             var item = new SSItem()
             {
                 price = new SSPrice()
                 {
                     amount = kalem.OrderItemPrice
                 },
-                lineItemId = ayar.BvByBarkodaGoreAktar ? kalem.ProductBarcode : kalem.ProductBarcode.Replace(ayar.BvByPrefix, ""),
+                lineItemId = ayar.BvByBarkodaGoreAktar || !kalem.ProductBarcode.StartsWith(prefix) ? kalem.ProductBarcode : kalem.ProductBarcode.Substring(prefix.Length),
                 quantity = kalem.ProductQuantity,
-                merchantSku = ayar.BvByBarkodaGoreAktar ? kalem.ProductBarcode : kalem.ProductBarcode.Replace(ayar.BvByPrefix, "")
+                merchantSku = ayar.BvByBarkodaGoreAktar || !kalem.ProductBarcode.StartsWith(prefix) ? kalem.ProductBarcode : kalem.ProductBarcode.Substring(prefix.Length)
             };
             return item;
         }
