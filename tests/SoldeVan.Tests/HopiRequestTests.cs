@@ -91,5 +91,21 @@ namespace SoldeVan.Tests
             Assert.Null(indirimsiz["discounted_price"]);
             Assert.All(log, l => { Assert.True(l.Basarili); Assert.Equal("B-1", l.IzlemeID); });
         }
+
+        [Fact]
+        public async Task HopiCategoryListIsEmptyWhenHopiAnswersWithAnErrorPage()
+        {
+            Type tip = typeof(Statik).Assembly.GetType("A.HopiHelpers");
+            object hopi = Activator.CreateInstance(tip);
+            object kategoriler;
+            // Hopi's gateway answers with an error status and an HTML page instead of JSON.
+            using (var dinleyici = new YerelDinleyici((ctx, govde) => { ctx.Response.StatusCode = 502; ctx.Response.ContentType = "text/html"; return "<html>Bad Gateway</html>"; }))
+            {
+                tip.GetProperty("ApiLink").SetValue(hopi, dinleyici.Adres + "hopi/");
+                kategoriler = await Task.Run(() => tip.GetMethod("GetKategoriler").Invoke(hopi, null));
+            }
+
+            Assert.Empty((System.Collections.IEnumerable)kategoriler);
+        }
     }
 }

@@ -68,9 +68,18 @@ namespace A
                 // Every request authenticates with the settings token as a Bearer header. An empty
                 // token still sends the header, just without a credential.
                 request.AddHeader("Authorization", "Bearer " + Token);
-                // Only the response body is used; the HTTP status is not examined before
-                // deserializing.
-                cevap = JsonConvert.DeserializeObject<List<HopiKategoriResponse>>(client.Execute(request).Content);
+                // Only an OK answer is deserialized; any other answer is logged with its body, as a
+                // failed call is below, and the empty list is returned.
+                IRestResponse response = client.Execute(request);
+                if (response.StatusCode == System.Net.HttpStatusCode.OK)
+                    cevap = JsonConvert.DeserializeObject<List<HopiKategoriResponse>>(response.Content);
+                else
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                        Code = "S1157",
+                        Message = "Hata Kategoriler ApiToken: " + response.Content + " Ek mesaj: " + (response.ErrorMessage ?? response.StatusDescription),
+                        IsError = true,
+                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
+                    });
             }
             catch (System.Net.WebException webex)
             {
@@ -107,7 +116,16 @@ namespace A
                 request.AddHeader("Content-Type", "application/json");
                 request.AddHeader("accept", "application/json");
                 request.AddHeader("Authorization", "Bearer " + Token);
-                cevap = JsonConvert.DeserializeObject<List<HopiOzellik>>(client.Execute(request).Content);
+                IRestResponse response = client.Execute(request);
+                if (response.StatusCode == System.Net.HttpStatusCode.OK)
+                    cevap = JsonConvert.DeserializeObject<List<HopiOzellik>>(response.Content);
+                else
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                        Code = "S2157",
+                        Message = "Hata özellikler ApiToken: " + response.Content + " Ek mesaj: " + (response.ErrorMessage ?? response.StatusDescription),
+                        IsError = true,
+                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
+                    });
             }
             catch (System.Net.WebException webex)
             {
@@ -145,7 +163,16 @@ namespace A
                 request.AddHeader("Content-Type", "application/json");
                 request.AddHeader("accept", "application/json");
                 request.AddHeader("Authorization", "Bearer " + Token);
-                cevap = JsonConvert.DeserializeObject<HopiOzellikDetay>(client.Execute(request).Content);
+                IRestResponse response = client.Execute(request);
+                if (response.StatusCode == System.Net.HttpStatusCode.OK)
+                    cevap = JsonConvert.DeserializeObject<HopiOzellikDetay>(response.Content);
+                else
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                        Code = "S3157",
+                        Message = "Hata özellikler ApiToken: " + response.Content + " Ek mesaj: " + (response.ErrorMessage ?? response.StatusDescription),
+                        IsError = true,
+                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
+                    });
             }
             catch (System.Net.WebException webex)
             {
@@ -268,7 +295,16 @@ namespace A
                 request.AddHeader("accept", "application/json");
                 request.AddHeader("Authorization", "Bearer " + Token);
 
-                cevap = JsonConvert.DeserializeObject<HopiShopUrunResponse>(client.Execute(request).Content);
+                IRestResponse response = client.Execute(request);
+                if (response.StatusCode == System.Net.HttpStatusCode.OK)
+                    cevap = JsonConvert.DeserializeObject<HopiShopUrunResponse>(response.Content);
+                else
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                        Code = "S6157",
+                        Message = "Hata ürün listelemede ApiToken: " + response.Content + " Ek mesaj: " + (response.ErrorMessage ?? response.StatusDescription),
+                        IsError = true,
+                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
+                    });
             }
             catch (System.Net.WebException webex)
             {
@@ -330,8 +366,10 @@ namespace A
                 request.AddHeader("accept", "application/json");
                 request.AddHeader("Authorization", "Bearer " + Token);
                 // The API result replaces the whole response object, so a forced or stale fetch
-                // never mixes in rows from the local table; an empty answer keeps the local rows.
-                var apiCevap = JsonConvert.DeserializeObject<HopiShopMarkalar>(client.Execute(request).Content);
+                // never mixes in rows from the local table; an empty answer, or one with a status
+                // other than OK, keeps the local rows.
+                IRestResponse response = client.Execute(request);
+                var apiCevap = response.StatusCode == System.Net.HttpStatusCode.OK ? JsonConvert.DeserializeObject<HopiShopMarkalar>(response.Content) : null;
                 if (apiCevap != null)
                 {
                     cevap = apiCevap;
@@ -381,7 +419,16 @@ namespace A
                 request.AddHeader("Content-Type", "application/json");
                 request.AddHeader("accept", "application/json");
                 request.AddHeader("Authorization", "Bearer " + Token);
-                cevap = JsonConvert.DeserializeObject<HopiShopKargolar>(client.Execute(request).Content);
+                IRestResponse response = client.Execute(request);
+                if (response.StatusCode == System.Net.HttpStatusCode.OK)
+                    cevap = JsonConvert.DeserializeObject<HopiShopKargolar>(response.Content);
+                else
+                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                        Code = "S8157",
+                        Message = "Hata markalar ApiToken: " + response.Content + " Ek mesaj: " + (response.ErrorMessage ?? response.StatusDescription),
+                        IsError = true,
+                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
+                    });
             }
             catch (System.Net.WebException webex)
             {
