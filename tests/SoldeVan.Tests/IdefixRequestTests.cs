@@ -33,8 +33,11 @@ namespace SoldeVan.Tests
 
         public IdefixRequestTests() => TestAyarlari.Sifirla();
 
-        [Fact]
-        public async Task IdefixPriceStockUpdateSendsBarcodeStockAndCommissionedPrices()
+        // An item that Idefix's batch result rejects is logged failed.
+        [Theory]
+        [InlineData("SUCCESS", true)]
+        [InlineData("ITEM_REJECTED", false)]
+        public async Task IdefixPriceStockUpdateSendsBarcodeStockAndCommissionedPrices(string durum, bool basarili)
         {
             Statik.Ayarlar = null;
             BLAyar ayar = Statik.GetAyarlar();
@@ -68,7 +71,7 @@ namespace SoldeVan.Tests
                 lock (istekler) istekler.Add((ctx.Request.HttpMethod, ctx.Request.Url.AbsolutePath, ctx.Request.Headers["Authorization"], govde));
                 return ctx.Request.HttpMethod == "POST"
                     ? "{\"batchId\":\"b-1\"}"
-                    : "{\"batchRequestId\":\"b-1\",\"items\":[{\"barcode\":\"" + barkod + "\",\"status\":\"SUCCESS\"}]}";
+                    : "{\"batchRequestId\":\"b-1\",\"items\":[{\"barcode\":\"" + barkod + "\",\"status\":\"" + durum + "\"}]}";
             }))
             {
                 yonlendirici.Hedef = dinleyici.Adres;
@@ -88,7 +91,7 @@ namespace SoldeVan.Tests
             Assert.Equal(110d, (double)item["comparePrice"]);
             // The batch's outcome is read back by its id.
             Assert.Contains(istekler, i => i.Method == "GET" && i.Yol == "/integration/seller/55/price-and-stock/b-1");
-            Assert.True(log.Single().Basarili);
+            Assert.Equal(basarili, log.Single().Basarili);
             // The transfer log lists the send's row; its detail window (UrunAktarimLogDetayWindow)
             // reads the row by ID and hands its batch id to the batch check (BatchKontrol).
             int id = new PrTransferQuery().GetPrTransferLogsWithPagination(new PrPaginationUrunAktarimLog { SetID = log.Single().SetID }).Single().ID;
@@ -125,6 +128,31 @@ namespace SoldeVan.Tests
 
             var item = (JObject)JObject.Parse(govdeler.Single())["items"].Single();
             Assert.Equal(150d, (double)item["comparePrice"]);
+        }
+
+        [Fact]
+        public async Task IdefixPriceStockUpdateOfSeveralBatchesLogsEachVariantOnceWithItsBatchsOutcome()
+        {
+            Statik.Ayarlar = null;
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.IdefixAyar = new IdefixAyar { SatıcıID = "55", ApiKey = "k", SecretKey = "s", SatisFiyatTuru = "Fiyat1", IndirimliFiyatTur = "IndirimliFiyat", EksiStokAdedi = 2 };
+            DBIslemleri.AyarKaydet(ayar, true);
+            // 101 listed variants: a batch of 100, which Idefix refuses, and a batch of one.
+            var urunler = Enumerable.Range(1, 101).Select(i => StockPriceJobTests.Urun(i, "SK-" + i, "869" + Guid.NewGuid().ToString("N").Substring(0, 10))).ToList();
+            var kayitli = urunler.Select(u => new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Idefix, PlatformUrunID = u.Barkod, PlatformBarkod = u.Barkod }).ToList();
+            List<UrunAktarimLogModel> log;
+            using (var dinleyici = new YerelDinleyici((ctx, govde) =>
+            {
+                if (govde.Contains(urunler[0].Barkod)) ctx.Response.StatusCode = 400;
+                return ctx.Request.HttpMethod == "POST" ? "{\"batchId\":\"b-1\"}" : "{\"batchRequestId\":\"b-1\",\"items\":[]}";
+            }))
+            {
+                yonlendirici.Hedef = dinleyici.Adres;
+                log = await Task.Run(() => new Idefix().StokFiyatGuncelle(urunler, kayitli, new List<ParaBirimi>()));
+            }
+
+            Assert.Equal(101, DBIslemleri.UrunAktarimLogSec(setId: log[0].SetID).Count);
+            Assert.Equal(urunler.Select(u => u.ID == 101), log.Select(l => l.Basarili));
         }
     }
 }
