@@ -103,14 +103,20 @@ namespace SoldeVan.Tests
             Assert.Equal(88d, sonra.PlatformSatisFiyat);
         }
 
-        [Fact]
-        public async Task IdefixPriceStockUpdateSendsThePriceOfTheChosenPriceList()
+        /// <summary>Idefix's settings saved as its settings page saves them, with the given price list.</summary>
+        private static void IdefixAyari(string satisFiyatTuru)
         {
             Statik.Ayarlar = null;
             BLAyar ayar = Statik.GetAyarlar();
-            // The compare price from the store's tenth price list.
-            ayar.IdefixAyar = new IdefixAyar { SatıcıID = "55", ApiKey = "k", SecretKey = "s", SatisFiyatTuru = "Fiyat10Kdv", IndirimliFiyatTur = "IndirimliFiyat", EksiStokAdedi = 2 };
+            ayar.IdefixAyar = new IdefixAyar { SatıcıID = "55", ApiKey = "k", SecretKey = "s", SatisFiyatTuru = satisFiyatTuru, IndirimliFiyatTur = "IndirimliFiyat", EksiStokAdedi = 2 };
             DBIslemleri.AyarKaydet(ayar, true);
+        }
+
+        [Fact]
+        public async Task IdefixPriceStockUpdateSendsThePriceOfTheChosenPriceList()
+        {
+            // The compare price from the store's tenth price list.
+            IdefixAyari("Fiyat10Kdv");
             string barkod = "869" + Guid.NewGuid().ToString("N").Substring(0, 10);
             var kayitli = new List<PlatformUrunModel> { new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Idefix, PlatformUrunID = barkod, PlatformBarkod = barkod, PlatformStokAdet = 1, PlatformSatisFiyat = 1, PlatformListeFiyat = 1 } };
             var urun = new Varyasyon { ID = 7, UrunKartiID = 3, StokKodu = "SK-7", Barkod = barkod, StokAdedi = 7, SatisFiyati = 100, IndirimliFiyati = 80, SatisFiyati10 = 150, SatisFiyati11 = 170, KdvDahil = true, Aktif = true, UrunKartiAktif = true, ParaBirimiID = 1, UrunBarkodlar = new List<UrunBarkod>() };
@@ -133,10 +139,7 @@ namespace SoldeVan.Tests
         [Fact]
         public async Task IdefixPriceStockUpdateOfSeveralBatchesLogsEachVariantOnceWithItsBatchsOutcome()
         {
-            Statik.Ayarlar = null;
-            BLAyar ayar = Statik.GetAyarlar();
-            ayar.IdefixAyar = new IdefixAyar { SatıcıID = "55", ApiKey = "k", SecretKey = "s", SatisFiyatTuru = "Fiyat1", IndirimliFiyatTur = "IndirimliFiyat", EksiStokAdedi = 2 };
-            DBIslemleri.AyarKaydet(ayar, true);
+            IdefixAyari("Fiyat1");
             // 101 listed variants: a batch of 100, which Idefix refuses, and a batch of one.
             var urunler = Enumerable.Range(1, 101).Select(i => StockPriceJobTests.Urun(i, "SK-" + i, "869" + Guid.NewGuid().ToString("N").Substring(0, 10))).ToList();
             var kayitli = urunler.Select(u => new PlatformUrunModel { PlatformTipi = EntegrasyonTipi.Idefix, PlatformUrunID = u.Barkod, PlatformBarkod = u.Barkod }).ToList();
