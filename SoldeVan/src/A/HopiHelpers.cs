@@ -74,12 +74,7 @@ namespace A
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     cevap = JsonConvert.DeserializeObject<List<HopiKategoriResponse>>(response.Content);
                 else
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
-                        Code = "S1157",
-                        Message = "Hata Kategoriler ApiToken: " + response.Content + " Ek mesaj: " + (response.ErrorMessage ?? response.StatusDescription),
-                        IsError = true,
-                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
-                    });
+                    HataliYanitLogla(response, "S1157", "Hata Kategoriler ApiToken: ");
             }
             catch (System.Net.WebException webex)
             {
@@ -120,12 +115,7 @@ namespace A
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     cevap = JsonConvert.DeserializeObject<List<HopiOzellik>>(response.Content);
                 else
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
-                        Code = "S2157",
-                        Message = "Hata özellikler ApiToken: " + response.Content + " Ek mesaj: " + (response.ErrorMessage ?? response.StatusDescription),
-                        IsError = true,
-                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
-                    });
+                    HataliYanitLogla(response, "S2157", "Hata özellikler ApiToken: ");
             }
             catch (System.Net.WebException webex)
             {
@@ -167,12 +157,7 @@ namespace A
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     cevap = JsonConvert.DeserializeObject<HopiOzellikDetay>(response.Content);
                 else
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
-                        Code = "S3157",
-                        Message = "Hata özellikler ApiToken: " + response.Content + " Ek mesaj: " + (response.ErrorMessage ?? response.StatusDescription),
-                        IsError = true,
-                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
-                    });
+                    HataliYanitLogla(response, "S3157", "Hata özellikler ApiToken: ");
             }
             catch (System.Net.WebException webex)
             {
@@ -299,12 +284,7 @@ namespace A
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     cevap = JsonConvert.DeserializeObject<HopiShopUrunResponse>(response.Content);
                 else
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
-                        Code = "S6157",
-                        Message = "Hata ürün listelemede ApiToken: " + response.Content + " Ek mesaj: " + (response.ErrorMessage ?? response.StatusDescription),
-                        IsError = true,
-                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
-                    });
+                    HataliYanitLogla(response, "S6157", "Hata ürün listelemede ApiToken: ");
             }
             catch (System.Net.WebException webex)
             {
@@ -423,12 +403,7 @@ namespace A
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     cevap = JsonConvert.DeserializeObject<HopiShopKargolar>(response.Content);
                 else
-                    SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
-                        Code = "S8157",
-                        Message = "Hata markalar ApiToken: " + response.Content + " Ek mesaj: " + (response.ErrorMessage ?? response.StatusDescription),
-                        IsError = true,
-                        Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
-                    });
+                    HataliYanitLogla(response, "S8157", "Hata markalar ApiToken: ");
             }
             catch (System.Net.WebException webex)
             {
@@ -485,6 +460,24 @@ namespace A
 
             return cevap;
         }
+        #endregion
+
+        #region Private Methods
+
+        /// <summary>
+        /// Logs an answer other than OK as the calling method's catch logs a failed call: under its
+        /// code and message, with the answer's body and its error or status text.
+        /// </summary>
+        private static void HataliYanitLogla(IRestResponse response, string code, string mesaj)
+        {
+            SoldeVan.BL.Statik.LogKaydet(new MarketPlace.Model.Log {
+                Code = code,
+                Message = mesaj + response.Content + " Ek mesaj: " + (response.ErrorMessage ?? response.StatusDescription),
+                IsError = true,
+                Pazaryeri = Statik.GetStringValue2(EntegrasyonTipi.HopiShop)
+            });
+        }
+
         #endregion
     }
 }
