@@ -71,11 +71,7 @@ namespace SoldeVan.Tests
         public void N11PriceSendSendsACardsVariantsOneByOneAndLogsEachWithItsOwnAnswer()
         {
             // The N11 settings page's save: keys, by variant id (its default).
-            BLAyar ayar = Statik.GetAyarlar();
-            ayar.N11ApiKey = "anahtar";
-            ayar.N11SecretKey = "gizli";
-            DBIslemleri.AyarKaydet(ayar, true);
-            Statik.Ayarlar = null;
+            N11Anahtarlari();
             // The category page's pairing of the store category with one of N11's.
             int kategoriID = new Random().Next(100000, 900000);
             DBIslemleri.EslestirmeUpsert(new BLEslestirme { Tip = EntegrasyonTipi.N11, Tanim = "Kupa", CalderelKategoriID = kategoriID, OmniKategori = "1001", Ozellikler = new List<OzellikDeger>() });
@@ -100,6 +96,16 @@ namespace SoldeVan.Tests
                     .Select(i => (string)XDocument.Parse(i.Govde).Descendants().Single(e => e.Name.LocalName == "sellerStockCode")).OrderBy(k => k));
                 Assert.Equal(new[] { "red 7", "red 8" }, loglar.OrderBy(l => l.UrunID).Select(l => l.Hata));
             }
+        }
+
+        /// <summary>The N11 settings page's save of its keys, its other choices left at their defaults.</summary>
+        internal static void N11Anahtarlari()
+        {
+            BLAyar ayar = Statik.GetAyarlar();
+            ayar.N11ApiKey = "anahtar";
+            ayar.N11SecretKey = "gizli";
+            DBIslemleri.AyarKaydet(ayar, true);
+            Statik.Ayarlar = null;
         }
 
         /// <summary>N11's successful answer to a call: its response element, named and qualified as the request's, holding icerik.</summary>

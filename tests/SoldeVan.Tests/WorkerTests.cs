@@ -250,11 +250,7 @@ namespace SoldeVan.Tests
         [Fact]
         public void N11ProductSendSendsThePairedValueOfTheTechnicalDetailPickedForAnAttribute()
         {
-            BLAyar ayar = Statik.GetAyarlar();
-            ayar.N11ApiKey = "anahtar";
-            ayar.N11SecretKey = "gizli";
-            DBIslemleri.AyarKaydet(ayar, true);
-            Statik.Ayarlar = null;
+            N11RequestTests.N11Anahtarlari();
             int kategoriID = new Random().Next(100000, 900000);
             // N11's listing (of another product) is already kept as its refresh writes it, so the send
             // does not run the refresh, which Mono can't load (it names WPF's MessageBox).
@@ -1109,11 +1105,7 @@ namespace SoldeVan.Tests
         [Fact]
         public void N11TrackingNumberOfAnOrderWhoseDetailN11DoesNotGiveIsReportedAndNotKept()
         {
-            BLAyar ayar = Statik.GetAyarlar();
-            ayar.N11ApiKey = "anahtar";
-            ayar.N11SecretKey = "gizli";
-            DBIslemleri.AyarKaydet(ayar, true);
-            Statik.Ayarlar = null;
+            N11RequestTests.N11Anahtarlari();
             string siparisNo = "N" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var siparisler = new List<WebSiparis> { new WebSiparis { ID = 44, SiparisNo = siparisNo, SiparisKaynagi = "N11.COM", KargoTakipNo = "TR789", KargoFirmaTanim = "Aras Kargo" } };
 
